@@ -1,0 +1,621 @@
+namespace ZenviTra
+{
+    using Janus.Windows.GridEX;
+    using System;
+    using System.Data.SqlClient;
+    using System.Drawing;
+    using System.IO;
+    using System.Windows.Forms;
+
+    public partial class fProduct : Form
+    {
+        /// <summary>
+        /// Each price-type column group gets its own background colour: pink for selling prices and
+        /// the minimum price, green for stock count, turquoise for last buy prices, yellow for the
+        /// NumPrice columns. One style object is made per column, so changing one column's style
+        /// leaves the others as they are.
+        /// </summary>
+        private void SetColumnColorProduct()
+        {
+            GridEXFormatStyle style = new GridEXFormatStyle();
+            GridEXFormatStyle style2 = new GridEXFormatStyle();
+            GridEXFormatStyle style3 = new GridEXFormatStyle();
+            GridEXFormatStyle style4 = new GridEXFormatStyle();
+            GridEXFormatStyle style5 = new GridEXFormatStyle();
+            GridEXFormatStyle style6 = new GridEXFormatStyle();
+            GridEXFormatStyle style7 = new GridEXFormatStyle();
+            GridEXFormatStyle style8 = new GridEXFormatStyle();
+            GridEXFormatStyle style9 = new GridEXFormatStyle();
+            GridEXFormatStyle style10 = new GridEXFormatStyle();
+            GridEXFormatStyle style11 = new GridEXFormatStyle();
+            GridEXFormatStyle style12 = new GridEXFormatStyle();
+            GridEXFormatStyle style13 = new GridEXFormatStyle();
+            style.BackColor = Color.Pink;
+            style2.BackColor = Color.Pink;
+            style3.BackColor = Color.Pink;
+            style4.BackColor = Color.Pink;
+            style5.BackColor = Color.Pink;
+            style6.BackColor = Color.Pink;
+            style7.BackColor = Color.LightGreen;
+            style8.BackColor = Color.PaleTurquoise;
+            style9.BackColor = Color.PaleTurquoise;
+            style10.BackColor = Color.LemonChiffon;
+            style11.BackColor = Color.LemonChiffon;
+            style12.BackColor = Color.LemonChiffon;
+            style13.BackColor = Color.LemonChiffon;
+            this.dtGProduct.RootTable.Columns["Price1"].CellStyle = style;
+            this.dtGProduct.RootTable.Columns["Price2"].CellStyle = style2;
+            this.dtGProduct.RootTable.Columns["Price3"].CellStyle = style3;
+            this.dtGProduct.RootTable.Columns["Price4"].CellStyle = style4;
+            this.dtGProduct.RootTable.Columns["Price5"].CellStyle = style5;
+            this.dtGProduct.RootTable.Columns["MinPrice"].CellStyle = style6;
+            this.dtGProduct.RootTable.Columns["NumStock"].CellStyle = style7;
+            this.dtGProduct.RootTable.Columns["LastBuyPriceBV"].CellStyle = style8;
+            this.dtGProduct.RootTable.Columns["LastBuyPriceAV"].CellStyle = style9;
+            this.dtGProduct.RootTable.Columns["NumPrice2"].CellStyle = style10;
+            this.dtGProduct.RootTable.Columns["NumPrice3"].CellStyle = style11;
+            this.dtGProduct.RootTable.Columns["NumPrice4"].CellStyle = style12;
+            this.dtGProduct.RootTable.Columns["NumPrice5"].CellStyle = style13;
+        }
+
+        /// <summary>
+        /// Sets which product grid columns are shown, from shop options in myClass, the user's
+        /// rights and the last-buy-price checkbox. The optional columns get both a true and a false
+        /// branch, so calling this again after an option or checkbox changes can show a column that
+        /// was hidden before, not only hide it.
+        /// </summary>
+        private void HideGridColumnProduct()
+        {
+            // These key, picture and group-price columns feed the edit dialog and the picture box.
+            // They stay in the grid but are always hidden.
+            this.dtGProduct.RootTable.Columns["CategoryID"].Visible = false;
+            this.dtGProduct.RootTable.Columns["GroupID"].Visible = false;
+            this.dtGProduct.RootTable.Columns["BrandID"].Visible = false;
+            this.dtGProduct.RootTable.Columns["VolumeID"].Visible = false;
+            this.dtGProduct.RootTable.Columns["ColorID"].Visible = false;
+            this.dtGProduct.RootTable.Columns["SizeID"].Visible = false;
+            this.dtGProduct.RootTable.Columns["PicName"].Visible = false;
+            this.dtGProduct.RootTable.Columns["MDiscountP1"].Visible = false;
+            this.dtGProduct.RootTable.Columns["MDiscountP2"].Visible = false;
+            this.dtGProduct.RootTable.Columns["MDiscountP3"].Visible = false;
+            this.dtGProduct.RootTable.Columns["GroupPrice1"].Visible = false;
+            this.dtGProduct.RootTable.Columns["GroupPrice2"].Visible = false;
+            this.dtGProduct.RootTable.Columns["GroupPrice3"].Visible = false;
+            this.dtGProduct.RootTable.Columns["GroupPrice4"].Visible = false;
+            this.dtGProduct.RootTable.Columns["GroupPrice5"].Visible = false;
+            this.dtGProduct.RootTable.Columns["GroupMinPrice"].Visible = false;
+            this.dtGProduct.RootTable.Columns["GroupNumPrice2"].Visible = false;
+            this.dtGProduct.RootTable.Columns["GroupNumPrice3"].Visible = false;
+            this.dtGProduct.RootTable.Columns["GroupNumPrice4"].Visible = false;
+            this.dtGProduct.RootTable.Columns["GroupNumPrice5"].Visible = false;
+            this.dtGProduct.RootTable.Columns["ProductPriceVolumeID"].Visible = false;
+            this.dtGProduct.RootTable.Columns["ProductPriceVolumeName"].Visible = false;
+            this.dtGProduct.RootTable.Columns["PicSmall"].Visible = false;
+            // Colour and size columns are only ever hidden here, never re-shown, so they stay
+            // hidden for the life of the grid once the option is off.
+            if (!this.myClass.bCanUseProductColorAndSize)
+            {
+                this.dtGProduct.RootTable.Columns["ProductColorName"].Visible = false;
+                this.dtGProduct.RootTable.Columns["ProductSizeName"].Visible = false;
+            }
+            if (!this.myClass.bCanUseWarranty)
+            {
+                this.dtGProduct.RootTable.Columns["Warranty"].Visible = false;
+            }
+            else
+            {
+                this.dtGProduct.RootTable.Columns["Warranty"].Visible = true;
+            }
+            if (!this.myClass.bCanUseCollectPoint)
+            {
+                this.dtGProduct.RootTable.Columns["CanCollectPoint"].Visible = false;
+                this.dtGProduct.RootTable.Columns["Point"].Visible = false;
+            }
+            else
+            {
+                this.dtGProduct.RootTable.Columns["CanCollectPoint"].Visible = true;
+                this.dtGProduct.RootTable.Columns["Point"].Visible = true;
+            }
+            if (!this.m_bCanUseProductPrice2)
+            {
+                this.dtGProduct.RootTable.Columns["Price2"].Visible = false;
+                this.dtGProduct.RootTable.Columns["NumPrice2"].Visible = false;
+            }
+            else
+            {
+                this.dtGProduct.RootTable.Columns["Price2"].Visible = true;
+                this.dtGProduct.RootTable.Columns["NumPrice2"].Visible = true;
+            }
+            if (!this.m_bCanUseProductPrice3)
+            {
+                this.dtGProduct.RootTable.Columns["Price3"].Visible = false;
+                this.dtGProduct.RootTable.Columns["NumPrice3"].Visible = false;
+            }
+            else
+            {
+                this.dtGProduct.RootTable.Columns["Price3"].Visible = true;
+                this.dtGProduct.RootTable.Columns["NumPrice3"].Visible = true;
+            }
+            if (!this.m_bCanUseProductPrice4)
+            {
+                this.dtGProduct.RootTable.Columns["Price4"].Visible = false;
+                this.dtGProduct.RootTable.Columns["NumPrice4"].Visible = false;
+            }
+            else
+            {
+                this.dtGProduct.RootTable.Columns["Price4"].Visible = true;
+                this.dtGProduct.RootTable.Columns["NumPrice4"].Visible = true;
+            }
+            if (!this.m_bCanUseProductPrice5)
+            {
+                this.dtGProduct.RootTable.Columns["Price5"].Visible = false;
+                this.dtGProduct.RootTable.Columns["NumPrice5"].Visible = false;
+            }
+            else
+            {
+                this.dtGProduct.RootTable.Columns["Price5"].Visible = true;
+                this.dtGProduct.RootTable.Columns["NumPrice5"].Visible = true;
+            }
+            if (!this.m_bCanViewMinPrice)
+            {
+                this.dtGProduct.RootTable.Columns["MinPrice"].Visible = false;
+            }
+            else
+            {
+                this.dtGProduct.RootTable.Columns["MinPrice"].Visible = true;
+            }
+            // Standard cost needs both the negative-stock shop option and the user's right. If
+            // either one is missing, the column is hidden.
+            if (this.myClass.bCanUseStockNegative && this.m_bCanViewStandardCost)
+            {
+                this.dtGProduct.RootTable.Columns["StandardCost"].Visible = true;
+            }
+            else
+            {
+                this.dtGProduct.RootTable.Columns["StandardCost"].Visible = false;
+            }
+            // The last buy price columns follow the checkbox on the form, so this method must run
+            // again whenever the checkbox changes.
+            if (!this.cbShowLastBuyPrice.Checked)
+            {
+                this.dtGProduct.RootTable.Columns["LastBuyPriceBV"].Visible = false;
+                this.dtGProduct.RootTable.Columns["LastBuyPriceAV"].Visible = false;
+            }
+            else
+            {
+                this.dtGProduct.RootTable.Columns["LastBuyPriceBV"].Visible = true;
+                this.dtGProduct.RootTable.Columns["LastBuyPriceAV"].Visible = true;
+            }
+            // The stock count shows only when the setting equals exactly 1 and the user may view
+            // stock. Any other setting value hides it.
+            if ((this.iProductShowNumStock == 1) && this.m_bCanViewNumStock)
+            {
+                this.dtGProduct.RootTable.Columns["NumStock"].Visible = true;
+            }
+            else
+            {
+                this.dtGProduct.RootTable.Columns["NumStock"].Visible = false;
+            }
+            if (!this.myClass.bCanUseProduce)
+            {
+                this.dtGProduct.RootTable.Columns["FinishProduct"].Visible = false;
+            }
+            else
+            {
+                this.dtGProduct.RootTable.Columns["FinishProduct"].Visible = true;
+            }
+            if (!this.myClass.bCanUseRestaurant)
+            {
+                this.dtGProduct.RootTable.Columns["PrinterID"].Visible = false;
+            }
+            else
+            {
+                this.dtGProduct.RootTable.Columns["PrinterID"].Visible = true;
+            }
+        }
+
+        /// <summary>
+        /// Captions are looked up by each column's DataMember under "dtGProduct.Columns". A column
+        /// with no entry in the language set keeps its current caption.
+        /// </summary>
+        private void ChangeColumnCaptionProduct()
+        {
+            for (int i = 0; i < this.dtGProduct.RootTable.Columns.Count; i++)
+            {
+                if (this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, "dtGProduct.Columns", this.dtGProduct.RootTable.Columns[i].DataMember, out this.m_strFormLangObjectText, out this.m_fFormLangFont))
+                {
+                    this.dtGProduct.RootTable.Columns[i].Caption = this.m_strFormLangObjectText;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Cancelling sets Status to 1 and records who did it and when. The row itself is not
+        /// removed. The default button is No, so pressing Enter on the prompt cancels nothing.
+        /// </summary>
+        private void btDelete_Click(object sender, EventArgs e)
+        {
+            bool flag = false;
+            if (this.dtGProduct.SelectedItems.Count > 0)
+            {
+                this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "CancelProductConfirm", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
+                if (MessageBox.Show(this.m_strFormLangObjectText, "Comfirm message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                {
+                    SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
+                    SqlCommand command = connection.CreateCommand();
+                    long num = 0L;
+                    string str = "";
+                    this.Cursor = Cursors.WaitCursor;
+                    connection.Open();
+                    // Each selected product is updated on its own. If one update fails, its error
+                    // is shown and the loop goes on with the rest, so some products may be
+                    // cancelled and others not.
+                    for (int i = 0; i < this.dtGProduct.SelectedItems.Count; i++)
+                    {
+                        // PN and Name are read before the update so the error message can name the
+                        // product that failed.
+                        num = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PN"].Value);
+                        str = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["Name"].Value).TrimEnd(new char[0]);
+                        command.CommandText = "UPDATE Product SET Status = 1,UONumber = " + this.lLoginONumber.ToString() + ",UTime = GetDate() WHERE PN = " + num.ToString();
+                        bool flag2 = true;
+                        try
+                        {
+                            command.ExecuteNonQuery();
+                        }
+                        catch (Exception exception)
+                        {
+                            flag2 = false;
+                            MessageBox.Show("Cannot Cancel " + str + " !\n" + exception.Message, "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        }
+                        // The local Product table is changed only after the database update
+                        // succeeds, so the grid shows Cancelled only for rows that really changed.
+                        // It is not reloaded from the database.
+                        if (flag2)
+                        {
+                            this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).RowIndex]["Status"] = 1;
+                            // UOName gets the login number as text, not a name, until the data is
+                            // reloaded.
+                            this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).RowIndex]["UOName"] = this.lLoginONumber.ToString();
+                            this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).RowIndex]["UTime"] = DateTime.Now;
+                            flag = true;
+                        }
+                    }
+                    connection.Close();
+                    this.Cursor = Cursors.Default;
+                    // flag is true if at least one product was cancelled. The success message is
+                    // then shown once for the whole batch, even if some rows failed.
+                    if (flag)
+                    {
+                        this.dtGProduct.AutoSizeColumns();
+                        this.ShowUnitDetail();
+                        this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "CancelProductSuccess", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
+                        MessageBox.Show(this.m_strFormLangObjectText, "Cancel message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    }
+                }
+            }
+            else
+            {
+                this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "CancelProductError1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
+                MessageBox.Show(this.m_strFormLangObjectText, "Guide message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        private void btEdit_Click(object sender, EventArgs e)
+        {
+            this.EditProduct();
+        }
+
+        /// <summary>
+        /// Fills the edit dialog (iMode 1) from the grid's current row and shows it modally.
+        /// Nothing happens without the edit right. Any failed check sets flag false and skips the
+        /// dialog.
+        /// </summary>
+        private void EditProduct()
+        {
+            if (this.m_bCanEditProduct)
+            {
+                bool flag = true;
+                string str = "";
+                // Exactly one product must be selected. For zero or several, str holds the error
+                // text that is shown at the end.
+                if (flag && (this.dtGProduct.SelectedItems.Count != 1))
+                {
+                    flag = false;
+                    this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "EditProductError1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
+                    str = this.m_strFormLangObjectText;
+                }
+                // A non-null GroupPrice1 means the product has group prices. The user must confirm
+                // before editing, and Yes is the default button. Saying No clears str, so the edit
+                // is dropped without an error message.
+                if (flag && (this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[0].Position).Cells["GroupPrice1"].Value != DBNull.Value))
+                {
+                    this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "EditProductQuestion1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
+                    if (MessageBox.Show(this.m_strFormLangObjectText, "Comfirm message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
+                    {
+                        flag = false;
+                        str = "";
+                    }
+                }
+                if (flag)
+                {
+                    fProductAddEdit edit = new fProductAddEdit {
+                        lLoginONumber = this.lLoginONumber,
+                        myClass = this.myClass,
+                        fParent = this,
+                        iProductCommentMultiLine = this.iProductCommentMultiLine,
+                        iMode = 1,
+                        m_bCanCancelProduct = this.m_bCanCancelProduct,
+                        lbPN = { Text = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PN"].Value).ToString() },
+                        tbName = { Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Name"].Value).TrimEnd(new char[0]) },
+                        tbProductCode = { Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["ProductCode"].Value).TrimEnd(new char[0]) },
+                        tbBarcode = { Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Barcode"].Value).TrimEnd(new char[0]) },
+                        lbPicName = { Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PicName"].Value).TrimEnd(new char[0]) },
+                        cbSUnit = { Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["SUnit"].Value).TrimEnd(new char[0]) }
+                    };
+                    bool flag2 = Convert.ToBoolean(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["AllowDecimal"].Value);
+                    if (flag2)
+                    {
+                        edit.cbAllowDecimal.Checked = true;
+                    }
+                    else
+                    {
+                        edit.cbAllowDecimal.Checked = false;
+                    }
+                    edit.lGroupID = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["GroupID"].Value);
+                    edit.lBrandID = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["BrandID"].Value);
+                    // Volume, colour, size and printer IDs are set only when the cell is not null.
+                    // Otherwise the dialog keeps its own default values.
+                    if (this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["VolumeID"].Value != DBNull.Value)
+                    {
+                        edit.lVolumeID = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["VolumeID"].Value);
+                    }
+                    if (this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["ColorID"].Value != DBNull.Value)
+                    {
+                        edit.lColorID = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["ColorID"].Value);
+                    }
+                    if (this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["SizeID"].Value != DBNull.Value)
+                    {
+                        edit.lSizeID = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["SizeID"].Value);
+                    }
+                    edit.tbMainSupplier.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["MainSupplier"].Value).TrimEnd(new char[0]);
+                    // Prices, quantities and measures are formatted with the shop's decimal-places
+                    // format string. A null cell in these columns would make Convert.ToDecimal
+                    // throw.
+                    edit.tbPrice1.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Price1"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                    edit.tbPrice2.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Price2"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                    edit.tbPrice3.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Price3"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                    edit.tbPrice4.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Price4"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                    edit.tbPrice5.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Price5"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                    edit.tbMinPrice.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["MinPrice"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                    edit.tbStandardCost.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["StandardCost"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                    edit.tbNumPrice2.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["NumPrice2"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                    edit.tbNumPrice3.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["NumPrice3"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                    edit.tbNumPrice4.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["NumPrice4"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                    edit.tbNumPrice5.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["NumPrice5"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                    edit.tbMDiscountP1.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["MDiscountP1String"].Value).TrimEnd(new char[0]);
+                    edit.tbMDiscountP2.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["MDiscountP2String"].Value).TrimEnd(new char[0]);
+                    edit.tbMDiscountP3.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["MDiscountP3String"].Value).TrimEnd(new char[0]);
+                    edit.tbLength.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Length"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                    edit.tbWidth.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Width"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                    edit.tbHeight.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Height"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                    edit.tbWeight.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Weight"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                    edit.tbGrossWeight.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["GrossWeight"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                    edit.tbPoint.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Point"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                    edit.tbLocation.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Location"].Value).TrimEnd(new char[0]);
+                    edit.tbComment.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Comment"].Value).TrimEnd(new char[0]);
+                    // Status is read from the DataSet row, not the grid cell. Any non-null status,
+                    // including a cancelled one, ticks cbStatus.
+                    if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.Row).RowIndex].IsNull("Status"))
+                    {
+                        edit.cbStatus.Checked = true;
+                    }
+                    // Warranty is stored as a number of days and split into years, months and days
+                    // for the three boxes. The out parameters come back in day, month, year order,
+                    // which is why num4 goes to tbYear.
+                    long num = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Warranty"].Value);
+                    long num2;
+                    long num3;
+                    long num4;
+                    this.myClass.ConvertNumDaysToYearMonthDay(num, out num2, out num3, out num4);
+                    edit.tbYear.Text = num4.ToString();
+                    edit.tbMonth.Text = num3.ToString();
+                    edit.tbDay.Text = num2.ToString();
+                    bool flag4 = Convert.ToBoolean(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["HotProduct"].Value);
+                    if (flag4)
+                    {
+                        edit.cbHotProduct.Checked = true;
+                    }
+                    else
+                    {
+                        edit.cbHotProduct.Checked = false;
+                    }
+                    bool flag5 = Convert.ToBoolean(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["VatStatus"].Value);
+                    if (flag5)
+                    {
+                        edit.cbVatStatus.Checked = true;
+                    }
+                    else
+                    {
+                        edit.cbVatStatus.Checked = false;
+                    }
+                    bool flag3 = Convert.ToBoolean(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["CanCollectPoint"].Value);
+                    if (flag3)
+                    {
+                        edit.cbCanCollectPoint.Checked = true;
+                    }
+                    else
+                    {
+                        edit.cbCanCollectPoint.Checked = false;
+                    }
+                    if (this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PrinterID"].Value != DBNull.Value)
+                    {
+                        edit.lPrinterID = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PrinterID"].Value);
+                    }
+                    // A non-null NumAlert turns on the stock alert and also fills NumMustHave.
+                    // When NumAlert is null, both boxes keep the dialog's defaults.
+                    if (this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["NumAlert"].Value != DBNull.Value)
+                    {
+                        edit.cbAlert.Checked = true;
+                        edit.tbNumAlert.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["NumAlert"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                        edit.tbNumMustHave.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["NumMustHave"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
+                    }
+                    if (Convert.ToBoolean(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["ShowOnWeb"].Value))
+                    {
+                        edit.cbShowOnWeb.Checked = true;
+                    }
+                    edit.lbPicSmall.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PicSmall"].Value).TrimEnd(new char[0]);
+                    edit.tbWebDetail.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["WebDetail"].Value).TrimEnd(new char[0]);
+                    // The unit detail is refreshed only when the dialog returns OK. The picture is
+                    // reloaded either way, because the dialog may have changed the picture file.
+                    if (edit.ShowDialog() == DialogResult.OK)
+                    {
+                        this.ShowUnitDetail();
+                    }
+                    this.ShowPicture();
+                }
+                if (!flag)
+                {
+                    if (str != "")
+                    {
+                        MessageBox.Show(str, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    }
+                    // After an error or a declined prompt, focus goes back to the grid, but only
+                    // if the grid has rows.
+                    if (this.dtGProduct.RowCount > 0)
+                    {
+                        this.dtGProduct.Focus();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Loads the picture of the single selected product into pbPicture and scales it to fit the
+        /// frame given by iFX, iFW, iFH and iFRatio. With zero or several products selected, the
+        /// last picture stays as it is.
+        /// </summary>
+        private void ShowPicture()
+        {
+            if (this.dtGProduct.SelectedItems.Count == 1)
+            {
+                string str = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PicName"].Value).TrimEnd(new char[0]);
+                if (str != "")
+                {
+                    Image image = null;
+                    bool flag = true;
+                    // A name that starts with a backslash is taken as relative to ZenviTraPath.
+                    // The backslash is removed before the two parts are joined. Any other name is
+                    // used as a full path.
+                    if (str[0] == @"\"[0])
+                    {
+                        try
+                        {
+                            image = Image.FromFile(this.myClass.ZenviTraPath + str.Substring(1));
+                        }
+                        catch (FileNotFoundException)
+                        {
+                            flag = false;
+                        }
+                    }
+                    else
+                    {
+                        try
+                        {
+                            image = Image.FromFile(str);
+                        }
+                        catch (FileNotFoundException)
+                        {
+                            flag = false;
+                        }
+                    }
+                    if (!flag)
+                    {
+                        this.ClearPicture();
+                    }
+                    else
+                    {
+                        int width = image.Width;
+                        int height = image.Height;
+                        double num3 = ((double) width) / ((double) height);
+                        // Images as wide as the frame ratio or wider fill the frame width and keep
+                        // the left edge at iFX. For example, with a 200x100 frame (ratio 2) and a
+                        // 400x100 image (ratio 4), the box becomes 200x50.
+                        if (this.iFRatio <= num3)
+                        {
+                            this.pbPicture.Width = this.iFW;
+                            this.pbPicture.Height = (int) ((((double) height) * this.iFW) / ((double) width));
+                            this.pbPicture.Location = new Point(this.iFX, this.pbPicture.Location.Y);
+                        }
+                        else
+                        {
+                            // Taller images fill the frame height and are centred across the
+                            // width. For example, with a 200x100 frame and a 100x200 image, the
+                            // box becomes 50x100 at iFX + 75. The Y position never changes.
+                            this.pbPicture.Width = (int) ((((double) width) * this.iFH) / ((double) height));
+                            this.pbPicture.Height = this.iFH;
+                            this.pbPicture.Location = new Point(this.iFX + ((int) ((this.iFW - this.pbPicture.Width) / 2.0)), this.pbPicture.Location.Y);
+                        }
+                        this.pbPicture.Image = image;
+                    }
+                }
+                else
+                {
+                    this.ClearPicture();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Puts the box back to the full frame size and position, so the next image is scaled from
+        /// the frame and not from the last picture's size.
+        /// </summary>
+        private void ClearPicture()
+        {
+            this.pbPicture.Image = null;
+            this.pbPicture.Location = new Point(this.iFX, this.pbPicture.Location.Y);
+            this.pbPicture.Width = this.iFW;
+            this.pbPicture.Height = this.iFH;
+        }
+
+        /// <summary>
+        /// The product name shows only when exactly one row is selected; otherwise it is blank. The
+        /// unit list is refreshed in both cases.
+        /// </summary>
+        private void ShowUnitDetail()
+        {
+            if (this.dtGProduct.SelectedItems.Count == 1)
+            {
+                this.lbProductName.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Name"].Value).TrimEnd(new char[0]);
+            }
+            else
+            {
+                this.lbProductName.Text = "";
+            }
+            this.ShowProductUnit();
+        }
+
+        /// <summary>
+        /// Opens the unit dialog in mode 0 for the single selected product, and passes it the name
+        /// already shown in lbProductName. Any other selection count shows a guide message instead.
+        /// </summary>
+        private void btAddUnit_Click(object sender, EventArgs e)
+        {
+            if (this.dtGProduct.SelectedItems.Count == 1)
+            {
+                fProductUnitAddEdit edit = new fProductUnitAddEdit {
+                    lbProductName = { Text = this.lbProductName.Text },
+                    fParent = this,
+                    iMode = 0,
+                    lLoginONumber = this.lLoginONumber,
+                    myClass = this.myClass
+                };
+                edit.ShowDialog();
+            }
+            else
+            {
+                this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "AddUnitError1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
+                MessageBox.Show(this.m_strFormLangObjectText, "Guide message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+    }
+}
