@@ -62,7 +62,7 @@ namespace ZenviTraAutoBackup
 
             // The result includes this process, so more than one match means another copy is
             // already running.
-            pExistProcess = Process.GetProcessesByName("ZenlaTro");
+            pExistProcess = Process.GetProcessesByName("FenvoNixAutoBackup");
             if (pExistProcess.Length > 1)
             {
                 bGoNext = false;
