@@ -38,8 +38,8 @@ namespace Janus.Windows.GridEX
             List<int> cols = grid.VisibleColumnsInOrder();
             GridEXColumnCollection columns = grid.RootTable.Columns;
             float total = cols.Sum(i => (float)Math.Max(columns[i].Width, 10));
-            float scale = total > area.Width ? area.Width / total : 1f;
-            using (var font = new Font(grid.Font.FontFamily, Math.Max(grid.Font.SizeInPoints * Math.Max(scale, 0.6f), 5f)))
+            float scale = total > 0 ? Math.Min(area.Width / total, 1.5f) : 1f;
+            using (var font = new Font(grid.Font.FontFamily, Math.Max(grid.Font.SizeInPoints * Math.Max(Math.Min(scale, 1f), 0.6f), 5f)))
             using (var bold = new Font(font, FontStyle.Bold))
             using (var pen = new Pen(Color.Gray))
             {
