@@ -55,6 +55,9 @@ namespace Janus.Windows.GridEX
             return cell;
         }
 
+        /// <summary>Forgets the texts and styles that FormattingRow set, before it is raised again.</summary>
+        internal void ResetFormatting() { cells.Clear(); RowStyle = null; }
+
         internal GridEXCell ExistingCell(string key) => cells.TryGetValue(key, out GridEXCell cell) ? cell : null;
     }
 
@@ -119,6 +122,6 @@ namespace Janus.Windows.GridEX
         public int Count => grid.SelectedPositions().Count;
         /// <summary>Adds the row at this position to the selection.</summary>
         public void Add(int position) => grid.SelectPosition(position);
-        public void Clear() => grid.ClearSelection();
+        public void Clear() => grid.ClearSelected();
     }
 }
