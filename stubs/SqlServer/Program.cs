@@ -99,6 +99,7 @@ namespace SqlServerStandIn
                     foreach (var i in insts)
                         sb.Append("ServerName;" + Environment.MachineName + ";InstanceName;" + i + ";IsClustered;No;Version;11.0.3000.0;tcp;1433;;");
                     byte[] body = Encoding.ASCII.GetBytes(sb.ToString());
+                    if (Debug) Console.WriteLine("SQL Browser: " + from + " asks for " + string.Join(",", insts));
                     var resp = new byte[3 + body.Length];
                     resp[0] = 0x05; resp[1] = (byte)body.Length; resp[2] = (byte)(body.Length >> 8);
                     Buffer.BlockCopy(body, 0, resp, 3, body.Length);

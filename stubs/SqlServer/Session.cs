@@ -9,6 +9,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using Npgsql;
 
 namespace SqlServerStandIn
@@ -75,8 +76,8 @@ namespace SqlServerStandIn
                     {
                         case 0x12: PreLogin(); break;
                         case 0x10: if (!Login(msg)) return; break;
-                        case 0x01: { var r = new TdsReader(msg); r.SkipAllHeaders(); Batch(Encoding.Unicode.GetString(msg, r.P, msg.Length - r.P), null, false); break; }
-                        case 0x03: Rpc(msg); break;
+                        case 0x01: { var r = new TdsReader(msg); r.SkipAllHeaders(); io.Send(4, Watched(() => Batch(Encoding.Unicode.GetString(msg, r.P, msg.Length - r.P), null, false))); break; }
+                        case 0x03: io.Send(4, Watched(() => Rpc(msg))); break;
                         case 0x0E: Tm(msg); break;
                         case 0x06: { var w = new TdsWriter(); w.Done(0xFD, 0x20, 0, 0); io.Send(4, w.ToArray()); break; }
                         default: throw new IOException("unexpected TDS packet type " + type);
@@ -177,7 +178,51 @@ namespace SqlServerStandIn
 
         // ---- requests ----
 
-        void Rpc(byte[] m)
+        NpgsqlCommand running;     // the statement that an attention (cancel, CommandTimeout) stops
+
+        /// <summary>Runs a request; one that takes long gets a watcher that reads the client's attention and cancels the statement.</summary>
+        byte[] Watched(Func<byte[]> work)
+        {
+            bool stop = false, attn = false;
+            Thread th = null;
+            object gate = new object();
+            byte[] resp;
+            using (var timer = new Timer(_ =>
+            {
+                lock (gate)
+                {
+                    if (stop) return;
+                    th = new Thread(() =>
+                    {
+                        try
+                        {
+                            while (!Volatile.Read(ref stop))
+                            {
+                                if (!client.Client.Poll(50000, SelectMode.SelectRead)) continue;
+                                if (client.Available == 0) return;
+                                io.Read(out byte ty, out byte _);
+                                if (Program.Debug) Console.WriteLine(spid + " watcher got packet type " + ty);
+                                if (ty == 6) { attn = true; try { running?.Cancel(); } catch { } }
+                                return;
+                            }
+                        }
+                        catch { }
+                    }) { IsBackground = true };
+                    th.Start();
+                }
+            }, null, 200, Timeout.Infinite))
+            {
+                resp = work();
+                lock (gate) Volatile.Write(ref stop, true);
+            }
+            th?.Join();
+            if (!attn) return resp;
+            var w = new TdsWriter();
+            w.Done(0xFD, 0x20, 0, 0);
+            return w.ToArray();
+        }
+
+        byte[] Rpc(byte[] m)
         {
             var r = new TdsReader(m); r.SkipAllHeaders();
             int nl = r.U16();
@@ -189,26 +234,23 @@ namespace SqlServerStandIn
             {
                 while (!r.End && r.B[r.P] != 0xFF && r.B[r.P] != 0x80) ps.Add(RpcParam.Read(r));
             }
-            catch (SqlError e) { Fail(w, e.Number, e.Message, true); return; }
+            catch (SqlError e) { return Fail(w, e.Number, e.Message); }
             if (!proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) && !proc.EndsWith(".sp_executesql", StringComparison.OrdinalIgnoreCase))
-            {
-                Fail(w, 2812, "Could not find stored procedure '" + proc + "'.", true);
-                return;
-            }
+                return Fail(w, 2812, "Could not find stored procedure '" + proc + "'.");
             var named = new Dictionary<string, RpcParam>(StringComparer.OrdinalIgnoreCase);
             foreach (var p in ps.Skip(2)) named[p.Name] = p;
-            Batch(ps.Count > 0 ? ps[0].Value as string ?? "" : "", named, true);
+            return Batch(ps.Count > 0 ? ps[0].Value as string ?? "" : "", named, true);
         }
 
-        void Fail(TdsWriter w, int number, string msg, bool rpc)
+        static byte[] Fail(TdsWriter w, int number, string msg)
         {
             w.Message(true, number, 16, msg);
-            if (rpc) { w.U8(0x79); w.I32(0); w.Done(0xFE, 0x02, 0xE0, 0); } else w.Done(0xFD, 0x02, 0, 0);
-            io.Send(4, w.ToArray());
+            w.U8(0x79); w.I32(0); w.Done(0xFE, 0x02, 0xE0, 0);
+            return w.ToArray();
         }
 
         /// <summary>A SQL batch, or the statement of an sp_executesql call with its parameters.</summary>
-        void Batch(string sql, Dictionary<string, RpcParam> ps, bool rpc)
+        byte[] Batch(string sql, Dictionary<string, RpcParam> ps, bool rpc)
         {
             var w = new TdsWriter();
             bool failed = false;
@@ -225,7 +267,7 @@ namespace SqlServerStandIn
             }
             if (rpc) { w.U8(0x79); w.I32(0); w.Done(0xFE, failed ? 0x02 : 0, 0xE0, 0); }
             else w.Done(0xFD, failed ? 0x02 : 0, 0, 0);
-            io.Send(4, w.ToArray());
+            return w.ToArray();
         }
 
         void RunList(List<List<Tok>> stmts, Dictionary<string, RpcParam> ps, TdsWriter w, bool rpc)
@@ -242,7 +284,7 @@ namespace SqlServerStandIn
                     var rw = NewRewriter(ps, out var order);
                     string sql = rw.Translate(q);
                     bool cond;
-                    using (var cmd = Command(sql, order, ps)) cond = Convert.ToInt32(Guard(() => cmd.ExecuteScalar())) == 1;
+                    using (var cmd = running = Command(sql, order, ps)) cond = Convert.ToInt32(Guard(() => cmd.ExecuteScalar())) == 1;
                     if (!cond)
                     {
                         i = Skip(stmts, i + 1);
@@ -304,8 +346,14 @@ namespace SqlServerStandIn
             catch (PostgresException) { tx.Rollback("zvt_stmt"); throw; }
         }
 
+        List<Tok> current = new List<Tok>();
+
+        // a name as the statement spelled it (PostgreSQL reports it folded)
+        string Spelled(string name) => current.FirstOrDefault(x => (x.Kind == TK.Word || x.Kind == TK.Quoted) && string.Equals(x.Text, name, StringComparison.OrdinalIgnoreCase))?.Text ?? name;
+
         void RunOne(List<Tok> st, Dictionary<string, RpcParam> ps, TdsWriter w, bool rpc)
         {
+            current = st;
             int done = rpc ? 0xFF : 0xFD;
             string w0 = st[0].Up, w1 = st.Count > 1 ? st[1].Up : "";
             var rw = NewRewriter(ps, out var order);
@@ -363,7 +411,7 @@ namespace SqlServerStandIn
             }
             if (Program.Debug) Console.WriteLine(spid + "> " + sql);
             int curCmd = w0 == "INSERT" ? 0xC3 : w0 == "UPDATE" ? 0xC5 : w0 == "DELETE" ? 0xC4 : w0 == "SELECT" ? 0xC1 : 0;
-            using (var cmd = Command(sql, order, ps))
+            using (var cmd = running = Command(sql, order, ps))
             {
                 Guard(() =>
                 {
@@ -476,12 +524,12 @@ namespace SqlServerStandIn
                     n = 515;
                     return "Cannot insert the value NULL into column '" + e.ColumnName + "', table '" + db + ".dbo." + e.TableName + "'; column does not allow nulls. " +
                         (e.Routine != null && m.Contains("UPDATE") ? "UPDATE" : "INSERT") + " fails.";
-                case "42P01": n = 208; return "Invalid object name '" + Quoted(m) + "'.";
+                case "42P01": n = 208; return "Invalid object name '" + Spelled(Quoted(m)) + "'.";
                 case "42703":
                     {
                         n = 207;
                         string c = m.Contains('"') ? Quoted(m) : m.Replace("column ", "").Replace(" does not exist", "");
-                        return "Invalid column name '" + c.Substring(c.LastIndexOf('.') + 1) + "'.";
+                        return "Invalid column name '" + Spelled(c.Substring(c.LastIndexOf('.') + 1)) + "'.";
                     }
                 case "42883":
                     n = m.StartsWith("function") ? 195 : 206;
@@ -497,7 +545,7 @@ namespace SqlServerStandIn
                         n = 8114; return "Error converting data type nvarchar to numeric.";
                     }
                 case "22003": n = 8115; return "Arithmetic overflow error converting expression to data type " + (m.Contains("integer") ? "int" : "numeric") + ".";
-                case "42601": n = 102; return "Incorrect syntax near '" + (m.Contains('"') ? Quoted(m) : m) + "'.";
+                case "42601": n = 102; return m.Contains('"') ? "Incorrect syntax near '" + Spelled(Quoted(m)) + "'." : "Incorrect syntax near the end of the statement.";
                 case "42P07":
                 case "42710": n = 2714; return "There is already an object named '" + Quoted(m) + "' in the database.";
                 case "42701": n = 2705; return "Column names in each table must be unique. Column name '" + Quoted(m) + "' in table '" + e.TableName + "' is specified more than once.";
