@@ -1080,7 +1080,7 @@ namespace ZenviTra
 
             if (MyWorkbooks != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(MyWorkbooks);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(MyWorkbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(MyWorkbooks);
             }
 
             if (MyApp != null)
@@ -1089,7 +1089,7 @@ namespace ZenviTra
                 // left running. The workbook is released without being closed first.
                 MyApp.Application.Quit();
                 MyApp.Quit();
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(MyApp);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(MyApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(MyApp);
                 MyApp = null;
             }
             return ReturnValue;
@@ -1229,14 +1229,14 @@ namespace ZenviTra
 
             if (MyWorkbooks != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(MyWorkbooks);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(MyWorkbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(MyWorkbooks);
             }
 
             if (MyApp != null)
             {
                 MyApp.Application.Quit();
                 MyApp.Quit();
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(MyApp);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(MyApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(MyApp);
                 MyApp = null;
             }
             return ReturnValue;

@@ -12,17 +12,13 @@ namespace ZenviTra
     {
         #region Variable
         /// <summary>
-        /// The native functions return Int64 here, so the declared return types must match the
-        /// DLL's exports or the values read back will be wrong.
+        /// The cash-drawer driver calls that the code makes go to the stand-in for usbcr.dll, UsbCr.CashDrawer.
         /// </summary>
-        [DllImport("usbcr.dll")]
-        public static extern Int64 OpenUSBcr();
+        public static Int64 OpenUSBcr() { return UsbCr.CashDrawer.OpenUSBcr(); }
 
-        [DllImport("usbcr.dll")]
-        public static extern Int64 CloseUSBcr();
+        public static Int64 CloseUSBcr() { return UsbCr.CashDrawer.CloseUSBcr(); }
 
-        [DllImport("usbcr.dll")]
-        public static extern Int64 DrawerOpen(Int64 ID);
+        public static Int64 DrawerOpen(Int64 ID) { return UsbCr.CashDrawer.DrawerOpen(ID); }
 
         [DllImport("usbcr.dll")]
         public static extern Int64 DrawerState();
