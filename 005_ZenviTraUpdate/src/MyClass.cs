@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data.SqlClient;
 using System.Management;
 using Microsoft.Win32;
@@ -16,15 +17,15 @@ namespace ZenviTraUpdate
 {
     public class MyClass
     {        
-        public string m_strAddressForSolnoLio = "http://www.vendor-site.example/Update/";
-        public string m_strAddressForDataSourceFenvoNixServer = "http://www.vendor-site.example/DataServer/datasource.txt";    
+        public string m_strAddressForSolnoLio = ConfigurationManager.AppSettings["AddressForSolnoLio"] ?? "http://www.vendor-site.example/Update/";
+        public string m_strAddressForDataSourceFenvoNixServer = ConfigurationManager.AppSettings["AddressForDataSourceFenvoNixServer"] ?? "http://www.vendor-site.example/DataServer/datasource.txt";    
         public string m_strDataSourceFenvoNixServer = "";        
         public string ConnectionStringFenvoNixServer = "";
         public string m_strDatabaseNameFenvoNixServer = "FenvoNixServer";
         public string m_strUserNameFenvoNixServer = "stockuser";
         public string m_strPasswordFenvoNixServer = "<password>";
-        public string m_strAddressForCheckServerIP = "http://www.ip-service.example/ServerIP/";
-        public string m_strAddressForCheckCurrentIP = "http://www.ip-service.example/checkip.php";
+        public string m_strAddressForCheckServerIP = ConfigurationManager.AppSettings["AddressForCheckServerIP"] ?? "http://www.ip-service.example/ServerIP/";
+        public string m_strAddressForCheckCurrentIP = ConfigurationManager.AppSettings["AddressForCheckCurrentIP"] ?? "http://www.ip-service.example/checkip.php";
         string ZenviTraPath = "";
 
         public bool m_bCanReactivateProgram = false;

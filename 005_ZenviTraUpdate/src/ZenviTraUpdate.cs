@@ -1036,14 +1036,7 @@ namespace ZenviTraUpdate
                 {
                     try
                     {
-                        for (int i = 0; i < m_strFileNameArray.Length; i = i + 1)
-                        {
-                            if (File.Exists(m_strFileNameArray[i].Trim() + ".tmp"))
-                            {
-                                File.Delete(m_strFileNameArray[i].Trim());
-                                File.Move(m_strFileNameArray[i].Trim() + ".tmp", m_strFileNameArray[i].Trim());
-                            }
-                        }
+                        SwapInDownloadedFiles();
                     }
                     catch (Exception ex)
                     {
@@ -1121,6 +1114,21 @@ namespace ZenviTraUpdate
                     MessageBox.Show(strErrorLocalMessage, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 this.Close();
+            }
+        }
+
+        /// <summary>
+        /// แต่ละไฟล์ที่ download มา (.tmp) แทนที่ไฟล์เดิม
+        /// </summary>
+        private void SwapInDownloadedFiles()
+        {
+            for (int i = 0; i < m_strFileNameArray.Length; i = i + 1)
+            {
+                if (File.Exists(m_strFileNameArray[i].Trim() + ".tmp"))
+                {
+                    File.Delete(m_strFileNameArray[i].Trim());
+                    File.Move(m_strFileNameArray[i].Trim() + ".tmp", m_strFileNameArray[i].Trim());
+                }
             }
         }
 
