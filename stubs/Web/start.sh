@@ -1,6 +1,6 @@
 #!/bin/bash
-# Starts the vendor web stand-in (server.py) in the background on http://127.0.0.1:$ZVT_WEB_PORT/
-# serving $ZVT_WEB_ROOT; returns at once when the port already answers, else once it answers.
+# Starts the stand-in for the vendor's web hosts (server.py: update site, ServerIP look-up files, IP look-ups) in the background
+# on http://127.0.0.1:$ZVT_WEB_PORT/ (8080) serving $ZVT_WEB_ROOT (/tmp/zvt-web); returns at once when the port already answers, else once it answers.
 ROOT="${ZVT_WEB_ROOT:-/tmp/zvt-web}"
 PORT="${ZVT_WEB_PORT:-8080}"
 answers() { python3 -c "import socket,sys; socket.create_connection(('127.0.0.1',$PORT),1)" 2>/dev/null; }
