@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Data.SqlClient;
 using System.Diagnostics;
+using System.Configuration;
 
 namespace ZenviTraAutoBackup
 {
@@ -16,6 +17,9 @@ namespace ZenviTraAutoBackup
         String m_strApplicationStartupPath = "";
         String m_strUserID = "ZenviTra";
         String m_strPassword = "<db-password>";
+        // The public-IP look-up and the emergency DDNS server; App.config can point them elsewhere.
+        String m_strAddressForCheckCurrentIP = ConfigurationManager.AppSettings["AddressForCheckCurrentIP"] ?? "http://icanhazip.com";
+        String m_strDataSourceFenvoNixServer = ConfigurationManager.AppSettings["DataSourceFenvoNixServer"] ?? "203.0.113.10\\SQLEXPRESS,2301";
         DataSet ConnectionDataSet = new DataSet();
         DataSet LogDataSet = new DataSet();
         DataSet UpdateDDNSLogDataSet = new DataSet();
@@ -964,7 +968,7 @@ namespace ZenviTraAutoBackup
                     // cached address. The reply is trimmed of its trailing line break before it is
                     // compared.
                     client.CachePolicy = new System.Net.Cache.RequestCachePolicy(System.Net.Cache.RequestCacheLevel.NoCacheNoStore);
-                    strServerWanIP = client.DownloadString("http://icanhazip.com").Trim();
+                    strServerWanIP = client.DownloadString(m_strAddressForCheckCurrentIP).Trim();
 
                     // The server write is skipped when the address matches the last one reported
                     // in this session. The label starts as "-", so the first successful fetch
@@ -985,7 +989,7 @@ namespace ZenviTraAutoBackup
             if (bGoNext == true)
             {
                 String strConnect = "";
-                strConnect = "Data Source=203.0.113.10\\SQLEXPRESS,2301;database=FenvoNixServer;uid=ZenviTra;pwd=<db-password>";
+                strConnect = "Data Source=" + m_strDataSourceFenvoNixServer + ";database=FenvoNixServer;uid=ZenviTra;pwd=<db-password>";
                 SqlConnection Conn = new SqlConnection(strConnect);
                 SqlCommand Comm = Conn.CreateCommand();
 
