@@ -148,7 +148,7 @@ namespace DataTransmission
         private Label label55;
         private string m_strUserName = "<USERNAME>";
         private string m_strPassword = "<PASSWORD>";
-        private string m_strAddressForCheckIP = "http://www.vendor.example/ServerIP/";
+        private string m_strAddressForCheckIP = System.Configuration.ConfigurationManager.AppSettings["AddressForCheckIP"] ?? "http://www.vendor.example/ServerIP/";
         private string m_strDataTransmissionFileName = "datatransmission.dat";
         private string m_strDatabaseNameFenvoNixServer = "FenvoNixServer";
         private string m_strUserNameFenvoNixServer = "<USERNAME>";
