@@ -15,9 +15,7 @@ namespace DataTransmission
 		{
 			SqlConnection ConServer = null, ConClient = null;
 			SqlCommand SqlCmdServer = null, SqlCmdClient = null;
-			SqlTransaction SqlDaServer = null, SqlDaClient = null;
 			SqlDataReader reader = null;
-			SqlDataAdapter DataAdapter;
 			
 			int intOrd;
 			
@@ -39,34 +37,10 @@ namespace DataTransmission
 			DateTime ExpireDateServer = DateTime.Now.AddYears(-10);
 			DateTime ServerDateTime = DateTime.Now;
 
-			long lPercent = 0;
-			long lLastPercent	= 0;
-
 			bool bIsClientSNUse = false;
 
-			DateTime dtFinishTime;
 
 
-			// Declare DataSet
-			
-			DataSet ds	= new DataSet();
-
-			DataSet dtSellD	= new DataSet();
-			DataSet dtSellTemp	= new DataSet();
-			DataSet dtExpire	= new DataSet();
-			DataSet dtSellPMT	= new DataSet();
-			DataSet dtSellCPoint	= new DataSet();
-			DataSet dtSellCoupon	= new DataSet();
-			DataSet dtDrawerDetail	= new DataSet();
-			DataSet dtDrawerCurrency = new DataSet();
-			DataSet dorriVioCardDetail	= new DataSet();
-			
-			DataSet dtDrawer	= new DataSet();
-			
-			DataSet dtRepairJob	= new DataSet();
-			DataSet dtTableFoodCancelOrder	= new DataSet();
-			DataSet dtSellDeleteItem	= new DataSet();
-			DataSet dtLogInOutRec	= new DataSet();
 			
 			
 			
@@ -406,6 +380,47 @@ namespace DataTransmission
 					sErr = "Error while check server can use Product Expire Date ...\n\n" + Ex.Message;
 				}
 			}
+
+			// The parked data moves in UploadData, which then closes both connections and shows the
+			// result. A refused check above reaches it with bIsError false, so nothing moves.
+			UploadData(ConServer, ConClient, SqlCmdServer, SqlCmdClient, bIsClientSNUse, bIsError, sErr);
+		}
+
+		/// <summary>
+		/// The sections of UploadClick that move the parked data from the client to the server, run
+		/// on the connections that UploadClick opened and checked.
+		/// </summary>
+		private void UploadData(SqlConnection ConServer, SqlConnection ConClient, SqlCommand SqlCmdServer, SqlCommand SqlCmdClient, bool bIsClientSNUse, bool bIsError, string sErr)
+		{
+			SqlDataReader reader = null;
+			int intOrd;
+			SqlTransaction SqlDaServer = null, SqlDaClient = null;
+			SqlDataAdapter DataAdapter;
+			long lPercent = 0;
+			long lLastPercent	= 0;
+
+			DateTime dtFinishTime;
+
+			// Declare DataSet
+			
+			DataSet ds	= new DataSet();
+
+			DataSet dtSellD	= new DataSet();
+			DataSet dtSellTemp	= new DataSet();
+			DataSet dtExpire	= new DataSet();
+			DataSet dtSellPMT	= new DataSet();
+			DataSet dtSellCPoint	= new DataSet();
+			DataSet dtSellCoupon	= new DataSet();
+			DataSet dtDrawerDetail	= new DataSet();
+			DataSet dtDrawerCurrency = new DataSet();
+			DataSet dorriVioCardDetail	= new DataSet();
+			
+			DataSet dtDrawer	= new DataSet();
+			
+			DataSet dtRepairJob	= new DataSet();
+			DataSet dtTableFoodCancelOrder	= new DataSet();
+			DataSet dtSellDeleteItem	= new DataSet();
+			DataSet dtLogInOutRec	= new DataSet();
 
 			// Upload SellData
 			if(bIsError == true)
