@@ -35,9 +35,8 @@ namespace Janus.Windows.GridEX
             if (grid == null || grid.RootTable == null) { e.HasMorePages = false; return; }
             Graphics g = e.Graphics;
             Rectangle area = e.MarginBounds;
-            List<int> cols = grid.VisibleColumnsInOrder();
-            GridEXColumnCollection columns = grid.RootTable.Columns;
-            float total = cols.Sum(i => (float)Math.Max(columns[i].Width, 10));
+            List<GridEXColumn> cols = grid.VisibleColumnsInOrder();
+            float total = cols.Sum(c => (float)Math.Max(c.Width, 10));
             float scale = total > 0 ? Math.Min(area.Width / total, 1.5f) : 1f;
             using (var font = new Font(grid.Font.FontFamily, Math.Max(grid.Font.SizeInPoints * Math.Max(Math.Min(scale, 1f), 0.6f), 5f)))
             using (var bold = new Font(font, FontStyle.Bold))
@@ -50,13 +49,13 @@ namespace Janus.Windows.GridEX
 
                 // column headers on every page
                 float x = area.Left;
-                foreach (int i in cols)
+                foreach (GridEXColumn column in cols)
                 {
-                    var cell = new RectangleF(x, y, Math.Max(columns[i].Width, 10) * scale, lineHeight);
+                    var cell = new RectangleF(x, y, Math.Max(column.Width, 10) * scale, lineHeight);
                     g.FillRectangle(Brushes.Gainsboro, cell);
                     g.DrawRectangle(pen, cell.X, cell.Y, cell.Width, cell.Height);
-                    format.Alignment = Alignment(columns[i].HeaderAlignment);
-                    g.DrawString(columns[i].Caption, bold, Brushes.Black, cell, format);
+                    format.Alignment = Alignment(column.HeaderAlignment);
+                    g.DrawString(column.Caption, bold, Brushes.Black, cell, format);
                     x += cell.Width;
                 }
                 y += lineHeight;
@@ -68,7 +67,7 @@ namespace Janus.Windows.GridEX
                     GridEXRow row = nextRow < count ? grid.GetRow(nextRow) : null;
                     if (row != null && row.RowType == RowType.GroupHeader)
                     {
-                        var line = new RectangleF(x, y, cols.Sum(i => Math.Max(columns[i].Width, 10) * scale), lineHeight);
+                        var line = new RectangleF(x, y, cols.Sum(c => Math.Max(c.Width, 10) * scale), lineHeight);
                         g.FillRectangle(Brushes.WhiteSmoke, line);
                         g.DrawRectangle(pen, line.X, line.Y, line.Width, line.Height);
                         format.Alignment = StringAlignment.Near;
@@ -76,12 +75,12 @@ namespace Janus.Windows.GridEX
                     }
                     else
                     {
-                        foreach (int i in cols)
+                        foreach (GridEXColumn column in cols)
                         {
-                            var cell = new RectangleF(x, y, Math.Max(columns[i].Width, 10) * scale, lineHeight);
+                            var cell = new RectangleF(x, y, Math.Max(column.Width, 10) * scale, lineHeight);
                             g.DrawRectangle(pen, cell.X, cell.Y, cell.Width, cell.Height);
-                            format.Alignment = Alignment(columns[i].TextAlignment);
-                            string text = row != null ? grid.CellText(row, columns[i]) : grid.TotalText(columns[i]);
+                            format.Alignment = Alignment(column.TextAlignment);
+                            string text = row != null ? grid.CellText(row, column) : grid.TotalText(column);
                             g.DrawString(text, row != null ? font : bold, Brushes.Black, cell, format);
                             x += cell.Width;
                         }
