@@ -366,7 +366,7 @@ namespace SqlServerStandIn
         {
             if (n == 4) { int days = r.U16(); int mins = r.U16(); return Base.AddDays(days).AddMinutes(mins); }
             int d = r.I32(); uint ticks = r.U32();
-            return Base.AddDays(d).AddTicks((long)Math.Round(ticks * 10000m / 0.3m));
+            return Base.AddDays(d).AddTicks((long)Math.Round(ticks * 1000m / 0.3m) * 10);   // whole microseconds, as PostgreSQL keeps them
         }
     }
 }

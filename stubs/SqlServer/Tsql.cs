@@ -178,7 +178,8 @@ namespace SqlServerStandIn
                     return "numeric(" + a0 + (args.Count > 1 ? "," + args[1] : ",0") + ")";
                 case "float": return a0 != null && int.TryParse(a0, out int p) && p <= 24 ? "real" : "double precision";
                 case "real": return "real";
-                case "datetime": case "smalldatetime": case "datetime2": return "timestamp(3)";
+                case "datetime": case "datetime2": return "timestamp";
+                case "smalldatetime": return "timestamp(0)";
                 case "date": return "date";
                 case "time": return "time";
                 case "datetimeoffset": return "timestamptz";
@@ -204,6 +205,26 @@ namespace SqlServerStandIn
                 i++;
             }
             return PgType(name, args);
+        }
+
+        static readonly System.Text.RegularExpressions.Regex FracDate = new System.Text.RegularExpressions.Regex(
+            @"^(\d{1,2})[-/](\d{1,2})[-/](\d{4}) (\d{1,2}):(\d{1,2}):(\d{1,2})\.(\d{1,9})$");
+
+        /// <summary>'M-d-yyyy H:m:s.f' as SQL Server's datetime reads it: fractions go to the 1/300 second, so a time read back
+        /// and written again as text with its milliseconds finds the same row.</summary>
+        public static string DateLiteral(string s)
+        {
+            var m = FracDate.Match(s);
+            if (!m.Success) return s;
+            try
+            {
+                var g = m.Groups;
+                var d = new DateTime(int.Parse(g[3].Value), int.Parse(g[1].Value), int.Parse(g[2].Value), int.Parse(g[4].Value), int.Parse(g[5].Value), int.Parse(g[6].Value));
+                long ticks300 = (long)Math.Round(decimal.Parse("0." + g[7].Value, CultureInfo.InvariantCulture) * 300m, MidpointRounding.AwayFromZero);
+                d = d.AddTicks((long)Math.Round(ticks300 * 1000000m / 300m) * 10);
+                return d.ToString("yyyy-MM-dd HH:mm:ss.ffffff", CultureInfo.InvariantCulture);
+            }
+            catch (ArgumentOutOfRangeException) { return s; }
         }
 
         public static string QuoteId(string s) => "\"" + s.Replace("\"", "\"\"") + "\"";
@@ -358,7 +379,7 @@ namespace SqlServerStandIn
             var k = t[i];
             switch (k.Kind)
             {
-                case TK.Str: return Tsql.QuoteStr(k.Text);
+                case TK.Str: return Tsql.QuoteStr(Tsql.DateLiteral(k.Text));
                 case TK.Num: return k.Text;
                 case TK.Op: return k.Text;
                 case TK.Var:

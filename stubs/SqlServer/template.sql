@@ -25,7 +25,10 @@ CREATE AGGREGATE public.zvt_count(anyelement) (SFUNC = public.zvt_cnt, STYPE = i
 CREATE AGGREGATE public.sum(int) (SFUNC = int4pl, STYPE = int);
 
 -- date functions
-CREATE FUNCTION public.getdate() RETURNS timestamp(3) LANGUAGE sql STABLE AS 'SELECT localtimestamp(3)';
+-- GETDATE() keeps SQL Server's datetime grain, 1/300 second
+CREATE FUNCTION public.getdate() RETURNS timestamp LANGUAGE sql STABLE AS
+  $$SELECT date_trunc('second', t) + round(round((extract(microseconds FROM t) % 1000000) * 0.0003) * 1000000 / 300.0) * interval '1 microsecond'
+    FROM (SELECT localtimestamp AS t) n$$;
 CREATE FUNCTION public.sysdatetime() RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT localtimestamp';
 CREATE FUNCTION public.year(timestamp) RETURNS int LANGUAGE sql IMMUTABLE STRICT AS 'SELECT extract(year FROM $1)::int';
 CREATE FUNCTION public.month(timestamp) RETURNS int LANGUAGE sql IMMUTABLE STRICT AS 'SELECT extract(month FROM $1)::int';
@@ -35,7 +38,7 @@ CREATE FUNCTION public.zvt_part(text) RETURNS text LANGUAGE sql IMMUTABLE STRICT
     WHEN 'mm' THEN 'month' WHEN 'm' THEN 'month' WHEN 'dd' THEN 'day' WHEN 'd' THEN 'day' WHEN 'dy' THEN 'doy' WHEN 'y' THEN 'doy' WHEN 'dayofyear' THEN 'doy'
     WHEN 'wk' THEN 'week' WHEN 'ww' THEN 'week' WHEN 'dw' THEN 'dow' WHEN 'weekday' THEN 'dow' WHEN 'hh' THEN 'hour' WHEN 'mi' THEN 'minute' WHEN 'n' THEN 'minute'
     WHEN 'ss' THEN 'second' WHEN 's' THEN 'second' WHEN 'ms' THEN 'millisecond' ELSE lower($1) END$$;
-CREATE FUNCTION public.dateadd(text, float8, timestamp) RETURNS timestamp(3) LANGUAGE sql IMMUTABLE STRICT AS
+CREATE FUNCTION public.dateadd(text, float8, timestamp) RETURNS timestamp LANGUAGE sql IMMUTABLE STRICT AS
   $$SELECT CASE public.zvt_part($1) WHEN 'year' THEN $3 + make_interval(years => trunc($2)::int) WHEN 'quarter' THEN $3 + make_interval(months => 3 * trunc($2)::int)
     WHEN 'month' THEN $3 + make_interval(months => trunc($2)::int) WHEN 'week' THEN $3 + make_interval(weeks => trunc($2)::int)
     WHEN 'hour' THEN $3 + make_interval(hours => trunc($2)::int) WHEN 'minute' THEN $3 + make_interval(mins => trunc($2)::int)
