@@ -413,16 +413,54 @@ namespace SqlServerStandIn
             int curCmd = w0 == "INSERT" ? 0xC3 : w0 == "UPDATE" ? 0xC5 : w0 == "DELETE" ? 0xC4 : w0 == "SELECT" ? 0xC1 : 0;
             using (var cmd = running = Command(sql, order, ps))
             {
-                Guard(() =>
+                Func<int> run = () =>
                 {
                     using var rd = cmd.ExecuteReader();
                     if (rd.FieldCount > 0) { long n = Result(rd, w); w.Done(done, 0x11, 0xC1, n); }
                     else if (rd.RecordsAffected >= 0 && curCmd != 0) w.Done(done, 0x11, curCmd, rd.RecordsAffected);
                     else w.Done(done, 0x01, curCmd, 0);
                     return 0;
-                });
+                };
+                try { Guard(run); }
+                catch (PostgresException e) when ((e.SqlState == "22P02" || e.SqlState == "22007") && Convertible(cmd)) { Guard(run); }
             }
             if (ddl) Catalog.Reload(db, pg);
+        }
+
+        /// <summary>SQL Server converts an nvarchar parameter to the number or date it meets: '' is 0 (or 1900-01-01), '1,000.50' a
+        /// number. Gives the parameters their types (as PostgreSQL infers them) and values; false when nothing changes.</summary>
+        bool Convertible(NpgsqlCommand cmd)
+        {
+            var texts = cmd.Parameters.Where(p => p.NpgsqlDbType == NpgsqlTypes.NpgsqlDbType.Unknown && p.Value is string).ToList();
+            if (texts.Count == 0) return false;
+            string[] types;
+            try
+            {
+                types = Guard(() =>
+                {
+                    Program.Exec(pg, "PREPARE zvt_probe AS " + cmd.CommandText);
+                    try { return ((string)Program.Scalar(pg, "SELECT parameter_types::text FROM pg_prepared_statements WHERE name = 'zvt_probe'")).Trim('{', '}').Split(','); }
+                    finally { Program.Exec(pg, "DEALLOCATE zvt_probe"); }
+                });
+            }
+            catch (PostgresException) { return false; }
+            bool changed = false;
+            for (int i = 0; i < cmd.Parameters.Count; i++)
+            {
+                var p = cmd.Parameters[i];
+                if (!texts.Contains(p)) continue;
+                string v = ((string)p.Value).Trim();
+                string t = i < types.Length ? types[i].Trim('"') : "";
+                if (t == "integer" || t == "bigint" || t == "smallint" || t == "numeric")
+                {
+                    if (v == "") v = "0";
+                    else if (t == "numeric") v = v.Replace(",", "");
+                }
+                else if ((t.StartsWith("timestamp") || t == "date") && v == "") v = "1900-01-01";
+                else continue;
+                if (v != (string)p.Value) { p.Value = v; changed = true; }
+            }
+            return changed;
         }
 
         /// <summary>Writes a result set with SQL Server's column types; returns the row count.</summary>
