@@ -277,6 +277,8 @@ namespace SqlServerStandIn
             if (t.Count > 1 && t[0].Is("INSERT") && !t[1].Is("INTO")) t.Insert(1, new Tok { Kind = TK.Word, Text = "INTO" });
             bool orderBy = false;
             int depth = 0;
+            var inner = new Dictionary<int, string>();     // TOP of a subquery: its LIMIT goes before its ')'
+
             while (i < t.Count)
             {
                 var k = t[i];
@@ -292,13 +294,17 @@ namespace SqlServerStandIn
                         if (t[i].IsOp("(")) i = Tsql.Match(t, i) + 1; else i++;
                         string n = Emit(t.GetRange(st, i - st));
                         if (i < t.Count && t[i].Is("PERCENT")) i++;
-                        if (depth == 0) limit = n; else sb.Append("/*top*/ ");
+                        if (depth == 0) limit = n; else inner[depth] = n;
                     }
                     if (first) { i = SelectList(t, i, sb); first = false; }
                     continue;
                 }
                 if (k.IsOp("(")) depth++;
-                if (k.IsOp(")")) depth--;
+                if (k.IsOp(")"))
+                {
+                    if (inner.TryGetValue(depth, out string lim)) { sb.Append("LIMIT ").Append(lim).Append(' '); inner.Remove(depth); }
+                    depth--;
+                }
                 if (depth == 0 && k.Is("ORDER") && i + 1 < t.Count && t[i + 1].Is("BY")) orderBy = true;
                 if (depth == 0 && k.Is("UNION")) orderBy = false;
                 if (orderBy && (k.Kind == TK.Str || k.Kind == TK.Quoted || (k.Kind == TK.Word && !Tsql.Reserved.Contains(k.Text))) &&
