@@ -700,7 +700,7 @@ namespace SqlServerStandIn
             if (!Directory.Exists(Path.GetDirectoryName(file)))
                 throw new SqlError(3201, "Cannot open backup device '" + path + "'. Operating system error 3(The system cannot find the path specified.).");
             var cs = new NpgsqlConnectionStringBuilder(Program.PgBase);
-            var psi = new ProcessStartInfo("/usr/lib/postgresql/15/bin/pg_dump") { RedirectStandardError = true, UseShellExecute = false };
+            var psi = new ProcessStartInfo(Path.Combine(Environment.GetEnvironmentVariable("ZVT_PGBIN") ?? "/usr/lib/postgresql/15/bin", "pg_dump")) { RedirectStandardError = true, UseShellExecute = false };
             foreach (var a in new[] { "-h", cs.Host, "-p", cs.Port.ToString(), "-U", cs.Username, "-Fc", "-f", file, found }) psi.ArgumentList.Add(a);
             using var p = Process.Start(psi);
             string err = p.StandardError.ReadToEnd();

@@ -4,7 +4,7 @@
 set -e
 HERE="$(cd "$(dirname "$0")" && pwd)"
 DIR=/tmp/zvt-sqlserver
-PGBIN=/usr/lib/postgresql/15/bin
+PGBIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)   # Debian's postgresql (15 or newer)
 PGPORT=54329
 answers() { (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; }
 answers && exit 0
@@ -28,7 +28,7 @@ DLL="$HERE/bin/SqlServerStandIn.dll"
 if [ ! -f "$DLL" ] || [ -n "$(find "$HERE" -maxdepth 1 \( -name '*.cs' -o -name '*.sql' -o -name '*.csproj' \) -newer "$DLL")" ]; then
   dotnet build "$HERE/SqlServer.csproj" -nologo -v q >"$DIR/build.log" 2>&1 || { cat "$DIR/build.log"; exit 1; }
 fi
-ZVT_PG="Host=127.0.0.1;Port=$PGPORT;Username=postgres" nohup dotnet "$DLL" >>"$DIR/tds.log" 2>&1 9>&- &
+ZVT_PG="Host=127.0.0.1;Port=$PGPORT;Username=postgres" ZVT_PGBIN="$PGBIN" nohup dotnet "$DLL" >>"$DIR/tds.log" 2>&1 9>&- &
 for i in $(seq 1 300); do
   answers && exit 0
   kill -0 $! 2>/dev/null || { tail -20 "$DIR/tds.log"; exit 1; }
