@@ -74,6 +74,7 @@ namespace SqlServerStandIn
                     Exec(a, "CREATE DATABASE " + Template + " TEMPLATE template0 ENCODING 'UTF8'");
                     using (var t = Admin(Template)) Exec(t, sql);
                     Exec(a, "COMMENT ON DATABASE " + Template + " IS '" + hash + "'");
+                    Exec(a, "DROP DATABASE IF EXISTS master WITH (FORCE)");   // master holds only what the template gives
                 }
                 if (Scalar(a, "SELECT 1 FROM pg_database WHERE datname = 'master'") == null)
                     Exec(a, "CREATE DATABASE master TEMPLATE " + Template);

@@ -14,6 +14,7 @@ CREATE FUNCTION public.ltrim(citext) RETURNS citext LANGUAGE sql IMMUTABLE STRIC
 CREATE FUNCTION public.rtrim(timestamp) RETURNS citext LANGUAGE sql IMMUTABLE STRICT AS
   $$SELECT (to_char($1, 'Mon ') || lpad(extract(day FROM $1)::int::text, 2) || ' ' || to_char($1, 'YYYY ') || lpad(to_char($1, 'FMHH12'), 2) || to_char($1, ':MIAM'))::citext$$;
 CREATE FUNCTION public.rtrim(numeric) RETURNS citext LANGUAGE sql IMMUTABLE STRICT AS 'SELECT $1::text::citext';
+CREATE FUNCTION public.rtrim(integer) RETURNS citext LANGUAGE sql IMMUTABLE STRICT AS 'SELECT $1::text::citext';
 CREATE FUNCTION public.len(text) RETURNS int LANGUAGE sql IMMUTABLE STRICT AS 'SELECT length(pg_catalog.rtrim($1))';
 CREATE FUNCTION public.upper(citext) RETURNS citext LANGUAGE sql IMMUTABLE STRICT AS 'SELECT pg_catalog.upper($1::text)::citext';
 CREATE FUNCTION public.lower(citext) RETURNS citext LANGUAGE sql IMMUTABLE STRICT AS 'SELECT pg_catalog.lower($1::text)::citext';
