@@ -226,10 +226,10 @@ namespace ZenviTra
 			return objReturn;
 		}
 		/// <summary>
-		/// Draws StringIn in up to MaxLine equal rows of RectangleFIn and returns the 1-based index
+		/// Draws StringIn in up to MaxLine (default 1) equal rows of RectangleFIn and returns the 1-based index
 		/// of the last row that was drawn. The returned value is 1 when nothing is drawn.
 		/// </summary>
-		public int myDrawString(Graphics GraphicsIn,RectangleF RectangleFIn,string StringIn,Font FontIn,StringFormat StringFormatIn,int MaxLine)
+		public int myDrawString(Graphics GraphicsIn,RectangleF RectangleFIn,string StringIn,Font FontIn,StringFormat StringFormatIn,int MaxLine = 1)
 		{
 			int intReturn;
 			Font objFont;

@@ -14,7 +14,6 @@ using System.Management;
 namespace ZenviTra{
     public partial class MyClass{ 
 	    //SmartMenu รองรับเมนูมากสุดถึงระดับ Level3
-        public DataSet SmartMenuDataSet;
         /// <summary>
         /// Creates the "SmartMenu" table and fills it with one row per menu entry. SmartMenuDataSet
         /// must already exist before this runs. Tables.Add throws DuplicateNameException if a table

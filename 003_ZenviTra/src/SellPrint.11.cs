@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using Security;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Drawing;

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using GenCode128;
-using CytarexUtil;
 
 namespace ZenviTra
 {

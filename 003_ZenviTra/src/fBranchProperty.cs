@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Data;
-using ShareClass;
 
 namespace ZenviTra
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using System.Data.SqlClient;
-using JCS;
 using Microsoft.DirectX.AudioVideoPlayback;
 
 namespace ZenviTra

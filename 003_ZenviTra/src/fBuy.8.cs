@@ -10,17 +10,8 @@ namespace ZenviTra
 	
 	using Janus.Windows.GridEX;
 
-	public class fBuy : Form
+	public partial class fBuy : Form
 	{
-        private Label lbTotalPrice;
-        public Label lbSupplierName;
-		public MyClass myClass;
-        public long lMode = 0;
-        public long m_lOldBuyNumber = 0;
-        public long m_lOldSupplierNumber = 0;
-        public decimal m_dOldAdvanceCNPayMoney = 0;
-        public long lLoginONumber = 0;
-        public long lSupplierNumber = 0;
 
         public void AutoInsertToSellExpire(SqlCommand myCommand, long SellNumberIn, long PNIn, DateTime ExpireIn, string LotNumberIn, decimal NumExpireIn)
         {

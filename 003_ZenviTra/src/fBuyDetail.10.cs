@@ -9,30 +9,6 @@ namespace ZenviTra
 {
 	public partial class fBuyDetail : System.Windows.Forms.Form
 	{
-        public Janus.Windows.GridEX.GridEX dtGBuy;
-		public System.Windows.Forms.ProgressBar pbPercent;
-        public MyClass myClass;
-        public DataSet ReportDataSet;
-        public DataSet LangReportPageNormalDataSet;
-
-        private DateTime dtPrintDate;
-
-        private int iCountReportRow;
-        private int iCountPage;
-        private int iCountLine;
-
-        private decimal dTotalPrice;
-
-        public string m_strLangReportPageNormalFileName;
-
-        private decimal dCashPay;
-        private decimal dChequePay;
-        private decimal dTransferPay;
-        private decimal dCNSupplierPay;
-        private decimal dAdvanceCNPay;
-
-        private decimal dTotalUnpaid;
-        private bool bPrintItemInBill;
 
         private void btPrintReport_Click(object sender, System.EventArgs e)
         {

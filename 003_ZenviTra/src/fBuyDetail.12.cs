@@ -7,35 +7,10 @@ using System.Windows.Forms;
 
 namespace ZenviTra
 {
-	public class fBuyDetail : System.Windows.Forms.Form
+	public partial class fBuyDetail : System.Windows.Forms.Form
 	{
-		private System.Windows.Forms.ComboBox cbBranchName;
-		private System.Windows.Forms.DateTimePicker dpStartDate;
-		private System.Windows.Forms.TextBox tbBuyNumber;
-        public Janus.Windows.GridEX.GridEX dtGBuy;
-		private System.Windows.Forms.TextBox tbCopy;
-        public Janus.Windows.GridEX.GridEX dtGProduct;
-        public Janus.Windows.GridEX.GridEX dtGProductSet;
-		public System.Windows.Forms.ComboBox cbProductGroup;
-		private System.Windows.Forms.TabControl tabControl1;
-		private System.Windows.Forms.TabPage ConditionBuy1;
-		public System.Windows.Forms.ComboBox cbBrand;
-		private System.Windows.Forms.TabPage ConditionBranch;
-		public System.Windows.Forms.TextBox tbComment;
-		public Janus.Windows.GridEX.GridEX dtGSN;
-		public System.Windows.Forms.TextBox tbPODocNumber;
-		private System.Windows.Forms.TextBox tbPOBillNumber;
-		public System.Windows.Forms.TextBox tbServiceName;
-		public System.Windows.Forms.TextBox tbBarcode;
-		public MyClass myClass;
-        public const string tBrandName = "ไม่ระบุยี่ห้อสินค้า";
-		public System.Data.DataSet BuyDataSet;
-		public System.Data.DataSet BrandDataSet;
-
-		private bool m_bDocbProductGroupSelectedIndexChanged;
 
 		#region คุณสมบัติ
-		public System.Drawing.Color ColorZeroFore;
 		#endregion
 
 		private void btApprove_Click(object sender, System.EventArgs e)

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using ExcelReport;
 using Microsoft.Office.Interop.Excel;
 
 namespace ZenviTra

@@ -8,7 +8,6 @@ namespace ZenviTra
 {
 	public partial class fCNCustomer : System.Windows.Forms.Form
 	{
-		public ZenviTra.MyClass myClass;
 
 		#region Destructor
 		protected override void Dispose( bool disposing )

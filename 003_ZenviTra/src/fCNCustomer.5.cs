@@ -6,7 +6,6 @@ using Janus.Windows.GridEX;
 using Janus.Windows.GridEX;
 using System.Net.NetworkInformation;
 using Janus.Data;
-using ZenviTra.Connection;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using GENKERNEL;
 using ZenviTra.Properties;
 
 namespace ZenviTra

@@ -9,7 +9,6 @@ using Microsoft.DirectX.AudioVideoPlayback ;
 using System.IO.Ports;
 using Janus.Windows.GridEX;
 
-using FenvoNix.Standards;
 #endregion
 
 namespace ZenviTra

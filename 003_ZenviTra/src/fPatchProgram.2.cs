@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using Janus.Windows.GridEX;
 
-using LogicLayer;
 
 namespace ZenviTra
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.ComponentModel;
-using SharedClass;
 
 namespace ZenviTra
 {

@@ -7,31 +7,9 @@ using System.Data.SqlClient;
 
 namespace ZenviTra
 {
-    public class fProduct : System.Windows.Forms.Form
+    public partial class fProduct : System.Windows.Forms.Form
     {
-        public System.Windows.Forms.Label lbNumberItems;
-        public System.Windows.Forms.Label lbNumberItems2;
-        public Janus.Windows.GridEX.GridEX dtGProduct;
 
-        public MyClass myClass;
-
-        public decimal m_dNumInput;
-
-        public fQuotation fPQuotation;
-
-        public System.Data.DataSet FormLangDataSet;
-        public string m_strFormLangObjectText, m_strFormLangObjectText2, m_strFormLangObjectText3;
-        public System.Drawing.Font m_fFormLangFont;
-
-        public System.Data.DataSet QuotationDDataSet;
-
-        public System.Data.DataSet ProductDataSet;
-
-        public int iCalculateAccurateSumPriceLine;
-
-        public int iProductPriceID;
-        public int iQuotationUseLastSellPrice;
-        
         #region Function
 
         /// <summary>

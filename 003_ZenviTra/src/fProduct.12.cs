@@ -10,27 +10,8 @@ namespace ZenviTra
 	/// Form that lists products for picking and adds the picked ones to the sale on the owning
 	/// fSell form (fPSell), pricing each line the same way for both target tables.
 	/// </summary>
-	public class fProduct:Form
+	public partial class fProduct:Form
 	{
-		public Label lbNumberItems;
-		public GridEX dtGProduct;
-		
-		public MyClass myClass;
-		
-		public decimal m_dNumInput;
-		public decimal m_dDCPercentLineInput;
-		public fSell fPSell;
-		public DataSet FormLangDataSet;
-		public string m_strFormLangObjectText;
-		public string m_strFormLangObjectText2;
-		public string m_strFormLangObjectText3;
-		public Font m_fFormLangFont;
-		
-		public DataSet SellDDataSet;
-		public DataSet ProductDataSet;
-		public int iCalculateAccurateSumPriceLine;
-		public int iSellUseLastSellPrice;
-		public int iProductPriceID;
 		
 		//=================================================OKFromSellProduct
 		

@@ -13,21 +13,9 @@ namespace ZenviTra
     /// Picker form for a point-of-sale screen. It adds the products chosen in dtGProduct as set
     /// parts under the product line currently selected on fPSell.
     /// </summary>
-    public class fProduct : System.Windows.Forms.Form
+    public partial class fProduct : System.Windows.Forms.Form
     {
-        public Janus.Windows.GridEX.GridEX dtGProduct;
-        public System.Windows.Forms.Label lbNumberItems2;
-        public MyClass myClass;
-        public decimal m_dNumInput;
-        public fSell fPSell;
         //Multi language
-        public System.Data.DataSet FormLangDataSet;
-        public String m_strFormLangObjectText;
-        public String m_strFormLangObjectText2;
-        public String m_strFormLangObjectText3;
-        public Font m_fFormLangFont;
-        public System.Data.DataSet SellDDataSet;
-        public System.Data.DataSet ProductDataSet;
 
         /// <summary>
         /// Each selected product is checked on its own. A failing product shows its own warning and

@@ -12,29 +12,12 @@ using System.Security.AccessControl;
 
 namespace ZenviTra
 {
-    public class fProduct : System.Windows.Forms.Form
+    public partial class fProduct : System.Windows.Forms.Form
     {
-        public Janus.Windows.GridEX.GridEX dtGProduct;
-        public System.Windows.Forms.Label lbNumberItems;
-        public MyClass myClass;
 
         // receive data from frmSalesOrder
-        public decimal m_dNumInput;
-        public decimal m_dDCPercentLineInput;
-        public fSalesOrder fPSalesOrder;
 
         // SET FormLangDataSet SETTING
-        public DataSet FormLangDataSet;
-        public string m_strFormLangObjectText, m_strFormLangObjectText2, m_strFormLangObjectText3;
-        public Font m_fFormLangFont;
-
-        public DataSet SalesOrderDDataSet;
-        public DataSet ProductDataSet;
-
-        public int iCalculateAccurateSumPriceLine;
-        public int iSellUseLastSellPrice;
-
-        public int iProductPriceID;
 
         private void OKFromSalesOrderProduct()
         {

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Janus.Windows.GridEX;
-using AlphaPOS;
 using Microsoft.VisualBasic;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Collections.Generic;

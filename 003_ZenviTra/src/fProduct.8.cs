@@ -14,7 +14,6 @@ namespace ZenviTra
 {
     public partial class fProduct : System.Windows.Forms.Form
     {
-        public MyClass myClass;
 
         /// <summary>
         /// Adds each selected product as a raw material of the product open in

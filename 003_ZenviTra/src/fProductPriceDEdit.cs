@@ -5,11 +5,9 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 
-using JanusDemo;
 
 using Janus.Windows.GridEX;
 
-using KeyCheck;
 
 
 using Excel = Microsoft.Office.Interop.Excel;

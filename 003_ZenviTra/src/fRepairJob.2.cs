@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using Janus.Windows.GridEX;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
-using FenvoNix;
 using Microsoft.Win32;
 
 namespace ZenviTra

@@ -10,21 +10,6 @@ namespace ZenviTra
 {
     public partial class fReportSellBySingleCustomer : Form
     {
-        public MyClass myClass;
-        private ComboBox cbProductViewType;
-        public GridEX dtGProduct;
-        public GridEX dtGOfficer;
-        private ComboBox cbPriceType;
-        public Color ColorZeroFore;
-        public Color ColorTotalRowFore;
-        public DataSet ProductDataSet;
-        public DataSet OfficerDataSet;
-        private Int32 iReportType;
-        private Int32 iProductViewType;
-        private Int32 iOfficerViewType;
-        private Int32 iStartYear;
-        private Int32 iEndYear;
-        private Boolean m_bCanViewProfit;
 
         /// <summary>
         /// Rebuilds the product grid from scratch on every call. The column set depends on

@@ -2,7 +2,7 @@ namespace ZenviTra
 {
 	public partial class fSalesOrder : global::System.Windows.Forms.Form
 	{
-		public void CalculateVolumePrice(long PNIn, string LUnitIn, long ExceptPriceAtItem)
+		public void CalculateVolumePrice(long PNIn, string LUnitIn, long ExceptPriceAtItem = 0)
 		{
 			global::System.Data.DataRow[] orderRows = null;
 			global::System.Data.DataRow[] productRows = null;

@@ -18,31 +18,6 @@ namespace ZenviTra
 {
     public partial class fSell : System.Windows.Forms.Form
     {
-        public System.Windows.Forms.Label lbTotalPrice;
-        public System.Windows.Forms.Label lbNumberItems;
-        public System.Windows.Forms.DateTimePicker dpDate;
-        public System.Windows.Forms.ComboBox cbPriceType;
-        public System.Windows.Forms.TextBox tbAutoInput;
-        public System.Windows.Forms.TextBox tbNumber;
-        public System.Windows.Forms.TextBox tbDCPercentLine;
-        public System.Windows.Forms.Label lbLastInputItem;
-
-        public Janus.Windows.GridEX.GridEX dtGProduct;
-
-        public MyClass myClass;
-        public Int64 lCustomerNumber;
-        public System.Data.DataSet ProductDataSet;
-        public System.Data.DataSet SellDDataSet;
-        public System.Data.DataSet SellSNDataSet;
-
-        public Int64 m_lMemberLevel;
-
-        public int iSellSumSameBarcode;
-        public int iSellShowNumStock;
-        public int iCalculateAccurateSumPriceLine;
-        public int iSellUseLastSellPrice;
-
-        public int iProductPriceID;
 
         /// <summary>
         /// Adds one scanned serial-numbered unit to the current bill. It returns false with

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using Janus.Windows.GridEX;
 using System.Runtime.InteropServices;
-using Management;
 using System.Web.Services;
 using System.Net.Mail;
 using System.Web.UI;

@@ -11,56 +11,6 @@ namespace ZenviTra
 {
 	public partial class fSell : Form
 	{
-		private Button btAddNewProductSet;
-		private Button btAddProductSet;
-		private Label lbDCCashPre;
-		private Label lbDCPercentPre;
-		public Label lbNumberItems3;
-		public Label lbNumberItems;
-		private Button btRefreshStock;
-		private Label lbProductSet;
-		private Button btViewLastSellPrice;
-		public Label lbHeadDetail;
-		public GridEX dtGProductSet;
-		private Button btProductSizeDown;
-		private Button btProductSizeUp;
-		private Label lbAutoInput;
-		public TextBox tbAutoInput;
-		public TextBox tbNumber;
-		public TextBox tbAutoInputSet;
-		public TextBox tbNumberSet;
-		private Button btNumber;
-		public TextBox tbDCPercentLine;
-		private Button btDCPercentLine;
-		public Label lbDCPercentLineAfter;
-		private CheckBox cbPrintSellBillRepeatedly;
-		public Label lbLastInputItem;
-		private TabControl tabControl1;
-		public Label lbTotalUnit;
-		public Label lbTotalPoint;
-		private Label lbUsePoint;
-		private Button btHotProduct;
-		public GridEX dtGSN;
-		private Panel pnSummary;
-		public GridEX dtGProduct;
-		public MyClass myClass;
-		public fMain fPMain;
-		public int iMode;
-		public bool bIsSave;
-		private int m_iHotProductGroupPage;
-		private bool m_bDocbPriceType_SelectedIndexChanged;
-		private bool m_bForceClose;
-		private bool m_bCanViewProductLastSellPrice;
-		private bool m_bCanUseEditButton;
-		private bool m_bCanOpenMultipleSellPage;
-		public DataSet FormLangDataSet;
-		public DataSet FormLangExceptControlDataSet;
-		public string m_strFormLangFileName;
-		public string m_strFormLangObjectText;
-		public Font m_fFormLangFont;
-		private int iSellPrintAsk;
-		public int iSellAutoPressHotProductButton;
-		public bool m_bCanDemo;
 
 		private void fSell_Shown(object sender, EventArgs e)
 		{

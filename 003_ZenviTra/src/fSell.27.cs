@@ -11,55 +11,6 @@ namespace ZenviTra
 {
 	public partial class fSell : System.Windows.Forms.Form
 	{
-		public long lLoginONumber;
-        public int iMode;
-        public decimal m_dMoneyPerPoint;
-        public decimal m_dPointReceiveFromCPoint;
-        public decimal m_dPointReceiveFromProduct;
-        public decimal m_dPointReceive;
-        public decimal m_dPointUse;
-        private bool m_bDoRefreshPMT;
-        private bool m_bDoCompanySelectedIndexChanged;
-        private bool m_btmTimeChangeTik;
-
-        public DataSet ProductDataSet;
-        public DataSet SellDDataSet;
-        public DataSet SellCPointDataSet;
-        public DataSet CompanyDataSet;
-        public DataSet CPointDDataSet;
-        public DataSet CPointCanUseDataSet;
-
-        public decimal m_dCustomerPoint;
-        public bool m_bCanCollectPoint;
-
-        public int iCalculateAccurateSumPriceLine;
-
-        public System.Windows.Forms.ComboBox cbHaveTax;
-        public System.Windows.Forms.ComboBox cbVatType;
-        public System.Windows.Forms.Label lbTotalPrice;
-        private System.Windows.Forms.Label lbSumMoney;
-        public System.Windows.Forms.Label lbMoney;
-        public System.Windows.Forms.DateTimePicker dpDate;
-        public System.Windows.Forms.TextBox tbBillNumber;
-        public System.Windows.Forms.ComboBox cbPriceType;
-        private System.Windows.Forms.CheckBox cbAutoInvoice;
-        public System.Windows.Forms.TextBox tbAutoInput;
-        public System.Windows.Forms.Label lbLastInputItem;
-        private System.Windows.Forms.TabControl tabControl1;
-        private System.Windows.Forms.TabPage tpDetail1;
-        public System.Windows.Forms.ComboBox cbCompany;
-        public System.Windows.Forms.Label lbTotalPoint;
-        private System.Windows.Forms.Label lbDCPoint;
-        private System.Windows.Forms.Label lbPointUse;
-        public System.Windows.Forms.TextBox tbIncoterms;
-        public System.Windows.Forms.TextBox tbModeOfShipment;
-        public System.Windows.Forms.TextBox tbPortOfDischarge;
-        public System.Windows.Forms.TextBox tbPortOfLoading;
-        public System.Windows.Forms.TextBox tbCountryOfOrigin;
-        public System.Windows.Forms.TextBox tbTermOfPayment;
-        private System.Windows.Forms.Label lbDCPMT; 
-
-        public MyClass myClass;
 
         private void cbCompany_SelectedIndexChanged(object sender, System.EventArgs e)
         {

@@ -6,7 +6,6 @@ using System.Security.Cryptography;
 using Janus.Windows.GridEX;
 using Microsoft.Office.Interop;
 using Excel = Microsoft.Office.Interop.Excel;
-using ShareControl;
 
 
 namespace ZenviTra

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using Janus.Data;
 using Janus.Windows.GridEX;
-using WebService;
 using System.Security.Cryptography;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.DirectX.AudioVideoPlayback;

@@ -11,43 +11,6 @@ namespace ZenviTra
 {
 public partial class fSellDetail : Form
 {
-	public Label lbPayDetail;
-	public GridEX dtGSell;
-	public GridEX dtGProductSet;
-	public GridEX dtGProduct;
-	public Label lbNumberItems4;
-	public Label lbNumberItems2;
-	public Label lbNumberItems3;
-	public Label lbSetName;
-	public Label lbProductName;
-	private TabPage tabPageCPoint;
-	public Label lbTotalPoint;
-	public Label lbCPoint;
-	public Label lbProductPoint;
-	public Label lbBillDetail;
-	public GridEX dtGSN;
-	public Label lbProductSetName;
-	public TextBox tbAddText;
-	public Label lbNumberItemsGateCardCode;
-	public MyClass myClass;
-    public long lLoginONumber;
-    public DataSet SellDataSet;
-    public DataSet SellDDataSet;
-    public DataSet SellSNDataSet;
-    public DataSet SNShowDataSet;
-	public DataSet ProductDataSet;
-    public DataSet ProductSetDataSet;
-	public DataSet ExpireShowDataSet;
-    public DataSet SellPMTDataSet;
-	public DataSet SellPMTMPackageDataSet;
-	public DataSet SellCPointDataSet;
-	public DataSet ReceiveDetailDataSet;
-	public DataSet GateCardCodeDataSet;
-	private DateTime m_dtServerDateTime;
-	private bool m_bCanCancelSell;
-	private bool m_bCanSellWithoutOpenWorkingTime;
-	private bool m_bCanEditCancelSellWhenNotCurrentDay;
-	public int iSellWorkingTime;
 	/// <summary>
 	/// Returns an empty string when the PN is not found or Name is null. If several rows match, the
 	/// last non-null name wins.

@@ -10,51 +10,6 @@ namespace ZenviTra
 {
 	public partial class fStock : System.Windows.Forms.Form
 	{
-		private PictureBox pbPicture;
-		public System.Windows.Forms.Label lbNumberItems2;
-		public Janus.Windows.GridEX.GridEX dtGStock;
-		public Janus.Windows.GridEX.GridEX dtGMoreDetail;
-		private TextBox tbComment;
-		private TabControl tabControl1;
-		private TextBox tbProductCode;
-		public TextBox tbName;
-		private TabPage tpCondition2;
-		public ComboBox cbCategory;
-
-		public int iMode;
-		public NewSell.fSell fPSell;
-
-		public DateTime dtSearchDate;
-
-		public MyLib.MyClass myClass;
-
-		private int iFX;
-		private int iFW ;
-		private int iFH;
-		private double iFRatio;
-
-		public DataSet SellDDataSet;
-		public DataSet SellSNDataSet;
-
-		public long lLoginONumber = 0;
-		public decimal m_dDCPercentLineInput = 0;
-
-		private bool m_bOnload;
-
-		private bool m_bCanViewCost;
-		private bool m_bCanUseProductPrice2;
-		private bool m_bCanUseProductPrice3;
-		private bool m_bCanUseProductPrice4;
-		private bool m_bCanUseProductPrice5;
-		private bool m_bCanViewMinPrice;
-		private bool m_bCanViewNumStock;
-
-		public DataSet MoreDetailDataSet;
-
-		public int iCalculateAccurateSumPriceLine = 0;
-		public int iSellUseLastSellPrice = 0;
-
-		public String m_strSerialNumber = "";
 
 		private void SetColumnColorStock()
 		{

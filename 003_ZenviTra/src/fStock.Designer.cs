@@ -9,36 +9,6 @@ namespace ZenviTra
 {
     public partial class fStock : Form
     {
-        public Label lbNumberItems;
-        public GridEX dtGStock;
-        private TextBox tbCopy;
-        private Label lbSumDetail;
-        private Button btEditSellPrice;
-        public GridEX dtGMoreDetail;
-        private TextBox tbComment;
-        public GridEX dtGExpire;
-        private Label lbExpire;
-        public Label lbNumberItemsExpire;
-        private CheckBox cbExpandGroup;
-        private TextBox tbMainSupplier;
-        private TabControl tabControl1;
-        private TabPage tpCondition1;
-        public ComboBox cbBrand;
-        private TextBox tbProductCode;
-        private TextBox tbBarcode;
-        public TextBox tbName;
-        private ComboBox cbBranchName;
-        public ComboBox cbProductColor;
-
-        public int iMode;
-        public MyClass myClass;
-        public Int64 lLoginONumber;
-        bool m_bOnSelectAllRows;
-        string m_strGridLayoutStockFileName;
-        Boolean m_bCanViewCost, m_bCanViewNumStock;
-        public DataSet StockDataSet;
-        public DataSet MoreDetailDataSet, StockExpireDataSet;
-        public Color ColorZeroFore;
 
         private void ctCopy_Click(object sender, EventArgs e)
         {

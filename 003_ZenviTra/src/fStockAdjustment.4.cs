@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using Janus.Windows.GridEX;
-using FenvoNix;
 
 namespace ZenviTra
 {

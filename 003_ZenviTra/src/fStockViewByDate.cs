@@ -8,7 +8,6 @@ using Janus.Windows.GridEX;
 using System.Management;
 using Microsoft.Office.Interop.Excel;
 using Excel=Microsoft.Office.Interop.Excel;
-using DundasWinChart;
 
 namespace ZenviTra
 {
