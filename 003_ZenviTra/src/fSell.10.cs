@@ -407,7 +407,7 @@ namespace ZenviTra
                     // Alert Number
                     if (iSellShowNumStock == 1)
                     {
-                        lAlertNumber = myClass.GetNumAlert(lPN, myClass.BranchNumber);
+                        lAlertNumber = (long)myClass.GetNumAlert(lPN, myClass.BranchNumber);
 
                         if (lAlertNumber == -1)
                         {
@@ -637,7 +637,7 @@ namespace ZenviTra
                 {
                     lPN = Convert.ToInt32(drMasterRows[i]["PN"]);
 
-                    lAlertNumber = myClass.GetNumAlert(lPN, myClass.BranchNumber);
+                    lAlertNumber = (long)myClass.GetNumAlert(lPN, myClass.BranchNumber);
 
                     if (lAlertNumber == -1)
                     {

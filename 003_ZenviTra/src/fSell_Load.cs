@@ -606,7 +606,7 @@ namespace ZenviTra
 
                     if (iSellShowNumStock == 1)
                     {
-                        iMinNumber = myClass.GetNumAlert(iPN, myClass.BranchNumber);
+                        iMinNumber = (long)myClass.GetNumAlert(iPN, myClass.BranchNumber);
                         // A value of -1 from GetNumAlert means no alert is set, so the minimum is
                         // turned off and reported as 0.
                         if (iMinNumber == -1)
@@ -794,7 +794,7 @@ namespace ZenviTra
                 for (int i = 0; i < foundRows.Length; i++)
                 {
                     iPN = Convert.ToInt32(foundRows[i]["PN"]);
-                    iMinNumber = myClass.GetNumAlert(iPN, myClass.BranchNumber);
+                    iMinNumber = (long)myClass.GetNumAlert(iPN, myClass.BranchNumber);
                     if (iMinNumber == -1)
                     {
                         bActiveMin = false;
