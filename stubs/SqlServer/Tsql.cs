@@ -178,7 +178,8 @@ namespace SqlServerStandIn
                     return "numeric(" + a0 + (args.Count > 1 ? "," + args[1] : ",0") + ")";
                 case "float": return a0 != null && int.TryParse(a0, out int p) && p <= 24 ? "real" : "double precision";
                 case "real": return "real";
-                case "datetime": case "smalldatetime": case "datetime2": return "timestamp(3)";
+                case "datetime": case "datetime2": return "timestamp";
+                case "smalldatetime": return "timestamp(0)";
                 case "date": return "date";
                 case "time": return "time";
                 case "datetimeoffset": return "timestamptz";
@@ -204,6 +205,26 @@ namespace SqlServerStandIn
                 i++;
             }
             return PgType(name, args);
+        }
+
+        static readonly System.Text.RegularExpressions.Regex FracDate = new System.Text.RegularExpressions.Regex(
+            @"^(\d{1,2})[-/](\d{1,2})[-/](\d{4}) (\d{1,2}):(\d{1,2}):(\d{1,2})\.(\d{1,9})$");
+
+        /// <summary>'M-d-yyyy H:m:s.f' as SQL Server's datetime reads it: fractions go to the 1/300 second, so a time read back
+        /// and written again as text with its milliseconds finds the same row.</summary>
+        public static string DateLiteral(string s)
+        {
+            var m = FracDate.Match(s);
+            if (!m.Success) return s;
+            try
+            {
+                var g = m.Groups;
+                var d = new DateTime(int.Parse(g[3].Value), int.Parse(g[1].Value), int.Parse(g[2].Value), int.Parse(g[4].Value), int.Parse(g[5].Value), int.Parse(g[6].Value));
+                long ticks300 = (long)Math.Round(decimal.Parse("0." + g[7].Value, CultureInfo.InvariantCulture) * 300m, MidpointRounding.AwayFromZero);
+                d = d.AddTicks((long)Math.Round(ticks300 * 1000000m / 300m) * 10);
+                return d.ToString("yyyy-MM-dd HH:mm:ss.ffffff", CultureInfo.InvariantCulture);
+            }
+            catch (ArgumentOutOfRangeException) { return s; }
         }
 
         public static string QuoteId(string s) => "\"" + s.Replace("\"", "\"\"") + "\"";
@@ -256,6 +277,8 @@ namespace SqlServerStandIn
             if (t.Count > 1 && t[0].Is("INSERT") && !t[1].Is("INTO")) t.Insert(1, new Tok { Kind = TK.Word, Text = "INTO" });
             bool orderBy = false;
             int depth = 0;
+            var inner = new Dictionary<int, string>();     // TOP of a subquery: its LIMIT goes before its ')'
+
             while (i < t.Count)
             {
                 var k = t[i];
@@ -271,13 +294,17 @@ namespace SqlServerStandIn
                         if (t[i].IsOp("(")) i = Tsql.Match(t, i) + 1; else i++;
                         string n = Emit(t.GetRange(st, i - st));
                         if (i < t.Count && t[i].Is("PERCENT")) i++;
-                        if (depth == 0) limit = n; else sb.Append("/*top*/ ");
+                        if (depth == 0) limit = n; else inner[depth] = n;
                     }
                     if (first) { i = SelectList(t, i, sb); first = false; }
                     continue;
                 }
                 if (k.IsOp("(")) depth++;
-                if (k.IsOp(")")) depth--;
+                if (k.IsOp(")"))
+                {
+                    if (inner.TryGetValue(depth, out string lim)) { sb.Append("LIMIT ").Append(lim).Append(' '); inner.Remove(depth); }
+                    depth--;
+                }
                 if (depth == 0 && k.Is("ORDER") && i + 1 < t.Count && t[i + 1].Is("BY")) orderBy = true;
                 if (depth == 0 && k.Is("UNION")) orderBy = false;
                 if (orderBy && (k.Kind == TK.Str || k.Kind == TK.Quoted || (k.Kind == TK.Word && !Tsql.Reserved.Contains(k.Text))) &&
@@ -358,7 +385,7 @@ namespace SqlServerStandIn
             var k = t[i];
             switch (k.Kind)
             {
-                case TK.Str: return Tsql.QuoteStr(k.Text);
+                case TK.Str: return Tsql.QuoteStr(Tsql.DateLiteral(k.Text));
                 case TK.Num: return k.Text;
                 case TK.Op: return k.Text;
                 case TK.Var:
