@@ -169,7 +169,8 @@ namespace Dundas.Charting.WinControl
             }
 
             pane.AxisChange(graphics);
-            string valueFormat = string.IsNullOrEmpty(area.AxisY.LabelStyle.Format) ? "G" : area.AxisY.LabelStyle.Format;
+            // Point labels show the value as it is (the series have no label format of their own).
+            const string valueFormat = "G";
             if (barLabels)
             {
                 Zed.BarItem.CreateBarLabels(pane, false, valueFormat);
