@@ -7,37 +7,61 @@ using System.Text;
 using Microsoft.Win32;
 using Xunit;
 
-/// <summary>004 FenvoNixAutoBackup: the backup job through the form's own code, against the SQL stand-in.</summary>
+// The backup dumps every database on the SQL stand-in and the DDNS test recreates FenvoNixServer, so these run alone.
+[CollectionDefinition("AutoBackup all databases", DisableParallelization = true)]
+public class AutoBackupCollection { }
+
+/// <summary>004 FenvoNixAutoBackup: the backup and the WAN-IP report through the form's own code, against the stand-ins.</summary>
+[Collection("AutoBackup all databases")]
 public class AutoBackupTests
 {
     static readonly string[] s_strStoreDatabases = { "zvtautobackupa", "zvtautobackupb" };
 
-    [Fact]
-    public void BackupWritesOneFilePerStoreDatabaseIntoADatedFolderAndKeepsTheNewest20()
+    static void Sql(string strConnect, string strSql, params object[] Values)
     {
-        StandIns.StartSql();
-        using (SqlConnection Conn = new SqlConnection("Data Source=127.0.0.1;uid=ZenviTra;pwd=<db-password>"))
+        using (SqlConnection Conn = new SqlConnection(strConnect))
         {
             Conn.Open();
-            foreach (string strDb in s_strStoreDatabases)
-            {
-                SqlCommand Comm = new SqlCommand("SELECT COUNT(*) FROM master.sys.databases WHERE [name] = @name", Conn);
-                Comm.Parameters.AddWithValue("@name", strDb);
-                if (Convert.ToInt32(Comm.ExecuteScalar()) == 0)
-                    new SqlCommand("CREATE DATABASE [" + strDb + "]", Conn).ExecuteNonQuery();
-            }
+            SqlCommand Comm = new SqlCommand(strSql, Conn);
+            for (int i = 0; i < Values.Length; i++) Comm.Parameters.AddWithValue("@p" + i, Values[i]);
+            Comm.ExecuteNonQuery();
         }
+    }
 
-        // The program folder: connection.dat with a "(local)" server row, in the layout that 003's
-        // fLogIn.SaveConnectionToFile writes (format 1; 003 does not build yet, so the bytes are written here).
+    /// <summary>A program folder holding connection.dat with one "(local)" server row, in the layout that 003's
+    /// fLogIn.SaveConnectionToFile writes (format 1; 003's login form is not driven here, so the bytes are written here).</summary>
+    static string ProgramFolder()
+    {
         string strDir = Path.Combine(Path.GetTempPath(), "zvt-autobackup-" + Guid.NewGuid().ToString("N"));
-        string strBackupDir = Path.Combine(strDir, "Database Backup");
         Directory.CreateDirectory(strDir);
         using (BinaryWriter bw = new BinaryWriter(File.Create(Path.Combine(strDir, "connection.dat")), Encoding.UTF8))
         {
             bw.Write((byte)0); bw.Write(1); bw.Write(1); bw.Write(0);
             bw.Write(1); bw.Write("(local)"); bw.Write(s_strStoreDatabases[0]); bw.Write(""); bw.Write(""); bw.Write(1); bw.Write(1); bw.Write("");
         }
+        return strDir;
+    }
+
+    /// <summary>The form as the program starts it, reading its files from strDir (its Application.StartupPath + "\\"), after Load.</summary>
+    static ZenviTraAutoBackup.ZenviTraAutoBackup StartForm(string strDir)
+    {
+        var Form = new ZenviTraAutoBackup.ZenviTraAutoBackup();
+        typeof(ZenviTraAutoBackup.ZenviTraAutoBackup).GetField("m_strApplicationStartupPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, strDir + "\\");
+        Form.Show();
+        return Form;
+    }
+
+    static void Run(ZenviTraAutoBackup.ZenviTraAutoBackup Form, string strMethod) =>
+        typeof(ZenviTraAutoBackup.ZenviTraAutoBackup).GetMethod(strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, null);
+
+    [Fact]
+    public void BackupWritesOneFilePerStoreDatabaseIntoADatedFolderAndKeepsTheNewest20()
+    {
+        StandIns.StartSql();
+        foreach (string strDb in s_strStoreDatabases)
+            Sql("Data Source=127.0.0.1;uid=ZenviTra;pwd=x", "IF DB_ID(@p0) IS NULL CREATE DATABASE [" + strDb + "]", strDb);
+        string strDir = ProgramFolder();
+        string strBackupDir = Path.Combine(strDir, "Database Backup");
         // 21 earlier runs, so with this run's folder the two oldest are past the 20 kept.
         for (int i = 0; i < 21; i++)
         {
@@ -45,18 +69,15 @@ public class AutoBackupTests
             Directory.CreateDirectory(strOld);
             File.WriteAllText(Path.Combine(strOld, "old"), "x");
         }
-
         // A server PC ("(local)" in connection.dat) gets the autostart entry at each backup.
         RegistryKey Run = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
         Run.DeleteValue("ZenlaTro", false);
-        var Form = new ZenviTraAutoBackup.ZenviTraAutoBackup();
+
+        var Form = StartForm(strDir);
         try
         {
-            // The form reads its files from its start folder (Application.StartupPath + "\\").
-            typeof(ZenviTraAutoBackup.ZenviTraAutoBackup).GetField("m_strApplicationStartupPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, strDir + "\\");
-            Form.Show();
             DateTime dtStart = DateTime.Now;
-            typeof(ZenviTraAutoBackup.ZenviTraAutoBackup).GetMethod("BackupDatabase", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, null);
+            AutoBackupTests.Run(Form, "BackupDatabase");
 
             string[] strFolders = Directory.GetDirectories(strBackupDir).Select(Path.GetFileName).OrderBy(s => s).ToArray();
             Assert.Equal(20, strFolders.Length);
@@ -75,6 +96,42 @@ public class AutoBackupTests
             Form.Dispose();
             Run.DeleteValue("ZenlaTro", false);
             Directory.Delete(strDir, true);
+        }
+    }
+
+    [Fact]
+    public void WanIpReportWritesThePublicIpIntoTheVendorCustomerRow()
+    {
+        StandIns.StartSql();
+        StandIns.StartWeb();
+        const string Vendor = "Data Source=127.0.0.1;database=FenvoNixServer;uid=ZenviTra;pwd=x";
+        Sql("Data Source=127.0.0.1;uid=ZenviTra;pwd=x", "IF DB_ID('FenvoNixServer') IS NOT NULL DROP DATABASE FenvoNixServer\nCREATE DATABASE FenvoNixServer");
+        Sql(Vendor, File.ReadAllText(Path.Combine(StandIns.Root, "stubs/SqlServer/FenvoNixServer.sql")));
+        Sql(Vendor, "INSERT INTO Customer(ID,CustomerCode,Name) VALUES(4,@p0,N'Test Shop')", "C0004");
+        string strDir = ProgramFolder();
+        File.WriteAllText(Path.Combine(strDir, "customercode.dat"), "C0004\r\n");
+
+        // App.config points the public-IP look-up at the web stand-in and the DDNS server at the SQL stand-in.
+        var Form = StartForm(strDir);
+        try
+        {
+            AutoBackupTests.Run(Form, "UpdateDDNS");
+        }
+        finally
+        {
+            Form.Dispose();
+            Directory.Delete(strDir, true);
+        }
+        using (SqlConnection Conn = new SqlConnection(Vendor))
+        {
+            Conn.Open();
+            SqlCommand Comm = new SqlCommand("SELECT RTRIM(ServerWANIP) AS 'ServerWANIP', DATEDIFF(minute, DDNSLastUpdate, GETDATE()) AS 'Age' FROM Customer WHERE ID = 4", Conn);
+            using (SqlDataReader Read = Comm.ExecuteReader())
+            {
+                Assert.True(Read.Read());
+                Assert.Equal("127.0.0.1", Read.GetString(0));
+                Assert.InRange(Read.GetInt32(1), 0, 1);
+            }
         }
     }
 }
