@@ -105,6 +105,7 @@ public class AutoBackupTests
         StandIns.StartSql();
         StandIns.StartWeb();
         const string Vendor = "Data Source=127.0.0.1;database=FenvoNixServer;uid=ZenviTra;pwd=x";
+        SqlConnection.ClearAllPools();    // pooled sessions of earlier tests would hold the database that is dropped here
         Sql("Data Source=127.0.0.1;uid=ZenviTra;pwd=x", "IF DB_ID('FenvoNixServer') IS NOT NULL DROP DATABASE FenvoNixServer\nCREATE DATABASE FenvoNixServer");
         Sql(Vendor, File.ReadAllText(Path.Combine(StandIns.Root, "stubs/SqlServer/FenvoNixServer.sql")));
         Sql(Vendor, "INSERT INTO Customer(ID,CustomerCode,Name) VALUES(4,@p0,N'Test Shop')", "C0004");
