@@ -7,26 +7,10 @@ using System.Text;
 using Microsoft.Win32;
 using Xunit;
 
-// The backup dumps every database on the SQL stand-in and the DDNS test recreates FenvoNixServer, so these run alone.
-[CollectionDefinition("AutoBackup all databases", DisableParallelization = true)]
-public class AutoBackupCollection { }
-
 /// <summary>004 FenvoNixAutoBackup: the backup and the WAN-IP report through the form's own code, against the stand-ins.</summary>
-[Collection("AutoBackup all databases")]
 public class AutoBackupTests
 {
     static readonly string[] s_strStoreDatabases = { "zvtautobackupa", "zvtautobackupb" };
-
-    static void Sql(string strConnect, string strSql, params object[] Values)
-    {
-        using (SqlConnection Conn = new SqlConnection(strConnect))
-        {
-            Conn.Open();
-            SqlCommand Comm = new SqlCommand(strSql, Conn);
-            for (int i = 0; i < Values.Length; i++) Comm.Parameters.AddWithValue("@p" + i, Values[i]);
-            Comm.ExecuteNonQuery();
-        }
-    }
 
     /// <summary>A program folder holding connection.dat with one "(local)" server row, in the layout that 003's
     /// fLogIn.SaveConnectionToFile writes (format 1; 003's login form is not driven here, so the bytes are written here).</summary>
@@ -59,7 +43,7 @@ public class AutoBackupTests
     {
         StandIns.StartSql();
         foreach (string strDb in s_strStoreDatabases)
-            Sql("Data Source=127.0.0.1;uid=ZenviTra;pwd=x", "IF DB_ID(@p0) IS NULL CREATE DATABASE [" + strDb + "]", strDb);
+            StandIns.Sql(StandIns.Master, "IF DB_ID(@p0) IS NULL CREATE DATABASE [" + strDb + "]", strDb);
         string strDir = ProgramFolder();
         string strBackupDir = Path.Combine(strDir, "Database Backup");
         // 21 earlier runs, so with this run's folder the two oldest are past the 20 kept.
@@ -102,13 +86,9 @@ public class AutoBackupTests
     [Fact]
     public void WanIpReportWritesThePublicIpIntoTheVendorCustomerRow()
     {
-        StandIns.StartSql();
         StandIns.StartWeb();
-        const string Vendor = "Data Source=127.0.0.1;database=FenvoNixServer;uid=ZenviTra;pwd=x";
-        SqlConnection.ClearAllPools();    // pooled sessions of earlier tests would hold the database that is dropped here
-        Sql("Data Source=127.0.0.1;uid=ZenviTra;pwd=x", "IF DB_ID('FenvoNixServer') IS NOT NULL DROP DATABASE FenvoNixServer\nCREATE DATABASE FenvoNixServer");
-        Sql(Vendor, File.ReadAllText(Path.Combine(StandIns.Root, "stubs/SqlServer/FenvoNixServer.sql")));
-        Sql(Vendor, "INSERT INTO Customer(ID,CustomerCode,Name) VALUES(4,@p0,N'Test Shop')", "C0004");
+        StandIns.CreateVendorDatabase();
+        StandIns.Sql(StandIns.Vendor, "INSERT INTO Customer(ID,CustomerCode,Name) VALUES(4,@p0,N'Test Shop')", "C0004");
         string strDir = ProgramFolder();
         File.WriteAllText(Path.Combine(strDir, "customercode.dat"), "C0004\r\n");
 
@@ -123,7 +103,7 @@ public class AutoBackupTests
             Form.Dispose();
             Directory.Delete(strDir, true);
         }
-        using (SqlConnection Conn = new SqlConnection(Vendor))
+        using (SqlConnection Conn = new SqlConnection(StandIns.Vendor))
         {
             Conn.Open();
             SqlCommand Comm = new SqlCommand("SELECT RTRIM(ServerWANIP) AS 'ServerWANIP', DATEDIFF(minute, DDNSLastUpdate, GETDATE()) AS 'Age' FROM Customer WHERE ID = 4", Conn);

@@ -8,26 +8,11 @@ using Xunit;
 /// <summary>002 EmergencyDDNS against the SQL Server stand-in: its one job writes the WAN IP that the server sees into the vendor database.</summary>
 public class EmergencyDDNSTests
 {
-    const string Vendor = "Data Source=127.0.0.1;database=FenvoNixServer;uid=ZenviTra;pwd=x";
-
-    static void Sql(string conn, string sql)
-    {
-        using (var cn = new SqlConnection(conn))
-        {
-            cn.Open();
-            var cmd = cn.CreateCommand();
-            cmd.CommandText = sql;
-            cmd.ExecuteNonQuery();
-        }
-    }
-
     [Fact]
     public void WritesTheServersWanIpIntoTheCustomerRow()
     {
-        StandIns.StartSql();
-        Sql("Data Source=127.0.0.1;uid=ZenviTra;pwd=x", "IF DB_ID('FenvoNixServer') IS NOT NULL DROP DATABASE FenvoNixServer\nCREATE DATABASE FenvoNixServer");
-        Sql(Vendor, File.ReadAllText(Path.Combine(StandIns.Root, "stubs/SqlServer/FenvoNixServer.sql")));
-        Sql(Vendor, "INSERT INTO Customer(ID,CustomerCode,Name) VALUES(7,N'C0007',N'Test Shop') INSERT INTO MainStatus(EmergencyDDNS) VALUES(1)");
+        StandIns.CreateVendorDatabase();
+        StandIns.Sql(StandIns.Vendor, "INSERT INTO Customer(ID,CustomerCode,Name) VALUES(7,N'C0007',N'Test Shop') INSERT INTO MainStatus(EmergencyDDNS) VALUES(1)");
 
         // 002 reads its settings from the current folder. It has no writer for connection.dat or customercode.dat, and
         // MyClass.CreateFenvoNixServerDataSourceFile writes an empty data source, so the files are written in their formats here:
@@ -61,7 +46,7 @@ public class EmergencyDDNSTests
         Assert.True(t.Join(60000), "EmergencyDDNS showed an error message");
         Assert.Null(error);
 
-        using (var cn = new SqlConnection(Vendor))
+        using (var cn = new SqlConnection(StandIns.Vendor))
         {
             cn.Open();
             var cmd = cn.CreateCommand();

@@ -9,11 +9,7 @@ using System.Windows.Forms;
 using Xunit;
 using Update = ZenviTraUpdate.ZenviTraUpdate;
 
-[CollectionDefinition("ZenviTraUpdate folder", DisableParallelization = true)]
-public class UpdateFolder { }
-
 /// <summary>005, the updater: created as 003's File > Update Program creates it; it works in the current folder (the program folder).</summary>
-[Collection("ZenviTraUpdate folder")]
 public class UpdateTests
 {
     static readonly string UpdateDir = Path.Combine(StandIns.WebRoot, "Update");
@@ -54,7 +50,7 @@ public class UpdateTests
     public void RefusesForWantOfASubscription()
     {
         StandIns.StartWeb();
-        StandIns.StartSql();
+        StandIns.CreateVendorDatabase();
         // the vendor database's address is a [host] data source, looked up in ServerIP/<host>.txt
         Directory.CreateDirectory(Path.Combine(StandIns.WebRoot, "DataServer"));
         Directory.CreateDirectory(Path.Combine(StandIns.WebRoot, "ServerIP"));
