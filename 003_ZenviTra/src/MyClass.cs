@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.IO;
+using System.Configuration;
 using System.Runtime.InteropServices;
 
 namespace ZenviTra
@@ -55,12 +56,12 @@ namespace ZenviTra
         public string m_strPassword = "<password>";
         public string m_strEncryptString = "<encryption-key>";
 
-        public string m_strAddressForFenvoNixUpdate = "http://www.vendor.example/Update/";
-        public string m_strAddressForDataSourceFenvoNixServer = "http://www.vendor.example/FenvoNixServer/datasource.txt";
+        public string m_strAddressForFenvoNixUpdate = ConfigurationManager.AppSettings["AddressForFenvoNixUpdate"] ?? "http://www.vendor.example/Update/";
+        public string m_strAddressForDataSourceFenvoNixServer = ConfigurationManager.AppSettings["AddressForDataSourceFenvoNixServer"] ?? "http://www.vendor.example/FenvoNixServer/datasource.txt";
         public string m_strFenvoNixServerDataSourceFileName = "sbssvdts.dat";
-        public string m_strAddressForUpdateDetail = "http://www.vendor.example/Update/UpdateDetail.dat";
+        public string m_strAddressForUpdateDetail = ConfigurationManager.AppSettings["AddressForUpdateDetail"] ?? "http://www.vendor.example/Update/UpdateDetail.dat";
 
-        public string m_strDataSourceFenvoNixServer = "203.0.113.22\\SQLEXPRESS,2301"; //FenvoNixServer
+        public string m_strDataSourceFenvoNixServer = ConfigurationManager.AppSettings["DataSourceFenvoNixServer"] ?? "203.0.113.22\\SQLEXPRESS,2301"; //FenvoNixServer
         public string m_strDatabaseNameFenvoNixServer = "FenvoNixServer";
         public string m_strUserNameFenvoNixServer = "stockuser";
         public string m_strPasswordFenvoNixServer = "<password>";
@@ -72,9 +73,9 @@ namespace ZenviTra
         public Int64 m_lNumDigitInvoice = 5;//จำนวนหลักให้ Invoice แจ้งเตือน
         public Int64 m_lDecimalPlaces = 2;
 
-        public string m_strAddressForCheckServerIP = "http://www.tools.example/ServerIP/";
-        public string m_strAddressForCheckCurrentIP = "http://www.tools.example/checkip.php";
-        public string m_strAddressForCheckCurrentIP2 = "http://www.vendor.example/FenvoNixServer/checkip.php";
+        public string m_strAddressForCheckServerIP = ConfigurationManager.AppSettings["AddressForCheckServerIP"] ?? "http://www.tools.example/ServerIP/";
+        public string m_strAddressForCheckCurrentIP = ConfigurationManager.AppSettings["AddressForCheckCurrentIP"] ?? "http://www.tools.example/checkip.php";
+        public string m_strAddressForCheckCurrentIP2 = ConfigurationManager.AppSettings["AddressForCheckCurrentIP2"] ?? "http://www.vendor.example/FenvoNixServer/checkip.php";
         
         public Int64[] m_lLimitSearch;//Option LimitSearchRecord
 

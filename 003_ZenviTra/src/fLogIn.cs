@@ -2330,7 +2330,7 @@ namespace ZenviTra
 
         private void pbOnlineFAQ_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.fenvonix.example/help/FAQ.html");
+            System.Diagnostics.Process.Start(System.Configuration.ConfigurationManager.AppSettings["AddressForFAQ"] ?? "http://www.fenvonix.example/help/FAQ.html");
         }
 
         private void pbOnlineFAQ_MouseEnter(object sender, System.EventArgs e)
