@@ -86,7 +86,7 @@ public class OutsideLibrariesTests
     }
 
     /// <summary>A row with the given values (DBNull leaves a column NULL); every other column gets its type's zero (now, for a date).</summary>
-    static void InsertRow(SqlConnection conn, string strTable, params object[] aNameValues)
+    internal static void InsertRow(SqlConnection conn, string strTable, params object[] aNameValues)
     {
         DataTable schema = new DataTable();
         new SqlDataAdapter("SELECT * FROM " + strTable + " WHERE 1 = 0", conn).FillSchema(schema, SchemaType.Source);
