@@ -15,8 +15,13 @@ public sealed class NeedsStoreSchemaFactAttribute : FactAttribute
     }
 }
 
+/// <summary>WinForms under Mono draws text through libgdiplus/pango, which must not run on two threads at once.</summary>
+[CollectionDefinition("DataTransmission forms", DisableParallelization = true)]
+public class DataTransmissionForms { }
+
 /// <summary>001 DataTransmission: its jobs through the form's own methods, against store databases on the SQL stand-in.</summary>
-public class DataTransmissionTests
+[Collection("DataTransmission forms")]
+public class DataTransmissionTests : IDisposable
 {
     const string DataSource = "127.0.0.1";
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
@@ -28,11 +33,20 @@ public class DataTransmissionTests
         catch { return null; }
     }
 
+    readonly System.Collections.Generic.List<string> m_astrDatabases = new System.Collections.Generic.List<string>();
+
+    public void Dispose()
+    {
+        SqlConnection.ClearAllPools();
+        foreach (string strDb in m_astrDatabases) Scalar("master", "DROP DATABASE [" + strDb + "]");
+    }
+
     /// <summary>A new store database, made as 003's log-in form makes one: CreateDatabase, CreateTable, InitialDatabaseValue.</summary>
-    static string NewStoreDatabase(string strPrefix)
+    string NewStoreDatabase(string strPrefix)
     {
         StandIns.StartSql();
         string strDb = strPrefix + DateTime.Now.Ticks;
+        m_astrDatabases.Add(strDb);
         Type t = MyClassType();
         object myClass = Activator.CreateInstance(t);
         t.GetField("m_strDataSource").SetValue(myClass, DataSource);
