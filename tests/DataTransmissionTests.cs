@@ -6,15 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
-/// <summary>Runs only where 003's MyClass (bin/ZenviTra.exe) is built, since the store databases are made by its CreateTable.</summary>
-public sealed class NeedsStoreSchemaFactAttribute : FactAttribute
-{
-    public NeedsStoreSchemaFactAttribute()
-    {
-        if (DataTransmissionTests.MyClassType() == null) Skip = "003's MyClass.CreateTable is not built yet (bin/ZenviTra.exe)";
-    }
-}
-
 /// <summary>WinForms under Mono draws text through libgdiplus/pango, which must not run on two threads at once.</summary>
 [CollectionDefinition("DataTransmission forms", DisableParallelization = true)]
 public class DataTransmissionForms { }
@@ -25,13 +16,6 @@ public class DataTransmissionTests : IDisposable
 {
     const string DataSource = "127.0.0.1";
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-    internal static Type MyClassType()
-    {
-        string strExe = Path.Combine(StandIns.Root, "bin", "ZenviTra.exe");
-        try { Type t = Assembly.LoadFrom(strExe).GetType("ZenviTra.MyClass"); return t != null && t.GetMethod("CreateTable") != null ? t : null; }
-        catch { return null; }
-    }
 
     readonly System.Collections.Generic.List<string> m_astrDatabases = new System.Collections.Generic.List<string>();
 
@@ -47,12 +31,14 @@ public class DataTransmissionTests : IDisposable
         StandIns.StartSql();
         string strDb = strPrefix + DateTime.Now.Ticks;
         m_astrDatabases.Add(strDb);
-        Type t = MyClassType();
-        object myClass = Activator.CreateInstance(t);
-        t.GetField("m_strDataSource").SetValue(myClass, DataSource);
-        t.GetField("m_strDatabaseName").SetValue(myClass, strDb);
-        foreach (string strStep in new[] { "CreateDatabase", "CreateTable", "InitialDatabaseValue" })
-            Assert.True((bool)t.GetMethod(strStep).Invoke(myClass, new object[] { strDb }), strStep);
+        ZenviTra.MyClass myClass = new ZenviTra.MyClass { m_strDataSource = DataSource, m_strDatabaseName = strDb };
+        using (Timer t = new Timer { Interval = 100 })
+        {
+            // a step's error shows in a message box: it is closed, so that the step fails instead of waiting
+            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray()) f.Close(); };
+            t.Start();
+            Assert.True(myClass.CreateDatabase(strDb) && myClass.CreateTable(strDb) && myClass.InitialDatabaseValue(strDb), "store database " + strDb);
+        }
         return strDb;
     }
 
@@ -95,7 +81,7 @@ public class DataTransmissionTests : IDisposable
 
     static string Detail(object f) => ((Label)f.GetType().GetField("lbDetail", Any).GetValue(f)).Text;
 
-    [NeedsStoreSchemaFact]
+    [Fact]
     public void DownloadCopiesMasterRowsFromServerToClient()
     {
         string strServer = NewStoreDatabase("dtserver"), strClient = NewStoreDatabase("dtclient");
@@ -119,7 +105,7 @@ public class DataTransmissionTests : IDisposable
             1, 1, 1, 1, 0, 1, 1m, "pcs", 1m, 100m, 0m, "", 0m, 100m, 100m, 1);
     }
 
-    [NeedsStoreSchemaFact]
+    [Fact]
     public void UploadMovesParkedSaleFromClientToServer()
     {
         string strServer = NewStoreDatabase("dtserver"), strClient = NewStoreDatabase("dtclient");
@@ -136,7 +122,7 @@ public class DataTransmissionTests : IDisposable
         Assert.Equal(1, Convert.ToInt32(Scalar(strServer, "SELECT COUNT(*) FROM SellD WHERE BranchNumber = 1")));
     }
 
-    [NeedsStoreSchemaFact]
+    [Fact]
     public void UploadIsRefusedWhileTheServerHasNoExpiryAndKeepsTheParkedSale()
     {
         string strServer = NewStoreDatabase("dtserver"), strClient = NewStoreDatabase("dtclient");
