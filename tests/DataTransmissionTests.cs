@@ -6,12 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
-/// <summary>WinForms under Mono draws text through libgdiplus/pango, which must not run on two threads at once.</summary>
-[CollectionDefinition("DataTransmission forms", DisableParallelization = true)]
-public class DataTransmissionForms { }
-
-/// <summary>001 DataTransmission: its jobs through the form's own methods, against store databases on the SQL stand-in.</summary>
-[Collection("DataTransmission forms")]
 public class DataTransmissionTests : IDisposable
 {
     const string DataSource = "127.0.0.1";
@@ -25,20 +19,11 @@ public class DataTransmissionTests : IDisposable
         foreach (string strDb in m_astrDatabases) Scalar("master", "DROP DATABASE [" + strDb + "]");
     }
 
-    /// <summary>A new store database, made as 003's log-in form makes one: CreateDatabase, CreateTable, InitialDatabaseValue.</summary>
+    /// <summary>A new store database, made as 003's log-in form makes one, dropped after the test.</summary>
     string NewStoreDatabase(string strPrefix)
     {
-        StandIns.StartSql();
-        string strDb = strPrefix + DateTime.Now.Ticks;
+        string strDb = StandIns.NewStoreDatabase(strPrefix, DataSource).m_strDatabaseName;
         m_astrDatabases.Add(strDb);
-        ZenviTra.MyClass myClass = new ZenviTra.MyClass { m_strDataSource = DataSource, m_strDatabaseName = strDb };
-        using (Timer t = new Timer { Interval = 100 })
-        {
-            // a step's error shows in a message box: it is closed, so that the step fails instead of waiting
-            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray()) f.Close(); };
-            t.Start();
-            Assert.True(myClass.CreateDatabase(strDb) && myClass.CreateTable(strDb) && myClass.InitialDatabaseValue(strDb), "store database " + strDb);
-        }
         return strDb;
     }
 

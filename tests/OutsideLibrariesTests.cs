@@ -108,14 +108,7 @@ public class OutsideLibrariesTests
     [Fact]
     public void ServiceSalesReportDrawsItsChartFromTheDatabase()
     {
-        StandIns.StartSql();
-        MyClass myClass = new MyClass();
-        string strDb = "zvtchart" + DateTime.Now.Ticks;
-        myClass.m_strDataSource = "127.0.0.1";
-        myClass.m_strDatabaseName = strDb;
-        foreach (string strStep in new[] { "CreateDatabase", "CreateTable", "InitialDatabaseValue" })
-            Assert.True((bool)typeof(MyClass).GetMethod(strStep).Invoke(myClass, new object[] { strDb }), strStep);
-        myClass.ConnectionString = "Data Source=127.0.0.1;database=" + strDb + ";uid=" + myClass.m_strUserName + ";pwd=" + myClass.m_strPassword;
+        MyClass myClass = StandIns.NewStoreDatabase("zvtchart");
         DateTime dtSale = DateTime.Now;
         using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
         {
@@ -133,11 +126,12 @@ public class OutsideLibrariesTests
             chart.Size = new Size(800, 400);
             Bitmap bmp = new Bitmap(chart.Width, chart.Height);
             chart.DrawToBitmap(bmp, new Rectangle(Point.Empty, chart.Size));
-            // The drawn chart has the month's 31 days, this sale's 3 units on its day as a column of the series' colour.
+            // The drawn chart has the month's days, this sale's 3 units on its day as a column of the series' colour.
             ZedGraph.BarItem bar = (ZedGraph.BarItem)chart.GraphPane.CurveList[0];
-            Assert.Equal(31, bar.Points.Count);
+            int iDays = DateTime.DaysInMonth(dtSale.Year, dtSale.Month);
+            Assert.Equal(iDays, bar.Points.Count);
             Assert.Equal(3.0, bar.Points[dtSale.Day - 1].Y);
-            Assert.Equal(0.0, bar.Points[(dtSale.Day % 31)].Y);
+            Assert.Equal(0.0, bar.Points[dtSale.Day % iDays].Y);
             int iX = (int)chart.GraphPane.XAxis.Scale.Transform(dtSale.Day);
             int iY = (int)chart.GraphPane.YAxis.Scale.Transform(1.5);
             Assert.Equal(bar.Bar.Fill.Color.ToArgb(), bmp.GetPixel(iX, iY).ToArgb());

@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 
 // The tests share the stand-ins' one SQL server, the vendor database and the current folder: they run one at a time.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -47,6 +51,38 @@ public static class StandIns
         SqlConnection.ClearAllPools();    // pooled sessions of earlier tests would hold the database that is dropped here
         Sql(Master, "IF DB_ID('FenvoNixServer') IS NOT NULL DROP DATABASE FenvoNixServer\nCREATE DATABASE FenvoNixServer");
         Sql(Vendor, File.ReadAllText(Path.Combine(Root, "stubs/SqlServer/FenvoNixServer.sql")));
+    }
+
+    /// <summary>Runs a job, closing each message box that the code shows meanwhile (an error), so that a test fails instead of waiting; gives their texts.</summary>
+    public static List<string> ClosingMessageBoxes(Action job)
+    {
+        List<string> astrTexts = new List<string>();
+        using (Timer t = new Timer { Interval = 100 })
+        {
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    astrTexts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                    f.Close();
+                }
+            };
+            t.Start();
+            job();
+        }
+        return astrTexts;
+    }
+
+    /// <summary>A new store database on the SQL stand-in, made as 003's log-in form makes one (CreateDatabase, CreateTable, InitialDatabaseValue); gives 003's MyClass connected to it.</summary>
+    public static ZenviTra.MyClass NewStoreDatabase(string strPrefix, string strDataSource = "127.0.0.1")
+    {
+        StartSql();
+        string strDb = strPrefix + DateTime.Now.Ticks;
+        ZenviTra.MyClass myClass = new ZenviTra.MyClass { m_strDataSource = strDataSource, m_strDatabaseName = strDb };
+        List<string> astrErrors = ClosingMessageBoxes(() => Xunit.Assert.True(myClass.CreateDatabase(strDb) && myClass.CreateTable(strDb) && myClass.InitialDatabaseValue(strDb), "store database " + strDb));
+        Xunit.Assert.Empty(astrErrors);
+        myClass.ConnectionString = "Data Source=" + strDataSource + ";database=" + strDb + ";uid=" + myClass.m_strUserName + ";pwd=" + myClass.m_strPassword;
+        return myClass;
     }
 
     static void Run(string strScript)
