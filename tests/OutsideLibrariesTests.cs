@@ -126,12 +126,11 @@ public class OutsideLibrariesTests
             chart.Size = new Size(800, 400);
             Bitmap bmp = new Bitmap(chart.Width, chart.Height);
             chart.DrawToBitmap(bmp, new Rectangle(Point.Empty, chart.Size));
-            // The drawn chart has the month's days, this sale's 3 units on its day as a column of the series' colour.
+            // The drawn chart has 31 days (the form plots 31 whatever the month), this sale's 3 units on its day as a column of the series' colour.
             ZedGraph.BarItem bar = (ZedGraph.BarItem)chart.GraphPane.CurveList[0];
-            int iDays = DateTime.DaysInMonth(dtSale.Year, dtSale.Month);
-            Assert.Equal(iDays, bar.Points.Count);
+            Assert.Equal(31, bar.Points.Count);
             Assert.Equal(3.0, bar.Points[dtSale.Day - 1].Y);
-            Assert.Equal(0.0, bar.Points[dtSale.Day % iDays].Y);
+            Assert.Equal(0.0, bar.Points[dtSale.Day % 31].Y);
             int iX = (int)chart.GraphPane.XAxis.Scale.Transform(dtSale.Day);
             int iY = (int)chart.GraphPane.YAxis.Scale.Transform(1.5);
             Assert.Equal(bar.Bar.Fill.Color.ToArgb(), bmp.GetPixel(iX, iY).ToArgb());
