@@ -6,39 +6,24 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
-/// <summary>Runs only where 003's MyClass (bin/ZenviTra.exe) is built, since the store databases are made by its CreateTable.</summary>
-public sealed class NeedsStoreSchemaFactAttribute : FactAttribute
-{
-    public NeedsStoreSchemaFactAttribute()
-    {
-        if (DataTransmissionTests.MyClassType() == null) Skip = "003's MyClass.CreateTable is not built yet (bin/ZenviTra.exe)";
-    }
-}
-
-/// <summary>001 DataTransmission: its jobs through the form's own methods, against store databases on the SQL stand-in.</summary>
-public class DataTransmissionTests
+public class DataTransmissionTests : IDisposable
 {
     const string DataSource = "127.0.0.1";
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-    internal static Type MyClassType()
+    readonly System.Collections.Generic.List<string> m_astrDatabases = new System.Collections.Generic.List<string>();
+
+    public void Dispose()
     {
-        string strExe = Path.Combine(StandIns.Root, "bin", "ZenviTra.exe");
-        try { Type t = Assembly.LoadFrom(strExe).GetType("ZenviTra.MyClass"); return t != null && t.GetMethod("CreateTable") != null ? t : null; }
-        catch { return null; }
+        SqlConnection.ClearAllPools();
+        foreach (string strDb in m_astrDatabases) Scalar("master", "DROP DATABASE [" + strDb + "]");
     }
 
-    /// <summary>A new store database, made as 003's log-in form makes one: CreateDatabase, CreateTable, InitialDatabaseValue.</summary>
-    static string NewStoreDatabase(string strPrefix)
+    /// <summary>A new store database, made as 003's log-in form makes one, dropped after the test.</summary>
+    string NewStoreDatabase(string strPrefix)
     {
-        StandIns.StartSql();
-        string strDb = strPrefix + DateTime.Now.Ticks;
-        Type t = MyClassType();
-        object myClass = Activator.CreateInstance(t);
-        t.GetField("m_strDataSource").SetValue(myClass, DataSource);
-        t.GetField("m_strDatabaseName").SetValue(myClass, strDb);
-        foreach (string strStep in new[] { "CreateDatabase", "CreateTable", "InitialDatabaseValue" })
-            Assert.True((bool)t.GetMethod(strStep).Invoke(myClass, new object[] { strDb }), strStep);
+        string strDb = StandIns.NewStoreDatabase(strPrefix, DataSource).m_strDatabaseName;
+        m_astrDatabases.Add(strDb);
         return strDb;
     }
 
@@ -81,7 +66,7 @@ public class DataTransmissionTests
 
     static string Detail(object f) => ((Label)f.GetType().GetField("lbDetail", Any).GetValue(f)).Text;
 
-    [NeedsStoreSchemaFact]
+    [Fact]
     public void DownloadCopiesMasterRowsFromServerToClient()
     {
         string strServer = NewStoreDatabase("dtserver"), strClient = NewStoreDatabase("dtclient");
@@ -105,7 +90,7 @@ public class DataTransmissionTests
             1, 1, 1, 1, 0, 1, 1m, "pcs", 1m, 100m, 0m, "", 0m, 100m, 100m, 1);
     }
 
-    [NeedsStoreSchemaFact]
+    [Fact]
     public void UploadMovesParkedSaleFromClientToServer()
     {
         string strServer = NewStoreDatabase("dtserver"), strClient = NewStoreDatabase("dtclient");
@@ -122,7 +107,7 @@ public class DataTransmissionTests
         Assert.Equal(1, Convert.ToInt32(Scalar(strServer, "SELECT COUNT(*) FROM SellD WHERE BranchNumber = 1")));
     }
 
-    [NeedsStoreSchemaFact]
+    [Fact]
     public void UploadIsRefusedWhileTheServerHasNoExpiryAndKeepsTheParkedSale()
     {
         string strServer = NewStoreDatabase("dtserver"), strClient = NewStoreDatabase("dtclient");
