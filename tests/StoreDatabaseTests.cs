@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 /// <summary>003 ZenviTra: a new store database, made through 003's own MyClass as the log-in form's connection editor makes one; clearing its data (fClearData).</summary>
@@ -34,48 +38,33 @@ public class StoreDatabaseTests
     [Fact]
     public void ClearDataEmptiesTheChosenDataOnlyWhenTheWarningIsAnsweredYes()
     {
-        StandIns.StartSql();
-        var myClass = new ZenviTra.MyClass();
-        string strDb = "ZvtClear" + DateTime.Now.Ticks;
-        myClass.m_strDataSource = "127.0.0.1";
-        myClass.m_strDatabaseName = strDb;
-        Assert.True(myClass.CreateDatabase(strDb) && myClass.CreateTable(strDb) && myClass.InitialDatabaseValue(strDb));
-        myClass.ConnectionString = "Data Source=127.0.0.1;database=" + strDb + ";uid=" + myClass.m_strUserName + ";pwd=" + myClass.m_strPassword;
+        ZenviTra.MyClass myClass = StandIns.NewStoreDatabase("ZvtClear");
         Func<string, int> count = strTable => { using (var conn = new SqlConnection(myClass.ConnectionString)) { conn.Open(); return Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM " + strTable, conn).ExecuteScalar()); } };
         using (var conn = new SqlConnection(myClass.ConnectionString))
         {
             conn.Open();
             OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 1, "Status", DBNull.Value);
         }
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         var fClear = new ZenviTra.fClearData { myClass = myClass };
-        Func<string, object> control = strName => typeof(ZenviTra.fClearData).GetField(strName, Any).GetValue(fClear);
-        var messages = new List<string>();
+        Func<string, object> control = strName => typeof(ZenviTra.fClearData).GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fClear);
         bool bYes = false;
+        List<string> messages;
         using (var t = new Timer { Interval = 100 })
         {
-            // the warning that fClearData shows before it deletes is answered No, then Yes; the message box at the end is recorded and closed
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (f is ZenviTra.fWarningMessage w) (bYes ? w.btOK : w.btCancel).PerformClick();
-                    else if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        messages.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
-                        f.Close();
-                    }
-                }
-            };
+            // the warning that fClearData shows before it deletes is answered No, then Yes
+            t.Tick += (s, e) => { foreach (var w in Application.OpenForms.OfType<ZenviTra.fWarningMessage>().ToArray()) (bYes ? w.btOK : w.btCancel).PerformClick(); };
             t.Start();
-            fClear.Show();
-            ((CheckBox)control("cbSell")).Checked = true;
-            ((TextBox)control("tbConfirmCode")).Text = ((Label)control("lbConfirmCode")).Text;
-            ((Button)control("btOK")).PerformClick();
-            Assert.Equal(1, count("Sell"));
-            Assert.True(fClear.Visible);
-            bYes = true;
-            ((Button)control("btOK")).PerformClick();
+            messages = StandIns.ClosingMessageBoxes(() =>
+            {
+                fClear.Show();
+                ((CheckBox)control("cbSell")).Checked = true;
+                ((TextBox)control("tbConfirmCode")).Text = ((Label)control("lbConfirmCode")).Text;
+                ((Button)control("btOK")).PerformClick();
+                Assert.Equal(1, count("Sell"));
+                Assert.True(fClear.Visible);
+                bYes = true;
+                ((Button)control("btOK")).PerformClick();
+            });
         }
         Assert.Equal(0, count("Sell"));
         Assert.Equal(1, count("Officer WHERE Name = 'Admin'"));
