@@ -1,6 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+// The tests share the stand-ins' one SQL server, the vendor database and the current folder: they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>Starts the stand-ins in stubs/ the way the README starts them (each start script returns once it answers, and does nothing when it already runs).</summary>
 public static class StandIns
@@ -20,6 +28,62 @@ public static class StandIns
     public static void StartSql() { if (!s_bSql) { Run("stubs/SqlServer/start.sh"); s_bSql = true; } }
 
     public static void StartWeb() { if (!s_bWeb) { Directory.CreateDirectory(WebRoot); Run("stubs/Web/start.sh"); s_bWeb = true; } }
+
+    public const string Master = "Data Source=127.0.0.1;uid=ZenviTra;pwd=x";
+    public const string Vendor = "Data Source=127.0.0.1;database=FenvoNixServer;uid=ZenviTra;pwd=x";
+
+    /// <summary>Runs one batch, its values as @p0, @p1 ...</summary>
+    public static void Sql(string strConnect, string strSql, params object[] Values)
+    {
+        using (SqlConnection Conn = new SqlConnection(strConnect))
+        {
+            Conn.Open();
+            SqlCommand Comm = new SqlCommand(strSql, Conn);
+            for (int i = 0; i < Values.Length; i++) Comm.Parameters.AddWithValue("@p" + i, Values[i]);
+            Comm.ExecuteNonQuery();
+        }
+    }
+
+    /// <summary>The vendor database (FenvoNixServer) afresh from the stand-in's schema, without rows.</summary>
+    public static void CreateVendorDatabase()
+    {
+        StartSql();
+        SqlConnection.ClearAllPools();    // pooled sessions of earlier tests would hold the database that is dropped here
+        Sql(Master, "IF DB_ID('FenvoNixServer') IS NOT NULL DROP DATABASE FenvoNixServer\nCREATE DATABASE FenvoNixServer");
+        Sql(Vendor, File.ReadAllText(Path.Combine(Root, "stubs/SqlServer/FenvoNixServer.sql")));
+    }
+
+    /// <summary>Runs a job, closing each message box that the code shows meanwhile (an error), so that a test fails instead of waiting; gives their texts.</summary>
+    public static List<string> ClosingMessageBoxes(Action job)
+    {
+        List<string> astrTexts = new List<string>();
+        using (Timer t = new Timer { Interval = 100 })
+        {
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    astrTexts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                    f.Close();
+                }
+            };
+            t.Start();
+            job();
+        }
+        return astrTexts;
+    }
+
+    /// <summary>A new store database on the SQL stand-in, made as 003's log-in form makes one (CreateDatabase, CreateTable, InitialDatabaseValue); gives 003's MyClass connected to it.</summary>
+    public static ZenviTra.MyClass NewStoreDatabase(string strPrefix, string strDataSource = "127.0.0.1")
+    {
+        StartSql();
+        string strDb = strPrefix + DateTime.Now.Ticks;
+        ZenviTra.MyClass myClass = new ZenviTra.MyClass { m_strDataSource = strDataSource, m_strDatabaseName = strDb };
+        List<string> astrErrors = ClosingMessageBoxes(() => Xunit.Assert.True(myClass.CreateDatabase(strDb) && myClass.CreateTable(strDb) && myClass.InitialDatabaseValue(strDb), "store database " + strDb));
+        Xunit.Assert.Empty(astrErrors);
+        myClass.ConnectionString = "Data Source=" + strDataSource + ";database=" + strDb + ";uid=" + myClass.m_strUserName + ";pwd=" + myClass.m_strPassword;
+        return myClass;
+    }
 
     static void Run(string strScript)
     {
