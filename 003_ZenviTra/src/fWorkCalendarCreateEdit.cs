@@ -56,9 +56,10 @@ namespace ZenviTra
                 OfficerDataSet.Clear();
                 da.Fill(OfficerDataSet, "Officer");
                 da.Dispose();
-                cbOfficer.ValueMember = "Officer.OfficerNumber";
-                cbOfficer.DisplayMember = "Officer.Name";
-                cbOfficer.DataSource = OfficerDataSet;
+                cbOfficer.ValueMember = "OfficerNumber";
+                cbOfficer.DisplayMember = "Name";
+                cbOfficer.DataSource = OfficerDataSet.Tables["Officer"];
+                cbOfficer.SelectedValue = Convert.ToInt32(this.lLoginONumber);
             }
             catch (Exception ex)
             {
