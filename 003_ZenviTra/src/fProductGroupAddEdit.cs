@@ -1,0 +1,206 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace ZenviTra
+{
+    /// <summary>
+    /// Add/edit dialog for one ProductGroup row (ID, Name, CategoryID, Status "not used"), as fCategoryAddEdit is for
+    /// Category. The caller sets iMode (0 add, 1 edit), myClass, fParent and lLoginONumber; for
+    /// an edit also lbID, tbName and cbStatus. Each save is put into fParent's grid at once.
+    /// </summary>
+    public partial class fProductGroupAddEdit : Form
+    {
+        public int iMode;
+        public long lLoginONumber = 0;
+        public MyClass myClass;
+        public fProductGroup fParent;
+        public DataSet CategoryDataSet;
+        private string strLoginOName = "";
+
+        public fProductGroupAddEdit()
+        {
+            InitializeComponent();
+        }
+
+        private void fProductGroupAddEdit_Load(object sender, EventArgs e)
+        {
+            strLoginOName = myClass.GetOfficerName(lLoginONumber);
+            // The parent's category list, its first row "not specified" (ID 0) included; an edit starts on the group's own category.
+            cbCategory.ValueMember = "ID";
+            cbCategory.DisplayMember = "Name";
+            cbCategory.DataSource = new DataView(CategoryDataSet.Tables["Category"]);
+            if (iMode == 1)
+            {
+                cbCategory.SelectedValue = Convert.ToInt32(fParent.dtGProductGroup.GetRow(fParent.dtGProductGroup.Row).Cells["CategoryID"].Value);
+            }
+            if (iMode == 0)
+            {
+                lbID.Text = GetThisID().ToString();
+                cbStatus.Visible = false;
+                lbStatus.Visible = false;
+                this.Text = "Add Product Group (เพิ่มกลุ่มสินค้า)";
+                btOK.Text = "&OK (เพิ่ม)";
+            }
+            else
+            {
+                this.Text = "Edit Product Group (แก้ไขกลุ่มสินค้า)";
+                btOK.Text = "&OK (แก้ไข)";
+            }
+        }
+
+        /// <summary>MAX(ID) + 1, or 1 for an empty table.</summary>
+        private int GetThisID()
+        {
+            int iID = 1;
+            using (SqlConnection connection = new SqlConnection(myClass.ConnectionString))
+            {
+                SqlCommand command = connection.CreateCommand();
+                connection.Open();
+                command.CommandText = "SELECT MAX(ID) FROM ProductGroup";
+                object oMax = command.ExecuteScalar();
+                if (oMax != null && oMax != DBNull.Value)
+                {
+                    iID = 1 + Convert.ToInt32(oMax);
+                }
+            }
+            return iID;
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (msg.WParam.ToInt32() == (int)Keys.Escape)
+            {
+                this.Close();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        private void tbName_Enter(object sender, EventArgs e)
+        {
+            tbName.SelectAll();
+        }
+
+        private void tbName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (myClass.CheckString(e.KeyChar) == false)
+            {
+                e.Handled = true;
+            }
+            if (e.KeyChar == '\r' && iMode == 0)
+            {
+                SaveData();
+            }
+        }
+
+        private void btCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void btOK_Click(object sender, EventArgs e)
+        {
+            if (iMode == 0 || iMode == 1)
+            {
+                SaveData();
+            }
+        }
+
+        /// <summary>Adds (iMode 0: the dialog stays open for the next one) or edits (iMode 1: it closes) the row.</summary>
+        private void SaveData()
+        {
+            tbName.Text = tbName.Text.TrimEnd();
+            if (tbName.Text == "")
+            {
+                MessageBox.Show("กรุณาป้อนชื่อกลุ่มสินค้าก่อนกดปุ่ม OK!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                tbName.Focus();
+                return;
+            }
+
+            if (Convert.ToInt32(cbCategory.SelectedValue) == 0)
+            {
+                MessageBox.Show("กรุณาเลือกประเภทสินค้า ก่อนกดปุ่ม OK!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                cbCategory.Focus();
+                return;
+            }
+            SqlConnection connection = new SqlConnection(myClass.ConnectionString);
+            SqlCommand command = connection.CreateCommand();
+            bool bComplete = true;
+            string strMessage = "";
+            DateTime dtNow = myClass.GetServerDateTime();
+
+            this.Cursor = Cursors.WaitCursor;
+            if (iMode == 0)
+            {
+                lbID.Text = GetThisID().ToString();
+            }
+            command.Parameters.AddWithValue("@ID", Convert.ToInt32(lbID.Text));
+            command.Parameters.AddWithValue("@Name", tbName.Text);
+            command.Parameters.AddWithValue("@LoginONumber", lLoginONumber);
+            command.Parameters.AddWithValue("@CategoryID", Convert.ToInt32(cbCategory.SelectedValue));
+            if (iMode == 0)
+            {
+                command.CommandText = "INSERT INTO ProductGroup(ID,Name,CategoryID,CONumber,UONumber,CTime,UTime) VALUES(@ID,@Name,@CategoryID,@LoginONumber,@LoginONumber,GetDate(),GetDate())";
+            }
+            else
+            {
+                // A checked box means the row is no longer used: Status 1, else NULL.
+                command.CommandText = "UPDATE ProductGroup SET Name=@Name,CategoryID=@CategoryID,Status=" + (cbStatus.Checked ? "1" : "NULL") + ",UONumber=@LoginONumber,UTime=GetDate() WHERE ID=@ID";
+            }
+            try
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                bComplete = false;
+                strMessage = ex.Message;
+            }
+            connection.Close();
+            this.Cursor = Cursors.Default;
+
+            if (bComplete == false)
+            {
+                MessageBox.Show(strMessage, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            else if (iMode == 0)
+            {
+                DataRow row = fParent.ProductGroupDataSet.Tables["ProductGroup"].NewRow();
+                row["ID"] = Convert.ToInt32(lbID.Text);
+                row["Name"] = tbName.Text;
+                row["CategoryID"] = Convert.ToInt32(cbCategory.SelectedValue);
+                row["CategoryName"] = cbCategory.Text;
+                row["CONumber"] = lLoginONumber;
+                row["Create Officer"] = strLoginOName;
+                row["UONumber"] = lLoginONumber;
+                row["Update Officer"] = strLoginOName;
+                row["Create Time"] = dtNow;
+                row["Update Time"] = dtNow;
+                fParent.ProductGroupDataSet.Tables["ProductGroup"].Rows.Add(row);
+                fParent.dtGProductGroup.AutoSizeColumns();
+                fParent.lbNumberItems.Text = fParent.dtGProductGroup.RowCount.ToString() + " รายการ";
+                lbID.Text = GetThisID().ToString();
+                tbName.Text = "";
+                tbName.Focus();
+            }
+            else
+            {
+                DataRow row = fParent.ProductGroupDataSet.Tables["ProductGroup"].Rows[fParent.dtGProductGroup.GetRow(fParent.dtGProductGroup.Row).RowIndex];
+                row["Name"] = tbName.Text;
+                row["CategoryID"] = Convert.ToInt32(cbCategory.SelectedValue);
+                row["CategoryName"] = cbCategory.Text;
+                row["Status"] = cbStatus.Checked ? (object)1 : DBNull.Value;
+                row["UONumber"] = lLoginONumber;
+                row["Update Officer"] = strLoginOName;
+                row["Update Time"] = dtNow;
+                fParent.dtGProductGroup.AutoSizeColumns();
+                MessageBox.Show("แก้ไขรายการเสร็จเรียบร้อยแล้ว", "Done", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+            }
+        }
+    }
+}
