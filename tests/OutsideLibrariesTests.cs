@@ -17,7 +17,7 @@ public class OutsideLibrariesTests
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
     /// <summary>Runs a job on its own UI thread; a message box the job opens on an error would otherwise wait for ever.</summary>
-    static void RunWithin(int iSeconds, Action job)
+    internal static void RunWithin(int iSeconds, Action job)
     {
         Exception error = null;
         Thread t = new Thread(() => { try { job(); } catch (Exception ex) { error = ex; } });
