@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
@@ -8,10 +10,12 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using Janus.Windows.GridEX;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 using ZenviTra;
 
-/// <summary>003's jobs that go through outside libraries: an Excel import and a chart report (stand-ins in stubs/).</summary>
+/// <summary>003's jobs that go through outside libraries: an Excel import, a grid pick and a chart report (stand-ins in stubs/).</summary>
 public class OutsideLibrariesTests
 {
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
@@ -56,33 +60,118 @@ public class OutsideLibrariesTests
         }
     }
 
-    [Fact]
-    public void ExcelImportReadsTheSheetIntoTheRowsItShows()
+    static void Click(Form f, string strButton) => ((Button)f.GetType().GetField(strButton, Any).GetValue(f)).PerformClick();
+
+    static T OpenForm<T>(Func<T, bool> match) where T : Form => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && match(f));
+
+    /// <summary>Answers Mono's OpenFileDialog (the form "Open": the file name is the DropDown box) with a path, and fWarningMessage with its OK.</summary>
+    static Timer AnswerDialogs(string strPath)
     {
+        Timer t = new Timer { Interval = 200 };
+        t.Tick += (s, e) =>
+        {
+            Form fOpen = OpenForm<Form>(f => f.Text == "Open");
+            if (fOpen != null)
+            {
+                Func<Control, IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                all(fOpen).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strPath;
+                all(fOpen).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            }
+            fWarningMessage fWarning = OpenForm<fWarningMessage>(f => true);
+            if (fWarning != null) fWarning.btOK.PerformClick();
+        };
+        t.Start();
+        return t;
+    }
+
+    [Fact]
+    public void SupplierExcelImportShowsTheFilesRowsAndSavesThem()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtsupplier");
+        myClass.LoadOfficerAccessLevel(1);
         string strFile = Path.Combine(Path.GetTempPath(), "zvt-import-" + Guid.NewGuid().ToString("N") + ".xlsx");
-        WriteXlsx(strFile, "Customers", new[]
+        WriteXlsx(strFile, "Suppliers", new[]
         {
             new object[] { "Code", "Name", "Credit" },
-            new object[] { "C01", "  Somchai   O'Brien ", 1500.5 },
+            new object[] { "S01", "  Siam   Paper ", 30 },
             new object[] { null, null, null },
-            new object[] { "C02", "ร้านไทย", 3 },
+            new object[] { "S02", "ร้านไทย", "30 days" },
         });
+        string[] astrShown = null, astrResult = null, astrList = null;
+        List<string> astrMessages = null;
+        RunWithin(120, () => astrMessages = StandIns.ClosingMessageBoxes(() =>
+        {
+            fSupplier f = new fSupplier { myClass = myClass, lLoginONumber = 1 };
+            f.Show();
+            using (Timer t = AnswerDialogs(strFile))
+            using (Timer tImport = new Timer { Interval = 200 })
+            {
+                // As a user would: choose the file, drop the heading row, map code, name and credit, import, close.
+                tImport.Tick += (s, e) =>
+                {
+                    fSupplierAddFromExcelFile fImport = OpenForm<fSupplierAddFromExcelFile>(x => true);
+                    if (fImport == null) return;
+                    tImport.Stop();
+                    Click(fImport, "btFileName");
+                    GridEX g = fImport.dtGSheet;
+                    astrShown = Enumerable.Range(0, g.RowCount).Select(i => g.GetRow(i).Cells["1"].Value + "|" + g.GetRow(i).Cells["2"].Value + "|" + g.GetRow(i).Cells["3"].Value).ToArray();
+                    g.SelectedItems.Clear();
+                    g.SelectedItems.Add(0);
+                    Click(fImport, "btDelete");
+                    fImport.cbSupplierCode.SelectedIndex = 1;
+                    fImport.cbSupplierName.SelectedIndex = 2;
+                    fImport.cbCredit.SelectedIndex = 3;
+                    Click(fImport, "btOK");
+                    astrResult = Enumerable.Range(0, g.RowCount).Select(i => g.GetRow(i).Cells["Success"].Value + "|" + g.GetRow(i).Cells["Reason"].Value).ToArray();
+                    fImport.Close();
+                };
+                tImport.Start();
+                Click(f, "btAddFromExcelFile");
+            }
+            // The supplier list finds what was imported.
+            Click(f, "btSearch");
+            astrList = Enumerable.Range(0, f.dtGSupplier.RowCount).Select(i => f.dtGSupplier.GetRow(i).Cells["SupplierNumber"].Value + "|" + f.dtGSupplier.GetRow(i).Cells["SupplierCode"].Value + "|" + f.dtGSupplier.GetRow(i).Cells["Name"].Value + "|" + f.dtGSupplier.GetRow(i).Cells["Credit"].Value).OrderBy(x => x, StringComparer.Ordinal).ToArray();
+            f.Close();
+        }));
+        Assert.Equal(new[] { "Code|Name|Credit", "S01|Siam Paper|30", "S02|ร้านไทย|30 days" }, astrShown);
+        Assert.Equal(new[] { "True|", "True|" }, astrResult);
+        Assert.Equal(new[] { "Import ข้อมูลผู้จำหน่ายเสร็จเรียบร้อยแล้ว." }, astrMessages);
+        Assert.Equal(new[] { "1|S01|Siam Paper|30", "2|S02|ร้านไทย|0" }, astrList);
+    }
+
+    [Fact]
+    public void SupplierPickerReturnsTheChosenSupplierInUse()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtpick");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            InsertRow(conn, "Supplier", "SupplierNumber", 1, "Name", "Alpha Old", "Status", 1);
+            InsertRow(conn, "Supplier", "SupplierNumber", 2, "Name", "Alpha Trading", "Credit", 45, "DiscountP", 2.5m, "CurrencyID", 1, "Status", DBNull.Value);
+            InsertRow(conn, "Supplier", "SupplierNumber", 3, "Name", "Beta", "Status", DBNull.Value);
+        }
+        fSupplier f = null;
+        DialogResult result = DialogResult.None;
         RunWithin(60, () =>
         {
-            // The import forms' two steps: list the sheets for cbSheets, then load the chosen one (numbered from 1) into SheetDataSet.
-            MyClass myClass = new MyClass();
-            string[] aSheets;
-            Assert.True(myClass.LoadWorksheetsNameFromExcelFileToArray(strFile, out aSheets));
-            Assert.Equal(new[] { "Customers" }, aSheets);
-            DataSet SheetDataSet = new DataSet();
-            Assert.True(myClass.LoadWorksheetFromExcelFileToDataSet(strFile, 1, SheetDataSet, true));
-            DataTable t = SheetDataSet.Tables["Sheet"];
-            Assert.Equal(new[] { "Success", "Reason", "1", "2", "3" }, new[] { t.Columns[0].ColumnName, t.Columns[1].ColumnName, t.Columns[2].ColumnName, t.Columns[3].ColumnName, t.Columns[4].ColumnName });
-            Assert.Equal(3, t.Rows.Count);
-            Assert.Equal("Somchai O Brien", t.Rows[1]["2"]);
-            Assert.Equal("1500.5", t.Rows[1]["3"]);
-            Assert.Equal("ร้านไทย", t.Rows[2]["2"]);
+            // As fBuy's supplier button opens it; the user searches "alp" and takes the one row in use.
+            f = new fSupplier { iMode = 1, WindowState = FormWindowState.Normal, myClass = myClass, lLoginONumber = 1 };
+            using (Timer t = new Timer { Interval = 200 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    t.Stop();
+                    ((TextBox)typeof(fSupplier).GetField("tbName", Any).GetValue(f)).Text = "alp";
+                    Click(f, "btSearch");
+                    if (f.dtGSupplier.RowCount == 1) Click(f, "btOK"); else f.Close();
+                };
+                t.Start();
+                result = f.ShowDialog();
+            }
         });
+        Assert.Equal(DialogResult.OK, result);
+        Assert.Equal(new object[] { "2", "Alpha Trading", "45", 2.5m.ToString(myClass.GetDecimalPlacesFormatString()), 1L }, new object[] { f.sSupplierNumber, f.sName, f.sCredit, f.sDiscountP, f.m_lCurrencyID });
     }
 
     /// <summary>A row with the given values (DBNull leaves a column NULL); every other column gets its type's zero (now, for a date).</summary>
