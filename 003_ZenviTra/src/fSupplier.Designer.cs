@@ -62,9 +62,9 @@ namespace ZenviTra
             this.lbSupplierCode.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.lbSupplierCode.Location = new System.Drawing.Point(8, 8);
             this.lbSupplierCode.Name = "lbSupplierCode";
-            this.lbSupplierCode.Size = new System.Drawing.Size(180, 23);
+            this.lbSupplierCode.Size = new System.Drawing.Size(110, 23);
             this.lbSupplierCode.TabIndex = 0;
-            this.lbSupplierCode.Text = "S&upplier Code (รหัสผู้จำหน่าย)";
+            this.lbSupplierCode.Text = "Co&de (รหัส)";
             this.lbSupplierCode.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             // 
             // tbSupplierCode
@@ -74,7 +74,7 @@ namespace ZenviTra
             this.tbSupplierCode.Location = new System.Drawing.Point(8, 32);
             this.tbSupplierCode.MaxLength = 50;
             this.tbSupplierCode.Name = "tbSupplierCode";
-            this.tbSupplierCode.Size = new System.Drawing.Size(180, 22);
+            this.tbSupplierCode.Size = new System.Drawing.Size(110, 22);
             this.tbSupplierCode.TabIndex = 1;
             this.tbSupplierCode.Enter += new System.EventHandler(this.tbSearch_Enter);
             this.tbSupplierCode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbSearch_KeyPress);
@@ -83,9 +83,9 @@ namespace ZenviTra
             // 
             this.lbName.BackColor = System.Drawing.Color.Transparent;
             this.lbName.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
-            this.lbName.Location = new System.Drawing.Point(194, 8);
+            this.lbName.Location = new System.Drawing.Point(124, 8);
             this.lbName.Name = "lbName";
-            this.lbName.Size = new System.Drawing.Size(220, 23);
+            this.lbName.Size = new System.Drawing.Size(190, 23);
             this.lbName.TabIndex = 2;
             this.lbName.Text = "&Name (ชื่อผู้จำหน่าย)";
             this.lbName.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
@@ -94,10 +94,10 @@ namespace ZenviTra
             // 
             this.tbName.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.tbName.ForeColor = System.Drawing.Color.Blue;
-            this.tbName.Location = new System.Drawing.Point(194, 32);
+            this.tbName.Location = new System.Drawing.Point(124, 32);
             this.tbName.MaxLength = 150;
             this.tbName.Name = "tbName";
-            this.tbName.Size = new System.Drawing.Size(220, 22);
+            this.tbName.Size = new System.Drawing.Size(190, 22);
             this.tbName.TabIndex = 3;
             this.tbName.Enter += new System.EventHandler(this.tbSearch_Enter);
             this.tbName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbSearch_KeyPress);
@@ -106,21 +106,21 @@ namespace ZenviTra
             // 
             this.lbContactName.BackColor = System.Drawing.Color.Transparent;
             this.lbContactName.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
-            this.lbContactName.Location = new System.Drawing.Point(420, 8);
+            this.lbContactName.Location = new System.Drawing.Point(320, 8);
             this.lbContactName.Name = "lbContactName";
-            this.lbContactName.Size = new System.Drawing.Size(180, 23);
+            this.lbContactName.Size = new System.Drawing.Size(150, 23);
             this.lbContactName.TabIndex = 4;
-            this.lbContactName.Text = "Contact Na&me (ชื่อผู้ติดต่อ)";
+            this.lbContactName.Text = "Contact Na&me (ผู้ติดต่อ)";
             this.lbContactName.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             // 
             // tbContactName
             // 
             this.tbContactName.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.tbContactName.ForeColor = System.Drawing.Color.Blue;
-            this.tbContactName.Location = new System.Drawing.Point(420, 32);
+            this.tbContactName.Location = new System.Drawing.Point(320, 32);
             this.tbContactName.MaxLength = 100;
             this.tbContactName.Name = "tbContactName";
-            this.tbContactName.Size = new System.Drawing.Size(180, 22);
+            this.tbContactName.Size = new System.Drawing.Size(150, 22);
             this.tbContactName.TabIndex = 5;
             this.tbContactName.Enter += new System.EventHandler(this.tbSearch_Enter);
             this.tbContactName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbSearch_KeyPress);
@@ -129,9 +129,9 @@ namespace ZenviTra
             // 
             this.lbTel.BackColor = System.Drawing.Color.Transparent;
             this.lbTel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
-            this.lbTel.Location = new System.Drawing.Point(606, 8);
+            this.lbTel.Location = new System.Drawing.Point(476, 8);
             this.lbTel.Name = "lbTel";
-            this.lbTel.Size = new System.Drawing.Size(150, 23);
+            this.lbTel.Size = new System.Drawing.Size(120, 23);
             this.lbTel.TabIndex = 6;
             this.lbTel.Text = "&Tel (โทรศัพท์)";
             this.lbTel.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
@@ -140,10 +140,10 @@ namespace ZenviTra
             // 
             this.tbTel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.tbTel.ForeColor = System.Drawing.Color.Blue;
-            this.tbTel.Location = new System.Drawing.Point(606, 32);
+            this.tbTel.Location = new System.Drawing.Point(476, 32);
             this.tbTel.MaxLength = 50;
             this.tbTel.Name = "tbTel";
-            this.tbTel.Size = new System.Drawing.Size(150, 22);
+            this.tbTel.Size = new System.Drawing.Size(120, 22);
             this.tbTel.TabIndex = 7;
             this.tbTel.Enter += new System.EventHandler(this.tbSearch_Enter);
             this.tbTel.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbSearch_KeyPress);
@@ -152,9 +152,9 @@ namespace ZenviTra
             // 
             this.lbStatus.BackColor = System.Drawing.Color.Transparent;
             this.lbStatus.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
-            this.lbStatus.Location = new System.Drawing.Point(762, 8);
+            this.lbStatus.Location = new System.Drawing.Point(602, 8);
             this.lbStatus.Name = "lbStatus";
-            this.lbStatus.Size = new System.Drawing.Size(185, 23);
+            this.lbStatus.Size = new System.Drawing.Size(150, 23);
             this.lbStatus.TabIndex = 8;
             this.lbStatus.Text = "Status (สถานะ)";
             this.lbStatus.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
@@ -164,9 +164,9 @@ namespace ZenviTra
             this.cbStatus.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbStatus.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.cbStatus.ForeColor = System.Drawing.Color.Brown;
-            this.cbStatus.Location = new System.Drawing.Point(762, 32);
+            this.cbStatus.Location = new System.Drawing.Point(602, 32);
             this.cbStatus.Name = "cbStatus";
-            this.cbStatus.Size = new System.Drawing.Size(185, 24);
+            this.cbStatus.Size = new System.Drawing.Size(150, 24);
             this.cbStatus.TabIndex = 9;
             // 
             // lbSupplierDetail

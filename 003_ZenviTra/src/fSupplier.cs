@@ -57,6 +57,7 @@ namespace ZenviTra
 
             m_bCanAddSupplier = myClass.GetAccessLevelAllow("AddSupplier");
             m_bCanCancelSupplier = myClass.GetAccessLevelAllow("CancelSupplier");
+            // The picker keeps to search and pick: its narrower window has room for those buttons only.
             btAddFromExcelFile.Visible = m_bCanAddSupplier && iMode == 0;
             btDelete.Visible = m_bCanCancelSupplier && iMode == 0;
 
