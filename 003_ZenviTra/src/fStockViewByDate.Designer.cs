@@ -148,9 +148,9 @@ namespace ZenviTra
             this.label10.BackColor = System.Drawing.Color.Transparent;
             this.label10.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.label10.ForeColor = System.Drawing.SystemColors.WindowText;
-            this.label10.Location = new System.Drawing.Point(247, 57);
+            this.label10.Location = new System.Drawing.Point(247, 54);
             this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(217, 18);
+            this.label10.Size = new System.Drawing.Size(217, 21);
             this.label10.TabIndex = 8;
             this.label10.Text = "B&rand (ยี่ห้อสินค้า)";
             this.label10.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
@@ -172,9 +172,9 @@ namespace ZenviTra
             this.label1.BackColor = System.Drawing.Color.Transparent;
             this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.label1.ForeColor = System.Drawing.SystemColors.WindowText;
-            this.label1.Location = new System.Drawing.Point(467, 57);
+            this.label1.Location = new System.Drawing.Point(467, 54);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(235, 18);
+            this.label1.Size = new System.Drawing.Size(235, 21);
             this.label1.TabIndex = 10;
             this.label1.Text = "&Branch Name (ชื่อสาขา)";
             this.label1.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
@@ -196,9 +196,9 @@ namespace ZenviTra
             this.label5.BackColor = System.Drawing.Color.Transparent;
             this.label5.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.label5.ForeColor = System.Drawing.SystemColors.WindowText;
-            this.label5.Location = new System.Drawing.Point(705, 57);
+            this.label5.Location = new System.Drawing.Point(428, 4);
             this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(189, 18);
+            this.label5.Size = new System.Drawing.Size(220, 23);
             this.label5.TabIndex = 12;
             this.label5.Text = "Start &Date (ตั้งแต่วันที่)";
             this.label5.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
@@ -207,9 +207,9 @@ namespace ZenviTra
             // 
             this.dpStartDate.CalendarForeColor = System.Drawing.SystemColors.WindowText;
             this.dpStartDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
-            this.dpStartDate.Location = new System.Drawing.Point(705, 78);
+            this.dpStartDate.Location = new System.Drawing.Point(428, 28);
             this.dpStartDate.Name = "dpStartDate";
-            this.dpStartDate.Size = new System.Drawing.Size(189, 22);
+            this.dpStartDate.Size = new System.Drawing.Size(220, 22);
             this.dpStartDate.TabIndex = 13;
             this.dpStartDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dpStartDate_KeyPress);
             // 
@@ -218,9 +218,9 @@ namespace ZenviTra
             this.label7.BackColor = System.Drawing.Color.Transparent;
             this.label7.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.label7.ForeColor = System.Drawing.SystemColors.WindowText;
-            this.label7.Location = new System.Drawing.Point(897, 57);
+            this.label7.Location = new System.Drawing.Point(654, 4);
             this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(189, 18);
+            this.label7.Size = new System.Drawing.Size(220, 23);
             this.label7.TabIndex = 14;
             this.label7.Text = "E&nd Date (ถึงวันที่)";
             this.label7.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
@@ -229,10 +229,10 @@ namespace ZenviTra
             // 
             this.dpEndDate.CalendarForeColor = System.Drawing.SystemColors.WindowText;
             this.dpEndDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
-            this.dpEndDate.Location = new System.Drawing.Point(897, 78);
+            this.dpEndDate.Location = new System.Drawing.Point(654, 28);
             this.dpEndDate.Name = "dpEndDate";
             this.dpEndDate.ShowCheckBox = true;
-            this.dpEndDate.Size = new System.Drawing.Size(189, 22);
+            this.dpEndDate.Size = new System.Drawing.Size(220, 22);
             this.dpEndDate.TabIndex = 15;
             this.dpEndDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dpEndDate_KeyPress);
             // 
@@ -282,7 +282,7 @@ namespace ZenviTra
             this.dtG01.Location = new System.Drawing.Point(12, 134);
             this.dtG01.Name = "dtG01";
             this.dtG01.SelectionMode = Janus.Windows.GridEX.SelectionMode.MultipleSelection;
-            this.dtG01.Size = new System.Drawing.Size(1074, 300);
+            this.dtG01.Size = new System.Drawing.Size(1074, 270);
             this.dtG01.TabIndex = 18;
             this.dtG01.VisualStyle = Janus.Windows.GridEX.VisualStyle.OfficeXP;
             this.dtG01.FormattingRow += new Janus.Windows.GridEX.RowLoadEventHandler(this.dtG01_FormattingRow);
@@ -323,9 +323,9 @@ namespace ZenviTra
             this.lbSumDetail.BackColor = System.Drawing.Color.Transparent;
             this.lbSumDetail.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.lbSumDetail.ForeColor = System.Drawing.Color.Blue;
-            this.lbSumDetail.Location = new System.Drawing.Point(12, 437);
+            this.lbSumDetail.Location = new System.Drawing.Point(12, 410);
             this.lbSumDetail.Name = "lbSumDetail";
-            this.lbSumDetail.Size = new System.Drawing.Size(500, 23);
+            this.lbSumDetail.Size = new System.Drawing.Size(250, 23);
             this.lbSumDetail.TabIndex = 19;
             this.lbSumDetail.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             // 
@@ -335,27 +335,27 @@ namespace ZenviTra
             this.lbHelp.BackColor = System.Drawing.Color.Transparent;
             this.lbHelp.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.lbHelp.ForeColor = System.Drawing.Color.Red;
-            this.lbHelp.Location = new System.Drawing.Point(12, 463);
+            this.lbHelp.Location = new System.Drawing.Point(12, 442);
             this.lbHelp.Name = "lbHelp";
-            this.lbHelp.Size = new System.Drawing.Size(500, 80);
+            this.lbHelp.Size = new System.Drawing.Size(958, 105);
             this.lbHelp.TabIndex = 20;
             this.lbHelp.TextAlign = System.Drawing.ContentAlignment.TopLeft;
             // 
             // pbPercent1
             // 
             this.pbPercent1.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-            this.pbPercent1.Location = new System.Drawing.Point(518, 437);
+            this.pbPercent1.Location = new System.Drawing.Point(268, 410);
             this.pbPercent1.Name = "pbPercent1";
-            this.pbPercent1.Size = new System.Drawing.Size(256, 23);
+            this.pbPercent1.Size = new System.Drawing.Size(250, 23);
             this.pbPercent1.TabIndex = 21;
             this.pbPercent1.Visible = false;
             // 
             // pbPercent2
             // 
             this.pbPercent2.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-            this.pbPercent2.Location = new System.Drawing.Point(518, 463);
+            this.pbPercent2.Location = new System.Drawing.Point(524, 410);
             this.pbPercent2.Name = "pbPercent2";
-            this.pbPercent2.Size = new System.Drawing.Size(256, 23);
+            this.pbPercent2.Size = new System.Drawing.Size(250, 23);
             this.pbPercent2.TabIndex = 22;
             this.pbPercent2.Visible = false;
             // 
@@ -364,7 +364,7 @@ namespace ZenviTra
             this.btRemoveNumStockZero.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right));
             this.btRemoveNumStockZero.BackColor = System.Drawing.Color.Lavender;
             this.btRemoveNumStockZero.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
-            this.btRemoveNumStockZero.Location = new System.Drawing.Point(780, 437);
+            this.btRemoveNumStockZero.Location = new System.Drawing.Point(780, 407);
             this.btRemoveNumStockZero.Name = "btRemoveNumStockZero";
             this.btRemoveNumStockZero.Size = new System.Drawing.Size(154, 32);
             this.btRemoveNumStockZero.TabIndex = 23;
@@ -378,7 +378,7 @@ namespace ZenviTra
             this.btSearch.BackColor = System.Drawing.Color.Ivory;
             this.btSearch.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.btSearch.Image = global::ZenviTra.Properties.Resources.searchsmall;
-            this.btSearch.Location = new System.Drawing.Point(940, 437);
+            this.btSearch.Location = new System.Drawing.Point(940, 407);
             this.btSearch.Name = "btSearch";
             this.btSearch.Size = new System.Drawing.Size(146, 32);
             this.btSearch.TabIndex = 24;
@@ -416,7 +416,6 @@ namespace ZenviTra
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.btCancel;
             this.ClientSize = new System.Drawing.Size(1098, 550);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.tbName);
