@@ -54,11 +54,11 @@ namespace ZenviTra
                     da.Fill(SellPrintFormDataSet, "SellPrintForm");
                     da.Dispose();
 
-                    // The DataSource is the whole DataSet, not a table, so both members must be
-                    // written as "Table.Column".
-                    cbSellPrintForm.ValueMember = "SellPrintForm.ID";
-                    cbSellPrintForm.DisplayMember = "SellPrintForm.Name";
-                    cbSellPrintForm.DataSource = SellPrintFormDataSet;
+                    // Bound to the table itself: Mono's ComboBox cannot reach a DataSet's table
+                    // through "Table.Column" members.
+                    cbSellPrintForm.ValueMember = "ID";
+                    cbSellPrintForm.DisplayMember = "Name";
+                    cbSellPrintForm.DataSource = SellPrintFormDataSet.Tables["SellPrintForm"];
                 }
                 catch (System.Exception E)
                 {
@@ -86,9 +86,9 @@ namespace ZenviTra
 					drNew["Name"] = "- ใช้ราคาขายมาตรฐาน -";
 					SellProductPriceDataSet.Tables["ProductPrice"].Rows.InsertAt(drNew, 0);
 					
-                    cbSellProductPrice.ValueMember = "ProductPrice.ID";
-                    cbSellProductPrice.DisplayMember = "ProductPrice.Name";
-                    cbSellProductPrice.DataSource = SellProductPriceDataSet;
+                    cbSellProductPrice.ValueMember = "ID";
+                    cbSellProductPrice.DisplayMember = "Name";
+                    cbSellProductPrice.DataSource = SellProductPriceDataSet.Tables["ProductPrice"];
                 }
 				catch (System.Exception E)
                 {
@@ -374,9 +374,9 @@ namespace ZenviTra
 
 			// Part cbSellTotalPriceRounding
 			cbSellTotalPriceRounding.Items.Clear();
-			cbSellTotalPriceRounding.ValueMember = "SellTotalPriceRounding.Type";
-			cbSellTotalPriceRounding.DisplayMember = "SellTotalPriceRounding.Name";
-			cbSellTotalPriceRounding.DataSource = SellTotalPriceRoundingDataSet;
+			cbSellTotalPriceRounding.ValueMember = "Type";
+			cbSellTotalPriceRounding.DisplayMember = "Name";
+			cbSellTotalPriceRounding.DataSource = SellTotalPriceRoundingDataSet.Tables["SellTotalPriceRounding"];
 			// Index 0 is NoRounding, the first row added above.
 			cbSellTotalPriceRounding.SelectedIndex = 0;
 		}
