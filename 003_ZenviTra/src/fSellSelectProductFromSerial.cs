@@ -29,20 +29,31 @@ namespace ZenviTra
 
             dtG01.SetDataBinding(MultiProductSerialDataSet, "MultiProductSerial");
             dtG01.RetrieveStructure();
-            dtG01.RootTable.Columns["PN"].Visible = false;
-            dtG01.RootTable.Columns["ProductColorID"].Visible = false;
-            if (dtG01.RootTable.Columns["SN"] != null)
+            // fInventoryCount's table has no colour columns, and fSell's no SN column.
+            foreach (Janus.Windows.GridEX.GridEXColumn column in dtG01.RootTable.Columns)
             {
-                dtG01.RootTable.Columns["SN"].Visible = false;
+                switch (column.Key)
+                {
+                    case "PN":
+                    case "ProductColorID":
+                    case "SN":
+                        column.Visible = false;
+                        break;
+                    case "ProductCode":
+                        column.Caption = "รหัสสินค้า";
+                        break;
+                    case "Barcode":
+                        column.Caption = "Barcode หลัก";
+                        break;
+                    case "ProductName":
+                        column.Caption = "ชื่อสินค้า (Product Name)";
+                        break;
+                    case "ProductColorName":
+                        column.Caption = "สี";
+                        column.Visible = myClass.bCanUseProductColorAndSize;
+                        break;
+                }
             }
-            if (!myClass.bCanUseProductColorAndSize)
-            {
-                dtG01.RootTable.Columns["ProductColorName"].Visible = false;
-            }
-            dtG01.RootTable.Columns["ProductCode"].Caption = "รหัสสินค้า";
-            dtG01.RootTable.Columns["Barcode"].Caption = "Barcode หลัก";
-            dtG01.RootTable.Columns["ProductName"].Caption = "ชื่อสินค้า (Product Name)";
-            dtG01.RootTable.Columns["ProductColorName"].Caption = "สี";
             dtG01.AutoSizeColumns();
             if (dtG01.RowCount > 0)
             {
