@@ -1,0 +1,101 @@
+using System;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using Xunit;
+using ZenviTra;
+
+/// <summary>003's sales usage lists: Sell > Sell Promotion Use, Sell Mobile Package Use, Sell Product Set View.</summary>
+public class SellDocumentsTests
+{
+    /// <summary>Two sales of today in branch 1: sale 1 is valid, sale 2 is cancelled (Status 1).</summary>
+    static MyClass StoreWithTwoSales(Action<SqlConnection> addLines)
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtselldocs");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 1, "DocNumber", 1, "BillNumber", "INV-1", "DateTime", DateTime.Now, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 2, "DocNumber", 2, "BillNumber", "INV-2", "DateTime", DateTime.Now, "Status", 1);
+            addLines(conn);
+        }
+        return myClass;
+    }
+
+    /// <summary>Shows the list as the Sell menu does, finds today's rows and gives the grid.</summary>
+    static Janus.Windows.GridEX.GridEX Find(Form f, MyClass myClass, Janus.Windows.GridEX.GridEX grid, Button btSearch)
+    {
+        f.GetType().GetField("myClass").SetValue(f, myClass);
+        f.GetType().GetField("lLoginONumber").SetValue(f, 1L);
+        f.Show();
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => btSearch.PerformClick()));
+        return grid;
+    }
+
+    [Fact]
+    public void PromotionUseListsThePromotionsOfValidSalesOnly()
+    {
+        MyClass myClass = StoreWithTwoSales(conn =>
+        {
+            OutsideLibrariesTests.InsertRow(conn, "PMT", "ID", 5, "Name", "Buy 2 get 10% off", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "SellPMT", "BranchNumber", 1, "SellNumber", 1, "PMTID", 5, "Priority", 1, "PMTCount", 2, "InputPrice", 200m, "Discount", 20m, "PMTPrice", 180m);
+            OutsideLibrariesTests.InsertRow(conn, "SellPMT", "BranchNumber", 1, "SellNumber", 2, "PMTID", 5, "Priority", 1, "PMTCount", 1, "InputPrice", 100m, "Discount", 10m, "PMTPrice", 90m);
+        });
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fSellPMTUse f = new fSellPMTUse();
+            var g = Find(f, myClass, f.dtGSellPMT, f.btSearch);
+            Assert.Equal(1, g.RowCount);
+            Assert.Equal("INV-1", g.GetRow(0).Cells["BillNumber"].Value);
+            Assert.Equal("Buy 2 get 10% off", g.GetRow(0).Cells["PMTName"].Value);
+            Assert.Equal(20m, Convert.ToDecimal(g.GetRow(0).Cells["Discount"].Value));
+            Assert.Equal("1 รายการ", f.lbNumberItems.Text);
+            f.Close();
+        });
+    }
+
+    [Fact]
+    public void MobilePackageUseListsThePackageWithItsProductAndSerial()
+    {
+        MyClass myClass = StoreWithTwoSales(conn =>
+        {
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Phone X", "ProductCode", "P7", "Barcode", "885007", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "PMTMPackage", "ID", 3, "Name", "Net 30 days", "MSPName", "AIS", "Discount", 500m, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "SellPMTMPackage", "BranchNumber", 1, "SellNumber", 1, "PN", 7, "SN", "SN0001", "PMTMPackageID", 3, "Discount", 500m, "PaidStatus", 0);
+        });
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fSellPMTMPackageUse f = new fSellPMTMPackageUse();
+            var g = Find(f, myClass, f.dtGSellPMTMPackage, f.btSearch);
+            Assert.Equal(1, g.RowCount);
+            Assert.Equal("Phone X", g.GetRow(0).Cells["ProductName"].Value);
+            Assert.Equal("SN0001", g.GetRow(0).Cells["SN"].Value);
+            Assert.Equal("Net 30 days", g.GetRow(0).Cells["PMTMPackageName"].Value);
+            Assert.Equal("AIS", g.GetRow(0).Cells["MSPName"].Value);
+            f.Close();
+        });
+    }
+
+    [Fact]
+    public void ProductSetViewListsTheSetLinesNotTheirItemsNorOtherDays()
+    {
+        MyClass myClass = StoreWithTwoSales(conn =>
+        {
+            // Sale 1: a set line (Type 1, SItem 0) with one item inside it, and a plain product line.
+            OutsideLibrariesTests.InsertRow(conn, "SellD", "BranchNumber", 1, "SellNumber", 1, "Type", 1, "Item", 1, "SItem", 0, "LineText", "Gift set", "PN", 0, "Number", 2m, "LUnit", "ชุด", "Price", 150m, "SumPrice", 300m);
+            OutsideLibrariesTests.InsertRow(conn, "SellD", "BranchNumber", 1, "SellNumber", 1, "Type", 1, "Item", 1, "SItem", 1, "PN", 7, "Number", 1m, "LUnit", "ชิ้น");
+            OutsideLibrariesTests.InsertRow(conn, "SellD", "BranchNumber", 1, "SellNumber", 1, "Type", 0, "Item", 2, "SItem", 0, "PN", 8, "Number", 1m, "LUnit", "ชิ้น", "SumPrice", 50m);
+            // A set sold last week is outside today's range.
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 3, "DateTime", DateTime.Now.AddDays(-7), "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "SellD", "BranchNumber", 1, "SellNumber", 3, "Type", 1, "Item", 1, "SItem", 0, "LineText", "Old set", "PN", 0, "Number", 1m, "LUnit", "ชุด");
+        });
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fSellProductSetDetail f = new fSellProductSetDetail();
+            var g = Find(f, myClass, f.dtGSellProductSet, f.btSearch);
+            Assert.Equal(1, g.RowCount);
+            Assert.Equal("Gift set", g.GetRow(0).Cells["ProductSetName"].Value);
+            Assert.Equal(300m, Convert.ToDecimal(g.GetRow(0).Cells["SumPrice"].Value));
+            f.Close();
+        });
+    }
+}
