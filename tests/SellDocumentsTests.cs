@@ -98,4 +98,33 @@ public class SellDocumentsTests
             f.Close();
         });
     }
+
+    [Fact]
+    public void OfficerBarcodeGivesTheOfficerAllowedAtThisBranchAndRefusesOthers()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtofficerbc");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Officer", "OfficerNumber", 7, "Name", "Somchai", "Barcode", "OF7", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "OfficerBranch", "OfficerNumber", 7, "BranchNumber", 1);
+            OutsideLibrariesTests.InsertRow(conn, "Officer", "OfficerNumber", 8, "Name", "Other branch", "Barcode", "OF8", "Status", DBNull.Value);
+        }
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fConfirmOfficerBarcode f = new fConfirmOfficerBarcode { myClass = myClass, lLoginONumber = 1 };
+            f.Show();
+            TextBox tbBarcode = (TextBox)f.Controls["tbBarcode"];
+            Button btOK = (Button)f.Controls["btOK"];
+            tbBarcode.Text = "OF8";
+            Assert.Equal(new[] { "ขออภัย คุณ Other branch\nไม่มีสิทธิ์ Login เข้าใช้งานในสาขาที่ 1  !!!" }, StandIns.ClosingMessageBoxes(() => btOK.PerformClick()));
+            tbBarcode.Text = "NOPE";
+            Assert.Equal(new[] { "ไม่พบ Barcode พนักงานนี้ในระบบ กรุณาลองใหม่อีกครั้ง!" }, StandIns.ClosingMessageBoxes(() => btOK.PerformClick()));
+            tbBarcode.Text = "OF7";
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => btOK.PerformClick()));
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            Assert.Equal(7, f.m_lLoginONumberReturn);
+            f.Close();
+        });
+    }
 }
