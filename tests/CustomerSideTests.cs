@@ -37,6 +37,17 @@ public class CustomerSideTests
         return astrTexts;
     }
 
+    /// <summary>Runs a job while a timer hands each dialog of type T that it opens to an answer.</summary>
+    static void Answering<T>(Action<T> answer, Action job) where T : Form
+    {
+        using (Timer t = new Timer { Interval = 100 })
+        {
+            t.Tick += (s, e) => { foreach (T f in Application.OpenForms.OfType<T>().Where(f => f.Visible).ToArray()) answer(f); };
+            t.Start();
+            job();
+        }
+    }
+
     [Fact]
     public void ShiftOpenedThenClosedIsListedWithItsCash()
     {
@@ -72,5 +83,47 @@ public class CustomerSideTests
         Assert.Empty(StandIns.ClosingMessageBoxes(() => fList.Show()));
         Assert.Equal(1, fList.dtG01.RowCount);
         Assert.Equal(1000m, fList.dtG01.GetRow(0).Cells["StartCash"].Value);
+    }
+
+    [Fact]
+    public void MoneyCardAddedAndToppedUpShowsItsBalanceInItsStatement()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvta15mcard");
+        myClass.LoadOfficerAccessLevel(1);
+        // as the menu Data > Money Card creates it
+        fMCard fList = new fMCard { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            fList.Show();
+            Control<Button>(fList, "btAdd").PerformClick();    // no card code: the form's own message
+            fList.tbCardCode.Text = "C-001";
+            fList.tbHolderName.Text = "Somchai";
+            Control<Button>(fList, "btAdd").PerformClick();
+        });
+        Assert.Equal(new[] { "กรุณาป้อน Card Code ก่อนกดปุ่ม OK !" }, messages);
+        Assert.Equal(1, fList.dtGMCard.RowCount);
+        int iMCardID = Convert.ToInt32(fList.dtGMCard.GetRow(0).Cells["MCardID"].Value);
+
+        // Sell > Money Card Top Up: 500 onto the card
+        fMCardTopUp fTopUp = new fMCardTopUp { myClass = myClass, lLoginONumber = 1, m_lMCardID = iMCardID };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+        {
+            fTopUp.Show();
+            Control<TextBox>(fTopUp, "tbMoney").Text = "500";
+            Control<Button>(fTopUp, "btOK").PerformClick();
+        }));
+
+        // the statement as fMCard.btStatement opens it; an officer adds 50 through fMCardMoneyAddRemove
+        fMCardStatement fStatement = new fMCardStatement { myClass = myClass, lLoginONumber = 1, fParent = fList, m_lMCardID = iMCardID };
+        Answering<fMCardMoneyAddRemove>(f => { f.tbMoney.Text = "50"; f.tbComment.Text = "bonus"; Control<Button>(f, "btOK").PerformClick(); }, () =>
+            Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+            {
+                fStatement.Show();
+                Assert.Equal("Balance = 500.00", fStatement.lbBalance.Text);
+                Control<Button>(fStatement, "btAddMoney").PerformClick();
+            })));
+        Assert.Equal("Balance = 550.00", fStatement.lbBalance.Text);
+        Assert.Equal(550m, fList.MCardDataSet.Tables["MCard"].Rows[0]["Balance"]);
+        Assert.Equal(550m, Scalar(myClass, "SELECT Balance FROM MCard WHERE MCardID = " + iMCardID));
     }
 }
