@@ -126,4 +126,44 @@ public class CustomerSideTests
         Assert.Equal(550m, fList.MCardDataSet.Tables["MCard"].Rows[0]["Balance"]);
         Assert.Equal(550m, Scalar(myClass, "SELECT Balance FROM MCard WHERE MCardID = " + iMCardID));
     }
+
+    [Fact]
+    public void BillingNoteOfAnUnpaidCustomerIsListedAndCancelled()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvta15note");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "ACME", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 1, "DocNumber", 1, "CustomerNumber", 5, "Credit", 30, "TotalPrice", 1000m, "PaidMoney", 400m, "Paid", 0, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 2, "DocNumber", 2, "CustomerNumber", 5, "TotalPrice", 500m, "Paid", 0, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 3, "DocNumber", 3, "CustomerNumber", 5, "TotalPrice", 700m, "PaidMoney", 700m, "Paid", 1, "Status", DBNull.Value);
+        }
+        // as the menu Sell > Sell Billing Note creates it: the customer's two unpaid bills, both ticked
+        fSellBillNote fNote = new fSellBillNote { myClass = myClass, lLoginONumber = 1 };
+        var messages = AnsweringOK(() =>
+        {
+            fNote.Show();
+            Assert.Equal(2, fNote.dtG01.RowCount);
+            foreach (System.Data.DataRow row in fNote.SellDataSet.Tables["Sell"].Rows) row["Select"] = false;
+            Control<Button>(fNote, "btOK").PerformClick();    // nothing ticked: the form's own message
+            foreach (System.Data.DataRow row in fNote.SellDataSet.Tables["Sell"].Rows) row["Select"] = true;
+            fNote.tbBillNumber.Text = "BN-01";
+            Control<Button>(fNote, "btOK").PerformClick();
+        });
+        Assert.Equal(new[] { "กรุณาเลือกรายการที่ต้องการวางบิล ก่อนกดปุ่ม OK !", "บันทึกรายการเรียบร้อยแล้ว" }, messages);
+        Assert.Equal(1100m, Scalar(myClass, "SELECT TotalUnpaid FROM SellBillNote WHERE ID = 1 AND CustomerNumber = 5 AND BillNumber = 'BN-01'"));
+        Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM SellBillNoteD WHERE ID = 1 AND Type = 0")));
+
+        fSellBillNoteDetail fList = new fSellBillNoteDetail { myClass = myClass, lLoginONumber = 1 };
+        AnsweringOK(() =>
+        {
+            fList.Show();
+            Assert.Equal(1, fList.dtG01.RowCount);
+            Assert.Equal("ACME", fList.dtG01.GetRow(0).Cells["CustomerName"].Value);
+            Control<Button>(fList, "btCancelBillNote").PerformClick();
+        });
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM SellBillNote WHERE ID = 1")));
+    }
 }
