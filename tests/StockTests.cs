@@ -50,4 +50,64 @@ public class StockTests
             fItem.Close();
         });
     }
+
+    [Fact]
+    public void StockExpireAndSizeViewsShowTheBranchsLotsAndStockBySize()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtstockexp");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "ProductSize", "ID", 1, "Name", "XL");
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Milk", "ProductCode", "M1", "Barcode", "885002", "SizeID", 1, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "PN", 1, "BillNumber", 1, "Number", 4m);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "PN", 1, "BillNumber", 2, "Number", 6m);
+            OutsideLibrariesTests.InsertRow(conn, "StockExpire", "BranchNumber", 1, "PN", 1, "Expire", DateTime.Now.Date.AddDays(10), "LotNumber", "L1", "Number", 4m);
+            OutsideLibrariesTests.InsertRow(conn, "StockExpire", "BranchNumber", 1, "PN", 1, "Expire", DateTime.Now.Date.AddDays(90), "LotNumber", "L2", "Number", 6m);
+        }
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fStockExpire f = new fStockExpire { myClass = myClass };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+            Assert.Equal(2, f.dtG01.RowCount);
+            f.cbExpireWithin.Checked = true;    // 30 days: only lot L1
+            f.btSearch.PerformClick();
+            Assert.Equal(1, f.dtG01.RowCount);
+            Assert.Equal("L1", f.dtG01.GetRow(0).Cells["LotNumber"].Value);
+            f.tbDays.Text = "x";
+            Assert.Contains("กรุณาป้อนจำนวนวัน เป็นตัวเลข !", StandIns.ClosingMessageBoxes(() => f.btSearch.PerformClick()));
+            f.Close();
+
+            fStockSize fSize = new fStockSize { myClass = myClass };
+            fSize.Show();
+            Assert.Equal(1, fSize.dtG01.RowCount);
+            Assert.Equal("XL", fSize.dtG01.GetRow(0).Cells["ProductSizeName"].Value);
+            Assert.Equal(10m, Convert.ToDecimal(fSize.dtG01.GetRow(0).Cells["Number"].Value));
+            fSize.Close();
+        });
+    }
+
+    [Fact]
+    public void StockAdjustmentViewListsTheAdjustmentsAndTheLinesOfTheSelectedOne()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtstockadj");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Rice", "ProductCode", "R1", "Barcode", "885001", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "StockAdjust", "BranchNumber", 1, "ID", 1, "DocNumber", 1, "TotalNumAdd", 2m, "Status", DBNull.Value, "Comment", "count");
+            OutsideLibrariesTests.InsertRow(conn, "StockAdjustD", "BranchNumber", 1, "ID", 1, "Item", 1, "PN", 1, "NumStock", 5m, "NumCount", 7m, "NumAdjust", 2m, "Comment", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "StockAdjust", "BranchNumber", 1, "ID", 2, "DocNumber", 2, "Status", 1, "Comment", "cancelled");
+        }
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fStockAdjustmentDetail f = new fStockAdjustmentDetail { myClass = myClass };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+            Assert.Equal(1, f.dtG01.RowCount);      // the cancelled one is not listed
+            Assert.Equal(1, f.dtG02.RowCount);
+            Assert.Equal("Rice", f.dtG02.GetRow(0).Cells["ProductName"].Value);
+            Assert.Equal(2m, Convert.ToDecimal(f.dtG02.GetRow(0).Cells["NumAdjust"].Value));
+            f.Close();
+        });
+    }
 }
