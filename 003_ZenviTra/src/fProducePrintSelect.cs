@@ -1,0 +1,91 @@
+using System;
+using System.Windows.Forms;
+
+namespace ZenviTra
+{
+    /// <summary>
+    /// Print options for a production document (fProduce, fProduceDetail): printer, preview, paper,
+    /// finished-product cost, raw materials, serial numbers.
+    /// Paper sizes as fBuyPrintSelect: 2 = 9 x 5.5 inch, 3 = 9 x 11 inch.
+    /// </summary>
+    public partial class fProducePrintSelect : Form
+    {
+        public MyClass myClass;
+        public long lLoginONumber = 0;
+        public int iPaperSize = 2;
+
+        public fProducePrintSelect()
+        {
+            InitializeComponent();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void fProducePrintSelect_Load(object sender, EventArgs e)
+        {
+            int iPos = 0;
+            System.Drawing.Printing.PrinterSettings printerSettings = new System.Drawing.Printing.PrinterSettings();
+            foreach (string strPrinter in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
+            {
+                cbPrinter.Items.Add(strPrinter);
+                printerSettings.PrinterName = strPrinter;
+                if (printerSettings.IsDefaultPrinter)
+                {
+                    cbPrinter.SelectedIndex = iPos;
+                }
+                iPos++;
+            }
+            if (myClass.m_bShowPrintPreviewBeforePrint == true)
+            {
+                cbPrintPreview.Checked = true;
+            }
+            rbPaper2.Checked = true;
+            cbPrintRawMaterial.Checked = true;
+            cbPrintSerialNumber.Visible = myClass.bCanUseSerial;
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (msg.WParam.ToInt32() == (int)Keys.Escape)
+            {
+                this.Close();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        private void rbPaper2_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbPaper2.Checked)
+            {
+                iPaperSize = 2;
+            }
+        }
+
+        private void rbPaper3_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbPaper3.Checked)
+            {
+                iPaperSize = 3;
+            }
+        }
+
+        private void btOK_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+
+        private void btCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}
