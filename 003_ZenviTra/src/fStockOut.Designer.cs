@@ -273,7 +273,7 @@ namespace ZenviTra
             this.Controls.Add(this.btCancel);
             this.Name = "fStockOut";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Stock Out (โอนสินค้าออก)";
+            this.Text = "Stock Out (นำสินค้าออก)";
             this.Load += new System.EventHandler(this.fStockOut_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dtGProduct)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtGSerial)).EndInit();

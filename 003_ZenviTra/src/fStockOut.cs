@@ -16,7 +16,7 @@ namespace ZenviTra
     {
         public MyClass myClass;
         public long lLoginONumber = 0;
-        public int iMode = 0;   // 0 = Stock Out (โอนสินค้าออก), 1 = Stock In (รับสินค้าเข้า)
+        public int iMode = 0;   // 0 = Stock Out (นำสินค้าออก), 1 = Stock In (รับสินค้าเข้า)
 
         public DataSet SOutDDataSet = new DataSet();
         public DataSet SOutSNDataSet = new DataSet();
@@ -65,7 +65,7 @@ namespace ZenviTra
             }
             else
             {
-                this.Text = "Stock Out (โอนสินค้าออก)";
+                this.Text = "Stock Out (นำสินค้าออก)";
                 cbSOut.Enabled = false;
                 btAddSN.Enabled = myClass.bCanUseSerial;
                 btAddExpire.Enabled = myClass.bCanUseProductExpire;
