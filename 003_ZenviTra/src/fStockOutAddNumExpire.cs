@@ -81,7 +81,7 @@ namespace ZenviTra
                 pn = Convert.ToInt32(this.fPStockOut.dtGProduct.GetRow(this.fPStockOut.dtGProduct.Row).Cells["PN"].Value);
                 flag2 = Convert.ToBoolean(this.fPStockOut.dtGProduct.GetRow(this.fPStockOut.dtGProduct.Row).Cells["AllowDecimal"].Value);
                 num2 = this.fPStockOut.GetNumExpireInRowFromSOutDDataSet(item);
-                // This is what is still open on this sale line. For example, a line quantity of 10
+                // This is what is still open on this line. For example, a line quantity of 10
                 // with 4 already entered leaves at most 6.
                 num6 = this.m_dMaxExpire - num2;
                 if (num > num6)
@@ -134,9 +134,6 @@ namespace ZenviTra
                 row["Number"] = num;
                 this.ExpireShowDataSet.Tables["Expire"].Rows.Add(row);
                 this.fPStockOut.dtGExpire.AutoSizeColumns();
-                // Read the line total again after the rows are added so the sale screen's counter
-                // is refreshed.
-                num2 = this.fPStockOut.GetNumExpireInRowFromSOutDDataSet(item);
                 this.fPStockOut.ShowExpire();
                 this.DialogResult = DialogResult.OK;
             }
@@ -323,7 +320,7 @@ namespace ZenviTra
             base.Name = "fStockOutAddNumExpire";
             base.ShowInTaskbar = false;
             base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Sell Add Num Expire";
+            this.Text = "Stock Out Add Num Expire";
             base.Load += new System.EventHandler(this.fStockOutAddNumExpire_Load);
             base.ResumeLayout(false);
             base.PerformLayout();
