@@ -41,4 +41,50 @@ public class ProductsTests
         Assert.Equal(150m, Convert.ToDecimal(Scalar(myClass, "SELECT Price1 FROM Service WHERE SVN = 1 AND Name = 'ติดตั้ง' AND HotProduct = 1 AND Status IS NULL")));
         f.Close();
     }
+    [Fact]
+    public void ProductBarcodesTypedInPrintTheirNumberOfLabelsFromTheStartCell()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtbarcode");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "ProductCode", "P7", "Barcode", "8850001", "Name", "Pen", "SUnit", "ชิ้น", "Price1", 10m, "Status", DBNull.Value);
+        }
+        // as Data > Label Printing > Print Barcode Product opens it
+        fPrintBarcode f = new fPrintBarcode { myClass = myClass, lLoginONumber = 1, m_iMode = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Control<TextBox>(f, "tbAutoInput").Text = "8850001";
+            f.AddFromAutoInput();
+            Control<TextBox>(f, "tbAutoInput").Text = "8850001";
+            f.AddFromAutoInput();
+            Control<TextBox>(f, "tbAutoInput").Text = "nothing";
+            f.AddFromAutoInput();
+        });
+        Assert.Equal(new[] { "ไม่พบสินค้า Barcode : nothing" }, messages);
+        Assert.Equal(1, f.dtG01.RowCount);
+        Assert.Equal(2L, f.dtG01.GetRow(0).Cells["Number"].Value);
+        Assert.Equal("2 Label", Control<Label>(f, "lbTotalNumLabel").Text);
+
+        // the page it draws (A4, 4 x 9 labels of 4.9 x 3 cm): from cell 3 on, the 2 labels in cells 3 and 4
+        Control<TextBox>(f, "tbStartAt").Text = "3";
+        bool[] abCellInked = new bool[6];
+        using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(827, 1169))
+        using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+        {
+            g.Clear(System.Drawing.Color.White);
+            var ev = new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(0, 0, 827, 1169), new System.Drawing.Rectangle(0, 0, 827, 1169), new System.Drawing.Printing.PageSettings());
+            f.PD_PrintPageBarcode(null, ev);
+            Assert.False(ev.HasMorePages);
+            for (int iCell = 0; iCell < 6; iCell++)
+            {
+                // the barcode's bars: 1.5 to 2.1 cm down the label, across its middle
+                int x0 = (int)((0.29 + (iCell % 4) * 5.1 + 1.0) * 827 / 21.0), y = (int)((0.4 + (iCell / 4) * 3.2 + 1.8) * 1169 / 29.7);
+                for (int x = x0; x < x0 + 100; x++) abCellInked[iCell] |= bmp.GetPixel(x, y).R < 128;
+            }
+        }
+        Assert.Equal(new[] { false, false, true, true, false, false }, abCellInked);
+        f.Close();
+    }
 }
