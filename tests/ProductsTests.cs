@@ -65,7 +65,7 @@ public class ProductsTests
         Assert.Equal(new[] { "ไม่พบสินค้า Barcode : nothing" }, messages);
         Assert.Equal(1, f.dtG01.RowCount);
         Assert.Equal(2L, f.dtG01.GetRow(0).Cells["Number"].Value);
-        Assert.Equal("2 Label", Control<Label>(f, "lbTotalNumLabel").Text);
+        Assert.Equal("2 ดวง", Control<Label>(f, "lbTotalNumLabel").Text);
 
         // the page it draws (A4, 4 x 9 labels of 4.9 x 3 cm): from cell 3 on, the 2 labels in cells 3 and 4
         Control<TextBox>(f, "tbStartAt").Text = "3";
@@ -85,6 +85,34 @@ public class ProductsTests
             }
         }
         Assert.Equal(new[] { false, false, true, true, false, false }, abCellInked);
+        f.Close();
+    }
+    [Fact]
+    public void ShippingLabelsOfTheBillsPrintOnePageOfTheirNumber()
+    {
+        // as fSellDetail's Print Shipping Label fills it: one customer of 2 bills, one with a comment
+        fPrintShippingLabel f = new fPrintShippingLabel { myClass = new MyClass(), lLoginONumber = 1 };
+        f.LabelDataSet.Tables["Label"].Rows.Add(2, 5, "Somchai", "1 Sukhumvit Rd", "081", "");
+        f.LabelDataSet.Tables["Label"].Rows.Add(1, 5, "Somchai", "1 Sukhumvit Rd", "081", "fragile");
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => { f.Show(); f.CalTotalNumLabel(); }));
+        Assert.Equal("3 ดวง", Control<Label>(f, "lbTotalNumLabel").Text);
+        int iInkedCells = 0;
+        using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(827, 1169))
+        using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+        {
+            g.Clear(System.Drawing.Color.White);
+            var ev = new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(0, 0, 827, 1169), new System.Drawing.Rectangle(0, 0, 827, 1169), new System.Drawing.Printing.PageSettings());
+            f.PD_PrintPageShippingLabel(null, ev);
+            Assert.False(ev.HasMorePages);
+            for (int iCell = 0; iCell < 10; iCell++)
+            {
+                int x0 = (int)((0.29 + (iCell % 2) * 10.3) * 827 / 21.0), y0 = (int)((0.4 + (iCell / 2) * 5.7) * 1169 / 29.7);
+                bool bInk = false;
+                for (int x = x0; x < x0 + 300 && !bInk; x += 2) for (int y = y0; y < y0 + 80 && !bInk; y += 2) bInk = bmp.GetPixel(x, y).R < 128;
+                if (bInk) iInkedCells++;
+            }
+        }
+        Assert.Equal(3, iInkedCells);
         f.Close();
     }
 }

@@ -145,7 +145,7 @@ namespace ZenviTra
             this.lbNumLabelPerPage.Name = "lbNumLabelPerPage";
             this.lbNumLabelPerPage.Size = new System.Drawing.Size(160, 24);
             this.lbNumLabelPerPage.TabIndex = 8;
-            this.lbNumLabelPerPage.Text = "0 Label / Page";
+            this.lbNumLabelPerPage.Text = "0 ดวง / หน้า";
             // 
             // lbTotalNumLabel
             // 
@@ -155,7 +155,7 @@ namespace ZenviTra
             this.lbTotalNumLabel.Name = "lbTotalNumLabel";
             this.lbTotalNumLabel.Size = new System.Drawing.Size(150, 24);
             this.lbTotalNumLabel.TabIndex = 9;
-            this.lbTotalNumLabel.Text = "0 Label";
+            this.lbTotalNumLabel.Text = "0 ดวง";
             this.lbTotalNumLabel.TextAlign = System.Drawing.ContentAlignment.BottomRight;
             // 
             // btDelete

@@ -129,7 +129,7 @@ namespace ZenviTra
                     lTotal += Convert.ToInt64(row["Number"]);
                 }
             }
-            lbTotalNumLabel.Text = lTotal.ToString("#,##0") + " Label";
+            lbTotalNumLabel.Text = lTotal.ToString("#,##0") + " ดวง";
         }
 
         private void dtG01_CellEdited(object sender, Janus.Windows.GridEX.ColumnActionEventArgs e)
@@ -187,7 +187,7 @@ namespace ZenviTra
             {
                 MessageBox.Show(ex.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            lbNumLabelPerPage.Text = (NumLabelAcross() * NumLabelDown()).ToString() + " Label / Page";
+            lbNumLabelPerPage.Text = (NumLabelAcross() * NumLabelDown()).ToString() + " ดวง / หน้า";
         }
 
         private float L(string strKey)
