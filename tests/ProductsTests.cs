@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
@@ -114,5 +115,50 @@ public class ProductsTests
         }
         Assert.Equal(3, iInkedCells);
         f.Close();
+    }
+    [Fact]
+    public void PriceGroupAddedShowsInItsListAndItsProductPricesCanBeRemoved()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtprice");
+        myClass.LoadOfficerAccessLevel(1);
+        fProductPrice fList = new fProductPrice { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            fList.Show();
+            // fProductPrice.btAdd_Click
+            fProductPriceAddEdit fAdd = new fProductPriceAddEdit { fParent = fList, iMode = 0, lLoginONumber = 1, myClass = myClass };
+            fAdd.Show();
+            fAdd.OKClick();                                  // no name
+            fAdd.tbName.Text = "Wholesale";
+            fAdd.OKClick();
+        });
+        Assert.Equal(new[] { "กรุณาป้อนชื่อกลุ่มราคาขาย !" }, messages);
+        Assert.Equal(1, fList.dtG01.RowCount);
+        Assert.Equal("Wholesale", fList.dtG01.GetRow(0).Cells["Name"].Value);
+        Assert.Equal("Wholesale", Scalar(myClass, "SELECT Name FROM ProductPrice WHERE ID = 1"));
+
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "SUnit", "ชิ้น", "Price1", 10m);
+            OutsideLibrariesTests.InsertRow(conn, "ProductPriceD", "ID", 1, "PN", 7, "Unit", "ชิ้น", "NumSPerLUnit", 1m, "Price1", 9m, "VolumeID", DBNull.Value, "Status", DBNull.Value);
+        }
+        // fProductPrice's Set Price on the group
+        fProductPriceD fD = new fProductPriceD { fParent = fList, myClass = myClass, lLoginONumber = 1, m_lID = 1, m_strName = "Wholesale" };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => fD.Show()));
+        Assert.Equal(1, fD.dtGProductPriceD.RowCount);
+        Assert.Equal(9m, fD.dtGProductPriceD.GetRow(0).Cells["Price1"].Value);
+        fD.dtGProductPriceD.Row = 0;
+        using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 })
+        {
+            // the confirmation: Yes
+            t.Tick += (o, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.GetType().Name == "MessageBoxForm").ToArray()) m.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick(); };
+            t.Start();
+            fD.btDeleteClick();
+        }
+        Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM ProductPriceD")));
+        Assert.Equal(0, fD.dtGProductPriceD.RowCount);
+        fD.Close();
+        fList.Close();
     }
 }
