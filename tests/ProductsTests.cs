@@ -161,4 +161,40 @@ public class ProductsTests
         fD.Close();
         fList.Close();
     }
+    [Fact]
+    public void CouponAddedLandsInCouponForItsBranchAndIsPickedForPrinting()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtcoupon");
+        myClass.LoadOfficerAccessLevel(1);
+        fCoupon f = new fCoupon { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            f.btSaveClick();                                 // nothing typed
+            Control<TextBox>(f, "tbBarcode").Text = "CP100";
+            Control<TextBox>(f, "tbName").Text = "ลด 100";
+            Control<TextBox>(f, "tbPrice").Text = "1000";
+            Control<TextBox>(f, "tbDiscountM").Text = "100";
+            f.btSaveClick();
+        });
+        Assert.Equal(new[] { "กรุณาป้อน Barcode และชื่อคูปอง !" }, messages);
+        Assert.Equal(1, f.dtGCoupon.RowCount);
+        Assert.Equal(100m, Convert.ToDecimal(Scalar(myClass, "SELECT DiscountM FROM Coupon WHERE ID = 1 AND Barcode = 'CP100' AND Price = 1000")));
+        Assert.Equal(myClass.BranchNumber, Convert.ToInt32(Scalar(myClass, "SELECT BranchNumber FROM CouponBranch WHERE ID = 1")));
+        f.Close();
+
+        // fPrintCoupon's Add opens the list as its picker
+        fPrintCoupon fPrint = new fPrintCoupon { myClass = myClass, lLoginONumber = 1 };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+        {
+            fPrint.Show();
+            fCoupon fPick = new fCoupon { fPPrintCoupon = fPrint, m_iMode = 1, myClass = myClass, lLoginONumber = 1 };
+            fPick.Show();
+            fPick.dtGCoupon.Row = 0;
+            fPick.OKClick();
+        }));
+        Assert.Equal(1, fPrint.dtG01.RowCount);
+        Assert.Equal("CP100", fPrint.dtG01.GetRow(0).Cells["Barcode"].Value);
+        fPrint.Close();
+    }
 }
