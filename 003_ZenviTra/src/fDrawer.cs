@@ -1,0 +1,612 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using Janus.Windows.GridEX;
+
+namespace ZenviTra
+{
+    /// <summary>
+    /// Money > Drawer: the cash drawer's movements (Drawer) of a period, branch and PC, this PC's balance, and the drawer jobs: money received without a sell bill (fDrawerOpen1), money in and out (fDrawerOpen2), and opening the drawer to change money (MyClass.OpenDrawerAndRecordToDatabase).
+    /// </summary>
+    public class fDrawer : System.Windows.Forms.Form
+    {
+        public MyClass myClass;
+        public long lLoginONumber = 0;
+        public DataSet MainDataSet = new DataSet();
+        public DataSet DetailDataSet = new DataSet();
+        private bool m_bCanViewOtherBranch = false;
+
+        private System.ComponentModel.IContainer components = null;
+
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ComboBox cbBranchName;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.DateTimePicker dpStartDate;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.DateTimePicker dpEndDate;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.CheckBox cbThisClient;
+        private System.Windows.Forms.Button btSearch;
+        private System.Windows.Forms.Label lbDetail;
+        public System.Windows.Forms.Label lbNumberItems;
+        public Janus.Windows.GridEX.GridEX dtGMain;
+        private System.Windows.Forms.Button btReceiveMoney;
+        private System.Windows.Forms.Button btMoneyIn;
+        private System.Windows.Forms.Button btMoneyOut;
+        private System.Windows.Forms.Button btOpenDrawer;
+        private System.Windows.Forms.Label label4;
+        public System.Windows.Forms.Label lbTotal;
+        private System.Windows.Forms.Button btCancel;
+
+        public fDrawer()
+        {
+            InitializeComponent();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void fDrawer_Load(object sender, System.EventArgs e)
+        {
+            try
+            {
+                GetAllBranch();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Close();
+                return;
+            }
+            m_bCanViewOtherBranch = myClass.GetAccessLevelAllow("ViewOtherBranchSell");
+            // Without the right only the user's own branch can be seen.
+            cbBranchName.Enabled = m_bCanViewOtherBranch;
+            dpStartDate.Value = DateTime.Today;
+            dpEndDate.Value = DateTime.Today;
+            btReceiveMoney.Visible = myClass.GetAccessLevelAllow("OpenDrawerForReceiveMoney");
+            btMoneyIn.Visible = myClass.GetAccessLevelAllow("OpenDrawer");
+            btMoneyOut.Visible = btMoneyIn.Visible;
+            SearchClick();
+            this.WindowState = FormWindowState.Maximized;
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (msg.WParam.ToInt32() == (int)Keys.Escape)
+            {
+                Close();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        private void GetAllBranch()
+        {
+            int iRow = 0;
+            SqlConnection Conn = new SqlConnection(myClass.ConnectionString);
+            SqlCommand Comm = Conn.CreateCommand();
+            Conn.Open();
+            Comm.CommandText = "SELECT BranchNumber,BranchName FROM Branch ORDER BY BranchNumber ASC";
+            SqlDataReader Reader = Comm.ExecuteReader();
+            cbBranchName.Items.Clear();
+            cbBranchName.Items.Insert(iRow, "ทุกสาขา");
+            cbBranchName.SelectedIndex = 0;
+            iRow++;
+            while (Reader.Read())
+            {
+                cbBranchName.Items.Insert(iRow, Reader.GetInt32(0).ToString() + " - " + Reader.GetString(1).TrimEnd());
+                if (Reader.GetInt32(0) == myClass.BranchNumber)
+                {
+                    cbBranchName.SelectedIndex = iRow;
+                }
+                iRow++;
+            }
+            Reader.Close();
+            Conn.Close();
+        }
+
+        /// <summary>Branch items read "12 - Name"; index 0 is every branch (0).</summary>
+        private long SelectedBranchNumber()
+        {
+            if (cbBranchName.SelectedIndex <= 0) return 0;
+            string t = cbBranchName.Text;
+            int i = t.IndexOf(' ');
+            return Convert.ToInt64(i > 0 ? t.Substring(0, i) : t);
+        }
+
+        private void btSearch_Click(object sender, System.EventArgs e)
+        {
+            SearchClick();
+        }
+
+        public void SearchClick()
+        {
+            SqlConnection conn = new SqlConnection(myClass.ConnectionString);
+            SqlCommand cmd = conn.CreateCommand();
+            string strWhere = "Drawer.DateTime >= @StartDate AND Drawer.DateTime < @EndDate";
+            cmd.Parameters.AddWithValue("@StartDate", dpStartDate.Value.Date);
+            cmd.Parameters.AddWithValue("@EndDate", dpEndDate.Value.Date.AddDays(1));
+            if (SelectedBranchNumber() != 0)
+            {
+                strWhere += " AND Drawer.BranchNumber = @BranchNumber";
+                cmd.Parameters.AddWithValue("@BranchNumber", SelectedBranchNumber());
+            }
+            if (cbThisClient.Checked)
+            {
+                strWhere += " AND Drawer.ClientNumber = @ClientNumber";
+                cmd.Parameters.AddWithValue("@ClientNumber", myClass.m_lClientNumber);
+            }
+            cmd.CommandText = "SELECT Drawer.BranchNumber,RTRIM(Branch.BranchName) AS 'BranchName',Drawer.ClientNumber,Drawer.DrawerNumber,Drawer.DateTime,Drawer.OpenType,RTRIM(Customer.Name) AS 'CustomerName',Drawer.Price,Drawer.CashReceive,Drawer.CashReturn,Drawer.MoneyIn,Drawer.MoneyOut,Drawer.Balance,RTRIM(Drawer.Comment) AS 'Comment',Drawer.Status,RTRIM(COff.Name) AS 'COName',Drawer.CTime,RTRIM(UOff.Name) AS 'UOName',Drawer.UTime FROM Drawer LEFT OUTER JOIN Branch ON Branch.BranchNumber = Drawer.BranchNumber LEFT OUTER JOIN Customer ON Customer.CustomerNumber = Drawer.CustomerNumber LEFT OUTER JOIN Officer COff ON COff.OfficerNumber = Drawer.CONumber LEFT OUTER JOIN Officer UOff ON UOff.OfficerNumber = Drawer.UONumber WHERE " + strWhere + " ORDER BY Drawer.BranchNumber ASC, Drawer.ClientNumber ASC, Drawer.DrawerNumber ASC";
+            this.Cursor = Cursors.WaitCursor;
+            try
+            {
+                conn.Open();
+                SqlDataAdapter da = new SqlDataAdapter();
+                da.SelectCommand = cmd;
+                MainDataSet.Clear();
+                da.Fill(MainDataSet, "Main");
+                da.Dispose();
+                dtGMain.SetDataBinding(MainDataSet, "Main");
+                dtGMain.RetrieveStructure();
+                ChangeGridFormat(dtGMain, MainDataSet.Tables["Main"]);
+                HideGridColumnMain();
+                ChangeColumnCaptionMain();
+                dtGMain.AutoSizeColumns();
+                lbNumberItems.Text = MainDataSet.Tables["Main"].Rows.Count.ToString() + " รายการ";
+                decimal dTotal = 0;
+                foreach (DataRow r in MainDataSet.Tables["Main"].Rows)
+                {
+                    if (!r.IsNull("MoneyIn") && r.IsNull("Status")) dTotal += Convert.ToDecimal(r["MoneyIn"]);
+                }
+                lbTotal.Text = dTotal.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                // The balance is this PC's drawer (branch and client) after its newest row.
+                SqlCommand cmdBalance = conn.CreateCommand();
+                cmdBalance.CommandText = "SELECT TOP 1 Drawer.Balance FROM Drawer WHERE Drawer.BranchNumber = @BranchNumber AND Drawer.ClientNumber = @ClientNumber ORDER BY Drawer.DrawerNumber DESC";
+                cmdBalance.Parameters.AddWithValue("@BranchNumber", myClass.BranchNumber);
+                cmdBalance.Parameters.AddWithValue("@ClientNumber", myClass.m_lClientNumber);
+                object oBalance = cmdBalance.ExecuteScalar();
+                lbTotal.Text = (oBalance == null || oBalance == DBNull.Value ? 0m : Convert.ToDecimal(oBalance)).ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            conn.Close();
+            this.Cursor = Cursors.Default;
+            ShowDetail();
+        }
+
+        private void ChangeGridFormat(GridEX dtG, DataTable dt)
+        {
+            foreach (DataColumn dc in dt.Columns)
+            {
+                if (dc.DataType == typeof(decimal))
+                {
+                    dtG.RootTable.Columns[dc.ColumnName].FormatString = myClass.GetDecimalPlacesFormatStringWithComma();
+                    dtG.RootTable.Columns[dc.ColumnName].TextAlignment = TextAlignment.Far;
+                }
+                else if (dc.DataType == typeof(DateTime))
+                {
+                    dtG.RootTable.Columns[dc.ColumnName].FormatString = "dd MMMM yyyy (HH:mm:ss)";
+                    dtG.RootTable.Columns[dc.ColumnName].TextAlignment = TextAlignment.Center;
+                }
+            }
+        }
+
+        private void HideGridColumnMain()
+        {
+            dtGMain.RootTable.Columns["BranchNumber"].Visible = false;
+        }
+
+        private void ChangeColumnCaptionMain()
+        {
+            dtGMain.RootTable.Columns["BranchName"].Caption = "สาขา";
+            dtGMain.RootTable.Columns["ClientNumber"].Caption = "เครื่องที่";
+            dtGMain.RootTable.Columns["DrawerNumber"].Caption = "ลำดับ";
+            dtGMain.RootTable.Columns["DateTime"].Caption = "วันที่";
+            dtGMain.RootTable.Columns["OpenType"].Caption = "ประเภท";
+            dtGMain.RootTable.Columns["CustomerName"].Caption = "ชื่อลูกค้า";
+            dtGMain.RootTable.Columns["Price"].Caption = "ราคา";
+            dtGMain.RootTable.Columns["CashReceive"].Caption = "เงินที่รับ";
+            dtGMain.RootTable.Columns["CashReturn"].Caption = "เงินทอน";
+            dtGMain.RootTable.Columns["MoneyIn"].Caption = "เงินเข้า";
+            dtGMain.RootTable.Columns["MoneyOut"].Caption = "เงินออก";
+            dtGMain.RootTable.Columns["Balance"].Caption = "คงเหลือ";
+            dtGMain.RootTable.Columns["Comment"].Caption = "Comment (หมายเหตุ)";
+            dtGMain.RootTable.Columns["Status"].Caption = "สถานะ";
+            dtGMain.RootTable.Columns["COName"].Caption = "Create Officer";
+            dtGMain.RootTable.Columns["CTime"].Caption = "Create Time";
+            dtGMain.RootTable.Columns["UOName"].Caption = "Update Officer";
+            dtGMain.RootTable.Columns["UTime"].Caption = "Update Time";
+        }
+
+        private void dtGMain_FormattingRow(object sender, Janus.Windows.GridEX.RowLoadEventArgs e)
+        {
+            if (e.Row.RowType == RowType.Record)
+            {
+                if (e.Row.Cells["Status"].Value != DBNull.Value)
+                {
+                    e.Row.Cells["Status"].Text = "ยกเลิก";
+                    e.Row.RowStyle = new GridEXFormatStyle();
+                    e.Row.RowStyle.ForeColor = Color.Red;
+                }
+                else
+                {
+                    e.Row.Cells["Status"].Text = "";
+                }
+                switch (Convert.ToInt32(e.Row.Cells["OpenType"].Value))
+                {
+                    case 1: e.Row.Cells["OpenType"].Text = "ขายเงินสด (เงินเข้า)"; break;
+                    case 2: e.Row.Cells["OpenType"].Text = "ยกเลิกใบขาย (เงินออก)"; break;
+                    case 3: e.Row.Cells["OpenType"].Text = "รับเงินลูกค้าโดยไม่มีใบขาย"; break;
+                    case 4: e.Row.Cells["OpenType"].Text = "เอาเงินเข้าลิ้นชัก"; break;
+                    case 5: e.Row.Cells["OpenType"].Text = "เอาเงินออกจากลิ้นชัก"; break;
+                    case 6: e.Row.Cells["OpenType"].Text = "เปิดลิ้นชักเพื่อแลกเงิน"; break;
+                    case 12: e.Row.Cells["OpenType"].Text = "คืนเงินใบลดหนี้ (เงินออก)"; break;
+                    case 13: e.Row.Cells["OpenType"].Text = "ยกเลิกคืนเงินใบลดหนี้ (เงินเข้า)"; break;
+                    case 15: e.Row.Cells["OpenType"].Text = "เติมเงินบัตรเงินสด (เงินเข้า)"; break;
+                }
+            }
+        }
+
+        private void dtGMain_SelectionChanged(object sender, System.EventArgs e)
+        {
+            ShowDetail();
+        }
+
+        private void ShowDetail()
+        {
+
+        }
+
+        /// <summary>Open Drawer 1: money received from a customer without a sell bill (OpenType 3).</summary>
+        private void btReceiveMoney_Click(object sender, System.EventArgs e)
+        {
+            fDrawerOpen1 f = new fDrawerOpen1();
+            f.myClass = myClass;
+            f.lLoginONumber = lLoginONumber;
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                SearchClick();
+            }
+        }
+
+        private void btMoneyIn_Click(object sender, System.EventArgs e)
+        {
+            MoneyInOut(0);
+        }
+
+        private void btMoneyOut_Click(object sender, System.EventArgs e)
+        {
+            MoneyInOut(1);
+        }
+
+        /// <summary>Open Drawer 2 / 3: money put in (m_lMode 0, OpenType 4) or taken out (1, OpenType 5) with a reason.</summary>
+        private void MoneyInOut(long lMode)
+        {
+            fDrawerOpen2 f = new fDrawerOpen2();
+            f.myClass = myClass;
+            f.lLoginONumber = lLoginONumber;
+            f.m_lMode = lMode;
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                SearchClick();
+            }
+        }
+
+        /// <summary>Opens the drawer to change money (OpenType 6); MyClass asks for another officer's log-in without the right.</summary>
+        private void btOpenDrawer_Click(object sender, System.EventArgs e)
+        {
+            myClass.OpenDrawerAndRecordToDatabase(lLoginONumber);
+            SearchClick();
+        }
+
+        private void btCancel_Click(object sender, System.EventArgs e)
+        {
+            Close();
+        }
+
+        #region Windows Form Designer generated code
+        private void InitializeComponent()
+        {
+            this.label1 = new System.Windows.Forms.Label();
+            this.cbBranchName = new System.Windows.Forms.ComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.dpStartDate = new System.Windows.Forms.DateTimePicker();
+            this.label3 = new System.Windows.Forms.Label();
+            this.dpEndDate = new System.Windows.Forms.DateTimePicker();
+            this.label5 = new System.Windows.Forms.Label();
+            this.cbThisClient = new System.Windows.Forms.CheckBox();
+            this.btSearch = new System.Windows.Forms.Button();
+            this.lbDetail = new System.Windows.Forms.Label();
+            this.lbNumberItems = new System.Windows.Forms.Label();
+            this.dtGMain = new Janus.Windows.GridEX.GridEX();
+            this.btReceiveMoney = new System.Windows.Forms.Button();
+            this.btMoneyIn = new System.Windows.Forms.Button();
+            this.btMoneyOut = new System.Windows.Forms.Button();
+            this.btOpenDrawer = new System.Windows.Forms.Button();
+            this.label4 = new System.Windows.Forms.Label();
+            this.lbTotal = new System.Windows.Forms.Label();
+            this.btCancel = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.dtGMain)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.BackColor = System.Drawing.Color.Transparent;
+            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.label1.Location = new System.Drawing.Point(8, 8);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(200, 23);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "Branch (สาขา)";
+            this.label1.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            // 
+            // cbBranchName
+            // 
+            this.cbBranchName.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.cbBranchName.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbBranchName.ForeColor = System.Drawing.Color.Brown;
+            this.cbBranchName.Location = new System.Drawing.Point(8, 30);
+            this.cbBranchName.Name = "cbBranchName";
+            this.cbBranchName.Size = new System.Drawing.Size(200, 24);
+            this.cbBranchName.TabIndex = 1;
+            // 
+            // label2
+            // 
+            this.label2.BackColor = System.Drawing.Color.Transparent;
+            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.label2.Location = new System.Drawing.Point(214, 8);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(200, 23);
+            this.label2.TabIndex = 2;
+            this.label2.Text = "From Date (วันที่เริ่มต้น)";
+            this.label2.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            // 
+            // dpStartDate
+            // 
+            this.dpStartDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.dpStartDate.CustomFormat = "dd MMMM yyyy";
+            this.dpStartDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dpStartDate.Location = new System.Drawing.Point(214, 30);
+            this.dpStartDate.Name = "dpStartDate";
+            this.dpStartDate.Size = new System.Drawing.Size(200, 22);
+            this.dpStartDate.TabIndex = 3;
+            // 
+            // label3
+            // 
+            this.label3.BackColor = System.Drawing.Color.Transparent;
+            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.label3.Location = new System.Drawing.Point(420, 8);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(200, 23);
+            this.label3.TabIndex = 4;
+            this.label3.Text = "To Date (วันที่สิ้นสุด)";
+            this.label3.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            // 
+            // dpEndDate
+            // 
+            this.dpEndDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.dpEndDate.CustomFormat = "dd MMMM yyyy";
+            this.dpEndDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dpEndDate.Location = new System.Drawing.Point(420, 30);
+            this.dpEndDate.Name = "dpEndDate";
+            this.dpEndDate.Size = new System.Drawing.Size(200, 22);
+            this.dpEndDate.TabIndex = 5;
+            // 
+            // label5
+            // 
+            this.label5.BackColor = System.Drawing.Color.Transparent;
+            this.label5.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.label5.Location = new System.Drawing.Point(626, 8);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(100, 23);
+            this.label5.TabIndex = 6;
+            this.label5.Text = "Client (เครื่อง)";
+            this.label5.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            // 
+            // cbThisClient
+            // 
+            this.cbThisClient.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.cbThisClient.Location = new System.Drawing.Point(626, 30);
+            this.cbThisClient.Name = "cbThisClient";
+            this.cbThisClient.Size = new System.Drawing.Size(160, 24);
+            this.cbThisClient.TabIndex = 7;
+            this.cbThisClient.Text = "เฉพาะเครื่องนี้";
+            // 
+            // btSearch
+            // 
+            this.btSearch.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.btSearch.BackColor = System.Drawing.Color.Ivory;
+            this.btSearch.Image = global::ZenviTra.Properties.Resources.searchsmall;
+            this.btSearch.Location = new System.Drawing.Point(792, 26);
+            this.btSearch.Name = "btSearch";
+            this.btSearch.Size = new System.Drawing.Size(140, 32);
+            this.btSearch.TabIndex = 8;
+            this.btSearch.Text = "&Search (ค้นหา)";
+            this.btSearch.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btSearch.UseVisualStyleBackColor = false;
+            this.btSearch.Click += new System.EventHandler(this.btSearch_Click);
+            // 
+            // lbDetail
+            // 
+            this.lbDetail.BackColor = System.Drawing.Color.Transparent;
+            this.lbDetail.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.lbDetail.Location = new System.Drawing.Point(8, 58);
+            this.lbDetail.Name = "lbDetail";
+            this.lbDetail.Size = new System.Drawing.Size(400, 23);
+            this.lbDetail.TabIndex = 9;
+            this.lbDetail.Text = "Drawer (ลิ้นชักเก็บเงิน)";
+            this.lbDetail.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            // 
+            // lbNumberItems
+            // 
+            this.lbNumberItems.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lbNumberItems.BackColor = System.Drawing.Color.Transparent;
+            this.lbNumberItems.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.lbNumberItems.Location = new System.Drawing.Point(840, 58);
+            this.lbNumberItems.Name = "lbNumberItems";
+            this.lbNumberItems.Size = new System.Drawing.Size(150, 23);
+            this.lbNumberItems.TabIndex = 10;
+            this.lbNumberItems.Text = "0 รายการ";
+            this.lbNumberItems.TextAlign = System.Drawing.ContentAlignment.BottomRight;
+            // 
+            // dtGMain
+            // 
+            this.dtGMain.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.dtGMain.AllowEdit = Janus.Windows.GridEX.InheritableBoolean.False;
+            this.dtGMain.AlternatingRowFormatStyle.BackColor = System.Drawing.Color.AliceBlue;
+            this.dtGMain.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dtGMain.GroupByBoxVisible = false;
+            this.dtGMain.HideSelection = Janus.Windows.GridEX.HideSelection.Highlight;
+            this.dtGMain.Location = new System.Drawing.Point(8, 84);
+            this.dtGMain.Name = "dtGMain";
+            this.dtGMain.SelectionMode = Janus.Windows.GridEX.SelectionMode.SingleSelection;
+            this.dtGMain.Size = new System.Drawing.Size(982, 440);
+            this.dtGMain.TabIndex = 11;
+            this.dtGMain.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2010;
+            this.dtGMain.FormattingRow += new Janus.Windows.GridEX.RowLoadEventHandler(this.dtGMain_FormattingRow);
+            this.dtGMain.SelectionChanged += new System.EventHandler(this.dtGMain_SelectionChanged);
+            // 
+            // btReceiveMoney
+            // 
+            this.btReceiveMoney.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btReceiveMoney.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.btReceiveMoney.BackColor = System.Drawing.Color.LightGreen;
+            this.btReceiveMoney.Image = global::ZenviTra.Properties.Resources.addsmall;
+            this.btReceiveMoney.Location = new System.Drawing.Point(8, 532);
+            this.btReceiveMoney.Name = "btReceiveMoney";
+            this.btReceiveMoney.Size = new System.Drawing.Size(150, 32);
+            this.btReceiveMoney.TabIndex = 12;
+            this.btReceiveMoney.Text = "รับเงิน (ไม่มีใบขาย)";
+            this.btReceiveMoney.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btReceiveMoney.UseVisualStyleBackColor = false;
+            this.btReceiveMoney.Click += new System.EventHandler(this.btReceiveMoney_Click);
+            // 
+            // btMoneyIn
+            // 
+            this.btMoneyIn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btMoneyIn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.btMoneyIn.BackColor = System.Drawing.Color.LightGreen;
+            this.btMoneyIn.Image = global::ZenviTra.Properties.Resources.addsmall;
+            this.btMoneyIn.Location = new System.Drawing.Point(164, 532);
+            this.btMoneyIn.Name = "btMoneyIn";
+            this.btMoneyIn.Size = new System.Drawing.Size(130, 32);
+            this.btMoneyIn.TabIndex = 13;
+            this.btMoneyIn.Text = "C&ash In (เงินเข้า)";
+            this.btMoneyIn.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btMoneyIn.UseVisualStyleBackColor = false;
+            this.btMoneyIn.Click += new System.EventHandler(this.btMoneyIn_Click);
+            // 
+            // btMoneyOut
+            // 
+            this.btMoneyOut.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btMoneyOut.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.btMoneyOut.BackColor = System.Drawing.Color.Pink;
+            this.btMoneyOut.Image = global::ZenviTra.Properties.Resources.Deletesmall;
+            this.btMoneyOut.Location = new System.Drawing.Point(300, 532);
+            this.btMoneyOut.Name = "btMoneyOut";
+            this.btMoneyOut.Size = new System.Drawing.Size(130, 32);
+            this.btMoneyOut.TabIndex = 14;
+            this.btMoneyOut.Text = "Cash O&ut (เงินออก)";
+            this.btMoneyOut.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btMoneyOut.UseVisualStyleBackColor = false;
+            this.btMoneyOut.Click += new System.EventHandler(this.btMoneyOut_Click);
+            // 
+            // btOpenDrawer
+            // 
+            this.btOpenDrawer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btOpenDrawer.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.btOpenDrawer.BackColor = System.Drawing.Color.Gainsboro;
+            this.btOpenDrawer.Location = new System.Drawing.Point(436, 532);
+            this.btOpenDrawer.Name = "btOpenDrawer";
+            this.btOpenDrawer.Size = new System.Drawing.Size(144, 32);
+            this.btOpenDrawer.TabIndex = 15;
+            this.btOpenDrawer.Text = "&Open Drawer (แลกเงิน)";
+            this.btOpenDrawer.UseVisualStyleBackColor = false;
+            this.btOpenDrawer.Click += new System.EventHandler(this.btOpenDrawer_Click);
+            // 
+            // label4
+            // 
+            this.label4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.label4.BackColor = System.Drawing.Color.Transparent;
+            this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.label4.Location = new System.Drawing.Point(586, 536);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(164, 23);
+            this.label4.TabIndex = 16;
+            this.label4.Text = "เงินคงเหลือในลิ้นชัก";
+            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // lbTotal
+            // 
+            this.lbTotal.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lbTotal.BackColor = System.Drawing.Color.Transparent;
+            this.lbTotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.lbTotal.ForeColor = System.Drawing.Color.Blue;
+            this.lbTotal.Location = new System.Drawing.Point(756, 536);
+            this.lbTotal.Name = "lbTotal";
+            this.lbTotal.Size = new System.Drawing.Size(110, 23);
+            this.lbTotal.TabIndex = 17;
+            this.lbTotal.Text = "0";
+            this.lbTotal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // btCancel
+            // 
+            this.btCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btCancel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.btCancel.BackColor = System.Drawing.Color.Salmon;
+            this.btCancel.Image = global::ZenviTra.Properties.Resources.Closesmall;
+            this.btCancel.Location = new System.Drawing.Point(878, 532);
+            this.btCancel.Name = "btCancel";
+            this.btCancel.Size = new System.Drawing.Size(112, 32);
+            this.btCancel.TabIndex = 18;
+            this.btCancel.Text = "&Close (ปิด)";
+            this.btCancel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btCancel.UseVisualStyleBackColor = false;
+            this.btCancel.Click += new System.EventHandler(this.btCancel_Click);
+            // 
+            // fDrawer
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.LightSteelBlue;
+            this.ClientSize = new System.Drawing.Size(998, 572);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.cbBranchName);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.dpStartDate);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.dpEndDate);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.cbThisClient);
+            this.Controls.Add(this.btSearch);
+            this.Controls.Add(this.lbDetail);
+            this.Controls.Add(this.lbNumberItems);
+            this.Controls.Add(this.dtGMain);
+            this.Controls.Add(this.btReceiveMoney);
+            this.Controls.Add(this.btMoneyIn);
+            this.Controls.Add(this.btMoneyOut);
+            this.Controls.Add(this.btOpenDrawer);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.lbTotal);
+            this.Controls.Add(this.btCancel);
+            this.Name = "fDrawer";
+            this.ShowInTaskbar = false;
+            this.Text = "Drawer (ลิ้นชักเก็บเงิน)";
+            this.Load += new System.EventHandler(this.fDrawer_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dtGMain)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+        #endregion
+    }
+}
