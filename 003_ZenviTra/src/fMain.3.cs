@@ -806,7 +806,7 @@ namespace ZenviTra
             fPrintBarcode f = new fPrintBarcode();
             f.myClass = myClass;
             f.lLoginONumber = lLoginONumber;
-            f.iMode = 0;
+            f.m_iMode = 1;
             f.MdiParent = this;
             f.Show();
         }
@@ -816,7 +816,7 @@ namespace ZenviTra
             fPrintBarcode f = new fPrintBarcode();
             f.myClass = myClass;
             f.lLoginONumber = lLoginONumber;
-            f.iMode = 1;
+            f.m_iMode = 2;
             f.MdiParent = this;
             f.Show();
         }
