@@ -319,10 +319,14 @@ namespace ZenviTra
 
         private void fMain_MdiChildActivate(object sender, EventArgs e)
         {
-            // when the branch puts the Smart Menu first, it comes back once the last form is closed
-            if (this.ActiveMdiChild == null && m_iAlwaysUseSmartMenu == 0 && m_bCanUseProgram == true && this.Visible == true)
+            // when the branch puts the Smart Menu first, it comes back once the last form of a job is closed
+            // (not when the Smart Menu itself is closed)
+            if (this.ActiveMdiChild != null && !(this.ActiveMdiChild is fSmartMenu))
             {
                 m_bShowSmartMenu = true;
+            }
+            else if (this.ActiveMdiChild == null && m_bShowSmartMenu == true && m_iAlwaysUseSmartMenu == 0 && m_bCanUseProgram == true && this.Visible == true)
+            {
                 tmWaitForShowSmartMenu.Enabled = true;
             }
         }
