@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
 
-/// <summary>003's settings and database maintenance of the File menu: Program Config (config.dat) and Backup Database.</summary>
+/// <summary>003's File menu: Program Config (config.dat), Backup Database, Export Data To Website.</summary>
 public class StartTests
 {
     static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
@@ -77,5 +77,29 @@ public class StartTests
         string strFile = f.m_strBackupFile.Replace('\\', '/');
         Assert.StartsWith(strDir + "/" + myClass.m_strDatabaseName + " " + DateTime.Now.Year, strFile);
         Assert.True(new FileInfo(strFile).Length > 0);
+    }
+
+    [Fact]
+    public void ExportToWebsiteWritesTheProductsShownOnTheWeb()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtweb");
+        using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "SUnit", "ชิ้น", "Price1", 10m, "ShowOnWeb", 1, "WebDetail", "blue ink", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 8, "Name", "Ink", "ShowOnWeb", 0, "Status", DBNull.Value);
+        }
+        string strFile = Path.Combine(InNewFolder(), "website.xml");
+        fExportToWebsite f = new fExportToWebsite { myClass = myClass, lLoginONumber = 1 };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Assert.Equal(1, f.dtGProduct.RowCount);
+            f.ExportToFile(strFile);
+            f.Close();
+        }));
+        System.Data.DataSet ds = new System.Data.DataSet();
+        ds.ReadXml(strFile);
+        Assert.Equal(new object[] { 7, "Pen", "blue ink" }, new object[] { ds.Tables["Product"].Rows[0]["PN"], ds.Tables["Product"].Rows[0]["Name"], ds.Tables["Product"].Rows[0]["WebDetail"] });
     }
 }
