@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
 
-/// <summary>003's File menu: Program Config (config.dat), Backup Database, Export Data To Website.</summary>
+/// <summary>003's File menu: Program Config (config.dat), Backup Database, Export Data To Website; the log-in form's connection editor.</summary>
 public class StartTests
 {
     static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
@@ -101,5 +101,27 @@ public class StartTests
         System.Data.DataSet ds = new System.Data.DataSet();
         ds.ReadXml(strFile);
         Assert.Equal(new object[] { 7, "Pen", "blue ink" }, new object[] { ds.Tables["Product"].Rows[0]["PN"], ds.Tables["Product"].Rows[0]["Name"], ds.Tables["Product"].Rows[0]["WebDetail"] });
+    }
+
+    [Fact]
+    public void ConnectionEditorRefusesAClientNumberThatIsNoNumber()
+    {
+        // as fLogIn.AddConnection opens it; the log-in form writes connection.dat from the boxes after OK
+        fConnectionAddEdit f = new fConnectionAddEdit { iMode = 0, myClass = new MyClass() };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            f.tbDataSource.Text = " 127.0.0.1 ";
+            f.tbDatabaseName.Text = "Store";
+            f.tbBranchNumber.Text = "1";
+            f.tbClientNumber.Text = "one";
+            Control<Button>(f, "btOK").PerformClick();
+            Assert.NotEqual(DialogResult.OK, f.DialogResult);
+            f.tbClientNumber.Text = "2";
+            Control<Button>(f, "btOK").PerformClick();
+        });
+        Assert.Equal(new[] { "กรุณาป้อน Client ID (หมายเลขเครื่องในสาขา) เป็นตัวเลขก่อนกดปุ่ม OK !" }, messages);
+        Assert.Equal(DialogResult.OK, f.DialogResult);
+        Assert.Equal(new[] { "127.0.0.1", "Store", "1", "2" }, new[] { f.tbDataSource.Text, f.tbDatabaseName.Text, f.tbBranchNumber.Text, f.tbClientNumber.Text });
     }
 }
