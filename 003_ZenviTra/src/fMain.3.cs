@@ -380,7 +380,7 @@ namespace ZenviTra
         /// </summary>
         public void OpenMenuFromSmartMenu(string strName)
         {
-            ToolStripItem[] Items = null;
+            ToolStripMenuItem Item = null;
             switch (strName)
             {
                 case "StockProduceView": strName = "StockProduceDetail"; break;
@@ -389,11 +389,32 @@ namespace ZenviTra
                 case "SellWorkingTimeClose": strName = "SellCloseWorkingTime"; break;
                 case "ReportTableFoodCancelOrder": strName = "ReportTableFoodCanelOrder"; break;
             }
-            Items = menuStrip1.Items.Find(strName + "TSMI", true);
-            if (Items.Length > 0 && Items[0].Enabled == true)
+            Item = FindMenuItem(menuStrip1.Items, strName + "TSMI");
+            if (Item != null && Item.Enabled == true)
             {
-                Items[0].PerformClick();
+                Item.PerformClick();
             }
+        }
+
+        private ToolStripMenuItem FindMenuItem(ToolStripItemCollection ItemsIn, string strItemName)
+        {
+            ToolStripMenuItem ItemFound = null;
+            foreach (ToolStripItem Item in ItemsIn)
+            {
+                if (Item is ToolStripMenuItem)
+                {
+                    if (Item.Name == strItemName)
+                    {
+                        return (ToolStripMenuItem)Item;
+                    }
+                    ItemFound = FindMenuItem(((ToolStripMenuItem)Item).DropDownItems, strItemName);
+                    if (ItemFound != null)
+                    {
+                        return ItemFound;
+                    }
+                }
+            }
+            return null;
         }
 
         //*********************************************************
