@@ -1,0 +1,200 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using ZenviTra;
+
+/// <summary>003 products and pricing (issue 18): services, labels, product master, on a store database on the SQL stand-in.</summary>
+public class ProductsTests
+{
+    static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
+
+    static object Scalar(MyClass myClass, string strSql)
+    {
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            return new SqlCommand(strSql, conn).ExecuteScalar();
+        }
+    }
+
+    [Fact]
+    public void ServiceAddedInDataServiceLandsInServiceAndShowsInTheList()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtsvc");
+        myClass.LoadOfficerAccessLevel(1);
+        // as Data > Service opens it
+        fService f = new fService { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Control<Button>(f, "btSave").PerformClick();        // no name yet
+            Control<TextBox>(f, "tbServiceName").Text = "ติดตั้ง";
+            Control<TextBox>(f, "tbPrice1").Text = "150";
+            Control<TextBox>(f, "tbPrice2").Text = "120";
+            Control<CheckBox>(f, "cbHotProduct").Checked = true;
+            Control<Button>(f, "btSave").PerformClick();
+        });
+        Assert.Equal(new[] { "กรุณาป้อนชื่อบริการ !" }, messages);
+        Assert.Equal(1, f.dtGService.RowCount);
+        Assert.Equal("ติดตั้ง", f.dtGService.GetRow(0).Cells["Name"].Value);
+        Assert.Equal(150m, Convert.ToDecimal(Scalar(myClass, "SELECT Price1 FROM Service WHERE SVN = 1 AND Name = 'ติดตั้ง' AND HotProduct = 1 AND Status IS NULL")));
+        f.Close();
+    }
+    [Fact]
+    public void ProductBarcodesTypedInPrintTheirNumberOfLabelsFromTheStartCell()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtbarcode");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "ProductCode", "P7", "Barcode", "8850001", "Name", "Pen", "SUnit", "ชิ้น", "Price1", 10m, "Status", DBNull.Value);
+        }
+        // as Data > Label Printing > Print Barcode Product opens it
+        fPrintBarcode f = new fPrintBarcode { myClass = myClass, lLoginONumber = 1, m_iMode = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Control<TextBox>(f, "tbAutoInput").Text = "8850001";
+            f.AddFromAutoInput();
+            Control<TextBox>(f, "tbAutoInput").Text = "8850001";
+            f.AddFromAutoInput();
+            Control<TextBox>(f, "tbAutoInput").Text = "nothing";
+            f.AddFromAutoInput();
+        });
+        Assert.Equal(new[] { "ไม่พบสินค้า Barcode : nothing" }, messages);
+        Assert.Equal(1, f.dtG01.RowCount);
+        Assert.Equal(2L, f.dtG01.GetRow(0).Cells["Number"].Value);
+        Assert.Equal("2 ดวง", Control<Label>(f, "lbTotalNumLabel").Text);
+
+        // the page it draws (A4, 4 x 9 labels of 4.9 x 3 cm): from cell 3 on, the 2 labels in cells 3 and 4
+        Control<TextBox>(f, "tbStartAt").Text = "3";
+        bool[] abCellInked = new bool[6];
+        using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(827, 1169))
+        using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+        {
+            g.Clear(System.Drawing.Color.White);
+            var ev = new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(0, 0, 827, 1169), new System.Drawing.Rectangle(0, 0, 827, 1169), new System.Drawing.Printing.PageSettings());
+            f.PD_PrintPageBarcode(null, ev);
+            Assert.False(ev.HasMorePages);
+            for (int iCell = 0; iCell < 6; iCell++)
+            {
+                // the barcode's bars: 1.5 to 2.1 cm down the label, across its middle
+                int x0 = (int)((0.29 + (iCell % 4) * 5.1 + 1.0) * 827 / 21.0), y = (int)((0.4 + (iCell / 4) * 3.2 + 1.8) * 1169 / 29.7);
+                for (int x = x0; x < x0 + 100; x++) abCellInked[iCell] |= bmp.GetPixel(x, y).R < 128;
+            }
+        }
+        Assert.Equal(new[] { false, false, true, true, false, false }, abCellInked);
+        f.Close();
+    }
+    [Fact]
+    public void ShippingLabelsOfTheBillsPrintOnePageOfTheirNumber()
+    {
+        // as fSellDetail's Print Shipping Label fills it: one customer of 2 bills, one with a comment
+        fPrintShippingLabel f = new fPrintShippingLabel { myClass = new MyClass(), lLoginONumber = 1 };
+        f.LabelDataSet.Tables["Label"].Rows.Add(2, 5, "Somchai", "1 Sukhumvit Rd", "081", "");
+        f.LabelDataSet.Tables["Label"].Rows.Add(1, 5, "Somchai", "1 Sukhumvit Rd", "081", "fragile");
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => { f.Show(); f.CalTotalNumLabel(); }));
+        Assert.Equal("3 ดวง", Control<Label>(f, "lbTotalNumLabel").Text);
+        int iInkedCells = 0;
+        using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(827, 1169))
+        using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+        {
+            g.Clear(System.Drawing.Color.White);
+            var ev = new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(0, 0, 827, 1169), new System.Drawing.Rectangle(0, 0, 827, 1169), new System.Drawing.Printing.PageSettings());
+            f.PD_PrintPageShippingLabel(null, ev);
+            Assert.False(ev.HasMorePages);
+            for (int iCell = 0; iCell < 10; iCell++)
+            {
+                int x0 = (int)((0.29 + (iCell % 2) * 10.3) * 827 / 21.0), y0 = (int)((0.4 + (iCell / 2) * 5.7) * 1169 / 29.7);
+                bool bInk = false;
+                for (int x = x0; x < x0 + 300 && !bInk; x += 2) for (int y = y0; y < y0 + 80 && !bInk; y += 2) bInk = bmp.GetPixel(x, y).R < 128;
+                if (bInk) iInkedCells++;
+            }
+        }
+        Assert.Equal(3, iInkedCells);
+        f.Close();
+    }
+    [Fact]
+    public void PriceGroupAddedShowsInItsListAndItsProductPricesCanBeRemoved()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtprice");
+        myClass.LoadOfficerAccessLevel(1);
+        fProductPrice fList = new fProductPrice { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            fList.Show();
+            // fProductPrice.btAdd_Click
+            fProductPriceAddEdit fAdd = new fProductPriceAddEdit { fParent = fList, iMode = 0, lLoginONumber = 1, myClass = myClass };
+            fAdd.Show();
+            fAdd.OKClick();                                  // no name
+            fAdd.tbName.Text = "Wholesale";
+            fAdd.OKClick();
+        });
+        Assert.Equal(new[] { "กรุณาป้อนชื่อกลุ่มราคาขาย !" }, messages);
+        Assert.Equal(1, fList.dtG01.RowCount);
+        Assert.Equal("Wholesale", fList.dtG01.GetRow(0).Cells["Name"].Value);
+        Assert.Equal("Wholesale", Scalar(myClass, "SELECT Name FROM ProductPrice WHERE ID = 1"));
+
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "SUnit", "ชิ้น", "Price1", 10m);
+            OutsideLibrariesTests.InsertRow(conn, "ProductPriceD", "ID", 1, "PN", 7, "Unit", "ชิ้น", "NumSPerLUnit", 1m, "Price1", 9m, "VolumeID", DBNull.Value, "Status", DBNull.Value);
+        }
+        // fProductPrice's Set Price on the group
+        fProductPriceD fD = new fProductPriceD { fParent = fList, myClass = myClass, lLoginONumber = 1, m_lID = 1, m_strName = "Wholesale" };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => fD.Show()));
+        Assert.Equal(1, fD.dtGProductPriceD.RowCount);
+        Assert.Equal(9m, fD.dtGProductPriceD.GetRow(0).Cells["Price1"].Value);
+        fD.dtGProductPriceD.Row = 0;
+        using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 })
+        {
+            // the confirmation: Yes
+            t.Tick += (o, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.GetType().Name == "MessageBoxForm").ToArray()) m.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick(); };
+            t.Start();
+            fD.btDeleteClick();
+        }
+        Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM ProductPriceD")));
+        Assert.Equal(0, fD.dtGProductPriceD.RowCount);
+        fD.Close();
+        fList.Close();
+    }
+    [Fact]
+    public void CouponAddedLandsInCouponForItsBranchAndIsPickedForPrinting()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtcoupon");
+        myClass.LoadOfficerAccessLevel(1);
+        fCoupon f = new fCoupon { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            f.btSaveClick();                                 // nothing typed
+            Control<TextBox>(f, "tbBarcode").Text = "CP100";
+            Control<TextBox>(f, "tbName").Text = "ลด 100";
+            Control<TextBox>(f, "tbPrice").Text = "1000";
+            Control<TextBox>(f, "tbDiscountM").Text = "100";
+            f.btSaveClick();
+        });
+        Assert.Equal(new[] { "กรุณาป้อน Barcode และชื่อคูปอง !" }, messages);
+        Assert.Equal(1, f.dtGCoupon.RowCount);
+        Assert.Equal(100m, Convert.ToDecimal(Scalar(myClass, "SELECT DiscountM FROM Coupon WHERE ID = 1 AND Barcode = 'CP100' AND Price = 1000")));
+        Assert.Equal(myClass.BranchNumber, Convert.ToInt32(Scalar(myClass, "SELECT BranchNumber FROM CouponBranch WHERE ID = 1")));
+        f.Close();
+
+        // fPrintCoupon's Add opens the list as its picker
+        fPrintCoupon fPrint = new fPrintCoupon { myClass = myClass, lLoginONumber = 1 };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+        {
+            fPrint.Show();
+            fCoupon fPick = new fCoupon { fPPrintCoupon = fPrint, m_iMode = 1, myClass = myClass, lLoginONumber = 1 };
+            fPick.Show();
+            fPick.dtGCoupon.Row = 0;
+            fPick.OKClick();
+        }));
+        Assert.Equal(1, fPrint.dtG01.RowCount);
+        Assert.Equal("CP100", fPrint.dtG01.GetRow(0).Cells["Barcode"].Value);
+        fPrint.Close();
+    }
+}
