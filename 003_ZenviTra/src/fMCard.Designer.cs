@@ -142,7 +142,7 @@ namespace ZenviTra
             this.btStatement.Font = fNormal;
             this.btStatement.Location = new System.Drawing.Point(330, 384);
             this.btStatement.Name = "btStatement";
-            this.btStatement.Size = new System.Drawing.Size(242, 40);
+            this.btStatement.Size = new System.Drawing.Size(242, 50);
             this.btStatement.TabIndex = 6;
             this.btStatement.Text = "Single Money Card &Statement\r\n(รายการความเคลื่อนไหวของเงินในบัตรนี้)";
             this.btStatement.UseVisualStyleBackColor = false;
@@ -171,7 +171,7 @@ namespace ZenviTra
             this.btAddPMT.Font = fNormal;
             this.btAddPMT.Location = new System.Drawing.Point(624, 346);
             this.btAddPMT.Name = "btAddPMT";
-            this.btAddPMT.Size = new System.Drawing.Size(166, 40);
+            this.btAddPMT.Size = new System.Drawing.Size(166, 50);
             this.btAddPMT.TabIndex = 8;
             this.btAddPMT.Text = "Add Promotion\r\n(เพิ่มโปรโมชั่นเติมเงิน)";
             this.btAddPMT.UseVisualStyleBackColor = false;
@@ -180,7 +180,7 @@ namespace ZenviTra
             this.btEditPMT.Font = fNormal;
             this.btEditPMT.Location = new System.Drawing.Point(798, 346);
             this.btEditPMT.Name = "btEditPMT";
-            this.btEditPMT.Size = new System.Drawing.Size(166, 40);
+            this.btEditPMT.Size = new System.Drawing.Size(166, 50);
             this.btEditPMT.TabIndex = 9;
             this.btEditPMT.Text = "&Edit (แก้ไข)";
             this.btEditPMT.UseVisualStyleBackColor = false;
