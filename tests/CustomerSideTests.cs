@@ -125,6 +125,12 @@ public class CustomerSideTests
         Assert.Equal("Balance = 550.00", fStatement.lbBalance.Text);
         Assert.Equal(550m, fList.MCardDataSet.Tables["MCard"].Rows[0]["Balance"]);
         Assert.Equal(550m, Scalar(myClass, "SELECT Balance FROM MCard WHERE MCardID = " + iMCardID));
+
+        // a top-up promotion (1,000 topped up gives 100 more) added through fMCardAddEditPMT shows in the list
+        Answering<fMCardAddEditPMT>(f => { f.tbTopUpMoney.Text = "1000"; f.tbAddMoney.Text = "100"; Control<Button>(f, "btOK").PerformClick(); f.Close(); },
+            () => Control<Button>(fList, "btAddPMT").PerformClick());
+        Assert.Equal(1, fList.dtGMCardPMT.RowCount);
+        Assert.Equal(100m, fList.dtGMCardPMT.GetRow(0).Cells["AddMoney"].Value);
     }
 
     [Fact]
