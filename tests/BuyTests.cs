@@ -1,0 +1,109 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using ZenviTra;
+
+/// <summary>003 ZenviTra purchasing: paying a supplier (fPayMoney with its advance-money and cash dialogs), the last-buy-price report; on a store database on the SQL stand-in.</summary>
+public class BuyTests
+{
+    static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
+
+    /// <summary>Runs act once on the first visible form of type T that opens (a modal dialog the code shows).</summary>
+    static Timer OnDialog<T>(Action<T> act) where T : Form
+    {
+        Timer t = new Timer { Interval = 100 };
+        t.Tick += (s, e) =>
+        {
+            T f = Application.OpenForms.OfType<T>().FirstOrDefault(o => o.Visible);
+            if (f != null) { t.Stop(); act(f); }
+        };
+        t.Start();
+        return t;
+    }
+
+    static fPayMoney NewPayMoney(MyClass myClass, decimal dTotal)
+    {
+        // as fBuy.InitPayMoneyForm sets it up for a new bill of supplier 5
+        fPayMoney f = new fPayMoney { myClass = myClass, lLoginONumber = 1, lSupplierNumber = 5, lBranchNumber = myClass.BranchNumber, iFromBuy = true };
+        f.lbSupplierName.Text = "Alpha Trading";
+        f.lbNumberOfBill.Text = "1";
+        f.lbTotalMoney.Text = f.lbTotalRemainPay.Text = f.lbRemainPay.Text = dTotal.ToString(myClass.GetDecimalPlacesFormatString());
+        f.lbPaidMoney.Text = "0";
+        f.lbCash.Text = f.lbCheque.Text = f.lbTransfer.Text = f.lbCreditNote.Text = f.lbAdvanceCN.Text = "0";
+        return f;
+    }
+
+    [Fact]
+    public void SupplierPaidFromAdvanceMoneyAndCashLeavesNothingOwed()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtbuypay");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            // supplier 5 paid 300 in advance: the latest SupplierACN row holds the balance
+            OutsideLibrariesTests.InsertRow(conn, "SupplierACN", "SupplierNumber", 5, "ID", 1, "Type", 1, "MoneyIn", 300m, "Balance", 300m, "Comment", DBNull.Value, "Status", DBNull.Value);
+        }
+        fPayMoney f = NewPayMoney(myClass, 1000m);
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            // the advance money dialog offers the whole balance; OK takes it
+            using (OnDialog<fACNSupplierPay>(d => Control<Button>(d, "btOK").PerformClick()))
+                Control<Button>(f, "btAdvanceCN").PerformClick();
+            Assert.Equal(700m, Convert.ToDecimal(myClass.CutComma(f.lbRemainPay.Text)));
+            // the rest in cash: the remaining balance reaches 0 and fPayMoney confirms itself
+            using (OnDialog<fPayCash>(d => { d.tbCash.Text = "700"; Control<Button>(d, "btOK").PerformClick(); }))
+                Control<Button>(f, "btCash").PerformClick();
+        });
+        Assert.Empty(messages);
+        Assert.Equal(DialogResult.OK, f.DialogResult);
+        Assert.Equal(new[] { 300m, 700m, 0m }, new[] { f.lbAdvanceCN.Text, f.lbCash.Text, f.lbRemainPay.Text }.Select(s => Convert.ToDecimal(myClass.CutComma(s))));
+    }
+
+    [Fact]
+    public void CashAboveWhatIsOwedGetsTheDialogsOwnMessage()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtbuycash");
+        fPayMoney f = NewPayMoney(myClass, 500m);
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            using (OnDialog<fPayCash>(d => { d.tbCash.Text = "800"; Control<Button>(d, "btOK").PerformClick(); d.Close(); }))
+                Control<Button>(f, "btCash").PerformClick();
+        });
+        Assert.Equal(new[] { "จำนวนเงินที่จ่าย ต้องไม่มากกว่า จำนวนเงินรวมยอดค้างชำระ (500.00)!" }, messages);
+        Assert.Equal(0m, Convert.ToDecimal(myClass.CutComma(f.lbCash.Text)));
+        Assert.Equal(500m, Convert.ToDecimal(myClass.CutComma(f.lbRemainPay.Text)));
+    }
+
+    [Fact]
+    public void LastBuyPriceReportShowsTheNewestBuyOfEachProductAndSupplier()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtbuylbp");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Supplier", "SupplierNumber", 5, "Name", "Alpha Trading", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Blue Pen", "SUnit", "ชิ้น");
+            int[] aiBuy = { 1, 2, 3 };
+            DateTime[] adt = { new DateTime(2026, 1, 5), new DateTime(2026, 2, 5), new DateTime(2026, 3, 5) };
+            decimal[] adPrice = { 10m, 12m, 9m };
+            for (int i = 0; i < 3; i++)
+            {
+                // the third bill is cancelled (Status 1) and does not count
+                OutsideLibrariesTests.InsertRow(conn, "Buy", "BranchNumber", (int)myClass.BranchNumber, "BuyNumber", aiBuy[i], "DocNumber", aiBuy[i], "SupplierNumber", 5, "BillNumber", "INV-" + aiBuy[i], "DateTime", adt[i], "Status", i == 2 ? (object)1 : DBNull.Value, "Approve", DBNull.Value);
+                OutsideLibrariesTests.InsertRow(conn, "BuyD", "BranchNumber", (int)myClass.BranchNumber, "BuyNumber", aiBuy[i], "Type", 0, "Item", 1, "PN", 7, "Number", 5m, "LUnit", "ชิ้น", "NumSPerLUnit", 1m, "PriceBD", adPrice[i], "Price", adPrice[i], "SumPrice", adPrice[i] * 5);
+            }
+        }
+        // as fBuy's Last Buy Price button opens it for the selected line
+        fReportProductBuyPrice f = new fReportProductBuyPrice { iMode = 1, myClass = myClass, lLoginONumber = 1 };
+        f.tbProductName.Text = "Blue Pen";
+        f.tbSupplierName.Text = "Alpha Trading";
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+        Assert.Equal(1, f.dtG01.RowCount);
+        Assert.Equal(new object[] { 12m, "INV-2", "Alpha Trading" }, new[] { f.dtG01.GetRow(0).Cells["Price"].Value, f.dtG01.GetRow(0).Cells["BillNumber"].Value, f.dtG01.GetRow(0).Cells["SupplierName"].Value });
+        f.Close();
+    }
+}
