@@ -110,4 +110,33 @@ public class StockTests
             f.Close();
         });
     }
+
+    [Fact]
+    public void ProduceViewFindsTheProductionsAndShowsTheirFinishedProductsAndRawMaterials()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtproduce");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Bread", "ProductCode", "B1", "Barcode", "885003", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Flour", "ProductCode", "F1", "Barcode", "885004", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Produce", "BranchNumber", 1, "ID", 1, "DocNumber", 1, "DocDate", DateTime.Now, "Comment", "morning", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "ProduceFinishProduct", "BranchNumber", 1, "ID", 1, "PN", 1, "Item", 1, "Number", 10m, "LUnit", "pc", "NumSPerLUnit", 1m);
+            OutsideLibrariesTests.InsertRow(conn, "ProduceRawMaterial", "BranchNumber", 1, "ID", 1, "PNFinish", 1, "Item", 1, "PN", 2, "Number", 3m, "LUnit", "kg", "NumSPerLUnit", 1m);
+            OutsideLibrariesTests.InsertRow(conn, "Produce", "BranchNumber", 1, "ID", 2, "DocNumber", 2, "DocDate", DateTime.Now, "Comment", "cancelled", "Status", 1);
+        }
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fProduceDetail f = new fProduceDetail { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Field<Button>(f, "btSearch").PerformClick()));
+            Assert.Equal(1, f.dtGProduce.RowCount);     // in use only (the default status)
+            Assert.Equal("1 รายการ", f.lbNumberItems.Text);
+            Assert.Equal("Bread", f.dtGFinishProduct.GetRow(0).Cells["Name"].Value);
+            Assert.Equal(1, f.dtGRawMaterial.RowCount);
+            Assert.Equal("Flour", f.dtGRawMaterial.GetRow(0).Cells["Name"].Value);
+            Assert.Equal(3m, Convert.ToDecimal(f.dtGRawMaterial.GetRow(0).Cells["Number"].Value));
+            f.Close();
+        });
+    }
 }
