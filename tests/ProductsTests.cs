@@ -197,4 +197,46 @@ public class ProductsTests
         Assert.Equal("CP100", fPrint.dtG01.GetRow(0).Cells["Barcode"].Value);
         fPrint.Close();
     }
+    [Fact]
+    public void SerialNumberSchemeSavedIsTheOneTheNextSerialNumbersFollow()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtsnrun");
+        myClass.LoadOfficerAccessLevel(1);
+        fAutorunSerialNumber f = new fAutorunSerialNumber { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Control<TextBox>(f, "tbPrefix").Text = "SN";
+            Control<ComboBox>(f, "cbIncludeYear").SelectedIndex = 0;
+            Control<TextBox>(f, "tbNumDigit").Text = "0";
+            f.OKClick();
+            Control<TextBox>(f, "tbNumDigit").Text = "5";
+            Control<TextBox>(f, "tbNextNumber").Text = "42";
+            Assert.Equal("SN00042", Control<Label>(f, "lbExample").Text);
+            f.OKClick();
+        });
+        Assert.Equal(new[] { "กรุณาป้อน จำนวนหลัก (1 - 20) และ เลขที่ถัดไป (ตั้งแต่ 1) ให้ถูกต้อง !" }, messages);
+        Assert.Equal("SN 0 5 42", Convert.ToString(Scalar(myClass, "SELECT RTRIM(Prefix) + ' ' + CAST(IncludeYear AS nvarchar) + ' ' + CAST(NumDigit AS nvarchar) + ' ' + CAST(NextNumber AS nvarchar) FROM SerialNumberRun")));
+    }
+
+    [Fact]
+    public void ScaleBarcodeRuleSwitchedOnIsWhatTheSellScreenReads()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtembed");
+        myClass.LoadOfficerAccessLevel(1);
+        fEmbeddedBarcode f = new fEmbeddedBarcode { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            f.EmbeddedBarcodeDataSet.Tables["EmbeddedBarcode"].Rows[0]["UseEmbeddedBarcode"] = true;
+            f.EmbeddedBarcodeDataSet.Tables["EmbeddedBarcode"].Rows[0]["FlagCode"] = "2";
+            f.btSaveClick();
+            f.EmbeddedBarcodeDataSet.Tables["EmbeddedBarcode"].Rows[0]["FlagCode"] = "20";
+            f.btSaveClick();
+        });
+        Assert.Equal(new[] { "ID 1 : Flag Code ต้องมีจำนวนหลักเท่ากับ Flag Num Digit !", "บันทึก ข้อมูลเรียบร้อยแล้ว." }, messages);
+        Assert.Equal(1, Convert.ToInt32(myClass.EmbeddedBarcodeDataSet.Tables["EmbeddedBarcode"].Rows[0]["UseEmbeddedBarcode"]));
+        Assert.Equal("20", myClass.EmbeddedBarcodeDataSet.Tables["EmbeddedBarcode"].Rows[0]["FlagCode"]);
+        f.Close();
+    }
 }
