@@ -239,4 +239,34 @@ public class ProductsTests
         Assert.Equal("20", myClass.EmbeddedBarcodeDataSet.Tables["EmbeddedBarcode"].Rows[0]["FlagCode"]);
         f.Close();
     }
+    [Fact]
+    public void CollectPointRuleForABrandLandsInCPointWithItsItemAndBranch()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtcpoint");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Brand", "ID", 3, "Name", "Acme", "Status", DBNull.Value);
+        }
+        fCPoint f = new fCPoint { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Control<ComboBox>(f, "cbType").SelectedIndex = 1;
+            Control<TextBox>(f, "tbName").Text = "Acme x2";
+            Control<TextBox>(f, "tbPoint").Text = "2";
+            Control<CheckBox>(f, "cbSun").Checked = false;
+            f.btSaveClick();                                 // no item yet
+            Control<ComboBox>(f, "cbItemBrand").SelectedValue = 3;
+            f.AddItem();
+            f.btSaveClick();
+        });
+        Assert.Equal(new[] { "กรุณาเพิ่มรายการสินค้าที่ได้แต้ม อย่างน้อย 1 รายการ !" }, messages);
+        Assert.Equal(1, f.dtGCPoint.RowCount);
+        Assert.Equal("2 Acme x2 100.0000 2.0000 11111100", Convert.ToString(Scalar(myClass, "SELECT CAST(Type AS nvarchar) + ' ' + Name + ' ' + CAST(Price AS nvarchar) + ' ' + CAST(Point AS nvarchar) + ' ' + RTRIM(DayOfWeek) FROM CPoint WHERE ID = 1")));
+        Assert.Equal(3, Convert.ToInt32(Scalar(myClass, "SELECT BrandID FROM CPointD WHERE ID = 1 AND PN = 0 AND Number = 1")));
+        Assert.Equal(myClass.BranchNumber, Convert.ToInt32(Scalar(myClass, "SELECT BranchNumber FROM CPointBranch WHERE ID = 1")));
+        f.Close();
+    }
 }
