@@ -269,4 +269,52 @@ public class ProductsTests
         Assert.Equal(myClass.BranchNumber, Convert.ToInt32(Scalar(myClass, "SELECT BranchNumber FROM CPointBranch WHERE ID = 1")));
         f.Close();
     }
+    [Fact]
+    public void DrugRegisterProductListShowsItsProductsAndDeletesThem()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtky");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "ProductCode", "P7", "Name", "Paracetamol", "SUnit", "แผง");
+            OutsideLibrariesTests.InsertRow(conn, "KY10", "PN", 7);
+        }
+        // fReportKY10's Assign Product
+        fAssignProductKY10 f = new fAssignProductKY10 { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Assert.Equal("Paracetamol", f.dtG01.GetRow(0).Cells["ProductName"].Value);
+            f.dtG01.SelectedItems.Clear();
+            f.btDeleteClick();                               // nothing selected
+            f.dtG01.Row = 0;
+            f.btDeleteClick();
+        });
+        Assert.Equal(new[] { "กรุณาเลือกรายการสินค้าที่ต้องการลบ ก่อนกดปุ่ม Delete !" }, messages);
+        Assert.Equal(0, f.KY10DataSet.Tables["KY10"].Rows.Count);
+        Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM KY10")));
+        f.Close();
+    }
+
+    [Fact]
+    public void JoinBarcodeThatAProductAlreadyHasIsRefused()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtjoin");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Barcode", "885001", "Name", "Pen", "SUnit", "ชิ้น");
+        }
+        fProductAddJoinBarcode f = new fProductAddJoinBarcode { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            f.tbBarcode.Text = "885001";
+            f.OKClick();
+            f.tbBarcode.Text = "885002";
+            f.OKClick();
+        });
+        Assert.Equal(new[] { "Barcode = 885001\nDuplicate with Product ID = 7\nProduct Name = Pen" }, messages);
+        Assert.Equal(DialogResult.OK, f.DialogResult);
+    }
 }
