@@ -324,10 +324,6 @@ namespace ZenviTra
                 MessageBox.Show(strError, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            if (MessageBox.Show("นำเงินเข้าบัญชี " + dMoney.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + " เพื่อจ่ายเช็ค " + lCPayNumbers.Count.ToString() + " รายการ ใช่หรือไม่?", "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-            {
-                return;
-            }
             SqlConnection conn = new SqlConnection(myClass.ConnectionString);
             SqlCommand cmd = conn.CreateCommand();
             SqlTransaction tr = null;

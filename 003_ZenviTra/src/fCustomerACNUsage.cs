@@ -128,7 +128,7 @@ namespace ZenviTra
             cmd.Parameters.AddWithValue("@EndDate", dpEndDate.Value.Date.AddDays(1));
             if (SelectedBranchNumber() != 0)
             {
-                strWhere += " AND CustomerACN.BranchNumber = @BranchNumber";
+                strWhere += " AND CustomerACN.SellBranchNumber = @BranchNumber";
                 cmd.Parameters.AddWithValue("@BranchNumber", SelectedBranchNumber());
             }
             strWhere += " AND CustomerACN.Type IN (3,4)";

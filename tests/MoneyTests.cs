@@ -1,0 +1,162 @@
+using System;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using Xunit;
+using ZenviTra;
+
+/// <summary>003's money jobs (Money and Data > Money System menus): expenses, banks, cheque receipts, cheque payments and their funding, advance-money usage.</summary>
+public class MoneyTests
+{
+    static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
+
+    static object Scalar(MyClass myClass, string strSql)
+    {
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            return new SqlCommand(strSql, conn).ExecuteScalar();
+        }
+    }
+
+    static MyClass NewStore(string strPrefix)
+    {
+        MyClass myClass = StandIns.NewStoreDatabase(strPrefix);
+        myClass.LoadOfficerAccessLevel(1);   // as after the log-in of officer 1 (every right)
+        return myClass;
+    }
+
+    [Fact]
+    public void ExpenseSavedInExpensedIsTakenOffTheDaysProfit()
+    {
+        MyClass myClass = NewStore("zvtexpensed");
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fExpensed f = new fExpensed { myClass = myClass, lLoginONumber = 1 };
+            f.Show();
+            Control<TextBox>(f, "tbAmount").Text = "250";
+            // no detail: the form's own message, nothing saved
+            Assert.Equal(new[] { "กรุณาป้อนรายละเอียดค่าใช้จ่าย ก่อนทำรายการต่อ !" }, StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btAdd").PerformClick()));
+            Assert.Equal(0, f.dtGMain.RowCount);
+            Control<TextBox>(f, "tbExpensedDetail").Text = "ค่าไฟ";
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btAdd").PerformClick()));
+            Assert.Equal(1, f.dtGMain.RowCount);
+            Assert.Equal("ค่าไฟ", f.dtGMain.GetRow(0).Cells["Detail"].Value);
+            f.Close();
+
+            fReportProfitDayMonthYear r = new fReportProfitDayMonthYear { myClass = myClass };
+            r.Show();
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(r, "btSearch").PerformClick()));
+            Assert.Equal(250m, Convert.ToDecimal(r.ReportDataSet.Tables["Report"].Rows[DateTime.Now.Day - 1]["Expensed"]));
+            r.Close();
+        });
+    }
+
+    [Fact]
+    public void BankAddedInBFIIsOfferedToBankAccountsAndItsNameStaysUnique()
+    {
+        MyClass myClass = NewStore("zvtbfi");
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fBFI f = new fBFI { myClass = myClass, lLoginONumber = 1 };
+            f.Show();
+            Control<TextBox>(f, "tbName").Text = "Krungthai";
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btAdd").PerformClick()));
+            Assert.Equal(1, f.dtGMain.RowCount);
+            Control<TextBox>(f, "tbName").Text = "Krungthai";
+            Assert.Equal(new[] { "ชื่อ สถาบันการเงิน นี้มีอยู่แล้ว !" }, StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btAdd").PerformClick()));
+            Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM BFI")));
+            f.Close();
+
+            fBankAccount b = new fBankAccount { myClass = myClass, lLoginONumber = 1 };
+            b.Show();
+            Assert.Contains("Krungthai", b.BFIDataSet.Tables["BFI"].Select("BFINumber = 1")[0]["Name"].ToString());
+            b.Close();
+        });
+    }
+
+    [Fact]
+    public void ChequeReceivedShowsWithItsBillAndItsStatusCanBeChanged()
+    {
+        MyClass myClass = NewStore("zvtcreceive");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 5, "DocNumber", 5, "BillNumber", "S005", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "CReceive", "BranchNumber", 1, "ID", 1, "CustomerNumber", 1, "ChequeNumber", "CH-77", "MoneyReceive", 1200m, "PayDate", DateTime.Now, "Comment", DBNull.Value, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "CReceiveD", "BranchNumber", 1, "ID", 1, "SellNumber", 5, "MoneyReceive", 1200m, "Status", DBNull.Value);
+        }
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fCReceive f = new fCReceive { myClass = myClass, lLoginONumber = 1 };
+            f.Show();
+            Assert.Equal(1, f.dtGMain.RowCount);
+            Assert.Equal("CH-77", f.dtGMain.GetRow(0).Cells["ChequeNumber"].Value);
+            Assert.Equal("1,200.00", f.lbTotal.Text);
+            Assert.Equal("S005", f.dtGDetail.GetRow(0).Cells["BillNumber"].Value);
+            Control<ComboBox>(f, "cbChequeStatus").SelectedIndex = 1;   // ได้เงินเข้าบัญชีแล้ว
+            Assert.Equal(new[] { "แก้ไขรายการเสร็จเรียบร้อยแล้ว" }, StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btEdit").PerformClick()));
+            f.Close();
+        });
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT ChequeStatus FROM CReceive WHERE ID = 1")));
+    }
+
+    [Fact]
+    public void ChequesPaidAreFundedTogetherAndTheFundingListsThem()
+    {
+        MyClass myClass = NewStore("zvtcpay");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            foreach (int i in new[] { 1, 2 })
+            {
+                OutsideLibrariesTests.InsertRow(conn, "CPay", "BranchNumber", 1, "CPayNumber", i, "BFINumber", 3, "SupplierNumber", 1, "ChequeNumber", "P-" + i, "ChequeMoney", 100m * i, "PayName", "Alpha", "PayDate", DateTime.Now,
+                    "BFIBranchName", DBNull.Value, "AccountNumber", DBNull.Value, "AccountName", DBNull.Value, "ChequeStatus", DBNull.Value, "CPayTNumber", DBNull.Value, "TDate", DBNull.Value, "Status", DBNull.Value);
+            }
+        }
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fCPay f = new fCPay { myClass = myClass, lLoginONumber = 1 };
+            f.Show();
+            Assert.Equal(2, f.dtGMain.RowCount);
+            // nothing chosen: the form's own message
+            f.dtGMain.SelectedItems.Clear();
+            Assert.Equal(new[] { "กรุณาเลือกรายการเช็คที่ต้องการนำเงินเข้าบัญชี ก่อนกดปุ่ม Transfer" }, StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btTransfer").PerformClick()));
+            f.dtGMain.SelectedItems.Add(0);
+            f.dtGMain.SelectedItems.Add(1);
+            Assert.Equal(new[] { "บันทึกรายการนำเงินเข้าบัญชีเสร็จเรียบร้อยแล้ว" }, StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btTransfer").PerformClick()));
+            Assert.Equal(1, Convert.ToInt32(f.dtGMain.GetRow(1).Cells["CPayTNumber"].Value));
+            f.Close();
+
+            fCPayT t = new fCPayT { myClass = myClass, lLoginONumber = 1 };
+            t.Show();
+            Assert.Equal(1, t.dtGMain.RowCount);
+            Assert.Equal(300m, Convert.ToDecimal(t.dtGMain.GetRow(0).Cells["Money"].Value));
+            Assert.Equal(2, t.dtGDetail.RowCount);
+            t.Close();
+        });
+    }
+
+    [Fact]
+    public void AdvanceMoneyUsedOnABillShowsInTheUsageList()
+    {
+        MyClass myClass = NewStore("zvtacnusage");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 9, "DocNumber", 9, "BillNumber", "S009", "Status", DBNull.Value);
+            // staff put 500 in (type 1, not a usage), then bill S009 used 120 (type 3), as fSellDetail writes it
+            OutsideLibrariesTests.InsertRow(conn, "CustomerACN", "CustomerNumber", 1, "ID", 1, "Type", 1, "SellNumber", DBNull.Value, "SellBranchNumber", 0, "MoneyIn", 500m, "Balance", 500m, "Comment", DBNull.Value, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "CustomerACN", "CustomerNumber", 1, "ID", 2, "Type", 3, "SellNumber", 9, "SellBranchNumber", 1, "MoneyOut", 120m, "Balance", 380m, "Comment", DBNull.Value, "Status", DBNull.Value);
+        }
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fCustomerACNUsage f = new fCustomerACNUsage { myClass = myClass, lLoginONumber = 1 };
+            f.Show();
+            Assert.Equal(1, f.dtGMain.RowCount);
+            Assert.Equal("S009", f.dtGMain.GetRow(0).Cells["BillNumber"].Value);
+            Assert.Equal("ลูกค้าทั่วไป", f.dtGMain.GetRow(0).Cells["CustomerName"].Value);
+            Assert.Equal("120.00", f.lbTotal.Text);
+            f.Close();
+        });
+    }
+}
