@@ -1,10 +1,11 @@
 using System;
+using System.Linq;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
 
-/// <summary>003's money jobs (Money and Data > Money System menus): expenses, banks, cheque receipts, cheque payments and their funding, advance-money usage.</summary>
+/// <summary>003's customer and money jobs (Data > Customer, Money and Data > Money System menus): customers, their advance money and points, expenses, banks, cheque receipts, cheque payments and their funding, advance-money usage.</summary>
 public class MoneyTests
 {
     static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
@@ -158,5 +159,82 @@ public class MoneyTests
             Assert.Equal("120.00", f.lbTotal.Text);
             f.Close();
         });
+    }
+
+    [Fact]
+    public void CustomerAddedThroughAddEditIsFoundBySearch()
+    {
+        MyClass myClass = NewStore("zvtcustomer");
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fCustomer f = new fCustomer { myClass = myClass, lLoginONumber = 1 };
+            f.Show();
+            // as fCustomer.btAdd_Click opens it
+            fCustomerAddEdit a = new fCustomerAddEdit { iMode = 0, fParent = f, lLoginONumber = 1, myClass = myClass };
+            a.Show();
+            Assert.Equal(new[] { "กรุณาป้อนชื่อลูกค้าก่อนกดปุ่ม OK!" }, StandIns.ClosingMessageBoxes(() => Control<Button>(a, "btOK").PerformClick()));
+            a.tbName.Text = "Somchai Shop";
+            a.tbCustomerCode.Text = "C-01";
+            a.tbCredit.Text = "30";
+            Assert.Equal(new[] { "เพิ่มรายการเสร็จเรียบร้อยแล้ว" }, StandIns.ClosingMessageBoxes(() => Control<Button>(a, "btOK").PerformClick()));
+            Assert.Equal(1, f.dtGCustomer.RowCount);   // put into the list at once
+            Control<TextBox>(f, "tbName").Text = "chai";
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btSearch").PerformClick()));
+            Assert.Equal(1, f.dtGCustomer.RowCount);
+            Assert.Equal("C-01", f.dtGCustomer.GetRow(0).Cells["CustomerCode"].Value);
+            Assert.Equal(30, Convert.ToInt32(f.dtGCustomer.GetRow(0).Cells["Credit"].Value));
+            f.Close();
+        });
+    }
+
+    [Fact]
+    public void AdvanceMoneyPutInForACustomerKeepsTheRunningBalance()
+    {
+        MyClass myClass = NewStore("zvtacn");
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            // as fCustomer.btManageAdvanceCN_Click opens it for the general customer
+            fCustomerACN f = new fCustomerACN { myClass = myClass, lLoginONumber = 1, m_lCustomerNumber = 1 };
+            f.Show();
+            using (Timer t = new Timer { Interval = 200 })
+            {
+                // fCustomerACNAddRemove (modal): 500 in, with a reason
+                t.Tick += (s, e) =>
+                {
+                    fCustomerACNAddRemove d = Application.OpenForms.OfType<fCustomerACNAddRemove>().FirstOrDefault(x => x.Visible);
+                    if (d == null) return;
+                    d.tbMoney.Text = "500";
+                    d.tbComment.Text = "มัดจำ";
+                    Control<Button>(d, "btOK").PerformClick();
+                };
+                t.Start();
+                Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btAdd").PerformClick()));
+            }
+            Assert.Equal(1, f.dtG01.RowCount);
+            Assert.Equal("500.00", f.lbCustomerACN.Text);
+            f.Close();
+        });
+        Assert.Equal(500m, Convert.ToDecimal(Scalar(myClass, "SELECT AdvanceCN FROM Customer WHERE CustomerNumber = 1")));
+    }
+
+    [Fact]
+    public void PointsCannotBeTakenBeyondTheBalance()
+    {
+        MyClass myClass = NewStore("zvtpoint");
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fCustomerPoint f = new fCustomerPoint { myClass = myClass, lLoginONumber = 1, m_lCustomerNumber = 1 };
+            f.Show();
+            Control<TextBox>(f, "tbPoint").Text = "10";
+            Control<TextBox>(f, "tbComment").Text = "ของขวัญ";
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btAdd").PerformClick()));
+            Control<TextBox>(f, "tbPoint").Text = "20";
+            Control<TextBox>(f, "tbComment").Text = "แลกของ";
+            Assert.Equal(new[] { "ไม่สามารถทำรายการได้เนื่องจาก\nจำนวน Point ที่ เอาออกต้องน้อยกว่าหรือเท่ากับ 10.00" }, StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btRemove").PerformClick()));
+            Assert.Equal(1, f.dtG01.RowCount);
+            Assert.Equal("10.00 Point", f.lbCustomerPoint.Text);
+            f.Close();
+        });
+        Assert.Equal(10m, Convert.ToDecimal(Scalar(myClass, "SELECT Point FROM Customer WHERE CustomerNumber = 1")));
     }
 }

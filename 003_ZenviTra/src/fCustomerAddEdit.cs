@@ -144,8 +144,14 @@ namespace ZenviTra
             cbDelivery.ValueMember = "Delivery.ID";
             cbDelivery.DisplayMember = "Delivery.Name";
             cbDelivery.DataSource = DeliveryDataSet;
-            cbDelivery.SelectedValue = (int)m_lDeliveryID;
-            if (cbDelivery.SelectedIndex < 0) cbDelivery.SelectedIndex = 0;
+            cbDelivery.SelectedIndex = 0;
+            for (int i = 0; i < DeliveryDataSet.Tables["Delivery"].Rows.Count; i++)
+            {
+                if (Convert.ToInt64(DeliveryDataSet.Tables["Delivery"].Rows[i]["ID"]) == m_lDeliveryID)
+                {
+                    cbDelivery.SelectedIndex = i;
+                }
+            }
 
             dpMemberExpire.Enabled = myClass.GetAccessLevelAllow("SetMemberExpire");
             if (iMode == 0)
@@ -332,7 +338,7 @@ namespace ZenviTra
                     cmd.Parameters.AddWithValue("@MemberExpire", dpMemberExpire.Value);
                     cmd.Parameters.AddWithValue("@CanUsePromotion", cbCanUsePromotion.Checked ? 1 : 0);
                     cmd.Parameters.AddWithValue("@CanCollectPoint", cbCanCollectPoint.Checked ? 1 : 0);
-                    long lDeliveryID = cbDelivery.SelectedValue == null ? 0 : Convert.ToInt64(cbDelivery.SelectedValue);
+                    long lDeliveryID = cbDelivery.SelectedIndex < 0 ? 0 : Convert.ToInt64(DeliveryDataSet.Tables["Delivery"].Rows[cbDelivery.SelectedIndex]["ID"]);
                     cmd.Parameters.Add("@DeliveryID", SqlDbType.Int).Value = lDeliveryID > 0 ? (object)lDeliveryID : DBNull.Value;
                     cmd.Parameters.AddWithValue("@Employee", cbEmployee.Checked ? 1 : 0);
                     AddText(cmd, "@WebEMail", tbWebEMail.Text);

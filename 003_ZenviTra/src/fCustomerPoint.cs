@@ -234,7 +234,7 @@ namespace ZenviTra
                     if (dBalance - AmountIn < 0)
                     {
                         bComplete = false;
-                        strError = "ไม่สามารถทำรายการได้เนื่องจาก\nจำนวน Pointที่ เอาออกต้องน้อยกว่าหรือเท่ากับ " + dBalance.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                        strError = "ไม่สามารถทำรายการได้เนื่องจาก\nจำนวน Point ที่ เอาออกต้องน้อยกว่าหรือเท่ากับ " + dBalance.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                     }
                     lType = 6;
                     dOut = AmountIn;
