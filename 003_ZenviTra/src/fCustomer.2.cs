@@ -296,7 +296,7 @@ namespace ZenviTra
                 int iW=Screen.PrimaryScreen.WorkingArea.Width;
                 int iH=Screen.PrimaryScreen.WorkingArea.Height;
 
-                this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet,this.myClass.m_strLangObjectTypeForm,"FormTextSelectMode",out m_strFormLangObjectText,out m_fFormLangFont);
+                this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet,this.myClass.m_strLangObjectTypeForm,"FormTextEditMode",out m_strFormLangObjectText,out m_fFormLangFont);
                 this.Text=this.m_strFormLangObjectText; //เลือกลูกค้า
                 this.SetBounds((int)(iW*0.4),1,iW-(int)(iW*0.4),iH);
                 btOK.Visible=true;
