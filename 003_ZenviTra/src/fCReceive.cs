@@ -208,7 +208,7 @@ namespace ZenviTra
             dtGMain.RootTable.Columns["PayName"].Caption = "ชื่อ ผู้รับเงิน";
             dtGMain.RootTable.Columns["OwnerName"].Caption = "ชื่อ เจ้าของเช็ค";
             dtGMain.RootTable.Columns["MoneyReceive"].Caption = "จน.เงินที่ระบุในเช็ค";
-            dtGMain.RootTable.Columns["ChequeStatus"].Caption = "สถานะ";
+            dtGMain.RootTable.Columns["ChequeStatus"].Caption = "สถานะเช็ค";
             dtGMain.RootTable.Columns["Comment"].Caption = "Comment (หมายเหตุ)";
             dtGMain.RootTable.Columns["Status"].Caption = "สถานะ";
             dtGMain.RootTable.Columns["COName"].Caption = "Create Officer";

@@ -141,9 +141,9 @@ namespace ZenviTra
             r["ID"] = 0;
             r["Name"] = "ไม่ระบุ";
             DeliveryDataSet.Tables["Delivery"].Rows.InsertAt(r, 0);
-            cbDelivery.ValueMember = "Delivery.ID";
-            cbDelivery.DisplayMember = "Delivery.Name";
-            cbDelivery.DataSource = DeliveryDataSet;
+            cbDelivery.ValueMember = "ID";
+            cbDelivery.DisplayMember = "Name";
+            cbDelivery.DataSource = DeliveryDataSet.Tables["Delivery"];
             cbDelivery.SelectedIndex = 0;
             for (int i = 0; i < DeliveryDataSet.Tables["Delivery"].Rows.Count; i++)
             {
