@@ -188,6 +188,24 @@ public class MoneyTests
     }
 
     [Fact]
+    public void CustomerPickerOpensOnTheGeneralCustomerAndHandsItBack()
+    {
+        MyClass myClass = NewStore("zvtcustpick");
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            // as fReportSellBySingleCustomer.btCustomer_Click opens it
+            fCustomer f = new fCustomer { iMode = 1, WindowState = FormWindowState.Normal, lLoginONumber = 1, myClass = myClass };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+            Assert.Equal("Select Customer ( เลือกลูกค้า )", f.Text);
+            Assert.Equal(1, f.dtGCustomer.RowCount);
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btOK").PerformClick()));
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            Assert.Equal("1", f.sCustomerNumber);
+            Assert.Equal("ลูกค้าทั่วไป", f.sName);
+        });
+    }
+
+    [Fact]
     public void AdvanceMoneyPutInForACustomerKeepsTheRunningBalance()
     {
         MyClass myClass = NewStore("zvtacn");
