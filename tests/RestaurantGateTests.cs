@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
 
-/// <summary>003 ZenviTra: restaurant and smart-gate lists (food-order remarks, cancelled orders, gate cards) on a store database on the SQL stand-in.</summary>
+/// <summary>003 ZenviTra: restaurant and smart-gate lists (food-order remarks, cancelled orders, gate cards) and the car check, on a store database on the SQL stand-in.</summary>
 public class RestaurantGateTests
 {
     static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
@@ -94,5 +94,66 @@ public class RestaurantGateTests
         Assert.Equal(17, Convert.ToInt32(fRecord.dtG01.GetRow(0).Cells["SellID"].Value));
         fCanUse.Close();
         fRecord.Close();
+    }
+
+    /// <summary>Acts on the dialog of type T once it is shown (a modal dialog that the code under test opens).</summary>
+    static Timer WhenShown<T>(Action<T> act) where T : Form
+    {
+        Timer t = new Timer { Interval = 100 };
+        t.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms)
+                if (f is T && f.Visible) { t.Stop(); act((T)f); return; }
+        };
+        t.Start();
+        return t;
+    }
+
+    [Fact]
+    public void CarCheckIsMadeForACarPickedFromTheCarList()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtcar");
+        myClass.BranchNumber = 1;
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "CarType", "ID", 1, "Name", "รถเก๋ง", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Province", "ID", 1, "Name", "เชียงใหม่", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "District", "ID", 1, "ProvinceID", 1, "Name", "เมือง", "Status", DBNull.Value);
+        }
+        fCarCheck fList = new fCarCheck { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            fList.Show();
+            // Car: the general customer's car (the customer as fCustomer's picker hands it back)
+            fCar fCars = new fCar { myClass = myClass, lLoginONumber = 1 };
+            fCars.Show();
+            Control<TextBox>(fCars, "tbLicensePlate").Text = "1กข 234";
+            Control<Button>(fCars, "btAdd").PerformClick();   // refused: no machine number, chassis or owner yet
+            Control<TextBox>(fCars, "tbMachineNo").Text = "M1";
+            Control<TextBox>(fCars, "tbChassisNo").Text = "C1";
+            fCars.m_lCustomerID = 1;
+            Control<Button>(fCars, "btAdd").PerformClick();
+            Assert.Equal(1, fCars.dtG01.RowCount);
+            fCars.Close();
+
+            // fCarCheck's Add, then the dialog's car button picks the car from fCar (mode 1)
+            fCarCheckAddEdit fAdd = new fCarCheckAddEdit { fParent = fList, iMode = 0, lLoginONumber = 1, myClass = myClass };
+            fAdd.Show();
+            using (WhenShown<fCar>(f => Control<Button>(f, "btOK").PerformClick()))
+                Control<Button>(fAdd, "btSelectCar").PerformClick();
+            Assert.Equal("1กข 234", fAdd.lbLicensePlate.Text);
+            fAdd.tbDocNumber.Text = "CC-1";
+            Control<Button>(fAdd, "btOK").PerformClick();
+        });
+        Assert.Equal(new[] { "กรุณาป้อน เลขเครื่อง ก่อนกดปุ่ม !" }, messages);
+        Assert.Equal(1, fList.dtG01.RowCount);
+        Assert.Equal("เชียงใหม่", fList.dtG01.GetRow(0).Cells["ProvinceName"].Value);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            Assert.Equal("CC-1", Convert.ToString(new SqlCommand("SELECT RTRIM(DocNumber) FROM CarCheck WHERE BranchNumber = 1 AND CarID = 1", conn).ExecuteScalar()));
+        }
+        fList.Close();
     }
 }
