@@ -265,11 +265,11 @@ namespace ZenviTra
                     addrow["NumClient"] = 0;
                     BranchDataSet.Tables["Branch"].Rows.InsertAt(addrow, 0);
 
-                    // The member paths start with the table name because the data source is the
-                    // whole DataSet, not the table itself.
-                    cbBranchName.ValueMember = "Branch.BranchNumber";
-                    cbBranchName.DisplayMember = "Branch.BranchName";
-                    cbBranchName.DataSource = BranchDataSet;
+                    // Bound to the table itself: Mono's combo finds no items through a
+                    // "Table.Column" member of a whole DataSet.
+                    cbBranchName.ValueMember = "BranchNumber";
+                    cbBranchName.DisplayMember = "BranchName";
+                    cbBranchName.DataSource = BranchDataSet.Tables["Branch"];
 
                     // The combo starts on the user's own branch. Without the view-other-branch
                     // right the combo is disabled further down, so the user stays on this branch.

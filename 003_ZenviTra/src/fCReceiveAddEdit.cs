@@ -115,11 +115,11 @@ namespace ZenviTra {
 					rowBFI["Name"] = tBFIName;
 					BFIDataSet.Tables["BFI"].Rows.InsertAt(rowBFI, 0);
 
-					// The names carry the "BFI." prefix because the data source is the DataSet, so
-					// the table is reached through its name.
-					cbBFI.ValueMember = "BFI.BFINumber";
-					cbBFI.DisplayMember = "BFI.Name";
-					cbBFI.DataSource = BFIDataSet;
+					// Bound to the table itself: Mono's combo finds no items through a
+					// "Table.Column" member of a whole DataSet.
+					cbBFI.ValueMember = "BFINumber";
+					cbBFI.DisplayMember = "Name";
+					cbBFI.DataSource = BFIDataSet.Tables["BFI"];
 					cbBFI.SelectedIndex = 0;
 				}
 				catch(Exception e2) {
