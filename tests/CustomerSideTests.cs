@@ -155,11 +155,12 @@ public class CustomerSideTests
             foreach (System.Data.DataRow row in fNote.SellDataSet.Tables["Sell"].Rows) row["Select"] = false;
             Control<Button>(fNote, "btOK").PerformClick();    // nothing ticked: the form's own message
             foreach (System.Data.DataRow row in fNote.SellDataSet.Tables["Sell"].Rows) row["Select"] = true;
-            fNote.tbBillNumber.Text = "BN-01";
+            Control<CheckBox>(fNote, "cbAutoInvoice").Checked = true;    // the next number of Autorun Bill Number type 6
             Control<Button>(fNote, "btOK").PerformClick();
         });
         Assert.Equal(new[] { "กรุณาเลือกรายการที่ต้องการวางบิล ก่อนกดปุ่ม OK !", "บันทึกรายการเรียบร้อยแล้ว" }, messages);
-        Assert.Equal(1100m, Scalar(myClass, "SELECT TotalUnpaid FROM SellBillNote WHERE ID = 1 AND CustomerNumber = 5 AND BillNumber = 'BN-01'"));
+        Assert.Equal(1100m, Scalar(myClass, "SELECT TotalUnpaid FROM SellBillNote WHERE ID = 1 AND CustomerNumber = 5 AND BillNumber = '" + fNote.tbBillNumber.Text + "'"));
+        Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT NextNumber FROM BillNumberRun WHERE BillType = 6 AND BranchNumber = 1")));
         Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM SellBillNoteD WHERE ID = 1 AND Type = 0")));
 
         fSellBillNoteDetail fList = new fSellBillNoteDetail { myClass = myClass, lLoginONumber = 1 };
