@@ -173,4 +173,37 @@ public class CustomerSideTests
         });
         Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM SellBillNote WHERE ID = 1")));
     }
+
+    [Fact]
+    public void CustomerCreditNoteListFindsANoteByItsProductAndShowsItsLines()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvta15cnlist");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            // a credit note as fCNCustomer saves it: header, one returned line of a sale
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "ACME", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "SUnit", "ชิ้น");
+            OutsideLibrariesTests.InsertRow(conn, "CNCustomer", "BranchNumber", 1, "ID", 1, "DocNumber", 1, "CustomerNumber", 5, "SellNumber", 1, "TotalPrice", 107m, "ReturnType", 1,
+                "BillNumber", "CN-1", "Comment", "broken", "Approve", DBNull.Value, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "CNCustomerD", "BranchNumber", 1, "ID", 1, "Item", 1, "PN", 7, "Number", 1m, "Price", 107m, "LUnit", "ชิ้น");
+        }
+        // as the menu Sell > Credit Note Customer View creates it
+        fCNCustomerDetail f = new fCNCustomerDetail { myClass = myClass, lLoginONumber = 1 };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Control<TextBox>(f, "tbProductName").Text = "Pen";
+            Control<Button>(f, "btSearch").PerformClick();
+            Assert.Equal(1, f.dtGCNCustomer.RowCount);
+            Assert.Equal("ACME", f.dtGCNCustomer.GetRow(0).Cells["CustomerName"].Value);
+            Assert.Equal(1, f.dtGProduct.RowCount);
+            Assert.Equal(107m, f.dtGProduct.GetRow(0).Cells["SumPrice"].Value);
+            Control<TextBox>(f, "tbProductName").Text = "Ink";
+            Control<Button>(f, "btSearch").PerformClick();
+        }));
+        Assert.Equal(0, f.dtGCNCustomer.RowCount);
+        Assert.Equal(0, f.dtGProduct.RowCount);
+    }
 }
