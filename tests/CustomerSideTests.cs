@@ -206,4 +206,20 @@ public class CustomerSideTests
         Assert.Equal(0, f.dtGCNCustomer.RowCount);
         Assert.Equal(0, f.dtGProduct.RowCount);
     }
+
+    [Fact]
+    public void CustomerCreditNoteWithoutALineIsRefused()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvta15cn");
+        myClass.LoadOfficerAccessLevel(1);
+        // as the menu Sell > Credit Note Customer creates it; OK before any returned line is picked
+        fCNCustomer f = new fCNCustomer { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Control<Button>(f, "btOK").PerformClick();
+        });
+        Assert.Equal(new[] { "กรุณาเพิ่มรายการสินค้าที่ต้องการลดหนี้ อย่างน้อย 1 รายการ ก่อนกดปุ่ม OK!" }, messages);
+        Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM CNCustomer")));
+    }
 }
