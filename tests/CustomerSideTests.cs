@@ -18,7 +18,10 @@ public class CustomerSideTests
     }
 
     /// <summary>Runs a job, answering each message box the code shows with OK; gives their texts.</summary>
-    static List<string> AnsweringOK(Action job)
+    static List<string> AnsweringOK(Action job) => Answering(DialogResult.OK, job);
+
+    /// <summary>Runs a job, answering each message box the code shows with the given result; gives their texts.</summary>
+    static List<string> Answering(DialogResult result, Action job)
     {
         List<string> astrTexts = new List<string>();
         using (Timer t = new Timer { Interval = 100 })
@@ -28,7 +31,7 @@ public class CustomerSideTests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
                 {
                     astrTexts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                    f.DialogResult = DialogResult.OK;
+                    f.DialogResult = result;
                 }
             };
             t.Start();
@@ -175,7 +178,7 @@ public class CustomerSideTests
     }
 
     [Fact]
-    public void CustomerCreditNoteListFindsANoteByItsProductAndShowsItsLines()
+    public void CustomerCreditNoteListFindsANoteByItsProductShowsItsLinesAndCancelsIt()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvta15cnlist");
         myClass.LoadOfficerAccessLevel(1);
@@ -185,7 +188,8 @@ public class CustomerSideTests
             // a credit note as fCNCustomer saves it: header, one returned line of a sale
             OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "ACME", "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "SUnit", "ชิ้น");
-            OutsideLibrariesTests.InsertRow(conn, "CNCustomer", "BranchNumber", 1, "ID", 1, "DocNumber", 1, "CustomerNumber", 5, "SellNumber", 1, "TotalPrice", 107m, "ReturnType", 1,
+            // a price adjustment (CNType 1) kept to offset unpaid bills (ReturnType 1), not used yet
+            OutsideLibrariesTests.InsertRow(conn, "CNCustomer", "BranchNumber", 1, "ID", 1, "DocNumber", 1, "CustomerNumber", 5, "SellNumber", 1, "TotalPrice", 107m, "CNType", 1, "ReturnType", 1,
                 "BillNumber", "CN-1", "Comment", "broken", "Approve", DBNull.Value, "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "CNCustomerD", "BranchNumber", 1, "ID", 1, "Item", 1, "PN", 7, "Number", 1m, "Price", 107m, "LUnit", "ชิ้น");
         }
@@ -205,6 +209,16 @@ public class CustomerSideTests
         }));
         Assert.Equal(0, f.dtGCNCustomer.RowCount);
         Assert.Equal(0, f.dtGProduct.RowCount);
+
+        // cancelled from the list (answered Yes)
+        var messages = Answering(DialogResult.Yes, () =>
+        {
+            Control<TextBox>(f, "tbProductName").Text = "";
+            Control<Button>(f, "btSearch").PerformClick();
+            Control<Button>(f, "btDelete").PerformClick();
+        });
+        Assert.Contains("โปรแกรมได้ทำการยกเลิกรายการ เสร็จเรียบร้อยแล้ว", messages);
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM CNCustomer WHERE ID = 1")));
     }
 
     [Fact]
