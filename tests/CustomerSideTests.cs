@@ -37,6 +37,17 @@ public class CustomerSideTests
         return astrTexts;
     }
 
+    /// <summary>Runs a job while a timer hands each dialog of type T that it opens to an answer.</summary>
+    static void Answering<T>(Action<T> answer, Action job) where T : Form
+    {
+        using (Timer t = new Timer { Interval = 100 })
+        {
+            t.Tick += (s, e) => { foreach (T f in Application.OpenForms.OfType<T>().Where(f => f.Visible).ToArray()) answer(f); };
+            t.Start();
+            job();
+        }
+    }
+
     [Fact]
     public void ShiftOpenedThenClosedIsListedWithItsCash()
     {
@@ -72,5 +83,93 @@ public class CustomerSideTests
         Assert.Empty(StandIns.ClosingMessageBoxes(() => fList.Show()));
         Assert.Equal(1, fList.dtG01.RowCount);
         Assert.Equal(1000m, fList.dtG01.GetRow(0).Cells["StartCash"].Value);
+    }
+
+    [Fact]
+    public void MoneyCardAddedAndToppedUpShowsItsBalanceInItsStatement()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvta15mcard");
+        myClass.LoadOfficerAccessLevel(1);
+        // as the menu Data > Money Card creates it
+        fMCard fList = new fMCard { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            fList.Show();
+            Control<Button>(fList, "btAdd").PerformClick();    // no card code: the form's own message
+            fList.tbCardCode.Text = "C-001";
+            fList.tbHolderName.Text = "Somchai";
+            Control<Button>(fList, "btAdd").PerformClick();
+        });
+        Assert.Equal(new[] { "กรุณาป้อน Card Code ก่อนกดปุ่ม OK !" }, messages);
+        Assert.Equal(1, fList.dtGMCard.RowCount);
+        int iMCardID = Convert.ToInt32(fList.dtGMCard.GetRow(0).Cells["MCardID"].Value);
+
+        // Sell > Money Card Top Up: 500 onto the card
+        fMCardTopUp fTopUp = new fMCardTopUp { myClass = myClass, lLoginONumber = 1, m_lMCardID = iMCardID };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+        {
+            fTopUp.Show();
+            Control<TextBox>(fTopUp, "tbMoney").Text = "500";
+            Control<Button>(fTopUp, "btOK").PerformClick();
+        }));
+
+        // the statement as fMCard.btStatement opens it; an officer adds 50 through fMCardMoneyAddRemove
+        fMCardStatement fStatement = new fMCardStatement { myClass = myClass, lLoginONumber = 1, fParent = fList, m_lMCardID = iMCardID };
+        Answering<fMCardMoneyAddRemove>(f => { f.tbMoney.Text = "50"; f.tbComment.Text = "bonus"; Control<Button>(f, "btOK").PerformClick(); }, () =>
+            Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+            {
+                fStatement.Show();
+                Assert.Equal("Balance = 500.00", fStatement.lbBalance.Text);
+                Control<Button>(fStatement, "btAddMoney").PerformClick();
+            })));
+        Assert.Equal("Balance = 550.00", fStatement.lbBalance.Text);
+        Assert.Equal(550m, fList.MCardDataSet.Tables["MCard"].Rows[0]["Balance"]);
+        Assert.Equal(550m, Scalar(myClass, "SELECT Balance FROM MCard WHERE MCardID = " + iMCardID));
+
+        // a top-up promotion (1,000 topped up gives 100 more) added through fMCardAddEditPMT shows in the list
+        Answering<fMCardAddEditPMT>(f => { f.tbTopUpMoney.Text = "1000"; f.tbAddMoney.Text = "100"; Control<Button>(f, "btOK").PerformClick(); f.Close(); },
+            () => Control<Button>(fList, "btAddPMT").PerformClick());
+        Assert.Equal(1, fList.dtGMCardPMT.RowCount);
+        Assert.Equal(100m, fList.dtGMCardPMT.GetRow(0).Cells["AddMoney"].Value);
+    }
+
+    [Fact]
+    public void BillingNoteOfAnUnpaidCustomerIsListedAndCancelled()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvta15note");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "ACME", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 1, "DocNumber", 1, "CustomerNumber", 5, "Credit", 30, "TotalPrice", 1000m, "PaidMoney", 400m, "Paid", 0, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 2, "DocNumber", 2, "CustomerNumber", 5, "TotalPrice", 500m, "Paid", 0, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 3, "DocNumber", 3, "CustomerNumber", 5, "TotalPrice", 700m, "PaidMoney", 700m, "Paid", 1, "Status", DBNull.Value);
+        }
+        // as the menu Sell > Sell Billing Note creates it: the customer's two unpaid bills, both ticked
+        fSellBillNote fNote = new fSellBillNote { myClass = myClass, lLoginONumber = 1 };
+        var messages = AnsweringOK(() =>
+        {
+            fNote.Show();
+            Assert.Equal(2, fNote.dtG01.RowCount);
+            foreach (System.Data.DataRow row in fNote.SellDataSet.Tables["Sell"].Rows) row["Select"] = false;
+            Control<Button>(fNote, "btOK").PerformClick();    // nothing ticked: the form's own message
+            foreach (System.Data.DataRow row in fNote.SellDataSet.Tables["Sell"].Rows) row["Select"] = true;
+            fNote.tbBillNumber.Text = "BN-01";
+            Control<Button>(fNote, "btOK").PerformClick();
+        });
+        Assert.Equal(new[] { "กรุณาเลือกรายการที่ต้องการวางบิล ก่อนกดปุ่ม OK !", "บันทึกรายการเรียบร้อยแล้ว" }, messages);
+        Assert.Equal(1100m, Scalar(myClass, "SELECT TotalUnpaid FROM SellBillNote WHERE ID = 1 AND CustomerNumber = 5 AND BillNumber = 'BN-01'"));
+        Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM SellBillNoteD WHERE ID = 1 AND Type = 0")));
+
+        fSellBillNoteDetail fList = new fSellBillNoteDetail { myClass = myClass, lLoginONumber = 1 };
+        AnsweringOK(() =>
+        {
+            fList.Show();
+            Assert.Equal(1, fList.dtG01.RowCount);
+            Assert.Equal("ACME", fList.dtG01.GetRow(0).Cells["CustomerName"].Value);
+            Control<Button>(fList, "btCancelBillNote").PerformClick();
+        });
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM SellBillNote WHERE ID = 1")));
     }
 }
