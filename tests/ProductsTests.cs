@@ -317,4 +317,36 @@ public class ProductsTests
         Assert.Equal(new[] { "Barcode = 885001\nDuplicate with Product ID = 7\nProduct Name = Pen" }, messages);
         Assert.Equal(DialogResult.OK, f.DialogResult);
     }
+    [Fact]
+    public void PromotionListShowsPromotionsAndCancelsTheSelectedOne()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtpmt");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "PMT", "ID", 1, "Type", 1, "Name", "3 ชิ้นลด 10%", "DiscountP", 10m, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "PMT", "ID", 2, "Type", 2, "Name", "old", "Status", 1);
+        }
+        // as Data > Promotion opens it
+        fPMT f = new fPMT { myClass = myClass, lLoginONumber = 1 };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+        Assert.Equal(1, f.dtGPMT.RowCount);
+        Assert.Equal("3 ชิ้นลด 10%", f.dtGPMT.GetRow(0).Cells["PMTName"].Value);
+        f.dtGPMT.Row = 0;
+        using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 })
+        {
+            t.Tick += (o, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.GetType().Name == "MessageBoxForm").ToArray()) m.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick(); };
+            t.Start();
+            f.CancelRows(f.dtGPMT, f.PMTDataSet.Tables["PMT"], "PMT");
+        }
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM PMT WHERE ID = 1")));
+        Assert.Equal(0, f.dtGPMT.RowCount);
+
+        // a product-group scope of a promotion (fPMTAddEditSet2/3's Add Scope) needs a group or a brand
+        fPMTAddScope fScope = new fPMTAddScope { myClass = myClass, lLoginONumber = 1, iMode = 2 };
+        var messages = StandIns.ClosingMessageBoxes(() => { fScope.Show(); fScope.OKClick(); });
+        Assert.Equal(new[] { "กรุณาเลือก กลุ่มสินค้า หรือ ยี่ห้อสินค้า ที่จะจัดโปรโมชั่น\nก่อนกดปุ่ม OK!" }, messages);
+        f.Close();
+    }
 }
