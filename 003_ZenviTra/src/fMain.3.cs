@@ -209,7 +209,7 @@ namespace ZenviTra
         }
 
         /// <summary>
-        /// After a passed check: the database patch to this program's version, the officer's rights, the branch's
+        /// After a passed check: the database patch to this program's version, the officer's rights and search limits, the branch's
         /// settings, the add-ons and rights on the menus, one copy of the program, the log-in time, the form language and
         /// the customer display on a second screen.
         /// </summary>
@@ -231,6 +231,7 @@ namespace ZenviTra
             }
 
             myClass.LoadOfficerAccessLevel(lLoginONumber);
+            myClass.LoadOfficerLimitSearchDataSet(lLoginONumber);
             myClass.GetBranchProperty(myClass.BranchNumber, myClass.DefaultPropertyDataSet);
             if (myClass.GetDefaultProperty("OTHER001", out lIntValue, out dMoneyValue, out strStringValue) == true)
             {
