@@ -253,7 +253,7 @@ namespace ZenviTra
 
             if (m_bCanOpenMultipleProcess == false)
             {
-                if (Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName).Length > 1)
+                if (Process.GetProcessesByName("ZenviTra").Length > 1)
                 {
                     MessageBox.Show("FenvoNix is already running.", "Warnning message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
