@@ -1,0 +1,58 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace ZenviTra
+{
+    /// <summary>
+    /// Report > Report Vat Buy: the purchase-tax list of a period: each bill with VAT (not cancelled), its supplier and tax code, the amount before VAT and the VAT.
+    /// </summary>
+    public partial class fReportVatBuy : Form
+    {
+        public MyClass myClass;
+        public long lLoginONumber = 0;
+        public DataSet ReportDataSet = new DataSet();
+        public fReportVatBuy()
+        {
+            InitializeComponent();
+        }
+
+        private void fReportVatBuy_Load(object sender, EventArgs e)
+        {
+            DateTime dt = myClass.GetServerDateTime();
+            dpStartDate.Value = new DateTime(dt.Year, dt.Month, 1);
+            dpEndDate.Value = dt.Date;
+            SearchClick();
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (msg.WParam.ToInt32() == (int)Keys.Escape)
+            {
+                this.Close();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        private void btSearch_Click(object sender, EventArgs e)
+        {
+            SearchClick();
+        }
+
+        private void SearchClick()
+        {
+            this.Cursor = Cursors.WaitCursor;
+            if (ReportQuery.Fill(myClass, ReportDataSet, "Report", "SELECT Buy.DateTime,RTRIM(Buy.BillNumber) AS 'BillNumber',RTRIM(Supplier.Name) AS 'SupplierName',RTRIM(Supplier.TaxCode) AS 'TaxCode',Buy.PriceBV,Buy.TotalPrice - Buy.PriceBV AS 'Vat',Buy.TotalPrice FROM Buy LEFT OUTER JOIN Supplier ON Buy.SupplierNumber = Supplier.SupplierNumber WHERE Buy.Status IS NULL AND Buy.DateTime >= @p0 AND Buy.DateTime < @p1 AND Buy.PercentVat > 0 ORDER BY Buy.DateTime ASC", dpStartDate.Value.Date, dpEndDate.Value.Date.AddDays(1)))
+            {
+                ReportQuery.Bind(myClass, dtG01, lbNumberItems, ReportDataSet.Tables["Report"], new[] { "DateTime", "วันที่", "BillNumber", "เลขที่ใบกำกับภาษี", "SupplierName", "ผู้จำหน่าย", "TaxCode", "เลขประจำตัวผู้เสียภาษี", "PriceBV", "มูลค่าสินค้า", "Vat", "ภาษีมูลค่าเพิ่ม", "TotalPrice", "รวม" }, "PriceBV", "Vat", "TotalPrice");
+            }
+            this.Cursor = Cursors.Default;
+        }
+
+        private void btClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}

@@ -1,0 +1,125 @@
+using System;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using Xunit;
+using ZenviTra;
+
+/// <summary>003 ZenviTra: the Report menu's reports written from the schema, on rows put in through the schema.</summary>
+public class ReportsTests
+{
+    static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
+
+    static Janus.Windows.GridEX.GridEX Show(Form f)
+    {
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+        return (Janus.Windows.GridEX.GridEX)f.Controls.Find("dtG01", true)[0];
+    }
+
+    static object Cell(Janus.Windows.GridEX.GridEX g, int iRow, string strColumn) => g.GetRow(iRow).Cells[strColumn].Value;
+
+    [Fact]
+    public void SalesReportsTotalTheBillsNotCancelledOfThePeriod()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtrepsell");
+        DateTime now = DateTime.Now;
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Officer", "OfficerNumber", 2, "Name", "Somchai", "UN", "s");
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 1423, "Name", "Ice plant", "TaxCode", "0105");
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Ice", "SUnit", "bag", "Status", DBNull.Value);
+            // officer 1: a cash bill with VAT; officer 2: a credit bill of customer 1423 half paid, and a cancelled bill
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 1, "BillNumber", "S1", "OfficerNumber", 1, "CustomerNumber", 1, "DateTime", now, "PriceBV", 100m, "PriceVat", 7m, "TotalPrice", 107m, "PaidMoney", 107m, "Profit", 20m, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 2, "BillNumber", "S2", "OfficerNumber", 2, "CustomerNumber", 1423, "DateTime", now, "PriceBV", 50m, "TotalPrice", 50m, "PaidMoney", 20m, "Profit", 5m, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 3, "BillNumber", "S3", "OfficerNumber", 2, "CustomerNumber", 1423, "DateTime", now, "TotalPrice", 999m, "Status", 1);
+            OutsideLibrariesTests.InsertRow(conn, "SellD", "BranchNumber", 1, "SellNumber", 2, "Item", 1, "PN", 7, "Number", 5m, "LUnit", "bag", "Price", 10m, "SumPrice", 50m);
+            OutsideLibrariesTests.InsertRow(conn, "SellDeleteItem", "BranchNumber", 1, "ID", 1, "PN", 7, "Number", 2m, "LUnit", "bag", "SumPrice", 20m, "OfficerNumber", 2, "CTime", now);
+            OutsideLibrariesTests.InsertRow(conn, "LogInOutRec", "ID", 1, "BranchNumber", 1, "OfficerNumber", 2, "LogInTime", now, "LogOutTime", now.AddHours(8));
+        }
+        var g = Show(new fReportSellBySale { myClass = myClass, lLoginONumber = 1 });
+        Assert.Equal(2, g.RowCount);
+        Assert.Equal("Somchai", Cell(g, 1, "OfficerName"));
+        Assert.Equal(50m, Convert.ToDecimal(Cell(g, 1, "TotalPrice")));
+        g = Show(new fReportSellByCompareSale { myClass = myClass, lLoginONumber = 1 });
+        Assert.Equal(107m, Convert.ToDecimal(Cell(g, 0, "M" + now.Month)));
+        Assert.Equal(157m, Convert.ToDecimal(Cell(g, 0, "Total")) + Convert.ToDecimal(Cell(g, 1, "Total")));
+        g = Show(new fReportVatSell { myClass = myClass, lLoginONumber = 1 });
+        Assert.Equal(1, g.RowCount);
+        Assert.Equal(7m, Convert.ToDecimal(Cell(g, 0, "PriceVat")));
+        g = Show(new fReportUnpaidCustomer { myClass = myClass, lLoginONumber = 1 });
+        Assert.Equal(1, g.RowCount);
+        Assert.Equal(30m, Convert.ToDecimal(Cell(g, 0, "Unpaid")));
+        g = Show(new fReportSellForIcePlant1423 { myClass = myClass, lLoginONumber = 1 });
+        Assert.Equal(1, g.RowCount);
+        Assert.Equal(5m, Convert.ToDecimal(Cell(g, 0, "Number")));
+        g = Show(new fReportSellDeleteItem { myClass = myClass, lLoginONumber = 1 });
+        Assert.Equal("Ice", Cell(g, 0, "ProductName"));
+        g = Show(new fReportLogInLogOutTime { myClass = myClass, lLoginONumber = 1 });
+        Assert.Equal("Somchai", Cell(g, 0, "OfficerName"));
+    }
+
+    [Fact]
+    public void PurchaseReportsTotalPerSupplierWhatIsBoughtTaxedAndOwed()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtrepbuy");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Supplier", "SupplierNumber", 1, "Name", "Alpha", "TaxCode", "0999");
+            OutsideLibrariesTests.InsertRow(conn, "Buy", "BranchNumber", 1, "BuyNumber", 1, "BillNumber", "B1", "SupplierNumber", 1, "DateTime", DateTime.Now, "PercentVat", 7m, "PriceBV", 200m, "TotalPrice", 214m, "PaidMoney", 100m, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Buy", "BranchNumber", 1, "BuyNumber", 2, "BillNumber", "B2", "SupplierNumber", 1, "DateTime", DateTime.Now, "PriceBV", 50m, "TotalPrice", 50m, "PaidMoney", 50m, "Status", DBNull.Value);
+        }
+        var g = Show(new fReportBuyProductBySupplier { myClass = myClass, lLoginONumber = 1 });
+        Assert.Equal(2, Convert.ToInt32(Cell(g, 0, "NumBill")));
+        Assert.Equal(264m, Convert.ToDecimal(Cell(g, 0, "TotalPrice")));
+        g = Show(new fReportVatBuy { myClass = myClass, lLoginONumber = 1 });
+        Assert.Equal(1, g.RowCount);
+        Assert.Equal(14m, Convert.ToDecimal(Cell(g, 0, "Vat")));
+        g = Show(new fReportUnpaidSupplier { myClass = myClass, lLoginONumber = 1 });
+        Assert.Equal(114m, Convert.ToDecimal(Cell(g, 0, "Unpaid")));
+    }
+
+    [Fact]
+    public void StockReportsShowWhatIsLeftWhatToReorderAndEachMovement()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtrepstock");
+        myClass.BranchNumber = 1;
+        DateTime now = DateTime.Now;
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Pen", "SUnit", "pc", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Ink", "SUnit", "pc", "Status", DBNull.Value);
+            // Pen: 12 bought (1 box of 12), 4 sold, 8 left at cost 5; Ink: none; reorder Pen at 10 up to 30
+            OutsideLibrariesTests.InsertRow(conn, "Buy", "BranchNumber", 1, "BuyNumber", 1, "BillNumber", "B1", "DateTime", now.AddHours(-1), "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "BuyD", "BranchNumber", 1, "BuyNumber", 1, "Item", 1, "PN", 1, "Number", 1m, "LUnit", "box", "NumSPerLUnit", 12m);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 1, "BillNumber", 1, "PN", 1, "Number", 8m, "BuyPrice", 5m);
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 1, "BillNumber", "S1", "DateTime", now, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "SellStock", "BranchNumber", 1, "SellNumber", 1, "PN", 1, "Number", 4m);
+            OutsideLibrariesTests.InsertRow(conn, "ProductAlert", "BranchNumber", 1, "PN", 1, "NumAlert", 10m, "NumMustHave", 30m, "Status", DBNull.Value);
+        }
+        fReportStockLeft fLeft = new fReportStockLeft { myClass = myClass, lLoginONumber = 1 };
+        var g = Show(fLeft);
+        Assert.Equal(2, g.RowCount);
+        Assert.Equal(0m, Convert.ToDecimal(Cell(g, 0, "Number")));     // Ink, by name
+        Assert.Equal(40m, Convert.ToDecimal(Cell(g, 1, "StockValue")));
+        Control<CheckBox>(fLeft, "cbOutOfStockOnly").Checked = true;
+        Control<Button>(fLeft, "btSearch").PerformClick();
+        Assert.Equal(1, g.RowCount);
+        g = Show(new fReportStockMinNumber { myClass = myClass, lLoginONumber = 1 });
+        Assert.Equal(1, g.RowCount);
+        Assert.Equal(22m, Convert.ToDecimal(Cell(g, 0, "NumOrder")));
+        fReportStockCard fCard = new fReportStockCard { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            fCard.Show();      // no product yet: its own message
+            Control<TextBox>(fCard, "tbPN").Text = "1";
+            Control<Button>(fCard, "btSearch").PerformClick();
+        });
+        Assert.Equal(new[] { "กรุณาป้อน รหัสสินค้า ก่อนกดปุ่ม Search" }, messages);
+        g = fCard.dtG01;
+        Assert.Equal(2, g.RowCount);
+        Assert.Equal(12m, Convert.ToDecimal(Cell(g, 0, "Balance")));
+        Assert.Equal(8m, Convert.ToDecimal(Cell(g, 1, "Balance")));
+    }
+}
