@@ -241,11 +241,10 @@ namespace ZenviTra {
                 CustomerContactDataSet.Tables["CustomerContact"].Rows.Add(newRow);
             }
 
-            // The members are prefixed with the table name because the DataSource is the whole
-            // DataSet, not the table.
-            cbCustomerContact.ValueMember = "CustomerContact.ID";
-            cbCustomerContact.DisplayMember = "CustomerContact.Name";
-            cbCustomerContact.DataSource = CustomerContactDataSet;
+            // Bound to the table itself: Mono's ComboBox cannot select by a Table.Column member.
+            cbCustomerContact.ValueMember = "ID";
+            cbCustomerContact.DisplayMember = "Name";
+            cbCustomerContact.DataSource = CustomerContactDataSet.Tables["CustomerContact"];
             // This selects the default row added above.
             cbCustomerContact.SelectedValue = 0;
 

@@ -268,9 +268,9 @@ namespace ZenviTra
             myDataAdapter.Dispose();
             myConnection.Close();
 
-            cbOfficer.ValueMember = "Officer.OfficerNumber";
-            cbOfficer.DisplayMember = "Officer.Name";
-            cbOfficer.DataSource = OfficerDataSet;
+            cbOfficer.ValueMember = "OfficerNumber";
+            cbOfficer.DisplayMember = "Name";
+            cbOfficer.DataSource = OfficerDataSet.Tables["Officer"];
 
             if (iMode == 0)
             {

@@ -142,6 +142,8 @@ namespace ZenviTra
             this.tpDetail1.Controls.Add(this.lbDocNumber);
             this.tpDetail1.Controls.Add(this.label10);
             this.tpDetail1.Controls.Add(this.lbQuotationID);
+            this.tpDetail1.Controls.Add(this.label11);
+            this.tpDetail1.Controls.Add(this.cbOfficer);
             this.tpDetail1.Location = new System.Drawing.Point(4, 25);
             this.tpDetail1.Name = "tpDetail1";
             this.tpDetail1.Size = new System.Drawing.Size(976, 103);
@@ -150,8 +152,6 @@ namespace ZenviTra
             // 
             // tpDetail2
             // 
-            this.tpDetail2.Controls.Add(this.label11);
-            this.tpDetail2.Controls.Add(this.cbOfficer);
             this.tpDetail2.Controls.Add(this.label12);
             this.tpDetail2.Controls.Add(this.tbComment);
             this.tpDetail2.Controls.Add(this.label13);
@@ -205,16 +205,16 @@ namespace ZenviTra
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(650, 6);
+            this.label2.Location = new System.Drawing.Point(782, 6);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(120, 18);
             this.label2.Text = "I&nvoice No.";
             // 
             // tbBillNumber
             // 
-            this.tbBillNumber.Location = new System.Drawing.Point(650, 26);
+            this.tbBillNumber.Location = new System.Drawing.Point(782, 26);
             this.tbBillNumber.Name = "tbBillNumber";
-            this.tbBillNumber.Size = new System.Drawing.Size(150, 22);
+            this.tbBillNumber.Size = new System.Drawing.Size(130, 22);
             this.tbBillNumber.TabIndex = 2;
             this.tbBillNumber.MaxLength = 20;
             this.tbBillNumber.Enter += new System.EventHandler(this.tbBillNumber_Enter);
@@ -223,7 +223,7 @@ namespace ZenviTra
             // cbAutoInvoice
             // 
             this.cbAutoInvoice.AutoSize = true;
-            this.cbAutoInvoice.Location = new System.Drawing.Point(806, 28);
+            this.cbAutoInvoice.Location = new System.Drawing.Point(916, 28);
             this.cbAutoInvoice.Name = "cbAutoInvoice";
             this.cbAutoInvoice.Size = new System.Drawing.Size(55, 20);
             this.cbAutoInvoice.TabIndex = 3;
@@ -249,7 +249,7 @@ namespace ZenviTra
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(162, 56);
+            this.label4.Location = new System.Drawing.Point(552, 56);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(90, 18);
             this.label4.Text = "Ta&x (ภาษี)";
@@ -260,16 +260,16 @@ namespace ZenviTra
             this.cbHaveTax.Items.AddRange(new object[] {
             "ยกเว้นภาษี",
             "คิดภาษี"});
-            this.cbHaveTax.Location = new System.Drawing.Point(162, 76);
+            this.cbHaveTax.Location = new System.Drawing.Point(552, 76);
             this.cbHaveTax.Name = "cbHaveTax";
             this.cbHaveTax.Size = new System.Drawing.Size(100, 24);
-            this.cbHaveTax.TabIndex = 5;
+            this.cbHaveTax.TabIndex = 8;
             this.cbHaveTax.SelectedIndexChanged += new System.EventHandler(this.cbHaveTax_SelectedIndexChanged);
             this.cbHaveTax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbHaveTax_KeyPress);
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(268, 56);
+            this.label5.Location = new System.Drawing.Point(658, 56);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(100, 18);
             this.label5.Text = "&VAT Type";
@@ -280,18 +280,18 @@ namespace ZenviTra
             this.cbVatType.Items.AddRange(new object[] {
             "แยกนอก",
             "รวมใน"});
-            this.cbVatType.Location = new System.Drawing.Point(268, 76);
+            this.cbVatType.Location = new System.Drawing.Point(658, 76);
             this.cbVatType.Name = "cbVatType";
             this.cbVatType.Size = new System.Drawing.Size(100, 24);
-            this.cbVatType.TabIndex = 6;
+            this.cbVatType.TabIndex = 9;
             this.cbVatType.SelectedIndexChanged += new System.EventHandler(this.cbVatType_SelectedIndexChanged);
             this.cbVatType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbVatType_KeyPress);
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(374, 56);
+            this.label6.Location = new System.Drawing.Point(764, 56);
             this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(160, 18);
+            this.label6.Size = new System.Drawing.Size(150, 18);
             this.label6.Text = "Price T&ype (ราคาขาย)";
             // 
             // cbPriceType
@@ -303,26 +303,26 @@ namespace ZenviTra
             "ราคาขาย 3",
             "ราคาขาย 4",
             "ราคาขาย 5"});
-            this.cbPriceType.Location = new System.Drawing.Point(374, 76);
+            this.cbPriceType.Location = new System.Drawing.Point(764, 76);
             this.cbPriceType.Name = "cbPriceType";
             this.cbPriceType.Size = new System.Drawing.Size(120, 24);
-            this.cbPriceType.TabIndex = 7;
+            this.cbPriceType.TabIndex = 10;
             this.cbPriceType.SelectedIndexChanged += new System.EventHandler(this.cbPriceType_SelectedIndexChanged);
             this.cbPriceType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbPriceType_KeyPress);
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(500, 56);
+            this.label7.Location = new System.Drawing.Point(372, 56);
             this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(100, 18);
+            this.label7.Size = new System.Drawing.Size(80, 18);
             this.label7.Text = "Cred&it (วัน)";
             // 
             // tbCredit
             // 
-            this.tbCredit.Location = new System.Drawing.Point(500, 76);
+            this.tbCredit.Location = new System.Drawing.Point(372, 76);
             this.tbCredit.Name = "tbCredit";
             this.tbCredit.Size = new System.Drawing.Size(80, 22);
-            this.tbCredit.TabIndex = 8;
+            this.tbCredit.TabIndex = 6;
             this.tbCredit.Text = "0";
             this.tbCredit.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.tbCredit.Enter += new System.EventHandler(this.tbCredit_Enter);
@@ -331,17 +331,17 @@ namespace ZenviTra
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(586, 56);
+            this.label8.Location = new System.Drawing.Point(458, 56);
             this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(160, 18);
-            this.label8.Text = "Validety (กำหนดยืนราคา [วัน])";
+            this.label8.Size = new System.Drawing.Size(90, 18);
+            this.label8.Text = "ยืนราคา (วัน)";
             // 
             // tbValidety
             // 
-            this.tbValidety.Location = new System.Drawing.Point(586, 76);
+            this.tbValidety.Location = new System.Drawing.Point(458, 76);
             this.tbValidety.Name = "tbValidety";
             this.tbValidety.Size = new System.Drawing.Size(80, 22);
-            this.tbValidety.TabIndex = 9;
+            this.tbValidety.TabIndex = 7;
             this.tbValidety.Text = "0";
             this.tbValidety.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.tbValidety.Enter += new System.EventHandler(this.tbValidety_Enter);
@@ -350,35 +350,35 @@ namespace ZenviTra
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(760, 56);
+            this.label9.Location = new System.Drawing.Point(650, 6);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(60, 18);
             this.label9.Text = "Doc No.";
             // 
             // lbDocNumber
             // 
-            this.lbDocNumber.Location = new System.Drawing.Point(760, 78);
+            this.lbDocNumber.Location = new System.Drawing.Point(650, 28);
             this.lbDocNumber.Name = "lbDocNumber";
-            this.lbDocNumber.Size = new System.Drawing.Size(70, 20);
+            this.lbDocNumber.Size = new System.Drawing.Size(60, 20);
             this.lbDocNumber.Text = "0";
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(840, 56);
+            this.label10.Location = new System.Drawing.Point(716, 6);
             this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(130, 18);
+            this.label10.Size = new System.Drawing.Size(120, 18);
             this.label10.Text = "ใบเสนอราคาเลขที่";
             // 
             // lbQuotationID
             // 
-            this.lbQuotationID.Location = new System.Drawing.Point(840, 78);
+            this.lbQuotationID.Location = new System.Drawing.Point(716, 28);
             this.lbQuotationID.Name = "lbQuotationID";
-            this.lbQuotationID.Size = new System.Drawing.Size(70, 20);
+            this.lbQuotationID.Size = new System.Drawing.Size(60, 20);
             this.lbQuotationID.Text = "0";
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(6, 6);
+            this.label11.Location = new System.Drawing.Point(162, 56);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(200, 18);
             this.label11.Text = "O&fficer (พนักงานขาย)";
@@ -386,42 +386,42 @@ namespace ZenviTra
             // cbOfficer
             // 
             this.cbOfficer.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbOfficer.Location = new System.Drawing.Point(6, 26);
+            this.cbOfficer.Location = new System.Drawing.Point(162, 76);
             this.cbOfficer.Name = "cbOfficer";
-            this.cbOfficer.Size = new System.Drawing.Size(250, 24);
-            this.cbOfficer.TabIndex = 0;
+            this.cbOfficer.Size = new System.Drawing.Size(204, 24);
+            this.cbOfficer.TabIndex = 5;
             this.cbOfficer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbOfficer_KeyPress);
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(262, 6);
+            this.label12.Location = new System.Drawing.Point(6, 6);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(200, 18);
             this.label12.Text = "Com&ment (หมายเหตุ)";
             // 
             // tbComment
             // 
-            this.tbComment.Location = new System.Drawing.Point(262, 26);
+            this.tbComment.Location = new System.Drawing.Point(6, 26);
             this.tbComment.Name = "tbComment";
             this.tbComment.Size = new System.Drawing.Size(700, 22);
-            this.tbComment.TabIndex = 1;
+            this.tbComment.TabIndex = 0;
             this.tbComment.MaxLength = 200;
             this.tbComment.Enter += new System.EventHandler(this.tbComment_Enter);
             this.tbComment.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbComment_KeyPress);
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(262, 54);
+            this.label13.Location = new System.Drawing.Point(6, 54);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(200, 18);
             this.label13.Text = "Note";
             // 
             // tbNote
             // 
-            this.tbNote.Location = new System.Drawing.Point(262, 74);
+            this.tbNote.Location = new System.Drawing.Point(6, 74);
             this.tbNote.Name = "tbNote";
             this.tbNote.Size = new System.Drawing.Size(700, 22);
-            this.tbNote.TabIndex = 2;
+            this.tbNote.TabIndex = 1;
             this.tbNote.MaxLength = 200;
             this.tbNote.Enter += new System.EventHandler(this.tbNote_Enter);
             this.tbNote.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbNote_KeyPress);
