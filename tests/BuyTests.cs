@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
 
-/// <summary>003 ZenviTra purchasing: paying a supplier (fPayMoney with its advance-money and cash dialogs), the last-buy-price report; on a store database on the SQL stand-in.</summary>
+/// <summary>003 ZenviTra purchasing: paying a supplier (fPayMoney with its advance-money and cash dialogs), the last-buy-price report, the billing-note receipt; on a store database on the SQL stand-in.</summary>
 public class BuyTests
 {
     static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
@@ -104,6 +104,37 @@ public class BuyTests
         Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
         Assert.Equal(1, f.dtG01.RowCount);
         Assert.Equal(new object[] { 12m, "INV-2", "Alpha Trading" }, new[] { f.dtG01.GetRow(0).Cells["Price"].Value, f.dtG01.GetRow(0).Cells["BillNumber"].Value, f.dtG01.GetRow(0).Cells["SupplierName"].Value });
+        f.Close();
+    }
+
+    [Fact]
+    public void BillingNoteReceiptListsTheSuppliersUnpaidBills()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtbuybn");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Supplier", "SupplierNumber", 5, "Name", "Alpha Trading", "Status", DBNull.Value);
+            // paid in full, owing 300 of 1000, cancelled, owing all 200
+            object[][] bills = { new object[] { 1, 500m, 500m, DBNull.Value }, new object[] { 2, 1000m, 700m, DBNull.Value }, new object[] { 3, 400m, 0m, 1 }, new object[] { 4, 200m, 0m, DBNull.Value } };
+            foreach (object[] b in bills)
+                OutsideLibrariesTests.InsertRow(conn, "Buy", "BranchNumber", (int)myClass.BranchNumber, "BuyNumber", b[0], "DocNumber", b[0], "SupplierNumber", 5, "BillNumber", "INV-" + b[0], "Credit", 30,
+                    "DateTime", DateTime.Now.AddDays(-3), "TotalPrice", b[1], "PaidMoney", b[2], "Status", b[3], "Approve", DBNull.Value);
+        }
+        // as the menu opens it; the supplier as fSupplier's picker hands it back
+        fPrintBuyBillNote f = new fPrintBuyBillNote { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Control<Button>(f, "btSearch").PerformClick();
+            f.lSupplierNumber = 5;
+            f.lbSupplierName.Text = "Alpha Trading";
+            Control<Button>(f, "btSearch").PerformClick();
+        });
+        Assert.Equal(new[] { "กรุณาเลือกผู้จำหน่าย ก่อนกดปุ่ม Search" }, messages);
+        Assert.Equal(new object[] { 2, 4 }, new[] { f.dtG01.GetRow(0).Cells["BuyNumber"].Value, f.dtG01.GetRow(1).Cells["BuyNumber"].Value });
+        Assert.Equal(2, f.dtG01.RowCount);
+        Assert.Equal("ยอดค้างชำระ = " + 500m.ToString(myClass.GetDecimalPlacesFormatStringWithComma()), f.lbSumDetail.Text);
         f.Close();
     }
 }
