@@ -54,6 +54,7 @@ namespace ZenviTra
             this.ctSelectAllRows = new System.Windows.Forms.ToolStripMenuItem();
             this.ctSelectAllLostAndCopyToCB = new System.Windows.Forms.ToolStripMenuItem();
             this.ctSelectAllOverAndCopyToCB = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.dtGStock)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtGSN)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtGStockOver)).BeginInit();
@@ -490,6 +491,9 @@ namespace ZenviTra
             this.ctSelectAllOverAndCopyToCB.Name = "ctSelectAllOverAndCopyToCB";
             this.ctSelectAllOverAndCopyToCB.Text = "Select All Over And Copy To CB";
             this.ctSelectAllOverAndCopyToCB.Click += new System.EventHandler(this.ctSelectAllOverAndCopyToCB_Click);
+            // 
+            // toolTip1
+            // 
             // 
             // fInventoryCount
             // 

@@ -62,6 +62,7 @@ namespace ZenviTra
             this.ctCopy = new System.Windows.Forms.ToolStripMenuItem();
             this.ctSelectAllRows = new System.Windows.Forms.ToolStripMenuItem();
             this.cbResetLayoutToDefault = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.ctCopyCell = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.dtGStock)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtGMoreDetail)).BeginInit();
@@ -297,6 +298,7 @@ namespace ZenviTra
             this.cbVatStatus.Size = new System.Drawing.Size(160, 24);
             this.cbVatStatus.TabIndex = 24;
             this.cbVatStatus.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbVatStatus.Items.AddRange(new object[] { "- ทั้งหมด -", "สินค้าไม่มี VAT", "สินค้ามี VAT" });
             // 
             // label8
             // 
@@ -564,6 +566,9 @@ namespace ZenviTra
             // 
             this.cbResetLayoutToDefault.Name = "cbResetLayoutToDefault";
             this.cbResetLayoutToDefault.Text = "Reset Layout To Default";
+            // 
+            // toolTip1
+            // 
             // 
             // ctCopyCell
             // 

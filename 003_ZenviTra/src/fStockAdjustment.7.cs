@@ -50,6 +50,7 @@ namespace ZenviTra
             this.dtGExpire = new Janus.Windows.GridEX.GridEX();
             this.btOK = new System.Windows.Forms.Button();
             this.btCancel = new System.Windows.Forms.Button();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.dtGProduct)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtGSN)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtGExpire)).BeginInit();
@@ -469,6 +470,9 @@ namespace ZenviTra
             this.btCancel.Text = "&Close";
             this.btCancel.UseVisualStyleBackColor = true;
             this.btCancel.Click += new System.EventHandler(this.btCancel_Click);
+            // 
+            // toolTip1
+            // 
             // 
             // fStockAdjustment
             // 
