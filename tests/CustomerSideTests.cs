@@ -18,7 +18,10 @@ public class CustomerSideTests
     }
 
     /// <summary>Runs a job, answering each message box the code shows with OK; gives their texts.</summary>
-    static List<string> AnsweringOK(Action job)
+    static List<string> AnsweringOK(Action job) => Answering(DialogResult.OK, job);
+
+    /// <summary>Runs a job, answering each message box the code shows with the given result; gives their texts.</summary>
+    static List<string> Answering(DialogResult result, Action job)
     {
         List<string> astrTexts = new List<string>();
         using (Timer t = new Timer { Interval = 100 })
@@ -28,7 +31,7 @@ public class CustomerSideTests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
                 {
                     astrTexts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                    f.DialogResult = DialogResult.OK;
+                    f.DialogResult = result;
                 }
             };
             t.Start();
@@ -125,6 +128,12 @@ public class CustomerSideTests
         Assert.Equal("Balance = 550.00", fStatement.lbBalance.Text);
         Assert.Equal(550m, fList.MCardDataSet.Tables["MCard"].Rows[0]["Balance"]);
         Assert.Equal(550m, Scalar(myClass, "SELECT Balance FROM MCard WHERE MCardID = " + iMCardID));
+
+        // a top-up promotion (1,000 topped up gives 100 more) added through fMCardAddEditPMT shows in the list
+        Answering<fMCardAddEditPMT>(f => { f.tbTopUpMoney.Text = "1000"; f.tbAddMoney.Text = "100"; Control<Button>(f, "btOK").PerformClick(); f.Close(); },
+            () => Control<Button>(fList, "btAddPMT").PerformClick());
+        Assert.Equal(1, fList.dtGMCardPMT.RowCount);
+        Assert.Equal(100m, fList.dtGMCardPMT.GetRow(0).Cells["AddMoney"].Value);
     }
 
     [Fact]
@@ -149,11 +158,12 @@ public class CustomerSideTests
             foreach (System.Data.DataRow row in fNote.SellDataSet.Tables["Sell"].Rows) row["Select"] = false;
             Control<Button>(fNote, "btOK").PerformClick();    // nothing ticked: the form's own message
             foreach (System.Data.DataRow row in fNote.SellDataSet.Tables["Sell"].Rows) row["Select"] = true;
-            fNote.tbBillNumber.Text = "BN-01";
+            Control<CheckBox>(fNote, "cbAutoInvoice").Checked = true;    // the next number of Autorun Bill Number type 6
             Control<Button>(fNote, "btOK").PerformClick();
         });
         Assert.Equal(new[] { "กรุณาเลือกรายการที่ต้องการวางบิล ก่อนกดปุ่ม OK !", "บันทึกรายการเรียบร้อยแล้ว" }, messages);
-        Assert.Equal(1100m, Scalar(myClass, "SELECT TotalUnpaid FROM SellBillNote WHERE ID = 1 AND CustomerNumber = 5 AND BillNumber = 'BN-01'"));
+        Assert.Equal(1100m, Scalar(myClass, "SELECT TotalUnpaid FROM SellBillNote WHERE ID = 1 AND CustomerNumber = 5 AND BillNumber = '" + fNote.tbBillNumber.Text + "'"));
+        Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT NextNumber FROM BillNumberRun WHERE BillType = 6 AND BranchNumber = 1")));
         Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM SellBillNoteD WHERE ID = 1 AND Type = 0")));
 
         fSellBillNoteDetail fList = new fSellBillNoteDetail { myClass = myClass, lLoginONumber = 1 };
@@ -165,5 +175,65 @@ public class CustomerSideTests
             Control<Button>(fList, "btCancelBillNote").PerformClick();
         });
         Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM SellBillNote WHERE ID = 1")));
+    }
+
+    [Fact]
+    public void CustomerCreditNoteListFindsANoteByItsProductShowsItsLinesAndCancelsIt()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvta15cnlist");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            // a credit note as fCNCustomer saves it: header, one returned line of a sale
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "ACME", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "SUnit", "ชิ้น");
+            // a price adjustment (CNType 1) kept to offset unpaid bills (ReturnType 1), not used yet
+            OutsideLibrariesTests.InsertRow(conn, "CNCustomer", "BranchNumber", 1, "ID", 1, "DocNumber", 1, "CustomerNumber", 5, "SellNumber", 1, "TotalPrice", 107m, "CNType", 1, "ReturnType", 1,
+                "BillNumber", "CN-1", "Comment", "broken", "Approve", DBNull.Value, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "CNCustomerD", "BranchNumber", 1, "ID", 1, "Item", 1, "PN", 7, "Number", 1m, "Price", 107m, "LUnit", "ชิ้น");
+        }
+        // as the menu Sell > Credit Note Customer View creates it
+        fCNCustomerDetail f = new fCNCustomerDetail { myClass = myClass, lLoginONumber = 1 };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Control<TextBox>(f, "tbProductName").Text = "Pen";
+            Control<Button>(f, "btSearch").PerformClick();
+            Assert.Equal(1, f.dtGCNCustomer.RowCount);
+            Assert.Equal("ACME", f.dtGCNCustomer.GetRow(0).Cells["CustomerName"].Value);
+            Assert.Equal(1, f.dtGProduct.RowCount);
+            Assert.Equal(107m, f.dtGProduct.GetRow(0).Cells["SumPrice"].Value);
+            Control<TextBox>(f, "tbProductName").Text = "Ink";
+            Control<Button>(f, "btSearch").PerformClick();
+        }));
+        Assert.Equal(0, f.dtGCNCustomer.RowCount);
+        Assert.Equal(0, f.dtGProduct.RowCount);
+
+        // cancelled from the list (answered Yes)
+        var messages = Answering(DialogResult.Yes, () =>
+        {
+            Control<TextBox>(f, "tbProductName").Text = "";
+            Control<Button>(f, "btSearch").PerformClick();
+            Control<Button>(f, "btDelete").PerformClick();
+        });
+        Assert.Contains("โปรแกรมได้ทำการยกเลิกรายการ เสร็จเรียบร้อยแล้ว", messages);
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM CNCustomer WHERE ID = 1")));
+    }
+
+    [Fact]
+    public void CustomerCreditNoteWithoutALineIsRefused()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvta15cn");
+        myClass.LoadOfficerAccessLevel(1);
+        // as the menu Sell > Credit Note Customer creates it; OK before any returned line is picked
+        fCNCustomer f = new fCNCustomer { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Control<Button>(f, "btOK").PerformClick();
+        });
+        Assert.Equal(new[] { "กรุณาเพิ่มรายการสินค้าที่ต้องการลดหนี้ อย่างน้อย 1 รายการ ก่อนกดปุ่ม OK!" }, messages);
+        Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM CNCustomer")));
     }
 }
