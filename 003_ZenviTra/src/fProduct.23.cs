@@ -295,5 +295,54 @@ namespace ZenviTra
             myClass.GetObjectFromFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeMessage, "OKFromSellProductSet1", out m_strFormLangObjectText, out m_fFormLangFont);
             fPSell.lbLastInputItem.Text = m_strFormLangObjectText + strName + " x " + dNumber.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + " " + strLUnit;
         }
+    
+        /// <summary>The raw materials of the one finished product selected (fProductRawMaterial).</summary>
+        private void btRawMaterial_Click(object sender, EventArgs e)
+        {
+            if (dtGProduct.SelectedItems.Count != 1)
+            {
+                myClass.GetObjectFromFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeMessage, "btRawMaterialClickError1", out m_strFormLangObjectText, out m_fFormLangFont);
+                MessageBox.Show(m_strFormLangObjectText, "Guide message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            fProductRawMaterial f = new fProductRawMaterial();
+            f.myClass = myClass;
+            f.fPProduct = this;
+            f.lLoginONumber = lLoginONumber;
+            f.m_lPN = Convert.ToInt32(dtGProduct.GetRow(dtGProduct.Row).Cells["PN"].Value);
+            f.lbProductName.Text = Convert.ToString(dtGProduct.GetRow(dtGProduct.Row).Cells["Name"].Value).TrimEnd();
+            f.ShowDialog();
+        }
+
+        private void btProductVolume_Click(object sender, EventArgs e)
+        {
+            fProductVolume f = new fProductVolume();
+            f.myClass = myClass;
+            f.lLoginONumber = lLoginONumber;
+            f.ShowDialog();
+        }
+
+        private void btGroupPrice_Click(object sender, EventArgs e)
+        {
+            fProductPrice f = new fProductPrice();
+            f.myClass = myClass;
+            f.lLoginONumber = lLoginONumber;
+            f.ShowDialog();
+        }
+
+        /// <summary>Copies the text of the current cell of the product grid, as the other lists do.</summary>
+        private void ctCopyCell_Click(object sender, EventArgs e)
+        {
+            if (dtGProduct.RowCount > 0 && dtGProduct.CurrentColumn != null)
+            {
+                tbCopy.Text = dtGProduct.GetRow(dtGProduct.Row).Cells[dtGProduct.CurrentColumn.DataMember].Text.TrimEnd();
+                tbCopy.SelectAll();
+                tbCopy.Copy();
+            }
+            else
+            {
+                MessageBox.Show("กรุณาคลิ๊กที่ Cell ก่อนที่จะใช้คำสั่งนี้ !", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
     }
 }

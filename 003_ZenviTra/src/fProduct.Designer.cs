@@ -397,6 +397,7 @@ namespace ZenviTra
             // 
             this.ctCopyCell.Name = "ctCopyCell";
             this.ctCopyCell.Text = "Copy Cell";
+            this.ctCopyCell.Click += new System.EventHandler(this.ctCopyCell_Click);
             // 
             // ctSelectAllRows
             // 
@@ -681,6 +682,7 @@ namespace ZenviTra
             this.btRawMaterial.Text = "Raw Material";
             this.btRawMaterial.UseVisualStyleBackColor = false;
             this.btRawMaterial.Visible = false;
+            this.btRawMaterial.Click += new System.EventHandler(this.btRawMaterial_Click);
             // 
             // btAddFromExcelFile
             // 
@@ -743,6 +745,7 @@ namespace ZenviTra
             this.btGroupPrice.TabIndex = 56;
             this.btGroupPrice.Text = "Group Price";
             this.btGroupPrice.UseVisualStyleBackColor = false;
+            this.btGroupPrice.Click += new System.EventHandler(this.btGroupPrice_Click);
             // 
             // btProductVolume
             // 
@@ -755,6 +758,7 @@ namespace ZenviTra
             this.btProductVolume.TabIndex = 57;
             this.btProductVolume.Text = "Product Volume";
             this.btProductVolume.UseVisualStyleBackColor = false;
+            this.btProductVolume.Click += new System.EventHandler(this.btProductVolume_Click);
             // 
             // btPrint
             // 
