@@ -940,9 +940,9 @@ namespace ZenviTra
             this.ShippingAddressDataSet.Tables["ShippingAddress"].Rows.InsertAt(drMasterRows, 0);
 
             // For First Load
-            this.cbShippingAddress.ValueMember = "ShippingAddress.ID";
-            this.cbShippingAddress.DisplayMember = "ShippingAddress.ShippingAddress";
-            this.cbShippingAddress.DataSource = this.ShippingAddressDataSet;
+            this.cbShippingAddress.ValueMember = "ID";
+            this.cbShippingAddress.DisplayMember = "ShippingAddress";
+            this.cbShippingAddress.DataSource = this.ShippingAddressDataSet.Tables["ShippingAddress"];
 
             drRows = this.ShippingAddressDataSet.Tables["ShippingAddress"].Select("UseDefault = 1");
 

@@ -473,9 +473,9 @@ namespace ZenviTra
 					NewCompanyRow["SellVatType"]=iSellTaxStatus;
 					NewCompanyRow["SellAutoRunBillNumber"]=iAutoInvoice;
 					CompanyDataSet.Tables["Company"].Rows.InsertAt(NewCompanyRow,0);
-					cbCompany.ValueMember="Company.ID";
-					cbCompany.DisplayMember="Company.Name";
-					cbCompany.DataSource=CompanyDataSet;
+					cbCompany.ValueMember="ID";
+					cbCompany.DisplayMember="Name";
+					cbCompany.DataSource=CompanyDataSet.Tables["Company"];
 					cbCompany.SelectedIndex=0;
 					m_bDoCompanySelectedIndexChanged=true;
 				}
@@ -509,9 +509,9 @@ namespace ZenviTra
 					MasterDataAdapter.Fill(OfficerDataSet,"Officer");
 					MasterDataAdapter.Dispose();
 
-					cbOfficer.ValueMember="Officer.OfficerNumber";
-					cbOfficer.DisplayMember="Officer.Name";
-					cbOfficer.DataSource=OfficerDataSet;
+					cbOfficer.ValueMember="OfficerNumber";
+					cbOfficer.DisplayMember="Name";
+					cbOfficer.DataSource=OfficerDataSet.Tables["Officer"];
 					cbOfficer.SelectedValue=lLoginONumber;
 					// In edit mode with SELL027 equal to 0, the officer cannot be changed after
 					// the bill was saved.
@@ -545,9 +545,9 @@ namespace ZenviTra
 					myClass.GetObjectFromFormLangDataSet(FormLangDataSet,myClass.m_strLangObjectTypeText,"tDeliveryName",out m_strFormLangObjectText,out m_fFormLangFont);		
 					NewCompanyRow["Name"]=m_strFormLangObjectText;
 					DeliveryDataSet.Tables["Delivery"].Rows.InsertAt(NewCompanyRow,0);
-					cbDelivery.ValueMember="Delivery.ID";
-					cbDelivery.DisplayMember="Delivery.Name";
-					cbDelivery.DataSource=DeliveryDataSet;
+					cbDelivery.ValueMember="ID";
+					cbDelivery.DisplayMember="Name";
+					cbDelivery.DataSource=DeliveryDataSet.Tables["Delivery"];
 					cbDelivery.SelectedIndex=0;
 				}
 				catch(Exception err)
