@@ -1,0 +1,159 @@
+using System;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using Xunit;
+using ZenviTra;
+
+/// <summary>003 ZenviTra: restaurant and smart-gate lists (food-order remarks, cancelled orders, gate cards) and the car check, on a store database on the SQL stand-in.</summary>
+public class RestaurantGateTests
+{
+    static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
+
+    [Fact]
+    public void FoodOrderRemarksAreAddedRenamedAndTakenOutOfUse()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtfoc");
+        fFoodOrderComment f = new fFoodOrderComment { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Control<Button>(f, "btAdd").PerformClick();       // an empty remark is refused
+            Control<TextBox>(f, "tbName").Text = "no vegetables";
+            Control<Button>(f, "btAdd").PerformClick();
+            Control<TextBox>(f, "tbName").Text = "less spicy";
+            Control<Button>(f, "btAdd").PerformClick();
+            Control<TextBox>(f, "tbName").Text = "mild";
+            Control<Button>(f, "btEdit").PerformClick();      // renames the current row (the first by name: less spicy), which Not use then takes out
+            Control<Button>(f, "btCancel").PerformClick();
+        });
+        Assert.Equal(new[] { "กรุณาป้อน หมายเหตุ ก่อนกดปุ่ม !" }, messages);
+        Assert.Equal(2, f.dtG01.RowCount);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            // fFoodOrder offers the remarks in use only
+            SqlDataReader rd = new SqlCommand("SELECT ID, RTRIM(Name) FROM FoodOrderComment WHERE Status IS NULL", conn).ExecuteReader();
+            Assert.True(rd.Read());
+            Assert.Equal("no vegetables", rd.GetString(1));
+            Assert.False(rd.Read());
+        }
+        f.Close();
+    }
+
+    [Fact]
+    public void CancelledFoodOrdersOfThePeriodShowWithTheirTableAndProduct()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtcancel");
+        myClass.BranchNumber = 1;
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 5, "Name", "ข้าวผัด", "SUnit", "จาน");
+            OutsideLibrariesTests.InsertRow(conn, "TableFood", "BranchNumber", 1, "ID", 3, "Name", "A3");
+            // as fFoodOrder's cancel writes them: one today, one last week
+            OutsideLibrariesTests.InsertRow(conn, "TableFoodCancelOrder", "BranchNumber", 1, "ID", 1, "TableFoodID", 3, "PN", 5, "NumCancel", 2m, "LUnit", "จาน", "NumSPerLUnit", 1m, "CancelOfficerNumber", 1, "CancelTime", DateTime.Now);
+            OutsideLibrariesTests.InsertRow(conn, "TableFoodCancelOrder", "BranchNumber", 1, "ID", 2, "TableFoodID", 3, "PN", 5, "NumCancel", 1m, "LUnit", "จาน", "NumSPerLUnit", 1m, "CancelOfficerNumber", 1, "CancelTime", DateTime.Now.AddDays(-7));
+        }
+        fReportTableFoodCancelOrder f = new fReportTableFoodCancelOrder { myClass = myClass, lLoginONumber = 1 };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+        Assert.Equal(1, f.dtG01.RowCount);
+        Assert.Equal("A3", f.dtG01.GetRow(0).Cells["TableFoodName"].Value);
+        Assert.Equal("ข้าวผัด", f.dtG01.GetRow(0).Cells["ProductName"].Value);
+        Assert.Equal(2m, Convert.ToDecimal(f.dtG01.GetRow(0).Cells["NumCancel"].Value));
+        Assert.Equal("Admin", f.dtG01.GetRow(0).Cells["CancelOfficerName"].Value);
+        f.Close();
+    }
+
+    [Fact]
+    public void GateCardsThatCanPassAndTheirRecordsAreFoundByCardCode()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtgate");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Gate", "ID", 1, "Name", "North");
+            OutsideLibrariesTests.InsertRow(conn, "GateCardCanUse", "CardCode", "C-001", "GateID", 1, "NumRemain", 4);
+            OutsideLibrariesTests.InsertRow(conn, "GateCardCanUse", "CardCode", "C-002", "GateID", 1, "NumRemain", 1);
+            // fSellDetail's cancel of a sale writes record type 2 for each card it takes back
+            OutsideLibrariesTests.InsertRow(conn, "GateCardRecord", "CardCode", "C-009", "GateID", 1, "RecordType", 2, "NumOut", 1, "SellID", 17, "SellBranchNumber", 1, "CONumber", 1, "CTime", DateTime.Now);
+        }
+        fGateCardCanUse fCanUse = new fGateCardCanUse { myClass = myClass, lLoginONumber = 1 };
+        fGateCardRecord fRecord = new fGateCardRecord { myClass = myClass, lLoginONumber = 1 };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+        {
+            fCanUse.Show();
+            Assert.Equal(2, fCanUse.dtG01.RowCount);
+            Control<TextBox>(fCanUse, "tbCardCode").Text = "002";
+            Control<Button>(fCanUse, "btSearch").PerformClick();
+            fRecord.Show();
+        }));
+        Assert.Equal(1, fCanUse.dtG01.RowCount);
+        Assert.Equal(1, Convert.ToInt32(fCanUse.dtG01.GetRow(0).Cells["NumRemain"].Value));
+        Assert.Equal("North", fCanUse.dtG01.GetRow(0).Cells["GateName"].Value);
+        Assert.Equal(1, fRecord.dtG01.RowCount);
+        Assert.Equal(17, Convert.ToInt32(fRecord.dtG01.GetRow(0).Cells["SellID"].Value));
+        fCanUse.Close();
+        fRecord.Close();
+    }
+
+    /// <summary>Acts on the dialog of type T once it is shown (a modal dialog that the code under test opens).</summary>
+    static Timer WhenShown<T>(Action<T> act) where T : Form
+    {
+        Timer t = new Timer { Interval = 100 };
+        t.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms)
+                if (f is T && f.Visible) { t.Stop(); act((T)f); return; }
+        };
+        t.Start();
+        return t;
+    }
+
+    [Fact]
+    public void CarCheckIsMadeForACarPickedFromTheCarList()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtcar");
+        myClass.BranchNumber = 1;
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "CarType", "ID", 1, "Name", "รถเก๋ง", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Province", "ID", 1, "Name", "เชียงใหม่", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "District", "ID", 1, "ProvinceID", 1, "Name", "เมือง", "Status", DBNull.Value);
+        }
+        fCarCheck fList = new fCarCheck { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            fList.Show();
+            // Car: the general customer's car (the customer as fCustomer's picker hands it back)
+            fCar fCars = new fCar { myClass = myClass, lLoginONumber = 1 };
+            fCars.Show();
+            Control<TextBox>(fCars, "tbLicensePlate").Text = "1กข 234";
+            Control<Button>(fCars, "btAdd").PerformClick();   // refused: no machine number, chassis or owner yet
+            Control<TextBox>(fCars, "tbMachineNo").Text = "M1";
+            Control<TextBox>(fCars, "tbChassisNo").Text = "C1";
+            fCars.m_lCustomerID = 1;
+            Control<Button>(fCars, "btAdd").PerformClick();
+            Assert.Equal(1, fCars.dtG01.RowCount);
+            fCars.Close();
+
+            // fCarCheck's Add, then the dialog's car button picks the car from fCar (mode 1)
+            fCarCheckAddEdit fAdd = new fCarCheckAddEdit { fParent = fList, iMode = 0, lLoginONumber = 1, myClass = myClass };
+            fAdd.Show();
+            using (WhenShown<fCar>(f => Control<Button>(f, "btOK").PerformClick()))
+                Control<Button>(fAdd, "btSelectCar").PerformClick();
+            Assert.Equal("1กข 234", fAdd.lbLicensePlate.Text);
+            fAdd.tbDocNumber.Text = "CC-1";
+            Control<Button>(fAdd, "btOK").PerformClick();
+        });
+        Assert.Equal(new[] { "กรุณาป้อน เลขเครื่อง ก่อนกดปุ่ม !" }, messages);
+        Assert.Equal(1, fList.dtG01.RowCount);
+        Assert.Equal("เชียงใหม่", fList.dtG01.GetRow(0).Cells["ProvinceName"].Value);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            Assert.Equal("CC-1", Convert.ToString(new SqlCommand("SELECT RTRIM(DocNumber) FROM CarCheck WHERE BranchNumber = 1 AND CarID = 1", conn).ExecuteScalar()));
+        }
+        fList.Close();
+    }
+}
