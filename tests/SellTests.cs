@@ -126,4 +126,25 @@ public class SellTests
         Assert.Equal(6, fLong.iPrintType);
         Assert.Equal(new[] { false, true }, new[] { fLong.bPageA, fLong.bPageB });
     }
+
+    [Fact]
+    public void PointsUsedGiveTheirDiscountAndCannotExceedTheCustomersPoints()
+    {
+        MyClass myClass = new MyClass();
+        // as fSell.btUsePointClick sets it: 120 points, 0.50 a point
+        fSellUsePoint f = new fSellUsePoint { myClass = myClass, lLoginONumber = 1, m_dMoneyPerPoint = 0.5m, m_dPointBeforeUse = 120m };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            f.tbPointUse.Text = "150";
+            Control<Button>(f, "btOK").PerformClick();
+            f.tbPointUse.Text = "100";
+            Control<Button>(f, "btOK").PerformClick();
+        });
+        Assert.Single(messages);
+        Assert.StartsWith("จำนวน Point ที่ใช้ต้องไม่เกิน Point ที่ลูกค้ามีอยู่", messages[0]);
+        Assert.Equal(DialogResult.OK, f.DialogResult);
+        Assert.Equal(100m, Convert.ToDecimal(myClass.CutComma(f.tbPointUse.Text)));
+        Assert.Equal(50m, Convert.ToDecimal(myClass.CutComma(f.lbDiscountMoney.Text)));
+    }
 }
