@@ -188,12 +188,12 @@ namespace ZenviTra
 					// for no branch filter. After that the combo jumps to the user's own branch.
 					BranchDataSet.Tables["Branch"].Rows.InsertAt(dr,0);
 
-					// The members are written as "Table.Column" because the DataSource is the
-					// whole DataSet, not the table.
-					cbBranchName.ValueMember = "Branch.BranchNumber";
-					cbBranchName.DisplayMember = "Branch.BranchName";
-					cbBranchName.DataSource = BranchDataSet;
-					cbBranchName.SelectedValue = myClass.BranchNumber;
+					// The lists are bound to their tables (here and below): Mono's ComboBox cannot select
+					// by a Table.Column member, nor by a long value in an int column.
+					cbBranchName.ValueMember = "BranchNumber";
+					cbBranchName.DisplayMember = "BranchName";
+					cbBranchName.DataSource = BranchDataSet.Tables["Branch"];
+					cbBranchName.SelectedValue = (int)myClass.BranchNumber;
 
 					// Selecting index 0 assumes cbClientNumber already has items from the
 					// designer. Otherwise this throws and stops the load.
@@ -234,9 +234,9 @@ namespace ZenviTra
 					dr["Name"] = m_strAllCompany;
 					CompanyDataSet.Tables["Company"].Rows.InsertAt(dr,0);
 
-					cbCompany.ValueMember = "Company.ID";
-					cbCompany.DisplayMember = "Company.Name";
-					cbCompany.DataSource = CompanyDataSet;
+					cbCompany.ValueMember = "ID";
+					cbCompany.DisplayMember = "Name";
+					cbCompany.DataSource = CompanyDataSet.Tables["Company"];
 					cbCompany.SelectedIndex = 0;
 				}
 				catch (Exception e1)
@@ -269,9 +269,9 @@ namespace ZenviTra
 					dr["Name"] = tProductGroupName;
 					ProductGroupDataSet.Tables["ProductGroup"].Rows.InsertAt(dr,0);
 				
-					cbProductGroup.ValueMember = "ProductGroup.ID";
-					cbProductGroup.DisplayMember = "ProductGroup.Name";
-					cbProductGroup.DataSource = ProductGroupDataSet;
+					cbProductGroup.ValueMember = "ID";
+					cbProductGroup.DisplayMember = "Name";
+					cbProductGroup.DataSource = ProductGroupDataSet.Tables["ProductGroup"];
 					cbProductGroup.SelectedIndex = 0;
 				}
 				catch (Exception e1)
@@ -302,9 +302,9 @@ namespace ZenviTra
 					dr["Name"] = tBrandName;
 					BrandDataSet.Tables["Brand"].Rows.InsertAt(dr,0);
 					
-					cbBrand.ValueMember = "Brand.ID";
-					cbBrand.DisplayMember = "Brand.Name";
-					cbBrand.DataSource = BrandDataSet;
+					cbBrand.ValueMember = "ID";
+					cbBrand.DisplayMember = "Name";
+					cbBrand.DataSource = BrandDataSet.Tables["Brand"];
 					cbBrand.SelectedIndex = 0;
 				}
 				catch (Exception e1)
@@ -332,9 +332,9 @@ namespace ZenviTra
 					dr["Name"] = tDeliveryName;
 					DeliveryDataSet.Tables["Delivery"].Rows.InsertAt(dr,0);
 
-					cbDelivery.ValueMember = "Delivery.ID";
-					cbDelivery.DisplayMember = "Delivery.Name";
-					cbDelivery.DataSource = DeliveryDataSet;
+					cbDelivery.ValueMember = "ID";
+					cbDelivery.DisplayMember = "Name";
+					cbDelivery.DataSource = DeliveryDataSet.Tables["Delivery"];
 					cbDelivery.SelectedIndex = 0;
 				}
 				catch (Exception e1)
@@ -486,9 +486,9 @@ namespace ZenviTra
 					dr["Name"] = tOfficerName;
 					OfficerDataSet.Tables["Officer"].Rows.InsertAt(dr,0);
 				
-					cbOfficer.ValueMember = "Officer.OfficerNumber";
-					cbOfficer.DisplayMember = "Officer.Name";
-					cbOfficer.DataSource = OfficerDataSet;
+					cbOfficer.ValueMember = "OfficerNumber";
+					cbOfficer.DisplayMember = "Name";
+					cbOfficer.DataSource = OfficerDataSet.Tables["Officer"];
 					// The value 0 picks the placeholder row added above.
 					cbOfficer.SelectedValue = 0;
 				}
@@ -606,7 +606,7 @@ namespace ZenviTra
 			// the editing buttons and tab, and searches at once.
 			if (m_iMode == 1)
 			{
-				cbBranchName.SelectedValue = m_lViewBranchNumber;
+				cbBranchName.SelectedValue = (int)m_lViewBranchNumber;
 				dpStartDate.Value = m_dtStartDate;
 				dpEndDate.Value = m_dtEndDate;
 				tabControl1.Visible = false;
@@ -621,7 +621,7 @@ namespace ZenviTra
 			}
 			else if (m_iMode == 2)
 			{
-				cbBranchName.SelectedValue = m_lViewBranchNumber;
+				cbBranchName.SelectedValue = (int)m_lViewBranchNumber;
 				dpStartDate.Value = m_dtStartDate;
 				dpEndDate.Value = m_dtEndDate;
 				tabControl1.Visible = false;
