@@ -791,9 +791,9 @@ namespace ZenviTra
 			drNewRow["UseDefault"] = 0;
 			ShippingAddressDataSet.Tables["ShippingAddress"].Rows.InsertAt(drNewRow,0);
 
-			cbShippingAddress.ValueMember = "ShippingAddress.ID";
-			cbShippingAddress.DisplayMember = "ShippingAddress.ShippingAddress";
-			cbShippingAddress.DataSource = ShippingAddressDataSet;
+			cbShippingAddress.ValueMember = "ID";
+			cbShippingAddress.DisplayMember = "ShippingAddress";
+			cbShippingAddress.DataSource = ShippingAddressDataSet.Tables["ShippingAddress"];
 
 			// The first address flagged UseDefault wins. If none is flagged, the ID 0 row at index
 			// 0 is selected.

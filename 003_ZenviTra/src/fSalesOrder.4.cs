@@ -42,7 +42,7 @@ namespace ZenviTra
                 this.lCustomerNumber = Convert.ToInt32(customerForm.sCustomerNumber);
                 this.lbCustomerName.Text = customerForm.sName;
                 this.tbCredit.Text = customerForm.sCredit;
-                this.cbDelivery.SelectedValue = customerForm.m_lDeliveryID;
+                this.cbDelivery.SelectedValue = (int)customerForm.m_lDeliveryID;
                 this.m_bLimitCreditMoney = customerForm.m_bLimitCreditMoney;
                 this.m_dCreditMoney = customerForm.m_dCreditMoney;
                 this.m_bCanUsePromotion = customerForm.m_bCanUsePromotion;

@@ -197,7 +197,7 @@ namespace ZenviTra
                 this.lbCustomerName.Text = barcode.m_strCustomerName;
                 long lCredit = barcode.m_lCredit;
                 this.tbCredit.Text = lCredit.ToString();
-                this.cbDelivery.SelectedValue = barcode.m_lDeliveryID;
+                this.cbDelivery.SelectedValue = (int)barcode.m_lDeliveryID;
                 this.m_bLimitCreditMoney = barcode.m_bLimitCreditMoney;
                 this.m_dCreditMoney = barcode.m_dCreditMoney;
                 this.m_bCanUsePromotion = barcode.m_bCanUsePromotion;

@@ -505,11 +505,11 @@ namespace ZenviTra
             myNewRow["SellAutoRunBillNumber"] = this.iAutoInvoice;
             this.CompanyDataSet.Tables["Company"].Rows.InsertAt(myNewRow, 0);
 
-            // The member paths are prefixed with the table name because DataSource is the whole
-            // DataSet, not the table.
-            this.cbCompany.ValueMember = "Company.ID";
-            this.cbCompany.DisplayMember = "Company.Name";
-            this.cbCompany.DataSource = this.CompanyDataSet;
+            // The lists are bound to their tables (here and below): Mono's ComboBox cannot select
+            // by a Table.Column member, nor by a long value in an int column.
+            this.cbCompany.ValueMember = "ID";
+            this.cbCompany.DisplayMember = "Name";
+            this.cbCompany.DataSource = this.CompanyDataSet.Tables["Company"];
             this.cbCompany.SelectedIndex = 0;
 
             this.m_bDoCompanySelectedIndexChanged = true;
@@ -537,12 +537,12 @@ namespace ZenviTra
             myDataAdapter.Fill(this.OfficerDataSet, "Officer");
             myDataAdapter.Dispose();
 
-            this.cbOfficer.ValueMember = "Officer.OfficerNumber";
-            this.cbOfficer.DisplayMember = "Officer.Name";
-            this.cbOfficer.DataSource = this.OfficerDataSet;
+            this.cbOfficer.ValueMember = "OfficerNumber";
+            this.cbOfficer.DisplayMember = "Name";
+            this.cbOfficer.DataSource = this.OfficerDataSet.Tables["Officer"];
             // This is always the login officer, even in edit mode. If that officer is not in the
             // filtered list, SelectedValue leaves no valid match.
-            this.cbOfficer.SelectedValue = this.lLoginONumber;
+            this.cbOfficer.SelectedValue = (int)this.lLoginONumber;
 
             if (iMode == 1)
             {
@@ -570,9 +570,9 @@ namespace ZenviTra
             myNewRow["Name"] = tDeliveryName;
             this.DeliveryDataSet.Tables["Delivery"].Rows.InsertAt(myNewRow, 0);
 
-            this.cbDelivery.ValueMember = "Delivery.ID";
-            this.cbDelivery.DisplayMember = "Delivery.Name";
-            this.cbDelivery.DataSource = this.DeliveryDataSet;
+            this.cbDelivery.ValueMember = "ID";
+            this.cbDelivery.DisplayMember = "Name";
+            this.cbDelivery.DataSource = this.DeliveryDataSet.Tables["Delivery"];
             this.cbDelivery.SelectedIndex = 0;
             //*************************************************************
             myCommand.CommandText = "SELECT PMT.ID,PMT.Type,PMT.Priority,RTRIM(PMT.Name) AS 'PMTName',PMT.SDate,PMT.EDate,PMT.Price,PMT.DiscountP,PMT.DiscountM,RTRIM(PMT.Comment) AS 'Comment',CAST ('' AS char(300)) AS 'Detail' FROM PMT LEFT OUTER JOIN PMTBranch ON PMTBranch.ID = PMT.ID WHERE PMTBranch.BranchNumber = " + myClass.BranchNumber + " AND PMT.Status IS NULL ORDER BY PMT.Priority DESC, PMT.ID ASC";
@@ -723,7 +723,7 @@ namespace ZenviTra
 
                 if (r.Length > 0)
                 {
-                    this.cbCompany.SelectedValue = this.myClass.m_lSellDefaultCompanyID;
+                    this.cbCompany.SelectedValue = (int)this.myClass.m_lSellDefaultCompanyID;
                 }
                 //*************************************************************
 
