@@ -197,4 +197,156 @@ public class ProductsTests
         Assert.Equal("CP100", fPrint.dtG01.GetRow(0).Cells["Barcode"].Value);
         fPrint.Close();
     }
+    [Fact]
+    public void SerialNumberSchemeSavedIsTheOneTheNextSerialNumbersFollow()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtsnrun");
+        myClass.LoadOfficerAccessLevel(1);
+        fAutorunSerialNumber f = new fAutorunSerialNumber { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Control<TextBox>(f, "tbPrefix").Text = "SN";
+            Control<ComboBox>(f, "cbIncludeYear").SelectedIndex = 0;
+            Control<TextBox>(f, "tbNumDigit").Text = "0";
+            f.OKClick();
+            Control<TextBox>(f, "tbNumDigit").Text = "5";
+            Control<TextBox>(f, "tbNextNumber").Text = "42";
+            Assert.Equal("SN00042", Control<Label>(f, "lbExample").Text);
+            f.OKClick();
+        });
+        Assert.Equal(new[] { "กรุณาป้อน จำนวนหลัก (1 - 20) และ เลขที่ถัดไป (ตั้งแต่ 1) ให้ถูกต้อง !" }, messages);
+        Assert.Equal("SN 0 5 42", Convert.ToString(Scalar(myClass, "SELECT RTRIM(Prefix) + ' ' + CAST(IncludeYear AS nvarchar) + ' ' + CAST(NumDigit AS nvarchar) + ' ' + CAST(NextNumber AS nvarchar) FROM SerialNumberRun")));
+    }
+
+    [Fact]
+    public void ScaleBarcodeRuleSwitchedOnIsWhatTheSellScreenReads()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtembed");
+        myClass.LoadOfficerAccessLevel(1);
+        fEmbeddedBarcode f = new fEmbeddedBarcode { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            f.EmbeddedBarcodeDataSet.Tables["EmbeddedBarcode"].Rows[0]["UseEmbeddedBarcode"] = true;
+            f.EmbeddedBarcodeDataSet.Tables["EmbeddedBarcode"].Rows[0]["FlagCode"] = "2";
+            f.btSaveClick();
+            f.EmbeddedBarcodeDataSet.Tables["EmbeddedBarcode"].Rows[0]["FlagCode"] = "20";
+            f.btSaveClick();
+        });
+        Assert.Equal(new[] { "ID 1 : Flag Code ต้องมีจำนวนหลักเท่ากับ Flag Num Digit !", "บันทึก ข้อมูลเรียบร้อยแล้ว." }, messages);
+        Assert.Equal(1, Convert.ToInt32(myClass.EmbeddedBarcodeDataSet.Tables["EmbeddedBarcode"].Rows[0]["UseEmbeddedBarcode"]));
+        Assert.Equal("20", myClass.EmbeddedBarcodeDataSet.Tables["EmbeddedBarcode"].Rows[0]["FlagCode"]);
+        f.Close();
+    }
+    [Fact]
+    public void CollectPointRuleForABrandLandsInCPointWithItsItemAndBranch()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtcpoint");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Brand", "ID", 3, "Name", "Acme", "Status", DBNull.Value);
+        }
+        fCPoint f = new fCPoint { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Control<ComboBox>(f, "cbType").SelectedIndex = 1;
+            Control<TextBox>(f, "tbName").Text = "Acme x2";
+            Control<TextBox>(f, "tbPoint").Text = "2";
+            Control<CheckBox>(f, "cbSun").Checked = false;
+            f.btSaveClick();                                 // no item yet
+            Control<ComboBox>(f, "cbItemBrand").SelectedValue = 3;
+            f.AddItem();
+            f.btSaveClick();
+        });
+        Assert.Equal(new[] { "กรุณาเพิ่มรายการสินค้าที่ได้แต้ม อย่างน้อย 1 รายการ !" }, messages);
+        Assert.Equal(1, f.dtGCPoint.RowCount);
+        Assert.Equal("2 Acme x2 100.0000 2.0000 11111100", Convert.ToString(Scalar(myClass, "SELECT CAST(Type AS nvarchar) + ' ' + Name + ' ' + CAST(Price AS nvarchar) + ' ' + CAST(Point AS nvarchar) + ' ' + RTRIM(DayOfWeek) FROM CPoint WHERE ID = 1")));
+        Assert.Equal(3, Convert.ToInt32(Scalar(myClass, "SELECT BrandID FROM CPointD WHERE ID = 1 AND PN = 0 AND Number = 1")));
+        Assert.Equal(myClass.BranchNumber, Convert.ToInt32(Scalar(myClass, "SELECT BranchNumber FROM CPointBranch WHERE ID = 1")));
+        f.Close();
+    }
+    [Fact]
+    public void DrugRegisterProductListShowsItsProductsAndDeletesThem()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtky");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "ProductCode", "P7", "Name", "Paracetamol", "SUnit", "แผง");
+            OutsideLibrariesTests.InsertRow(conn, "KY10", "PN", 7);
+        }
+        // fReportKY10's Assign Product
+        fAssignProductKY10 f = new fAssignProductKY10 { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Assert.Equal("Paracetamol", f.dtG01.GetRow(0).Cells["ProductName"].Value);
+            f.dtG01.SelectedItems.Clear();
+            f.btDeleteClick();                               // nothing selected
+            f.dtG01.Row = 0;
+            f.btDeleteClick();
+        });
+        Assert.Equal(new[] { "กรุณาเลือกรายการสินค้าที่ต้องการลบ ก่อนกดปุ่ม Delete !" }, messages);
+        Assert.Equal(0, f.KY10DataSet.Tables["KY10"].Rows.Count);
+        Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM KY10")));
+        f.Close();
+    }
+
+    [Fact]
+    public void JoinBarcodeThatAProductAlreadyHasIsRefused()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtjoin");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Barcode", "885001", "Name", "Pen", "SUnit", "ชิ้น");
+        }
+        fProductAddJoinBarcode f = new fProductAddJoinBarcode { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            f.tbBarcode.Text = "885001";
+            f.OKClick();
+            f.tbBarcode.Text = "885002";
+            f.OKClick();
+        });
+        Assert.Equal(new[] { "Barcode = 885001\nDuplicate with Product ID = 7\nProduct Name = Pen" }, messages);
+        Assert.Equal(DialogResult.OK, f.DialogResult);
+    }
+    [Fact]
+    public void PromotionListShowsPromotionsAndCancelsTheSelectedOne()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtpmt");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "PMT", "ID", 1, "Type", 1, "Name", "3 ชิ้นลด 10%", "DiscountP", 10m, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "PMT", "ID", 2, "Type", 2, "Name", "old", "Status", 1);
+        }
+        // as Data > Promotion opens it
+        fPMT f = new fPMT { myClass = myClass, lLoginONumber = 1 };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+        Assert.Equal(1, f.dtGPMT.RowCount);
+        Assert.Equal("3 ชิ้นลด 10%", f.dtGPMT.GetRow(0).Cells["PMTName"].Value);
+        f.dtGPMT.Row = 0;
+        using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 })
+        {
+            t.Tick += (o, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.GetType().Name == "MessageBoxForm").ToArray()) m.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick(); };
+            t.Start();
+            f.CancelRows(f.dtGPMT, f.PMTDataSet.Tables["PMT"], "PMT");
+        }
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM PMT WHERE ID = 1")));
+        Assert.Equal(0, f.dtGPMT.RowCount);
+
+        // a product-group scope of a promotion (fPMTAddEditSet2/3's Add Scope) needs a group or a brand
+        fPMTAddScope fScope = new fPMTAddScope { myClass = myClass, lLoginONumber = 1, iMode = 2 };
+        var messages = StandIns.ClosingMessageBoxes(() => { fScope.Show(); fScope.OKClick(); });
+        Assert.Equal(new[] { "กรุณาเลือก กลุ่มสินค้า หรือ ยี่ห้อสินค้า ที่จะจัดโปรโมชั่น\nก่อนกดปุ่ม OK!" }, messages);
+        f.Close();
+    }
 }
