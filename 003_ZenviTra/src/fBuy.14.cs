@@ -113,9 +113,9 @@ namespace ZenviTra
 				CurrencyDataSet.Clear();
 				myAdapter.Fill(CurrencyDataSet, "Currency");
 				myAdapter.Dispose();
-				cbCurrency.ValueMember = "Currency.ID";
-				cbCurrency.DisplayMember = "Currency.Name";
-				cbCurrency.DataSource = CurrencyDataSet;
+				cbCurrency.ValueMember = "ID";
+				cbCurrency.DisplayMember = "Name";
+				cbCurrency.DataSource = CurrencyDataSet.Tables["Currency"];
 				cbCurrency.SelectedValue = 1;
 				DataRow[] drBase = CurrencyDataSet.Tables["Currency"].Select("ID = 1");
 				tbExchangeRate.Text = (drBase.Length > 0 ? Convert.ToDecimal(drBase[0]["ExchangeRate"]) : 1m).ToString(myClass.m_strExchangeRateFormatString);

@@ -640,7 +640,7 @@ namespace ZenviTra
             this.lbProductName.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.lbProductName.Name = "lbProductName";
             this.lbProductName.TabIndex = 50;
-            this.lbProductName.Text = "ชื่อสินค้า";
+            this.lbProductName.Text = "";
             this.lbProductName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lbSetName
@@ -862,7 +862,7 @@ namespace ZenviTra
             this.btDeleteSet.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.btDeleteSet.Name = "btDeleteSet";
             this.btDeleteSet.TabIndex = 72;
-            this.btDeleteSet.Text = "&3 (ลบสินค้าในชุด)";
+            this.btDeleteSet.Text = "Delete (ลบในชุด)";
             this.btDeleteSet.Click += new System.EventHandler(this.btDeleteSet_Click);
             // 
             // btAddSet
@@ -872,7 +872,7 @@ namespace ZenviTra
             this.btAddSet.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.btAddSet.Name = "btAddSet";
             this.btAddSet.TabIndex = 73;
-            this.btAddSet.Text = "&1 (เพิ่มสินค้าในชุด)";
+            this.btAddSet.Text = "Add (เพิ่มสินค้าในชุด)";
             this.btAddSet.Click += new System.EventHandler(this.btAddSet_Click);
             // 
             // btEditSet
@@ -882,7 +882,7 @@ namespace ZenviTra
             this.btEditSet.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.btEditSet.Name = "btEditSet";
             this.btEditSet.TabIndex = 74;
-            this.btEditSet.Text = "&2 (แก้ไขสินค้าในชุด)";
+            this.btEditSet.Text = "Edit (แก้ไขในชุด)";
             this.btEditSet.Click += new System.EventHandler(this.btEditSet_Click);
             // 
             // btDeleteSerial
@@ -932,7 +932,7 @@ namespace ZenviTra
             this.btAddProductSet.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.btAddProductSet.Name = "btAddProductSet";
             this.btAddProductSet.TabIndex = 79;
-            this.btAddProductSet.Text = "Add &Set";
+            this.btAddProductSet.Text = "&4 Product Set (เพิ่มสินค้าชุด)";
             this.btAddProductSet.Click += new System.EventHandler(this.btAddProductSet_Click);
             // 
             // btAddNewProductSet
@@ -942,7 +942,7 @@ namespace ZenviTra
             this.btAddNewProductSet.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.btAddNewProductSet.Name = "btAddNewProductSet";
             this.btAddNewProductSet.TabIndex = 80;
-            this.btAddNewProductSet.Text = "Add Ne&w Set";
+            this.btAddNewProductSet.Text = "&5 New Set (เพิ่มชุดใหม่)";
             this.btAddNewProductSet.Click += new System.EventHandler(this.btAddNewProductSet_Click);
             // 
             // btAddSerialGroup
@@ -1031,7 +1031,7 @@ namespace ZenviTra
             this.btAddService.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.btAddService.Name = "btAddService";
             this.btAddService.TabIndex = 89;
-            this.btAddService.Text = "Add Se&rvice";
+            this.btAddService.Text = "&3 Service (เพิ่มบริการ)";
             this.btAddService.Click += new System.EventHandler(this.btAddService_Click);
             // 
             // btAddFromExcelFile
@@ -1041,7 +1041,7 @@ namespace ZenviTra
             this.btAddFromExcelFile.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.btAddFromExcelFile.Name = "btAddFromExcelFile";
             this.btAddFromExcelFile.TabIndex = 90;
-            this.btAddFromExcelFile.Text = "&Add From Excel File (เพิ่มผู้จำหน่ายจากไฟล์ Excel)";
+            this.btAddFromExcelFile.Text = "&Load Excel File (โหลดไฟล์ Excel)";
             this.btAddFromExcelFile.Click += new System.EventHandler(this.btAddFromExcelFile_Click);
             // 
             // btAddFromMobile

@@ -11,6 +11,9 @@ namespace ZenviTra
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.label1 = new System.Windows.Forms.Label();
+            this.cbBranchName = new System.Windows.Forms.ComboBox();
+            this.tbBillNumber = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.tbSupplierName = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
@@ -133,6 +136,7 @@ namespace ZenviTra
             this.lbBillDetail.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.lbBillDetail.Name = "lbBillDetail";
             this.lbBillDetail.TabIndex = 1;
+            this.lbBillDetail.Text = "";
             this.lbBillDetail.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lbSumDetail
@@ -142,6 +146,7 @@ namespace ZenviTra
             this.lbSumDetail.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.lbSumDetail.Name = "lbSumDetail";
             this.lbSumDetail.TabIndex = 2;
+            this.lbSumDetail.Text = "";
             this.lbSumDetail.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // tbCopy
@@ -315,6 +320,45 @@ namespace ZenviTra
             this.tabControl2.Controls.Add(this.tabPageItem);
             this.tabControl2.Controls.Add(this.tabPagePayDetail);
             // 
+            // label1
+            // 
+            this.label1.Location = new System.Drawing.Point(8, 8);
+            this.label1.Size = new System.Drawing.Size(150, 23);
+            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.label1.Name = "label1";
+            this.label1.TabIndex = 0;
+            this.label1.Text = "Branch (สาขา)";
+            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // cbBranchName
+            // 
+            this.cbBranchName.Location = new System.Drawing.Point(164, 8);
+            this.cbBranchName.Size = new System.Drawing.Size(130, 23);
+            this.cbBranchName.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.cbBranchName.Name = "cbBranchName";
+            this.cbBranchName.TabIndex = 1;
+            this.cbBranchName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbBranchName_KeyPress);
+            // 
+            // label2
+            // 
+            this.label2.Location = new System.Drawing.Point(8, 8);
+            this.label2.Size = new System.Drawing.Size(150, 23);
+            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.label2.Name = "label2";
+            this.label2.TabIndex = 0;
+            this.label2.Text = "&Bill Number (บิลเลขที่)";
+            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // tbBillNumber
+            // 
+            this.tbBillNumber.Location = new System.Drawing.Point(164, 8);
+            this.tbBillNumber.Size = new System.Drawing.Size(130, 23);
+            this.tbBillNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.tbBillNumber.Name = "tbBillNumber";
+            this.tbBillNumber.TabIndex = 1;
+            this.tbBillNumber.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbBillNumber_KeyPress);
+            this.tbBillNumber.Enter += new System.EventHandler(this.tbBillNumber_Enter);
+            // 
             // label4
             // 
             this.label4.Location = new System.Drawing.Point(8, 8);
@@ -358,40 +402,40 @@ namespace ZenviTra
             // 
             // lbStartDate
             // 
-            this.lbStartDate.Location = new System.Drawing.Point(8, 8);
+            this.lbStartDate.Location = new System.Drawing.Point(300, 8);
             this.lbStartDate.Size = new System.Drawing.Size(150, 23);
             this.lbStartDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.lbStartDate.Name = "lbStartDate";
-            this.lbStartDate.TabIndex = 0;
+            this.lbStartDate.TabIndex = 2;
             this.lbStartDate.Text = "Sta&rt Date (จากวันที่)";
             this.lbStartDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // dpStartDate
             // 
-            this.dpStartDate.Location = new System.Drawing.Point(164, 8);
+            this.dpStartDate.Location = new System.Drawing.Point(456, 8);
             this.dpStartDate.Size = new System.Drawing.Size(130, 23);
             this.dpStartDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.dpStartDate.Name = "dpStartDate";
-            this.dpStartDate.TabIndex = 1;
+            this.dpStartDate.TabIndex = 3;
             this.dpStartDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dpStartDate_KeyPress);
             // 
             // lbEndDate
             // 
-            this.lbEndDate.Location = new System.Drawing.Point(300, 8);
+            this.lbEndDate.Location = new System.Drawing.Point(592, 8);
             this.lbEndDate.Size = new System.Drawing.Size(150, 23);
             this.lbEndDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.lbEndDate.Name = "lbEndDate";
-            this.lbEndDate.TabIndex = 2;
+            this.lbEndDate.TabIndex = 4;
             this.lbEndDate.Text = "E&nd Date (ถึงวันที่)";
             this.lbEndDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // dpEndDate
             // 
-            this.dpEndDate.Location = new System.Drawing.Point(456, 8);
+            this.dpEndDate.Location = new System.Drawing.Point(748, 8);
             this.dpEndDate.Size = new System.Drawing.Size(130, 23);
             this.dpEndDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.dpEndDate.Name = "dpEndDate";
-            this.dpEndDate.TabIndex = 3;
+            this.dpEndDate.TabIndex = 5;
             this.dpEndDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dpEndDate_KeyPress);
             // 
             // label8
@@ -422,6 +466,7 @@ namespace ZenviTra
             this.lbProductSetName.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.lbProductSetName.Name = "lbProductSetName";
             this.lbProductSetName.TabIndex = 0;
+            this.lbProductSetName.Text = "";
             this.lbProductSetName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lbNumberItems3
@@ -461,7 +506,7 @@ namespace ZenviTra
             this.lbProductName.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.lbProductName.Name = "lbProductName";
             this.lbProductName.TabIndex = 4;
-            this.lbProductName.Text = "ชื่อสินค้า";
+            this.lbProductName.Text = "";
             this.lbProductName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lbNumberItems4
@@ -481,6 +526,7 @@ namespace ZenviTra
             this.lbPayDetail.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.lbPayDetail.Name = "lbPayDetail";
             this.lbPayDetail.TabIndex = 0;
+            this.lbPayDetail.Text = "";
             this.lbPayDetail.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lbSerialNumber
@@ -490,7 +536,7 @@ namespace ZenviTra
             this.lbSerialNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.lbSerialNumber.Name = "lbSerialNumber";
             this.lbSerialNumber.TabIndex = 6;
-            this.lbSerialNumber.Text = "&Serial Number";
+            this.lbSerialNumber.Text = "Serial Number";
             this.lbSerialNumber.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lbProductSet
@@ -505,40 +551,41 @@ namespace ZenviTra
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(592, 8);
+            this.label9.Location = new System.Drawing.Point(8, 37);
             this.label9.Size = new System.Drawing.Size(150, 23);
             this.label9.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.label9.Name = "label9";
-            this.label9.TabIndex = 4;
+            this.label9.TabIndex = 6;
             this.label9.Text = "S&tatus (สถานะ)";
             this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // cbStatus
             // 
-            this.cbStatus.Location = new System.Drawing.Point(748, 8);
+            this.cbStatus.Location = new System.Drawing.Point(164, 37);
             this.cbStatus.Size = new System.Drawing.Size(130, 23);
             this.cbStatus.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.cbStatus.Name = "cbStatus";
-            this.cbStatus.TabIndex = 5;
+            this.cbStatus.TabIndex = 7;
             this.cbStatus.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbStatus_KeyPress);
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(8, 37);
+            this.label10.Location = new System.Drawing.Point(300, 37);
             this.label10.Size = new System.Drawing.Size(150, 23);
             this.label10.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.label10.Name = "label10";
-            this.label10.TabIndex = 6;
+            this.label10.TabIndex = 8;
             this.label10.Text = "Buy &ID";
             this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // tbBuyNumber
             // 
-            this.tbBuyNumber.Location = new System.Drawing.Point(164, 37);
+            this.tbBuyNumber.Location = new System.Drawing.Point(456, 37);
             this.tbBuyNumber.Size = new System.Drawing.Size(130, 23);
             this.tbBuyNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.tbBuyNumber.Name = "tbBuyNumber";
-            this.tbBuyNumber.TabIndex = 7;
+            this.tbBuyNumber.TabIndex = 9;
+            this.tbBuyNumber.Text = "0";
             this.tbBuyNumber.Enter += new System.EventHandler(this.tbBuyNumber_Enter);
             this.tbBuyNumber.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbBuyNumber_KeyPress);
             this.tbBuyNumber.Leave += new System.EventHandler(this.tbBuyNumber_Leave);
@@ -639,6 +686,7 @@ namespace ZenviTra
             this.ConditionBuy1.Name = "ConditionBuy1";
             this.ConditionBuy1.TabIndex = 0;
             this.ConditionBuy1.Text = "Buy (ซื้อ)";
+            this.ConditionBuy1.Controls.Add(this.tbBillNumber);
             this.ConditionBuy1.Controls.Add(this.label2);
             this.ConditionBuy1.Controls.Add(this.dpStartDate);
             this.ConditionBuy1.Controls.Add(this.lbStartDate);
@@ -657,21 +705,22 @@ namespace ZenviTra
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(300, 37);
+            this.label7.Location = new System.Drawing.Point(592, 37);
             this.label7.Size = new System.Drawing.Size(150, 23);
             this.label7.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.label7.Name = "label7";
-            this.label7.TabIndex = 8;
+            this.label7.TabIndex = 10;
             this.label7.Text = "&Doc Number";
             this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // tbDocNumber
             // 
-            this.tbDocNumber.Location = new System.Drawing.Point(456, 37);
+            this.tbDocNumber.Location = new System.Drawing.Point(748, 37);
             this.tbDocNumber.Size = new System.Drawing.Size(130, 23);
             this.tbDocNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.tbDocNumber.Name = "tbDocNumber";
-            this.tbDocNumber.TabIndex = 9;
+            this.tbDocNumber.TabIndex = 11;
+            this.tbDocNumber.Text = "0";
             this.tbDocNumber.Enter += new System.EventHandler(this.tbDocNumber_Enter);
             this.tbDocNumber.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbDocNumber_KeyPress);
             this.tbDocNumber.Leave += new System.EventHandler(this.tbDocNumber_Leave);
@@ -818,6 +867,8 @@ namespace ZenviTra
             this.ConditionBranch.Name = "ConditionBranch";
             this.ConditionBranch.TabIndex = 4;
             this.ConditionBranch.Text = "Branch (สาขา) - Company (บริษัท) - Officer (พนักงาน)";
+            this.ConditionBranch.Controls.Add(this.label1);
+            this.ConditionBranch.Controls.Add(this.cbBranchName);
             // 
             // tabPageItem
             // 
@@ -878,21 +929,21 @@ namespace ZenviTra
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(592, 37);
+            this.label14.Location = new System.Drawing.Point(8, 66);
             this.label14.Size = new System.Drawing.Size(150, 23);
             this.label14.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.label14.Name = "label14";
-            this.label14.TabIndex = 10;
+            this.label14.TabIndex = 12;
             this.label14.Text = "Date Type (ค้นหาตามวันที่)";
             this.label14.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // cbDateType
             // 
-            this.cbDateType.Location = new System.Drawing.Point(748, 37);
+            this.cbDateType.Location = new System.Drawing.Point(164, 66);
             this.cbDateType.Size = new System.Drawing.Size(130, 23);
             this.cbDateType.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.cbDateType.Name = "cbDateType";
-            this.cbDateType.TabIndex = 11;
+            this.cbDateType.TabIndex = 13;
             this.cbDateType.Items.AddRange(new object[] { "วันที่เอกสาร", "เวลาสร้าง" });
             this.cbDateType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // 
@@ -947,21 +998,21 @@ namespace ZenviTra
             // 
             // lbApprove
             // 
-            this.lbApprove.Location = new System.Drawing.Point(8, 66);
+            this.lbApprove.Location = new System.Drawing.Point(300, 66);
             this.lbApprove.Size = new System.Drawing.Size(150, 23);
             this.lbApprove.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.lbApprove.Name = "lbApprove";
-            this.lbApprove.TabIndex = 12;
+            this.lbApprove.TabIndex = 14;
             this.lbApprove.Text = "Approve";
             this.lbApprove.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // cbApprove
             // 
-            this.cbApprove.Location = new System.Drawing.Point(164, 66);
+            this.cbApprove.Location = new System.Drawing.Point(456, 66);
             this.cbApprove.Size = new System.Drawing.Size(130, 23);
             this.cbApprove.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.cbApprove.Name = "cbApprove";
-            this.cbApprove.TabIndex = 13;
+            this.cbApprove.TabIndex = 15;
             this.cbApprove.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbApprove_KeyPress);
             // 
             // label12
@@ -981,6 +1032,7 @@ namespace ZenviTra
             this.tbPODocNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.tbPODocNumber.Name = "tbPODocNumber";
             this.tbPODocNumber.TabIndex = 7;
+            this.tbPODocNumber.Text = "0";
             this.tbPODocNumber.Enter += new System.EventHandler(this.tbPODocNumber_Enter);
             this.tbPODocNumber.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbPODocNumber_KeyPress);
             this.tbPODocNumber.Leave += new System.EventHandler(this.tbPODocNumber_Leave);

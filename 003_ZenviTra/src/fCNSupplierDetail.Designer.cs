@@ -296,6 +296,7 @@ namespace ZenviTra
             this.lbSumDetail.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.lbSumDetail.Name = "lbSumDetail";
             this.lbSumDetail.TabIndex = 23;
+            this.lbSumDetail.Text = "";
             this.lbSumDetail.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label8
@@ -478,7 +479,7 @@ namespace ZenviTra
             this.lbProductName.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.lbProductName.Name = "lbProductName";
             this.lbProductName.TabIndex = 2;
-            this.lbProductName.Text = "ชื่อสินค้า";
+            this.lbProductName.Text = "";
             this.lbProductName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // dtGProduct
@@ -499,7 +500,7 @@ namespace ZenviTra
             this.lbSerialNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.lbSerialNumber.Name = "lbSerialNumber";
             this.lbSerialNumber.TabIndex = 4;
-            this.lbSerialNumber.Text = "&Serial Number";
+            this.lbSerialNumber.Text = "Serial Number";
             this.lbSerialNumber.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lbNumberItems4

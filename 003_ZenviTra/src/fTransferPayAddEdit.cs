@@ -112,9 +112,9 @@ namespace ZenviTra
 				rowBFI["Name"] = tBFIName;
 				BFIDataSet.Tables["BFI"].Rows.InsertAt(rowBFI, 0);
 
-				cbBFI.ValueMember = "BFI.BFINumber";
-				cbBFI.DisplayMember = "BFI.Name";
-				cbBFI.DataSource = BFIDataSet;
+				cbBFI.ValueMember = "BFINumber";
+				cbBFI.DisplayMember = "Name";
+				cbBFI.DataSource = BFIDataSet.Tables["BFI"];
 				cbBFI.SelectedIndex = 0;
 			}
 			catch (Exception e2)
