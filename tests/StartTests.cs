@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
 
-/// <summary>003's settings and database maintenance of the File menu: Program Config (config.dat) and Backup Database.</summary>
+/// <summary>003's File menu: Program Config (config.dat), Backup Database, Export Data To Website; the log-in form's connection editor.</summary>
 public class StartTests
 {
     static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
@@ -77,5 +77,51 @@ public class StartTests
         string strFile = f.m_strBackupFile.Replace('\\', '/');
         Assert.StartsWith(strDir + "/" + myClass.m_strDatabaseName + " " + DateTime.Now.Year, strFile);
         Assert.True(new FileInfo(strFile).Length > 0);
+    }
+
+    [Fact]
+    public void ExportToWebsiteWritesTheProductsShownOnTheWeb()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtweb");
+        using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "SUnit", "ชิ้น", "Price1", 10m, "ShowOnWeb", 1, "WebDetail", "blue ink", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 8, "Name", "Ink", "ShowOnWeb", 0, "Status", DBNull.Value);
+        }
+        string strFile = Path.Combine(InNewFolder(), "website.xml");
+        fExportToWebsite f = new fExportToWebsite { myClass = myClass, lLoginONumber = 1 };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Assert.Equal(1, f.dtGProduct.RowCount);
+            f.ExportToFile(strFile);
+            f.Close();
+        }));
+        System.Data.DataSet ds = new System.Data.DataSet();
+        ds.ReadXml(strFile);
+        Assert.Equal(new object[] { 7, "Pen", "blue ink" }, new object[] { ds.Tables["Product"].Rows[0]["PN"], ds.Tables["Product"].Rows[0]["Name"], ds.Tables["Product"].Rows[0]["WebDetail"] });
+    }
+
+    [Fact]
+    public void ConnectionEditorRefusesAClientNumberThatIsNoNumber()
+    {
+        // as fLogIn.AddConnection opens it; the log-in form writes connection.dat from the boxes after OK
+        fConnectionAddEdit f = new fConnectionAddEdit { iMode = 0, myClass = new MyClass() };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            f.tbDataSource.Text = " 127.0.0.1 ";
+            f.tbDatabaseName.Text = "Store";
+            f.tbBranchNumber.Text = "1";
+            f.tbClientNumber.Text = "one";
+            Control<Button>(f, "btOK").PerformClick();
+            Assert.NotEqual(DialogResult.OK, f.DialogResult);
+            f.tbClientNumber.Text = "2";
+            Control<Button>(f, "btOK").PerformClick();
+        });
+        Assert.Equal(new[] { "กรุณาป้อน Client ID (หมายเลขเครื่องในสาขา) เป็นตัวเลขก่อนกดปุ่ม OK !" }, messages);
+        Assert.Equal(DialogResult.OK, f.DialogResult);
+        Assert.Equal(new[] { "127.0.0.1", "Store", "1", "2" }, new[] { f.tbDataSource.Text, f.tbDatabaseName.Text, f.tbBranchNumber.Text, f.tbClientNumber.Text });
     }
 }

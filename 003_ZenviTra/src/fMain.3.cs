@@ -319,10 +319,14 @@ namespace ZenviTra
 
         private void fMain_MdiChildActivate(object sender, EventArgs e)
         {
-            // when the branch puts the Smart Menu first, it comes back once the last form is closed
-            if (this.ActiveMdiChild == null && m_iAlwaysUseSmartMenu == 0 && m_bCanUseProgram == true && this.Visible == true)
+            // when the branch puts the Smart Menu first, it comes back once the last form of a job is closed
+            // (not when the Smart Menu itself is closed)
+            if (this.ActiveMdiChild != null && !(this.ActiveMdiChild is fSmartMenu))
             {
                 m_bShowSmartMenu = true;
+            }
+            else if (this.ActiveMdiChild == null && m_bShowSmartMenu == true && m_iAlwaysUseSmartMenu == 0 && m_bCanUseProgram == true && this.Visible == true)
+            {
                 tmWaitForShowSmartMenu.Enabled = true;
             }
         }
@@ -376,7 +380,7 @@ namespace ZenviTra
         /// </summary>
         public void OpenMenuFromSmartMenu(string strName)
         {
-            ToolStripItem[] Items = null;
+            ToolStripMenuItem Item = null;
             switch (strName)
             {
                 case "StockProduceView": strName = "StockProduceDetail"; break;
@@ -385,11 +389,32 @@ namespace ZenviTra
                 case "SellWorkingTimeClose": strName = "SellCloseWorkingTime"; break;
                 case "ReportTableFoodCancelOrder": strName = "ReportTableFoodCanelOrder"; break;
             }
-            Items = menuStrip1.Items.Find(strName + "TSMI", true);
-            if (Items.Length > 0 && Items[0].Enabled == true)
+            Item = FindMenuItem(menuStrip1.Items, strName + "TSMI");
+            if (Item != null && Item.Enabled == true)
             {
-                Items[0].PerformClick();
+                Item.PerformClick();
             }
+        }
+
+        private ToolStripMenuItem FindMenuItem(ToolStripItemCollection ItemsIn, string strItemName)
+        {
+            ToolStripMenuItem ItemFound = null;
+            foreach (ToolStripItem Item in ItemsIn)
+            {
+                if (Item is ToolStripMenuItem)
+                {
+                    if (Item.Name == strItemName)
+                    {
+                        return (ToolStripMenuItem)Item;
+                    }
+                    ItemFound = FindMenuItem(((ToolStripMenuItem)Item).DropDownItems, strItemName);
+                    if (ItemFound != null)
+                    {
+                        return ItemFound;
+                    }
+                }
+            }
+            return null;
         }
 
         //*********************************************************
@@ -806,7 +831,7 @@ namespace ZenviTra
             fPrintBarcode f = new fPrintBarcode();
             f.myClass = myClass;
             f.lLoginONumber = lLoginONumber;
-            f.iMode = 0;
+            f.m_iMode = 1;
             f.MdiParent = this;
             f.Show();
         }
@@ -816,7 +841,7 @@ namespace ZenviTra
             fPrintBarcode f = new fPrintBarcode();
             f.myClass = myClass;
             f.lLoginONumber = lLoginONumber;
-            f.iMode = 1;
+            f.m_iMode = 2;
             f.MdiParent = this;
             f.Show();
         }
