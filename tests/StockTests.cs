@@ -40,6 +40,10 @@ public class StockTests
             // a start date after the end date gets the form's message
             f.dpStartDate.Value = DateTime.Now.AddDays(1);
             Assert.Contains("วันที่เริ่มต้น ต้องไม่มากกว่า วันที่สิ้นสุด !", StandIns.ClosingMessageBoxes(() => f.btSearch.PerformClick()));
+            // nothing listed (yesterday only): printing asks for a row first
+            f.dpStartDate.Value = f.dpEndDate.Value = DateTime.Now.AddDays(-1);
+            f.btSearch.PerformClick();
+            Assert.Contains("กรุณาเลือกรายการ ที่ต้องการพิมพ์ ก่อนกดปุ่ม Print !", StandIns.ClosingMessageBoxes(() => f.btPrint.PerformClick()));
             f.Close();
 
             fStockOutDetail fItem = new fStockOutDetail { myClass = myClass, lLoginONumber = 1, iMode = 1 };

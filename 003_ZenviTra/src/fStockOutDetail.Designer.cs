@@ -16,6 +16,7 @@ namespace ZenviTra
             this.btSearch = new System.Windows.Forms.Button();
             this.dtG01 = new Janus.Windows.GridEX.GridEX();
             this.lbNumberItems = new System.Windows.Forms.Label();
+            this.btPrint = new System.Windows.Forms.Button();
             this.btCancel = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dtG01)).BeginInit();
             this.SuspendLayout();
@@ -97,12 +98,22 @@ namespace ZenviTra
             this.lbNumberItems.Text = "0 รายการ";
             this.lbNumberItems.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
+            // btPrint
+            // 
+            this.btPrint.Location = new System.Drawing.Point(148, 344);
+            this.btPrint.Name = "btPrint";
+            this.btPrint.Size = new System.Drawing.Size(110, 30);
+            this.btPrint.TabIndex = 9;
+            this.btPrint.Text = "&Print";
+            this.btPrint.UseVisualStyleBackColor = true;
+            this.btPrint.Click += new System.EventHandler(this.btPrint_Click);
+            // 
             // btCancel
             // 
-            this.btCancel.Location = new System.Drawing.Point(148, 344);
+            this.btCancel.Location = new System.Drawing.Point(264, 344);
             this.btCancel.Name = "btCancel";
             this.btCancel.Size = new System.Drawing.Size(110, 30);
-            this.btCancel.TabIndex = 9;
+            this.btCancel.TabIndex = 10;
             this.btCancel.Text = "&Close";
             this.btCancel.UseVisualStyleBackColor = true;
             this.btCancel.Click += new System.EventHandler(this.btCancel_Click);
@@ -121,6 +132,7 @@ namespace ZenviTra
             this.Controls.Add(this.btSearch);
             this.Controls.Add(this.dtG01);
             this.Controls.Add(this.lbNumberItems);
+            this.Controls.Add(this.btPrint);
             this.Controls.Add(this.btCancel);
             this.Name = "fStockOutDetail";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -140,6 +152,7 @@ namespace ZenviTra
         public System.Windows.Forms.Button btSearch;
         public Janus.Windows.GridEX.GridEX dtG01;
         public System.Windows.Forms.Label lbNumberItems;
+        public System.Windows.Forms.Button btPrint;
         public System.Windows.Forms.Button btCancel;
     }
 }

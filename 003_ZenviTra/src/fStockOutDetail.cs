@@ -174,6 +174,36 @@ namespace ZenviTra
             }
         }
 
+        /// <summary>Prints the selected transfer documents (StockOutPrint), on the paper picked in fPrinterSelect.</summary>
+        private void btPrint_Click(object sender, System.EventArgs e)
+        {
+            if (dtG01.SelectedItems.Count <= 0)
+            {
+                MessageBox.Show("กรุณาเลือกรายการ ที่ต้องการพิมพ์ ก่อนกดปุ่ม Print !", "Guide message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            fPrinterSelect f = new fPrinterSelect();
+            f.myClass = myClass;
+            if (f.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            StockOutPrint Print = new StockOutPrint();
+            Print.myClass = myClass;
+            Print.iPaperSize = f.rbPaper9x11.Checked ? 3 : 2;
+            Print.bPrintSerialNumber = myClass.bCanUseSerial;
+            Print.lBranchNumberArray = new long[dtG01.SelectedItems.Count];
+            Print.lSOutIDArray = new long[dtG01.SelectedItems.Count];
+            for (int i = 0; i < dtG01.SelectedItems.Count; i++)
+            {
+                Print.lBranchNumberArray[i] = Convert.ToInt32(dtG01.GetRow(dtG01.SelectedItems[i].Position).Cells["BranchNumber"].Value);
+                Print.lSOutIDArray[i] = Convert.ToInt32(dtG01.GetRow(dtG01.SelectedItems[i].Position).Cells["ID"].Value);
+            }
+            Print.m_strPrinterName = f.cbPrinter.Text;
+            Print.m_bPrintPreview = f.cbPrintPreview.Checked;
+            Print.Print();
+        }
+
         private void btCancel_Click(object sender, System.EventArgs e)
         {
             Close();
