@@ -16,6 +16,7 @@ namespace ZenviTra
             this.lbNumberItems = new System.Windows.Forms.Label();
             this.dtG02 = new Janus.Windows.GridEX.GridEX();
             this.lbNumberItems2 = new System.Windows.Forms.Label();
+            this.btPrint = new System.Windows.Forms.Button();
             this.btCancel = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dtG01)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtG02)).BeginInit();
@@ -98,12 +99,22 @@ namespace ZenviTra
             this.lbNumberItems2.Text = "0 รายการ";
             this.lbNumberItems2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
+            // btPrint
+            // 
+            this.btPrint.Location = new System.Drawing.Point(148, 399);
+            this.btPrint.Name = "btPrint";
+            this.btPrint.Size = new System.Drawing.Size(110, 30);
+            this.btPrint.TabIndex = 9;
+            this.btPrint.Text = "&Print";
+            this.btPrint.UseVisualStyleBackColor = true;
+            this.btPrint.Click += new System.EventHandler(this.btPrint_Click);
+            // 
             // btCancel
             // 
-            this.btCancel.Location = new System.Drawing.Point(148, 399);
+            this.btCancel.Location = new System.Drawing.Point(264, 399);
             this.btCancel.Name = "btCancel";
             this.btCancel.Size = new System.Drawing.Size(110, 30);
-            this.btCancel.TabIndex = 9;
+            this.btCancel.TabIndex = 10;
             this.btCancel.Text = "&Close";
             this.btCancel.UseVisualStyleBackColor = true;
             this.btCancel.Click += new System.EventHandler(this.btCancel_Click);
@@ -122,6 +133,7 @@ namespace ZenviTra
             this.Controls.Add(this.lbNumberItems);
             this.Controls.Add(this.dtG02);
             this.Controls.Add(this.lbNumberItems2);
+            this.Controls.Add(this.btPrint);
             this.Controls.Add(this.btCancel);
             this.Name = "fStockAdjustmentDetail";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -142,6 +154,7 @@ namespace ZenviTra
         public System.Windows.Forms.Label lbNumberItems;
         public Janus.Windows.GridEX.GridEX dtG02;
         public System.Windows.Forms.Label lbNumberItems2;
+        public System.Windows.Forms.Button btPrint;
         public System.Windows.Forms.Button btCancel;
     }
 }

@@ -154,6 +154,41 @@ namespace ZenviTra
             ShowDetail();
         }
 
+        /// <summary>Prints the selected adjustments (StockAdjustmentPrint), as fStockAdjustment prints its own.</summary>
+        private void btPrint_Click(object sender, System.EventArgs e)
+        {
+            if (dtG01.SelectedItems.Count <= 0)
+            {
+                MessageBox.Show("กรุณาเลือกรายการ ที่ต้องการพิมพ์ ก่อนกดปุ่ม Print !", "Guide message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            fStockAdjustmentPrintSelect f = new fStockAdjustmentPrintSelect();
+            f.myClass = myClass;
+            f.lLoginONumber = lLoginONumber;
+            if (f.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            StockAdjustmentPrint Print = new StockAdjustmentPrint();
+            Print.myClass = myClass;
+            Print.iPaperSize = f.iPaperSize;
+            Print.bPrintSerialNumber = f.bPrintSerialNumber;
+            Print.iCountStockAdjust = 0;
+            Print.iCountLine = 0;
+            Print.iCountPage = 0;
+            Print.iCountItem = 0;
+            Print.lBranchNumberArray = new long[dtG01.SelectedItems.Count];
+            Print.lStockAdjustIDArray = new long[dtG01.SelectedItems.Count];
+            for (int i = 0; i < dtG01.SelectedItems.Count; i++)
+            {
+                Print.lBranchNumberArray[i] = myClass.BranchNumber;
+                Print.lStockAdjustIDArray[i] = Convert.ToInt32(dtG01.GetRow(dtG01.SelectedItems[i].Position).Cells["ID"].Value);
+            }
+            Print.m_strPrinterName = f.cbPrinter.Text;
+            Print.m_bPrintPreview = f.cbPrintPreview.Checked;
+            Print.Print();
+        }
+
         private void btCancel_Click(object sender, System.EventArgs e)
         {
             Close();
