@@ -486,7 +486,7 @@ namespace ZenviTra
             f.lbSUnit1.Text = myClass.GetProductSUnitName(Convert.ToInt32(f.lbPN.Text));
             f.lbSUnit2.Text = f.lbSUnit1.Text;
             f.lbSUnit3.Text = f.lbSUnit1.Text;
-            f.iMode = 3;
+            f.iMode = 5;    // Show Serial Number from SOutSN (fStockSerial)
             f.fPStockOut = this;
             f.myClass = myClass;
             f.lLoginONumber = lLoginONumber;
