@@ -349,4 +349,30 @@ public class ProductsTests
         Assert.Equal(new[] { "กรุณาเลือก กลุ่มสินค้า หรือ ยี่ห้อสินค้า ที่จะจัดโปรโมชั่น\nก่อนกดปุ่ม OK!" }, messages);
         f.Close();
     }
+    [Fact]
+    public void ShippingLabelAddPicksCustomersFromTheCustomerList()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtship");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "Somchai", "Address", "1 Sukhumvit Rd", "Status", DBNull.Value);
+        }
+        fPrintShippingLabel f = new fPrintShippingLabel { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            // what fPrintShippingLabel's Add opens: the customer list in iMode 2
+            fCustomer fc = new fCustomer { fPPrintShippingLabel = f, iMode = 2, myClass = myClass, lLoginONumber = 1 };
+            fc.Show();
+            Control<Button>(fc, "btSearch").PerformClick();
+            for (int i = 0; i < fc.dtGCustomer.RowCount; i++) if (Convert.ToString(fc.dtGCustomer.GetRow(i).Cells["Name"].Value) == "Somchai") fc.dtGCustomer.Row = i;
+            Control<Button>(fc, "btOK").PerformClick();
+        });
+        Assert.Empty(messages);
+        Assert.Equal(1, f.dtG01.RowCount);
+        Assert.Equal("Somchai", f.dtG01.GetRow(0).Cells["CustomerName"].Value);
+        f.Close();
+    }
 }
