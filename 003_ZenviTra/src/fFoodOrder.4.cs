@@ -206,6 +206,13 @@ namespace ZenviTra
             ShowHotProduct(m_iHotProductPage);
         }
 
+        private void fFoodOrder_Shown(object sender, EventArgs e)
+        {
+            // The form may open already maximized, so no size change follows Load; the first
+            // page of groups is laid out here as well.
+            fFoodOrder_SizeChanged(sender, e);
+        }
+
         private void btHotProductGroupPageRight_Click(object sender, EventArgs e)
         {
             if (m_iHotProductGroupPage < m_iHotProductGroupMaxPage)

@@ -123,6 +123,7 @@ namespace ZenviTra
             lvHotProduct.Scrollable = false;
             lvHotProduct.Size = new System.Drawing.Size(560, 498);
             lvHotProduct.UseCompatibleStateImageBehavior = false;
+            lvHotProduct.MouseUp += new System.Windows.Forms.MouseEventHandler(lvHotProduct_MouseUp);
             // 
             // lbHotProductGroupPage
             // 
@@ -358,6 +359,7 @@ namespace ZenviTra
             btClear.Size = new System.Drawing.Size(82, 60);
             btClear.Text = "- All";
             btClear.UseVisualStyleBackColor = false;
+            btClear.Click += new System.EventHandler(btClear_Click);
             // 
             // btDeleteRow
             // 
@@ -369,6 +371,7 @@ namespace ZenviTra
             btDeleteRow.Size = new System.Drawing.Size(82, 60);
             btDeleteRow.Text = "- Line";
             btDeleteRow.UseVisualStyleBackColor = false;
+            btDeleteRow.Click += new System.EventHandler(btDeleteRow_Click);
             // 
             // btDelete1
             // 
@@ -380,6 +383,7 @@ namespace ZenviTra
             btDelete1.Size = new System.Drawing.Size(82, 60);
             btDelete1.Text = "- 1";
             btDelete1.UseVisualStyleBackColor = false;
+            btDelete1.Click += new System.EventHandler(btDelete1_Click);
             // 
             // lbTotalUnit
             // 
@@ -402,6 +406,7 @@ namespace ZenviTra
             btNumber.Size = new System.Drawing.Size(87, 62);
             btNumber.Text = "X (จำนวน)";
             btNumber.UseVisualStyleBackColor = false;
+            btNumber.Click += new System.EventHandler(btNumber_Click);
             // 
             // lbNumber
             // 
@@ -436,6 +441,7 @@ namespace ZenviTra
             btTakeHome.Size = new System.Drawing.Size(133, 62);
             btTakeHome.Text = "Take Home (กลับบ้าน)";
             btTakeHome.UseVisualStyleBackColor = false;
+            btTakeHome.Click += new System.EventHandler(btTakeHome_Click);
             // 
             // btEditLangPageFoodOrder
             // 
@@ -474,6 +480,7 @@ namespace ZenviTra
             btOK.Text = "&OK (Save)";
             btOK.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             btOK.UseVisualStyleBackColor = false;
+            btOK.Click += new System.EventHandler(btOK_Click);
             // 
             // btCancel
             // 
@@ -511,6 +518,7 @@ namespace ZenviTra
             Text = "Food Order (สั่งอาหาร)";
             WindowState = System.Windows.Forms.FormWindowState.Maximized;
             Load += new System.EventHandler(fFoodOrder_Load);
+            Shown += new System.EventHandler(fFoodOrder_Shown);
             SizeChanged += new System.EventHandler(fFoodOrder_SizeChanged);
             ((System.ComponentModel.ISupportInitialize)(dtGProduct)).EndInit();
             pnHotProductGroup.ResumeLayout(false);
