@@ -358,6 +358,38 @@ namespace ZenviTra
             }
         }
 
+        /// <summary>
+        /// Offers the comments in use (FoodOrderComment) for the selected new dish; the one
+        /// picked becomes the dish's comment.
+        /// </summary>
+        private void btComment_Click(object sender, EventArgs e)
+        {
+            if (dtGProduct.Row < 0 || dtGProduct.RowCount == 0 || FoodOrderCommentDataSet.Tables.Count == 0)
+            {
+                return;
+            }
+            long lItem = Convert.ToInt32(dtGProduct.GetRow(dtGProduct.Row).Cells["Item"].Value);
+            ContextMenuStrip cmsComment = new ContextMenuStrip();
+            foreach (DataRow drComment in FoodOrderCommentDataSet.Tables["FoodOrderComment"].Rows)
+            {
+                ToolStripItem tsi = cmsComment.Items.Add(Convert.ToString(drComment["Name"]).TrimEnd());
+                tsi.Click += delegate (object s, EventArgs ev) { SetComment(lItem, ((ToolStripItem)s).Text); };
+            }
+            cmsComment.Show(btComment, 0, btComment.Height);
+        }
+
+        private void SetComment(long ItemIn, string CommentIn)
+        {
+            foreach (DataRow dr in TableFoodOrderDataSet.Tables["TableFoodOrder"].Select("Item = " + ItemIn.ToString() + " AND SItem = 0"))
+            {
+                dr["Comment"] = CommentIn;
+            }
+            foreach (DataRow dr in ProductDataSet.Tables["Product"].Select("Item = " + ItemIn.ToString()))
+            {
+                dr["Comment"] = CommentIn;
+            }
+        }
+
         private void btDelete1_Click(object sender, EventArgs e)
         {
             CancelSelectedLine(false, "btDelete1_Click");

@@ -430,6 +430,7 @@ namespace ZenviTra
             btComment.Size = new System.Drawing.Size(125, 62);
             btComment.Text = "Comment (หมายเหตุ)";
             btComment.UseVisualStyleBackColor = false;
+            btComment.Click += new System.EventHandler(btComment_Click);
             // 
             // btTakeHome
             // 
