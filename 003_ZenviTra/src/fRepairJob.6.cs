@@ -42,6 +42,25 @@ namespace ZenviTra
             cnDB.Close();
         }
 
+        /// <summary>
+        /// A new job is written by fRepairJobAddEdit in add mode (0), which also adds its row to
+        /// the list.
+        /// </summary>
+        private void btAdd_Click(object sender, EventArgs e)
+        {
+            fRepairJobAddEdit fAddEdit = new fRepairJobAddEdit();
+            fAddEdit.fParent = this;
+            fAddEdit.iMode = 0;
+            fAddEdit.myClass = myClass;
+            fAddEdit.lLoginONumber = lLoginONumber;
+            fAddEdit.iSellWorkingTime = iSellWorkingTime;
+            fAddEdit.m_bCanEditSell = m_bCanEditSell;
+            fAddEdit.m_bCanCancelSell = m_bCanCancelSell;
+            fAddEdit.m_bCanSell = m_bCanSell;
+            fAddEdit.ShowDialog();
+            SetJobStatusButton();
+        }
+
         private void btDelete_Click(object sender, EventArgs e)
         {
             btDeleteClick();

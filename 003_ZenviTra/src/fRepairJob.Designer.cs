@@ -511,6 +511,7 @@ namespace ZenviTra
             this.btAdd.BackColor = global::System.Drawing.Color.Yellow;
             this.btAdd.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btAdd.UseVisualStyleBackColor = false;
+            this.btAdd.Click += new global::System.EventHandler(this.btAdd_Click);
             // 
             // btEdit
             // 
