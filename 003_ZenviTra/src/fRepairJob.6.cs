@@ -42,6 +42,83 @@ namespace ZenviTra
             cnDB.Close();
         }
 
+        private void btCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        /// <summary>
+        /// Lists the jobs that match the filled-in criteria (text fields match any part), with the
+        /// open sell bill of each job, then shows the totals.
+        /// </summary>
+        private void btSearch_Click(object sender, EventArgs e)
+        {
+            SqlConnection cnDB = new SqlConnection(myClass.ConnectionString);
+            SqlCommand cmd = cnDB.CreateCommand();
+            string strWhere = "RepairJob.DateStart >= @StartDate AND RepairJob.DateStart <= @EndDate";
+
+            dtSearchStartDate = new DateTime(dpStartDate.Value.Year, dpStartDate.Value.Month, dpStartDate.Value.Day, 0, 0, 0, 0);
+            dtSearchEndDate = new DateTime(dpEndDate.Value.Year, dpEndDate.Value.Month, dpEndDate.Value.Day, 23, 59, 59, 997);
+            cmd.Parameters.AddWithValue("@StartDate", dtSearchStartDate);
+            cmd.Parameters.AddWithValue("@EndDate", dtSearchEndDate);
+            // Index 0 of the branch list is "all branches"; the others read "number - name".
+            if (cbBranchName.SelectedIndex > 0)
+            {
+                strWhere += " AND RepairJob.BranchNumber = @BranchNumber";
+                cmd.Parameters.AddWithValue("@BranchNumber", Convert.ToInt32(cbBranchName.Text.Substring(0, cbBranchName.Text.IndexOf(' '))));
+            }
+            // Job status n sits at index n + 1, index 0 is every status.
+            if (cbJobStatus.SelectedIndex > 0)
+            {
+                strWhere += " AND RepairJob.JobStatus = @JobStatus";
+                cmd.Parameters.AddWithValue("@JobStatus", cbJobStatus.SelectedIndex - 1);
+            }
+            if (cbStatus.SelectedIndex == 1)
+            {
+                strWhere += " AND RepairJob.Status IS NULL";
+            }
+            else if (cbStatus.SelectedIndex == 2)
+            {
+                strWhere += " AND RepairJob.Status IS NOT NULL";
+            }
+            int iID;
+            if (int.TryParse(tbID.Text.Trim(), out iID) && (iID > 0))
+            {
+                strWhere += " AND RepairJob.ID = @ID";
+                cmd.Parameters.AddWithValue("@ID", iID);
+            }
+            TextBox[] tbCriteria = { tbBillNumber, tbCustomerName, tbCustomerTel, tbCustomerMobile, tbProductDetail, tbGroupName, tbBrandName, tbModel, tbSN, tbSymptom, tbFixDetail, tbComment };
+            string[] sColumns = { "BillNumber", "CustomerName", "CustomerTel", "CustomerMobile", "ProductDetail", "GroupName", "BrandName", "Model", "SN", "Symptom", "FixDetail", "Comment" };
+            for (int i = 0; i < tbCriteria.Length; i++)
+            {
+                if (tbCriteria[i].Text.Trim() != "")
+                {
+                    strWhere += " AND RepairJob." + sColumns[i] + " LIKE @" + sColumns[i];
+                    cmd.Parameters.AddWithValue("@" + sColumns[i], "%" + tbCriteria[i].Text.Trim() + "%");
+                }
+            }
+            cmd.CommandText = "SELECT RepairJob.BranchNumber,RTRIM(Branch.BranchName) AS 'BranchName',RepairJob.ID,RTRIM(RepairJob.BillNumber) AS 'BillNumber',RepairJob.DateStart,RepairJob.JobStatus,RepairJob.CustomerNumber,CAST(ISNULL(Sell.Paid,0) AS int) AS 'SellPaid',CAST(ISNULL(Sell.TotalPrice,0) AS money) AS 'SellTotalPrice',RTRIM(RepairJob.CustomerName) AS 'CustomerName',RTRIM(RepairJob.CustomerTel) AS 'CustomerTel',RTRIM(RepairJob.CustomerMobile) AS 'CustomerMobile',CAST(ISNULL(Sell.SellNumber,0) AS int) AS 'SellID',CAST(ISNULL(Sell.BillNumber,'') AS [char](20)) AS 'SellBillNumber',RTRIM(RepairJob.ProductDetail) AS 'ProductDetail',RTRIM(RepairJob.GroupName) AS 'GroupName',RTRIM(RepairJob.BrandName) AS 'BrandName',RTRIM(RepairJob.Model) AS 'Model',RTRIM(RepairJob.SN) AS 'SN',RTRIM(RepairJob.Accessory) AS 'Accessory',RTRIM(RepairJob.Symptom) AS 'Symptom',RepairJob.DateFinishEstimate,RTRIM(RepairJob.FixDetail) AS 'FixDetail',RepairJob.CostRepair,RepairJob.DateFinish,RepairJob.DateReturn,RTRIM(RepairJob.Comment) AS 'Comment',RepairJob.OfficerNumber,RTRIM(Officer.Name) AS 'OfficerName',RepairJob.Status,RTRIM(COff.Name) AS 'COName',RepairJob.CTime,RTRIM(UOff.Name) AS 'UOName',RepairJob.UTime FROM RepairJob LEFT OUTER JOIN Branch ON RepairJob.BranchNumber = Branch.BranchNumber LEFT OUTER JOIN Officer ON RepairJob.OfficerNumber = Officer.OfficerNumber LEFT OUTER JOIN Officer COff ON RepairJob.CONumber = COff.OfficerNumber LEFT OUTER JOIN Officer UOff ON RepairJob.UONumber = UOff.OfficerNumber LEFT OUTER JOIN Sell ON RepairJob.BranchNumber = Sell.BranchNumber AND RepairJob.BillNumber = Sell.RepairJobBillNumber AND Sell.Status IS NULL WHERE " + strWhere + " ORDER BY RepairJob.DateStart ASC";
+
+            this.Cursor = Cursors.WaitCursor;
+            try
+            {
+                SqlDataAdapter adapter = new SqlDataAdapter(cmd);
+                RepairJobDataSet.Tables["RepairJob"].Rows.Clear();
+                adapter.Fill(RepairJobDataSet, "RepairJob");
+                adapter.Dispose();
+                dtG01.AutoSizeColumns();
+                lbNumberItems.Text = RepairJobDataSet.Tables["RepairJob"].Rows.Count.ToString();
+                pbPercent.Visible = true;
+                ShowTotal();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            this.Cursor = Cursors.Default;
+            SetJobStatusButton();
+        }
+
         /// <summary>
         /// A new job is written by fRepairJobAddEdit in add mode (0), which also adds its row to
         /// the list.

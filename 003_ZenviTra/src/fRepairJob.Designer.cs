@@ -436,6 +436,7 @@ namespace ZenviTra
             this.btSearch.BackColor = global::System.Drawing.Color.LightSkyBlue;
             this.btSearch.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btSearch.UseVisualStyleBackColor = false;
+            this.btSearch.Click += new global::System.EventHandler(this.btSearch_Click);
             // 
             // lbRepairJobDetail
             // 
@@ -684,6 +685,7 @@ namespace ZenviTra
             this.btCancel.BackColor = global::System.Drawing.Color.Salmon;
             this.btCancel.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btCancel.UseVisualStyleBackColor = false;
+            this.btCancel.Click += new global::System.EventHandler(this.btCancel_Click);
             this.btCancel.DialogResult = global::System.Windows.Forms.DialogResult.Cancel;
             // 
             // tbCopy
