@@ -187,11 +187,9 @@ namespace ZenviTra
 						drowCompany["ID"] = 0;
 						drowCompany["Name"] = ZenviTra.fAutorunBillNumber.tCompanyName;
 						this.CompanyDataSet.Tables["Company"].Rows.InsertAt(drowCompany,0);
-						// The bound source is the whole DataSet, so the member paths are prefixed
-						// with the table name.
-						this.cbCompany.ValueMember = "Company.ID";
-						this.cbCompany.DisplayMember = "Company.Name";
-						this.cbCompany.DataSource = this.CompanyDataSet;
+						this.cbCompany.ValueMember = "ID";
+						this.cbCompany.DisplayMember = "Name";
+						this.cbCompany.DataSource = this.CompanyDataSet.Tables["Company"];
 						this.cbCompany.SelectedIndex = 0;
 					}
 					catch (Exception ex01)

@@ -169,11 +169,9 @@ namespace ZenviTra
                     n_rowNew["BFINumber"] = 0;
                     n_rowNew["Name"] = tBFIName;
                     BFIDataSet.Tables["BFI"].Rows.InsertAt(n_rowNew, 0);
-                    // The members are "table.column" paths into the whole DataSet, so the table
-                    // name must stay "BFI" as filled above.
-                    cbBFI.ValueMember = "BFI.BFINumber";
-                    cbBFI.DisplayMember = "BFI.Name";
-                    cbBFI.DataSource = BFIDataSet;
+                    cbBFI.ValueMember = "BFINumber";
+                    cbBFI.DisplayMember = "Name";
+                    cbBFI.DataSource = BFIDataSet.Tables["BFI"];
                     cbBFI.SelectedIndex = 0;
                 }
                 catch (Exception e3)

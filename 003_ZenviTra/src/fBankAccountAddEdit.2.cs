@@ -80,11 +80,9 @@ namespace ZenviTra
                     // chosen" with SelectedIndex <= 0.
                     BFIDataSet.Tables["BFI"].Rows.InsertAt(dr,0);
 
-                    // The DataSource is the DataSet, not the table, so both members need the
-                    // "BFI." table prefix.
-                    cbBFI.ValueMember = "BFI.BFINumber";
-                    cbBFI.DisplayMember = "BFI.Name";
-                    cbBFI.DataSource = BFIDataSet;
+                    cbBFI.ValueMember = "BFINumber";
+                    cbBFI.DisplayMember = "Name";
+                    cbBFI.DataSource = BFIDataSet.Tables["BFI"];
                     cbBFI.SelectedIndex = 0;
                 }
                 catch (Exception Tah)

@@ -252,11 +252,9 @@ namespace ZenviTra
                     dr["Name"] = tProductColorName;
                     ProductColorDataSet.Tables["ProductColor"].Rows.InsertAt(dr, 0);
 
-                    // The member names carry the table prefix because DataSource is the whole
-                    // DataSet, not the table.
-                    cbProductColor.ValueMember = "ProductColor.ID";
-                    cbProductColor.DisplayMember = "ProductColor.Name";
-                    cbProductColor.DataSource = ProductColorDataSet;
+                    cbProductColor.ValueMember = "ID";
+                    cbProductColor.DisplayMember = "Name";
+                    cbProductColor.DataSource = ProductColorDataSet.Tables["ProductColor"];
                     cbProductColor.SelectedIndex = 0;
 
                 }

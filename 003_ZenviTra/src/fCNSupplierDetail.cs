@@ -222,9 +222,9 @@ namespace ZenviTra
                     myDataRow["NumClient"] = 0;
                     BranchDataSet.Tables["Branch"].Rows.InsertAt(myDataRow, 0);
 
-                    this.cbBranchName.ValueMember = "Branch.BranchNumber";
-                    this.cbBranchName.DisplayMember = "Branch.BranchName";
-                    this.cbBranchName.DataSource = BranchDataSet;
+                    this.cbBranchName.ValueMember = "BranchNumber";
+                    this.cbBranchName.DisplayMember = "BranchName";
+                    this.cbBranchName.DataSource = BranchDataSet.Tables["Branch"];
 
                     // The combo starts on the login branch; when the user may not view other
                     // branches it is disabled below and stays fixed on this value.

@@ -126,11 +126,9 @@ namespace ZenviTra
                     dr["Name"] = m_strFormLangObjectText; 
                     ProvinceDataSet.Tables["Province"].Rows.InsertAt(dr, 0);
   
-                    // The source is the whole DataSet, so members are qualified by table name
-                    // ("Province.ID") rather than just the column name.
-                    cbProvince.ValueMember = "Province.ID";
-                    cbProvince.DisplayMember = "Province.Name";
-                    cbProvince.DataSource = ProvinceDataSet;
+                    cbProvince.ValueMember = "ID";
+                    cbProvince.DisplayMember = "Name";
+                    cbProvince.DataSource = ProvinceDataSet.Tables["Province"];
 
                     cbProvince.SelectedIndex = 0; 
                 }
@@ -863,9 +861,9 @@ namespace ZenviTra
                     dr["Name"] = m_strFormLangObjectText; 
                     ProvinceDataSet.Tables["Province"].Rows.InsertAt(dr, 0);
 
-                    cbProvince.ValueMember = "Province.ID";
-                    cbProvince.DisplayMember = "Province.Name";
-                    cbProvince.DataSource = ProvinceDataSet;
+                    cbProvince.ValueMember = "ID";
+                    cbProvince.DisplayMember = "Name";
+                    cbProvince.DataSource = ProvinceDataSet.Tables["Province"];
 
                     cbProvince.SelectedValue = iOldProvinceID;
                 }

@@ -209,11 +209,9 @@ namespace ZenviTra {
                     newRow["Name"] = tProductGroupName;
                     ProductGroupDataSet.Tables["ProductGroup"].Rows.InsertAt(newRow, 0);
 
-                    // ValueMember and DisplayMember carry the table name because the DataSource is
-                    // the whole DataSet, not the table itself.
-                    cbProductGroup.ValueMember = "ProductGroup.ID";
-                    cbProductGroup.DisplayMember = "ProductGroup.Name";
-                    cbProductGroup.DataSource = ProductGroupDataSet;
+                    cbProductGroup.ValueMember = "ID";
+                    cbProductGroup.DisplayMember = "Name";
+                    cbProductGroup.DataSource = ProductGroupDataSet.Tables["ProductGroup"];
                     // Setting the index here can raise SelectedIndexChanged while the suppression
                     // flag is still false.
                     cbProductGroup.SelectedIndex = 0;
@@ -241,9 +239,9 @@ namespace ZenviTra {
                     newRow["Name"] = tBrandName;
                     BrandDataSet.Tables["Brand"].Rows.InsertAt(newRow, 0);
 
-                    cbBrand.ValueMember = "Brand.ID";
-                    cbBrand.DisplayMember = "Brand.Name";
-                    cbBrand.DataSource = BrandDataSet;
+                    cbBrand.ValueMember = "ID";
+                    cbBrand.DisplayMember = "Name";
+                    cbBrand.DataSource = BrandDataSet.Tables["Brand"];
                     cbBrand.SelectedIndex = 0;
                 }
                 catch (Exception myException) {

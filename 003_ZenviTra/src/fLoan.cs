@@ -596,9 +596,9 @@ namespace ZenviTra
 					BFIDataSet.Tables["BFI"].Rows.InsertAt(NewBankRow,0);
 
 					// Bind To Combo
-					cbBFI.ValueMember = "BFI.BFINumber";
-					cbBFI.DisplayMember = "BFI.Name";
-					cbBFI.DataSource = BFIDataSet;
+					cbBFI.ValueMember = "BFINumber";
+					cbBFI.DisplayMember = "Name";
+					cbBFI.DataSource = BFIDataSet.Tables["BFI"];
 					cbBFI.SelectedIndex = 0;
 				}
 				catch (Exception Ex)

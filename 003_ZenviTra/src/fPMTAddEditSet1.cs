@@ -147,9 +147,9 @@ namespace ZenviTra
 
                     ProductGroupDataSet.Tables["ProductGroup"].Rows.InsertAt(SelectListRow, 0);
 
-                    cbProductGroup.ValueMember = "ProductGroup.ID";
-                    cbProductGroup.DisplayMember = "ProductGroup.Name";
-                    cbProductGroup.DataSource = ProductGroupDataSet;
+                    cbProductGroup.ValueMember = "ID";
+                    cbProductGroup.DisplayMember = "Name";
+                    cbProductGroup.DataSource = ProductGroupDataSet.Tables["ProductGroup"];
 
                     cbProductGroup.SelectedIndex = 0;
                 }
@@ -182,9 +182,9 @@ namespace ZenviTra
 
                     BrandDataSet.Tables["Brand"].Rows.InsertAt(SelectListRow, 0);
 
-                    cbBrand.ValueMember = "Brand.ID";
-                    cbBrand.DisplayMember = "Brand.Name";
-                    cbBrand.DataSource = BrandDataSet;
+                    cbBrand.ValueMember = "ID";
+                    cbBrand.DisplayMember = "Name";
+                    cbBrand.DataSource = BrandDataSet.Tables["Brand"];
 
                     cbBrand.SelectedIndex = 0;
                 }

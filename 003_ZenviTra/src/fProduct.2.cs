@@ -232,11 +232,9 @@ namespace ZenviTra
                     myClass.GetObjectFromFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeText, "tAllCategory", out m_strFormLangObjectText, out m_fFormLangFont);
                     drNew["Name"] = m_strFormLangObjectText;
                     CategoryDataSet.Tables["Category"].Rows.InsertAt(drNew, 0);
-                    // The DataSource is the whole DataSet, so the value and display members must
-                    // be qualified with the table name.
-                    cbCategory.ValueMember = "Category.ID";
-                    cbCategory.DisplayMember = "Category.Name";
-                    cbCategory.DataSource = CategoryDataSet;
+                    cbCategory.ValueMember = "ID";
+                    cbCategory.DisplayMember = "Name";
+                    cbCategory.DataSource = CategoryDataSet.Tables["Category"];
                     cbCategory.SelectedIndex = 0;
                 }
                 catch (Exception ex)
@@ -267,11 +265,9 @@ namespace ZenviTra
                     myClass.GetObjectFromFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeText, "tAllProductGroup", out m_strFormLangObjectText, out m_fFormLangFont);
                     drNew["Name"] = m_strFormLangObjectText;
                     ProductGroupDataSet.Tables["ProductGroup"].Rows.InsertAt(drNew, 0);
-                    // Same pattern as the category list: table-qualified members and an ID 0 "all"
-                    // row at index 0.
-                    cbProductGroup.ValueMember = "ProductGroup.ID";
-                    cbProductGroup.DisplayMember = "ProductGroup.Name";
-                    cbProductGroup.DataSource = ProductGroupDataSet;
+                    cbProductGroup.ValueMember = "ID";
+                    cbProductGroup.DisplayMember = "Name";
+                    cbProductGroup.DataSource = ProductGroupDataSet.Tables["ProductGroup"];
                     cbProductGroup.SelectedIndex = 0;
                 }
                 catch (Exception ex)
@@ -303,9 +299,9 @@ namespace ZenviTra
                     drNew["Name"] = m_strFormLangObjectText;
                     BrandDataSet.Tables["Brand"].Rows.InsertAt(drNew, 0);
                     // Same pattern: the brand list starts on the ID 0 "all" row.
-                    cbBrand.ValueMember = "Brand.ID";
-                    cbBrand.DisplayMember = "Brand.Name";
-                    cbBrand.DataSource = BrandDataSet;
+                    cbBrand.ValueMember = "ID";
+                    cbBrand.DisplayMember = "Name";
+                    cbBrand.DataSource = BrandDataSet.Tables["Brand"];
                     cbBrand.SelectedIndex = 0;
                 }
                 catch (Exception ex)
@@ -338,9 +334,9 @@ namespace ZenviTra
                     ProductColorDataSet.Tables["ProductColor"].Rows.InsertAt(drNew, 0);
                     // Same pattern: the colour list starts on the ID 0 "all" row, even when the
                     // colour controls are hidden.
-                    cbProductColor.ValueMember = "ProductColor.ID";
-                    cbProductColor.DisplayMember = "ProductColor.Name";
-                    cbProductColor.DataSource = ProductColorDataSet;
+                    cbProductColor.ValueMember = "ID";
+                    cbProductColor.DisplayMember = "Name";
+                    cbProductColor.DataSource = ProductColorDataSet.Tables["ProductColor"];
                     cbProductColor.SelectedIndex = 0;
                 }
                 catch (Exception ex)
@@ -373,9 +369,9 @@ namespace ZenviTra
                     ProductSizeDataSet.Tables["ProductSize"].Rows.InsertAt(drNew, 0);
                     // Same pattern: the size list starts on the ID 0 "all" row, even when the size
                     // controls are hidden.
-                    cbProductSize.ValueMember = "ProductSize.ID";
-                    cbProductSize.DisplayMember = "ProductSize.Name";
-                    cbProductSize.DataSource = ProductSizeDataSet;
+                    cbProductSize.ValueMember = "ID";
+                    cbProductSize.DisplayMember = "Name";
+                    cbProductSize.DataSource = ProductSizeDataSet.Tables["ProductSize"];
                     cbProductSize.SelectedIndex = 0;
                 }
                 catch (Exception ex)

@@ -222,9 +222,9 @@ namespace ZenviTra
                     ProductGroupDataSet.Tables["ProductGroup"].Rows.InsertAt(thisRow, 0);
 
                     // Set Data To Combo Box
-                    cbProductGroup.ValueMember = "ProductGroup.ID";
-                    cbProductGroup.DisplayMember = "ProductGroup.Name";
-                    cbProductGroup.DataSource = ProductGroupDataSet;
+                    cbProductGroup.ValueMember = "ID";
+                    cbProductGroup.DisplayMember = "Name";
+                    cbProductGroup.DataSource = ProductGroupDataSet.Tables["ProductGroup"];
                     cbProductGroup.SelectedIndex = 0;
                 }
                 catch (Exception err) { bDB = false; strErrorMessage = err.Message; }
@@ -248,9 +248,9 @@ namespace ZenviTra
                     BrandDataSet.Tables["Brand"].Rows.InsertAt(thisRow, 0);
 
                     // Set Data To Combo Box
-                    cbBrand.ValueMember = "Brand.ID";
-                    cbBrand.DisplayMember = "Brand.Name";
-                    cbBrand.DataSource = BrandDataSet;
+                    cbBrand.ValueMember = "ID";
+                    cbBrand.DisplayMember = "Name";
+                    cbBrand.DataSource = BrandDataSet.Tables["Brand"];
                     cbBrand.SelectedIndex = 0;
                 }
                 catch (Exception err) { bDB = false; strErrorMessage = err.Message; }
@@ -274,9 +274,9 @@ namespace ZenviTra
                     ProductColorDataSet.Tables["ProductColor"].Rows.InsertAt(thisRow, 0);
 
                     // Set Data To Combo Box
-                    cbProductColor.ValueMember = "ProductColor.ID";
-                    cbProductColor.DisplayMember = "ProductColor.Name";
-                    cbProductColor.DataSource = ProductColorDataSet;
+                    cbProductColor.ValueMember = "ID";
+                    cbProductColor.DisplayMember = "Name";
+                    cbProductColor.DataSource = ProductColorDataSet.Tables["ProductColor"];
                     cbProductColor.SelectedIndex = 0;
                 }
                 catch (Exception err) { bDB = false; strErrorMessage = err.Message; }
@@ -300,9 +300,9 @@ namespace ZenviTra
                     ProductSizeDataSet.Tables["ProductSize"].Rows.InsertAt(thisRow, 0);
 
                     // Set Data To Combo Box
-                    cbProductSize.ValueMember = "ProductSize.ID";
-                    cbProductSize.DisplayMember = "ProductSize.Name";
-                    cbProductSize.DataSource = ProductSizeDataSet;
+                    cbProductSize.ValueMember = "ID";
+                    cbProductSize.DisplayMember = "Name";
+                    cbProductSize.DataSource = ProductSizeDataSet.Tables["ProductSize"];
                     cbProductSize.SelectedIndex = 0;
                 }
                 catch (Exception err) { bDB = false; strErrorMessage = err.Message; }
@@ -326,9 +326,9 @@ namespace ZenviTra
                     ProductVolumeDataSet.Tables["ProductVolume"].Rows.InsertAt(thisRow, 0);
 
                     // Set Data To Combo Box
-                    cbProductVolume.ValueMember = "ProductVolume.ID";
-                    cbProductVolume.DisplayMember = "ProductVolume.Name";
-                    cbProductVolume.DataSource = ProductVolumeDataSet;
+                    cbProductVolume.ValueMember = "ID";
+                    cbProductVolume.DisplayMember = "Name";
+                    cbProductVolume.DataSource = ProductVolumeDataSet.Tables["ProductVolume"];
                     cbProductVolume.SelectedIndex = 0;
                 }
                 catch (Exception err) { bDB = false; strErrorMessage = err.Message; }

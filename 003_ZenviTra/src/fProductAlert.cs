@@ -101,9 +101,9 @@ namespace ZenviTra
                     this.ProductGroupDataSet.Tables["ProductGroup"].Rows.InsertAt(NewRow, 0);
                     //****** 
 
-                    this.cbProductGroup.ValueMember = "ProductGroup.ID";
-                    this.cbProductGroup.DisplayMember = "ProductGroup.Name";
-                    this.cbProductGroup.DataSource = ProductGroupDataSet;
+                    this.cbProductGroup.ValueMember = "ID";
+                    this.cbProductGroup.DisplayMember = "Name";
+                    this.cbProductGroup.DataSource = ProductGroupDataSet.Tables["ProductGroup"];
 
                     this.cbProductGroup.SelectedIndex = 0;
                 }
@@ -134,9 +134,9 @@ namespace ZenviTra
                     this.BrandDataSet.Tables["Brand"].Rows.InsertAt(NewRow, 0);
                     //****** 
 
-                    this.cbBrand.ValueMember = "Brand.ID";
-                    this.cbBrand.DisplayMember = "Brand.Name";
-                    this.cbBrand.DataSource = BrandDataSet;
+                    this.cbBrand.ValueMember = "ID";
+                    this.cbBrand.DisplayMember = "Name";
+                    this.cbBrand.DataSource = BrandDataSet.Tables["Brand"];
 
                     this.cbBrand.SelectedIndex = 0;
                 }
@@ -160,9 +160,9 @@ namespace ZenviTra
                     MyDataAdapter.Fill(this.BranchDataSet, "Branch");
                     MyDataAdapter.Dispose();
 
-                    this.cbBranch.ValueMember = "Branch.BranchNumber";
-                    this.cbBranch.DisplayMember = "Branch.BranchName";
-                    this.cbBranch.DataSource = BranchDataSet;
+                    this.cbBranch.ValueMember = "BranchNumber";
+                    this.cbBranch.DisplayMember = "BranchName";
+                    this.cbBranch.DataSource = BranchDataSet.Tables["Branch"];
 
                     // This must be set before SelectedValue. The SelectedIndexChanged raised by
                     // the next line then sees no change of branch and keeps the rows and the save

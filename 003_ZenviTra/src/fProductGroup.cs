@@ -91,11 +91,9 @@ namespace ZenviTra
 	                 myNewRow["Name"] = "- ไม่ระบุประเภทสินค้า -";
 	                 CategoryDataSet.Tables["Category"].Rows.InsertAt(myNewRow,0);
 					
-					// The table-qualified member names are needed because the DataSource is the
-					// whole DataSet, not the table.
-					cbCategory.ValueMember = "Category.ID";
-					cbCategory.DisplayMember = "Category.Name";
-					cbCategory.DataSource = CategoryDataSet;
+					cbCategory.ValueMember = "ID";
+					cbCategory.DisplayMember = "Name";
+					cbCategory.DataSource = CategoryDataSet.Tables["Category"];
 
 					cbCategory.SelectedIndex = 0;
 				}

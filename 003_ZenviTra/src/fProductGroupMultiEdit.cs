@@ -40,10 +40,10 @@ namespace ZenviTra
             // Read once here and used for the "Update Officer" column after saving.
             strLoginOName = myClass.GetOfficerName(lLoginONumber);
             //Category
-            cbCategory.ValueMember = "Category.ID";
+            cbCategory.ValueMember = "ID";
             // The "Category." prefix picks the Category table inside the bound DataSet.
-            cbCategory.DisplayMember = "Category.Name";
-            cbCategory.DataSource = CategoryDataSet;
+            cbCategory.DisplayMember = "Name";
+            cbCategory.DataSource = CategoryDataSet.Tables["Category"];
             // Throws if the Category table has no rows.
             cbCategory.SelectedIndex = 0;
         }

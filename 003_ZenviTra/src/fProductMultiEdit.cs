@@ -229,13 +229,11 @@ namespace ZenviTra
                     myClass.GetObjectFromFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeText, "tAllProductGroup", out m_strFormLangObjectText, out m_fFormLangFont);
                     dRow["Name"] = m_strFormLangObjectText;
                     ProductGroupDataSet.Tables["ProductGroup"].Rows.InsertAt(dRow,0);
-                    // The data source is a whole DataSet, so the members must be written as
-                    // "Table.Column". A bare "ID" would not bind.
-                    cbProductGroup.ValueMember = "ProductGroup.ID";
-                    cbProductGroup.DisplayMember = "ProductGroup.Name";
+                    cbProductGroup.ValueMember = "ID";
+                    cbProductGroup.DisplayMember = "Name";
                     // ValueMember and DisplayMember are set before DataSource, so binding happens
                     // once, with the right columns.
-                    cbProductGroup.DataSource = ProductGroupDataSet;
+                    cbProductGroup.DataSource = ProductGroupDataSet.Tables["ProductGroup"];
                     cbProductGroup.SelectedIndex = 0;
                 }
                 catch (Exception e2)
@@ -266,9 +264,9 @@ namespace ZenviTra
                     myClass.GetObjectFromFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeText, "tAllBrand", out m_strFormLangObjectText, out m_fFormLangFont);
                     dRow["Name"] = m_strFormLangObjectText;
                     BrandDataSet.Tables["Brand"].Rows.InsertAt(dRow,0);
-                    cbBrand.ValueMember = "Brand.ID";
-                    cbBrand.DisplayMember = "Brand.Name";
-                    cbBrand.DataSource = BrandDataSet;
+                    cbBrand.ValueMember = "ID";
+                    cbBrand.DisplayMember = "Name";
+                    cbBrand.DataSource = BrandDataSet.Tables["Brand"];
                     cbBrand.SelectedIndex = 0;
                 }
                 catch (Exception e2)
@@ -306,9 +304,9 @@ namespace ZenviTra
                     myClass.GetObjectFromFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeText, "tAllProductColor", out m_strFormLangObjectText, out m_fFormLangFont);
                     dRow["Name"] = m_strFormLangObjectText;
                     ProductColorDataSet.Tables["ProductColor"].Rows.InsertAt(dRow, 0);
-                    cbProductColor.ValueMember = "ProductColor.ID";
-                    cbProductColor.DisplayMember = "ProductColor.Name";
-                    cbProductColor.DataSource = ProductColorDataSet;
+                    cbProductColor.ValueMember = "ID";
+                    cbProductColor.DisplayMember = "Name";
+                    cbProductColor.DataSource = ProductColorDataSet.Tables["ProductColor"];
                     cbProductColor.SelectedIndex = 0;
                 }
                 catch (Exception e2)
@@ -343,9 +341,9 @@ namespace ZenviTra
                     myClass.GetObjectFromFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeText, "tAllProductSize", out m_strFormLangObjectText, out m_fFormLangFont);
                     dRow["Name"] = m_strFormLangObjectText;
                     ProductSizeDataSet.Tables["ProductSize"].Rows.InsertAt(dRow, 0);
-                    cbProductSize.ValueMember = "ProductSize.ID";
-                    cbProductSize.DisplayMember = "ProductSize.Name";
-                    cbProductSize.DataSource = ProductSizeDataSet;
+                    cbProductSize.ValueMember = "ID";
+                    cbProductSize.DisplayMember = "Name";
+                    cbProductSize.DataSource = ProductSizeDataSet.Tables["ProductSize"];
                     cbProductSize.SelectedIndex = 0;
                 }
                 catch (Exception e2)
@@ -380,9 +378,9 @@ namespace ZenviTra
                     myClass.GetObjectFromFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeText, "tAllProductVolume", out m_strFormLangObjectText, out m_fFormLangFont);
                     dRow["Name"] = m_strFormLangObjectText;
                     ProductVolumeDataSet.Tables["ProductVolume"].Rows.InsertAt(dRow, 0);
-                    cbProductVolume.ValueMember = "ProductVolume.ID";
-                    cbProductVolume.DisplayMember = "ProductVolume.Name";
-                    cbProductVolume.DataSource = ProductVolumeDataSet;
+                    cbProductVolume.ValueMember = "ID";
+                    cbProductVolume.DisplayMember = "Name";
+                    cbProductVolume.DataSource = ProductVolumeDataSet.Tables["ProductVolume"];
                     cbProductVolume.SelectedIndex = 0;
                 }
                 catch (Exception e2)

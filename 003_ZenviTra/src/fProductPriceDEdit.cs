@@ -239,11 +239,9 @@ namespace ZenviTra
                     MyRow["Name"] = tAllProductVolume;
                     ProductVolumeDataSet.Tables["ProductVolume"].Rows.InsertAt(MyRow, 0);
 
-                    // The data source is the whole DataSet, so the member paths need the table
-                    // name as a prefix.
-                    cbProductVolume.ValueMember = "ProductVolume.ID";
-                    cbProductVolume.DisplayMember = "ProductVolume.Name";
-                    cbProductVolume.DataSource = ProductVolumeDataSet;
+                    cbProductVolume.ValueMember = "ID";
+                    cbProductVolume.DisplayMember = "Name";
+                    cbProductVolume.DataSource = ProductVolumeDataSet.Tables["ProductVolume"];
 
                     // Index 0 is selected first so the list has a selection even before the stored
                     // volume is looked up.

@@ -640,11 +640,9 @@ namespace ZenviTra
                     nRow["Name"] = tProductGroupName;
                     ProductGroupDataSet.Tables["ProductGroup"].Rows.InsertAt(nRow, 0);
 
-                    // The member paths include the table name because the data source is the whole
-                    // DataSet, not the table.
-                    cbProductGroup.ValueMember = "ProductGroup.ID";
-                    cbProductGroup.DisplayMember = "ProductGroup.Name";
-                    cbProductGroup.DataSource = ProductGroupDataSet;
+                    cbProductGroup.ValueMember = "ID";
+                    cbProductGroup.DisplayMember = "Name";
+                    cbProductGroup.DataSource = ProductGroupDataSet.Tables["ProductGroup"];
                     cbProductGroup.SelectedIndex = 0;
                 }
                 catch (Exception Ex)

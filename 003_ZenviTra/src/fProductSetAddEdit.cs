@@ -1021,11 +1021,9 @@ namespace ZenviTra
                 // and the parent's GroupName is left empty.
                 ProductGroupDataSet.Tables["ProductGroup"].Rows.InsertAt(dRow, 0);
 
-                // The DataSource is the whole DataSet, so members are given as "Table.Column"
-                // paths.
-                cbProductGroup.ValueMember = "ProductGroup.ID";
-                cbProductGroup.DisplayMember = "ProductGroup.Name";
-                cbProductGroup.DataSource = ProductGroupDataSet;
+                cbProductGroup.ValueMember = "ID";
+                cbProductGroup.DisplayMember = "Name";
+                cbProductGroup.DataSource = ProductGroupDataSet.Tables["ProductGroup"];
                 cbProductGroup.SelectedIndex = 0;
             }
             catch (Exception Ex)

@@ -246,11 +246,9 @@ namespace ZenviTra
                     // stores as NULL.
                     ProductColorDataSet.Tables["ProductColor"].Rows.InsertAt(dr, 0);
 
-                    // The member paths carry the table name because DataSource is the whole
-                    // DataSet, not the table.
-                    cbProductColor.ValueMember = "ProductColor.ID";
-                    cbProductColor.DisplayMember = "ProductColor.Name";
-                    cbProductColor.DataSource = ProductColorDataSet;
+                    cbProductColor.ValueMember = "ID";
+                    cbProductColor.DisplayMember = "Name";
+                    cbProductColor.DataSource = ProductColorDataSet.Tables["ProductColor"];
 
                     cbProductColor.SelectedIndex = 0;   // Default
                 }

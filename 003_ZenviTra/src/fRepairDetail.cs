@@ -417,11 +417,9 @@ namespace ZenviTra
                     myRow["ID"] = 0;
                     myRow["Name"] = tProductGroupName;
                     ProductGroupDataSet.Tables["ProductGroup"].Rows.InsertAt(myRow, 0);
-                    // The members use the "Table.Column" form because DataSource is the whole
-                    // DataSet and not a single table.
-                    cbProductGroup.ValueMember = "ProductGroup.ID";
-                    cbProductGroup.DisplayMember = "ProductGroup.Name";
-                    cbProductGroup.DataSource = ProductGroupDataSet;
+                    cbProductGroup.ValueMember = "ID";
+                    cbProductGroup.DisplayMember = "Name";
+                    cbProductGroup.DataSource = ProductGroupDataSet.Tables["ProductGroup"];
                     cbProductGroup.SelectedIndex = 0;
                 }
                 catch (Exception Ex)
@@ -451,9 +449,9 @@ namespace ZenviTra
                     myRow["ID"] = 0;
                     myRow["Name"] = tBrandName;
                     BrandDataSet.Tables["Brand"].Rows.InsertAt(myRow, 0);
-                    cbBrand.ValueMember = "Brand.ID";
-                    cbBrand.DisplayMember = "Brand.Name";
-                    cbBrand.DataSource = BrandDataSet;
+                    cbBrand.ValueMember = "ID";
+                    cbBrand.DisplayMember = "Name";
+                    cbBrand.DataSource = BrandDataSet.Tables["Brand"];
                     cbBrand.SelectedIndex = 0;
                 }
                 catch (Exception Ex)

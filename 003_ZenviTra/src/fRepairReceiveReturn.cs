@@ -95,11 +95,9 @@ namespace ZenviTra
                     thisRow["Name"] = tProductColorName;
                     SNReceiveColorDataSet.Tables["ProductColor"].Rows.InsertAt(thisRow, 0);
 
-                    // The DataSource is the whole DataSet, so the members are given as
-                    // "table.column". A bare "ID" would not resolve.
-                    cbSNReceiveColor.ValueMember = "ProductColor.ID";
-                    cbSNReceiveColor.DisplayMember = "ProductColor.Name";
-                    cbSNReceiveColor.DataSource = SNReceiveColorDataSet;
+                    cbSNReceiveColor.ValueMember = "ID";
+                    cbSNReceiveColor.DisplayMember = "Name";
+                    cbSNReceiveColor.DataSource = SNReceiveColorDataSet.Tables["ProductColor"];
                     cbSNReceiveColor.SelectedIndex = 0;
                 }
                 catch (System.Exception ex)

@@ -116,12 +116,12 @@ namespace ZenviTra
                     myDataRow["NumClient"] = 0;
                     BranchDataSet.Tables["Branch"].Rows.InsertAt(myDataRow, 0);
 
-                    this.cbBranchName.ValueMember = "Branch.BranchNumber";
-                    this.cbBranchName.DisplayMember = "Branch.BranchName";
+                    this.cbBranchName.ValueMember = "BranchNumber";
+                    this.cbBranchName.DisplayMember = "BranchName";
                     // Setting DataSource raises SelectedIndexChanged, which fills cbClientNumber
                     // from BranchDataSet. The branch table and placeholder must therefore already
                     // be in place.
-                    this.cbBranchName.DataSource = this.BranchDataSet;
+                    this.cbBranchName.DataSource = this.BranchDataSet.Tables["Branch"];
                     // Preselects the login branch. If that number is not in the list, the
                     // selection is left to the combo box.
                     this.cbBranchName.SelectedValue = myClass.BranchNumber;
@@ -154,9 +154,9 @@ namespace ZenviTra
                     myDataRow["Name"] = tOfficerName;
                     OfficerDataSet.Tables["Officer"].Rows.InsertAt(myDataRow,0);
 
-                    this.cbOfficer.ValueMember = "Officer.OfficerNumber";
-                    this.cbOfficer.DisplayMember = "Officer.Name";
-                    this.cbOfficer.DataSource = this.OfficerDataSet;
+                    this.cbOfficer.ValueMember = "OfficerNumber";
+                    this.cbOfficer.DisplayMember = "Name";
+                    this.cbOfficer.DataSource = this.OfficerDataSet.Tables["Officer"];
                     this.cbOfficer.SelectedValue = 0;
                 }
                 catch (Exception myError)

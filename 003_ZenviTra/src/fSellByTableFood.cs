@@ -214,11 +214,11 @@ namespace ZenviTra
             dataRow["ID"] = 0;
             dataRow["Name"] = this.tAllTableFoodZone;
             this.TableFoodZoneDataSet.Tables["TableFoodZone"].Rows.InsertAt(dataRow, 0);
-            this.cbTableFoodZone.ValueMember = "TableFoodZone.ID";
-            this.cbTableFoodZone.DisplayMember = "TableFoodZone.Name";
+            this.cbTableFoodZone.ValueMember = "ID";
+            this.cbTableFoodZone.DisplayMember = "Name";
             // Binding the data source and setting SelectedIndex raise SelectedIndexChanged.
             // m_bIsOnLoad is still true at this point, so that handler does not reload.
-            this.cbTableFoodZone.DataSource = this.TableFoodZoneDataSet;
+            this.cbTableFoodZone.DataSource = this.TableFoodZoneDataSet.Tables["TableFoodZone"];
             this.cbTableFoodZone.SelectedIndex = 0;
             sqlConnection.Close();
             this.Cursor = Cursors.Default;

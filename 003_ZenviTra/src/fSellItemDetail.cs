@@ -295,11 +295,9 @@ namespace ZenviTra
                     dr["ID"] = 0;
                     dr["Name"] = this.tProductGroupName;
                     this.ProductGroupDataSet.Tables["ProductGroup"].Rows.InsertAt(dr, 0);
-                    // With a DataSet as DataSource, the members are written as "Table.Column" so
-                    // the combo binds to that table inside the set.
-                    this.cbProductGroup.ValueMember = "ProductGroup.ID";
-                    this.cbProductGroup.DisplayMember = "ProductGroup.Name";
-                    this.cbProductGroup.DataSource = this.ProductGroupDataSet;
+                    this.cbProductGroup.ValueMember = "ID";
+                    this.cbProductGroup.DisplayMember = "Name";
+                    this.cbProductGroup.DataSource = this.ProductGroupDataSet.Tables["ProductGroup"];
                     this.cbProductGroup.SelectedIndex = 0;
                 }
                 catch (Exception ex)
@@ -322,9 +320,9 @@ namespace ZenviTra
                     dr["ID"] = 0;
                     dr["Name"] = tBrandName;
                     this.BrandDataSet.Tables["Brand"].Rows.InsertAt(dr, 0);
-                    this.cbBrand.ValueMember = "Brand.ID";
-                    this.cbBrand.DisplayMember = "Brand.Name";
-                    this.cbBrand.DataSource = this.BrandDataSet;
+                    this.cbBrand.ValueMember = "ID";
+                    this.cbBrand.DisplayMember = "Name";
+                    this.cbBrand.DataSource = this.BrandDataSet.Tables["Brand"];
                     this.cbBrand.SelectedIndex = 0;
                 }
                 catch (Exception ex)
@@ -347,9 +345,9 @@ namespace ZenviTra
                     dr["ID"] = 0;
                     dr["Name"] = "- ไม่ระบุสี  -";
                     this.ProductColorDataSet.Tables["ProductColor"].Rows.InsertAt(dr, 0);
-                    this.cbProductColor.ValueMember = "ProductColor.ID";
-                    this.cbProductColor.DisplayMember = "ProductColor.Name";
-                    this.cbProductColor.DataSource = this.ProductColorDataSet;
+                    this.cbProductColor.ValueMember = "ID";
+                    this.cbProductColor.DisplayMember = "Name";
+                    this.cbProductColor.DataSource = this.ProductColorDataSet.Tables["ProductColor"];
                     this.cbProductColor.SelectedIndex = 0;
                 }
                 catch (Exception ex)
@@ -372,9 +370,9 @@ namespace ZenviTra
                     dr["ID"] = 0;
                     dr["Name"] = "- ไม่ระบุขนาด -";
                     this.ProductSizeDataSet.Tables["ProductSize"].Rows.InsertAt(dr, 0);
-                    this.cbProductSize.ValueMember = "ProductSize.ID";
-                    this.cbProductSize.DisplayMember = "ProductSize.Name";
-                    this.cbProductSize.DataSource = this.ProductSizeDataSet;
+                    this.cbProductSize.ValueMember = "ID";
+                    this.cbProductSize.DisplayMember = "Name";
+                    this.cbProductSize.DataSource = this.ProductSizeDataSet.Tables["ProductSize"];
                     this.cbProductSize.SelectedIndex = 0;
                 }
                 catch (Exception ex)
@@ -403,9 +401,9 @@ namespace ZenviTra
                     dr["NumClient"] = 0;
                     BranchDataSet.Tables["Branch"].Rows.InsertAt(dr, 0);
 
-                    cbBranchName.ValueMember = "Branch.BranchNumber";
-                    cbBranchName.DisplayMember = "Branch.BranchName";
-                    cbBranchName.DataSource = BranchDataSet;
+                    cbBranchName.ValueMember = "BranchNumber";
+                    cbBranchName.DisplayMember = "BranchName";
+                    cbBranchName.DataSource = BranchDataSet.Tables["Branch"];
                     // Setting SelectedValue raises SelectedIndexChanged, which rebuilds
                     // cbClientNumber from this branch's NumClient. The next line then picks the
                     // all-clients entry. If the value matches no row, the client list may not be
@@ -433,9 +431,9 @@ namespace ZenviTra
                     dr["OfficerNumber"] = 0;
                     dr["Name"] = tOfficerName;
                     OfficerDataSet.Tables["Officer"].Rows.InsertAt(dr, 0);
-                    cbOfficer.ValueMember = "Officer.OfficerNumber";
-                    cbOfficer.DisplayMember = "Officer.Name";
-                    cbOfficer.DataSource = OfficerDataSet;
+                    cbOfficer.ValueMember = "OfficerNumber";
+                    cbOfficer.DisplayMember = "Name";
+                    cbOfficer.DataSource = OfficerDataSet.Tables["Officer"];
                     cbOfficer.SelectedValue = 0;
                 }
                 catch (Exception ex)
@@ -466,9 +464,9 @@ namespace ZenviTra
                     dr["ID"] = -1;
                     dr["Name"] = this.m_strAllCompany;
                     this.CompanyDataSet.Tables["Company"].Rows.InsertAt(dr, 0);
-                    this.cbCompany.ValueMember = "Company.ID";
-                    this.cbCompany.DisplayMember = "Company.Name";
-                    this.cbCompany.DataSource = this.CompanyDataSet;
+                    this.cbCompany.ValueMember = "ID";
+                    this.cbCompany.DisplayMember = "Name";
+                    this.cbCompany.DataSource = this.CompanyDataSet.Tables["Company"];
                     this.cbCompany.SelectedIndex = 0;
                 }
                 catch (Exception ex)

@@ -96,11 +96,9 @@ namespace ZenviTra
         {
             // myClass must be assigned before the form is shown, or this line throws.
             this.m_bCanEditPMTMPackageUse = this.myClass.GetAccessLevelAllow("EditPMTMPackageUse");
-            // The source is the whole DataSet, so members carry the "Package." table prefix
-            // created in InitialDataSet.
-            this.cbPackage.ValueMember = "Package.ID";
-            this.cbPackage.DisplayMember = "Package.Name";
-            this.cbPackage.DataSource = this.PackageDataSet;
+            this.cbPackage.ValueMember = "ID";
+            this.cbPackage.DisplayMember = "Name";
+            this.cbPackage.DataSource = this.PackageDataSet.Tables["Package"];
             if (this.iMode == 0)
             {
                 this.Text = "Mobile Package Select (เลือกแพ็กเกจที่ต้องการใช้)";

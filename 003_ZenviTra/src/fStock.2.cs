@@ -137,11 +137,9 @@ public partial class fStock : System.Windows.Forms.Form {
                 drEach["ID"] = 0;
                 drEach["Name"] = tCategoryName;
                 CategoryDataSet.Tables["Category"].Rows.InsertAt(drEach,0);
-                // The member paths are qualified with the table name because the DataSource is the
-                // whole DataSet.
-                cbCategory.ValueMember = "Category.ID";
-                cbCategory.DisplayMember = "Category.Name";
-                cbCategory.DataSource = CategoryDataSet;
+                cbCategory.ValueMember = "ID";
+                cbCategory.DisplayMember = "Name";
+                cbCategory.DataSource = CategoryDataSet.Tables["Category"];
                 cbCategory.SelectedIndex = 0;
             } catch(Exception exc) {
                 // Error
@@ -167,9 +165,9 @@ public partial class fStock : System.Windows.Forms.Form {
                 drEach["ID"] = 0;
                 drEach["Name"] = tProductGroupName;
                 ProductGroupDataSet.Tables["ProductGroup"].Rows.InsertAt(drEach,0);
-                cbProductGroup.ValueMember = "ProductGroup.ID";
-                cbProductGroup.DisplayMember = "ProductGroup.Name";
-                cbProductGroup.DataSource = ProductGroupDataSet;
+                cbProductGroup.ValueMember = "ID";
+                cbProductGroup.DisplayMember = "Name";
+                cbProductGroup.DataSource = ProductGroupDataSet.Tables["ProductGroup"];
                 cbProductGroup.SelectedIndex = 0;
             } catch(Exception exc) {
                 // Error
@@ -195,9 +193,9 @@ public partial class fStock : System.Windows.Forms.Form {
                 drEach["ID"] = 0;
                 drEach["Name"] = tBrandName;
                 BrandDataSet.Tables["Brand"].Rows.InsertAt(drEach,0);
-                cbBrand.ValueMember = "Brand.ID";
-                cbBrand.DisplayMember = "Brand.Name";
-                cbBrand.DataSource = BrandDataSet;
+                cbBrand.ValueMember = "ID";
+                cbBrand.DisplayMember = "Name";
+                cbBrand.DataSource = BrandDataSet.Tables["Brand"];
                 cbBrand.SelectedIndex = 0;
             } catch(Exception exc) {
                 // Error
@@ -223,9 +221,9 @@ public partial class fStock : System.Windows.Forms.Form {
                 drEach["ID"] = 0;
                 drEach["Name"] = tProductColorName;
                 ProductColorDataSet.Tables["ProductColor"].Rows.InsertAt(drEach,0);
-                cbProductColor.ValueMember = "ProductColor.ID";
-                cbProductColor.DisplayMember = "ProductColor.Name";
-                cbProductColor.DataSource = ProductColorDataSet;
+                cbProductColor.ValueMember = "ID";
+                cbProductColor.DisplayMember = "Name";
+                cbProductColor.DataSource = ProductColorDataSet.Tables["ProductColor"];
                 cbProductColor.SelectedIndex = 0;
             } catch(Exception exc) {
                 // Error
@@ -251,9 +249,9 @@ public partial class fStock : System.Windows.Forms.Form {
                 drEach["ID"] = 0;
                 drEach["Name"] = tProductSizeName;
                 ProductSizeDataSet.Tables["ProductSize"].Rows.InsertAt(drEach,0);
-                cbProductSize.ValueMember = "ProductSize.ID";
-                cbProductSize.DisplayMember = "ProductSize.Name";
-                cbProductSize.DataSource = ProductSizeDataSet;
+                cbProductSize.ValueMember = "ID";
+                cbProductSize.DisplayMember = "Name";
+                cbProductSize.DataSource = ProductSizeDataSet.Tables["ProductSize"];
                 cbProductSize.SelectedIndex = 0;
             } catch(Exception exc) {
                 // Error

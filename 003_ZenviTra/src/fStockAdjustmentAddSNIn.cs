@@ -69,11 +69,9 @@ namespace ZenviTra
 					drNew["ID"] = 0;
 					drNew["Name"] = tProductColorName;
 					ProductColorDataSet.Tables["ProductColor"].Rows.InsertAt(drNew,0);
-					// The DataSource is the whole DataSet, so member paths must be qualified with
-					// the table name.
-					cbProductColor.ValueMember = "ProductColor.ID";
-					cbProductColor.DisplayMember = "ProductColor.Name";
-					cbProductColor.DataSource = ProductColorDataSet;
+					cbProductColor.ValueMember = "ID";
+					cbProductColor.DisplayMember = "Name";
+					cbProductColor.DataSource = ProductColorDataSet.Tables["ProductColor"];
 					cbProductColor.SelectedIndex = 0;
 				}
                 catch (Exception ex)

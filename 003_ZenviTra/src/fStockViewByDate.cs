@@ -154,11 +154,9 @@ namespace ZenviTra
 					objrow["Name"] = tProductGroupName;
 					ProductGroupDataSet.Tables["ProductGroup"].Rows.InsertAt(objrow, 0);
 
-					// ValueMember and DisplayMember carry the table name because DataSource is the
-					// whole DataSet, not the table.
-					cbProductGroup.ValueMember = "ProductGroup.ID";
-					cbProductGroup.DisplayMember = "ProductGroup.Name";
-					cbProductGroup.DataSource = ProductGroupDataSet;
+					cbProductGroup.ValueMember = "ID";
+					cbProductGroup.DisplayMember = "Name";
+					cbProductGroup.DataSource = ProductGroupDataSet.Tables["ProductGroup"];
 					cbProductGroup.SelectedIndex = 0;
 				}
 				catch (Exception ex)
@@ -188,9 +186,9 @@ namespace ZenviTra
 					objrow["Name"] = tBrandName;
 					BrandDataSet.Tables["Brand"].Rows.InsertAt(objrow, 0);
 
-					cbBrand.ValueMember = "Brand.ID";
-					cbBrand.DisplayMember = "Brand.Name";
-					cbBrand.DataSource = BrandDataSet;
+					cbBrand.ValueMember = "ID";
+					cbBrand.DisplayMember = "Name";
+					cbBrand.DataSource = BrandDataSet.Tables["Brand"];
 					cbBrand.SelectedIndex = 0;
 				}
 				catch (Exception ex)

@@ -451,11 +451,9 @@ namespace ZenviTra
                     row["ID"] = 0;
                     row["Name"] = tTableFoodZoneName;
                     this.TableFoodZoneDataSet.Tables["TableFoodZone"].Rows.InsertAt(row, 0);
-                    // The members are prefixed with the table name because DataSource is the whole
-                    // DataSet, not the table.
-                    this.cbTableFoodZone.ValueMember = "TableFoodZone.ID";
-                    this.cbTableFoodZone.DisplayMember = "TableFoodZone.Name";
-                    this.cbTableFoodZone.DataSource = this.TableFoodZoneDataSet;
+                    this.cbTableFoodZone.ValueMember = "ID";
+                    this.cbTableFoodZone.DisplayMember = "Name";
+                    this.cbTableFoodZone.DataSource = this.TableFoodZoneDataSet.Tables["TableFoodZone"];
                     this.cbTableFoodZone.SelectedIndex = 0;
                 }
                 catch (Exception exception2)

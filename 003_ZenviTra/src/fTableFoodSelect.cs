@@ -90,9 +90,9 @@ namespace ZenviTra
             m_imgCanCheckTable = ZenviTra.Properties.Resources.TableFoodCanCheck;
 
             //เริ่มต้นกำหนดค่าเริ่มต้น Zone
-            cbTableFoodZone.ValueMember = "TableFoodZone.ID";
-            cbTableFoodZone.DisplayMember = "TableFoodZone.Name";
-            cbTableFoodZone.DataSource = TableFoodZoneDataSet;
+            cbTableFoodZone.ValueMember = "ID";
+            cbTableFoodZone.DisplayMember = "Name";
+            cbTableFoodZone.DataSource = TableFoodZoneDataSet.Tables["TableFoodZone"];
             // The zone data set needs at least one row, because setting index 0 on an empty list
             // throws ArgumentOutOfRangeException.
             cbTableFoodZone.SelectedIndex = 0;

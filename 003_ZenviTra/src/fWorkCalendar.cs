@@ -124,11 +124,9 @@ namespace ZenviTra
 					dr["Name"] = "- ไม่ระบุพนักงาน -";
 					OfficerDataSet.Tables["Officer"].Rows.InsertAt(dr, 0);
 
-					// The data source is the whole DataSet, so members are given as "Table.Column"
-					// paths.
-					cbOfficer.ValueMember = "Officer.OfficerNumber";
-					cbOfficer.DisplayMember = "Officer.Name";
-					cbOfficer.DataSource = OfficerDataSet;
+					cbOfficer.ValueMember = "OfficerNumber";
+					cbOfficer.DisplayMember = "Name";
+					cbOfficer.DataSource = OfficerDataSet.Tables["Officer"];
 					// The combo starts on the logged-in officer. Without the ViewOtherWorkCalendar
 					// right it is disabled, so searches stay on that officer.
 					cbOfficer.SelectedValue = this.lLoginONumber;
