@@ -112,7 +112,8 @@ public class ReportsTests
         fReportStockCard fCard = new fReportStockCard { myClass = myClass, lLoginONumber = 1 };
         var messages = StandIns.ClosingMessageBoxes(() =>
         {
-            fCard.Show();      // no product yet: its own message
+            fCard.Show();
+            Control<Button>(fCard, "btSearch").PerformClick();      // no product yet: its own message
             Control<TextBox>(fCard, "tbPN").Text = "1";
             Control<Button>(fCard, "btSearch").PerformClick();
         });

@@ -22,7 +22,6 @@ namespace ZenviTra
             DateTime dt = myClass.GetServerDateTime();
             dpStartDate.Value = new DateTime(dt.Year, dt.Month, 1);
             dpEndDate.Value = dt.Date;
-            SearchClick();
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
