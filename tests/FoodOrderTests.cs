@@ -48,15 +48,12 @@ public class FoodOrderTests
             Assert.Equal("4 Unit", Control<Label>(f, "lbTotalUnit").Text);
             Control<Button>(f, "btOK").PerformClick();
         });
-        Console.WriteLine(string.Join("|", msgs));
         Assert.Equal(DialogResult.OK, f.DialogResult);
-        //Console.WriteLine("rows: " + Scalar(myClass, "SELECT CAST(MIN(ID) AS varchar(20)) + '/' + CAST(MIN(Item) AS varchar(20)) + '/' + CAST(MAX(BranchNumber) AS varchar(20)) FROM TableFoodOrder") + " ds " + f.TableFoodOrderDataSet.Tables["TableFoodOrder"].Rows.Count);
         Assert.Equal(3, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM TableFoodOrder WHERE ID = 3")));
         Assert.Equal(2m, Convert.ToDecimal(Scalar(myClass, "SELECT Number FROM TableFoodOrder WHERE ID = 3 AND PN = 5")));
 
         fMonitorFoodOrderStatus m = new fMonitorFoodOrderStatus { myClass = myClass, lLoginONumber = 1 };
         Assert.Empty(StandIns.ClosingMessageBoxes(() => { m.Show(); Control<Button>(m, "btRefresh").PerformClick(); }));
-        Console.WriteLine("monitor " + m.dtGNotFinish.RowCount + " " + m.dtGFinish.RowCount + " ds " + m.NotFinishDataSet.Tables[0].Rows.Count);
         Assert.Equal(3, m.dtGNotFinish.RowCount);
         m.Close();
 
@@ -69,7 +66,6 @@ public class FoodOrderTests
             Control<Button>(v, "btDeleteRow").PerformClick();
             Control<Button>(v, "btOK").PerformClick();
         });
-        Console.WriteLine(string.Join("|", msgs));
         Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM TableFoodOrder WHERE ID = 3")));
         Assert.Equal(2m, Convert.ToDecimal(Scalar(myClass, "SELECT NumCancel FROM TableFoodCancelOrder WHERE TableFoodID = 3 AND PN = 5")));
     
