@@ -65,8 +65,9 @@ public class MainMenuTests
                     catch (Exception ex) { astrDialogs.Add("!"); astrFailed.Add(item.Name + ": " + ex.GetType().Name + " " + ex.Message); }
                 });
                 int iOpened = fMainForm.MdiChildren.Length + astrDialogs.Count;
-                // the forms' own refusals on this machine: 005's subscription check (no customer code) and closing a shift that was never opened
-                int iRefused = astrMessages.RemoveAll(m => (item.Name == "FileUpdateProgramTSMI" && m.StartsWith("ไม่พบรหัสลูกค้าที่ป้อน")) || (item.Name == "SellCloseWorkingTimeTSMI" && m.StartsWith("ไม่สามารถปิดกะได้")));
+                // the forms' own answers on this machine: 005's checks against the vendor database (they depend on the customer code
+                // and vendor rows that other tests leave; UpdateTests covers them) and closing a shift that was never opened
+                int iRefused = astrMessages.RemoveAll(m => item.Name == "FileUpdateProgramTSMI" || (item.Name == "SellCloseWorkingTimeTSMI" && m.StartsWith("ไม่สามารถปิดกะได้")));
                 if (astrMessages.Count > 0 || iOpened + iRefused == 0)
                     astrFailed.Add(item.Name + ": " + (iOpened + iRefused == 0 ? "no form " : "") + string.Join(" | ", astrMessages));
             }
