@@ -66,8 +66,9 @@ public class MainMenuTests
                 });
                 int iOpened = fMainForm.MdiChildren.Length + astrDialogs.Count;
                 // the forms' own answers on this machine: 005's checks against the vendor database (they depend on the customer code
-                // and vendor rows that other tests leave; UpdateTests covers them) and closing a shift that was never opened
-                int iRefused = astrMessages.RemoveAll(m => item.Name == "FileUpdateProgramTSMI" || (item.Name == "SellCloseWorkingTimeTSMI" && m.StartsWith("ไม่สามารถปิดกะได้")));
+                // and vendor rows that other tests leave; UpdateTests covers them), the log-in form's when no connection.dat is
+                // in the folder yet, and closing a shift that was never opened
+                int iRefused = astrMessages.RemoveAll(m => item.Name == "FileUpdateProgramTSMI" || (item.Name == "FileManageConnectionsTSMI" && m.Contains("connection.dat")) || (item.Name == "SellCloseWorkingTimeTSMI" && m.StartsWith("ไม่สามารถปิดกะได้")));
                 if (astrMessages.Count > 0 || iOpened + iRefused == 0)
                     astrFailed.Add(item.Name + ": " + (iOpened + iRefused == 0 ? "no form " : "") + string.Join(" | ", astrMessages));
             }
