@@ -1311,6 +1311,7 @@ namespace ZenviTra
             this.dtGSellPMT.HideSelection = Janus.Windows.GridEX.HideSelection.HighlightInactive;
             this.dtGSellPMT.SelectionMode = Janus.Windows.GridEX.SelectionMode.MultipleSelection;
             this.dtGSellPMT.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
+            this.dtGSellPMT.RowCountChanged += new System.EventHandler(this.dtGSellPMT_RowCountChanged);
             this.dtGSellPMT.Location = new System.Drawing.Point(4, 22);
             this.dtGSellPMT.Name = "dtGSellPMT";
             this.dtGSellPMT.Size = new System.Drawing.Size(824, 204);
@@ -1341,6 +1342,7 @@ namespace ZenviTra
             this.dtGSellPMTMPackage.HideSelection = Janus.Windows.GridEX.HideSelection.HighlightInactive;
             this.dtGSellPMTMPackage.SelectionMode = Janus.Windows.GridEX.SelectionMode.MultipleSelection;
             this.dtGSellPMTMPackage.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
+            this.dtGSellPMTMPackage.RowCountChanged += new System.EventHandler(this.dtGSellPMTMPackage_RowCountChanged);
             this.dtGSellPMTMPackage.Location = new System.Drawing.Point(4, 22);
             this.dtGSellPMTMPackage.Name = "dtGSellPMTMPackage";
             this.dtGSellPMTMPackage.Size = new System.Drawing.Size(824, 204);
@@ -1509,6 +1511,7 @@ namespace ZenviTra
             this.dtGSellCoupon.HideSelection = Janus.Windows.GridEX.HideSelection.HighlightInactive;
             this.dtGSellCoupon.SelectionMode = Janus.Windows.GridEX.SelectionMode.MultipleSelection;
             this.dtGSellCoupon.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
+            this.dtGSellCoupon.RowCountChanged += new System.EventHandler(this.dtGSellCoupon_RowCountChanged);
             this.dtGSellCoupon.Location = new System.Drawing.Point(4, 22);
             this.dtGSellCoupon.Name = "dtGSellCoupon";
             this.dtGSellCoupon.Size = new System.Drawing.Size(824, 204);
