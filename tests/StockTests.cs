@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
@@ -11,6 +13,27 @@ public class StockTests
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
     static T Field<T>(object f, string strName) { return (T)f.GetType().GetField(strName, Any).GetValue(f); }
+
+    static object Call(object f, string strName, params object[] aArgs) { return f.GetType().GetMethod(strName, Any).Invoke(f, aArgs); }
+
+    static object Scalar(MyClass m, string strSql) { using (SqlConnection c = new SqlConnection(m.ConnectionString)) { c.Open(); return new SqlCommand(strSql, c).ExecuteScalar(); } }
+
+    /// <summary>Runs a job that opens modal forms: each form of a named type is answered once (from a WinForms Timer) by its action; message boxes are closed meanwhile and their texts given.</summary>
+    static List<string> Answering(Action job, params (string strForm, Action<Form> answer)[] aAnswers)
+    {
+        HashSet<Form> answered = new HashSet<Form>();
+        using (Timer t = new Timer { Interval = 150 })
+        {
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    foreach (var a in aAnswers)
+                        if (f.GetType().Name == a.strForm && f.Visible && answered.Add(f)) a.answer(f);
+            };
+            t.Start();
+            return StandIns.ClosingMessageBoxes(job);
+        }
+    }
 
     [Fact]
     public void StockInOutViewListsTransfersSentAndReceivedByDocumentAndByItem()
@@ -142,5 +165,58 @@ public class StockTests
             Assert.Equal(3m, Convert.ToDecimal(f.dtGRawMaterial.GetRow(0).Cells["Number"].Value));
             f.Close();
         });
+    }
+
+    [Fact]
+    public void StockAdjustmentSavesTheCountedNumberAndTheStockViewsAndItsListShowIt()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb17adj");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Rice", "ProductCode", "R1", "Barcode", "885001", "SUnit", "bag", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 4m, "Number", 4m, "BuyPrice", 5m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+        }
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fStockAdjustment f = new fStockAdjustment { myClass = myClass, lLoginONumber = 1 };    // as Stock > Stock Adjustment
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+            // nothing entered yet: the form's own message
+            Assert.Contains("กรุณาใส่รายการสินค้าที่จะปรับปรุงจำนวนสินค้าอย่างน้อย 1 รายการ ก่อนที่จะกดปุ่ม OK !", StandIns.ClosingMessageBoxes(() => Field<Button>(f, "btOK").PerformClick()));
+            f.tbAutoInput.Text = "R1";
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Call(f, "tbAutoInput_KeyPress", f.tbAutoInput, new KeyPressEventArgs('\r'))));
+            Assert.Equal(4m, Convert.ToDecimal(f.dtGProduct.GetRow(0).Cells["NumStock"].Value));
+            // Edit: 7 counted, typed into the line's edit dialog and ended with Enter in its comment
+            Assert.Empty(Answering(() => Field<Button>(f, "btEdit").PerformClick(), ("fStockAdjustmentProductEdit", d =>
+            {
+                fStockAdjustmentProductEdit e = (fStockAdjustmentProductEdit)d;
+                e.tbNumCount2.Text = "7";
+                Call(e, "tbComment2_KeyPress", e.tbComment2, new KeyPressEventArgs('\r'));
+            })));
+            Assert.Equal(3m, Convert.ToDecimal(f.dtGProduct.GetRow(0).Cells["NumAdjust"].Value));
+            var msgs = Answering(() => Field<Button>(f, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
+            Assert.Contains("โปรแกรมได้ทำการบันทักรายการปรับสินค้าในคลังสินค้า เรียบร้อยแล้ว.", msgs);
+            Assert.True(f.IsDisposed);
+
+            fStock fS = new fStock { myClass = myClass, lLoginONumber = 1 };    // as Stock > Stock View
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => { fS.Show(); Field<Button>(fS, "btSearch").PerformClick(); }));
+            Assert.Equal(7m, Convert.ToDecimal(fS.dtGStock.GetRow(0).Cells["Number"].Value));
+            fS.Close();
+            // at the end of yesterday, before the adjustment: the 4 there were
+            fStockViewByDate fV = new fStockViewByDate { myClass = myClass, lLoginONumber = 1 };
+            fV.Show();
+            Field<DateTimePicker>(fV, "dpStartDate").Value = DateTime.Now.AddDays(-1);
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Field<Button>(fV, "btSearch").PerformClick()));
+            Assert.Equal(4m, Convert.ToDecimal(fV.dtG01.GetRow(0).Cells["NumStock1"].Value));
+            fV.Close();
+
+            fStockAdjustmentDetail fD = new fStockAdjustmentDetail { myClass = myClass, lLoginONumber = 1 };
+            fD.Show();
+            Assert.Equal(1, fD.dtG01.RowCount);
+            Assert.Equal(3m, Convert.ToDecimal(fD.dtG02.GetRow(0).Cells["NumAdjust"].Value));
+            fD.Close();
+        });
+        Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 1")));
+        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalNumAdd FROM StockAdjust")));
     }
 }
