@@ -219,4 +219,50 @@ public class StockTests
         Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 1")));
         Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalNumAdd FROM StockAdjust")));
     }
+
+    [Fact]
+    public void InventoryCountSavesTheCountAndAStockAdjustmentLoadsItAndTakesOutWhatWasNotFound()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb17ic");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Rice", "ProductCode", "R1", "Barcode", "885001", "SUnit", "bag", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Corn", "ProductCode", "C1", "Barcode", "885002", "SUnit", "bag", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 4m, "Number", 4m, "BuyPrice", 5m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 2, "NumberNS", 2m, "Number", 2m, "BuyPrice", 3m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+        }
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fInventoryCount f = new fInventoryCount { myClass = myClass, lLoginONumber = 1 };    // as Stock > Inventory Count
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+            // 2 bags of rice counted by its code, then 1 more; the corn is not found
+            foreach (var (strNumber, strInput) in new[] { ("2", "R1"), ("1", "R1") })
+            {
+                f.tbNumber.Text = strNumber;
+                f.tbAutoInput.Text = strInput;
+                Assert.Empty(StandIns.ClosingMessageBoxes(() => Call(f, "tbAutoInput_KeyPress", f.tbAutoInput, new KeyPressEventArgs('\r'))));
+            }
+            f.tbAutoInput.Text = "";
+            Assert.Contains("กรุณาป้อน Input ก่อนกดปุ่ม Enter !", StandIns.ClosingMessageBoxes(() => Call(f, "tbAutoInput_KeyPress", f.tbAutoInput, new KeyPressEventArgs('\r'))));
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Field<Button>(f, "btRefresh").PerformClick()));
+            Janus.Windows.GridEX.GridEXRow r = Enumerable.Range(0, f.dtGStock.RowCount).Select(i => f.dtGStock.GetRow(i)).First(x => Convert.ToInt32(x.Cells["PN"].Value) == 1);
+            Assert.Equal(3m, Convert.ToDecimal(r.Cells["NumCount"].Value));
+            Assert.Equal(1m, Convert.ToDecimal(r.Cells["NumLost"].Value));
+            f.Close();
+
+            fStockAdjustment fA = new fStockAdjustment { myClass = myClass, lLoginONumber = 1 };
+            fA.Show();
+            Assert.Empty(Answering(() => Field<Button>(fA, "btLoadFromInventoryCount").PerformClick(),
+                ("fWarningMessage", d => d.DialogResult = DialogResult.OK),
+                ("fStockAdjustmentLoadFromIC", d => Field<Button>(d, "btOK").PerformClick())));
+            Assert.Equal(2, fA.dtGProduct.RowCount);
+            var msgs = Answering(() => Field<Button>(fA, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
+            Assert.Contains("โปรแกรมได้ทำการบันทักรายการปรับสินค้าในคลังสินค้า เรียบร้อยแล้ว.", msgs);
+        });
+        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT Number FROM InventoryCount WHERE PN = 1")));
+        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 1")));
+        Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM Stock WHERE PN = 2")));
+        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalNumRemove FROM StockAdjust")));
+    }
 }

@@ -835,7 +835,6 @@ namespace ZenviTra
 
             // Complete product code
             #region Complete product code
-            if (myClass.bCanUseBarcodeProduct)
             {
                 // หารหัสสินค้า
                 if (Complete)
