@@ -21,7 +21,7 @@ public class StockTests
     /// <summary>Runs a job that opens modal forms: each form of a named type is answered once (from a WinForms Timer) by its action; message boxes are closed meanwhile and their texts given.</summary>
     static List<string> Answering(Action job, params (string strForm, Action<Form> answer)[] aAnswers)
     {
-        HashSet<Form> answered = new HashSet<Form>();
+        HashSet<Form> answered = new HashSet<Form>(Application.OpenForms.Cast<Form>());    // only forms the job opens
         using (Timer t = new Timer { Interval = 150 })
         {
             t.Tick += (s, e) =>
@@ -264,5 +264,77 @@ public class StockTests
         Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 1")));
         Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM Stock WHERE PN = 2")));
         Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalNumRemove FROM StockAdjust")));
+    }
+
+    /// <summary>fProduct as a picker (iMode 20/21): searches, selects the product by name, OK, closes.</summary>
+    static void Pick(Form fPicker, string strName)
+    {
+        fProduct p = (fProduct)fPicker;
+        Call(p, "btSearchClick");
+        p.dtGProduct.Row = Enumerable.Range(0, p.dtGProduct.RowCount).First(i => (string)p.dtGProduct.GetRow(i).Cells["Name"].Value == strName);
+        Call(p, "OKClick");
+        p.Close();
+    }
+
+    [Fact]
+    public void ProduceMakesTheFinishedProductFromItsBillOfMaterials()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb17prd");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Bread", "ProductCode", "B1", "Barcode", "885003", "SUnit", "pc", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Flour", "ProductCode", "F1", "Barcode", "885004", "SUnit", "kg", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 2, "NumberNS", 10m, "Number", 10m, "BuyPrice", 4m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+        }
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            // Job 47: Bread takes 2 kg of flour, set from Data > Product's raw-material button (shown with the production add-on)
+            fProduct fP = new fProduct { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => { fP.Show(); Call(fP, "btSearchClick"); }));
+            fP.dtGProduct.Row = Enumerable.Range(0, fP.dtGProduct.RowCount).First(i => (string)fP.dtGProduct.GetRow(i).Cells["Name"].Value == "Bread");
+            var msgs = Answering(() => Call(fP, "btRawMaterial_Click", null, EventArgs.Empty),
+                ("fProductRawMaterial", d => d.BeginInvoke(new Action(() =>
+                {
+                    Field<Button>(d, "btAdd").PerformClick();
+                    Field<Button>(d, "btEdit").PerformClick();
+                    Field<Button>(d, "btOK").PerformClick();
+                }))),
+                ("fProduct", d => Pick(d, "Flour")),
+                ("fProductRawMaterialEdit", d =>
+                {
+                    fProductRawMaterialEdit e = (fProductRawMaterialEdit)d;
+                    e.tbNumber2.Text = "2";
+                    Call(e, "tbNumber2_KeyPress", e.tbNumber2, new KeyPressEventArgs('\r'));
+                }));
+            Assert.Equal(new[] { "บันทึกรายการเสร็จเรียบร้อยแล้ว" }, msgs);
+            fP.Close();
+
+            // Job 45: 3 loaves, as Stock > Produce
+            fProduce f = new fProduce { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+            Assert.Contains("กรุณาใส่รายการสินค้าสำเร็จรูปที่ต้องการผลิตอย่างน้อย 1 รายการ ก่อนที่จะกดปุ่ม OK !", StandIns.ClosingMessageBoxes(() => Field<Button>(f, "btOK").PerformClick()));
+            Assert.Empty(Answering(() => Field<Button>(f, "btAddFinishProduct").PerformClick(), ("fProduct", d => Pick(d, "Bread"))));
+            Assert.Empty(Answering(() => Field<Button>(f, "btEditFinishProduct").PerformClick(), ("fProduceFinishProductEdit", d =>
+            {
+                fProduceFinishProductEdit e = (fProduceFinishProductEdit)d;
+                e.tbNumber2.Text = "3";
+                Call(e, "tbNumber2_KeyPress", e.tbNumber2, new KeyPressEventArgs('\r'));
+            })));
+            Assert.Equal(2m, Convert.ToDecimal(f.dtGRawMaterial.GetRow(0).Cells["Number"].Value));
+            msgs = Answering(() => Field<Button>(f, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
+            Assert.True(f.IsDisposed, string.Join("|", msgs));
+
+            // Job 46: the production list
+            fProduceDetail fD = new fProduceDetail { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => { fD.Show(); Field<Button>(fD, "btSearch").PerformClick(); }));
+            Assert.Equal(1, fD.dtGProduce.RowCount);
+            Assert.Equal(3m, Convert.ToDecimal(fD.dtGFinishProduct.GetRow(0).Cells["Number"].Value));
+            Assert.Equal(2m, Convert.ToDecimal(fD.dtGRawMaterial.GetRow(0).Cells["Number"].Value));    // the recipe line, per loaf
+            fD.Close();
+        });
+        Assert.Equal(4m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 2")));
+        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 1")));
+        Assert.Equal(8m, Math.Round(Convert.ToDecimal(Scalar(myClass, "SELECT BuyPrice FROM Stock WHERE PN = 1")), 2));    // 2 kg at 4
     }
 }
