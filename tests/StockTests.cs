@@ -332,6 +332,16 @@ public class StockTests
             Assert.Equal(3m, Convert.ToDecimal(fD.dtGFinishProduct.GetRow(0).Cells["Number"].Value));
             Assert.Equal(2m, Convert.ToDecimal(fD.dtGRawMaterial.GetRow(0).Cells["Number"].Value));    // the recipe line, per loaf
             fD.Close();
+
+            // the stock at the end of yesterday, before the production: 10 kg of flour, no bread
+            fStockViewByDate fV = new fStockViewByDate { myClass = myClass, lLoginONumber = 1 };
+            fV.Show();
+            Field<DateTimePicker>(fV, "dpStartDate").Value = DateTime.Now.AddDays(-1);
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Field<Button>(fV, "btSearch").PerformClick()));
+            var rows = Enumerable.Range(0, fV.dtG01.RowCount).Select(i => fV.dtG01.GetRow(i)).ToDictionary(r => (string)r.Cells["Name"].Value, r => Convert.ToDecimal(r.Cells["NumStock1"].Value));
+            Assert.Equal(10m, rows["Flour"]);
+            Assert.Equal(0m, rows.ContainsKey("Bread") ? rows["Bread"] : 0m);
+            fV.Close();
         });
         Assert.Equal(4m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 2")));
         Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 1")));
