@@ -266,13 +266,13 @@ public class StockTests
         Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalNumRemove FROM StockAdjust")));
     }
 
-    /// <summary>fProduct as a picker (iMode 20/21): searches, selects the product by name, OK, closes.</summary>
+    /// <summary>fProduct as a picker (iMode 20/21): Search, the product selected by name, OK, closed.</summary>
     static void Pick(Form fPicker, string strName)
     {
         fProduct p = (fProduct)fPicker;
-        Call(p, "btSearchClick");
+        Field<Button>(p, "btSearch").PerformClick();
         p.dtGProduct.Row = Enumerable.Range(0, p.dtGProduct.RowCount).First(i => (string)p.dtGProduct.GetRow(i).Cells["Name"].Value == strName);
-        Call(p, "OKClick");
+        Field<Button>(p, "btOK").PerformClick();
         p.Close();
     }
 
@@ -291,7 +291,7 @@ public class StockTests
         {
             // Job 47: Bread takes 2 kg of flour, set from Data > Product's raw-material button (shown with the production add-on)
             fProduct fP = new fProduct { myClass = myClass, lLoginONumber = 1 };
-            Assert.Empty(StandIns.ClosingMessageBoxes(() => { fP.Show(); Call(fP, "btSearchClick"); }));
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => { fP.Show(); Field<Button>(fP, "btSearch").PerformClick(); }));
             fP.dtGProduct.Row = Enumerable.Range(0, fP.dtGProduct.RowCount).First(i => (string)fP.dtGProduct.GetRow(i).Cells["Name"].Value == "Bread");
             var msgs = Answering(() => Call(fP, "btRawMaterial_Click", null, EventArgs.Empty),
                 ("fProductRawMaterial", d => d.BeginInvoke(new Action(() =>
