@@ -315,12 +315,15 @@ public class StockTests
             Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
             Assert.Contains("กรุณาใส่รายการสินค้าสำเร็จรูปที่ต้องการผลิตอย่างน้อย 1 รายการ ก่อนที่จะกดปุ่ม OK !", StandIns.ClosingMessageBoxes(() => Field<Button>(f, "btOK").PerformClick()));
             Assert.Empty(Answering(() => Field<Button>(f, "btAddFinishProduct").PerformClick(), ("fProduct", d => Pick(d, "Bread"))));
-            Assert.Empty(Answering(() => Field<Button>(f, "btEditFinishProduct").PerformClick(), ("fProduceFinishProductEdit", d =>
+            Action<string> SetNumber = strNumber => Assert.Empty(Answering(() => Field<Button>(f, "btEditFinishProduct").PerformClick(), ("fProduceFinishProductEdit", d =>
             {
                 fProduceFinishProductEdit e = (fProduceFinishProductEdit)d;
-                e.tbNumber2.Text = "3";
+                e.tbNumber2.Text = strNumber;
                 Call(e, "tbNumber2_KeyPress", e.tbNumber2, new KeyPressEventArgs('\r'));
             })));
+            SetNumber("6");     // 12 kg of flour needed, 10 in stock: the form's own message
+            Assert.Contains(StandIns.ClosingMessageBoxes(() => Field<Button>(f, "btOK").PerformClick()), m => m.EndsWith("สินค้ามีไม่พอผลิต."));
+            SetNumber("3");
             Assert.Equal(2m, Convert.ToDecimal(f.dtGRawMaterial.GetRow(0).Cells["Number"].Value));
             msgs = Answering(() => Field<Button>(f, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
             Assert.True(f.IsDisposed, string.Join("|", msgs));
