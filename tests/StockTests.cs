@@ -1,16 +1,39 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
 
-/// <summary>003's stock area: transfers between branches and their lists (Stock menu).</summary>
+/// <summary>003's stock area (Stock menu): transfer lists, stock views, stock adjustment, inventory count, production.</summary>
 public class StockTests
 {
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
     static T Field<T>(object f, string strName) { return (T)f.GetType().GetField(strName, Any).GetValue(f); }
+
+    static object Call(object f, string strName, params object[] aArgs) { return f.GetType().GetMethod(strName, Any).Invoke(f, aArgs); }
+
+    static object Scalar(MyClass m, string strSql) { using (SqlConnection c = new SqlConnection(m.ConnectionString)) { c.Open(); return new SqlCommand(strSql, c).ExecuteScalar(); } }
+
+    /// <summary>Runs a job that opens modal forms: each form of a named type is answered once (from a WinForms Timer) by its action; message boxes are closed meanwhile and their texts given.</summary>
+    static List<string> Answering(Action job, params (string strForm, Action<Form> answer)[] aAnswers)
+    {
+        HashSet<Form> answered = new HashSet<Form>(Application.OpenForms.Cast<Form>());    // only forms the job opens
+        using (Timer t = new Timer { Interval = 150 })
+        {
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    foreach (var a in aAnswers)
+                        if (f.GetType().Name == a.strForm && f.Visible && answered.Add(f)) a.answer(f);
+            };
+            t.Start();
+            return StandIns.ClosingMessageBoxes(job);
+        }
+    }
 
     [Fact]
     public void StockInOutViewListsTransfersSentAndReceivedByDocumentAndByItem()
@@ -142,5 +165,189 @@ public class StockTests
             Assert.Equal(3m, Convert.ToDecimal(f.dtGRawMaterial.GetRow(0).Cells["Number"].Value));
             f.Close();
         });
+    }
+
+    [Fact]
+    public void StockAdjustmentSavesTheCountedNumberAndTheStockViewsAndItsListShowIt()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb17adj");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Rice", "ProductCode", "R1", "Barcode", "885001", "SUnit", "bag", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 4m, "Number", 4m, "BuyPrice", 5m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+        }
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fStockAdjustment f = new fStockAdjustment { myClass = myClass, lLoginONumber = 1 };    // as Stock > Stock Adjustment
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+            // nothing entered yet: the form's own message
+            Assert.Contains("กรุณาใส่รายการสินค้าที่จะปรับปรุงจำนวนสินค้าอย่างน้อย 1 รายการ ก่อนที่จะกดปุ่ม OK !", StandIns.ClosingMessageBoxes(() => Field<Button>(f, "btOK").PerformClick()));
+            f.tbAutoInput.Text = "R1";
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Call(f, "tbAutoInput_KeyPress", f.tbAutoInput, new KeyPressEventArgs('\r'))));
+            Assert.Equal(4m, Convert.ToDecimal(f.dtGProduct.GetRow(0).Cells["NumStock"].Value));
+            // Edit: 7 counted, typed into the line's edit dialog and ended with Enter in its comment
+            Assert.Empty(Answering(() => Field<Button>(f, "btEdit").PerformClick(), ("fStockAdjustmentProductEdit", d =>
+            {
+                fStockAdjustmentProductEdit e = (fStockAdjustmentProductEdit)d;
+                e.tbNumCount2.Text = "7";
+                Call(e, "tbComment2_KeyPress", e.tbComment2, new KeyPressEventArgs('\r'));
+            })));
+            Assert.Equal(3m, Convert.ToDecimal(f.dtGProduct.GetRow(0).Cells["NumAdjust"].Value));
+            var msgs = Answering(() => Field<Button>(f, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
+            Assert.Contains("โปรแกรมได้ทำการบันทักรายการปรับสินค้าในคลังสินค้า เรียบร้อยแล้ว.", msgs);
+            Assert.True(f.IsDisposed);
+
+            fStock fS = new fStock { myClass = myClass, lLoginONumber = 1 };    // as Stock > Stock View
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => { fS.Show(); Field<Button>(fS, "btSearch").PerformClick(); }));
+            Assert.Equal(7m, Convert.ToDecimal(fS.dtGStock.GetRow(0).Cells["Number"].Value));
+            fS.Close();
+            // at the end of yesterday, before the adjustment: the 4 there were
+            fStockViewByDate fV = new fStockViewByDate { myClass = myClass, lLoginONumber = 1 };
+            fV.Show();
+            Field<DateTimePicker>(fV, "dpStartDate").Value = DateTime.Now.AddDays(-1);
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Field<Button>(fV, "btSearch").PerformClick()));
+            Assert.Equal(4m, Convert.ToDecimal(fV.dtG01.GetRow(0).Cells["NumStock1"].Value));
+            fV.Close();
+
+            fStockAdjustmentDetail fD = new fStockAdjustmentDetail { myClass = myClass, lLoginONumber = 1 };
+            fD.Show();
+            Assert.Equal(1, fD.dtG01.RowCount);
+            Assert.Equal(3m, Convert.ToDecimal(fD.dtG02.GetRow(0).Cells["NumAdjust"].Value));
+            fD.Close();
+        });
+        Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 1")));
+        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalNumAdd FROM StockAdjust")));
+    }
+
+    [Fact]
+    public void InventoryCountSavesTheCountAndAStockAdjustmentLoadsItAndTakesOutWhatWasNotFound()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb17ic");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Rice", "ProductCode", "R1", "Barcode", "885001", "SUnit", "bag", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Corn", "ProductCode", "C1", "Barcode", "885002", "SUnit", "bag", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 4m, "Number", 4m, "BuyPrice", 5m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 2, "NumberNS", 2m, "Number", 2m, "BuyPrice", 3m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+        }
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fInventoryCount f = new fInventoryCount { myClass = myClass, lLoginONumber = 1 };    // as Stock > Inventory Count
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+            // 2 bags of rice counted by its code, then 1 more; the corn is not found
+            foreach (var (strNumber, strInput) in new[] { ("2", "R1"), ("1", "R1") })
+            {
+                f.tbNumber.Text = strNumber;
+                f.tbAutoInput.Text = strInput;
+                Assert.Empty(StandIns.ClosingMessageBoxes(() => Call(f, "tbAutoInput_KeyPress", f.tbAutoInput, new KeyPressEventArgs('\r'))));
+            }
+            f.tbAutoInput.Text = "";
+            Assert.Contains("กรุณาป้อน Input ก่อนกดปุ่ม Enter !", StandIns.ClosingMessageBoxes(() => Call(f, "tbAutoInput_KeyPress", f.tbAutoInput, new KeyPressEventArgs('\r'))));
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Field<Button>(f, "btRefresh").PerformClick()));
+            Janus.Windows.GridEX.GridEXRow r = Enumerable.Range(0, f.dtGStock.RowCount).Select(i => f.dtGStock.GetRow(i)).First(x => Convert.ToInt32(x.Cells["PN"].Value) == 1);
+            Assert.Equal(3m, Convert.ToDecimal(r.Cells["NumCount"].Value));
+            Assert.Equal(1m, Convert.ToDecimal(r.Cells["NumLost"].Value));
+            f.Close();
+
+            fStockAdjustment fA = new fStockAdjustment { myClass = myClass, lLoginONumber = 1 };
+            fA.Show();
+            Assert.Empty(Answering(() => Field<Button>(fA, "btLoadFromInventoryCount").PerformClick(),
+                ("fWarningMessage", d => d.DialogResult = DialogResult.OK),
+                ("fStockAdjustmentLoadFromIC", d => Field<Button>(d, "btOK").PerformClick())));
+            Assert.Equal(2, fA.dtGProduct.RowCount);
+            var msgs = Answering(() => Field<Button>(fA, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
+            Assert.Contains("โปรแกรมได้ทำการบันทักรายการปรับสินค้าในคลังสินค้า เรียบร้อยแล้ว.", msgs);
+        });
+        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT Number FROM InventoryCount WHERE PN = 1")));
+        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 1")));
+        Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM Stock WHERE PN = 2")));
+        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalNumRemove FROM StockAdjust")));
+    }
+
+    /// <summary>fProduct as a picker (iMode 20/21): Search, the product selected by name, OK, closed.</summary>
+    static void Pick(Form fPicker, string strName)
+    {
+        fProduct p = (fProduct)fPicker;
+        Field<Button>(p, "btSearch").PerformClick();
+        p.dtGProduct.Row = Enumerable.Range(0, p.dtGProduct.RowCount).First(i => (string)p.dtGProduct.GetRow(i).Cells["Name"].Value == strName);
+        Field<Button>(p, "btOK").PerformClick();
+        p.Close();
+    }
+
+    [Fact]
+    public void ProduceMakesTheFinishedProductFromItsBillOfMaterials()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb17prd");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Bread", "ProductCode", "B1", "Barcode", "885003", "SUnit", "pc", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Flour", "ProductCode", "F1", "Barcode", "885004", "SUnit", "kg", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 2, "NumberNS", 10m, "Number", 10m, "BuyPrice", 4m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+        }
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            // Job 47: Bread takes 2 kg of flour, set from Data > Product's raw-material button (shown with the production add-on)
+            fProduct fP = new fProduct { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => { fP.Show(); Field<Button>(fP, "btSearch").PerformClick(); }));
+            fP.dtGProduct.Row = Enumerable.Range(0, fP.dtGProduct.RowCount).First(i => (string)fP.dtGProduct.GetRow(i).Cells["Name"].Value == "Bread");
+            var msgs = Answering(() => Call(fP, "btRawMaterial_Click", null, EventArgs.Empty),
+                ("fProductRawMaterial", d => d.BeginInvoke(new Action(() =>
+                {
+                    Field<Button>(d, "btAdd").PerformClick();
+                    Field<Button>(d, "btEdit").PerformClick();
+                    Field<Button>(d, "btOK").PerformClick();
+                }))),
+                ("fProduct", d => Pick(d, "Flour")),
+                ("fProductRawMaterialEdit", d =>
+                {
+                    fProductRawMaterialEdit e = (fProductRawMaterialEdit)d;
+                    e.tbNumber2.Text = "2";
+                    Call(e, "tbNumber2_KeyPress", e.tbNumber2, new KeyPressEventArgs('\r'));
+                }));
+            Assert.Equal(new[] { "บันทึกรายการเสร็จเรียบร้อยแล้ว" }, msgs);
+            fP.Close();
+
+            // Job 45: 3 loaves, as Stock > Produce
+            fProduce f = new fProduce { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+            Assert.Contains("กรุณาใส่รายการสินค้าสำเร็จรูปที่ต้องการผลิตอย่างน้อย 1 รายการ ก่อนที่จะกดปุ่ม OK !", StandIns.ClosingMessageBoxes(() => Field<Button>(f, "btOK").PerformClick()));
+            Assert.Empty(Answering(() => Field<Button>(f, "btAddFinishProduct").PerformClick(), ("fProduct", d => Pick(d, "Bread"))));
+            Action<string> SetNumber = strNumber => Assert.Empty(Answering(() => Field<Button>(f, "btEditFinishProduct").PerformClick(), ("fProduceFinishProductEdit", d =>
+            {
+                fProduceFinishProductEdit e = (fProduceFinishProductEdit)d;
+                e.tbNumber2.Text = strNumber;
+                Call(e, "tbNumber2_KeyPress", e.tbNumber2, new KeyPressEventArgs('\r'));
+            })));
+            SetNumber("6");     // 12 kg of flour needed, 10 in stock: the form's own message
+            Assert.Contains(StandIns.ClosingMessageBoxes(() => Field<Button>(f, "btOK").PerformClick()), m => m.EndsWith("สินค้ามีไม่พอผลิต."));
+            SetNumber("3");
+            Assert.Equal(2m, Convert.ToDecimal(f.dtGRawMaterial.GetRow(0).Cells["Number"].Value));
+            msgs = Answering(() => Field<Button>(f, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
+            Assert.True(f.IsDisposed, string.Join("|", msgs));
+
+            // Job 46: the production list
+            fProduceDetail fD = new fProduceDetail { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => { fD.Show(); Field<Button>(fD, "btSearch").PerformClick(); }));
+            Assert.Equal(1, fD.dtGProduce.RowCount);
+            Assert.Equal(3m, Convert.ToDecimal(fD.dtGFinishProduct.GetRow(0).Cells["Number"].Value));
+            Assert.Equal(2m, Convert.ToDecimal(fD.dtGRawMaterial.GetRow(0).Cells["Number"].Value));    // the recipe line, per loaf
+            fD.Close();
+
+            // the stock at the end of yesterday, before the production: 10 kg of flour, no bread
+            fStockViewByDate fV = new fStockViewByDate { myClass = myClass, lLoginONumber = 1 };
+            fV.Show();
+            Field<DateTimePicker>(fV, "dpStartDate").Value = DateTime.Now.AddDays(-1);
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Field<Button>(fV, "btSearch").PerformClick()));
+            var rows = Enumerable.Range(0, fV.dtG01.RowCount).Select(i => fV.dtG01.GetRow(i)).ToDictionary(r => (string)r.Cells["Name"].Value, r => Convert.ToDecimal(r.Cells["NumStock1"].Value));
+            Assert.Equal(10m, rows["Flour"]);
+            Assert.Equal(0m, rows.ContainsKey("Bread") ? rows["Bread"] : 0m);
+            fV.Close();
+        });
+        Assert.Equal(4m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 2")));
+        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 1")));
+        Assert.Equal(8m, Math.Round(Convert.ToDecimal(Scalar(myClass, "SELECT BuyPrice FROM Stock WHERE PN = 1")), 2));    // 2 kg at 4
     }
 }
