@@ -234,6 +234,7 @@ public class StockTests
         }
         OutsideLibrariesTests.RunWithin(120, () =>
         {
+            myClass.bCanUseBarcodeProduct = true;    // the barcode add-on, as the ALPA check leaves it when the add-on is bought
             fInventoryCount f = new fInventoryCount { myClass = myClass, lLoginONumber = 1 };    // as Stock > Inventory Count
             Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
             // 2 bags of rice counted by its code, then 1 more; the corn is not found

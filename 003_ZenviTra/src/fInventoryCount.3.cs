@@ -835,6 +835,7 @@ namespace ZenviTra
 
             // Complete product code
             #region Complete product code
+            if (myClass.bCanUseBarcodeProduct)
             {
                 // หารหัสสินค้า
                 if (Complete)
