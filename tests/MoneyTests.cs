@@ -255,4 +255,47 @@ public class MoneyTests
         });
         Assert.Equal(10m, Convert.ToDecimal(Scalar(myClass, "SELECT Point FROM Customer WHERE CustomerNumber = 1")));
     }
+
+    /// <summary>Answers fDrawer's modal fDrawerOpen2 (cash, reason, OK) from a timer; a refused entry is cancelled after the form's own message.</summary>
+    static System.Collections.Generic.List<string> DrawerOpen2(Form f, string strButton, string strCash, string strComment)
+    {
+        using (Timer t = new Timer { Interval = 200 })
+        {
+            t.Tick += (s, e) =>
+            {
+                fDrawerOpen2 d = Application.OpenForms.OfType<fDrawerOpen2>().FirstOrDefault(x => x.Visible);
+                if (d == null) return;
+                t.Stop();
+                d.tbCash.Text = strCash;
+                d.tbComment.Text = strComment;
+                Control<Button>(d, "btOK").PerformClick();
+                if (d.Visible) d.DialogResult = DialogResult.Cancel;
+            };
+            t.Start();
+            return StandIns.ClosingMessageBoxes(() => Control<Button>(f, strButton).PerformClick());
+        }
+    }
+
+    [Fact]
+    public void DrawerMoneyInOutAndExchangeAreListedWithTheBalanceAndOpenTheDrawer()
+    {
+        MyClass myClass = NewStore("zvtb19drawer");
+        myClass.m_strDrawerDevice = "posiflex4105";   // as config.dat's "drawerdevice = posiflex4105" sets it: the USB drawer (stubs/UsbCr)
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            // as fMain's Money > Drawer opens it
+            fDrawer f = new fDrawer { myClass = myClass, lLoginONumber = 1 };
+            f.Show();
+            int iPulses = UsbCr.CashDrawer.OpenedDrawers.Length;
+            Assert.Empty(DrawerOpen2(f, "btMoneyIn", "500", "เงินทอนตั้งต้น"));
+            Assert.Equal(new[] { "จำนวนเงินที่คงเหลือในลิ้นชัก = 500.00\nแต่จำนวนเงินที่ต้องการเอาออกจากลิ้นชัก = 800.00\nจำนวนเงินมีไม่พอให้เอาออก !" }, DrawerOpen2(f, "btMoneyOut", "800", "ฝากธนาคาร"));
+            Assert.Empty(DrawerOpen2(f, "btMoneyOut", "200", "ฝากธนาคาร"));
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btOpenDrawer").PerformClick()));
+            Assert.Equal(new[] { 4, 5, 6 }, f.MainDataSet.Tables["Main"].Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r["OpenType"])));
+            Assert.Equal(3, f.dtGMain.RowCount);
+            Assert.Equal("300.00", f.lbTotal.Text);
+            Assert.Equal(3 * 8, UsbCr.CashDrawer.OpenedDrawers.Length - iPulses);   // each opening pulses drawers 0-7
+            f.Close();
+        });
+    }
 }
