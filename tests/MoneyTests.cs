@@ -256,24 +256,33 @@ public class MoneyTests
         Assert.Equal(10m, Convert.ToDecimal(Scalar(myClass, "SELECT Point FROM Customer WHERE CustomerNumber = 1")));
     }
 
-    /// <summary>Answers fDrawer's modal fDrawerOpen2 (cash, reason, OK) from a timer; a refused entry is cancelled after the form's own message.</summary>
-    static System.Collections.Generic.List<string> DrawerOpen2(Form f, string strButton, string strCash, string strComment)
+    /// <summary>Runs a job that opens a modal TDialog, answering it from a timer; a dialog still open afterwards (a refused entry, or one that waits for the next entry) is cancelled. Gives the message boxes' texts.</summary>
+    static System.Collections.Generic.List<string> Answering<TDialog>(Action job, Action<TDialog> answer) where TDialog : Form
     {
         using (Timer t = new Timer { Interval = 200 })
         {
             t.Tick += (s, e) =>
             {
-                fDrawerOpen2 d = Application.OpenForms.OfType<fDrawerOpen2>().FirstOrDefault(x => x.Visible);
+                TDialog d = Application.OpenForms.OfType<TDialog>().FirstOrDefault(x => x.Visible);
                 if (d == null) return;
                 t.Stop();
-                d.tbCash.Text = strCash;
-                d.tbComment.Text = strComment;
-                Control<Button>(d, "btOK").PerformClick();
+                answer(d);
                 if (d.Visible) d.DialogResult = DialogResult.Cancel;
             };
             t.Start();
-            return StandIns.ClosingMessageBoxes(() => Control<Button>(f, strButton).PerformClick());
+            return StandIns.ClosingMessageBoxes(job);
         }
+    }
+
+    /// <summary>fDrawer's cash in/out: fDrawerOpen2 answered with the amount and the reason.</summary>
+    static System.Collections.Generic.List<string> DrawerOpen2(Form f, string strButton, string strCash, string strComment)
+    {
+        return Answering<fDrawerOpen2>(() => Control<Button>(f, strButton).PerformClick(), d =>
+        {
+            d.tbCash.Text = strCash;
+            d.tbComment.Text = strComment;
+            Control<Button>(d, "btOK").PerformClick();
+        });
     }
 
     [Fact]
@@ -281,21 +290,144 @@ public class MoneyTests
     {
         MyClass myClass = NewStore("zvtb19drawer");
         myClass.m_strDrawerDevice = "posiflex4105";   // as config.dat's "drawerdevice = posiflex4105" sets it: the USB drawer (stubs/UsbCr)
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            // a cash sale of 100, as fSell writes it: Drawer (OpenType 1) and DrawerDetail for its bill
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 1, "DocNumber", 1, "BillNumber", "S001", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Drawer", "BranchNumber", 1, "ClientNumber", myClass.m_lClientNumber, "DrawerNumber", 1, "OpenType", 1, "CustomerNumber", 1, "Price", 100m, "CashReceive", 100m, "MoneyIn", 100m, "Balance", 100m, "Comment", DBNull.Value, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "DrawerDetail", "BranchNumber", 1, "ClientNumber", myClass.m_lClientNumber, "DrawerNumber", 1, "SellNumber", 1, "Money", 100m, "Status", DBNull.Value);
+        }
         OutsideLibrariesTests.RunWithin(120, () =>
         {
             // as fMain's Money > Drawer opens it
             fDrawer f = new fDrawer { myClass = myClass, lLoginONumber = 1 };
             f.Show();
+            Assert.Equal("S001", f.dtGDetail.GetRow(0).Cells["BillNumber"].Value);
             int iPulses = UsbCr.CashDrawer.OpenedDrawers.Length;
             Assert.Empty(DrawerOpen2(f, "btMoneyIn", "500", "เงินทอนตั้งต้น"));
-            Assert.Equal(new[] { "จำนวนเงินที่คงเหลือในลิ้นชัก = 500.00\nแต่จำนวนเงินที่ต้องการเอาออกจากลิ้นชัก = 800.00\nจำนวนเงินมีไม่พอให้เอาออก !" }, DrawerOpen2(f, "btMoneyOut", "800", "ฝากธนาคาร"));
+            Assert.Equal(new[] { "จำนวนเงินที่คงเหลือในลิ้นชัก = 600.00\nแต่จำนวนเงินที่ต้องการเอาออกจากลิ้นชัก = 800.00\nจำนวนเงินมีไม่พอให้เอาออก !" }, DrawerOpen2(f, "btMoneyOut", "800", "ฝากธนาคาร"));
             Assert.Empty(DrawerOpen2(f, "btMoneyOut", "200", "ฝากธนาคาร"));
             Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btOpenDrawer").PerformClick()));
-            Assert.Equal(new[] { 4, 5, 6 }, f.MainDataSet.Tables["Main"].Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r["OpenType"])));
-            Assert.Equal(3, f.dtGMain.RowCount);
-            Assert.Equal("300.00", f.lbTotal.Text);
+            Assert.Equal(new[] { 1, 4, 5, 6 }, f.MainDataSet.Tables["Main"].Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r["OpenType"])));
+            Assert.Equal(4, f.dtGMain.RowCount);
+            Assert.Equal("400.00", f.lbTotal.Text);
             Assert.Equal(3 * 8, UsbCr.CashDrawer.OpenedDrawers.Length - iPulses);   // each opening pulses drawers 0-7
             f.Close();
+        });
+    }
+
+    [Fact]
+    public void InstalmentReceiptShowsItsBillAndItsStatusIsSetThroughLoanEdit()
+    {
+        MyClass myClass = NewStore("zvtb19loan");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 7, "DocNumber", 7, "BillNumber", "S007", "Status", DBNull.Value);
+            // as fSellDetail's receipt writes an instalment: not paid by the finance company yet (LoanStatus 0)
+            OutsideLibrariesTests.InsertRow(conn, "Loan", "BranchNumber", 1, "LoanNumber", 1, "CustomerNumber", 1, "Money", 9000m, "LoanMoney", 10000m, "NumMonth", 10, "LoanStatus", 0, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "LoanDetail", "BranchNumber", 1, "LoanNumber", 1, "SellNumber", 7, "Money", 9000m, "Status", DBNull.Value);
+        }
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fLoan f = new fLoan { myClass = myClass, lLoginONumber = 1 };
+            f.Show();
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btSearch").PerformClick()));
+            Assert.Equal(1, f.dtGLoan.RowCount);
+            f.dtGLoan.SelectedItems.Clear();
+            Assert.Equal(new[] { "กรุณาเลือกรายการ ที่ต้องการแก้ไขเพียง 1 รายการ ก่อนกดปุ่ม Edit" }, StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btEdit").PerformClick()));
+            f.dtGLoan.SelectedItems.Add(0);
+            Assert.Equal("S007", f.dtGLoanDetail.GetRow(0).Cells["BillNumber"].Value);
+            Assert.Equal(new[] { "โปรแกรมได้ทำการแก้ไขรายการเรียบร้อยแล้ว." }, Answering<fLoanEdit>(() => Control<Button>(f, "btEdit").PerformClick(), d =>
+            {
+                d.cbLoanStatus.SelectedIndex = 1;   // ได้รับเงินแล้ว
+                Control<Button>(d, "btOK").PerformClick();
+            }));
+            Assert.Equal(1, Convert.ToInt32(f.dtGLoan.GetRow(0).Cells["LoanStatus"].Value));
+            f.Close();
+        });
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT LoanStatus FROM Loan WHERE LoanNumber = 1")));
+    }
+
+    [Fact]
+    public void CurrencyAddedThroughAddEditIsListedWithItsRates()
+    {
+        MyClass myClass = NewStore("zvtb19currency");
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fCurrency f = new fCurrency { myClass = myClass, lLoginONumber = 1 };
+            f.Show();
+            Assert.Equal(1, f.dtGCurrency.RowCount);   // บาท, made with the database
+            Assert.Equal(new[] { "กรุณาป้อนชื่อเงินตราก่อนกดปุ่ม OK!" }, Answering<fCurrencyAddEdit>(() => Control<Button>(f, "btAdd").PerformClick(), d =>
+            {
+                Control<Button>(d, "btOK").PerformClick();
+                d.tbName.Text = "USD";
+                d.tbExchangeRate.Text = "33.5";
+                d.tbExchangeRateSell.Text = "34";
+                Control<Button>(d, "btOK").PerformClick();
+            }));
+            Assert.Equal(2, f.dtGCurrency.RowCount);
+            Assert.Equal("USD", f.dtGCurrency.GetRow(1).Cells["Name"].Value);
+            f.Close();
+        });
+        Assert.Equal(33.5m, Convert.ToDecimal(Scalar(myClass, "SELECT ExchangeRate FROM Currency WHERE ID = 2")));
+    }
+
+    [Fact]
+    public void BanknoteAddedIsListedByValueAndACancelledOneLeavesTheList()
+    {
+        MyClass myClass = NewStore("zvtb19banknote");
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fBanknote f = new fBanknote { myClass = myClass, lLoginONumber = 1 };
+            f.Show();
+            int iNotes = f.dtGMain.RowCount;   // those made with the database
+            Control<TextBox>(f, "tbName").Text = "";   // the chosen row's values fill the boxes
+            Control<TextBox>(f, "tbValue").Text = "2000";
+            Assert.Equal(new[] { "กรุณาป้อนชื่อ ธนบัตร ก่อนกดปุ่ม OK!" }, StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btAdd").PerformClick()));
+            Control<TextBox>(f, "tbName").Text = "ธนบัตร 2000";
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btAdd").PerformClick()));
+            Assert.Equal(iNotes + 1, f.dtGMain.RowCount);
+            Assert.Equal("ธนบัตร 2000", f.dtGMain.GetRow(0).Cells["Name"].Value);
+            f.dtGMain.SelectedItems.Clear();
+            f.dtGMain.SelectedItems.Add(0);
+            using (Timer t = new Timer { Interval = 100 })
+            {
+                // the confirmation: Yes
+                t.Tick += (o, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.GetType().Name == "MessageBoxForm").ToArray()) m.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick(); };
+                t.Start();
+                Control<Button>(f, "btDelete").PerformClick();
+            }
+            Assert.Equal(iNotes, f.dtGMain.RowCount);
+            f.Close();
+        });
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM Banknote WHERE Value = 2000")));
+    }
+
+    [Fact]
+    public void CarrierAddedThroughAddEditIsOfferedToCustomers()
+    {
+        MyClass myClass = NewStore("zvtb19delivery");
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fDelivery f = new fDelivery { myClass = myClass, lLoginONumber = 1 };
+            f.Show();
+            Assert.Equal(new[] { "กรุณาป้อนชื่อบริษัทขนส่งก่อนกดปุ่ม OK!" }, Answering<fDeliveryAddEdit>(() => Control<Button>(f, "btAdd").PerformClick(), d =>
+            {
+                Control<Button>(d, "btOK").PerformClick();
+                d.tbName.Text = "Kerry Express";
+                Control<Button>(d, "btOK").PerformClick();
+            }));
+            Assert.Equal(1, f.dtGDelivery.RowCount);
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(f, "btSearch").PerformClick()));
+            Assert.Equal("Kerry Express", f.dtGDelivery.GetRow(0).Cells["Name"].Value);
+            f.Close();
+
+            fCustomerAddEdit a = new fCustomerAddEdit { iMode = 0, lLoginONumber = 1, myClass = myClass };
+            a.Show();
+            Assert.Contains("Kerry Express", a.DeliveryDataSet.Tables["Delivery"].Rows.Cast<System.Data.DataRow>().Select(r => r["Name"].ToString()));
+            a.Close();
         });
     }
 }

@@ -8,7 +8,7 @@ using Janus.Windows.GridEX;
 namespace ZenviTra
 {
     /// <summary>
-    /// Money > Drawer: the cash drawer's movements (Drawer) of a period, branch and PC, this PC's balance, and the drawer jobs: money received without a sell bill (fDrawerOpen1), money in and out (fDrawerOpen2), and opening the drawer to change money (MyClass.OpenDrawerAndRecordToDatabase).
+    /// Money > Drawer: the cash drawer's movements (Drawer) of a period, branch and PC with the sell bills each took (DrawerDetail), this PC's balance, and the drawer jobs: money received without a sell bill (fDrawerOpen1), money in and out (fDrawerOpen2), and opening the drawer to change money (MyClass.OpenDrawerAndRecordToDatabase).
     /// </summary>
     public class fDrawer : System.Windows.Forms.Form
     {
@@ -32,6 +32,9 @@ namespace ZenviTra
         private System.Windows.Forms.Label lbDetail;
         public System.Windows.Forms.Label lbNumberItems;
         public Janus.Windows.GridEX.GridEX dtGMain;
+        private System.Windows.Forms.Label lbDetail2;
+        public System.Windows.Forms.Label lbNumberItems2;
+        public Janus.Windows.GridEX.GridEX dtGDetail;
         private System.Windows.Forms.Button btReceiveMoney;
         private System.Windows.Forms.Button btMoneyIn;
         private System.Windows.Forms.Button btMoneyOut;
@@ -250,8 +253,14 @@ namespace ZenviTra
                     case 4: e.Row.Cells["OpenType"].Text = "เอาเงินเข้าลิ้นชัก"; break;
                     case 5: e.Row.Cells["OpenType"].Text = "เอาเงินออกจากลิ้นชัก"; break;
                     case 6: e.Row.Cells["OpenType"].Text = "เปิดลิ้นชักเพื่อแลกเงิน"; break;
+                    case 7: e.Row.Cells["OpenType"].Text = "เปิดกะ"; break;
+                    case 8: e.Row.Cells["OpenType"].Text = "ยอดยกยอด"; break;
+                    case 9: e.Row.Cells["OpenType"].Text = "จำนวนเงินที่นำเงินในลิ้นชักเก็บเงิน ส่งเงินเมื่อปิดกะ"; break;
+                    case 10: e.Row.Cells["OpenType"].Text = "เงินหาย"; break;
+                    case 11: e.Row.Cells["OpenType"].Text = "เงินเกิน"; break;
                     case 12: e.Row.Cells["OpenType"].Text = "คืนเงินใบลดหนี้ (เงินออก)"; break;
                     case 13: e.Row.Cells["OpenType"].Text = "ยกเลิกคืนเงินใบลดหนี้ (เงินเข้า)"; break;
+                    case 14: e.Row.Cells["OpenType"].Text = "เปิดลิ้นชัก เพื่อนับเงิน"; break;
                     case 15: e.Row.Cells["OpenType"].Text = "เติมเงินบัตรเงินสด (เงินเข้า)"; break;
                 }
             }
@@ -262,9 +271,45 @@ namespace ZenviTra
             ShowDetail();
         }
 
+        /// <summary>The sell bills whose cash a drawer row took (DrawerDetail, written with the cash sale or receipt).</summary>
         private void ShowDetail()
         {
-
+            DetailDataSet.Clear();
+            if (dtGMain.RowCount > 0 && dtGMain.Row >= 0)
+            {
+                SqlConnection conn = new SqlConnection(myClass.ConnectionString);
+                SqlCommand cmd = conn.CreateCommand();
+                cmd.CommandText = "SELECT Sell.DocNumber,RTRIM(Sell.BillNumber) AS 'BillNumber',Sell.DateTime,DrawerDetail.Money,DrawerDetail.Status FROM DrawerDetail LEFT OUTER JOIN Sell ON Sell.BranchNumber = DrawerDetail.BranchNumber AND Sell.SellNumber = DrawerDetail.SellNumber WHERE DrawerDetail.BranchNumber = @BranchNumber AND DrawerDetail.ClientNumber = @ClientNumber AND DrawerDetail.DrawerNumber = @DrawerNumber ORDER BY DrawerDetail.SellNumber ASC";
+                cmd.Parameters.AddWithValue("@BranchNumber", Convert.ToInt64(dtGMain.GetRow(dtGMain.Row).Cells["BranchNumber"].Value));
+                cmd.Parameters.AddWithValue("@ClientNumber", Convert.ToInt64(dtGMain.GetRow(dtGMain.Row).Cells["ClientNumber"].Value));
+                cmd.Parameters.AddWithValue("@DrawerNumber", Convert.ToInt64(dtGMain.GetRow(dtGMain.Row).Cells["DrawerNumber"].Value));
+                try
+                {
+                    conn.Open();
+                    SqlDataAdapter da = new SqlDataAdapter();
+                    da.SelectCommand = cmd;
+                    da.Fill(DetailDataSet, "Detail");
+                    da.Dispose();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                conn.Close();
+            }
+            if (DetailDataSet.Tables.Contains("Detail"))
+            {
+                dtGDetail.SetDataBinding(DetailDataSet, "Detail");
+                dtGDetail.RetrieveStructure();
+                ChangeGridFormat(dtGDetail, DetailDataSet.Tables["Detail"]);
+                dtGDetail.RootTable.Columns["DocNumber"].Caption = "เลขที่เอกสาร";
+                dtGDetail.RootTable.Columns["BillNumber"].Caption = "เลขที่ใบกำกับ";
+                dtGDetail.RootTable.Columns["DateTime"].Caption = "วันที่เอกสาร";
+                dtGDetail.RootTable.Columns["Status"].Caption = "สถานะ";
+                dtGDetail.RootTable.Columns["Money"].Caption = "จำนวนเงิน";
+                dtGDetail.AutoSizeColumns();
+                lbNumberItems2.Text = DetailDataSet.Tables["Detail"].Rows.Count.ToString() + " รายการ";
+            }
         }
 
         /// <summary>Open Drawer 1: money received from a customer without a sell bill (OpenType 3).</summary>
@@ -329,6 +374,9 @@ namespace ZenviTra
             this.lbDetail = new System.Windows.Forms.Label();
             this.lbNumberItems = new System.Windows.Forms.Label();
             this.dtGMain = new Janus.Windows.GridEX.GridEX();
+            this.lbDetail2 = new System.Windows.Forms.Label();
+            this.lbNumberItems2 = new System.Windows.Forms.Label();
+            this.dtGDetail = new Janus.Windows.GridEX.GridEX();
             this.btReceiveMoney = new System.Windows.Forms.Button();
             this.btMoneyIn = new System.Windows.Forms.Button();
             this.btMoneyOut = new System.Windows.Forms.Button();
@@ -337,6 +385,7 @@ namespace ZenviTra
             this.lbTotal = new System.Windows.Forms.Label();
             this.btCancel = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dtGMain)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtGDetail)).BeginInit();
             this.SuspendLayout();
             // 
             // label1
@@ -470,11 +519,50 @@ namespace ZenviTra
             this.dtGMain.Location = new System.Drawing.Point(8, 84);
             this.dtGMain.Name = "dtGMain";
             this.dtGMain.SelectionMode = Janus.Windows.GridEX.SelectionMode.SingleSelection;
-            this.dtGMain.Size = new System.Drawing.Size(982, 440);
+            this.dtGMain.Size = new System.Drawing.Size(982, 270);
             this.dtGMain.TabIndex = 11;
             this.dtGMain.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2010;
             this.dtGMain.FormattingRow += new Janus.Windows.GridEX.RowLoadEventHandler(this.dtGMain_FormattingRow);
             this.dtGMain.SelectionChanged += new System.EventHandler(this.dtGMain_SelectionChanged);
+            // 
+            // lbDetail2
+            // 
+            this.lbDetail2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lbDetail2.BackColor = System.Drawing.Color.Transparent;
+            this.lbDetail2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.lbDetail2.Location = new System.Drawing.Point(8, 358);
+            this.lbDetail2.Name = "lbDetail2";
+            this.lbDetail2.Size = new System.Drawing.Size(400, 23);
+            this.lbDetail2.TabIndex = 19;
+            this.lbDetail2.Text = "Sell Bill (ใบขายที่รับเงิน)";
+            this.lbDetail2.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            // 
+            // lbNumberItems2
+            // 
+            this.lbNumberItems2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lbNumberItems2.BackColor = System.Drawing.Color.Transparent;
+            this.lbNumberItems2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.lbNumberItems2.Location = new System.Drawing.Point(840, 358);
+            this.lbNumberItems2.Name = "lbNumberItems2";
+            this.lbNumberItems2.Size = new System.Drawing.Size(150, 23);
+            this.lbNumberItems2.TabIndex = 20;
+            this.lbNumberItems2.Text = "0 รายการ";
+            this.lbNumberItems2.TextAlign = System.Drawing.ContentAlignment.BottomRight;
+            // 
+            // dtGDetail
+            // 
+            this.dtGDetail.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.dtGDetail.AllowEdit = Janus.Windows.GridEX.InheritableBoolean.False;
+            this.dtGDetail.AlternatingRowFormatStyle.BackColor = System.Drawing.Color.AliceBlue;
+            this.dtGDetail.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dtGDetail.GroupByBoxVisible = false;
+            this.dtGDetail.HideSelection = Janus.Windows.GridEX.HideSelection.Highlight;
+            this.dtGDetail.Location = new System.Drawing.Point(8, 384);
+            this.dtGDetail.Name = "dtGDetail";
+            this.dtGDetail.SelectionMode = Janus.Windows.GridEX.SelectionMode.MultipleSelection;
+            this.dtGDetail.Size = new System.Drawing.Size(982, 140);
+            this.dtGDetail.TabIndex = 21;
+            this.dtGDetail.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2010;
             // 
             // btReceiveMoney
             // 
@@ -592,6 +680,9 @@ namespace ZenviTra
             this.Controls.Add(this.lbDetail);
             this.Controls.Add(this.lbNumberItems);
             this.Controls.Add(this.dtGMain);
+            this.Controls.Add(this.lbDetail2);
+            this.Controls.Add(this.lbNumberItems2);
+            this.Controls.Add(this.dtGDetail);
             this.Controls.Add(this.btReceiveMoney);
             this.Controls.Add(this.btMoneyIn);
             this.Controls.Add(this.btMoneyOut);
@@ -604,6 +695,7 @@ namespace ZenviTra
             this.Text = "Drawer (ลิ้นชักเก็บเงิน)";
             this.Load += new System.EventHandler(this.fDrawer_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dtGMain)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtGDetail)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
