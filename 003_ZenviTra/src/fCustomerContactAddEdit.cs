@@ -36,7 +36,7 @@ namespace ZenviTra
         public DataSet FormLangDataSet = new DataSet();
         public DataSet FormLangDefaultDataSet = new DataSet();
         public DataSet FormLangExceptControlDataSet = new DataSet();
-        public string m_strFormLangFileName = "fCustomerACNAddRemove.dat";
+        public string m_strFormLangFileName = "fCustomerContactAddEdit.dat";
         /// <summary>
         /// Scratch outputs reused by every lookup. The font returned is fetched but never applied
         /// in this form.
