@@ -19,20 +19,32 @@ public class StockTests
     static object Scalar(MyClass m, string strSql) { using (SqlConnection c = new SqlConnection(m.ConnectionString)) { c.Open(); return new SqlCommand(strSql, c).ExecuteScalar(); } }
 
     /// <summary>Runs a job that opens modal forms: each form of a named type is answered once (from a WinForms Timer) by its action; message boxes are closed meanwhile and their texts given.</summary>
-    static List<string> Answering(Action job, params (string strForm, Action<Form> answer)[] aAnswers)
+    static List<string> Answering(Action job, params (string strForm, Action<Form> answer)[] aAnswers) => Answering(DialogResult.None, job, aAnswers);
+
+    /// <summary>As above, message boxes answered with the given result (None: closed).</summary>
+    static List<string> Answering(DialogResult boxResult, Action job, params (string strForm, Action<Form> answer)[] aAnswers)
     {
         HashSet<Form> answered = new HashSet<Form>(Application.OpenForms.Cast<Form>());    // only forms the job opens
+        List<string> astrTexts = new List<string>();
         using (Timer t = new Timer { Interval = 150 })
         {
             t.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (f.GetType().Name == "MessageBoxForm" && answered.Add(f))
+                    {
+                        astrTexts.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
+                        if (boxResult == DialogResult.None) f.Close(); else f.DialogResult = boxResult;
+                    }
                     foreach (var a in aAnswers)
                         if (f.GetType().Name == a.strForm && f.Visible && answered.Add(f)) a.answer(f);
+                }
             };
             t.Start();
-            return StandIns.ClosingMessageBoxes(job);
+            job();
         }
+        return astrTexts;
     }
 
     [Fact]
@@ -265,6 +277,53 @@ public class StockTests
         Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 1")));
         Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM Stock WHERE PN = 2")));
         Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalNumRemove FROM StockAdjust")));
+    }
+
+    /// <summary>A one-sheet .xlsx file, written as OutsideLibrariesTests writes its own.</summary>
+    static void WriteXlsx(string strPath, params object[][] aRows) { typeof(OutsideLibrariesTests).GetMethod("WriteXlsx", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { strPath, "Sheet1", aRows }); }
+
+    /// <summary>Answers the Open file dialog with a path (OutsideLibrariesTests' timer) while the job runs.</summary>
+    static T ChoosingFile<T>(string strPath, Func<T> job) { using ((IDisposable)typeof(OutsideLibrariesTests).GetMethod("AnswerDialogs", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { strPath })) return job(); }
+
+    [Fact]
+    public void StockOutTakesItsLinesFromAnExcelFileAndSavesThem()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb17mxl");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Branch", "BranchNumber", 2, "BranchName", "North", "Name", "North", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Rice", "ProductCode", "R1", "Barcode", "885001", "SUnit", "bag", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 10m, "Number", 10m, "BuyPrice", 5m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+        }
+        string strFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "zvtb17m-" + Guid.NewGuid().ToString("N") + ".xlsx");
+        WriteXlsx(strFile, new object[] { "885001", 3 }, new object[] { "999999", 1 });
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fStockOut f = new fStockOut { myClass = myClass, lLoginONumber = 1 };    // as Stock > Stock Out
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+            f.cbBranchTo.SelectedValue = 2;
+            string[] astrReasons = null;
+            // the file chosen, its barcode and number columns named, imported (Yes to the question)
+            var msgs = ChoosingFile(strFile, () => Answering(DialogResult.Yes, () => f.btAddFromExcel.PerformClick(), ("fStockOutAddFromExcelFile", d => d.BeginInvoke(new Action(() =>
+            {
+                fStockOutAddFromExcelFile x = (fStockOutAddFromExcelFile)d;
+                Field<Button>(x, "btFileName").PerformClick();
+                x.cbBarcode.SelectedIndex = 1;
+                x.cbNumber.SelectedIndex = 2;
+                Field<Button>(x, "btOK").PerformClick();
+                astrReasons = Enumerable.Range(0, x.dtGSheet.RowCount).Select(i => (string)x.dtGSheet.GetRow(i).Cells["Reason"].Value).ToArray();
+                x.Close();    // a row failed: the form stays open to show why
+            })))));
+            Assert.Contains("Import ข้อมูลเข้ารายการโอนสินค้าออก เสร็จเรียบร้อยแล้ว.", msgs);
+            Assert.Equal(new[] { "", "ไม่พบข้อมูลสินค้า" }, astrReasons);
+            Assert.Equal(1, f.dtGProduct.RowCount);
+            Assert.Equal(10m, Convert.ToDecimal(f.dtGProduct.GetRow(0).Cells["NumStock"].Value));
+            msgs = StandIns.ClosingMessageBoxes(() => f.btSave.PerformClick());
+            Assert.True(msgs.Count == 1 && msgs[0].Contains("เรียบร้อยแล้ว"), string.Join("|", msgs));
+        });
+        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT Number FROM SOutD")));
+        Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1")));
     }
 
     /// <summary>fProduct as a picker (iMode 20/21): Search, the product selected by name, OK, closed.</summary>
