@@ -326,6 +326,73 @@ public class StockTests
         Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1")));
     }
 
+    /// <summary>A stock adjustment line typed in by product code and its count set through the line's edit dialog.</summary>
+    static void AdjustLine(fStockAdjustment f, string strCode, string strCount)
+    {
+        f.tbAutoInput.Text = strCode;
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => Call(f, "tbAutoInput_KeyPress", f.tbAutoInput, new KeyPressEventArgs('\r'))));
+        Assert.Empty(Answering(() => Field<Button>(f, "btEdit").PerformClick(), ("fStockAdjustmentProductEdit", d =>
+        {
+            fStockAdjustmentProductEdit e = (fStockAdjustmentProductEdit)d;
+            e.tbNumCount2.Text = strCount;
+            Call(e, "tbComment2_KeyPress", e.tbComment2, new KeyPressEventArgs('\r'));
+        })));
+    }
+
+    [Fact]
+    public void StockAdjustmentTakesSerialNumbersInAndTheStockViewShowsThem()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb17msn");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Phone", "ProductCode", "P1", "Barcode", "885005", "SUnit", "pc", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 4m, "Number", 4m, "BuyPrice", 5m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+        }
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            myClass.bCanUseSerial = true;    // the serial-number add-on, as the ALPA check leaves it when the add-on is bought
+            fStockAdjustment f = new fStockAdjustment { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+            AdjustLine(f, "P1", "7");    // 3 more found, with serials: one typed, then a range
+            Assert.Empty(Answering(() => Field<Button>(f, "btAddSerial").PerformClick(), ("fStockAdjustmentAddSNIn", d => d.BeginInvoke(new Action(() =>
+            {
+                Field<TextBox>(d, "tbSN").Text = "sn01";
+                Field<Button>(d, "btOK").PerformClick();
+                d.Close();
+            })))));
+            var msgs = Answering(() => Field<Button>(f, "btAddSerialSelect").PerformClick(), ("fStockAdjustmentAddSNGroup", d => d.BeginInvoke(new Action(() =>
+            {
+                fStockAdjustmentAddSNGroup g = (fStockAdjustmentAddSNGroup)d;
+                g.tbSNFrom.Text = "SN02";
+                g.tbSNTo.Text = "SN04";    // one too many: the form's own message
+                g.btOK.PerformClick();
+                g.tbSNTo.Text = "SN03";
+                g.btOK.PerformClick();
+            }))));
+            Assert.True(msgs.Count == 1 && msgs[0].StartsWith("ไม่สามารถเพิ่ม Serial Number ได้ เพราะเกินจำนวนที่จะปรับเข้า"), string.Join("|", msgs));
+            Assert.Equal(3, f.dtGSN.RowCount);
+            msgs = Answering(() => Field<Button>(f, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
+            Assert.Contains("โปรแกรมได้ทำการบันทักรายการปรับสินค้าในคลังสินค้า เรียบร้อยแล้ว.", msgs);
+
+            // Stock > Stock View: the product's View SN button lists them
+            fStock fS = new fStock { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => { fS.Show(); Field<Button>(fS, "btSearch").PerformClick(); }));
+            Assert.Equal(3m, Convert.ToDecimal(fS.dtGStock.GetRow(0).Cells["NumberS"].Value));
+            string[] astrSN = null;
+            Assert.Empty(Answering(() => Field<Button>(fS, "btViewSN").PerformClick(), ("fStockSerial", d =>
+            {
+                fStockSerial v = (fStockSerial)d;
+                astrSN = Enumerable.Range(0, v.dtGSN.RowCount).Select(i => (string)v.dtGSN.GetRow(i).Cells["SN"].Value).ToArray();
+                v.Close();
+            })));
+            Assert.Equal(new[] { "SN01", "SN02", "SN03" }, astrSN);
+            fS.Close();
+        });
+        Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 1")));
+        Assert.Equal(3, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM StockAdjustSN")));
+    }
+
     /// <summary>fProduct as a picker (iMode 20/21): Search, the product selected by name, OK, closed.</summary>
     static void Pick(Form fPicker, string strName)
     {
