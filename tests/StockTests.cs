@@ -393,6 +393,48 @@ public class StockTests
         Assert.Equal(3, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM StockAdjustSN")));
     }
 
+    [Fact]
+    public void StockAdjustmentTakesExpiryLotsInAndTheExpiryViewShowsThem()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb17mex");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Milk", "ProductCode", "M1", "Barcode", "885006", "SUnit", "box", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 4m, "Number", 4m, "BuyPrice", 5m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+        }
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            myClass.bCanUseProductExpire = true;    // the expiry add-on, as the ALPA check leaves it when the add-on is bought
+            fStockAdjustment f = new fStockAdjustment { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+            AdjustLine(f, "M1", "7");    // 3 more found: 2 of lot L1, 1 of lot L2
+            var msgs = Answering(() => Field<Button>(f, "btAddSerial").PerformClick(), ("fStockAdjustmentAddExpireIn", d => d.BeginInvoke(new Action(() =>
+            {
+                fStockAdjustmentAddExpireIn x = (fStockAdjustmentAddExpireIn)d;
+                x.tbNumber.Text = "4";    // more than the line adds: the form's own message
+                x.btOK.PerformClick();
+                foreach (var (strLot, iDays, strNumber) in new[] { ("L1", 10, "2"), ("L2", 90, "1") })
+                {
+                    x.dpExpire.Value = DateTime.Now.Date.AddDays(iDays);
+                    x.tbLotNumber.Text = strLot;
+                    x.tbNumber.Text = strNumber;
+                    x.btOK.PerformClick();
+                }
+            }))));
+            Assert.True(msgs.Count == 1 && msgs[0].StartsWith("จำนวนที่ป้อนต้องไม่เกินจำนวนที่ยังไม่ได้ระบุวันหมดอายุ"), string.Join("|", msgs));
+            Assert.Equal(2, f.dtGExpire.RowCount);
+            msgs = Answering(() => Field<Button>(f, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
+            Assert.Contains("โปรแกรมได้ทำการบันทักรายการปรับสินค้าในคลังสินค้า เรียบร้อยแล้ว.", msgs);
+
+            fStockExpire fE = new fStockExpire { myClass = myClass, lLoginONumber = 1 };    // as Stock > Stock Expire View
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => fE.Show()));
+            Assert.Equal(new[] { "L1 2", "L2 1" }, Enumerable.Range(0, fE.dtG01.RowCount).Select(i => fE.dtG01.GetRow(i).Cells["LotNumber"].Value + " " + Convert.ToDecimal(fE.dtG01.GetRow(i).Cells["Number"].Value).ToString("0")).ToArray());
+            fE.Close();
+        });
+        Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 1")));
+    }
+
     /// <summary>fProduct as a picker (iMode 20/21): Search, the product selected by name, OK, closed.</summary>
     static void Pick(Form fPicker, string strName)
     {
