@@ -388,6 +388,15 @@ public class StockTests
             })));
             Assert.Equal(new[] { "SN01", "SN02", "SN03" }, astrSN);
             fS.Close();
+            // Stock > Stock Serial View: the branch's serials, found by a part of one
+            fStockSerialView fV = new fStockSerialView { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => fV.Show()));
+            Assert.Equal(3, fV.dtG01.RowCount);
+            fV.tbSN.Text = "n02";
+            fV.btSearch.PerformClick();
+            Assert.Equal("Phone", fV.dtG01.GetRow(0).Cells["ProductName"].Value);
+            Assert.Equal("1 รายการ", fV.lbNumberItems.Text);
+            fV.Close();
         });
         Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 1")));
         Assert.Equal(3, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM StockAdjustSN")));

@@ -1157,7 +1157,7 @@ namespace ZenviTra
 
         private void StockStockSerialViewTSMI_Click(object sender, EventArgs e)
         {
-            fStockSerial f = new fStockSerial();
+            fStockSerialView f = new fStockSerialView();
             f.myClass = myClass;
             f.lLoginONumber = lLoginONumber;
             f.MdiParent = this;
