@@ -321,6 +321,7 @@ public class StockTests
             Assert.Equal(10m, Convert.ToDecimal(f.dtGProduct.GetRow(0).Cells["NumStock"].Value));
             msgs = StandIns.ClosingMessageBoxes(() => f.btSave.PerformClick());
             Assert.True(msgs.Count == 1 && msgs[0].Contains("เรียบร้อยแล้ว"), string.Join("|", msgs));
+            f.Close();
         });
         Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT Number FROM SOutD")));
         Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1")));
