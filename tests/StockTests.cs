@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
 
-/// <summary>003's stock area (Stock menu): transfer lists, stock views, stock adjustment, inventory count, production.</summary>
+/// <summary>003's stock area (Stock menu): transfer lists, stock views, stock out from Excel, stock adjustment (serials, expiry lots), inventory count, production.</summary>
 public class StockTests
 {
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
