@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
 
-/// <summary>003's stock area (Stock menu): transfer lists, stock views, stock adjustment, inventory count, production.</summary>
+/// <summary>003's stock area (Stock menu): transfer lists, stock views, stock out from Excel, stock adjustment (serials, expiry lots), inventory count, production.</summary>
 public class StockTests
 {
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
@@ -19,20 +19,32 @@ public class StockTests
     static object Scalar(MyClass m, string strSql) { using (SqlConnection c = new SqlConnection(m.ConnectionString)) { c.Open(); return new SqlCommand(strSql, c).ExecuteScalar(); } }
 
     /// <summary>Runs a job that opens modal forms: each form of a named type is answered once (from a WinForms Timer) by its action; message boxes are closed meanwhile and their texts given.</summary>
-    static List<string> Answering(Action job, params (string strForm, Action<Form> answer)[] aAnswers)
+    static List<string> Answering(Action job, params (string strForm, Action<Form> answer)[] aAnswers) => Answering(DialogResult.None, job, aAnswers);
+
+    /// <summary>As above, message boxes answered with the given result (None: closed).</summary>
+    static List<string> Answering(DialogResult boxResult, Action job, params (string strForm, Action<Form> answer)[] aAnswers)
     {
         HashSet<Form> answered = new HashSet<Form>(Application.OpenForms.Cast<Form>());    // only forms the job opens
+        List<string> astrTexts = new List<string>();
         using (Timer t = new Timer { Interval = 150 })
         {
             t.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (f.GetType().Name == "MessageBoxForm" && answered.Add(f))
+                    {
+                        astrTexts.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
+                        if (boxResult == DialogResult.None) f.Close(); else f.DialogResult = boxResult;
+                    }
                     foreach (var a in aAnswers)
                         if (f.GetType().Name == a.strForm && f.Visible && answered.Add(f)) a.answer(f);
+                }
             };
             t.Start();
-            return StandIns.ClosingMessageBoxes(job);
+            job();
         }
+        return astrTexts;
     }
 
     [Fact]
@@ -265,6 +277,172 @@ public class StockTests
         Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 1")));
         Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM Stock WHERE PN = 2")));
         Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalNumRemove FROM StockAdjust")));
+    }
+
+    /// <summary>A one-sheet .xlsx file, written as OutsideLibrariesTests writes its own.</summary>
+    static void WriteXlsx(string strPath, params object[][] aRows) { typeof(OutsideLibrariesTests).GetMethod("WriteXlsx", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { strPath, "Sheet1", aRows }); }
+
+    /// <summary>Answers the Open file dialog with a path (OutsideLibrariesTests' timer) while the job runs.</summary>
+    static T ChoosingFile<T>(string strPath, Func<T> job) { using ((IDisposable)typeof(OutsideLibrariesTests).GetMethod("AnswerDialogs", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { strPath })) return job(); }
+
+    [Fact]
+    public void StockOutTakesItsLinesFromAnExcelFileAndSavesThem()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb17mxl");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Branch", "BranchNumber", 2, "BranchName", "North", "Name", "North", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Rice", "ProductCode", "R1", "Barcode", "885001", "SUnit", "bag", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 10m, "Number", 10m, "BuyPrice", 5m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+        }
+        string strFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "zvtb17m-" + Guid.NewGuid().ToString("N") + ".xlsx");
+        WriteXlsx(strFile, new object[] { "885001", 3 }, new object[] { "999999", 1 });
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fStockOut f = new fStockOut { myClass = myClass, lLoginONumber = 1 };    // as Stock > Stock Out
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+            f.cbBranchTo.SelectedValue = 2;
+            string[] astrReasons = null;
+            // the file chosen, its barcode and number columns named, imported (Yes to the question)
+            var msgs = ChoosingFile(strFile, () => Answering(DialogResult.Yes, () => f.btAddFromExcel.PerformClick(), ("fStockOutAddFromExcelFile", d => d.BeginInvoke(new Action(() =>
+            {
+                fStockOutAddFromExcelFile x = (fStockOutAddFromExcelFile)d;
+                Field<Button>(x, "btFileName").PerformClick();
+                x.cbBarcode.SelectedIndex = 1;
+                x.cbNumber.SelectedIndex = 2;
+                Field<Button>(x, "btOK").PerformClick();
+                astrReasons = Enumerable.Range(0, x.dtGSheet.RowCount).Select(i => (string)x.dtGSheet.GetRow(i).Cells["Reason"].Value).ToArray();
+                x.Close();    // a row failed: the form stays open to show why
+            })))));
+            Assert.Contains("Import ข้อมูลเข้ารายการโอนสินค้าออก เสร็จเรียบร้อยแล้ว.", msgs);
+            Assert.Equal(new[] { "", "ไม่พบข้อมูลสินค้า" }, astrReasons);
+            Assert.Equal(1, f.dtGProduct.RowCount);
+            Assert.Equal(10m, Convert.ToDecimal(f.dtGProduct.GetRow(0).Cells["NumStock"].Value));
+            msgs = StandIns.ClosingMessageBoxes(() => f.btSave.PerformClick());
+            Assert.True(msgs.Count == 1 && msgs[0].Contains("เรียบร้อยแล้ว"), string.Join("|", msgs));
+            f.Close();
+        });
+        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT Number FROM SOutD")));
+        Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1")));
+    }
+
+    /// <summary>A stock adjustment line typed in by product code and its count set through the line's edit dialog.</summary>
+    static void AdjustLine(fStockAdjustment f, string strCode, string strCount)
+    {
+        f.tbAutoInput.Text = strCode;
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => Call(f, "tbAutoInput_KeyPress", f.tbAutoInput, new KeyPressEventArgs('\r'))));
+        Assert.Empty(Answering(() => Field<Button>(f, "btEdit").PerformClick(), ("fStockAdjustmentProductEdit", d =>
+        {
+            fStockAdjustmentProductEdit e = (fStockAdjustmentProductEdit)d;
+            e.tbNumCount2.Text = strCount;
+            Call(e, "tbComment2_KeyPress", e.tbComment2, new KeyPressEventArgs('\r'));
+        })));
+    }
+
+    [Fact]
+    public void StockAdjustmentTakesSerialNumbersInAndTheStockViewShowsThem()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb17msn");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Phone", "ProductCode", "P1", "Barcode", "885005", "SUnit", "pc", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 4m, "Number", 4m, "BuyPrice", 5m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+        }
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            myClass.bCanUseSerial = true;    // the serial-number add-on, as the ALPA check leaves it when the add-on is bought
+            fStockAdjustment f = new fStockAdjustment { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+            AdjustLine(f, "P1", "7");    // 3 more found, with serials: one typed, then a range
+            Assert.Empty(Answering(() => Field<Button>(f, "btAddSerial").PerformClick(), ("fStockAdjustmentAddSNIn", d => d.BeginInvoke(new Action(() =>
+            {
+                Field<TextBox>(d, "tbSN").Text = "sn01";
+                Field<Button>(d, "btOK").PerformClick();
+                d.Close();
+            })))));
+            var msgs = Answering(() => Field<Button>(f, "btAddSerialSelect").PerformClick(), ("fStockAdjustmentAddSNGroup", d => d.BeginInvoke(new Action(() =>
+            {
+                fStockAdjustmentAddSNGroup g = (fStockAdjustmentAddSNGroup)d;
+                g.tbSNFrom.Text = "SN02";
+                g.tbSNTo.Text = "SN04";    // one too many: the form's own message
+                g.btOK.PerformClick();
+                g.tbSNTo.Text = "SN03";
+                g.btOK.PerformClick();
+            }))));
+            Assert.True(msgs.Count == 1 && msgs[0].StartsWith("ไม่สามารถเพิ่ม Serial Number ได้ เพราะเกินจำนวนที่จะปรับเข้า"), string.Join("|", msgs));
+            Assert.Equal(3, f.dtGSN.RowCount);
+            msgs = Answering(() => Field<Button>(f, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
+            Assert.Contains("โปรแกรมได้ทำการบันทักรายการปรับสินค้าในคลังสินค้า เรียบร้อยแล้ว.", msgs);
+
+            // Stock > Stock View: the product's View SN button lists them
+            fStock fS = new fStock { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => { fS.Show(); Field<Button>(fS, "btSearch").PerformClick(); }));
+            Assert.Equal(3m, Convert.ToDecimal(fS.dtGStock.GetRow(0).Cells["NumberS"].Value));
+            string[] astrSN = null;
+            Assert.Empty(Answering(() => Field<Button>(fS, "btViewSN").PerformClick(), ("fStockSerial", d =>
+            {
+                fStockSerial v = (fStockSerial)d;
+                astrSN = Enumerable.Range(0, v.dtGSN.RowCount).Select(i => (string)v.dtGSN.GetRow(i).Cells["SN"].Value).ToArray();
+                v.Close();
+            })));
+            Assert.Equal(new[] { "SN01", "SN02", "SN03" }, astrSN);
+            fS.Close();
+            // Stock > Stock Serial View: the branch's serials, found by a part of one
+            fStockSerialView fV = new fStockSerialView { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => fV.Show()));
+            Assert.Equal(3, fV.dtG01.RowCount);
+            fV.tbSN.Text = "n02";
+            fV.btSearch.PerformClick();
+            Assert.Equal("Phone", fV.dtG01.GetRow(0).Cells["ProductName"].Value);
+            Assert.Equal("1 รายการ", fV.lbNumberItems.Text);
+            fV.Close();
+        });
+        Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 1")));
+        Assert.Equal(3, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM StockAdjustSN")));
+    }
+
+    [Fact]
+    public void StockAdjustmentTakesExpiryLotsInAndTheExpiryViewShowsThem()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb17mex");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Milk", "ProductCode", "M1", "Barcode", "885006", "SUnit", "box", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 4m, "Number", 4m, "BuyPrice", 5m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+        }
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            myClass.bCanUseProductExpire = true;    // the expiry add-on, as the ALPA check leaves it when the add-on is bought
+            fStockAdjustment f = new fStockAdjustment { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+            AdjustLine(f, "M1", "7");    // 3 more found: 2 of lot L1, 1 of lot L2
+            var msgs = Answering(() => Field<Button>(f, "btAddSerial").PerformClick(), ("fStockAdjustmentAddExpireIn", d => d.BeginInvoke(new Action(() =>
+            {
+                fStockAdjustmentAddExpireIn x = (fStockAdjustmentAddExpireIn)d;
+                x.tbNumber.Text = "4";    // more than the line adds: the form's own message
+                x.btOK.PerformClick();
+                foreach (var (strLot, iDays, strNumber) in new[] { ("L1", 10, "2"), ("L2", 90, "1") })
+                {
+                    x.dpExpire.Value = DateTime.Now.Date.AddDays(iDays);
+                    x.tbLotNumber.Text = strLot;
+                    x.tbNumber.Text = strNumber;
+                    x.btOK.PerformClick();
+                }
+            }))));
+            Assert.True(msgs.Count == 1 && msgs[0].StartsWith("จำนวนที่ป้อนต้องไม่เกินจำนวนที่ยังไม่ได้ระบุวันหมดอายุ"), string.Join("|", msgs));
+            Assert.Equal(2, f.dtGExpire.RowCount);
+            msgs = Answering(() => Field<Button>(f, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
+            Assert.Contains("โปรแกรมได้ทำการบันทักรายการปรับสินค้าในคลังสินค้า เรียบร้อยแล้ว.", msgs);
+
+            fStockExpire fE = new fStockExpire { myClass = myClass, lLoginONumber = 1 };    // as Stock > Stock Expire View
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => fE.Show()));
+            Assert.Equal(new[] { "L1 2", "L2 1" }, Enumerable.Range(0, fE.dtG01.RowCount).Select(i => fE.dtG01.GetRow(i).Cells["LotNumber"].Value + " " + Convert.ToDecimal(fE.dtG01.GetRow(i).Cells["Number"].Value).ToString("0")).ToArray());
+            fE.Close();
+        });
+        Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 1")));
     }
 
     /// <summary>fProduct as a picker (iMode 20/21): Search, the product selected by name, OK, closed.</summary>
