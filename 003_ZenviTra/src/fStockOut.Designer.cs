@@ -19,6 +19,7 @@ namespace ZenviTra
             this.tbAutoInput = new System.Windows.Forms.TextBox();
             this.btAddFromStock = new System.Windows.Forms.Button();
             this.btAddFromExcel = new System.Windows.Forms.Button();
+            this.btAddFromExcelMultiBranch = new System.Windows.Forms.Button();
             this.btDelete = new System.Windows.Forms.Button();
             this.dtGProduct = new Janus.Windows.GridEX.GridEX();
             this.lbNumberItems = new System.Windows.Forms.Label();
@@ -141,6 +142,16 @@ namespace ZenviTra
             this.btAddFromExcel.UseVisualStyleBackColor = true;
             this.btAddFromExcel.Click += new System.EventHandler(this.btAddFromExcel_Click);
             // 
+            // btAddFromExcelMultiBranch
+            // 
+            this.btAddFromExcelMultiBranch.Location = new System.Drawing.Point(712, 204);
+            this.btAddFromExcelMultiBranch.Name = "btAddFromExcelMultiBranch";
+            this.btAddFromExcelMultiBranch.Size = new System.Drawing.Size(226, 30);
+            this.btAddFromExcelMultiBranch.TabIndex = 22;
+            this.btAddFromExcelMultiBranch.Text = "โอนสินค้าออก ไปทีละหลายสาขาจากไฟล์ Excel";
+            this.btAddFromExcelMultiBranch.UseVisualStyleBackColor = true;
+            this.btAddFromExcelMultiBranch.Click += new System.EventHandler(this.btAddFromExcelMultiBranch_Click);
+            // 
             // btDelete
             // 
             this.btDelete.Location = new System.Drawing.Point(828, 42);
@@ -260,6 +271,7 @@ namespace ZenviTra
             this.Controls.Add(this.tbAutoInput);
             this.Controls.Add(this.btAddFromStock);
             this.Controls.Add(this.btAddFromExcel);
+            this.Controls.Add(this.btAddFromExcelMultiBranch);
             this.Controls.Add(this.btDelete);
             this.Controls.Add(this.dtGProduct);
             this.Controls.Add(this.lbNumberItems);
@@ -294,6 +306,7 @@ namespace ZenviTra
         public System.Windows.Forms.TextBox tbAutoInput;
         public System.Windows.Forms.Button btAddFromStock;
         public System.Windows.Forms.Button btAddFromExcel;
+        public System.Windows.Forms.Button btAddFromExcelMultiBranch;
         public System.Windows.Forms.Button btDelete;
         public Janus.Windows.GridEX.GridEX dtGProduct;
         public System.Windows.Forms.Label lbNumberItems;

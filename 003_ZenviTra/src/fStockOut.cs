@@ -57,6 +57,7 @@ namespace ZenviTra
                 tbAutoInput.Enabled = false;
                 btAddFromStock.Enabled = false;
                 btAddFromExcel.Enabled = false;
+                btAddFromExcelMultiBranch.Enabled = false;
                 btAddSN.Enabled = false;
                 btAddExpire.Enabled = false;
                 btDelete.Enabled = false;
@@ -460,6 +461,17 @@ namespace ZenviTra
             f.myClass = this.myClass;
             f.lLoginONumber = this.lLoginONumber;
             f.ShowDialog();
+        }
+
+        /// <summary>Transfers to several branches at once from one Excel file (each row names its branch); a window of the main program of its own.</summary>
+        private void btAddFromExcelMultiBranch_Click(object sender, System.EventArgs e)
+        {
+            fStockOutMultiBranchFromExcel f = new fStockOutMultiBranchFromExcel();
+            f.myClass = this.myClass;
+            f.lLoginONumber = this.lLoginONumber;
+            f.fPMain = this.MdiParent as fMain;
+            f.MdiParent = this.MdiParent;
+            f.Show();
         }
 
         private void btAddSN_Click(object sender, System.EventArgs e)
