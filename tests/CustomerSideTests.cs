@@ -236,4 +236,59 @@ public class CustomerSideTests
         Assert.Equal(new[] { "กรุณาเพิ่มรายการสินค้าที่ต้องการลดหนี้ อย่างน้อย 1 รายการ ก่อนกดปุ่ม OK!" }, messages);
         Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM CNCustomer")));
     }
+
+    /// <summary>Runs a job while a timer hands each form it shows (dialogs, message boxes) once to an answer, posted so that a dialog the answer opens runs outside the tick.</summary>
+    static void AnsweringForms(Action<Form> answer, Action job)
+    {
+        HashSet<Form> answered = new HashSet<Form>();
+        using (Timer t = new Timer { Interval = 100 })
+        {
+            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && answered.Add(f)).ToArray()) f.BeginInvoke((Action)(() => answer(f))); };
+            t.Start();
+            job();
+        }
+    }
+
+    [Fact]
+    public void CreditBillPaidInCashFromTheSalesListIsMarkedPaidWithItsCashInTheDrawer()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb15receive");
+        // what fMain does after the log-in
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.LoadOfficerLimitSearchDataSet(1);
+        myClass.GetBranchProperty(myClass.BranchNumber, myClass.DefaultPropertyDataSet);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            // a credit sale of 700, unpaid, as fSell saves it
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "ACME", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "ClientNumber", (int)myClass.m_lClientNumber, "SellNumber", 1, "DocNumber", 1, "CustomerNumber", 5, "Credit", 30,
+                "TotalPrice", 700m, "PaidMoney", 0m, "Paid", 0, "DateTime", DateTime.Now, "Status", DBNull.Value);
+        }
+        // as the menu Sell > Sell View creates it; the bill picked, Receive pressed: 1,000 in cash through fReceiveCash
+        fSellDetail f = new fSellDetail { myClass = myClass, lLoginONumber = 1 };
+        List<string> messages = new List<string>();
+        AnsweringForms(d =>
+        {
+            if (d is fReceiveMoney) Control<Button>(d, "btCash").PerformClick();
+            else if (d is fReceiveCash rc) { rc.tbCash.Text = "1000"; Control<Button>(rc, "btOK").PerformClick(); }
+            else if (d is fChangeMoney) d.Close();
+            else if (d.GetType().Name == "MessageBoxForm") { messages.Add((string)d.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)); d.Close(); }
+        }, () =>
+        {
+            f.Show();
+            Control<Button>(f, "btSearch").PerformClick();
+            Janus.Windows.GridEX.GridEX dtGSell = f.dtGSell;
+            Assert.Equal(1, dtGSell.RowCount);
+            dtGSell.SelectedItems.Clear();
+            Control<Button>(f, "btReceive").PerformClick();    // no bill picked: the form's own message
+            dtGSell.SelectedItems.Add(0);
+            Control<Button>(f, "btReceive").PerformClick();
+        });
+        Assert.Equal(new[] { "กรุณาเลือกรายการที่ต้องการ เก็บเงิน ก่อนกดปุ่ม Receive (เก็บเงิน)", "โปรแกรมได้ทำการบันทึกรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal(0m, f.dtGSell.GetRow(0).Cells["Unpaid"].Value);
+        Assert.Equal("1 700.0000 700.0000 1", Convert.ToString(Scalar(myClass, "SELECT CAST(Paid AS VARCHAR) + ' ' + CAST(PaidMoney AS VARCHAR) + ' ' + CAST(Cash AS VARCHAR) + ' ' + CAST(PayType AS VARCHAR) FROM Sell WHERE SellNumber = 1")));
+        Assert.Equal(300m, Scalar(myClass, "SELECT CashReturn FROM Drawer WHERE OpenType = 1 AND CustomerNumber = 5 AND Price = 700 AND CashReceive = 1000"));
+        Assert.Equal(700m, Scalar(myClass, "SELECT Money FROM DrawerDetail WHERE SellNumber = 1"));
+    }
 }
