@@ -291,4 +291,42 @@ public class CustomerSideTests
         Assert.Equal(300m, Scalar(myClass, "SELECT CashReturn FROM Drawer WHERE OpenType = 1 AND CustomerNumber = 5 AND Price = 700 AND CashReceive = 1000"));
         Assert.Equal(700m, Scalar(myClass, "SELECT Money FROM DrawerDetail WHERE SellNumber = 1"));
     }
+
+    [Fact]
+    public void MoneyCardToppedUpAndRefundedFromTheSellMenuGoesThroughItsStatementAndTheDrawer()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb15topup");
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.GetBranchProperty(myClass.BranchNumber, myClass.DefaultPropertyDataSet);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "MCard", "MCardID", 3, "CardCode", "C-003", "Balance", 0m, "Status", DBNull.Value);
+        }
+        // Sell > Money Card Top Up/Refund/Balance: card 3 asked first, 500 topped up, then the balance refunded
+        fMain fM = new fMain();
+        typeof(fMain).GetField("myClass", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(fM, myClass);
+        typeof(fMain).GetField("lLoginONumber", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(fM, 1L);
+        string strCardID = "", strBalance = "", strRefund = "";
+        AnsweringForms(d =>
+        {
+            if (d is fInputInteger fi) { fi.tbNumber.Text = "3"; Control<Button>(fi, "btOK").PerformClick(); }
+            else if (d is fMCardTopUp ft) { Control<TextBox>(ft, "tbMoney").Text = "500"; Control<Button>(ft, "btOK").PerformClick(); }
+            else if (d is fMCardRefund fr) { strRefund = fr.lbRefundMoney.Text; fr.Close(); }
+            else if (d is fMCardTopUpCheckBalance fc)
+            {
+                strCardID = fc.lbMCardID.Text;
+                Control<Button>(fc, "btTopUp").PerformClick();
+                strBalance = fc.lbBalance.Text;
+                Control<Button>(fc, "btRefund").PerformClick();
+            }
+        }, () => typeof(fMain).GetMethod("SellMCardTopUpCheckBalanceTSMI_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fM, new object[] { null, EventArgs.Empty }));
+        Assert.Equal("3", strCardID);
+        Assert.Equal("500.00", strBalance);
+        Assert.Equal("500", strRefund);
+        // the statement lines as fMCardStatement lists them, the card's balance as fMCard does, the drawer's money in and out
+        Assert.Equal("5 500.0000 500.0000|6 500.0000 0.0000", Convert.ToString(Scalar(myClass, "SELECT STRING_AGG(CAST(Type AS VARCHAR) + ' ' + CAST(MoneyIn + MoneyOut AS VARCHAR) + ' ' + CAST(Balance AS VARCHAR), '|') FROM MCardStatement WHERE MCardID = 3")));
+        Assert.Equal(0m, Scalar(myClass, "SELECT Balance FROM MCard WHERE MCardID = 3"));
+        Assert.Equal(0m, Scalar(myClass, "SELECT Balance FROM Drawer WHERE OpenType = 16 AND MoneyOut = 500"));
+    }
 }

@@ -1409,11 +1409,18 @@ namespace ZenviTra
 
         private void SellMCardTopUpCheckBalanceTSMI_Click(object sender, EventArgs e)
         {
-            fMCardTopUpCheckBalance f = new fMCardTopUpCheckBalance();
-            f.myClass = myClass;
-            f.lLoginONumber = lLoginONumber;
-            f.MdiParent = this;
-            f.Show();
+            // the dialog shows the card its caller hands on in lbMCardID: the card's ID is asked first
+            fInputInteger fInput = new fInputInteger();
+            fInput.myClass = myClass;
+            fInput.label5.Text = "Money Card ID";
+            if (fInput.ShowDialog() == DialogResult.OK)
+            {
+                fMCardTopUpCheckBalance f = new fMCardTopUpCheckBalance();
+                f.myClass = myClass;
+                f.lLoginONumber = lLoginONumber;
+                f.lbMCardID.Text = fInput.m_lNumber.ToString();
+                f.ShowDialog();
+            }
         }
 
         private void SellOpenWorkingTimeTSMI_Click(object sender, EventArgs e)
