@@ -329,4 +329,77 @@ public class CustomerSideTests
         Assert.Equal(0m, Scalar(myClass, "SELECT Balance FROM MCard WHERE MCardID = 3"));
         Assert.Equal(0m, Scalar(myClass, "SELECT Balance FROM Drawer WHERE OpenType = 16 AND MoneyOut = 500"));
     }
+
+    [Fact]
+    public void GoodsReturnedOnACreditNoteComeBackToStockAndGoOutAgainWhenTheNoteIsCancelled()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb15cnsave");
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.LoadOfficerLimitSearchDataSet(1);
+        myClass.GetBranchProperty(myClass.BranchNumber, myClass.DefaultPropertyDataSet);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            // 5 pens bought, 2 of them sold on bill 1 (doc 1) to ACME, as fBuy and fSell save them
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "ACME", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "SUnit", "ชิ้น", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 7, "NumberNS", 3m, "Number", 3m, "BuyPrice", 60m, "CanUseTime", DateTime.Today);
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "ClientNumber", (int)myClass.m_lClientNumber, "SellNumber", 1, "DocNumber", 1, "BillNumber", "S-1", "CustomerNumber", 5,
+                "PriceBV", 200m, "TotalPrice", 200m, "PaidMoney", 200m, "Paid", 1, "DateTime", DateTime.Now, "CompanyID", DBNull.Value, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "SellD", "BranchNumber", 1, "SellNumber", 1, "Item", 1, "PN", 7, "Number", 2m, "Price", 100m, "VatStatus", 1);
+            OutsideLibrariesTests.InsertRow(conn, "SellStock", "BranchNumber", 1, "SellNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 7, "Number", 2m, "BuyPrice", 60m, "SellPrice", 100m, "CanUseTime", DateTime.Today);
+        }
+        // as the menu Sell > Credit Note Customer creates it: the sale's line picked in fSellItemDetail, both pens returned for cash
+        fCNCustomer f = new fCNCustomer { myClass = myClass, lLoginONumber = 1 };
+        List<string> messages = new List<string>();
+        bool bApprove = true;
+        Action<Form> answer = d =>
+        {
+            if (d is fSellItemDetail fs) { fs.dtGSellItem.SelectedItems.Clear(); fs.dtGSellItem.SelectedItems.Add(0); Control<Button>(fs, "btOK").PerformClick(); fs.Close(); }
+            else if (d is fApprove fa) { fa.rbApprove.Checked = bApprove; Control<RadioButton>(fa, "rbNotApprove").Checked = !bApprove; Control<Button>(fa, "btOK").PerformClick(); }
+            else if (d.GetType().Name == "MessageBoxForm")
+            {
+                string strText = (string)d.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d);
+                messages.Add(strText);
+                d.DialogResult = strText.Contains("พิมพ์") ? DialogResult.No : DialogResult.Yes;
+            }
+        };
+        AnsweringForms(answer, () =>
+        {
+            f.Show();
+            f.tbSellDocNo.Text = "1";
+            Control<Button>(f, "btAdd").PerformClick();
+            Assert.Equal(1, f.dtGProduct.RowCount);
+            f.cbCNType.SelectedIndex = 0;
+            f.cbReturnType.SelectedIndex = 0;
+            f.tbComment.Text = "broken";
+            Control<Button>(f, "btOK").PerformClick();
+        });
+        Assert.Equal(new[] { "คุณต้องการบันทึก ใบลดหนี้ ตามรายการที่ได้ทำไว้ใช่หรือไม่ ?", "โปรแกรมได้ทำการบันทึกข้อมูล ใบลดหนี้ลูกค้า เรียบร้อยแล้ว.", "คุณต้องการ พิมพ์ใบลดหนี้ลูกค้าหรือไม่?" }, messages);
+        Assert.Equal(200m, Scalar(myClass, "SELECT TotalPrice FROM CNCustomer WHERE ID = 1 AND SellNumber = 1 AND CustomerNumber = 5 AND CNType = 0"));
+        Assert.Equal(5m, Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7"));
+        Assert.Equal(200m, Scalar(myClass, "SELECT MoneyOut FROM Drawer WHERE OpenType = 12"));
+
+        // Sell > Credit Note Customer View: approved (fApprove), its cancel refused; approval taken back, cancelled: the pens leave the stock again
+        fCNCustomerDetail fList = new fCNCustomerDetail { myClass = myClass, lLoginONumber = 1 };
+        messages.Clear();
+        AnsweringForms(answer, () =>
+        {
+            fList.Show();
+            Control<Button>(fList, "btSearch").PerformClick();
+            Assert.Equal(1, fList.dtGCNCustomer.RowCount);
+            fList.dtGCNCustomer.SelectedItems.Clear();
+            fList.dtGCNCustomer.SelectedItems.Add(0);
+            Control<Button>(fList, "btApprove").PerformClick();
+            Control<Button>(fList, "btDelete").PerformClick();
+            bApprove = false;
+            Control<Button>(fList, "btApprove").PerformClick();
+            Control<Button>(fList, "btDelete").PerformClick();
+        });
+        Assert.Equal("อนุมัติ เอกสารเสร็จเรียบร้อยแล้ว", messages[0]);
+        Assert.Contains("บิลนี้ได้มีการ Approve ไปแล้ว !", messages[2]);
+        Assert.Equal("โปรแกรมได้ทำการยกเลิกรายการ เสร็จเรียบร้อยแล้ว", messages.Last());
+        Assert.Equal(3m, Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7"));
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM CNCustomer WHERE ID = 1")));
+    }
 }

@@ -273,7 +273,7 @@ namespace ZenviTra
 
                     // The combo starts on the user's own branch. Without the view-other-branch
                     // right the combo is disabled further down, so the user stays on this branch.
-                    cbBranchName.SelectedValue = myClass.BranchNumber;
+                    cbBranchName.SelectedValue = (int)myClass.BranchNumber;
                 }
                 catch (Exception error)
                 {
