@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
 
-/// <summary>003 ZenviTra, the customer side: cashier shift, money cards, billing note, on a store database on the SQL stand-in.</summary>
+/// <summary>003 ZenviTra, the customer side: cashier shift, money cards, billing note, credit note, receiving money for credit bills, on a store database on the SQL stand-in.</summary>
 public class CustomerSideTests
 {
     static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
