@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
 
-/// <summary>003 ZenviTra, the customer side: cashier shift, money cards, billing note, on a store database on the SQL stand-in.</summary>
+/// <summary>003 ZenviTra, the customer side: cashier shift, money cards, billing note, credit note, receiving money for credit bills, on a store database on the SQL stand-in.</summary>
 public class CustomerSideTests
 {
     static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
@@ -235,5 +235,171 @@ public class CustomerSideTests
         });
         Assert.Equal(new[] { "กรุณาเพิ่มรายการสินค้าที่ต้องการลดหนี้ อย่างน้อย 1 รายการ ก่อนกดปุ่ม OK!" }, messages);
         Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM CNCustomer")));
+    }
+
+    /// <summary>Runs a job while a timer hands each form it shows (dialogs, message boxes) once to an answer, posted so that a dialog the answer opens runs outside the tick.</summary>
+    static void AnsweringForms(Action<Form> answer, Action job)
+    {
+        HashSet<Form> answered = new HashSet<Form>();
+        using (Timer t = new Timer { Interval = 100 })
+        {
+            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && answered.Add(f)).ToArray()) f.BeginInvoke((Action)(() => answer(f))); };
+            t.Start();
+            job();
+        }
+    }
+
+    [Fact]
+    public void CreditBillPaidInCashFromTheSalesListIsMarkedPaidWithItsCashInTheDrawer()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb15receive");
+        // what fMain does after the log-in
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.LoadOfficerLimitSearchDataSet(1);
+        myClass.GetBranchProperty(myClass.BranchNumber, myClass.DefaultPropertyDataSet);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            // a credit sale of 700, unpaid, as fSell saves it
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "ACME", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "ClientNumber", (int)myClass.m_lClientNumber, "SellNumber", 1, "DocNumber", 1, "CustomerNumber", 5, "Credit", 30,
+                "TotalPrice", 700m, "PaidMoney", 0m, "Paid", 0, "DateTime", DateTime.Now, "Status", DBNull.Value);
+        }
+        // as the menu Sell > Sell View creates it; the bill picked, Receive pressed: 1,000 in cash through fReceiveCash
+        fSellDetail f = new fSellDetail { myClass = myClass, lLoginONumber = 1 };
+        List<string> messages = new List<string>();
+        AnsweringForms(d =>
+        {
+            if (d is fReceiveMoney) Control<Button>(d, "btCash").PerformClick();
+            else if (d is fReceiveCash rc) { rc.tbCash.Text = "1000"; Control<Button>(rc, "btOK").PerformClick(); }
+            else if (d is fChangeMoney) d.Close();
+            else if (d.GetType().Name == "MessageBoxForm") { messages.Add((string)d.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)); d.Close(); }
+        }, () =>
+        {
+            f.Show();
+            Control<Button>(f, "btSearch").PerformClick();
+            Janus.Windows.GridEX.GridEX dtGSell = f.dtGSell;
+            Assert.Equal(1, dtGSell.RowCount);
+            dtGSell.SelectedItems.Clear();
+            Control<Button>(f, "btReceive").PerformClick();    // no bill picked: the form's own message
+            dtGSell.SelectedItems.Add(0);
+            Control<Button>(f, "btReceive").PerformClick();
+        });
+        Assert.Equal(new[] { "กรุณาเลือกรายการที่ต้องการ เก็บเงิน ก่อนกดปุ่ม Receive (เก็บเงิน)", "โปรแกรมได้ทำการบันทึกรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal(0m, f.dtGSell.GetRow(0).Cells["Unpaid"].Value);
+        Assert.Equal("1 700.0000 700.0000 1", Convert.ToString(Scalar(myClass, "SELECT CAST(Paid AS VARCHAR) + ' ' + CAST(PaidMoney AS VARCHAR) + ' ' + CAST(Cash AS VARCHAR) + ' ' + CAST(PayType AS VARCHAR) FROM Sell WHERE SellNumber = 1")));
+        Assert.Equal(300m, Scalar(myClass, "SELECT CashReturn FROM Drawer WHERE OpenType = 1 AND CustomerNumber = 5 AND Price = 700 AND CashReceive = 1000"));
+        Assert.Equal(700m, Scalar(myClass, "SELECT Money FROM DrawerDetail WHERE SellNumber = 1"));
+    }
+
+    [Fact]
+    public void MoneyCardToppedUpAndRefundedFromTheSellMenuGoesThroughItsStatementAndTheDrawer()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb15topup");
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.GetBranchProperty(myClass.BranchNumber, myClass.DefaultPropertyDataSet);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "MCard", "MCardID", 3, "CardCode", "C-003", "Balance", 0m, "Status", DBNull.Value);
+        }
+        // Sell > Money Card Top Up/Refund/Balance: card 3 asked first, 500 topped up, then the balance refunded
+        fMain fM = new fMain();
+        typeof(fMain).GetField("myClass", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(fM, myClass);
+        typeof(fMain).GetField("lLoginONumber", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(fM, 1L);
+        string strCardID = "", strBalance = "", strRefund = "";
+        AnsweringForms(d =>
+        {
+            if (d is fInputInteger fi) { fi.tbNumber.Text = "3"; Control<Button>(fi, "btOK").PerformClick(); }
+            else if (d is fMCardTopUp ft) { Control<TextBox>(ft, "tbMoney").Text = "500"; Control<Button>(ft, "btOK").PerformClick(); }
+            else if (d is fMCardRefund fr) { strRefund = fr.lbRefundMoney.Text; fr.Close(); }
+            else if (d is fMCardTopUpCheckBalance fc)
+            {
+                strCardID = fc.lbMCardID.Text;
+                Control<Button>(fc, "btTopUp").PerformClick();
+                strBalance = fc.lbBalance.Text;
+                Control<Button>(fc, "btRefund").PerformClick();
+            }
+        }, () => typeof(fMain).GetMethod("SellMCardTopUpCheckBalanceTSMI_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fM, new object[] { null, EventArgs.Empty }));
+        Assert.Equal("3", strCardID);
+        Assert.Equal("500.00", strBalance);
+        Assert.Equal("500", strRefund);
+        // the statement lines as fMCardStatement lists them, the card's balance as fMCard does, the drawer's money in and out
+        Assert.Equal("5 500.0000 500.0000|6 500.0000 0.0000", Convert.ToString(Scalar(myClass, "SELECT STRING_AGG(CAST(Type AS VARCHAR) + ' ' + CAST(MoneyIn + MoneyOut AS VARCHAR) + ' ' + CAST(Balance AS VARCHAR), '|') FROM MCardStatement WHERE MCardID = 3")));
+        Assert.Equal(0m, Scalar(myClass, "SELECT Balance FROM MCard WHERE MCardID = 3"));
+        Assert.Equal(0m, Scalar(myClass, "SELECT Balance FROM Drawer WHERE OpenType = 16 AND MoneyOut = 500"));
+    }
+
+    [Fact]
+    public void GoodsReturnedOnACreditNoteComeBackToStockAndGoOutAgainWhenTheNoteIsCancelled()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb15cnsave");
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.LoadOfficerLimitSearchDataSet(1);
+        myClass.GetBranchProperty(myClass.BranchNumber, myClass.DefaultPropertyDataSet);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            // 5 pens bought, 2 of them sold on bill 1 (doc 1) to ACME, as fBuy and fSell save them
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "ACME", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "SUnit", "ชิ้น", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 7, "NumberNS", 3m, "Number", 3m, "BuyPrice", 60m, "CanUseTime", DateTime.Today);
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "ClientNumber", (int)myClass.m_lClientNumber, "SellNumber", 1, "DocNumber", 1, "BillNumber", "S-1", "CustomerNumber", 5,
+                "PriceBV", 200m, "TotalPrice", 200m, "PaidMoney", 200m, "Paid", 1, "DateTime", DateTime.Now, "CompanyID", DBNull.Value, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "SellD", "BranchNumber", 1, "SellNumber", 1, "Item", 1, "PN", 7, "Number", 2m, "Price", 100m, "VatStatus", 1);
+            OutsideLibrariesTests.InsertRow(conn, "SellStock", "BranchNumber", 1, "SellNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 7, "Number", 2m, "BuyPrice", 60m, "SellPrice", 100m, "CanUseTime", DateTime.Today);
+        }
+        // as the menu Sell > Credit Note Customer creates it: the sale's line picked in fSellItemDetail, both pens returned for cash
+        fCNCustomer f = new fCNCustomer { myClass = myClass, lLoginONumber = 1 };
+        List<string> messages = new List<string>();
+        bool bApprove = true;
+        Action<Form> answer = d =>
+        {
+            if (d is fSellItemDetail fs) { fs.dtGSellItem.SelectedItems.Clear(); fs.dtGSellItem.SelectedItems.Add(0); Control<Button>(fs, "btOK").PerformClick(); fs.Close(); }
+            else if (d is fApprove fa) { fa.rbApprove.Checked = bApprove; Control<RadioButton>(fa, "rbNotApprove").Checked = !bApprove; Control<Button>(fa, "btOK").PerformClick(); }
+            else if (d.GetType().Name == "MessageBoxForm")
+            {
+                string strText = (string)d.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d);
+                messages.Add(strText);
+                d.DialogResult = strText.Contains("พิมพ์") ? DialogResult.No : DialogResult.Yes;
+            }
+        };
+        AnsweringForms(answer, () =>
+        {
+            f.Show();
+            f.tbSellDocNo.Text = "1";
+            Control<Button>(f, "btAdd").PerformClick();
+            Assert.Equal(1, f.dtGProduct.RowCount);
+            f.cbCNType.SelectedIndex = 0;
+            f.cbReturnType.SelectedIndex = 0;
+            f.tbComment.Text = "broken";
+            Control<Button>(f, "btOK").PerformClick();
+        });
+        Assert.Equal(new[] { "คุณต้องการบันทึก ใบลดหนี้ ตามรายการที่ได้ทำไว้ใช่หรือไม่ ?", "โปรแกรมได้ทำการบันทึกข้อมูล ใบลดหนี้ลูกค้า เรียบร้อยแล้ว.", "คุณต้องการ พิมพ์ใบลดหนี้ลูกค้าหรือไม่?" }, messages);
+        Assert.Equal(200m, Scalar(myClass, "SELECT TotalPrice FROM CNCustomer WHERE ID = 1 AND SellNumber = 1 AND CustomerNumber = 5 AND CNType = 0"));
+        Assert.Equal(5m, Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7"));
+        Assert.Equal(200m, Scalar(myClass, "SELECT MoneyOut FROM Drawer WHERE OpenType = 12"));
+
+        // Sell > Credit Note Customer View: approved (fApprove), its cancel refused; approval taken back, cancelled: the pens leave the stock again
+        fCNCustomerDetail fList = new fCNCustomerDetail { myClass = myClass, lLoginONumber = 1 };
+        messages.Clear();
+        AnsweringForms(answer, () =>
+        {
+            fList.Show();
+            Control<Button>(fList, "btSearch").PerformClick();
+            Assert.Equal(1, fList.dtGCNCustomer.RowCount);
+            fList.dtGCNCustomer.SelectedItems.Clear();
+            fList.dtGCNCustomer.SelectedItems.Add(0);
+            Control<Button>(fList, "btApprove").PerformClick();
+            Control<Button>(fList, "btDelete").PerformClick();
+            bApprove = false;
+            Control<Button>(fList, "btApprove").PerformClick();
+            Control<Button>(fList, "btDelete").PerformClick();
+        });
+        Assert.Equal("อนุมัติ เอกสารเสร็จเรียบร้อยแล้ว", messages[0]);
+        Assert.Contains("บิลนี้ได้มีการ Approve ไปแล้ว !", messages[2]);
+        Assert.Equal("โปรแกรมได้ทำการยกเลิกรายการ เสร็จเรียบร้อยแล้ว", messages.Last());
+        Assert.Equal(3m, Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7"));
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM CNCustomer WHERE ID = 1")));
     }
 }
