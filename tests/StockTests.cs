@@ -327,6 +327,40 @@ public class StockTests
         Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1")));
     }
 
+    [Fact]
+    public void StockOutToSeveralBranchesFromOneExcelFileMakesOneTransferEachBranch()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb17mb");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Branch", "BranchNumber", 2, "BranchName", "North", "Name", "North", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Branch", "BranchNumber", 3, "BranchName", "South", "Name", "South", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Rice", "ProductCode", "R1", "Barcode", "885001", "SUnit", "bag", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 10m, "Number", 10m, "BuyPrice", 5m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+        }
+        string strFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "zvtb17mb-" + Guid.NewGuid().ToString("N") + ".xlsx");
+        WriteXlsx(strFile, new object[] { "885001", "North", 3 }, new object[] { "885001", "South", 2 });
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fStockOut fOut = new fStockOut { myClass = myClass, lLoginONumber = 1 };    // as Stock > Stock Out
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => fOut.Show()));
+            Field<Button>(fOut, "btAddFromExcelMultiBranch").PerformClick();
+            Form f = Application.OpenForms.OfType<fStockOutMultiBranchFromExcel>().Single();
+            ChoosingFile(strFile, () => { Field<Button>(f, "btFileName").PerformClick(); return 0; });
+            Field<ComboBox>(f, "cbBarcode").SelectedIndex = 1;
+            Field<ComboBox>(f, "cbBranchToName").SelectedIndex = 2;
+            Field<ComboBox>(f, "cbNumber").SelectedIndex = 3;
+            var msgs = Answering(DialogResult.Yes, () => Field<Button>(f, "btOK").PerformClick());
+            Assert.Contains(msgs, m => m.StartsWith("Import ข้อมูลการโอนสินค้าแบบ ทีละหลายสาขา เสร็จเรียบร้อยแล้ว"));
+            f.Close();
+            fOut.Close();
+        });
+        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(SOutD.Number) FROM SOutD INNER JOIN SOut ON SOut.ID = SOutD.ID AND SOut.BranchNumber = SOutD.BranchNumber WHERE SOut.BranchTo = 2")));
+        Assert.Equal(2m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(SOutD.Number) FROM SOutD INNER JOIN SOut ON SOut.ID = SOutD.ID AND SOut.BranchNumber = SOutD.BranchNumber WHERE SOut.BranchTo = 3")));
+        Assert.Equal(5m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1")));
+    }
+
     /// <summary>A stock adjustment line typed in by product code and its count set through the line's edit dialog.</summary>
     static void AdjustLine(fStockAdjustment f, string strCode, string strCount)
     {
