@@ -124,7 +124,7 @@ namespace ZenviTra
                     this.cbBranchName.DataSource = this.BranchDataSet.Tables["Branch"];
                     // Preselects the login branch. If that number is not in the list, the
                     // selection is left to the combo box.
-                    this.cbBranchName.SelectedValue = myClass.BranchNumber;
+                    this.cbBranchName.SelectedValue = (int)myClass.BranchNumber;
 
                     cbClientNumber.SelectedIndex = 0;
                 }
