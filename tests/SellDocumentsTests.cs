@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
@@ -7,6 +10,39 @@ using ZenviTra;
 /// <summary>003's sales usage lists: Sell > Sell Promotion Use, Sell Mobile Package Use, Sell Product Set View.</summary>
 public class SellDocumentsTests
 {
+
+    static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
+    static object Scalar(MyClass myClass, string strSql)
+    {
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString)) { conn.Open(); return new SqlCommand(strSql, conn).ExecuteScalar(); }
+    }
+
+    /// <summary>Runs a job while a timer answers each message box with OK, each question with Yes (No to "print?"), and hands each visible dialog of the given types to its answer; gives the message texts.</summary>
+    static List<string> Answering(Action job, params KeyValuePair<Type, Action<Form>>[] dialogs)
+    {
+        List<string> astrTexts = new List<string>();
+        using (Timer t = new Timer { Interval = 100 })
+        {
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        astrTexts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                        Button bt = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == (astrTexts.Last().Contains("พิมพ์") ? "No" : "Yes")) ?? f.Controls.OfType<Button>().First();
+                        bt.PerformClick();
+                    }
+                    else if (f.Visible)
+                        foreach (var d in dialogs.Where(d => d.Key == f.GetType())) d.Value(f);
+                }
+            };
+            t.Start();
+            job();
+        }
+        return astrTexts;
+    }
+    static KeyValuePair<Type, Action<Form>> Dialog<T>(Action<T> answer) where T : Form => new KeyValuePair<Type, Action<Form>>(typeof(T), f => answer((T)f));
     /// <summary>Two sales of today in branch 1: sale 1 is valid, sale 2 is cancelled (Status 1).</summary>
     static MyClass StoreWithTwoSales(Action<SqlConnection> addLines)
     {
@@ -125,6 +161,48 @@ public class SellDocumentsTests
             Assert.Equal(DialogResult.OK, f.DialogResult);
             Assert.Equal(7, f.m_lLoginONumberReturn);
             f.Close();
+        });
+    }
+
+    [Fact]
+    public void QuotationSavedFromItsFormIsListedAndCancelledFromTheList()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb14quot");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "Barcode", "P7", "SUnit", "ชิ้น", "Price1", 10m, "VatStatus", 0, "AllowDecimal", 0, "Status", DBNull.Value);
+        }
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            // as Sell > Quotation opens it
+            fQuotation f = new fQuotation { myClass = myClass, lLoginONumber = 1 };
+            var messages = Answering(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btCustomer").PerformClick();
+                Control<Button>(f, "btAdd").PerformClick();
+                Assert.Equal(1, f.dtGProduct.RowCount);
+                Control<Button>(f, "btOK").PerformClick();
+            },
+            Dialog<fCustomer>(c => Control<Button>(c, "btOK").PerformClick()),
+            Dialog<fProduct>(p => { Control<Button>(p, "btSearch").PerformClick(); p.dtGProduct.Row = 0; Control<Button>(p, "btOK").PerformClick(); p.Close(); }));
+            Assert.Equal(new[] { "คุณต้องการทำรายการเสนอราคา ใช่หรือไม่ ?", "โปรแกรมได้ทำการบันทึกข้อมูลใบเสนอราคา เรียบร้อยแล้ว.", "คุณต้องการ พิมพ์ใบเสนอราคานี้หรือไม่?" }, messages);
+            Assert.True(f.IsDisposed);
+            Assert.Equal(10m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalPrice FROM Quotation WHERE QuotationID = 1 AND CustomerNumber = 1 AND Status IS NULL")));
+            Assert.Equal(1m, Convert.ToDecimal(Scalar(myClass, "SELECT Number FROM QuotationD WHERE QuotationID = 1 AND PN = 7")));
+
+            // as Sell > Quotation View opens it: today's quotation is listed; cancelled from the list it leaves it
+            fQuotationDetail d = new fQuotationDetail { myClass = myClass, lLoginONumber = 1 };
+            d.Show();
+            Assert.Equal(1, d.dtGQuotation.RowCount);
+            Assert.Equal(10m, Convert.ToDecimal(d.dtGQuotation.GetRow(0).Cells["TotalPrice"].Value));
+            d.dtGQuotation.Row = 0;
+            Assert.Equal(new[] { "คุณต้องการยกเลิก ใบเสนอราคาเลขที่ 1 ใช่หรือไม่ ?" }, Answering(() => Control<Button>(d, "btCancelQuotation").PerformClick()));
+            Assert.Equal(0, d.dtGQuotation.RowCount);
+            Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM Quotation WHERE QuotationID = 1")));
+            d.Close();
         });
     }
 }
