@@ -11,6 +11,8 @@ using ZenviTra;
 public class SellDocumentsTests
 {
 
+    static object Call(object o, string strMethod, params object[] args) => o.GetType().GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+    static void Set(object o, string strField, object value) => o.GetType().GetField(strField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, value);
     static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
     static object Scalar(MyClass myClass, string strSql)
     {
@@ -203,6 +205,53 @@ public class SellDocumentsTests
             Assert.Equal(0, d.dtGQuotation.RowCount);
             Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM Quotation WHERE QuotationID = 1")));
             d.Close();
+        });
+    }
+
+    [Fact]
+    public void SaleCancelledFromTheSalesListPutsItsStockBack()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb14selldet");
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.LoadOfficerLimitSearchDataSet(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "Barcode", "P7", "SUnit", "ชิ้น", "Price1", 10m, "VatStatus", 0, "AllowDecimal", 0, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 7, "NumberNS", 5m, "Number", 5m, "BuyPrice", 6m, "CanUseTime", new DateTime(2000, 1, 1));
+        }
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            // a cash sale of 3 saved as SellSaveTests saves it
+            fSell s = new fSell { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+            {
+                s.Show();
+                Set(s, "iSellSaveConfirm", 0);
+                Set(s, "iSellPrintAsk", 2);
+                Set(s, "iSellShowSaveFinish", 0);
+                Call(s, "AddPNToPreSellD", 7L, 3m, null);
+                Call(s, "SaveSellBill");
+            }));
+            s.Close();
+            Assert.Equal(2m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
+
+            // as Sell > Sell View opens it: the sale is found and cancelled (answered Yes)
+            fSellDetail f = new fSellDetail { myClass = myClass, lLoginONumber = 1 };
+            var messages = Answering(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btSearch").PerformClick();
+                Assert.Equal(1, f.dtGSell.RowCount);
+                f.dtGSell.Row = 0;
+                Control<Button>(f, "btDelete").PerformClick();
+            });
+            Assert.Equal(new[] { "คุณต้องการยกเลิกรายการ ขาย ที่ได้เลือกไว้ ใช่หรือไม่?\n(การยกเลิกรายการจะทำให้รายการที่ได้รูดบัตรเครดิต,\nชำระโดยการผ่อนสินค้า, เช็ค หรือ เงินโอน ที่ได้ทำการกรอกไว้ถูกยกเลิกไปด้วย)\nแน่ใจหรือไม่ ?", "โปรแกรมได้ทำการยกเลิกรายการ เสร็จเรียบร้อยแล้ว" }, messages);
+            Assert.Equal(5m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
+            Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM Sell WHERE SellNumber = 1")));
+            Assert.Equal(30m, Convert.ToDecimal(Scalar(myClass, "SELECT MoneyOut FROM Drawer WHERE OpenType = 2")));
+            Assert.Equal(1, Convert.ToInt32(f.dtGSell.GetRow(0).Cells["Status"].Value));
+            f.Close();
         });
     }
 }
