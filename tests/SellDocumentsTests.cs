@@ -254,4 +254,37 @@ public class SellDocumentsTests
             f.Close();
         });
     }
+
+    [Fact]
+    public void SalesOrderWithALinePassesItsChecksAndClosesWithOK()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb14so");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "Barcode", "P7", "SUnit", "ชิ้น", "Price1", 10m, "VatStatus", 0, "AllowDecimal", 0, "Status", DBNull.Value);
+        }
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            // as the (hidden) Sell > Sales Order opens it; OK without a line gets the form's own message
+            fSalesOrder f = new fSalesOrder { myClass = myClass, lLoginONumber = 1 };
+            var messages = Answering(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btOK").PerformClick();
+                Control<Button>(f, "btAdd").PerformClick();
+                Control<Button>(f, "btOK").PerformClick();
+            },
+            Dialog<fProduct>(p => { Control<Button>(p, "btSearch").PerformClick(); p.dtGProduct.Row = 0; Control<Button>(p, "btOK").PerformClick(); p.Close(); }));
+            Assert.Equal(new[] { "กรุณาใส่รายการสินค้าที่จะขายอย่างน้อย 1 รายการ ก่อนที่จะกดปุ่ม OK !" }, messages);
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            Assert.True(f.bIsSave);
+            // the order's lines merged per product (what its save would take the stock from)
+            var temp = f.SalesOrderTempDataSet.Tables["SalesOrderTemp"];
+            Assert.Equal(1, temp.Rows.Count);
+            Assert.Equal(1m, Convert.ToDecimal(temp.Rows[0]["Number"]));
+            Assert.Equal(10m, Convert.ToDecimal(temp.Rows[0]["Price"]));
+        });
+    }
 }

@@ -304,6 +304,14 @@ namespace ZenviTra
             SalesOrderTempTable.Columns.Add(newColumn1);
             newColumn1 = new System.Data.DataColumn();
             newColumn1.DataType = System.Type.GetType("System.Decimal");
+            newColumn1.ColumnName = "NumberNS";
+            SalesOrderTempTable.Columns.Add(newColumn1);
+            newColumn1 = new System.Data.DataColumn();
+            newColumn1.DataType = System.Type.GetType("System.Decimal");
+            newColumn1.ColumnName = "NumberS";
+            SalesOrderTempTable.Columns.Add(newColumn1);
+            newColumn1 = new System.Data.DataColumn();
+            newColumn1.DataType = System.Type.GetType("System.Decimal");
             newColumn1.ColumnName = "Number";
             SalesOrderTempTable.Columns.Add(newColumn1);
             newColumn1 = new System.Data.DataColumn();
