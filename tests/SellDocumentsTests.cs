@@ -211,29 +211,10 @@ public class SellDocumentsTests
     [Fact]
     public void SaleCancelledFromTheSalesListPutsItsStockBack()
     {
-        MyClass myClass = StandIns.NewStoreDatabase("zvtb14selldet");
-        myClass.LoadOfficerAccessLevel(1);
-        myClass.LoadOfficerLimitSearchDataSet(1);
-        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
-        {
-            conn.Open();
-            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "Barcode", "P7", "SUnit", "ชิ้น", "Price1", 10m, "VatStatus", 0, "AllowDecimal", 0, "Status", DBNull.Value);
-            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 7, "NumberNS", 5m, "Number", 5m, "BuyPrice", 6m, "CanUseTime", new DateTime(2000, 1, 1));
-        }
+        MyClass myClass = StoreWithPens("zvtb14selldet");
         OutsideLibrariesTests.RunWithin(120, () =>
         {
-            // a cash sale of 3 saved as SellSaveTests saves it
-            fSell s = new fSell { myClass = myClass, lLoginONumber = 1 };
-            Assert.Empty(StandIns.ClosingMessageBoxes(() =>
-            {
-                s.Show();
-                Set(s, "iSellSaveConfirm", 0);
-                Set(s, "iSellPrintAsk", 2);
-                Set(s, "iSellShowSaveFinish", 0);
-                Call(s, "AddPNToPreSellD", 7L, 3m, null);
-                Call(s, "SaveSellBill");
-            }));
-            s.Close();
+            SellThreePens(myClass);
             Assert.Equal(2m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
 
             // as Sell > Sell View opens it: the sale is found and cancelled (answered Yes)
@@ -258,13 +239,7 @@ public class SellDocumentsTests
     [Fact]
     public void SalesOrderWithALinePassesItsChecksAndClosesWithOK()
     {
-        MyClass myClass = StandIns.NewStoreDatabase("zvtb14so");
-        myClass.LoadOfficerAccessLevel(1);
-        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
-        {
-            conn.Open();
-            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "Barcode", "P7", "SUnit", "ชิ้น", "Price1", 10m, "VatStatus", 0, "AllowDecimal", 0, "Status", DBNull.Value);
-        }
+        MyClass myClass = StoreWithPens("zvtb14so");
         OutsideLibrariesTests.RunWithin(120, () =>
         {
             // as the (hidden) Sell > Sales Order opens it; OK without a line gets the form's own message
@@ -286,5 +261,70 @@ public class SellDocumentsTests
             Assert.Equal(1m, Convert.ToDecimal(temp.Rows[0]["Number"]));
             Assert.Equal(10m, Convert.ToDecimal(temp.Rows[0]["Price"]));
         });
+    }
+
+    /// <summary>A store with the product Pen (PN 7, 10 a piece) and 5 in stock at 6; MyClass after the officer's log-in.</summary>
+    static MyClass StoreWithPens(string strPrefix)
+    {
+        MyClass myClass = StandIns.NewStoreDatabase(strPrefix);
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.LoadOfficerLimitSearchDataSet(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "Barcode", "P7", "SUnit", "ชิ้น", "Price1", 10m, "VatStatus", 0, "AllowDecimal", 0, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 7, "NumberNS", 5m, "Number", 5m, "BuyPrice", 6m, "CanUseTime", new DateTime(2000, 1, 1));
+        }
+        return myClass;
+    }
+
+    /// <summary>Sells 3 pens through fSell's own save, as SellSaveTests does (credit days typed first when given).</summary>
+    static void SellThreePens(MyClass myClass, string strCredit = "")
+    {
+        fSell s = new fSell { myClass = myClass, lLoginONumber = 1 };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+        {
+            s.Show();
+            Set(s, "iSellSaveConfirm", 0);
+            Set(s, "iSellPrintAsk", 2);
+            Set(s, "iSellShowSaveFinish", 0);
+            Call(s, "AddPNToPreSellD", 7L, 3m, null);
+            if (strCredit != "") Control<TextBox>(s, "tbCredit").Text = strCredit;
+            Call(s, "SaveSellBill");
+        }));
+        s.Close();
+    }
+
+    [Fact]
+    public void SellItemViewListsTheLinesOfASavedSale()
+    {
+        MyClass myClass = StoreWithPens("zvtb14item");
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            SellThreePens(myClass);
+            // as Sell > Sell Item View opens it
+            fSellItemDetail f = new fSellItemDetail { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(Answering(() => { f.Show(); Control<Button>(f, "btSearch").PerformClick(); }));
+            var g = (Janus.Windows.GridEX.GridEX)f.Controls.Find("dtGSellItem", true)[0];
+            Assert.Equal(1, g.RowCount);
+            Assert.Equal(7, Convert.ToInt32(g.GetRow(0).Cells["PN"].Value));
+            Assert.Equal(3m, Convert.ToDecimal(g.GetRow(0).Cells["SumNumber"].Value));
+            Assert.Equal(30m, Convert.ToDecimal(g.GetRow(0).Cells["SumSellPriceBV"].Value));
+            Assert.Equal(18m, Convert.ToDecimal(g.GetRow(0).Cells["SumBuyPriceBV"].Value));
+            f.Close();
+        });
+    }
+
+    [Fact]
+    public void CreditSaleStaysUnpaidAndLeavesTheDrawerAlone()
+    {
+        MyClass myClass = StoreWithPens("zvtb14credit");
+        OutsideLibrariesTests.RunWithin(120, () => SellThreePens(myClass, "30"));
+        Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT Paid FROM Sell WHERE SellNumber = 1")));
+        Assert.Equal(30, Convert.ToInt32(Scalar(myClass, "SELECT Credit FROM Sell WHERE SellNumber = 1")));
+        Assert.Equal(0m, Convert.ToDecimal(Scalar(myClass, "SELECT PaidMoney FROM Sell WHERE SellNumber = 1")));
+        Assert.Equal(30m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalPrice FROM Sell WHERE SellNumber = 1")));
+        Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM DrawerDetail")));
+        Assert.Equal(2m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
     }
 }

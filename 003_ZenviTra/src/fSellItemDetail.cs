@@ -408,7 +408,7 @@ namespace ZenviTra
                     // cbClientNumber from this branch's NumClient. The next line then picks the
                     // all-clients entry. If the value matches no row, the client list may not be
                     // rebuilt.
-                    cbBranchName.SelectedValue = myClass.BranchNumber;
+                    cbBranchName.SelectedValue = (int)myClass.BranchNumber;
                     cbClientNumber.SelectedIndex = 0;
                 }
                 catch (Exception ex)
