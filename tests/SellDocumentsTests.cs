@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
 
-/// <summary>003's sales usage lists: Sell > Sell Promotion Use, Sell Mobile Package Use, Sell Product Set View.</summary>
+/// <summary>003's sales documents and lists: Sell > Sell View, Sell Item View, Sell Promotion Use, Sell Mobile Package Use, Sell Product Set View, Quotation and its view, Sales Order; a credit sale.</summary>
 public class SellDocumentsTests
 {
 
@@ -45,6 +45,39 @@ public class SellDocumentsTests
         return astrTexts;
     }
     static KeyValuePair<Type, Action<Form>> Dialog<T>(Action<T> answer) where T : Form => new KeyValuePair<Type, Action<Form>>(typeof(T), f => answer((T)f));
+
+    /// <summary>A store with the product Pen (PN 7, 10 a piece) and 5 in stock at 6; MyClass after the officer's log-in.</summary>
+    static MyClass StoreWithPens(string strPrefix)
+    {
+        MyClass myClass = StandIns.NewStoreDatabase(strPrefix);
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.LoadOfficerLimitSearchDataSet(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "Barcode", "P7", "SUnit", "ชิ้น", "Price1", 10m, "VatStatus", 0, "AllowDecimal", 0, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 7, "NumberNS", 5m, "Number", 5m, "BuyPrice", 6m, "CanUseTime", new DateTime(2000, 1, 1));
+        }
+        return myClass;
+    }
+
+    /// <summary>Sells 3 pens through fSell's own save, as SellSaveTests does (credit days typed first when given).</summary>
+    static void SellThreePens(MyClass myClass, string strCredit = "")
+    {
+        fSell s = new fSell { myClass = myClass, lLoginONumber = 1 };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+        {
+            s.Show();
+            Set(s, "iSellSaveConfirm", 0);
+            Set(s, "iSellPrintAsk", 2);
+            Set(s, "iSellShowSaveFinish", 0);
+            Call(s, "AddPNToPreSellD", 7L, 3m, null);
+            if (strCredit != "") Control<TextBox>(s, "tbCredit").Text = strCredit;
+            Call(s, "SaveSellBill");
+        }));
+        s.Close();
+    }
+
     /// <summary>Two sales of today in branch 1: sale 1 is valid, sale 2 is cancelled (Status 1).</summary>
     static MyClass StoreWithTwoSales(Action<SqlConnection> addLines)
     {
@@ -169,13 +202,7 @@ public class SellDocumentsTests
     [Fact]
     public void QuotationSavedFromItsFormIsListedAndCancelledFromTheList()
     {
-        MyClass myClass = StandIns.NewStoreDatabase("zvtb14quot");
-        myClass.LoadOfficerAccessLevel(1);
-        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
-        {
-            conn.Open();
-            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "Barcode", "P7", "SUnit", "ชิ้น", "Price1", 10m, "VatStatus", 0, "AllowDecimal", 0, "Status", DBNull.Value);
-        }
+        MyClass myClass = StoreWithPens("zvtb14quot");
         OutsideLibrariesTests.RunWithin(120, () =>
         {
             // as Sell > Quotation opens it
@@ -261,38 +288,6 @@ public class SellDocumentsTests
             Assert.Equal(1m, Convert.ToDecimal(temp.Rows[0]["Number"]));
             Assert.Equal(10m, Convert.ToDecimal(temp.Rows[0]["Price"]));
         });
-    }
-
-    /// <summary>A store with the product Pen (PN 7, 10 a piece) and 5 in stock at 6; MyClass after the officer's log-in.</summary>
-    static MyClass StoreWithPens(string strPrefix)
-    {
-        MyClass myClass = StandIns.NewStoreDatabase(strPrefix);
-        myClass.LoadOfficerAccessLevel(1);
-        myClass.LoadOfficerLimitSearchDataSet(1);
-        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
-        {
-            conn.Open();
-            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "Barcode", "P7", "SUnit", "ชิ้น", "Price1", 10m, "VatStatus", 0, "AllowDecimal", 0, "Status", DBNull.Value);
-            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 7, "NumberNS", 5m, "Number", 5m, "BuyPrice", 6m, "CanUseTime", new DateTime(2000, 1, 1));
-        }
-        return myClass;
-    }
-
-    /// <summary>Sells 3 pens through fSell's own save, as SellSaveTests does (credit days typed first when given).</summary>
-    static void SellThreePens(MyClass myClass, string strCredit = "")
-    {
-        fSell s = new fSell { myClass = myClass, lLoginONumber = 1 };
-        Assert.Empty(StandIns.ClosingMessageBoxes(() =>
-        {
-            s.Show();
-            Set(s, "iSellSaveConfirm", 0);
-            Set(s, "iSellPrintAsk", 2);
-            Set(s, "iSellShowSaveFinish", 0);
-            Call(s, "AddPNToPreSellD", 7L, 3m, null);
-            if (strCredit != "") Control<TextBox>(s, "tbCredit").Text = strCredit;
-            Call(s, "SaveSellBill");
-        }));
-        s.Close();
     }
 
     [Fact]
