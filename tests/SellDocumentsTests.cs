@@ -322,4 +322,36 @@ public class SellDocumentsTests
         Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM DrawerDetail")));
         Assert.Equal(2m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
     }
+
+    [Fact]
+    public void ApprovedSaleShowsItsProfitAndIsNotCancelled()
+    {
+        MyClass myClass = StoreWithPens("zvtb14approve");
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            SellThreePens(myClass);
+            // Sell View: the bill's profit (30 sold - 18 cost), then approved, then cancel is refused
+            fSellDetail f = new fSellDetail { myClass = myClass, lLoginONumber = 1 };
+            string strProfit = "";
+            var messages = Answering(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btSearch").PerformClick();
+                f.dtGSell.Row = 0;
+                Control<Button>(f, "btProfit").PerformClick();
+                Control<Button>(f, "btApprove").PerformClick();
+                f.dtGSell.Row = 0;
+                Control<Button>(f, "btDelete").PerformClick();
+            },
+            Dialog<fProfit>(p => { if (p.Tag != null) return; p.Tag = 1; strProfit = Control<Label>(p, "lbProfit").Text; p.BeginInvoke(new Action(p.Close)); }),
+            Dialog<fApprove>(a => { if (a.Tag != null) return; a.Tag = 1; a.rbApprove.Checked = true; a.BeginInvoke(new Action(() => Control<Button>(a, "btOK").PerformClick())); }));
+            Assert.Equal("12.00", strProfit);
+            Assert.Equal("อนุมัติ เอกสารเสร็จเรียบร้อยแล้ว", messages[0]);
+            Assert.EndsWith("เนื่องจาก\nได้มีการ Approve ไปแล้ว !", messages.Last());
+            Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Approve FROM Sell WHERE SellNumber = 1")));
+            Assert.Equal(DBNull.Value, Scalar(myClass, "SELECT Status FROM Sell WHERE SellNumber = 1"));
+            Assert.Equal(2m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
+            f.Close();
+        });
+    }
 }
