@@ -1,12 +1,83 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
 
-/// <summary>003's sales usage lists: Sell > Sell Promotion Use, Sell Mobile Package Use, Sell Product Set View.</summary>
+/// <summary>003's sales documents and lists: Sell > Sell View, Sell Item View, Sell Promotion Use, Sell Mobile Package Use, Sell Product Set View, Quotation and its view, Sales Order; a credit sale.</summary>
 public class SellDocumentsTests
 {
+
+    static object Call(object o, string strMethod, params object[] args) => o.GetType().GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+    static void Set(object o, string strField, object value) => o.GetType().GetField(strField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, value);
+    static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
+    static object Scalar(MyClass myClass, string strSql)
+    {
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString)) { conn.Open(); return new SqlCommand(strSql, conn).ExecuteScalar(); }
+    }
+
+    /// <summary>Runs a job while a timer answers each message box with OK, each question with Yes (No to "print?"), and hands each visible dialog of the given types to its answer; gives the message texts.</summary>
+    static List<string> Answering(Action job, params KeyValuePair<Type, Action<Form>>[] dialogs)
+    {
+        List<string> astrTexts = new List<string>();
+        using (Timer t = new Timer { Interval = 100 })
+        {
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        astrTexts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                        Button bt = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == (astrTexts.Last().Contains("พิมพ์") ? "No" : "Yes")) ?? f.Controls.OfType<Button>().First();
+                        bt.PerformClick();
+                    }
+                    else if (f.Visible)
+                        foreach (var d in dialogs.Where(d => d.Key == f.GetType())) d.Value(f);
+                }
+            };
+            t.Start();
+            job();
+        }
+        return astrTexts;
+    }
+    static KeyValuePair<Type, Action<Form>> Dialog<T>(Action<T> answer) where T : Form => new KeyValuePair<Type, Action<Form>>(typeof(T), f => answer((T)f));
+
+    /// <summary>A store with the product Pen (PN 7, 10 a piece) and 5 in stock at 6; MyClass after the officer's log-in.</summary>
+    static MyClass StoreWithPens(string strPrefix)
+    {
+        MyClass myClass = StandIns.NewStoreDatabase(strPrefix);
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.LoadOfficerLimitSearchDataSet(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "Barcode", "P7", "SUnit", "ชิ้น", "Price1", 10m, "VatStatus", 0, "AllowDecimal", 0, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 7, "NumberNS", 5m, "Number", 5m, "BuyPrice", 6m, "CanUseTime", new DateTime(2000, 1, 1));
+        }
+        return myClass;
+    }
+
+    /// <summary>Sells 3 pens through fSell's own save, as SellSaveTests does (credit days typed first when given).</summary>
+    static void SellThreePens(MyClass myClass, string strCredit = "")
+    {
+        fSell s = new fSell { myClass = myClass, lLoginONumber = 1 };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+        {
+            s.Show();
+            Set(s, "iSellSaveConfirm", 0);
+            Set(s, "iSellPrintAsk", 2);
+            Set(s, "iSellShowSaveFinish", 0);
+            Call(s, "AddPNToPreSellD", 7L, 3m, null);
+            if (strCredit != "") Control<TextBox>(s, "tbCredit").Text = strCredit;
+            Call(s, "SaveSellBill");
+        }));
+        s.Close();
+    }
+
     /// <summary>Two sales of today in branch 1: sale 1 is valid, sale 2 is cancelled (Status 1).</summary>
     static MyClass StoreWithTwoSales(Action<SqlConnection> addLines)
     {
@@ -124,6 +195,162 @@ public class SellDocumentsTests
             Assert.Empty(StandIns.ClosingMessageBoxes(() => btOK.PerformClick()));
             Assert.Equal(DialogResult.OK, f.DialogResult);
             Assert.Equal(7, f.m_lLoginONumberReturn);
+            f.Close();
+        });
+    }
+
+    [Fact]
+    public void QuotationSavedFromItsFormIsListedAndCancelledFromTheList()
+    {
+        MyClass myClass = StoreWithPens("zvtb14quot");
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            // as Sell > Quotation opens it
+            fQuotation f = new fQuotation { myClass = myClass, lLoginONumber = 1 };
+            var messages = Answering(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btCustomer").PerformClick();
+                Control<Button>(f, "btAdd").PerformClick();
+                Assert.Equal(1, f.dtGProduct.RowCount);
+                Control<Button>(f, "btOK").PerformClick();
+            },
+            Dialog<fCustomer>(c => Control<Button>(c, "btOK").PerformClick()),
+            Dialog<fProduct>(p => { Control<Button>(p, "btSearch").PerformClick(); p.dtGProduct.Row = 0; Control<Button>(p, "btOK").PerformClick(); p.Close(); }));
+            Assert.Equal(new[] { "คุณต้องการทำรายการเสนอราคา ใช่หรือไม่ ?", "โปรแกรมได้ทำการบันทึกข้อมูลใบเสนอราคา เรียบร้อยแล้ว.", "คุณต้องการ พิมพ์ใบเสนอราคานี้หรือไม่?" }, messages);
+            Assert.True(f.IsDisposed);
+            Assert.Equal(10m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalPrice FROM Quotation WHERE QuotationID = 1 AND CustomerNumber = 1 AND Status IS NULL")));
+            Assert.Equal(1m, Convert.ToDecimal(Scalar(myClass, "SELECT Number FROM QuotationD WHERE QuotationID = 1 AND PN = 7")));
+
+            // as Sell > Quotation View opens it: today's quotation is listed; cancelled from the list it leaves it
+            fQuotationDetail d = new fQuotationDetail { myClass = myClass, lLoginONumber = 1 };
+            d.Show();
+            Assert.Equal(1, d.dtGQuotation.RowCount);
+            Assert.Equal(10m, Convert.ToDecimal(d.dtGQuotation.GetRow(0).Cells["TotalPrice"].Value));
+            d.dtGQuotation.Row = 0;
+            Assert.Equal(new[] { "คุณต้องการยกเลิก ใบเสนอราคาเลขที่ 1 ใช่หรือไม่ ?" }, Answering(() => Control<Button>(d, "btCancelQuotation").PerformClick()));
+            Assert.Equal(0, d.dtGQuotation.RowCount);
+            Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM Quotation WHERE QuotationID = 1")));
+            d.Close();
+        });
+    }
+
+    [Fact]
+    public void SaleCancelledFromTheSalesListPutsItsStockBack()
+    {
+        MyClass myClass = StoreWithPens("zvtb14selldet");
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            SellThreePens(myClass);
+            Assert.Equal(2m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
+
+            // as Sell > Sell View opens it: the sale is found and cancelled (answered Yes)
+            fSellDetail f = new fSellDetail { myClass = myClass, lLoginONumber = 1 };
+            var messages = Answering(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btSearch").PerformClick();
+                Assert.Equal(1, f.dtGSell.RowCount);
+                f.dtGSell.Row = 0;
+                Control<Button>(f, "btDelete").PerformClick();
+            });
+            Assert.Equal(new[] { "คุณต้องการยกเลิกรายการ ขาย ที่ได้เลือกไว้ ใช่หรือไม่?\n(การยกเลิกรายการจะทำให้รายการที่ได้รูดบัตรเครดิต,\nชำระโดยการผ่อนสินค้า, เช็ค หรือ เงินโอน ที่ได้ทำการกรอกไว้ถูกยกเลิกไปด้วย)\nแน่ใจหรือไม่ ?", "โปรแกรมได้ทำการยกเลิกรายการ เสร็จเรียบร้อยแล้ว" }, messages);
+            Assert.Equal(5m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
+            Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM Sell WHERE SellNumber = 1")));
+            Assert.Equal(30m, Convert.ToDecimal(Scalar(myClass, "SELECT MoneyOut FROM Drawer WHERE OpenType = 2")));
+            Assert.Equal(1, Convert.ToInt32(f.dtGSell.GetRow(0).Cells["Status"].Value));
+            f.Close();
+        });
+    }
+
+    [Fact]
+    public void SalesOrderWithALinePassesItsChecksAndClosesWithOK()
+    {
+        MyClass myClass = StoreWithPens("zvtb14so");
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            // as the (hidden) Sell > Sales Order opens it; OK without a line gets the form's own message
+            fSalesOrder f = new fSalesOrder { myClass = myClass, lLoginONumber = 1 };
+            var messages = Answering(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btOK").PerformClick();
+                Control<Button>(f, "btAdd").PerformClick();
+                Control<Button>(f, "btOK").PerformClick();
+            },
+            Dialog<fProduct>(p => { Control<Button>(p, "btSearch").PerformClick(); p.dtGProduct.Row = 0; Control<Button>(p, "btOK").PerformClick(); p.Close(); }));
+            Assert.Equal(new[] { "กรุณาใส่รายการสินค้าที่จะขายอย่างน้อย 1 รายการ ก่อนที่จะกดปุ่ม OK !" }, messages);
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            Assert.True(f.bIsSave);
+            // the order's lines merged per product (what its save would take the stock from)
+            var temp = f.SalesOrderTempDataSet.Tables["SalesOrderTemp"];
+            Assert.Equal(1, temp.Rows.Count);
+            Assert.Equal(1m, Convert.ToDecimal(temp.Rows[0]["Number"]));
+            Assert.Equal(10m, Convert.ToDecimal(temp.Rows[0]["Price"]));
+        });
+    }
+
+    [Fact]
+    public void SellItemViewListsTheLinesOfASavedSale()
+    {
+        MyClass myClass = StoreWithPens("zvtb14item");
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            SellThreePens(myClass);
+            // as Sell > Sell Item View opens it
+            fSellItemDetail f = new fSellItemDetail { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(Answering(() => { f.Show(); Control<Button>(f, "btSearch").PerformClick(); }));
+            var g = (Janus.Windows.GridEX.GridEX)f.Controls.Find("dtGSellItem", true)[0];
+            Assert.Equal(1, g.RowCount);
+            Assert.Equal(7, Convert.ToInt32(g.GetRow(0).Cells["PN"].Value));
+            Assert.Equal(3m, Convert.ToDecimal(g.GetRow(0).Cells["SumNumber"].Value));
+            Assert.Equal(30m, Convert.ToDecimal(g.GetRow(0).Cells["SumSellPriceBV"].Value));
+            Assert.Equal(18m, Convert.ToDecimal(g.GetRow(0).Cells["SumBuyPriceBV"].Value));
+            f.Close();
+        });
+    }
+
+    [Fact]
+    public void CreditSaleStaysUnpaidAndLeavesTheDrawerAlone()
+    {
+        MyClass myClass = StoreWithPens("zvtb14credit");
+        OutsideLibrariesTests.RunWithin(120, () => SellThreePens(myClass, "30"));
+        Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT Paid FROM Sell WHERE SellNumber = 1")));
+        Assert.Equal(30, Convert.ToInt32(Scalar(myClass, "SELECT Credit FROM Sell WHERE SellNumber = 1")));
+        Assert.Equal(0m, Convert.ToDecimal(Scalar(myClass, "SELECT PaidMoney FROM Sell WHERE SellNumber = 1")));
+        Assert.Equal(30m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalPrice FROM Sell WHERE SellNumber = 1")));
+        Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM DrawerDetail")));
+        Assert.Equal(2m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
+    }
+
+    [Fact]
+    public void ApprovedSaleShowsItsProfitAndIsNotCancelled()
+    {
+        MyClass myClass = StoreWithPens("zvtb14approve");
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            SellThreePens(myClass);
+            // Sell View: the bill's profit (30 sold - 18 cost), then approved, then cancel is refused
+            fSellDetail f = new fSellDetail { myClass = myClass, lLoginONumber = 1 };
+            string strProfit = "";
+            var messages = Answering(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btSearch").PerformClick();
+                f.dtGSell.Row = 0;
+                Control<Button>(f, "btProfit").PerformClick();
+                Control<Button>(f, "btApprove").PerformClick();
+                f.dtGSell.Row = 0;
+                Control<Button>(f, "btDelete").PerformClick();
+            },
+            Dialog<fProfit>(p => { if (p.Tag != null) return; p.Tag = 1; strProfit = Control<Label>(p, "lbProfit").Text; p.BeginInvoke(new Action(p.Close)); }),
+            Dialog<fApprove>(a => { if (a.Tag != null) return; a.Tag = 1; a.rbApprove.Checked = true; a.BeginInvoke(new Action(() => Control<Button>(a, "btOK").PerformClick())); }));
+            Assert.Equal("12.00", strProfit);
+            Assert.Equal("อนุมัติ เอกสารเสร็จเรียบร้อยแล้ว", messages[0]);
+            Assert.EndsWith("เนื่องจาก\nได้มีการ Approve ไปแล้ว !", messages.Last());
+            Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Approve FROM Sell WHERE SellNumber = 1")));
+            Assert.Equal(DBNull.Value, Scalar(myClass, "SELECT Status FROM Sell WHERE SellNumber = 1"));
+            Assert.Equal(2m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
             f.Close();
         });
     }
