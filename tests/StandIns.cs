@@ -15,7 +15,7 @@ public static class StandIns
 {
     public static readonly string Root = FindRoot();
     public const string WebRoot = "/tmp/zvt-web";
-    static bool s_bSql, s_bWeb;
+    static bool s_bSql, s_bWeb, s_bPrinter;
 
     static string FindRoot()
     {
@@ -26,6 +26,8 @@ public static class StandIns
     }
 
     public static void StartSql() { if (!s_bSql) { Run("stubs/SqlServer/start.sh"); s_bSql = true; } }
+
+    public static void StartPrinter() { if (!s_bPrinter) { Run("stubs/Printer/start.sh"); s_bPrinter = true; } }
 
     public static void StartWeb() { if (!s_bWeb) { Directory.CreateDirectory(WebRoot); Run("stubs/Web/start.sh"); s_bWeb = true; } }
 
