@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -29,15 +30,15 @@ public class RepairDetailTests
         Assert.True(ds.Tables[0].Rows.Count >= 28);
     }
 
-    /// <summary>Answers each modal dialog of a listed type once it shows (after the Tick has returned, so its own dialogs get answered too); one that stays open after its answer is cancelled, so the test never waits.</summary>
-    static Timer Answering(Dictionary<Type, Action<Form>> answers)
+    /// <summary>Answers each modal dialog of a listed type that opens from now on, once it shows (after the Tick has returned and its Shown has run, so its own dialogs get answered too); one that stays open after its answer is cancelled, so the test never waits.</summary>
+    internal static Timer Answering(Dictionary<Type, Action<Form>> answers)
     {
-        HashSet<Form> seen = new HashSet<Form>();
+        HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());   // forms that earlier tests left open are not answered
         Timer t = new Timer { Interval = 100 };
         t.Tick += (s, e) =>
         {
             foreach (Form f in Application.OpenForms)
-                if (f.Visible && answers.ContainsKey(f.GetType()) && seen.Add(f)) { Form g = f; g.BeginInvoke(new Action(() => { try { answers[g.GetType()](g); } finally { if (g.Visible && g.DialogResult == DialogResult.None) g.DialogResult = DialogResult.Cancel; } })); }
+                if (f.Visible && answers.ContainsKey(f.GetType()) && seen.Add(f)) { Form g = f; g.BeginInvoke(new Action(() => { try { Application.DoEvents(); answers[g.GetType()](g); } finally { if (g.Visible && g.DialogResult == DialogResult.None) g.DialogResult = DialogResult.Cancel; } })); }
         };
         t.Start();
         return t;

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
@@ -155,5 +157,81 @@ public class RestaurantGateTests
             Assert.Equal("CC-1", Convert.ToString(new SqlCommand("SELECT RTRIM(DocNumber) FROM CarCheck WHERE BranchNumber = 1 AND CarID = 1", conn).ExecuteScalar()));
         }
         fList.Close();
+    }
+
+    static object Scalar(MyClass myClass, string sql) { using (var c = new SqlConnection(myClass.ConnectionString)) { c.Open(); return new SqlCommand(sql, c).ExecuteScalar(); } }
+
+    /// <summary>Clicks the table with this ID on a table map (fSellByTableFood, fTableFoodSelect), as a mouse-up on its tile does.</summary>
+    static void ClickTable(Form f, long lID)
+    {
+        foreach (ListViewItem it in Control<ListView>(f, "lvTableFood").Items) it.Selected = it.SubItems[1].Text == lID.ToString();
+        f.GetType().GetMethod("lvTableFood_MouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, null });
+    }
+
+    [Fact]
+    public void TableIsOrderedServedMovedCheckedAndPaid()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb20");
+        myClass.BranchNumber = 1;
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 5, "Name", "ข้าวผัด", "SUnit", "จาน", "Price1", 40m, "HotProduct", 1, "Status", DBNull.Value, "PicName", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 5, "NumberNS", 10m, "Number", 10m, "BuyPrice", 25m, "CanUseTime", new DateTime(2000, 1, 1));
+            OutsideLibrariesTests.InsertRow(conn, "TableFood", "BranchNumber", 1, "ID", 3, "Name", "A3", "MainTable", 3, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "TableFood", "BranchNumber", 1, "ID", 4, "Name", "A4", "MainTable", 4, "Status", DBNull.Value);
+        }
+        // as fMain's Sell > Sell By Table Food opens it once the table add-on check has passed
+        fSellByTableFood f = new fSellByTableFood { myClass = myClass, lLoginONumber = 1 };
+        int iSell = 0;
+        var answers = new Dictionary<Type, Action<Form>>
+        {
+            [typeof(fFoodOrder)] = o =>
+            {
+                Control<Button>(o, "btHotProductGroup0").PerformClick();
+                ListView lv = Control<ListView>(o, "lvHotProduct");
+                for (int i = 0; i < 2; i++) { lv.Items[0].Selected = true; typeof(fFoodOrder).GetMethod("lvHotProduct_MouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { lv, null }); }
+                Control<Button>(o, "btOK").PerformClick();
+            },
+            [typeof(fServe)] = s => { Control<Button>(s, "btOrder0").PerformClick(); Control<Button>(s, "btOrder0").PerformClick(); Control<Button>(s, "btOK").PerformClick(); },
+            [typeof(fTableFoodSelect)] = t => ClickTable(t, 4),
+            [typeof(fChangeTableFood)] = c => { Control<Button>(c, "btAddAll").PerformClick(); Control<Button>(c, "btOK").PerformClick(); },
+            // first the check bill (TableFoodCheck), then the payment
+            [typeof(fSell)] = s =>
+            {
+                if (++iSell == 1) { Control<Button>(s, "btPrintFoodInvoice").PerformClick(); return; }
+                foreach (var v in new[] { ("iSellSaveConfirm", 0), ("iSellPrintAsk", 2), ("iSellShowSaveFinish", 0) })
+                    typeof(fSell).GetField(v.Item1, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(s, v.Item2);
+                Control<Button>(s, "btOK").PerformClick();
+            },
+        };
+        List<string> messages;
+        object served = null, check = null;
+        using (RepairDetailTests.Answering(answers))
+            messages = StandIns.ClosingMessageBoxes(() =>
+            {
+                f.Show();
+                Application.DoEvents();   // Shown draws the table map
+                ClickTable(f, 3);
+                Control<Button>(f, "btOrder").PerformClick();
+                Control<Button>(f, "btServe").PerformClick();
+                served = Scalar(myClass, "SELECT NumServe FROM TableFoodOrder WHERE ID = 3");
+                Control<Button>(f, "btChangeTable").PerformClick();
+                ClickTable(f, 4);
+                Control<Button>(f, "btCheck").PerformClick();
+                check = Scalar(myClass, "SELECT SUM(SumPrice) FROM TableFoodCheckD WHERE BranchNumber = 1 AND ID = 4");
+                Control<Button>(f, "btCheck").PerformClick();
+            });
+        Assert.Equal(new[] { "No printers are installed." }, messages);   // the check bill's print (Mono, no printer here)
+        Assert.Equal(2m, Convert.ToDecimal(served));
+        Assert.Equal(80m, Convert.ToDecimal(check));
+        Assert.Equal(80m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalPrice FROM Sell WHERE TableFoodID = 4")));
+        Assert.Equal(2m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM SellD WHERE PN = 5")));
+        // the table is free again
+        Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM TableFoodOrder") ) + Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM TableFoodCheck")));
+        Assert.Equal(1L, f.GetTableStatus(4));
+        Assert.Equal("", Control<Label>(f, "lbTableNumber").Text);   // the paid table is no longer selected
+        f.Close();
     }
 }

@@ -149,6 +149,11 @@ namespace ZenviTra
             else
             {
                 m_bForceClose = true;
+                if (iMode == 5)
+                {
+                    // fSellByTableFood drops the paid table's selection on OK.
+                    DialogResult = DialogResult.OK;
+                }
                 Close();
             }
         }
@@ -618,6 +623,22 @@ namespace ZenviTra
                 cmd.ExecuteNonQuery();
                 cmd.CommandText = "INSERT INTO DrawerDetail(BranchNumber,ClientNumber,DrawerNumber,SellNumber,Money,CONumber,UONumber,CTime,UTime) "
                     + "VALUES(@BranchNumber,@ClientNumber,@DrawerNumber,@SellNumber,@Price,@ONumber,@ONumber,GETDATE(),GETDATE())";
+                cmd.ExecuteNonQuery();
+            }
+
+            // ------------------------- a table's bill (mode 5): the table is free again, as fChangeTableFood leaves the table it moves all orders from
+            if (iMode == 5)
+            {
+                cmd.Parameters.Clear();
+                cmd.Parameters.AddWithValue("@BranchNumber", lBranchNumber);
+                cmd.Parameters.AddWithValue("@TableFoodID", m_lTableFoodID);
+                cmd.CommandText = "DELETE FROM TableFoodOrder WHERE BranchNumber = @BranchNumber AND ID = @TableFoodID";
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = "DELETE FROM TableFoodCheckD WHERE BranchNumber = @BranchNumber AND ID = @TableFoodID";
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = "DELETE FROM TableFoodCheck WHERE BranchNumber = @BranchNumber AND ID = @TableFoodID";
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = "UPDATE TableFood SET StartTime = NULL,ExpireTime = NULL WHERE BranchNumber = @BranchNumber AND ID = @TableFoodID";
                 cmd.ExecuteNonQuery();
             }
 
