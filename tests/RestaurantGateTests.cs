@@ -67,13 +67,20 @@ public class RestaurantGateTests
     }
 
     [Fact]
-    public void GateCardsThatCanPassAndTheirRecordsAreFoundByCardCode()
+    public void GateAddedThroughItsDialogShowsWithTheCardsThatCanPassAndTheirRecords()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtgate");
+        myClass.LoadOfficerAccessLevel(1);
+        // Data > Smart Gate Extended > Gate: the gate through fGate's Add (an empty name is refused; the add dialog stays open for the next one)
+        fGate fGates = new fGate { myClass = myClass, lLoginONumber = 1 };
+        var answers = new Dictionary<Type, Action<Form>> { [typeof(fGateAddEdit)] = g => { Control<Button>(g, "btOK").PerformClick(); Control<TextBox>(g, "tbName").Text = "North"; Control<Button>(g, "btOK").PerformClick(); } };
+        using (RepairDetailTests.Answering(answers))
+            Assert.Equal(new[] { "กรุณาป้อนชื่อประตูก่อนกดปุ่ม OK!" }, StandIns.ClosingMessageBoxes(() => { fGates.Show(); Control<Button>(fGates, "btAdd").PerformClick(); }));
+        Assert.Equal(1, fGates.dtGGate.RowCount);
+        fGates.Close();
         using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
         {
             conn.Open();
-            OutsideLibrariesTests.InsertRow(conn, "Gate", "ID", 1, "Name", "North");
             OutsideLibrariesTests.InsertRow(conn, "GateCardCanUse", "CardCode", "C-001", "GateID", 1, "NumRemain", 4);
             OutsideLibrariesTests.InsertRow(conn, "GateCardCanUse", "CardCode", "C-002", "GateID", 1, "NumRemain", 1);
             // fSellDetail's cancel of a sale writes record type 2 for each card it takes back
@@ -233,5 +240,39 @@ public class RestaurantGateTests
         Assert.Equal(1L, f.GetTableStatus(4));
         Assert.Equal("", Control<Label>(f, "lbTableNumber").Text);   // the paid table is no longer selected
         f.Close();
+    }
+
+    [Fact]
+    public void ZoneAndTableAreAddedThroughTheirDialogsAndListed()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb20");
+        myClass.BranchNumber = 1;
+        myClass.LoadOfficerAccessLevel(1);
+        // as Data > Restaurant Extended > Table Food Zone and > Table Food open them
+        fTableFoodZone fZone = new fTableFoodZone { myClass = myClass };
+        fTableFood fTable = new fTableFood { myClass = myClass, lLoginONumber = 1 };
+        var answers = new Dictionary<Type, Action<Form>>
+        {
+            // an empty name is refused; then the zone; the add dialogs stay open for the next one and are closed
+            [typeof(fTableFoodZoneAddEdit)] = z => { Control<Button>(z, "btOK").PerformClick(); Control<TextBox>(z, "tbName").Text = "Garden"; Control<Button>(z, "btOK").PerformClick(); },
+            [typeof(fTableFoodAddEdit)] = t => { Control<TextBox>(t, "tbName").Text = "G1"; Control<ComboBox>(t, "cbTableFoodZone").SelectedValue = 1; Control<Button>(t, "btOK").PerformClick(); },
+        };
+        List<string> messages;
+        using (RepairDetailTests.Answering(answers))
+            messages = StandIns.ClosingMessageBoxes(() =>
+            {
+                fZone.Show();
+                Control<Button>(fZone, "btAdd").PerformClick();
+                fTable.Show();
+                Control<Button>(fTable, "btAdd").PerformClick();
+            });
+        Assert.Equal(new[] { "กรุณาป้อนชื่อโซนโต๊ะอาหารก่อนกดปุ่ม OK!" }, messages);
+        Assert.Equal(1, fZone.dtGTableFoodZone.RowCount);
+        Assert.Equal("Garden", fZone.dtGTableFoodZone.GetRow(0).Cells["Name"].Value);
+        Assert.Equal(1, fTable.dtGTableFood.RowCount);
+        Assert.Equal("Garden", fTable.dtGTableFood.GetRow(0).Cells["ZoneName"].Value);
+        Assert.Equal("G1", Convert.ToString(Scalar(myClass, "SELECT RTRIM(TableFood.Name) FROM TableFood INNER JOIN TableFoodZone ON TableFood.ZoneID = TableFoodZone.ID WHERE TableFood.MainTable = TableFood.ID AND TableFood.Status IS NULL AND TableFoodZone.Name = 'Garden'")));
+        fZone.Close();
+        fTable.Close();
     }
 }
