@@ -24,8 +24,9 @@ namespace ZenviTra
         /// the customer's CustomerPoint ledger (type 1 earned, type 2 used). A cash bill (no credit
         /// days) with SELL017 on is paid in cash at once: a Drawer row (OpenType 1) and its
         /// DrawerDetail for the sale, as the shift close reads them; otherwise the bill stays
-        /// unpaid for fSellDetail's receive. Then the bill is printed (SELL005), and the screen is
-        /// cleared for the next sale (SELL012) or closed.
+        /// unpaid for fSellDetail's receive. A table's bill (mode 5) frees the table: its orders and
+        /// check bill go. Then the bill is printed (SELL005), and the screen is cleared for the next
+        /// sale (SELL012) or closed (a table's bill with OK).
         /// </summary>
         private void SaveSellBill()
         {
