@@ -24,8 +24,9 @@ namespace ZenviTra
         /// the customer's CustomerPoint ledger (type 1 earned, type 2 used). A cash bill (no credit
         /// days) with SELL017 on is paid in cash at once: a Drawer row (OpenType 1) and its
         /// DrawerDetail for the sale, as the shift close reads them; otherwise the bill stays
-        /// unpaid for fSellDetail's receive. Then the bill is printed (SELL005), and the screen is
-        /// cleared for the next sale (SELL012) or closed.
+        /// unpaid for fSellDetail's receive. A table's bill (mode 5) frees the table: its orders and
+        /// check bill go. Then the bill is printed (SELL005), and the screen is cleared for the next
+        /// sale (SELL012) or closed (a table's bill with OK).
         /// </summary>
         private void SaveSellBill()
         {
@@ -149,6 +150,11 @@ namespace ZenviTra
             else
             {
                 m_bForceClose = true;
+                if (iMode == 5)
+                {
+                    // fSellByTableFood drops the paid table's selection on OK.
+                    DialogResult = DialogResult.OK;
+                }
                 Close();
             }
         }
@@ -618,6 +624,22 @@ namespace ZenviTra
                 cmd.ExecuteNonQuery();
                 cmd.CommandText = "INSERT INTO DrawerDetail(BranchNumber,ClientNumber,DrawerNumber,SellNumber,Money,CONumber,UONumber,CTime,UTime) "
                     + "VALUES(@BranchNumber,@ClientNumber,@DrawerNumber,@SellNumber,@Price,@ONumber,@ONumber,GETDATE(),GETDATE())";
+                cmd.ExecuteNonQuery();
+            }
+
+            // ------------------------- a table's bill (mode 5): the table is free again, as fChangeTableFood leaves the table it moves all orders from
+            if (iMode == 5)
+            {
+                cmd.Parameters.Clear();
+                cmd.Parameters.AddWithValue("@BranchNumber", lBranchNumber);
+                cmd.Parameters.AddWithValue("@TableFoodID", m_lTableFoodID);
+                cmd.CommandText = "DELETE FROM TableFoodOrder WHERE BranchNumber = @BranchNumber AND ID = @TableFoodID";
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = "DELETE FROM TableFoodCheckD WHERE BranchNumber = @BranchNumber AND ID = @TableFoodID";
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = "DELETE FROM TableFoodCheck WHERE BranchNumber = @BranchNumber AND ID = @TableFoodID";
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = "UPDATE TableFood SET StartTime = NULL,ExpireTime = NULL WHERE BranchNumber = @BranchNumber AND ID = @TableFoodID";
                 cmd.ExecuteNonQuery();
             }
 
