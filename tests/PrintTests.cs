@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using ZenviTra;
+
+/// <summary>003's printing through the print preview the code offers (the PDF printer stand-in is the printer).</summary>
+public class PrintTests
+{
+    static object Call(object o, string strMethod, params object[] args) => o.GetType().GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+    static void Set(object o, string strField, object value) => o.GetType().GetField(strField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, value);
+    static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
+
+    /// <summary>The pages of a shown print preview, once its control has made them (painted until then, up to a minute), each with the share of its pixels drawn dark.</summary>
+    static List<double> PreviewPages(PrintPreviewDialog d)
+    {
+        PrintPreviewControl c = d.PrintPreviewControl;
+        FieldInfo fiPages = typeof(PrintPreviewControl).GetField("page_infos", BindingFlags.Instance | BindingFlags.NonPublic);
+        DateTime dtEnd = DateTime.Now.AddMinutes(1);
+        while (fiPages.GetValue(c) == null && DateTime.Now < dtEnd) { c.Refresh(); Application.DoEvents(); Thread.Sleep(20); }
+        List<double> aInk = new List<double>();
+        foreach (PreviewPageInfo p in (PreviewPageInfo[])fiPages.GetValue(c) ?? new PreviewPageInfo[0])
+        {
+            Bitmap bmp = (Bitmap)p.Image;
+            int iDark = 0, iAll = 0;
+            for (int x = 0; x < bmp.Width; x += 2)
+                for (int y = 0; y < bmp.Height; y += 2, iAll++)
+                {
+                    Color px = bmp.GetPixel(x, y);
+                    if (px.A > 128 && px.GetBrightness() < 0.5f) iDark++;
+                }
+            aInk.Add((double)iDark / iAll);
+        }
+        return aInk;
+    }
+
+    /// <summary>Runs a job while a timer closes each message box (its text kept), answers each dialog of the given types once, and takes the pages of each print preview before closing it.</summary>
+    static List<string> Printing(Action job, List<List<double>> aPreviews, params KeyValuePair<Type, Action<Form>>[] dialogs)
+    {
+        List<string> astrTexts = new List<string>();
+        using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 })
+        {
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        astrTexts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                        f.Controls.OfType<Button>().First().PerformClick();
+                    }
+                    else if (f.Visible && f.Tag == null && (f is PrintPreviewDialog || dialogs.Any(d => d.Key == f.GetType())))
+                    {
+                        f.Tag = 1;
+                        if (f is PrintPreviewDialog p) { aPreviews.Add(PreviewPages(p)); p.Close(); }
+                        else foreach (var d in dialogs.Where(d => d.Key == f.GetType())) d.Value(f);
+                    }
+                }
+            };
+            t.Start();
+            job();
+        }
+        return astrTexts;
+    }
+    static KeyValuePair<Type, Action<Form>> Dialog<T>(Action<T> answer) where T : Form => new KeyValuePair<Type, Action<Form>>(typeof(T), f => answer((T)f));
+
+    /// <summary>A store with the product Pen (PN 7, 10 a piece) and 5 in stock at 6; MyClass after the officer's log-in.</summary>
+    static MyClass StoreWithPens(string strPrefix)
+    {
+        StandIns.StartPrinter();
+        MyClass myClass = StandIns.NewStoreDatabase(strPrefix);
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.LoadOfficerLimitSearchDataSet(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "Barcode", "P7", "SUnit", "ชิ้น", "Price1", 10m, "VatStatus", 0, "AllowDecimal", 0, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 7, "NumberNS", 5m, "Number", 5m, "BuyPrice", 6m, "CanUseTime", new DateTime(2000, 1, 1));
+        }
+        return myClass;
+    }
+
+    [Fact]
+    public void SalesListReprintsTheBillThroughItsPrintPreview()
+    {
+        MyClass myClass = StoreWithPens("zvtb14psell");
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            // a sale of 3 pens through fSell's own save, as SellSaveTests does
+            fSell s = new fSell { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+            {
+                s.Show();
+                Set(s, "iSellSaveConfirm", 0);
+                Set(s, "iSellPrintAsk", 2);
+                Set(s, "iSellShowSaveFinish", 0);
+                Call(s, "AddPNToPreSellD", 7L, 3m, null);
+                Call(s, "SaveSellBill");
+            }));
+            s.Close();
+
+            // Sell > Sell View: the bill found, Print, preview ticked in the print options, OK
+            fSellDetail f = new fSellDetail { myClass = myClass, lLoginONumber = 1 };
+            List<List<double>> aPreviews = new List<List<double>>();
+            var messages = Printing(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btSearch").PerformClick();
+                f.dtGSell.Row = 0;
+                Control<Button>(f, "btPrint").PerformClick();
+            }, aPreviews,
+            Dialog<fSellPrintSelect>(p => { p.cbPrintPreview.Checked = true; p.BeginInvoke(new Action(() => Control<Button>(p, "btOK").PerformClick())); }));
+            f.Close();
+            Assert.Empty(messages);
+            Assert.Single(aPreviews);
+            Assert.Single(aPreviews[0]);
+            Assert.True(aPreviews[0][0] > 0.001, "the bill's page is drawn: " + aPreviews[0][0]);
+        });
+    }
+}
