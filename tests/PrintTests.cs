@@ -123,4 +123,36 @@ public class PrintTests
             Assert.True(aPreviews[0][0] > 0.001, "the bill's page is drawn: " + aPreviews[0][0]);
         });
     }
+
+    [Fact]
+    public void PurchaseListPrintsTheReceiptThroughItsPrintPreview()
+    {
+        MyClass myClass = StoreWithPens("zvtb14pbuy");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Supplier", "SupplierNumber", 5, "Name", "Alpha Trading", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Buy", "BranchNumber", 1, "BuyNumber", 1, "DocNumber", 1, "SupplierNumber", 5, "BillNumber", "INV-1", "DateTime", DateTime.Now, "Money", 30m, "PriceBV", 30m, "TotalPrice", 30m, "Status", DBNull.Value, "Approve", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "BuyD", "BranchNumber", 1, "BuyNumber", 1, "Type", 0, "Item", 1, "PN", 7, "Number", 5m, "LUnit", "ชิ้น", "NumSPerLUnit", 1m, "PriceBD", 6m, "Price", 6m, "SumPrice", 30m);
+        }
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            // Buy > Buy View: the receipt found, Print, preview ticked in the print options, OK
+            fBuyDetail f = new fBuyDetail { myClass = myClass, lLoginONumber = 1 };
+            List<List<double>> aPreviews = new List<List<double>>();
+            var messages = Printing(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btSearch").PerformClick();
+                f.dtGBuy.Row = 0;
+                Control<Button>(f, "btPrint").PerformClick();
+            }, aPreviews,
+            Dialog<fBuyPrintSelect>(p => { p.cbPrintPreview.Checked = true; p.BeginInvoke(new Action(() => Control<Button>(p, "btOK").PerformClick())); }));
+            f.Close();
+            Assert.Empty(messages);
+            Assert.Single(aPreviews);
+            Assert.Single(aPreviews[0]);
+            Assert.True(aPreviews[0][0] > 0.001, "the receipt's page is drawn: " + aPreviews[0][0]);
+        });
+    }
 }
