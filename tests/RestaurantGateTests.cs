@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -239,6 +240,90 @@ public class RestaurantGateTests
         Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM TableFoodOrder") ) + Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM TableFoodCheck")));
         Assert.Equal(1L, f.GetTableStatus(4));
         Assert.Equal("", Control<Label>(f, "lbTableNumber").Text);   // the paid table is no longer selected
+        f.Close();
+    }
+
+    /// <summary>The table's order lines as "Item/SItem/PN/PSN/Number/NumServe;...".</summary>
+    static string TableOrders(MyClass myClass)
+    {
+        var lines = new List<string>();
+        using (var c = new SqlConnection(myClass.ConnectionString))
+        {
+            c.Open();
+            SqlDataReader rd = new SqlCommand("SELECT Item, SItem, PN, PSN, Number, NumServe FROM TableFoodOrder WHERE BranchNumber = 1 AND ID = 3 ORDER BY Item, SItem", c).ExecuteReader();
+            while (rd.Read()) lines.Add(string.Join("/", rd.GetInt32(0), rd.GetInt32(1), rd.GetInt32(2), rd.GetInt32(3), (int)rd.GetDecimal(4), (int)rd.GetDecimal(5)));
+        }
+        return string.Join(";", lines);
+    }
+
+    [Fact]
+    public void TableBillIsSplitAndEachPartPaidTakesItsDishesOffTheTable()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb20s");
+        myClass.BranchNumber = 1;
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 5, "Name", "ข้าวผัด", "SUnit", "จาน", "Price1", 40m, "Status", DBNull.Value, "PicName", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 6, "Name", "น้ำ", "SUnit", "ขวด", "Price1", 15m, "Status", DBNull.Value, "PicName", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "ProductSet", "PSN", 7, "Name", "ชุดน้ำ", "Price1", 25m, "Unit", "ชุด", "Barcode", DBNull.Value, "PicName", DBNull.Value, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "ProductSetDetail", "PSN", 7, "Item", 1, "PN", 6, "Number", 2m, "LUnit", "ขวด", "NumSPerLUnit", 1m);
+            foreach (int iPN in new[] { 5, 6 })
+                OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", iPN, "PN", iPN, "NumberNS", 10m, "Number", 10m, "BuyPrice", 10m, "CanUseTime", new DateTime(2000, 1, 1));
+            OutsideLibrariesTests.InsertRow(conn, "TableFood", "BranchNumber", 1, "ID", 3, "Name", "A3", "MainTable", 3, "Status", DBNull.Value);
+            // as fFoodOrder writes them: fried rice twice (2 served, then 1 more), a drinks set (head line, its bottles on a sub-line)
+            OutsideLibrariesTests.InsertRow(conn, "TableFoodOrder", "BranchNumber", 1, "ID", 3, "Item", 1, "PN", 5, "Number", 2m, "LUnit", "จาน", "NumSPerLUnit", 1m, "NumServe", 2m, "OfficerNumber", 1, "LineText", DBNull.Value, "Comment", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "TableFoodOrder", "BranchNumber", 1, "ID", 3, "Item", 2, "PN", 5, "Number", 1m, "LUnit", "จาน", "NumSPerLUnit", 1m, "OfficerNumber", 1, "LineText", DBNull.Value, "Comment", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "TableFoodOrder", "BranchNumber", 1, "ID", 3, "Type", 1, "Item", 3, "PSN", 7, "LineText", "ชุดน้ำ", "Number", 1m, "LUnit", "ชุด", "NumSPerLUnit", 1m, "OfficerNumber", 1, "Comment", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "TableFoodOrder", "BranchNumber", 1, "ID", 3, "Type", 1, "Item", 3, "SItem", 1, "PN", 6, "Number", 2m, "LUnit", "ขวด", "NumSPerLUnit", 1m, "OfficerNumber", 1, "LineText", DBNull.Value, "Comment", DBNull.Value);
+        }
+        fSellByTableFood f = new fSellByTableFood { myClass = myClass, lLoginONumber = 1 };
+        int iSplit = 0;
+        var answers = new Dictionary<Type, Action<Form>>
+        {
+            // first two of the three fried rice (one line in the dialog), then all that is left
+            [typeof(fTableFoodCheckSeparate)] = d =>
+            {
+                if (++iSplit == 2) { Control<Button>(d, "btAddAll").PerformClick(); Control<Button>(d, "btOK").PerformClick(); return; }
+                var grid = Control<Janus.Windows.GridEX.GridEX>(d, "dtGProduct");
+                for (int i = 0; i < grid.RowCount; i++) if (Convert.ToInt32(grid.GetRow(i).Cells["PN"].Value) == 5) grid.Row = i;
+                Control<Button>(d, "btAdd1").PerformClick();
+                Control<Button>(d, "btAdd1").PerformClick();
+                Control<Button>(d, "btOK").PerformClick();
+            },
+            [typeof(fSell)] = s =>
+            {
+                foreach (var v in new[] { ("iSellSaveConfirm", 0), ("iSellPrintAsk", 2), ("iSellShowSaveFinish", 0) })
+                    typeof(fSell).GetField(v.Item1, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(s, v.Item2);
+                Control<Button>(s, "btOK").PerformClick();
+            },
+        };
+        List<string> messages;
+        string afterFirst = null;
+        long statusAfterFirst = 0;
+        using (RepairDetailTests.Answering(answers))
+            messages = StandIns.ClosingMessageBoxes(() =>
+            {
+                f.Show();
+                Application.DoEvents();
+                ClickTable(f, 3);
+                Control<Button>(f, "btCheckSeparate").PerformClick();
+                afterFirst = TableOrders(myClass);
+                statusAfterFirst = f.GetTableStatus(3);
+                ClickTable(f, 3);
+                Control<Button>(f, "btCheckSeparate").PerformClick();
+            });
+        Assert.Empty(messages);
+        // the served two are paid: the first line goes, the rest and the set (with its sub-line) move up
+        Assert.Equal("1/0/5/0/1/0;2/0/0/7/1/0;2/1/6/0/2/0", afterFirst);
+        Assert.NotEqual(1L, statusAfterFirst);
+        Assert.Equal("80.00;65.00", string.Join(";", new[] { 1, 2 }.Select(n => Convert.ToDecimal(Scalar(myClass, "SELECT TotalPrice FROM Sell WHERE TableFoodID = 3 AND SellNumber = " + n)).ToString("0.00"))));
+        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM SellD WHERE PN = 5")));
+        Assert.Equal(2m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM SellD WHERE PN = 6 AND SItem > 0")));
+        // all paid: the table is free
+        Assert.Equal("", TableOrders(myClass));
+        Assert.Equal(1L, f.GetTableStatus(3));
         f.Close();
     }
 

@@ -25,8 +25,9 @@ namespace ZenviTra
         /// days) with SELL017 on is paid in cash at once: a Drawer row (OpenType 1) and its
         /// DrawerDetail for the sale, as the shift close reads them; otherwise the bill stays
         /// unpaid for fSellDetail's receive. A table's bill (mode 5) frees the table: its orders and
-        /// check bill go. Then the bill is printed (SELL005), and the screen is cleared for the next
-        /// sale (SELL012) or closed (a table's bill with OK).
+        /// check bill go; part of it (mode 7) takes the paid quantities off the table's orders. Then
+        /// the bill is printed (SELL005), and the screen is cleared for the next sale (SELL012) or
+        /// closed (a table's bill with OK).
         /// </summary>
         private void SaveSellBill()
         {
@@ -627,8 +628,9 @@ namespace ZenviTra
                 cmd.ExecuteNonQuery();
             }
 
-            // ------------------------- a table's bill (mode 5): the table is free again, as fChangeTableFood leaves the table it moves all orders from
-            if (iMode == 5)
+            // ------------------------- a table's bill (mode 5): the table is free again, as fChangeTableFood leaves the table it moves all orders from;
+            // part of a table's bill (mode 7) takes the paid quantities off the table's orders and frees the table when nothing is left
+            if (iMode == 5 || (iMode == 7 && TakePaidOrdersOffTable(cmd, lBranchNumber)))
             {
                 cmd.Parameters.Clear();
                 cmd.Parameters.AddWithValue("@BranchNumber", lBranchNumber);
@@ -655,6 +657,69 @@ namespace ZenviTra
             cmd.ExecuteNonQuery();
 
             return lNewSellNumber;
+        }
+
+        /// <summary>
+        /// Part of a table's bill (mode 7): takes the quantities chosen in fTableFoodCheckSeparate
+        /// (NumSell of its lines; each line sums the table's head order lines alike in PN, PSN,
+        /// LineText and unit) off those order lines, the first ordered first, the served part paid
+        /// first. As fChangeTableFood leaves the table it moves lines from, the orders are deleted
+        /// and what remains is written back, Items renumbered from 1, a set's sub-lines (per-set
+        /// amounts, as fFoodOrder writes them) going or staying with their head line. Gives true
+        /// when nothing remains on the table.
+        /// </summary>
+        private bool TakePaidOrdersOffTable(SqlCommand cmd, long lBranchNumber)
+        {
+            cmd.Parameters.Clear();
+            cmd.Parameters.AddWithValue("@BranchNumber", lBranchNumber);
+            cmd.Parameters.AddWithValue("@TableFoodID", m_lTableFoodID);
+            cmd.CommandText = "SELECT Type,Item,SItem,LineText,PN,PSN,Number,LUnit,NumSPerLUnit,Comment,NumServe,TakeHome,OfficerNumber,Printed,CTime FROM TableFoodOrder WHERE BranchNumber = @BranchNumber AND ID = @TableFoodID ORDER BY Item ASC, SItem ASC";
+            DataTable dtOrder = new DataTable();
+            using (SqlDataAdapter da = new SqlDataAdapter(cmd))
+            {
+                da.Fill(dtOrder);
+            }
+
+            foreach (DataRow drPaid in TableFoodProductDataSet.Tables["Product"].Select("NumSell > 0"))
+            {
+                decimal dPay = DecOf(drPaid["NumSell"]);
+                foreach (DataRow drHead in dtOrder.Select("SItem = 0", "Item ASC"))
+                {
+                    // The dialog names a set's line (PN 0) by its LineText.
+                    if (dPay > 0 && IntOf(drHead["PN"]) == IntOf(drPaid["PN"]) && IntOf(drHead["PSN"]) == IntOf(drPaid["PSN"])
+                        && Convert.ToString(drHead["LUnit"]).TrimEnd() == Convert.ToString(drPaid["LUnit"]) && DecOf(drHead["NumSPerLUnit"]) == DecOf(drPaid["NumSPerLUnit"])
+                        && (IntOf(drPaid["PN"]) > 0 || drPaid.IsNull("Name") || Convert.ToString(drHead["LineText"]).TrimEnd() == Convert.ToString(drPaid["Name"])))
+                    {
+                        decimal dTake = Math.Min(DecOf(drHead["Number"]), dPay);
+                        drHead["Number"] = DecOf(drHead["Number"]) - dTake;
+                        drHead["NumServe"] = Math.Max(0, DecOf(drHead["NumServe"]) - dTake);
+                        dPay -= dTake;
+                    }
+                }
+            }
+
+            cmd.CommandText = "DELETE FROM TableFoodOrder WHERE BranchNumber = @BranchNumber AND ID = @TableFoodID";
+            cmd.ExecuteNonQuery();
+            cmd.CommandText = "INSERT INTO TableFoodOrder(BranchNumber,ID,Type,Item,SItem,LineText,PN,PSN,Number,LUnit,NumSPerLUnit,Comment,NumServe,TakeHome,OfficerNumber,Printed,CTime) "
+                + "VALUES(@BranchNumber,@TableFoodID,@Type,@Item,@SItem,@LineText,@PN,@PSN,@Number,@LUnit,@NumSPerLUnit,@Comment,@NumServe,@TakeHome,@OfficerNumber,@Printed,@CTime)";
+            int iItem = 0;
+            foreach (DataRow drHead in dtOrder.Select("SItem = 0 AND Number > 0", "Item ASC"))
+            {
+                iItem++;
+                foreach (DataRow dr in dtOrder.Select("Item = " + IntOf(drHead["Item"]).ToString(), "SItem ASC"))
+                {
+                    cmd.Parameters.Clear();
+                    cmd.Parameters.AddWithValue("@BranchNumber", lBranchNumber);
+                    cmd.Parameters.AddWithValue("@TableFoodID", m_lTableFoodID);
+                    cmd.Parameters.AddWithValue("@Item", iItem);
+                    foreach (string strColumn in new string[] { "Type", "SItem", "LineText", "PN", "PSN", "Number", "LUnit", "NumSPerLUnit", "Comment", "NumServe", "TakeHome", "OfficerNumber", "Printed", "CTime" })
+                    {
+                        cmd.Parameters.AddWithValue("@" + strColumn, dr[strColumn]);
+                    }
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            return iItem == 0;
         }
 
         /// <summary>Adds a quantity taken from one stock lot to the sale's SellStock.</summary>
