@@ -1355,7 +1355,7 @@ namespace ZenviTra
                             {
                                 myDataCommand.CommandText += ",NULL";
                             }
-                            myDataCommand.CommandText += "," + Convert.ToInt32(TableFoodOrderDataSet.Tables["TableFoodOrder"].Rows[i]["PN"]) + "," + Convert.ToInt32(TableFoodOrderDataSet.Tables["TableFoodOrder"].Rows[i]["PSN"]) + "," + dNumNotServe.ToString() + ",@LUnit," + Convert.ToDecimal(TableFoodOrderDataSet.Tables["TableFoodOrder"].Rows[i]["NumSPerLUnit"]);
+                            myDataCommand.CommandText += "," + Convert.ToInt32(TableFoodOrderDataSet.Tables["TableFoodOrder"].Rows[i]["PN"]) + "," + Convert.ToInt32(TableFoodOrderDataSet.Tables["TableFoodOrder"].Rows[i]["PSN"]) + "," + (lSItem == 0 ? dNumNotServe : Convert.ToDecimal(TableFoodOrderDataSet.Tables["TableFoodOrder"].Rows[i]["Number"])).ToString() + ",@LUnit," + Convert.ToDecimal(TableFoodOrderDataSet.Tables["TableFoodOrder"].Rows[i]["NumSPerLUnit"]);
                             myDataCommand.Parameters.AddWithValue("@LUnit", Convert.ToString(TableFoodOrderDataSet.Tables["TableFoodOrder"].Rows[i]["LUnit"]).TrimEnd());
                             if (strComment == "")
                             {
