@@ -10,6 +10,21 @@ public class ProductsTests
 {
     static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
 
+    /// <summary>Runs act once on the first visible form of type T that opens (a modal dialog the code shows).</summary>
+    static Timer OnDialog<T>(Action<T> act) where T : Form
+    {
+        Timer t = new Timer { Interval = 100 };
+        t.Tick += (s, e) =>
+        {
+            T f = Application.OpenForms.OfType<T>().FirstOrDefault(o => o.Visible);
+            if (f != null) { t.Stop(); act(f); }
+        };
+        t.Start();
+        return t;
+    }
+
+    static void Click(Form f, string strButton) => Control<Button>(f, strButton).PerformClick();
+
     static object Scalar(MyClass myClass, string strSql)
     {
         using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
@@ -373,6 +388,57 @@ public class ProductsTests
         Assert.Empty(messages);
         Assert.Equal(1, f.dtG01.RowCount);
         Assert.Equal("Somchai", f.dtG01.GetRow(0).Cells["CustomerName"].Value);
+        f.Close();
+    }
+    [Fact]
+    public void ProductAddedThroughTheProductListLandsInProductWithItsUnitAndIsEdited()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb18prod");
+        myClass.LoadOfficerAccessLevel(1);
+        // as Data > Product opens it
+        fProduct f = new fProduct { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            using (OnDialog<fProductAddEdit>(d =>
+            {
+                Click(d, "btOK");                                  // no name yet
+                d.tbName.Text = "Pen";
+                d.tbBarcode.Text = "885001";
+                d.cbSUnit.Text = "ชิ้น";
+                d.tbPrice1.Text = "10";
+                Click(d, "btOK");
+                d.Close();
+            }))
+                Click(f, "btAdd");
+            // the unit grid's Add for the product just added
+            using (OnDialog<fProductUnitAddEdit>(d =>
+            {
+                d.cbLUnit.Text = "กล่อง";
+                d.tbNumMPerLUnit.Text = "12";
+                d.tbBarcode.Text = "885002";
+                d.tbPrice1.Text = "110";
+                Click(d, "btOK");
+            }))
+                Click(f, "btAddUnit");
+            using (OnDialog<fProductAddEdit>(d =>
+            {
+                d.tbPrice1.Text = "12";
+                Click(d, "btOK");
+            }))
+                Click(f, "btEdit");
+            Click(f, "btSearch");
+        });
+        Assert.Equal(new[] { "กรุณาป้อนชื่อสินค้า !", "เพิ่มรายการเสร็จเรียบร้อยแล้ว", "แก้ไขรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal(1, f.dtGProduct.RowCount);
+        Assert.Equal(12m, f.dtGProduct.GetRow(0).Cells["Price1"].Value);
+        Assert.Equal(1, f.dtGUnit.RowCount);
+        Assert.Equal("Pen 12.0000 ชิ้น", Convert.ToString(Scalar(myClass, "SELECT RTRIM(Name) + ' ' + CAST(Price1 AS nvarchar) + ' ' + RTRIM(SUnit) FROM Product WHERE PN = 1 AND Barcode = '885001'")));
+        Assert.Equal(12m, Convert.ToDecimal(Scalar(myClass, "SELECT NumSPerLUnit FROM ProductUnit WHERE PN = 1 AND LUnit = 'กล่อง' AND MUnit = 'ชิ้น' AND Price1 = 110")));
+        // the sell screen finds the box by its barcode
+        string strError;
+        Assert.True(myClass.IsDuplicateBarcode("885002", out strError));
+        Assert.StartsWith("Barcode = 885002\nDuplicate with Large Unit", strError);
         f.Close();
     }
 }

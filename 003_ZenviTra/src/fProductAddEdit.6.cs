@@ -527,10 +527,21 @@ namespace ZenviTra
                     "Price1", Convert.ToDecimal(tbPrice1.Text), "Price2", Convert.ToDecimal(tbPrice2.Text), "Price3", Convert.ToDecimal(tbPrice3.Text),
                     "Price4", Convert.ToDecimal(tbPrice4.Text), "Price5", Convert.ToDecimal(tbPrice5.Text), "MinPrice", Convert.ToDecimal(tbMinPrice.Text),
                     "StandardCost", Convert.ToDecimal(tbStandardCost.Text), "SUnit", cbSUnit.Text.Trim(), "AllowDecimal", cbAllowDecimal.Checked,
+                    "NumPrice2", Convert.ToDecimal(tbNumPrice2.Text), "NumPrice3", Convert.ToDecimal(tbNumPrice3.Text), "NumPrice4", Convert.ToDecimal(tbNumPrice4.Text), "NumPrice5", Convert.ToDecimal(tbNumPrice5.Text),
+                    "MDiscountP1String", tbMDiscountP1.Text, "MDiscountP1", myClass.GetRealDiscountPercentFromString(tbMDiscountP1.Text),
+                    "MDiscountP2String", tbMDiscountP2.Text, "MDiscountP2", myClass.GetRealDiscountPercentFromString(tbMDiscountP2.Text),
+                    "MDiscountP3String", tbMDiscountP3.Text, "MDiscountP3", myClass.GetRealDiscountPercentFromString(tbMDiscountP3.Text),
+                    "Width", Convert.ToDecimal(tbWidth.Text), "Length", Convert.ToDecimal(tbLength.Text), "Height", Convert.ToDecimal(tbHeight.Text), "Weight", Convert.ToDecimal(tbWeight.Text),
                     "GroupID", cbProductGroup.SelectedValue ?? 0, "BrandID", cbBrand.SelectedValue ?? 0, "MainSupplier", tbMainSupplier.Text,
                     "VatStatus", cbVatStatus.Checked, "CanCollectPoint", cbCanCollectPoint.Checked, "Point", Convert.ToDecimal(tbPoint.Text),
                     "Warranty", iDays, "HotProduct", cbHotProduct.Checked, "FinishProduct", false, "GrossWeight", Convert.ToDecimal(tbGrossWeight.Text),
-                    "PicName", lbPicName.Text, "Location", tbLocation.Text, "Comment", tbComment.Text, "CTime", DateTime.Now, "UTime", DateTime.Now };
+                    "PicName", lbPicName.Text, "Location", tbLocation.Text, "Comment", tbComment.Text, "CTime", DateTime.Now, "UTime", DateTime.Now,
+                    "VolumeID", cbProductVolume.SelectedIndex > 0 ? cbProductVolume.SelectedValue : DBNull.Value,
+                    "ColorID", cbProductColor.SelectedIndex > 0 ? cbProductColor.SelectedValue : DBNull.Value,
+                    "SizeID", cbProductSize.SelectedIndex > 0 ? cbProductSize.SelectedValue : DBNull.Value,
+                    "PrinterID", cbPrinterID.SelectedIndex > 0 ? (object)cbPrinterID.SelectedIndex : DBNull.Value,
+                    "NumAlert", cbAlert.Checked ? (object)Convert.ToDecimal(tbNumAlert.Text) : DBNull.Value, "NumMustHave", cbAlert.Checked ? (object)Convert.ToDecimal(tbNumMustHave.Text) : DBNull.Value,
+                    "ShowOnWeb", cbShowOnWeb.Checked, "PicSmall", lbPicSmall.Text, "WebDetail", tbWebDetail.Text, "Status", cbStatus.Checked ? (object)1 : DBNull.Value };
                 for (int i = 0; i < show.Length; i += 2)
                 {
                     if (dt.Columns.Contains((string)show[i]))
