@@ -441,4 +441,37 @@ public class ProductsTests
         Assert.StartsWith("Barcode = 885002\nDuplicate with Large Unit", strError);
         f.Close();
     }
+    [Fact]
+    public void ProductMultiEditWritesTheCheckedFieldToEverySelectedProduct()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb18multi");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Pen", "SUnit", "ชิ้น", "Price1", 10m, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Pencil", "SUnit", "ชิ้น", "Price1", 5m, "Status", DBNull.Value);
+        }
+        fProduct f = new fProduct { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Click(f, "btSearch");
+            f.dtGProduct.SelectedItems.Add(0);
+            f.dtGProduct.SelectedItems.Add(1);
+            using (OnDialog<fProductMultiEdit>(d =>
+            {
+                Click(d, "btOK");                                  // nothing checked
+                Control<CheckBox>(d, "cbEditComment").Checked = true;
+                Control<TextBox>(d, "tbComment").Text = "ลดราคา";
+                using (OnDialog<fWarningMessage>(w => w.btOK.PerformClick()))       // Yes, update them
+                    Click(d, "btOK");
+            }))
+                Click(f, "btEditPrice");
+        });
+        Assert.Equal(new[] { "กรุณาเลือกปรับปรุงรายการ อย่างน้อย 1 อย่าง ก่อนกดปุม OK!", "ปรับปรุงรายการสินค้าเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM Product WHERE Comment = 'ลดราคา'")));
+        Assert.Equal("ลดราคา", f.dtGProduct.GetRow(1).Cells["Comment"].Value);
+        f.Close();
+    }
 }

@@ -175,6 +175,7 @@ namespace ZenviTra
             this.cbRoundingType.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.cbRoundingType.Location = new System.Drawing.Point(248, 36);
             this.cbRoundingType.Name = "cbRoundingType";
+            this.cbRoundingType.Items.AddRange(new object[] { "ไม่ปัดเศษ", "ปัดเป็นจำนวนเต็ม", "ปัดขึ้น หลัก 10", "ปัดลง หลัก 10", "ปัดขึ้น หลัก 100", "ปัดลง หลัก 100", "ปัดขึ้น หลัก 500", "ปัดลง หลัก 500", "ปัดขึ้น หลัก 1000", "ปัดลง หลัก 1000" });
             this.cbRoundingType.Size = new System.Drawing.Size(230, 24);
             this.cbRoundingType.TabIndex = 8;
             this.cbRoundingType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -184,6 +185,7 @@ namespace ZenviTra
             this.cbEditPriceType.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.cbEditPriceType.Location = new System.Drawing.Point(488, 36);
             this.cbEditPriceType.Name = "cbEditPriceType";
+            this.cbEditPriceType.Items.AddRange(new object[] { "Fix Price (กำหนดราคาขาย)", "% ที่เพิ่มขึ้นจากราคาขายเดิม", "% ที่ลดลงจากราคาขายเดิม", "% ที่เพิ่มขึ้นจากราคาซื้อล่าสุดก่อน VAT", "% ที่เพิ่มขึ้นจากราคาซื้อล่าสุดรวม VAT แล้ว" });
             this.cbEditPriceType.Size = new System.Drawing.Size(230, 24);
             this.cbEditPriceType.TabIndex = 9;
             this.cbEditPriceType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -722,6 +724,7 @@ namespace ZenviTra
             this.cbVatStatus.Size = new System.Drawing.Size(230, 24);
             this.cbVatStatus.TabIndex = 64;
             this.cbVatStatus.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbVatStatus.Items.AddRange(new object[] { "สินค้าไม่มี VAT", "สินค้ามี VAT" });
             // 
             // cbEditVatStatus
             // 
@@ -872,6 +875,7 @@ namespace ZenviTra
             this.cbShowOnWeb.Size = new System.Drawing.Size(230, 24);
             this.cbShowOnWeb.TabIndex = 80;
             this.cbShowOnWeb.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbShowOnWeb.Items.AddRange(new object[] { "ไม่แสดงบนเว็บ", "แสดงบนเว็บ" });
             // 
             // cbEditShowOnWeb
             // 
