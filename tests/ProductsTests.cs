@@ -474,4 +474,46 @@ public class ProductsTests
         Assert.Equal("ลดราคา", f.dtGProduct.GetRow(1).Cells["Comment"].Value);
         f.Close();
     }
+    [Fact]
+    public void ProductSetAddedWithAPickedProductLandsInProductSetAndItsDetail()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb18set");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Shampoo", "SUnit", "ขวด", "Price1", 50m, "Status", DBNull.Value);
+        }
+        // as Data > Product Set opens it
+        fProductSet f = new fProductSet { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            using (OnDialog<fProductSetAddEdit>(d =>
+            {
+                Click(d, "btOK");                                  // no name yet
+                d.tbName.Text = "Gift set";
+                d.tbBarcode.Text = "SET01";
+                d.cbUnit.Text = "ชุด";
+                d.tbPrice1.Text = "120";
+                // its Add picks products from the product list (fProduct in iMode 1)
+                using (OnDialog<fProduct>(p =>
+                {
+                    Click(p, "btSearch");
+                    p.dtGProduct.Row = 0;
+                    Click(p, "btOK");
+                    p.Close();
+                }))
+                    Click(d, "btAdd");
+                Click(d, "btOK");
+            }))
+                Click(f, "btAdd");
+        });
+        Assert.Equal(new[] { "กรุณาป้อนชื่อ สินค้าชุด ก่อนกดปุ่ม OK !", "เพิ่มสินค้าชุด Gift set\nเสร็จเรียบร้อยแล้ว." }, messages);
+        Assert.Equal(1, f.dtGProductSet.RowCount);
+        Assert.Equal("Gift set", f.dtGProductSet.GetRow(0).Cells["Name"].Value);
+        Assert.Equal("SET01 Gift set 120.0000 ชุด", Convert.ToString(Scalar(myClass, "SELECT RTRIM(Barcode) + ' ' + Name + ' ' + CAST(Price1 AS nvarchar) + ' ' + RTRIM(Unit) FROM ProductSet WHERE PSN = 1")));
+        Assert.Equal("7 1.0000 ขวด", Convert.ToString(Scalar(myClass, "SELECT CAST(PN AS nvarchar) + ' ' + CAST(Number AS nvarchar) + ' ' + RTRIM(LUnit) FROM ProductSetDetail WHERE PSN = 1 AND Item = 1")));
+        f.Close();
+    }
 }
