@@ -25,6 +25,26 @@ public class ProductsTests
 
     static void Click(Form f, string strButton) => Control<Button>(f, strButton).PerformClick();
 
+    /// <summary>Runs a job, answering each message box the code shows with Yes (an OK box just closes); gives their texts.</summary>
+    static System.Collections.Generic.List<string> AnsweringYes(Action job)
+    {
+        var astrTexts = new System.Collections.Generic.List<string>();
+        using (Timer t = new Timer { Interval = 100 })
+        {
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    astrTexts.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f));
+                    f.DialogResult = DialogResult.Yes;
+                }
+            };
+            t.Start();
+            job();
+        }
+        return astrTexts;
+    }
+
     static object Scalar(MyClass myClass, string strSql)
     {
         using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
@@ -514,6 +534,46 @@ public class ProductsTests
         Assert.Equal("Gift set", f.dtGProductSet.GetRow(0).Cells["Name"].Value);
         Assert.Equal("SET01 Gift set 120.0000 ชุด", Convert.ToString(Scalar(myClass, "SELECT RTRIM(Barcode) + ' ' + Name + ' ' + CAST(Price1 AS nvarchar) + ' ' + RTRIM(Unit) FROM ProductSet WHERE PSN = 1")));
         Assert.Equal("7 1.0000 ขวด", Convert.ToString(Scalar(myClass, "SELECT CAST(PN AS nvarchar) + ' ' + CAST(Number AS nvarchar) + ' ' + RTRIM(LUnit) FROM ProductSetDetail WHERE PSN = 1 AND Item = 1")));
+        f.Close();
+    }
+    [Fact]
+    public void PromotionAddedForABrandIsWhatTheSellScreenLoadsForItsBranch()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb18pmt");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Brand", "ID", 3, "Name", "Acme", "Status", DBNull.Value);
+        }
+        fPMT f = new fPMT { myClass = myClass, lLoginONumber = 1 };
+        var messages = AnsweringYes(() =>
+        {
+            f.Show();
+            Control<ComboBox>(f, "cbPMTType").SelectedIndex = 0;           // type 1: every N pieces, % off
+            using (OnDialog<fPMTAddEditSet1>(d =>
+            {
+                d.cbAutoName.Checked = false;
+                d.tbName.Text = "";
+                Click(d, "btOK");                                  // no name
+                d.tbName.Text = "Acme 3 ชิ้นลด 10%";
+                d.rbScope.Checked = true;
+                d.cbBrand.SelectedValue = 3;
+                d.tbNumber.Text = "3";
+                d.tbDiscountP.Text = "10";
+                d.BranchDataSet.Tables["Branch"].Rows[0]["Use"] = true;
+                Click(d, "btOK");                                  // confirmed: Yes
+            }))
+                Click(f, "btAdd");
+        });
+        Assert.Equal(3, messages.Count);
+        Assert.Equal("กรุณาป้อนชื่อโปรโมชั่น ก่อนกดปุ่ม OK!", messages[0]);
+        Assert.StartsWith("การเพิ่มโปรโมชั่น", messages[1]);
+        Assert.Equal("เพิ่มโปรโมชั่น เรียบร้อยแล้ว.", messages[2]);
+        Assert.Equal(1, f.dtGPMT.RowCount);
+        // what fSell loads for its branch: the promotion and its line
+        Assert.Equal("Acme 3 ชิ้นลด 10% 10.0000", Convert.ToString(Scalar(myClass, "SELECT RTRIM(PMT.Name) + ' ' + CAST(PMT.DiscountP AS nvarchar) FROM PMT LEFT OUTER JOIN PMTBranch ON PMTBranch.ID = PMT.ID WHERE PMTBranch.BranchNumber = " + myClass.BranchNumber + " AND PMT.Status IS NULL AND PMT.Type = 1")));
+        Assert.Equal("3 0 3.0000", Convert.ToString(Scalar(myClass, "SELECT CAST(BrandID AS nvarchar) + ' ' + CAST(PN AS nvarchar) + ' ' + CAST(Number AS nvarchar) FROM PMTD WHERE ID = 1 AND Part = 1 AND Item = 1")));
         f.Close();
     }
 }
