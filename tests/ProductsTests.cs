@@ -576,4 +576,44 @@ public class ProductsTests
         Assert.Equal("3 0 3.0000", Convert.ToString(Scalar(myClass, "SELECT CAST(BrandID AS nvarchar) + ' ' + CAST(PN AS nvarchar) + ' ' + CAST(Number AS nvarchar) FROM PMTD WHERE ID = 1 AND Part = 1 AND Item = 1")));
         f.Close();
     }
+    [Fact]
+    public void CustomerPriceSavedForAPickedCustomerAndProductIsTheOneTheSellScreenReads()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb18cprice");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "Somchai", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "SUnit", "ชิ้น", "Price1", 10m, "Status", DBNull.Value);
+        }
+        // as Data > Set Customer Price opens it
+        fCustomerPrice f = new fCustomerPrice { myClass = myClass, lLoginONumber = 1 };
+        var messages = AnsweringYes(() =>
+        {
+            f.Show();
+            Click(f, "btSave");                                    // no customer yet
+            using (OnDialog<fCustomer>(c =>
+            {
+                Click(c, "btSearch");
+                for (int i = 0; i < c.dtGCustomer.RowCount; i++) if (Convert.ToString(c.dtGCustomer.GetRow(i).Cells["Name"].Value) == "Somchai") c.dtGCustomer.Row = i;
+                Click(c, "btOK");
+            }))
+                Click(f, "btCustomer");
+            using (OnDialog<fProduct>(p =>
+            {
+                Click(p, "btSearch");
+                p.dtGProduct.Row = 0;
+                Click(p, "btOK");
+                p.Close();
+            }))
+                Click(f, "btAdd");
+            f.CustomerPriceDataSet.Tables["CustomerPrice"].Rows[0]["Price"] = 8m;
+            Click(f, "btSave");                                    // Yes, save
+        });
+        Assert.Equal(new[] { "กรุณาเลือกรายการ ลูกค้าก่อนกดปุ่ม Save (บันทึก)", "คุณต้องการบันทึกราคาขายสินค้า\nสำหรับลูกค้า Somchai\nใช่หรือไม่ ?", "โปรแกรมได้ทำการบันทึกข้อมูลเสร็จเรียบร้อยแล้ว" }, messages);
+        // fSell's customer price for the product in its unit
+        Assert.Equal(8m, Convert.ToDecimal(Scalar(myClass, "SELECT CustomerPrice.Price FROM CustomerPrice WHERE CustomerPrice.PN = 7 AND CustomerPrice.CustomerNumber = 5 AND CustomerPrice.LUnit = 'ชิ้น' AND CustomerPrice.Status IS NULL")));
+        f.Close();
+    }
 }
