@@ -616,4 +616,32 @@ public class ProductsTests
         Assert.Equal(8m, Convert.ToDecimal(Scalar(myClass, "SELECT CustomerPrice.Price FROM CustomerPrice WHERE CustomerPrice.PN = 7 AND CustomerPrice.CustomerNumber = 5 AND CustomerPrice.LUnit = 'ชิ้น' AND CustomerPrice.Status IS NULL")));
         f.Close();
     }
+    [Fact]
+    public void VolumePriceTiersAddedAreTheOnesTheSellScreenReadsByTheirID()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb18volume");
+        myClass.LoadOfficerAccessLevel(1);
+        // as fProduct's Product Volume button opens it
+        fProductVolume f = new fProductVolume { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            using (OnDialog<fProductVolumeAddEdit>(d =>
+            {
+                Click(d, "btOK");                                  // no name
+                Control<TextBox>(d, "tbName").Text = "ยกโหล";
+                Control<TextBox>(d, "tbNumPrice2").Text = "6";
+                Control<TextBox>(d, "tbNumPrice3").Text = "12";
+                Click(d, "btOK");
+                d.Close();
+            }))
+                Click(f, "btAdd");
+        });
+        Assert.Equal(new[] { "กรุณาป้อนชื่อราคาตามจำนวนก่อนกดปุ่ม OK!" }, messages);
+        Assert.Equal(1, f.dtGProductVolume.RowCount);
+        Assert.Equal("ยกโหล", f.dtGProductVolume.GetRow(0).Cells["Name"].Value);
+        // fSell's tiers of volume 1
+        Assert.Equal("6.0000 12.0000 0.0000", Convert.ToString(Scalar(myClass, "SELECT CAST(ProductVolume.NumPrice2 AS nvarchar) + ' ' + CAST(ProductVolume.NumPrice3 AS nvarchar) + ' ' + CAST(ProductVolume.NumPrice4 AS nvarchar) FROM ProductVolume  WHERE ProductVolume.ID = 1")));
+        f.Close();
+    }
 }
