@@ -415,6 +415,11 @@ public class ProductsTests
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtb18prod");
         myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Brand", "ID", 3, "Name", "Acme", "Status", DBNull.Value);
+        }
         // as Data > Product opens it
         fProduct f = new fProduct { myClass = myClass, lLoginONumber = 1 };
         var messages = StandIns.ClosingMessageBoxes(() =>
@@ -427,6 +432,7 @@ public class ProductsTests
                 d.tbBarcode.Text = "885001";
                 d.cbSUnit.Text = "ชิ้น";
                 d.tbPrice1.Text = "10";
+                d.cbBrand.SelectedValue = 3;
                 Click(d, "btOK");
                 d.Close();
             }))
@@ -453,7 +459,8 @@ public class ProductsTests
         Assert.Equal(1, f.dtGProduct.RowCount);
         Assert.Equal(12m, f.dtGProduct.GetRow(0).Cells["Price1"].Value);
         Assert.Equal(1, f.dtGUnit.RowCount);
-        Assert.Equal("Pen 12.0000 ชิ้น", Convert.ToString(Scalar(myClass, "SELECT RTRIM(Name) + ' ' + CAST(Price1 AS nvarchar) + ' ' + RTRIM(SUnit) FROM Product WHERE PN = 1 AND Barcode = '885001'")));
+        // the edit keeps the brand it opened with
+        Assert.Equal("Pen 12.0000 ชิ้น 3", Convert.ToString(Scalar(myClass, "SELECT RTRIM(Name) + ' ' + CAST(Price1 AS nvarchar) + ' ' + RTRIM(SUnit) + ' ' + CAST(BrandID AS nvarchar) FROM Product WHERE PN = 1 AND Barcode = '885001'")));
         Assert.Equal(12m, Convert.ToDecimal(Scalar(myClass, "SELECT NumSPerLUnit FROM ProductUnit WHERE PN = 1 AND LUnit = 'กล่อง' AND MUnit = 'ชิ้น' AND Price1 = 110")));
         // the sell screen finds the box by its barcode
         string strError;
@@ -642,6 +649,39 @@ public class ProductsTests
         Assert.Equal("ยกโหล", f.dtGProductVolume.GetRow(0).Cells["Name"].Value);
         // fSell's tiers of volume 1
         Assert.Equal("6.0000 12.0000 0.0000", Convert.ToString(Scalar(myClass, "SELECT CAST(ProductVolume.NumPrice2 AS nvarchar) + ' ' + CAST(ProductVolume.NumPrice3 AS nvarchar) + ' ' + CAST(ProductVolume.NumPrice4 AS nvarchar) FROM ProductVolume  WHERE ProductVolume.ID = 1")));
+        f.Close();
+    }
+    [Fact]
+    public void ReorderPointSetForAPickedProductLandsInProductAlertAsTheReorderReportReadsIt()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb18alert");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "SUnit", "ชิ้น", "Price1", 10m, "Status", DBNull.Value);
+        }
+        // as Data > Product Extended > Set Reorder Point opens it
+        fProductAlert f = new fProductAlert { myClass = myClass, lLoginONumber = 1 };
+        var messages = AnsweringYes(() =>
+        {
+            f.Show();
+            Assert.False(Control<Button>(f, "btSave").Visible);    // nothing to save yet
+            using (OnDialog<fProduct>(p =>
+            {
+                Click(p, "btSearch");
+                p.dtGProduct.Row = 0;
+                Click(p, "btOK");
+                p.Close();
+            }))
+                Click(f, "btAdd");
+            f.ProductAlertDataSet.Tables["ProductAlert"].Rows[0]["NumAlert"] = 5m;
+            f.ProductAlertDataSet.Tables["ProductAlert"].Rows[0]["NumMustHave"] = 20m;
+            Click(f, "btSave");                                    // Yes, save
+        });
+        Assert.Equal(new[] { "คุณต้องการบันทึก รายการที่มีการแก้ไข ใช่หรือไม่ ?", "บันทึกข้อมูลเรียบร้อยแล้ว." }, messages);
+        // Report > Reorder Point's rows of this branch
+        Assert.Equal("7 5.0000 20.0000", Convert.ToString(Scalar(myClass, "SELECT CAST(ProductAlert.PN AS nvarchar) + ' ' + CAST(ProductAlert.NumAlert AS nvarchar) + ' ' + CAST(ProductAlert.NumMustHave AS nvarchar) FROM ProductAlert WHERE ProductAlert.BranchNumber = " + myClass.BranchNumber + " AND ProductAlert.Status IS NULL")));
         f.Close();
     }
 }

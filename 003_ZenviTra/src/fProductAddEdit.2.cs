@@ -425,27 +425,27 @@ namespace ZenviTra
                         // the list, for example when that group has since been given a Status and
                         // is filtered out by the query. The check after each assignment then falls
                         // back to row 0, the "all" row.
-                        cbProductGroup.SelectedValue = lGroupID;
+                        cbProductGroup.SelectedValue = (int)lGroupID;
                         if (cbProductGroup.SelectedIndex < 0)
                         {
                             cbProductGroup.SelectedIndex = 0;
                         }
-                        cbBrand.SelectedValue = lBrandID;
+                        cbBrand.SelectedValue = (int)lBrandID;
                         if (cbBrand.SelectedIndex < 0)
                         {
                             cbBrand.SelectedIndex = 0;
                         }
-                        cbProductVolume.SelectedValue = lVolumeID;
+                        cbProductVolume.SelectedValue = (int)lVolumeID;
                         if (cbProductVolume.SelectedIndex < 0)
                         {
                             cbProductVolume.SelectedIndex = 0;
                         }
-                        cbProductColor.SelectedValue = lColorID;
+                        cbProductColor.SelectedValue = (int)lColorID;
                         if (cbProductColor.SelectedIndex < 0)
                         {
                             cbProductColor.SelectedIndex = 0;
                         }
-                        cbProductSize.SelectedValue = lSizeID;
+                        cbProductSize.SelectedValue = (int)lSizeID;
                         if (cbProductSize.SelectedIndex < 0)
                         {
                             cbProductSize.SelectedIndex = 0;
@@ -505,27 +505,27 @@ namespace ZenviTra
                     myClass.GetObjectFromFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeText, "tbtCancelEditMode", out m_strFormLangObjectText, out m_fFormLangFont);
                     btCancel.Text = m_strFormLangObjectText;
 
-                    cbProductGroup.SelectedValue = lGroupID;
+                    cbProductGroup.SelectedValue = (int)lGroupID;
                     if (cbProductGroup.SelectedIndex < 0)
                     {
                         cbProductGroup.SelectedIndex = 0;
                     }
-                    cbBrand.SelectedValue = lBrandID;
+                    cbBrand.SelectedValue = (int)lBrandID;
                     if (cbBrand.SelectedIndex < 0)
                     {
                         cbBrand.SelectedIndex = 0;
                     }
-                    cbProductVolume.SelectedValue = lVolumeID;
+                    cbProductVolume.SelectedValue = (int)lVolumeID;
                     if (cbProductVolume.SelectedIndex < 0)
                     {
                         cbProductVolume.SelectedIndex = 0;
                     }
-                    cbProductColor.SelectedValue = lColorID;
+                    cbProductColor.SelectedValue = (int)lColorID;
                     if (cbProductColor.SelectedIndex < 0)
                     {
                         cbProductColor.SelectedIndex = 0;
                     }
-                    cbProductSize.SelectedValue = lSizeID;
+                    cbProductSize.SelectedValue = (int)lSizeID;
                     if (cbProductSize.SelectedIndex < 0)
                     {
                         cbProductSize.SelectedIndex = 0;

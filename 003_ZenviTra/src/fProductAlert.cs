@@ -168,7 +168,7 @@ namespace ZenviTra
                     // the next line then sees no change of branch and keeps the rows and the save
                     // state.
                     m_lBranchNumber = myClass.BranchNumber;
-                    cbBranch.SelectedValue = m_lBranchNumber;
+                    cbBranch.SelectedValue = (int)m_lBranchNumber;
                     m_strBranchName = cbBranch.Text;
                     lbFocusBranch.Text = "สาขา : " + cbBranch.Text;
                 }
@@ -1270,7 +1270,7 @@ namespace ZenviTra
             {
                 // Setting the value back raises this handler again. It now equals m_lBranchNumber,
                 // so no warning is shown and nothing is cleared.
-                cbBranch.SelectedValue = m_lBranchNumber;
+                cbBranch.SelectedValue = (int)m_lBranchNumber;
                 dtG01.Focus();
             }
             else
@@ -1345,7 +1345,7 @@ namespace ZenviTra
                     SelectRow = BrandDataSet.Tables["Brand"].Select("ID = " + BrandNumber.ToString());
                     if (SelectRow.Length > 0)
                     {
-                        cbBrand.SelectedValue = BrandNumber;
+                        cbBrand.SelectedValue = (int)BrandNumber;
                     }
                     else
                     {

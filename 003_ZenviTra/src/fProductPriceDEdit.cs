@@ -275,7 +275,7 @@ namespace ZenviTra
                 // A stored volume that is not in the list leaves no selection and falls back to
                 // the no-volume row. For example, the query above leaves out volumes whose Status
                 // is not null.
-                cbProductVolume.SelectedValue = lVolumeID;
+                cbProductVolume.SelectedValue = (int)lVolumeID;
                 if (cbProductVolume.SelectedIndex < 0)
                 {
                     cbProductVolume.SelectedIndex = 0;

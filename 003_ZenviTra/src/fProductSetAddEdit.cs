@@ -1112,7 +1112,7 @@ namespace ZenviTra
                 this.Text = "Product Set Edit ( แก้ไขรายการสินค้าชุด )";
                 btOK.Text = "&OK (แก้ไข)";
 
-                cbProductGroup.SelectedValue = lGroupID;
+                cbProductGroup.SelectedValue = (int)lGroupID;
                 ShowPicture();
 
                 // The original barcode is kept so EditData can skip the duplicate check when the
