@@ -10,13 +10,13 @@ public class ProductsTests
 {
     static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
 
-    /// <summary>Runs act once on the first visible form of type T that opens (a modal dialog the code shows).</summary>
+    /// <summary>Runs act once on the first modal form of type T that the code shows.</summary>
     static Timer OnDialog<T>(Action<T> act) where T : Form
     {
         Timer t = new Timer { Interval = 100 };
         t.Tick += (s, e) =>
         {
-            T f = Application.OpenForms.OfType<T>().FirstOrDefault(o => o.Visible);
+            T f = Application.OpenForms.OfType<T>().FirstOrDefault(o => o.Visible && o.Modal);
             if (f != null) { t.Stop(); act(f); }
         };
         t.Start();
@@ -682,6 +682,48 @@ public class ProductsTests
         Assert.Equal(new[] { "คุณต้องการบันทึก รายการที่มีการแก้ไข ใช่หรือไม่ ?", "บันทึกข้อมูลเรียบร้อยแล้ว." }, messages);
         // Report > Reorder Point's rows of this branch
         Assert.Equal("7 5.0000 20.0000", Convert.ToString(Scalar(myClass, "SELECT CAST(ProductAlert.PN AS nvarchar) + ' ' + CAST(ProductAlert.NumAlert AS nvarchar) + ' ' + CAST(ProductAlert.NumMustHave AS nvarchar) FROM ProductAlert WHERE ProductAlert.BranchNumber = " + myClass.BranchNumber + " AND ProductAlert.Status IS NULL")));
+        f.Close();
+    }
+    [Fact]
+    public void RawMaterialsSetForAFinishedProductAreWhatProductionReads()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb18raw");
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.bCanUseProduce = true;                     // behind fMain's add-on check, as for a shop with production
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Cake", "SUnit", "ก้อน", "Price1", 50m, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Flour", "SUnit", "กรัม", "Price1", 1m, "AllowDecimal", 1, "Status", DBNull.Value);
+        }
+        fProduct f = new fProduct { myClass = myClass, lLoginONumber = 1 };
+        Func<fProduct, string, int> RowOf = (p, strName) => Enumerable.Range(0, p.dtGProduct.RowCount).First(i => Convert.ToString(p.dtGProduct.GetRow(i).Cells["Name"].Value) == strName);
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Click(f, "btSearch");
+            f.dtGProduct.Row = RowOf(f, "Cake");
+            // fProduct's Raw Material button on the cake; its Add picks the flour
+            using (OnDialog<fProductRawMaterial>(d =>
+            {
+                using (OnDialog<fProduct>(p =>
+                {
+                    Click(p, "btSearch");
+                    p.dtGProduct.Row = RowOf(p, "Flour");
+                    Click(p, "btOK");
+                    p.Close();
+                }))
+                    Click(d, "btAdd");
+                d.ProductRawMaterialDataSet.Tables["ProductRawMaterial"].Rows[0]["Number"] = 250m;
+                Click(d, "btOK");
+            }))
+                Click(f, "btRawMaterial");
+        });
+        Assert.Equal(new[] { "บันทึกรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal(true, f.dtGProduct.GetRow(RowOf(f, "Cake")).Cells["FinishProduct"].Value);
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT FinishProduct FROM Product WHERE PN = 1")));
+        // what production reads for the finished product
+        Assert.Equal("1 2 250.0000 กรัม", Convert.ToString(Scalar(myClass, "SELECT CAST(ProductRawMaterial.Item AS nvarchar) + ' ' + CAST(ProductRawMaterial.PNRaw AS nvarchar) + ' ' + CAST(ProductRawMaterial.Number AS nvarchar) + ' ' + RTRIM(ProductRawMaterial.LUnit) FROM ProductRawMaterial LEFT OUTER JOIN Product ON ProductRawMaterial.PNRaw = Product.PN WHERE ProductRawMaterial.PNFinish = 1 ORDER BY ProductRawMaterial.Item ASC")));
         f.Close();
     }
 }
