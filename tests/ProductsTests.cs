@@ -535,11 +535,18 @@ public class ProductsTests
                 Click(d, "btOK");
             }))
                 Click(f, "btAdd");
+            // and its Edit: a new price
+            using (OnDialog<fProductSetAddEdit>(d =>
+            {
+                d.tbPrice1.Text = "110";
+                Click(d, "btOK");
+            }))
+                Click(f, "btEdit");
         });
-        Assert.Equal(new[] { "กรุณาป้อนชื่อ สินค้าชุด ก่อนกดปุ่ม OK !", "เพิ่มสินค้าชุด Gift set\nเสร็จเรียบร้อยแล้ว." }, messages);
+        Assert.Equal(new[] { "กรุณาป้อนชื่อ สินค้าชุด ก่อนกดปุ่ม OK !", "เพิ่มสินค้าชุด Gift set\nเสร็จเรียบร้อยแล้ว.", "แก้ไขรายการเสร็จเรียบร้อยแล้ว" }, messages);
         Assert.Equal(1, f.dtGProductSet.RowCount);
         Assert.Equal("Gift set", f.dtGProductSet.GetRow(0).Cells["Name"].Value);
-        Assert.Equal("SET01 Gift set 120.0000 ชุด", Convert.ToString(Scalar(myClass, "SELECT RTRIM(Barcode) + ' ' + Name + ' ' + CAST(Price1 AS nvarchar) + ' ' + RTRIM(Unit) FROM ProductSet WHERE PSN = 1")));
+        Assert.Equal("SET01 Gift set 110.0000 ชุด", Convert.ToString(Scalar(myClass, "SELECT RTRIM(Barcode) + ' ' + Name + ' ' + CAST(Price1 AS nvarchar) + ' ' + RTRIM(Unit) FROM ProductSet WHERE PSN = 1")));
         Assert.Equal("7 1.0000 ขวด", Convert.ToString(Scalar(myClass, "SELECT CAST(PN AS nvarchar) + ' ' + CAST(Number AS nvarchar) + ' ' + RTRIM(LUnit) FROM ProductSetDetail WHERE PSN = 1 AND Item = 1")));
         f.Close();
     }
