@@ -10,6 +10,41 @@ public class ProductsTests
 {
     static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
 
+    /// <summary>Runs act once on the first modal form of type T that the code shows.</summary>
+    static Timer OnDialog<T>(Action<T> act) where T : Form
+    {
+        Timer t = new Timer { Interval = 100 };
+        t.Tick += (s, e) =>
+        {
+            T f = Application.OpenForms.OfType<T>().FirstOrDefault(o => o.Visible && o.Modal);
+            if (f != null) { t.Stop(); act(f); }
+        };
+        t.Start();
+        return t;
+    }
+
+    static void Click(Form f, string strButton) => Control<Button>(f, strButton).PerformClick();
+
+    /// <summary>Runs a job, answering each message box the code shows with Yes (an OK box just closes); gives their texts.</summary>
+    static System.Collections.Generic.List<string> AnsweringYes(Action job)
+    {
+        var astrTexts = new System.Collections.Generic.List<string>();
+        using (Timer t = new Timer { Interval = 100 })
+        {
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    astrTexts.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f));
+                    f.DialogResult = DialogResult.Yes;
+                }
+            };
+            t.Start();
+            job();
+        }
+        return astrTexts;
+    }
+
     static object Scalar(MyClass myClass, string strSql)
     {
         using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
@@ -373,6 +408,329 @@ public class ProductsTests
         Assert.Empty(messages);
         Assert.Equal(1, f.dtG01.RowCount);
         Assert.Equal("Somchai", f.dtG01.GetRow(0).Cells["CustomerName"].Value);
+        f.Close();
+    }
+    [Fact]
+    public void ProductAddedThroughTheProductListLandsInProductWithItsUnitAndIsEdited()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb18prod");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Brand", "ID", 3, "Name", "Acme", "Status", DBNull.Value);
+        }
+        // as Data > Product opens it
+        fProduct f = new fProduct { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            using (OnDialog<fProductAddEdit>(d =>
+            {
+                Click(d, "btOK");                                  // no name yet
+                d.tbName.Text = "Pen";
+                d.tbBarcode.Text = "885001";
+                d.cbSUnit.Text = "ชิ้น";
+                d.tbPrice1.Text = "10";
+                d.cbBrand.SelectedValue = 3;
+                Click(d, "btOK");
+                d.Close();
+            }))
+                Click(f, "btAdd");
+            // the unit grid's Add for the product just added
+            using (OnDialog<fProductUnitAddEdit>(d =>
+            {
+                d.cbLUnit.Text = "กล่อง";
+                d.tbNumMPerLUnit.Text = "12";
+                d.tbBarcode.Text = "885002";
+                d.tbPrice1.Text = "110";
+                Click(d, "btOK");
+            }))
+                Click(f, "btAddUnit");
+            using (OnDialog<fProductAddEdit>(d =>
+            {
+                d.tbPrice1.Text = "12";
+                Click(d, "btOK");
+            }))
+                Click(f, "btEdit");
+            Click(f, "btSearch");
+        });
+        Assert.Equal(new[] { "กรุณาป้อนชื่อสินค้า !", "เพิ่มรายการเสร็จเรียบร้อยแล้ว", "แก้ไขรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal(1, f.dtGProduct.RowCount);
+        Assert.Equal(12m, f.dtGProduct.GetRow(0).Cells["Price1"].Value);
+        Assert.Equal(1, f.dtGUnit.RowCount);
+        // the edit keeps the brand it opened with
+        Assert.Equal("Pen 12.0000 ชิ้น 3", Convert.ToString(Scalar(myClass, "SELECT RTRIM(Name) + ' ' + CAST(Price1 AS nvarchar) + ' ' + RTRIM(SUnit) + ' ' + CAST(BrandID AS nvarchar) FROM Product WHERE PN = 1 AND Barcode = '885001'")));
+        Assert.Equal(12m, Convert.ToDecimal(Scalar(myClass, "SELECT NumSPerLUnit FROM ProductUnit WHERE PN = 1 AND LUnit = 'กล่อง' AND MUnit = 'ชิ้น' AND Price1 = 110")));
+        // the sell screen finds the box by its barcode
+        string strError;
+        Assert.True(myClass.IsDuplicateBarcode("885002", out strError));
+        Assert.StartsWith("Barcode = 885002\nDuplicate with Large Unit", strError);
+        f.Close();
+    }
+    [Fact]
+    public void ProductMultiEditWritesTheCheckedFieldToEverySelectedProduct()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb18multi");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Pen", "SUnit", "ชิ้น", "Price1", 10m, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Pencil", "SUnit", "ชิ้น", "Price1", 5m, "Status", DBNull.Value);
+        }
+        fProduct f = new fProduct { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Click(f, "btSearch");
+            f.dtGProduct.SelectedItems.Add(0);
+            f.dtGProduct.SelectedItems.Add(1);
+            using (OnDialog<fProductMultiEdit>(d =>
+            {
+                Click(d, "btOK");                                  // nothing checked
+                Control<CheckBox>(d, "cbEditComment").Checked = true;
+                Control<TextBox>(d, "tbComment").Text = "ลดราคา";
+                using (OnDialog<fWarningMessage>(w => w.btOK.PerformClick()))       // Yes, update them
+                    Click(d, "btOK");
+            }))
+                Click(f, "btEditPrice");
+        });
+        Assert.Equal(new[] { "กรุณาเลือกปรับปรุงรายการ อย่างน้อย 1 อย่าง ก่อนกดปุม OK!", "ปรับปรุงรายการสินค้าเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM Product WHERE Comment = 'ลดราคา'")));
+        Assert.Equal("ลดราคา", f.dtGProduct.GetRow(1).Cells["Comment"].Value);
+        f.Close();
+    }
+    [Fact]
+    public void ProductSetAddedWithAPickedProductLandsInProductSetAndItsDetail()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb18set");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Shampoo", "SUnit", "ขวด", "Price1", 50m, "Status", DBNull.Value);
+        }
+        // as Data > Product Set opens it
+        fProductSet f = new fProductSet { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            using (OnDialog<fProductSetAddEdit>(d =>
+            {
+                Click(d, "btOK");                                  // no name yet
+                d.tbName.Text = "Gift set";
+                d.tbBarcode.Text = "SET01";
+                d.cbUnit.Text = "ชุด";
+                d.tbPrice1.Text = "120";
+                // its Add picks products from the product list (fProduct in iMode 1)
+                using (OnDialog<fProduct>(p =>
+                {
+                    Click(p, "btSearch");
+                    p.dtGProduct.Row = 0;
+                    Click(p, "btOK");
+                    p.Close();
+                }))
+                    Click(d, "btAdd");
+                Click(d, "btOK");
+            }))
+                Click(f, "btAdd");
+            // and its Edit: a new price
+            using (OnDialog<fProductSetAddEdit>(d =>
+            {
+                d.tbPrice1.Text = "110";
+                Click(d, "btOK");
+            }))
+                Click(f, "btEdit");
+        });
+        Assert.Equal(new[] { "กรุณาป้อนชื่อ สินค้าชุด ก่อนกดปุ่ม OK !", "เพิ่มสินค้าชุด Gift set\nเสร็จเรียบร้อยแล้ว.", "แก้ไขรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal(1, f.dtGProductSet.RowCount);
+        Assert.Equal("Gift set", f.dtGProductSet.GetRow(0).Cells["Name"].Value);
+        Assert.Equal("SET01 Gift set 110.0000 ชุด", Convert.ToString(Scalar(myClass, "SELECT RTRIM(Barcode) + ' ' + Name + ' ' + CAST(Price1 AS nvarchar) + ' ' + RTRIM(Unit) FROM ProductSet WHERE PSN = 1")));
+        Assert.Equal("7 1.0000 ขวด", Convert.ToString(Scalar(myClass, "SELECT CAST(PN AS nvarchar) + ' ' + CAST(Number AS nvarchar) + ' ' + RTRIM(LUnit) FROM ProductSetDetail WHERE PSN = 1 AND Item = 1")));
+        f.Close();
+    }
+    [Fact]
+    public void PromotionAddedForABrandIsWhatTheSellScreenLoadsForItsBranch()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb18pmt");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Brand", "ID", 3, "Name", "Acme", "Status", DBNull.Value);
+        }
+        fPMT f = new fPMT { myClass = myClass, lLoginONumber = 1 };
+        var messages = AnsweringYes(() =>
+        {
+            f.Show();
+            Control<ComboBox>(f, "cbPMTType").SelectedIndex = 0;           // type 1: every N pieces, % off
+            using (OnDialog<fPMTAddEditSet1>(d =>
+            {
+                d.cbAutoName.Checked = false;
+                d.tbName.Text = "";
+                Click(d, "btOK");                                  // no name
+                d.tbName.Text = "Acme 3 ชิ้นลด 10%";
+                d.rbScope.Checked = true;
+                d.cbBrand.SelectedValue = 3;
+                d.tbNumber.Text = "3";
+                d.tbDiscountP.Text = "10";
+                d.BranchDataSet.Tables["Branch"].Rows[0]["Use"] = true;
+                Click(d, "btOK");                                  // confirmed: Yes
+            }))
+                Click(f, "btAdd");
+        });
+        Assert.Equal(3, messages.Count);
+        Assert.Equal("กรุณาป้อนชื่อโปรโมชั่น ก่อนกดปุ่ม OK!", messages[0]);
+        Assert.StartsWith("การเพิ่มโปรโมชั่น", messages[1]);
+        Assert.Equal("เพิ่มโปรโมชั่น เรียบร้อยแล้ว.", messages[2]);
+        Assert.Equal(1, f.dtGPMT.RowCount);
+        // what fSell loads for its branch: the promotion and its line
+        Assert.Equal("Acme 3 ชิ้นลด 10% 10.0000", Convert.ToString(Scalar(myClass, "SELECT RTRIM(PMT.Name) + ' ' + CAST(PMT.DiscountP AS nvarchar) FROM PMT LEFT OUTER JOIN PMTBranch ON PMTBranch.ID = PMT.ID WHERE PMTBranch.BranchNumber = " + myClass.BranchNumber + " AND PMT.Status IS NULL AND PMT.Type = 1")));
+        Assert.Equal("3 0 3.0000", Convert.ToString(Scalar(myClass, "SELECT CAST(BrandID AS nvarchar) + ' ' + CAST(PN AS nvarchar) + ' ' + CAST(Number AS nvarchar) FROM PMTD WHERE ID = 1 AND Part = 1 AND Item = 1")));
+        f.Close();
+    }
+    [Fact]
+    public void CustomerPriceSavedForAPickedCustomerAndProductIsTheOneTheSellScreenReads()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb18cprice");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "Somchai", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "SUnit", "ชิ้น", "Price1", 10m, "Status", DBNull.Value);
+        }
+        // as Data > Set Customer Price opens it
+        fCustomerPrice f = new fCustomerPrice { myClass = myClass, lLoginONumber = 1 };
+        var messages = AnsweringYes(() =>
+        {
+            f.Show();
+            Click(f, "btSave");                                    // no customer yet
+            using (OnDialog<fCustomer>(c =>
+            {
+                Click(c, "btSearch");
+                for (int i = 0; i < c.dtGCustomer.RowCount; i++) if (Convert.ToString(c.dtGCustomer.GetRow(i).Cells["Name"].Value) == "Somchai") c.dtGCustomer.Row = i;
+                Click(c, "btOK");
+            }))
+                Click(f, "btCustomer");
+            using (OnDialog<fProduct>(p =>
+            {
+                Click(p, "btSearch");
+                p.dtGProduct.Row = 0;
+                Click(p, "btOK");
+                p.Close();
+            }))
+                Click(f, "btAdd");
+            f.CustomerPriceDataSet.Tables["CustomerPrice"].Rows[0]["Price"] = 8m;
+            Click(f, "btSave");                                    // Yes, save
+        });
+        Assert.Equal(new[] { "กรุณาเลือกรายการ ลูกค้าก่อนกดปุ่ม Save (บันทึก)", "คุณต้องการบันทึกราคาขายสินค้า\nสำหรับลูกค้า Somchai\nใช่หรือไม่ ?", "โปรแกรมได้ทำการบันทึกข้อมูลเสร็จเรียบร้อยแล้ว" }, messages);
+        // fSell's customer price for the product in its unit
+        Assert.Equal(8m, Convert.ToDecimal(Scalar(myClass, "SELECT CustomerPrice.Price FROM CustomerPrice WHERE CustomerPrice.PN = 7 AND CustomerPrice.CustomerNumber = 5 AND CustomerPrice.LUnit = 'ชิ้น' AND CustomerPrice.Status IS NULL")));
+        f.Close();
+    }
+    [Fact]
+    public void VolumePriceTiersAddedAreTheOnesTheSellScreenReadsByTheirID()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb18volume");
+        myClass.LoadOfficerAccessLevel(1);
+        // as fProduct's Product Volume button opens it
+        fProductVolume f = new fProductVolume { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            using (OnDialog<fProductVolumeAddEdit>(d =>
+            {
+                Click(d, "btOK");                                  // no name
+                Control<TextBox>(d, "tbName").Text = "ยกโหล";
+                Control<TextBox>(d, "tbNumPrice2").Text = "6";
+                Control<TextBox>(d, "tbNumPrice3").Text = "12";
+                Click(d, "btOK");
+                d.Close();
+            }))
+                Click(f, "btAdd");
+        });
+        Assert.Equal(new[] { "กรุณาป้อนชื่อราคาตามจำนวนก่อนกดปุ่ม OK!" }, messages);
+        Assert.Equal(1, f.dtGProductVolume.RowCount);
+        Assert.Equal("ยกโหล", f.dtGProductVolume.GetRow(0).Cells["Name"].Value);
+        // fSell's tiers of volume 1
+        Assert.Equal("6.0000 12.0000 0.0000", Convert.ToString(Scalar(myClass, "SELECT CAST(ProductVolume.NumPrice2 AS nvarchar) + ' ' + CAST(ProductVolume.NumPrice3 AS nvarchar) + ' ' + CAST(ProductVolume.NumPrice4 AS nvarchar) FROM ProductVolume  WHERE ProductVolume.ID = 1")));
+        f.Close();
+    }
+    [Fact]
+    public void ReorderPointSetForAPickedProductLandsInProductAlertAsTheReorderReportReadsIt()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb18alert");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "SUnit", "ชิ้น", "Price1", 10m, "Status", DBNull.Value);
+        }
+        // as Data > Product Extended > Set Reorder Point opens it
+        fProductAlert f = new fProductAlert { myClass = myClass, lLoginONumber = 1 };
+        var messages = AnsweringYes(() =>
+        {
+            f.Show();
+            Assert.False(Control<Button>(f, "btSave").Visible);    // nothing to save yet
+            using (OnDialog<fProduct>(p =>
+            {
+                Click(p, "btSearch");
+                p.dtGProduct.Row = 0;
+                Click(p, "btOK");
+                p.Close();
+            }))
+                Click(f, "btAdd");
+            f.ProductAlertDataSet.Tables["ProductAlert"].Rows[0]["NumAlert"] = 5m;
+            f.ProductAlertDataSet.Tables["ProductAlert"].Rows[0]["NumMustHave"] = 20m;
+            Click(f, "btSave");                                    // Yes, save
+        });
+        Assert.Equal(new[] { "คุณต้องการบันทึก รายการที่มีการแก้ไข ใช่หรือไม่ ?", "บันทึกข้อมูลเรียบร้อยแล้ว." }, messages);
+        // Report > Reorder Point's rows of this branch
+        Assert.Equal("7 5.0000 20.0000", Convert.ToString(Scalar(myClass, "SELECT CAST(ProductAlert.PN AS nvarchar) + ' ' + CAST(ProductAlert.NumAlert AS nvarchar) + ' ' + CAST(ProductAlert.NumMustHave AS nvarchar) FROM ProductAlert WHERE ProductAlert.BranchNumber = " + myClass.BranchNumber + " AND ProductAlert.Status IS NULL")));
+        f.Close();
+    }
+    [Fact]
+    public void RawMaterialsSetForAFinishedProductAreWhatProductionReads()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb18raw");
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.bCanUseProduce = true;                     // behind fMain's add-on check, as for a shop with production
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Cake", "SUnit", "ก้อน", "Price1", 50m, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Flour", "SUnit", "กรัม", "Price1", 1m, "AllowDecimal", 1, "Status", DBNull.Value);
+        }
+        fProduct f = new fProduct { myClass = myClass, lLoginONumber = 1 };
+        Func<fProduct, string, int> RowOf = (p, strName) => Enumerable.Range(0, p.dtGProduct.RowCount).First(i => Convert.ToString(p.dtGProduct.GetRow(i).Cells["Name"].Value) == strName);
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            Click(f, "btSearch");
+            f.dtGProduct.Row = RowOf(f, "Cake");
+            // fProduct's Raw Material button on the cake; its Add picks the flour
+            using (OnDialog<fProductRawMaterial>(d =>
+            {
+                using (OnDialog<fProduct>(p =>
+                {
+                    Click(p, "btSearch");
+                    p.dtGProduct.Row = RowOf(p, "Flour");
+                    Click(p, "btOK");
+                    p.Close();
+                }))
+                    Click(d, "btAdd");
+                d.ProductRawMaterialDataSet.Tables["ProductRawMaterial"].Rows[0]["Number"] = 250m;
+                Click(d, "btOK");
+            }))
+                Click(f, "btRawMaterial");
+        });
+        Assert.Equal(new[] { "บันทึกรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal(true, f.dtGProduct.GetRow(RowOf(f, "Cake")).Cells["FinishProduct"].Value);
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT FinishProduct FROM Product WHERE PN = 1")));
+        // what production reads for the finished product
+        Assert.Equal("1 2 250.0000 กรัม", Convert.ToString(Scalar(myClass, "SELECT CAST(ProductRawMaterial.Item AS nvarchar) + ' ' + CAST(ProductRawMaterial.PNRaw AS nvarchar) + ' ' + CAST(ProductRawMaterial.Number AS nvarchar) + ' ' + RTRIM(ProductRawMaterial.LUnit) FROM ProductRawMaterial LEFT OUTER JOIN Product ON ProductRawMaterial.PNRaw = Product.PN WHERE ProductRawMaterial.PNFinish = 1 ORDER BY ProductRawMaterial.Item ASC")));
         f.Close();
     }
 }
