@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
@@ -10,17 +11,89 @@ public class BuyTests
 {
     static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
 
-    /// <summary>Runs act once on the first visible form of type T that opens (a modal dialog the code shows).</summary>
+    /// <summary>Runs act once on the first form of type T that the code shows as a modal dialog.</summary>
     static Timer OnDialog<T>(Action<T> act) where T : Form
     {
         Timer t = new Timer { Interval = 100 };
         t.Tick += (s, e) =>
         {
-            T f = Application.OpenForms.OfType<T>().FirstOrDefault(o => o.Visible);
+            T f = Application.OpenForms.OfType<T>().FirstOrDefault(o => o.Visible && o.Modal);
             if (f != null) { t.Stop(); act(f); }
         };
         t.Start();
         return t;
+    }
+
+    const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+    static object Scalar(MyClass myClass, string strSql)
+    {
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString)) { conn.Open(); return new SqlCommand(strSql, conn).ExecuteScalar(); }
+    }
+
+    /// <summary>Types text into fBuy's input box and presses Enter, as the scanner does.</summary>
+    static void Scan(fBuy f, string strText)
+    {
+        f.tbAutoInput.Text = strText;
+        typeof(fBuy).GetMethod("tbAutoInput_KeyPress", Any).Invoke(f, new object[] { f.tbAutoInput, new KeyPressEventArgs('\r') });
+    }
+
+    /// <summary>A store with supplier 5 and product 7 (code P7), and a bill of 3 x 10 of it received from supplier 5 through fBuy as the Buy menu opens it, paid in cash; gives the save's messages.</summary>
+    static string[] ReceiveGoods(MyClass myClass)
+    {
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Supplier", "SupplierNumber", 5, "Name", "Alpha Trading", "Status", DBNull.Value, "CurrencyID", 1);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Blue Pen", "Barcode", "885001", "ProductCode", "P7", "SUnit", "ชิ้น", "Price1", 20m, "Status", DBNull.Value);
+        }
+        fBuy f = new fBuy { myClass = myClass, lLoginONumber = 1 };
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            f.Show();
+            // the supplier as fSupplier's picker hands it back; "+3" sets the quantity, then the product code adds the line
+            f.lSupplierNumber = 5;
+            f.lbSupplierName.Text = "Alpha Trading";
+            Scan(f, "+3");
+            Scan(f, "P7");
+            f.tbBillNumber.Text = "INV-1";
+            // the line's price through the Edit button's dialog
+            using (OnDialog<fBuyProductEdit>(d => { d.tbPriceBD2.Text = "10"; Control<Button>(d, "btOK").PerformClick(); }))
+                Control<Button>(f, "btEdit").PerformClick();
+            // OK: the payment dialog, paid all in cash
+            using (OnDialog<fPayMoney>(p =>
+            {
+                using (OnDialog<fPayCash>(c => { c.tbCash.Text = myClass.CutComma(c.lbTotalRemainPay.Text); Control<Button>(c, "btOK").PerformClick(); }))
+                    Control<Button>(p, "btCash").PerformClick();
+            }))
+                Control<Button>(f, "btOK").PerformClick();
+        });
+        Assert.True(f.IsDisposed, "fBuy closes after the save");
+        return messages.ToArray();
+    }
+
+    [Fact]
+    public void GoodsReceivedThroughFBuyLandInBuyBuyDAndTheStockViews()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb16rcv");
+        string[] messages = null;
+        OutsideLibrariesTests.RunWithin(120, () => messages = ReceiveGoods(myClass));
+        Assert.Equal(new[] { "โปรแกรมได้ทำการบันทึกข้อมูลซื้อ เรียบร้อยแล้ว." }, messages);
+        Assert.Equal("5|INV-1|30.0000|30.0000", Scalar(myClass, "SELECT CAST(SupplierNumber AS varchar) + '|' + BillNumber + '|' + CAST(TotalPrice AS varchar) + '|' + CAST(PaidMoney AS varchar) FROM Buy"));
+        Assert.Equal("7|3.0000|10.0000", Scalar(myClass, "SELECT CAST(PN AS varchar) + '|' + CAST(Number AS varchar) + '|' + CAST(Price AS varchar) FROM BuyD"));
+        Assert.Equal(30m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(PayMoney) FROM CashPayD WHERE Status IS NULL")));
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            // the stock view (Stock > Stock) and the stock at a date find the 3 pens received
+            fStock fS = new fStock { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => { fS.Show(); Control<Button>(fS, "btSearch").PerformClick(); }));
+            Assert.Equal(new object[] { 7, 3m }, new[] { fS.dtGStock.GetRow(0).Cells["PN"].Value, Convert.ToDecimal(fS.dtGStock.GetRow(0).Cells["Number"].Value) });
+            fS.Close();
+            fStockViewByDate fD = new fStockViewByDate { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => { fD.Show(); Control<Button>(fD, "btSearch").PerformClick(); }));
+            Assert.Equal(3m, Convert.ToDecimal(fD.dtG01.GetRow(0).Cells["NumStock1"].Value));
+            fD.Close();
+        });
     }
 
     static fPayMoney NewPayMoney(MyClass myClass, decimal dTotal)
