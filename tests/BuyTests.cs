@@ -41,6 +41,7 @@ public class BuyTests
     /// <summary>A store with supplier 5 and product 7 (code P7), and a bill of 3 x 10 of it received from supplier 5 through fBuy as the Buy menu opens it, paid in cash; gives the save's messages.</summary>
     static string[] ReceiveGoods(MyClass myClass)
     {
+        myClass.LoadOfficerAccessLevel(1);   // as after the log-in of officer 1 (every right)
         using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
         {
             conn.Open();
@@ -94,6 +95,57 @@ public class BuyTests
             Assert.Equal(3m, Convert.ToDecimal(fD.dtG01.GetRow(0).Cells["NumStock1"].Value));
             fD.Close();
         });
+    }
+
+    /// <summary>Runs a job, answering each message box the code shows with Yes; gives their texts.</summary>
+    static string[] AnsweringYes(Action job)
+    {
+        var astrTexts = new System.Collections.Generic.List<string>();
+        using (Timer t = new Timer { Interval = 100 })
+        {
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    astrTexts.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
+                    f.DialogResult = DialogResult.Yes;
+                }
+            };
+            t.Start();
+            job();
+        }
+        return astrTexts.ToArray();
+    }
+
+    [Fact]
+    public void ReceiptCancelledInThePurchaseListTakesItsGoodsOutOfStockAndItsCashBack()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb16cancel");
+        string[] messages = null;
+        object oGridStatus = null;
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            ReceiveGoods(myClass);
+            // Buy > Buy View: the bill is listed; Delete with none selected gets the form's message, then the bill is cancelled
+            fBuyDetail f = new fBuyDetail { myClass = myClass, lLoginONumber = 1 };
+            messages = AnsweringYes(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btSearch").PerformClick();
+                Assert.Equal(1, f.dtGBuy.RowCount);
+                f.dtGBuy.SelectedItems.Clear();
+                Control<Button>(f, "btDelete").PerformClick();
+                f.dtGBuy.Row = 0;
+                Control<Button>(f, "btDelete").PerformClick();
+            });
+            oGridStatus = f.dtGBuy.GetRow(0).Cells["Status"].Value;
+            f.Close();
+        });
+        Assert.Equal(new[] { "กรุณาเลือกรายการที่ต้องการ ลบ ก่อนกดปุ่ม Delete (ลบ)", "คุณต้องการยกเลิกรายการ ซื้อ ที่ได้เลือกไว้ ใช่หรือไม่?", "โปรแกรมได้ทำการลบรายการ เสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal(1, Convert.ToInt32(oGridStatus));
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM Buy")));
+        Assert.Equal(0L, Convert.ToInt64(Scalar(myClass, "SELECT COUNT(*) FROM Stock WHERE PN = 7")));
+        Assert.Equal(0L, Convert.ToInt64(Scalar(myClass, "SELECT COUNT(*) FROM CashPayD WHERE Status IS NULL")));
     }
 
     static fPayMoney NewPayMoney(MyClass myClass, decimal dTotal)
