@@ -148,6 +148,55 @@ public class BuyTests
         Assert.Equal(0L, Convert.ToInt64(Scalar(myClass, "SELECT COUNT(*) FROM CashPayD WHERE Status IS NULL")));
     }
 
+    [Fact]
+    public void PurchaseOrderSavedThroughFPOIsListedInThePurchaseOrderView()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb16po");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Supplier", "SupplierNumber", 5, "Name", "Alpha Trading", "Status", DBNull.Value, "CurrencyID", 1);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Blue Pen", "Barcode", "885001", "ProductCode", "P7", "SUnit", "ชิ้น", "Status", DBNull.Value);
+        }
+        string[] messages = null;
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            // Buy > Purchase Order: OK without a supplier gets the form's message
+            fPO f = new fPO { myClass = myClass, lLoginONumber = 1 };
+            messages = StandIns.ClosingMessageBoxes(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btOK").PerformClick();
+                f.lSupplierNumber = 5;
+                f.lbSupplierName.Text = "Alpha Trading";
+                // one line by barcode, then quantity and price typed into the grid
+                using (OnDialog<fPOAddBarcode>(d =>
+                {
+                    Control<TextBox>(d, "tbBarcode").Text = "885001";
+                    typeof(fPOAddBarcode).GetMethod("tbBarcode_KeyPress", Any).Invoke(d, new object[] { null, new KeyPressEventArgs('\r') });
+                    d.Close();
+                }))
+                    Control<Button>(f, "btAddBarcode").PerformClick();
+                DataGridView g = f.dtGProduct;
+                g.Rows[0].Cells["Number"].Value = "4";
+                g.Rows[0].Cells["PriceBD"].Value = "10";
+                Control<Button>(f, "btOK").PerformClick();
+            }).ToArray();
+            Assert.True(f.IsDisposed);
+        });
+        Assert.Equal(new[] { "กรุณาเลือกผู้จำหน่าย ก่อนกดปุ่ม OK", "บันทึกใบสั่งซื้อ Doc Number = 1 เรียบร้อยแล้ว" }, messages);
+        Assert.Equal("5|40.0000", Scalar(myClass, "SELECT CAST(SupplierNumber AS varchar) + '|' + CAST(Money AS varchar) FROM PO WHERE Status IS NULL"));
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            // Buy > Purchase Order View lists it with its line
+            fPODetail d = new fPODetail { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => d.Show()));
+            Assert.Equal(new object[] { 1, "Alpha Trading", 40m }, new[] { d.dtGPO.GetRow(0).Cells["DocNumber"].Value, d.dtGPO.GetRow(0).Cells["SupplierName"].Value, Convert.ToDecimal(d.dtGPO.GetRow(0).Cells["PriceBV"].Value) });
+            Assert.Equal(new object[] { 7, 4m, 10m }, new[] { d.dtGPOD.GetRow(0).Cells["PN"].Value, Convert.ToDecimal(d.dtGPOD.GetRow(0).Cells["Number"].Value), Convert.ToDecimal(d.dtGPOD.GetRow(0).Cells["Price"].Value) });
+            d.Close();
+        });
+    }
+
     static fPayMoney NewPayMoney(MyClass myClass, decimal dTotal)
     {
         // as fBuy.InitPayMoneyForm sets it up for a new bill of supplier 5
