@@ -98,7 +98,10 @@ public class BuyTests
     }
 
     /// <summary>Runs a job, answering each message box the code shows with Yes; gives their texts.</summary>
-    static string[] AnsweringYes(Action job)
+    static string[] AnsweringYes(Action job) => Answering(strText => DialogResult.Yes, job);
+
+    /// <summary>Runs a job, answering each message box the code shows as answer says for its text; gives their texts.</summary>
+    static string[] Answering(Func<string, DialogResult> answer, Action job)
     {
         var astrTexts = new System.Collections.Generic.List<string>();
         using (Timer t = new Timer { Interval = 100 })
@@ -107,8 +110,9 @@ public class BuyTests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
                 {
-                    astrTexts.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
-                    f.DialogResult = DialogResult.Yes;
+                    string strText = (string)f.GetType().GetField("msgbox_text", Any).GetValue(f);
+                    astrTexts.Add(strText);
+                    f.DialogResult = answer(strText);
                 }
             };
             t.Start();
@@ -193,6 +197,49 @@ public class BuyTests
             Assert.Empty(StandIns.ClosingMessageBoxes(() => d.Show()));
             Assert.Equal(new object[] { 1, "Alpha Trading", 40m }, new[] { d.dtGPO.GetRow(0).Cells["DocNumber"].Value, d.dtGPO.GetRow(0).Cells["SupplierName"].Value, Convert.ToDecimal(d.dtGPO.GetRow(0).Cells["PriceBV"].Value) });
             Assert.Equal(new object[] { 7, 4m, 10m }, new[] { d.dtGPOD.GetRow(0).Cells["PN"].Value, Convert.ToDecimal(d.dtGPOD.GetRow(0).Cells["Number"].Value), Convert.ToDecimal(d.dtGPOD.GetRow(0).Cells["Price"].Value) });
+            d.Close();
+        });
+    }
+
+    [Fact]
+    public void GoodsReturnedOnASupplierCreditNoteLeaveStockAndAreListed()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb16cn");
+        string[] messages = null;
+        bool bClosed = false;
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            ReceiveGoods(myClass);
+            // Buy > Credit Note Supplier (against a buy invoice): OK with nothing gets the form's message,
+            // then the invoice's line is picked in fBuyItemDetail, and the note saved (not printed)
+            fCNSupplier f = new fCNSupplier { myClass = myClass, lLoginONumber = 1, m_lReferType = 0 };
+            messages = Answering(strText => strText.StartsWith("คุณต้องการ พิมพ์") ? DialogResult.No : DialogResult.Yes, () =>
+            {
+                f.Show();
+                Control<Button>(f, "btOK").PerformClick();
+                using (OnDialog<fBuyItemDetail>(d => { d.dtG01.Row = 0; Control<Button>(d, "btOK").PerformClick(); }))
+                    Control<Button>(f, "btAdd").PerformClick();
+                f.tbBillNumber.Text = "CN-1";
+                f.tbComment.Text = "damaged";
+                f.cbCNType.SelectedIndex = 0;   // return goods
+                Control<Button>(f, "btOK").PerformClick();
+            });
+            bClosed = f.IsDisposed;
+        });
+        Assert.Equal(new[] { "กรุณาระบุผู้จำหน่ายก่อนที่จะกดปุ่ม OK !", "คุณต้องการบันทึก ใบลดหนี้ ตามรายการที่ได้ทำไว้ใ ช่หรือไม่ ?", "โปรแกรมได้ทำการบันทึกข้อมูล ใบลดหนี้ผู้จำหน่าย เรียบร้อยแล้ว.", "คุณต้องการ พิมพ์ใบลดหนี้ผู้จำหน่ายหรือไม่?" }, messages);
+        Assert.True(bClosed, "fCNSupplier closes after the save");
+        Assert.Equal("5|1|30.0000", Scalar(myClass, "SELECT CAST(SupplierNumber AS varchar) + '|' + CAST(BuyNumber AS varchar) + '|' + CAST(TotalPrice AS varchar) FROM CNSupplier WHERE Status IS NULL"));
+        Assert.Equal("7|3.0000", Scalar(myClass, "SELECT CAST(PN AS varchar) + '|' + CAST(Number AS varchar) FROM CNSupplierD"));
+        // the 3 pens went back to the supplier: nothing of them is left in stock
+        Assert.Equal(0m, Convert.ToDecimal(Scalar(myClass, "SELECT COALESCE(SUM(Number), 0) FROM Stock WHERE PN = 7")));
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            // Buy > Credit Note Supplier View lists the note
+            fCNSupplierDetail d = new fCNSupplierDetail { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => { d.Show(); Control<Button>(d, "btSearch").PerformClick(); }));
+            Assert.Equal(1, d.dtGCNSupplier.RowCount);
+            Assert.Equal(new object[] { "CN-1", 30m }, new object[] { Convert.ToString(d.dtGCNSupplier.GetRow(0).Cells["BillNumber"].Value).TrimEnd(), Convert.ToDecimal(d.dtGCNSupplier.GetRow(0).Cells["TotalPrice"].Value) });
+            Assert.Equal(3m, Convert.ToDecimal(d.dtGProduct.GetRow(0).Cells["Number"].Value));
             d.Close();
         });
     }

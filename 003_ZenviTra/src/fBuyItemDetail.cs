@@ -243,6 +243,23 @@ namespace ZenviTra
 			try
 			{
 				myConnection.Open();
+				// the first lines of a note bring the purchase's price before VAT, its VAT and the credit already taken on it
+				if (tProduct.Rows.Count == 0)
+				{
+					myCommand.Parameters.AddWithValue("@BranchNumber", myClass.BranchNumber);
+					myCommand.Parameters.AddWithValue("@BuyNumber", lBuyNumber);
+					myCommand.CommandText = "SELECT Buy.PriceBV,Buy.PercentVat,Buy.VatType,(SELECT SUM(CNSupplier.PriceBV) FROM CNSupplier WHERE CNSupplier.Status IS NULL AND CNSupplier.BranchNumber = Buy.BranchNumber AND CNSupplier.BuyNumber = Buy.BuyNumber) AS 'CNMoneyUsed' FROM Buy WHERE Buy.BranchNumber = @BranchNumber AND Buy.BuyNumber = @BuyNumber";
+					myReader = myCommand.ExecuteReader();
+					if (myReader.Read())
+					{
+						fPCNSupplier.lbOldPrice.Text = myReader.GetDecimal(0).ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+						fPCNSupplier.m_dPercentVat = myReader.GetDecimal(1);
+						fPCNSupplier.cbVatType.SelectedIndex = myReader.GetInt32(2);
+						fPCNSupplier.cbHaveTax.SelectedIndex = (myReader.GetDecimal(1) > 0) ? 1 : 0;
+						fPCNSupplier.lbCNMoneyUsed.Text = (myReader.IsDBNull(3) ? 0m : myReader.GetDecimal(3)).ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+					}
+					myReader.Close();
+				}
 				for (int i = 0; i < dtG01.SelectedItems.Count; i++)
 				{
 					Janus.Windows.GridEX.GridEXRow g = dtG01.GetRow(dtG01.SelectedItems[i].Position);
