@@ -244,6 +244,36 @@ public class BuyTests
         });
     }
 
+    [Fact]
+    public void CreditNoteWithoutInvoiceTakesTheTypedQuantityOutOfStock()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb16cnnr");
+        string[] messages = null;
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            ReceiveGoods(myClass);
+            // Buy > Credit Note Supplier No Refer: "+2" then the product code adds 2 pens from stock
+            fCNSupplier f = new fCNSupplier { myClass = myClass, lLoginONumber = 1, m_lReferType = 1 };
+            messages = Answering(strText => strText.StartsWith("คุณต้องการ พิมพ์") ? DialogResult.No : DialogResult.Yes, () =>
+            {
+                f.Show();
+                f.lSupplierNumber = 5;
+                f.lbSupplierName.Text = "Alpha Trading";
+                foreach (string strInput in new[] { "+2", "P7" })
+                {
+                    f.tbAutoInput.Text = strInput;
+                    typeof(fCNSupplier).GetMethod("tbAutoInput_KeyPress", Any).Invoke(f, new object[] { f.tbAutoInput, new KeyPressEventArgs('\r') });
+                }
+                f.tbBillNumber.Text = "CN-2";
+                f.tbComment.Text = "wrong colour";
+                Control<Button>(f, "btOK").PerformClick();
+            });
+        });
+        Assert.Equal(new[] { "คุณต้องการบันทึก ใบลดหนี้ ตามรายการที่ได้ทำไว้ใ ช่หรือไม่ ?", "โปรแกรมได้ทำการบันทึกข้อมูล ใบลดหนี้ผู้จำหน่าย เรียบร้อยแล้ว.", "คุณต้องการ พิมพ์ใบลดหนี้ผู้จำหน่ายหรือไม่?" }, messages);
+        Assert.Equal("1|7|2.0000", Scalar(myClass, "SELECT CAST(CNSupplier.ReferType AS varchar) + '|' + CAST(PN AS varchar) + '|' + CAST(Number AS varchar) FROM CNSupplierD JOIN CNSupplier ON CNSupplier.ID = CNSupplierD.ID"));
+        Assert.Equal(1m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
+    }
+
     static fPayMoney NewPayMoney(MyClass myClass, decimal dTotal)
     {
         // as fBuy.InitPayMoneyForm sets it up for a new bill of supplier 5
