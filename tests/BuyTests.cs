@@ -202,7 +202,7 @@ public class BuyTests
     }
 
     [Fact]
-    public void GoodsReturnedOnASupplierCreditNoteLeaveStockAndAreListed()
+    public void GoodsReturnedOnASupplierCreditNoteLeaveStockAndComeBackWhenItIsCancelledInTheList()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtb16cn");
         string[] messages = null;
@@ -240,8 +240,12 @@ public class BuyTests
             Assert.Equal(1, d.dtGCNSupplier.RowCount);
             Assert.Equal(new object[] { "CN-1", 30m }, new object[] { Convert.ToString(d.dtGCNSupplier.GetRow(0).Cells["BillNumber"].Value).TrimEnd(), Convert.ToDecimal(d.dtGCNSupplier.GetRow(0).Cells["TotalPrice"].Value) });
             Assert.Equal(3m, Convert.ToDecimal(d.dtGProduct.GetRow(0).Cells["Number"].Value));
+            // cancelling the note there brings the pens back into stock
+            Assert.Equal(new[] { "คุณต้องการยกเลิกรายการ ลดหนี้ ที่ได้เลือกไว้ ใช่หรือไม่?\n", "โปรแกรมได้ทำการยกเลิกรายการ เสร็จเรียบร้อยแล้ว" }, AnsweringYes(() => Control<Button>(d, "btDelete").PerformClick()));
             d.Close();
         });
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM CNSupplier")));
+        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
     }
 
     [Fact]
