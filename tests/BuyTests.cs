@@ -38,8 +38,8 @@ public class BuyTests
         typeof(fBuy).GetMethod("tbAutoInput_KeyPress", Any).Invoke(f, new object[] { f.tbAutoInput, new KeyPressEventArgs('\r') });
     }
 
-    /// <summary>A store with supplier 5 and product 7 (code P7), and a bill of 3 x 10 of it received from supplier 5 through fBuy as the Buy menu opens it, paid in cash; gives the save's messages.</summary>
-    static string[] ReceiveGoods(MyClass myClass)
+    /// <summary>A store with supplier 5 and product 7 (code P7), and a bill of 3 x 10 of it received from supplier 5 through fBuy as the Buy menu opens it, paid in cash or left owing; gives the save's messages.</summary>
+    static string[] ReceiveGoods(MyClass myClass, bool bPayCash = true)
     {
         myClass.LoadOfficerAccessLevel(1);   // as after the log-in of officer 1 (every right)
         using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
@@ -49,7 +49,7 @@ public class BuyTests
             OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Blue Pen", "Barcode", "885001", "ProductCode", "P7", "SUnit", "ชิ้น", "Price1", 20m, "Status", DBNull.Value);
         }
         fBuy f = new fBuy { myClass = myClass, lLoginONumber = 1 };
-        var messages = StandIns.ClosingMessageBoxes(() =>
+        var messages = AnsweringYes(() =>
         {
             f.Show();
             // the supplier as fSupplier's picker hands it back; "+3" sets the quantity, then the product code adds the line
@@ -61,16 +61,46 @@ public class BuyTests
             // the line's price through the Edit button's dialog
             using (OnDialog<fBuyProductEdit>(d => { d.tbPriceBD2.Text = "10"; Control<Button>(d, "btOK").PerformClick(); }))
                 Control<Button>(f, "btEdit").PerformClick();
-            // OK: the payment dialog, paid all in cash
-            using (OnDialog<fPayMoney>(p =>
-            {
-                using (OnDialog<fPayCash>(c => { c.tbCash.Text = myClass.CutComma(c.lbTotalRemainPay.Text); Control<Button>(c, "btOK").PerformClick(); }))
-                    Control<Button>(p, "btCash").PerformClick();
-            }))
+            // OK: the payment dialog, paid all in cash, or OK at once (yes, the rest stays owed)
+            using (OnDialog<fPayMoney>(p => PayAllInCashOrNothing(myClass, p, bPayCash)))
                 Control<Button>(f, "btOK").PerformClick();
         });
         Assert.True(f.IsDisposed, "fBuy closes after the save");
         return messages.ToArray();
+    }
+
+    static void PayAllInCashOrNothing(MyClass myClass, fPayMoney p, bool bPayCash)
+    {
+        if (!bPayCash)
+            Control<Button>(p, "btOK").PerformClick();
+        else
+            using (OnDialog<fPayCash>(c => { c.tbCash.Text = myClass.CutComma(c.lbTotalRemainPay.Text); Control<Button>(c, "btOK").PerformClick(); }))
+                Control<Button>(p, "btCash").PerformClick();
+    }
+
+    [Fact]
+    public void BillLeftOwingIsPaidInCashFromThePurchaseList()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb16pay");
+        string[] messages = null;
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            Assert.Equal(new[] { "ยังมียอดค้างชำระคงเหลือ คุณต้องทำรายการต่อหรือไม่?", "โปรแกรมได้ทำการบันทึกข้อมูลซื้อ เรียบร้อยแล้ว." }, ReceiveGoods(myClass, false));
+            Assert.Equal(0m, Convert.ToDecimal(Scalar(myClass, "SELECT PaidMoney FROM Buy")));
+            // Buy > Buy View: the bill selected, Pay opens fPayMoney, paid in cash
+            fBuyDetail f = new fBuyDetail { myClass = myClass, lLoginONumber = 1 };
+            messages = AnsweringYes(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btSearch").PerformClick();
+                using (OnDialog<fPayMoney>(p => PayAllInCashOrNothing(myClass, p, true)))
+                    Control<Button>(f, "btPay").PerformClick();
+            });
+            f.Close();
+        });
+        Assert.Equal(new[] { "โปรแกรมได้ทำการบันทึกรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal("30.0000|1", Scalar(myClass, "SELECT CAST(PaidMoney AS varchar) + '|' + CAST(Paid AS varchar) FROM Buy"));
+        Assert.Equal("5|30.0000", Scalar(myClass, "SELECT CAST(CashPay.SupplierNumber AS varchar) + '|' + CAST(CashPayD.PayMoney AS varchar) FROM CashPayD JOIN CashPay ON CashPay.ID = CashPayD.ID WHERE CashPayD.BuyNumber = 1"));
     }
 
     [Fact]

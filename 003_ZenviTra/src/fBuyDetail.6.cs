@@ -8,6 +8,11 @@ namespace ZenviTra
 {
 	public partial class fBuyDetail : System.Windows.Forms.Form
 	{
+		private void btPay_Click(object sender, System.EventArgs e)
+		{
+			btPayClick();
+		}
+
 		/// <summary>
 		/// Settles all selected bills of one supplier in one go. The payment types run in a fixed
 		/// order (cash, cheque, transfer, credit note, advance), and each pours its amount into the

@@ -237,6 +237,7 @@ namespace ZenviTra
             this.btPay.Name = "btPay";
             this.btPay.TabIndex = 11;
             this.btPay.Text = "Pay";
+            this.btPay.Click += new System.EventHandler(this.btPay_Click);
             // 
             // btPrintBarcodeProduct
             // 
@@ -246,6 +247,7 @@ namespace ZenviTra
             this.btPrintBarcodeProduct.Name = "btPrintBarcodeProduct";
             this.btPrintBarcodeProduct.TabIndex = 12;
             this.btPrintBarcodeProduct.Text = "Print Barcode Product";
+            this.btPrintBarcodeProduct.Click += new System.EventHandler(this.btPrintBarcode_Click);
             // 
             // btEditPrice
             // 
@@ -1113,6 +1115,7 @@ namespace ZenviTra
             this.cbResetLayoutToDefault,
             this.ctCopyCell});
             this.ctMenuStrip.Name = "ctMenuStrip";
+            this.ctMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(this.ctMenuStrip_Opening);
             this.ctCopy.Name = "ctCopy";
             this.ctCopy.Text = "Copy to Clipboard";
             this.ctCopy.Click += new System.EventHandler(this.ctCopy_Click);

@@ -582,6 +582,7 @@ namespace ZenviTra
             this.cbResetLayoutToDefault,
             this.ctCopyCell});
             this.ctMenuStrip.Name = "ctMenuStrip";
+            this.ctMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(this.ctMenuStrip_Opening);
             this.ctCopy.Name = "ctCopy";
             this.ctCopy.Text = "Copy to Clipboard";
             this.ctCopy.Click += new System.EventHandler(this.ctCopy_Click);
