@@ -52,9 +52,14 @@ public class BuyTests
         var messages = AnsweringYes(() =>
         {
             f.Show();
-            // the supplier as fSupplier's picker hands it back; "+3" sets the quantity, then the product code adds the line
-            f.lSupplierNumber = 5;
-            f.lbSupplierName.Text = "Alpha Trading";
+            // the supplier searched and taken in fSupplier's picker; "+3" sets the quantity, then the product code adds the line
+            using (OnDialog<fSupplier>(d =>
+            {
+                ((TextBox)typeof(fSupplier).GetField("tbName", Any).GetValue(d)).Text = "alp";
+                Control<Button>(d, "btSearch").PerformClick();
+                Control<Button>(d, "btOK").PerformClick();
+            }))
+                Control<Button>(f, "btSupplier").PerformClick();
             Scan(f, "+3");
             Scan(f, "P7");
             f.tbBillNumber.Text = "INV-1";
@@ -183,7 +188,7 @@ public class BuyTests
     }
 
     [Fact]
-    public void PurchaseOrderSavedThroughFPOIsListedInThePurchaseOrderView()
+    public void PurchaseOrderSavedThroughFPOIsListedAndReceivedFromThePurchaseOrderView()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtb16po");
         using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
@@ -227,8 +232,21 @@ public class BuyTests
             Assert.Empty(StandIns.ClosingMessageBoxes(() => d.Show()));
             Assert.Equal(new object[] { 1, "Alpha Trading", 40m }, new[] { d.dtGPO.GetRow(0).Cells["DocNumber"].Value, d.dtGPO.GetRow(0).Cells["SupplierName"].Value, Convert.ToDecimal(d.dtGPO.GetRow(0).Cells["PriceBV"].Value) });
             Assert.Equal(new object[] { 7, 4m, 10m }, new[] { d.dtGPOD.GetRow(0).Cells["PN"].Value, Convert.ToDecimal(d.dtGPOD.GetRow(0).Cells["Number"].Value), Convert.ToDecimal(d.dtGPOD.GetRow(0).Cells["Price"].Value) });
+            // Receive: fBuy opens with the order's lines and its OK saves the receipt, paid in cash
+            Assert.Equal(new[] { "โปรแกรมได้ทำการบันทึกข้อมูลซื้อ เรียบร้อยแล้ว." }, AnsweringYes(() =>
+            {
+                using (OnDialog<fBuy>(b =>
+                {
+                    using (OnDialog<fPayMoney>(p => PayAllInCashOrNothing(myClass, p, true)))
+                        Control<Button>(b, "btOK").PerformClick();
+                }))
+                    Control<Button>(d, "btReceive").PerformClick();
+            }));
+            Assert.Equal(4m, Convert.ToDecimal(d.dtGPOD.GetRow(0).Cells["NumReceive"].Value));
             d.Close();
         });
+        Assert.Equal("1|4.0000|40.0000", Scalar(myClass, "SELECT CAST(Buy.BuyOrderNumber AS varchar) + '|' + CAST(BuyD.Number AS varchar) + '|' + CAST(Buy.TotalPrice AS varchar) FROM Buy JOIN BuyD ON BuyD.BuyNumber = Buy.BuyNumber"));
+        Assert.Equal(4m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
     }
 
     [Fact]

@@ -151,8 +151,11 @@ namespace ZenviTra
 			}
 			else if (lMode == 2)
 			{
+				// the serial and expiry tables get their columns as for a new bill, then the order's lines
+				m_lOldBuyNumber = 0;
 				dpDate.Value = DateTime.Now;
 				dpDateTimeTax.Value = DateTime.Now;
+				GetBuyData();
 				GetPOData();
 			}
 			else

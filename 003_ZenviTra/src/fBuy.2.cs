@@ -314,7 +314,7 @@ namespace ZenviTra
 				
 				// If the supplier's currency ID is not among the combo items, SelectedValue stays
 				// null. That case is handled by loading the row from the database.
-				cbCurrency.SelectedValue = lCurrencyID;
+				cbCurrency.SelectedValue = (int)lCurrencyID;
 				
 				if(cbCurrency.SelectedValue == null)
 				{
@@ -358,7 +358,7 @@ namespace ZenviTra
 					currencyrow["ExchangeRate"] = dCurrencyExchangeRate;
 					CurrencyDataSet.Tables["Currency"].Rows.Add(currencyrow);
 			
-					cbCurrency.SelectedValue = lCurrencyID;
+					cbCurrency.SelectedValue = (int)lCurrencyID;
 				}
 			}
 			// Focus goes to the bill number whether the dialog was confirmed or cancelled.

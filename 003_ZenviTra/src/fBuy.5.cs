@@ -884,8 +884,8 @@ namespace ZenviTra
 			{
 				sqlTransaction.Commit();
 				sqlTransaction = null;
-				base.DialogResult = DialogResult.OK;
 				bIsSave = true;
+				base.DialogResult = DialogResult.OK;
 			}
 			else if (sqlTransaction != null)
 			{

@@ -144,7 +144,7 @@ namespace ZenviTra
 				dpDateTimeTax.Value = r.GetDateTime(iOrdinal);
 				
 // Check currency
-				cbCurrency.SelectedValue = lCurrencyID;
+				cbCurrency.SelectedValue = (int)lCurrencyID;
 				if (cbCurrency.SelectedValue == null)
 				{
 					iOrdinal = r.GetOrdinal("CurrencyName");
@@ -155,7 +155,7 @@ namespace ZenviTra
 					newrow1["ExchangeRate"] = dCurrencyRate;
 					CurrencyDataSet.Tables["Currency"].Rows.Add(newrow1);
 
-					cbCurrency.SelectedValue = lCurrencyID;
+					cbCurrency.SelectedValue = (int)lCurrencyID;
 				}
 				// The rate shown is the one saved with the bill, not the currency's current rate.
 				tbExchangeRate.Text = dCurrencyRate.ToString(myClass.m_strExchangeRateFormatString);

@@ -46,7 +46,7 @@ namespace ZenviTra
 				field = dR.GetOrdinal("CurrencyID");
 				
 				lCurrencyID = dR.GetInt32(field);
-				cbCurrency.SelectedValue = lCurrencyID;
+				cbCurrency.SelectedValue = (int)lCurrencyID;
 				
 				if(cbCurrency.SelectedValue == null){
 					field = dR.GetOrdinal("CurrencyName");
@@ -62,7 +62,7 @@ namespace ZenviTra
 					dr["ExchangeRate"] = dExchangeRate;
 					
 					CurrencyDataSet.Tables["Currency"].Rows.Add(dr);
-					cbCurrency.SelectedValue = lCurrencyID;
+					cbCurrency.SelectedValue = (int)lCurrencyID;
 				}
 			}
 			dR.Close();
