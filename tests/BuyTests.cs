@@ -84,6 +84,36 @@ public class BuyTests
     }
 
     [Fact]
+    public void ReceiptEditedFromThePurchaseListIsWrittenAgainUnderItsDocNumber()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb16edit");
+        string[] messages = null;
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            ReceiveGoods(myClass);
+            // Buy > Buy View: Edit opens the bill in fBuy; its line becomes 5 pens, the 20 more are paid in cash
+            fBuyDetail f = new fBuyDetail { myClass = myClass, lLoginONumber = 1 };
+            messages = AnsweringYes(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btSearch").PerformClick();
+                using (OnDialog<fBuy>(b =>
+                {
+                    using (OnDialog<fBuyProductEdit>(d => { d.tbNumber2.Text = "5"; Control<Button>(d, "btOK").PerformClick(); }))
+                        Control<Button>(b, "btEdit").PerformClick();
+                    using (OnDialog<fPayMoney>(p => PayAllInCashOrNothing(myClass, p, true)))
+                        Control<Button>(b, "btOK").PerformClick();
+                }))
+                    Control<Button>(f, "btEdit").PerformClick();
+            });
+            f.Close();
+        });
+        Assert.Equal(new[] { "โปรแกรมได้ทำการแก้ไขข้อมูลซื้อ เรียบร้อยแล้ว." }, messages);
+        Assert.Equal("1|1|1|50.0000|50.0000", Scalar(myClass, "SELECT CAST(Old.Status AS varchar) + '|' + CAST(New.DocNumber AS varchar) + '|' + CAST(New.EditCount AS varchar) + '|' + CAST(New.TotalPrice AS varchar) + '|' + CAST(New.PaidMoney AS varchar) FROM Buy Old, Buy New WHERE Old.BuyNumber = 1 AND New.BuyNumber = 2 AND New.Status IS NULL"));
+        Assert.Equal(5m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
+    }
+
+    [Fact]
     public void BillLeftOwingIsPaidInCashFromThePurchaseList()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtb16pay");

@@ -303,7 +303,7 @@ namespace ZenviTra
 				{
 					j[i]["AllowDecimal"] = false;
 				}
-				newrow1["AllowDecimal"] = Convert.ToBoolean(j[i]["AllowDecimal"].ToString());
+				newrow1["AllowDecimal"] = Convert.ToBoolean(j[i]["AllowDecimal"]);
 				ProductDataSet.Tables["Product"].Rows.Add(newrow1);
 
 				// The label text is updated inside the loop from the grid's row count, so its

@@ -328,6 +328,83 @@ namespace ZenviTra
             return flag;
         }
 
+        private void btEdit_Click(object sender, EventArgs e)
+        {
+            this.btEditClick();
+        }
+
+        /// <summary>
+        /// Opens the selected bill of the user's own branch in fBuy (mode 1): saving there cancels
+        /// this bill and writes it again under the same Doc Number, with the next EditCount and
+        /// the creator and creation time of the bill.
+        /// </summary>
+        private void btEditClick()
+        {
+            long buyNumber = 0;
+            long branchNumber = 0;
+            string supplierName = "";
+            string billNumber = "";
+            long docNumber = 0;
+            string message = "";
+            bool flag = true;
+            if (flag && this.dtGBuy.SelectedItems.Count != 1)
+            {
+                flag = false;
+                message = "กรุณาเลือกรายการที่ต้องการ แก้ไข เพียง 1 รายการ ก่อนกดปุ่ม Edit";
+            }
+            if (flag)
+            {
+                branchNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BranchNumber"].Value);
+                buyNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BuyNumber"].Value);
+                docNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["DocNumber"].Value);
+                supplierName = Convert.ToString(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["SupplierName"].Value).TrimEnd(new char[0]);
+                billNumber = Convert.ToString(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BillNumber"].Value).TrimEnd(new char[0]);
+                if ((long)branchNumber != this.myClass.BranchNumber)
+                {
+                    flag = false;
+                    message = "ไม่สามารถแก้ไขรายการ Buy ID=" + buyNumber.ToString() + "\nDoc Number = " + docNumber.ToString() + "\nผู้ขาย=" + supplierName + "\nบิลเลขที่=" + billNumber + "\nเพราะว่าเป็นบิลซื้อของสาขาอื่น !";
+                }
+            }
+            if (flag && !this.CheckCanDelete(branchNumber, buyNumber, out message))
+            {
+                flag = false;
+                message = "ไม่สามารถแก้ไขรายการ\n" + message;
+            }
+            if (flag)
+            {
+                fBuy fBuy = new fBuy();
+                fBuy.lMode = 1L;
+                fBuy.m_lOldBuyNumber = buyNumber;
+                fBuy.lbDocNumber.Text = docNumber.ToString();
+                SqlConnection sqlConnection = new SqlConnection(this.myClass.ConnectionString);
+                SqlCommand sqlCommand = sqlConnection.CreateCommand();
+                sqlCommand.CommandText = "SELECT Buy.EditCount,Buy.CONumber,Buy.CTime FROM Buy WHERE Buy.BranchNumber = @BranchNumber AND Buy.BuyNumber = @BuyNumber";
+                sqlCommand.Parameters.AddWithValue("@BranchNumber", branchNumber);
+                sqlCommand.Parameters.AddWithValue("@BuyNumber", buyNumber);
+                sqlConnection.Open();
+                SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
+                if (sqlDataReader.Read())
+                {
+                    fBuy.lEditCount = sqlDataReader.GetInt32(0) + 1;
+                    fBuy.m_lCreateONumber = sqlDataReader.GetInt32(1);
+                    fBuy.m_dtCreateTime = sqlDataReader.GetDateTime(2);
+                }
+                sqlDataReader.Close();
+                sqlConnection.Close();
+                fBuy.WindowState = FormWindowState.Maximized;
+                fBuy.myClass = this.myClass;
+                fBuy.lLoginONumber = this.lLoginONumber;
+                fBuy.ShowDialog();
+                if (fBuy.bIsSave)
+                {
+                    this.ClearViewData();
+                    this.btSearchClick();
+                }
+            }
+            if (!flag && message != "")
+                MessageBox.Show(message, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
+
         private void btEditPrice_Click(object sender, EventArgs e)
         {
             this.btEditPriceClick();

@@ -206,6 +206,7 @@ namespace ZenviTra
             this.btEdit.Size = new System.Drawing.Size(110, 23);
             this.btEdit.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.btEdit.Name = "btEdit";
+            this.btEdit.Click += new System.EventHandler(this.btEdit_Click);
             this.btEdit.TabIndex = 8;
             this.btEdit.Text = "&Edit (แก้ไข)";
             // 
