@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
 
-/// <summary>003 ZenviTra purchasing: paying a supplier (fPayMoney with its advance-money and cash dialogs), the last-buy-price report, the billing-note receipt; on a store database on the SQL stand-in.</summary>
+/// <summary>003 ZenviTra purchasing: receiving goods (fBuy), the purchase list (fBuyDetail: cancel, edit, pay), the purchase order and its list (fPO, fPODetail), supplier credit notes and their list (fCNSupplier, fCNSupplierDetail), paying a supplier (fPayMoney with its advance-money and cash dialogs), the last-buy-price report, the billing-note receipt; on a store database on the SQL stand-in.</summary>
 public class BuyTests
 {
     static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
@@ -72,6 +72,30 @@ public class BuyTests
         });
         Assert.True(f.IsDisposed, "fBuy closes after the save");
         return messages.ToArray();
+    }
+
+    /// <summary>Runs a job, answering each message box the code shows with Yes; gives their texts.</summary>
+    static string[] AnsweringYes(Action job) => Answering(strText => DialogResult.Yes, job);
+
+    /// <summary>Runs a job, answering each message box the code shows as answer says for its text; gives their texts.</summary>
+    static string[] Answering(Func<string, DialogResult> answer, Action job)
+    {
+        var astrTexts = new System.Collections.Generic.List<string>();
+        using (Timer t = new Timer { Interval = 100 })
+        {
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    string strText = (string)f.GetType().GetField("msgbox_text", Any).GetValue(f);
+                    astrTexts.Add(strText);
+                    f.DialogResult = answer(strText);
+                }
+            };
+            t.Start();
+            job();
+        }
+        return astrTexts.ToArray();
     }
 
     static void PayAllInCashOrNothing(MyClass myClass, fPayMoney p, bool bPayCash)
@@ -160,30 +184,6 @@ public class BuyTests
             Assert.Equal(3m, Convert.ToDecimal(fD.dtG01.GetRow(0).Cells["NumStock1"].Value));
             fD.Close();
         });
-    }
-
-    /// <summary>Runs a job, answering each message box the code shows with Yes; gives their texts.</summary>
-    static string[] AnsweringYes(Action job) => Answering(strText => DialogResult.Yes, job);
-
-    /// <summary>Runs a job, answering each message box the code shows as answer says for its text; gives their texts.</summary>
-    static string[] Answering(Func<string, DialogResult> answer, Action job)
-    {
-        var astrTexts = new System.Collections.Generic.List<string>();
-        using (Timer t = new Timer { Interval = 100 })
-        {
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-                {
-                    string strText = (string)f.GetType().GetField("msgbox_text", Any).GetValue(f);
-                    astrTexts.Add(strText);
-                    f.DialogResult = answer(strText);
-                }
-            };
-            t.Start();
-            job();
-        }
-        return astrTexts.ToArray();
     }
 
     [Fact]
