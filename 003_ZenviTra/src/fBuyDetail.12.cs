@@ -281,7 +281,7 @@ namespace ZenviTra
 					rows = BrandDataSet.Tables["Brand"].Select("ID = " + BrandID.ToString());
 					if (rows.Length > 0)
 					{
-						cbBrand.SelectedValue = BrandID;
+						cbBrand.SelectedValue = (int)BrandID;
 					}
 					else 
 					{

@@ -228,7 +228,7 @@ namespace ZenviTra
 
                     // The combo starts on the login branch; when the user may not view other
                     // branches it is disabled below and stays fixed on this value.
-                    this.cbBranchName.SelectedValue = myClass.BranchNumber;
+                    this.cbBranchName.SelectedValue = (int)myClass.BranchNumber;
                 }
                 catch (Exception myException)
                 {

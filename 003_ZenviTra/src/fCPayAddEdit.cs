@@ -124,7 +124,7 @@ namespace ZenviTra
 			{
 				btOK.Text = "&OK (แก้ไข)";
 				this.Text = "Cheque Pay Edit (แก้ไขข้อมูลการจ่ายเช็ค)";
-				cbBFI.SelectedValue = lBFINumber;
+				cbBFI.SelectedValue = (int)lBFINumber;
 			}
 			ShowRemainPay();
 			m_bDocbBFI_SelectedIndexChanged = true;

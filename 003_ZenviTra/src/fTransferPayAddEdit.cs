@@ -143,7 +143,7 @@ namespace ZenviTra
 			{
 				btOK.Text = "&OK (แก้ไข)";
 				this.Text = "Transfer Pay Edit (แก้ไขข้อมูลการโอนเงิน)";
-				cbBFI.SelectedValue = lBFINumber;
+				cbBFI.SelectedValue = (int)lBFINumber;
 				cbAccountType.SelectedIndex = (m_iAccountType + 1 >= 0 && m_iAccountType + 1 < cbAccountType.Items.Count) ? m_iAccountType + 1 : 0;
 			}
 			ShowRemainPay();
@@ -194,7 +194,7 @@ namespace ZenviTra
 			f.lbSupplierName.Text = strSupplierName;
 			if (f.ShowDialog() == DialogResult.OK)
 			{
-				cbBFI.SelectedValue = f.m_lBFINumber;
+				cbBFI.SelectedValue = (int)f.m_lBFINumber;
 				lBFINumber = f.m_lBFINumber;
 				tbBFIBranchName.Text = f.m_strBFIBranchName;
 				tbAccountNumber.Text = f.m_strAccountNumber;
