@@ -1,26 +1,359 @@
 using System;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
 
-/// <summary>003 ZenviTra purchasing: paying a supplier (fPayMoney with its advance-money and cash dialogs), the last-buy-price report, the billing-note receipt; on a store database on the SQL stand-in.</summary>
+/// <summary>003 ZenviTra purchasing: receiving goods (fBuy), the purchase list (fBuyDetail: cancel, edit, pay), the purchase order and its list (fPO, fPODetail), supplier credit notes and their list (fCNSupplier, fCNSupplierDetail), paying a supplier (fPayMoney with its advance-money and cash dialogs), the last-buy-price report, the billing-note receipt; on a store database on the SQL stand-in.</summary>
 public class BuyTests
 {
     static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
 
-    /// <summary>Runs act once on the first visible form of type T that opens (a modal dialog the code shows).</summary>
+    /// <summary>Runs act once on the first form of type T that the code shows as a modal dialog.</summary>
     static Timer OnDialog<T>(Action<T> act) where T : Form
     {
         Timer t = new Timer { Interval = 100 };
         t.Tick += (s, e) =>
         {
-            T f = Application.OpenForms.OfType<T>().FirstOrDefault(o => o.Visible);
+            T f = Application.OpenForms.OfType<T>().FirstOrDefault(o => o.Visible && o.Modal);
             if (f != null) { t.Stop(); act(f); }
         };
         t.Start();
         return t;
+    }
+
+    const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+    static object Scalar(MyClass myClass, string strSql)
+    {
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString)) { conn.Open(); return new SqlCommand(strSql, conn).ExecuteScalar(); }
+    }
+
+    /// <summary>Types text into fBuy's input box and presses Enter, as the scanner does.</summary>
+    static void Scan(fBuy f, string strText)
+    {
+        f.tbAutoInput.Text = strText;
+        typeof(fBuy).GetMethod("tbAutoInput_KeyPress", Any).Invoke(f, new object[] { f.tbAutoInput, new KeyPressEventArgs('\r') });
+    }
+
+    /// <summary>A store with supplier 5 and product 7 (code P7), and a bill of 3 x 10 of it received from supplier 5 through fBuy as the Buy menu opens it, paid in cash or left owing; gives the save's messages.</summary>
+    static string[] ReceiveGoods(MyClass myClass, bool bPayCash = true)
+    {
+        myClass.LoadOfficerAccessLevel(1);   // as after the log-in of officer 1 (every right)
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Supplier", "SupplierNumber", 5, "Name", "Alpha Trading", "Status", DBNull.Value, "CurrencyID", 1);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Blue Pen", "Barcode", "885001", "ProductCode", "P7", "SUnit", "ชิ้น", "Price1", 20m, "Status", DBNull.Value);
+        }
+        fBuy f = new fBuy { myClass = myClass, lLoginONumber = 1 };
+        var messages = AnsweringYes(() =>
+        {
+            f.Show();
+            // the supplier searched and taken in fSupplier's picker; "+3" sets the quantity, then the product code adds the line
+            using (OnDialog<fSupplier>(d =>
+            {
+                ((TextBox)typeof(fSupplier).GetField("tbName", Any).GetValue(d)).Text = "alp";
+                Control<Button>(d, "btSearch").PerformClick();
+                Control<Button>(d, "btOK").PerformClick();
+            }))
+                Control<Button>(f, "btSupplier").PerformClick();
+            Scan(f, "+3");
+            Scan(f, "P7");
+            f.tbBillNumber.Text = "INV-1";
+            // the line's price through the Edit button's dialog
+            using (OnDialog<fBuyProductEdit>(d => { d.tbPriceBD2.Text = "10"; Control<Button>(d, "btOK").PerformClick(); }))
+                Control<Button>(f, "btEdit").PerformClick();
+            // OK: the payment dialog, paid all in cash, or OK at once (yes, the rest stays owed)
+            using (OnDialog<fPayMoney>(p => PayAllInCashOrNothing(myClass, p, bPayCash)))
+                Control<Button>(f, "btOK").PerformClick();
+        });
+        Assert.True(f.IsDisposed, "fBuy closes after the save");
+        return messages.ToArray();
+    }
+
+    /// <summary>Runs a job, answering each message box the code shows with Yes; gives their texts.</summary>
+    static string[] AnsweringYes(Action job) => Answering(strText => DialogResult.Yes, job);
+
+    /// <summary>Runs a job, answering each message box the code shows as answer says for its text; gives their texts.</summary>
+    static string[] Answering(Func<string, DialogResult> answer, Action job)
+    {
+        var astrTexts = new System.Collections.Generic.List<string>();
+        using (Timer t = new Timer { Interval = 100 })
+        {
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    string strText = (string)f.GetType().GetField("msgbox_text", Any).GetValue(f);
+                    astrTexts.Add(strText);
+                    f.DialogResult = answer(strText);
+                }
+            };
+            t.Start();
+            job();
+        }
+        return astrTexts.ToArray();
+    }
+
+    static void PayAllInCashOrNothing(MyClass myClass, fPayMoney p, bool bPayCash)
+    {
+        if (!bPayCash)
+            Control<Button>(p, "btOK").PerformClick();
+        else
+            using (OnDialog<fPayCash>(c => { c.tbCash.Text = myClass.CutComma(c.lbTotalRemainPay.Text); Control<Button>(c, "btOK").PerformClick(); }))
+                Control<Button>(p, "btCash").PerformClick();
+    }
+
+    [Fact]
+    public void ReceiptEditedFromThePurchaseListIsWrittenAgainUnderItsDocNumber()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb16edit");
+        string[] messages = null;
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            ReceiveGoods(myClass);
+            // Buy > Buy View: Edit opens the bill in fBuy; its line becomes 5 pens, the 20 more are paid in cash
+            fBuyDetail f = new fBuyDetail { myClass = myClass, lLoginONumber = 1 };
+            messages = AnsweringYes(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btSearch").PerformClick();
+                using (OnDialog<fBuy>(b =>
+                {
+                    using (OnDialog<fBuyProductEdit>(d => { d.tbNumber2.Text = "5"; Control<Button>(d, "btOK").PerformClick(); }))
+                        Control<Button>(b, "btEdit").PerformClick();
+                    using (OnDialog<fPayMoney>(p => PayAllInCashOrNothing(myClass, p, true)))
+                        Control<Button>(b, "btOK").PerformClick();
+                }))
+                    Control<Button>(f, "btEdit").PerformClick();
+            });
+            f.Close();
+        });
+        Assert.Equal(new[] { "โปรแกรมได้ทำการแก้ไขข้อมูลซื้อ เรียบร้อยแล้ว." }, messages);
+        Assert.Equal("1|1|1|50.0000|50.0000", Scalar(myClass, "SELECT CAST(Old.Status AS varchar) + '|' + CAST(New.DocNumber AS varchar) + '|' + CAST(New.EditCount AS varchar) + '|' + CAST(New.TotalPrice AS varchar) + '|' + CAST(New.PaidMoney AS varchar) FROM Buy Old, Buy New WHERE Old.BuyNumber = 1 AND New.BuyNumber = 2 AND New.Status IS NULL"));
+        Assert.Equal(5m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
+    }
+
+    [Fact]
+    public void BillLeftOwingIsPaidInCashFromThePurchaseList()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb16pay");
+        string[] messages = null;
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            Assert.Equal(new[] { "ยังมียอดค้างชำระคงเหลือ คุณต้องทำรายการต่อหรือไม่?", "โปรแกรมได้ทำการบันทึกข้อมูลซื้อ เรียบร้อยแล้ว." }, ReceiveGoods(myClass, false));
+            Assert.Equal(0m, Convert.ToDecimal(Scalar(myClass, "SELECT PaidMoney FROM Buy")));
+            // Buy > Buy View: the bill selected, Pay opens fPayMoney, paid in cash
+            fBuyDetail f = new fBuyDetail { myClass = myClass, lLoginONumber = 1 };
+            messages = AnsweringYes(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btSearch").PerformClick();
+                using (OnDialog<fPayMoney>(p => PayAllInCashOrNothing(myClass, p, true)))
+                    Control<Button>(f, "btPay").PerformClick();
+            });
+            f.Close();
+        });
+        Assert.Equal(new[] { "โปรแกรมได้ทำการบันทึกรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal("30.0000|1", Scalar(myClass, "SELECT CAST(PaidMoney AS varchar) + '|' + CAST(Paid AS varchar) FROM Buy"));
+        Assert.Equal("5|30.0000", Scalar(myClass, "SELECT CAST(CashPay.SupplierNumber AS varchar) + '|' + CAST(CashPayD.PayMoney AS varchar) FROM CashPayD JOIN CashPay ON CashPay.ID = CashPayD.ID WHERE CashPayD.BuyNumber = 1"));
+    }
+
+    [Fact]
+    public void GoodsReceivedThroughFBuyLandInBuyBuyDAndTheStockViews()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb16rcv");
+        string[] messages = null;
+        OutsideLibrariesTests.RunWithin(120, () => messages = ReceiveGoods(myClass));
+        Assert.Equal(new[] { "โปรแกรมได้ทำการบันทึกข้อมูลซื้อ เรียบร้อยแล้ว." }, messages);
+        Assert.Equal("5|INV-1|30.0000|30.0000", Scalar(myClass, "SELECT CAST(SupplierNumber AS varchar) + '|' + BillNumber + '|' + CAST(TotalPrice AS varchar) + '|' + CAST(PaidMoney AS varchar) FROM Buy"));
+        Assert.Equal("7|3.0000|10.0000", Scalar(myClass, "SELECT CAST(PN AS varchar) + '|' + CAST(Number AS varchar) + '|' + CAST(Price AS varchar) FROM BuyD"));
+        Assert.Equal(30m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(PayMoney) FROM CashPayD WHERE Status IS NULL")));
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            // the stock view (Stock > Stock) and the stock at a date find the 3 pens received
+            fStock fS = new fStock { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => { fS.Show(); Control<Button>(fS, "btSearch").PerformClick(); }));
+            Assert.Equal(new object[] { 7, 3m }, new[] { fS.dtGStock.GetRow(0).Cells["PN"].Value, Convert.ToDecimal(fS.dtGStock.GetRow(0).Cells["Number"].Value) });
+            fS.Close();
+            fStockViewByDate fD = new fStockViewByDate { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => { fD.Show(); Control<Button>(fD, "btSearch").PerformClick(); }));
+            Assert.Equal(3m, Convert.ToDecimal(fD.dtG01.GetRow(0).Cells["NumStock1"].Value));
+            fD.Close();
+        });
+    }
+
+    [Fact]
+    public void ReceiptCancelledInThePurchaseListTakesItsGoodsOutOfStockAndItsCashBack()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb16cancel");
+        string[] messages = null;
+        object oGridStatus = null;
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            ReceiveGoods(myClass);
+            // Buy > Buy View: the bill is listed; Delete with none selected gets the form's message, then the bill is cancelled
+            fBuyDetail f = new fBuyDetail { myClass = myClass, lLoginONumber = 1 };
+            messages = AnsweringYes(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btSearch").PerformClick();
+                Assert.Equal(1, f.dtGBuy.RowCount);
+                f.dtGBuy.SelectedItems.Clear();
+                Control<Button>(f, "btDelete").PerformClick();
+                f.dtGBuy.Row = 0;
+                Control<Button>(f, "btDelete").PerformClick();
+            });
+            oGridStatus = f.dtGBuy.GetRow(0).Cells["Status"].Value;
+            f.Close();
+        });
+        Assert.Equal(new[] { "กรุณาเลือกรายการที่ต้องการ ลบ ก่อนกดปุ่ม Delete (ลบ)", "คุณต้องการยกเลิกรายการ ซื้อ ที่ได้เลือกไว้ ใช่หรือไม่?", "โปรแกรมได้ทำการลบรายการ เสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal(1, Convert.ToInt32(oGridStatus));
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM Buy")));
+        Assert.Equal(0L, Convert.ToInt64(Scalar(myClass, "SELECT COUNT(*) FROM Stock WHERE PN = 7")));
+        Assert.Equal(0L, Convert.ToInt64(Scalar(myClass, "SELECT COUNT(*) FROM CashPayD WHERE Status IS NULL")));
+    }
+
+    [Fact]
+    public void PurchaseOrderSavedThroughFPOIsListedAndReceivedFromThePurchaseOrderView()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb16po");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Supplier", "SupplierNumber", 5, "Name", "Alpha Trading", "Status", DBNull.Value, "CurrencyID", 1);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Blue Pen", "Barcode", "885001", "ProductCode", "P7", "SUnit", "ชิ้น", "Status", DBNull.Value);
+        }
+        string[] messages = null;
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            // Buy > Purchase Order: OK without a supplier gets the form's message
+            fPO f = new fPO { myClass = myClass, lLoginONumber = 1 };
+            messages = StandIns.ClosingMessageBoxes(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btOK").PerformClick();
+                f.lSupplierNumber = 5;
+                f.lbSupplierName.Text = "Alpha Trading";
+                // one line by barcode, then quantity and price typed into the grid
+                using (OnDialog<fPOAddBarcode>(d =>
+                {
+                    Control<TextBox>(d, "tbBarcode").Text = "885001";
+                    typeof(fPOAddBarcode).GetMethod("tbBarcode_KeyPress", Any).Invoke(d, new object[] { null, new KeyPressEventArgs('\r') });
+                    d.Close();
+                }))
+                    Control<Button>(f, "btAddBarcode").PerformClick();
+                DataGridView g = f.dtGProduct;
+                g.Rows[0].Cells["Number"].Value = "4";
+                g.Rows[0].Cells["PriceBD"].Value = "10";
+                Control<Button>(f, "btOK").PerformClick();
+            }).ToArray();
+            Assert.True(f.IsDisposed);
+        });
+        Assert.Equal(new[] { "กรุณาเลือกผู้จำหน่าย ก่อนกดปุ่ม OK", "บันทึกใบสั่งซื้อ Doc Number = 1 เรียบร้อยแล้ว" }, messages);
+        Assert.Equal("5|40.0000", Scalar(myClass, "SELECT CAST(SupplierNumber AS varchar) + '|' + CAST(Money AS varchar) FROM PO WHERE Status IS NULL"));
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            // Buy > Purchase Order View lists it with its line
+            fPODetail d = new fPODetail { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => d.Show()));
+            Assert.Equal(new object[] { 1, "Alpha Trading", 40m }, new[] { d.dtGPO.GetRow(0).Cells["DocNumber"].Value, d.dtGPO.GetRow(0).Cells["SupplierName"].Value, Convert.ToDecimal(d.dtGPO.GetRow(0).Cells["PriceBV"].Value) });
+            Assert.Equal(new object[] { 7, 4m, 10m }, new[] { d.dtGPOD.GetRow(0).Cells["PN"].Value, Convert.ToDecimal(d.dtGPOD.GetRow(0).Cells["Number"].Value), Convert.ToDecimal(d.dtGPOD.GetRow(0).Cells["Price"].Value) });
+            // Receive: fBuy opens with the order's lines and its OK saves the receipt, paid in cash
+            Assert.Equal(new[] { "โปรแกรมได้ทำการบันทึกข้อมูลซื้อ เรียบร้อยแล้ว." }, AnsweringYes(() =>
+            {
+                using (OnDialog<fBuy>(b =>
+                {
+                    using (OnDialog<fPayMoney>(p => PayAllInCashOrNothing(myClass, p, true)))
+                        Control<Button>(b, "btOK").PerformClick();
+                }))
+                    Control<Button>(d, "btReceive").PerformClick();
+            }));
+            Assert.Equal(4m, Convert.ToDecimal(d.dtGPOD.GetRow(0).Cells["NumReceive"].Value));
+            d.Close();
+        });
+        Assert.Equal("1|4.0000|40.0000", Scalar(myClass, "SELECT CAST(Buy.BuyOrderNumber AS varchar) + '|' + CAST(BuyD.Number AS varchar) + '|' + CAST(Buy.TotalPrice AS varchar) FROM Buy JOIN BuyD ON BuyD.BuyNumber = Buy.BuyNumber"));
+        Assert.Equal(4m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
+    }
+
+    [Fact]
+    public void GoodsReturnedOnASupplierCreditNoteLeaveStockAndComeBackWhenItIsCancelledInTheList()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb16cn");
+        string[] messages = null;
+        bool bClosed = false;
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            ReceiveGoods(myClass);
+            // Buy > Credit Note Supplier (against a buy invoice): OK with nothing gets the form's message,
+            // then the invoice's line is picked in fBuyItemDetail, and the note saved (not printed)
+            fCNSupplier f = new fCNSupplier { myClass = myClass, lLoginONumber = 1, m_lReferType = 0 };
+            messages = Answering(strText => strText.StartsWith("คุณต้องการ พิมพ์") ? DialogResult.No : DialogResult.Yes, () =>
+            {
+                f.Show();
+                Control<Button>(f, "btOK").PerformClick();
+                using (OnDialog<fBuyItemDetail>(d => { d.dtG01.Row = 0; Control<Button>(d, "btOK").PerformClick(); }))
+                    Control<Button>(f, "btAdd").PerformClick();
+                f.tbBillNumber.Text = "CN-1";
+                f.tbComment.Text = "damaged";
+                f.cbCNType.SelectedIndex = 0;   // return goods
+                Control<Button>(f, "btOK").PerformClick();
+            });
+            bClosed = f.IsDisposed;
+        });
+        Assert.Equal(new[] { "กรุณาระบุผู้จำหน่ายก่อนที่จะกดปุ่ม OK !", "คุณต้องการบันทึก ใบลดหนี้ ตามรายการที่ได้ทำไว้ใ ช่หรือไม่ ?", "โปรแกรมได้ทำการบันทึกข้อมูล ใบลดหนี้ผู้จำหน่าย เรียบร้อยแล้ว.", "คุณต้องการ พิมพ์ใบลดหนี้ผู้จำหน่ายหรือไม่?" }, messages);
+        Assert.True(bClosed, "fCNSupplier closes after the save");
+        Assert.Equal("5|1|30.0000", Scalar(myClass, "SELECT CAST(SupplierNumber AS varchar) + '|' + CAST(BuyNumber AS varchar) + '|' + CAST(TotalPrice AS varchar) FROM CNSupplier WHERE Status IS NULL"));
+        Assert.Equal("7|3.0000", Scalar(myClass, "SELECT CAST(PN AS varchar) + '|' + CAST(Number AS varchar) FROM CNSupplierD"));
+        // the 3 pens went back to the supplier: nothing of them is left in stock
+        Assert.Equal(0m, Convert.ToDecimal(Scalar(myClass, "SELECT COALESCE(SUM(Number), 0) FROM Stock WHERE PN = 7")));
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            // Buy > Credit Note Supplier View lists the note
+            fCNSupplierDetail d = new fCNSupplierDetail { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => { d.Show(); Control<Button>(d, "btSearch").PerformClick(); }));
+            Assert.Equal(1, d.dtGCNSupplier.RowCount);
+            Assert.Equal(new object[] { "CN-1", 30m }, new object[] { Convert.ToString(d.dtGCNSupplier.GetRow(0).Cells["BillNumber"].Value).TrimEnd(), Convert.ToDecimal(d.dtGCNSupplier.GetRow(0).Cells["TotalPrice"].Value) });
+            Assert.Equal(3m, Convert.ToDecimal(d.dtGProduct.GetRow(0).Cells["Number"].Value));
+            // cancelling the note there brings the pens back into stock
+            Assert.Equal(new[] { "คุณต้องการยกเลิกรายการ ลดหนี้ ที่ได้เลือกไว้ ใช่หรือไม่?\n", "โปรแกรมได้ทำการยกเลิกรายการ เสร็จเรียบร้อยแล้ว" }, AnsweringYes(() => Control<Button>(d, "btDelete").PerformClick()));
+            d.Close();
+        });
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM CNSupplier")));
+        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
+    }
+
+    [Fact]
+    public void CreditNoteWithoutInvoiceTakesTheTypedQuantityOutOfStock()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb16cnnr");
+        string[] messages = null;
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            ReceiveGoods(myClass);
+            // Buy > Credit Note Supplier No Refer: "+2" then the product code adds 2 pens from stock
+            fCNSupplier f = new fCNSupplier { myClass = myClass, lLoginONumber = 1, m_lReferType = 1 };
+            messages = Answering(strText => strText.StartsWith("คุณต้องการ พิมพ์") ? DialogResult.No : DialogResult.Yes, () =>
+            {
+                f.Show();
+                f.lSupplierNumber = 5;
+                f.lbSupplierName.Text = "Alpha Trading";
+                foreach (string strInput in new[] { "+2", "P7" })
+                {
+                    f.tbAutoInput.Text = strInput;
+                    typeof(fCNSupplier).GetMethod("tbAutoInput_KeyPress", Any).Invoke(f, new object[] { f.tbAutoInput, new KeyPressEventArgs('\r') });
+                }
+                f.tbBillNumber.Text = "CN-2";
+                f.tbComment.Text = "wrong colour";
+                Control<Button>(f, "btOK").PerformClick();
+            });
+        });
+        Assert.Equal(new[] { "คุณต้องการบันทึก ใบลดหนี้ ตามรายการที่ได้ทำไว้ใ ช่หรือไม่ ?", "โปรแกรมได้ทำการบันทึกข้อมูล ใบลดหนี้ผู้จำหน่าย เรียบร้อยแล้ว.", "คุณต้องการ พิมพ์ใบลดหนี้ผู้จำหน่ายหรือไม่?" }, messages);
+        Assert.Equal("1|7|2.0000", Scalar(myClass, "SELECT CAST(CNSupplier.ReferType AS varchar) + '|' + CAST(PN AS varchar) + '|' + CAST(Number AS varchar) FROM CNSupplierD JOIN CNSupplier ON CNSupplier.ID = CNSupplierD.ID"));
+        Assert.Equal(1m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
     }
 
     static fPayMoney NewPayMoney(MyClass myClass, decimal dTotal)

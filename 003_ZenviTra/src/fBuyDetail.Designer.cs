@@ -206,6 +206,7 @@ namespace ZenviTra
             this.btEdit.Size = new System.Drawing.Size(110, 23);
             this.btEdit.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.btEdit.Name = "btEdit";
+            this.btEdit.Click += new System.EventHandler(this.btEdit_Click);
             this.btEdit.TabIndex = 8;
             this.btEdit.Text = "&Edit (แก้ไข)";
             // 
@@ -237,6 +238,7 @@ namespace ZenviTra
             this.btPay.Name = "btPay";
             this.btPay.TabIndex = 11;
             this.btPay.Text = "Pay";
+            this.btPay.Click += new System.EventHandler(this.btPay_Click);
             // 
             // btPrintBarcodeProduct
             // 
@@ -246,6 +248,7 @@ namespace ZenviTra
             this.btPrintBarcodeProduct.Name = "btPrintBarcodeProduct";
             this.btPrintBarcodeProduct.TabIndex = 12;
             this.btPrintBarcodeProduct.Text = "Print Barcode Product";
+            this.btPrintBarcodeProduct.Click += new System.EventHandler(this.btPrintBarcode_Click);
             // 
             // btEditPrice
             // 
@@ -1113,6 +1116,7 @@ namespace ZenviTra
             this.cbResetLayoutToDefault,
             this.ctCopyCell});
             this.ctMenuStrip.Name = "ctMenuStrip";
+            this.ctMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(this.ctMenuStrip_Opening);
             this.ctCopy.Name = "ctCopy";
             this.ctCopy.Text = "Copy to Clipboard";
             this.ctCopy.Click += new System.EventHandler(this.ctCopy_Click);
