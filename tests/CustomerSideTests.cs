@@ -293,6 +293,56 @@ public class CustomerSideTests
     }
 
     [Fact]
+    public void CreditBillPaidByChequeFromTheSalesListIsListedAmongTheChequesReceived()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtc15cheque");
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.LoadOfficerLimitSearchDataSet(1);
+        myClass.GetBranchProperty(myClass.BranchNumber, myClass.DefaultPropertyDataSet);
+        // the other-receipts add-on, as the ALPA check leaves it when the add-on is bought
+        myClass.bCanUseOtherReceive = true;
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "BFI", "BFINumber", 4, "Name", "KBank", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "ACME", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "ClientNumber", (int)myClass.m_lClientNumber, "SellNumber", 1, "DocNumber", 1, "CustomerNumber", 5, "Credit", 30,
+                "TotalPrice", 700m, "PaidMoney", 0m, "Paid", 0, "DateTime", DateTime.Now, "Status", DBNull.Value);
+        }
+        // Sell > Sell View, the bill picked, Receive: a cheque of 1,000 (no. 123456) of which 700 pays the bill
+        fSellDetail f = new fSellDetail { myClass = myClass, lLoginONumber = 1 };
+        List<string> messages = new List<string>();
+        AnsweringForms(d =>
+        {
+            if (d is fReceiveMoney) Control<Button>(d, "btCheque").PerformClick();
+            else if (d is fCReceiveAddEdit c)
+            {
+                Control<ComboBox>(c, "cbBFI").SelectedIndex = 1;
+                c.tbChequeNumber.Text = "123456";
+                c.tbChequeMoney.Text = "1000";
+                c.tbMoney.Text = "700";
+                Control<Button>(c, "btOK").PerformClick();
+            }
+            else if (d.GetType().Name == "MessageBoxForm") { messages.Add((string)d.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)); d.Close(); }
+        }, () =>
+        {
+            f.Show();
+            Control<Button>(f, "btSearch").PerformClick();
+            f.dtGSell.SelectedItems.Add(0);
+            Control<Button>(f, "btReceive").PerformClick();
+        });
+        Assert.Equal(new[] { "โปรแกรมได้ทำการบันทึกรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal("1 700.0000 2", Convert.ToString(Scalar(myClass, "SELECT CAST(Paid AS VARCHAR) + ' ' + CAST(PaidMoney AS VARCHAR) + ' ' + CAST(PayType AS VARCHAR) FROM Sell WHERE SellNumber = 1")));
+        // Money > cheques received: the cheque of the customer at its bank, its 700 used on bill 1
+        fCReceive fC = new fCReceive { myClass = myClass, lLoginONumber = 1 };
+        fC.Show();
+        Control<Button>(fC, "btSearch").PerformClick();
+        Assert.Equal("ACME KBank 123456 1000.0000", string.Join(" ", new[] { "CustomerName", "BFIName", "ChequeNumber", "MoneyReceive" }.Select(c => Convert.ToString(fC.dtGMain.GetRow(0).Cells[c].Value))));
+        Assert.Equal(700m, Scalar(myClass, "SELECT MoneyReceive FROM CReceiveD WHERE ID = 1 AND SellNumber = 1 AND Status IS NULL"));
+        fC.Close();
+    }
+
+    [Fact]
     public void MoneyCardToppedUpAndRefundedFromTheSellMenuGoesThroughItsStatementAndTheDrawer()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtb15topup");
