@@ -343,6 +343,49 @@ public class CustomerSideTests
     }
 
     [Fact]
+    public void CreditBillPaidFromAdvanceMoneyTakesNoMoreThanTheAdvanceBalanceAndBooksItsUse()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtc15advance");
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.LoadOfficerLimitSearchDataSet(1);
+        myClass.GetBranchProperty(myClass.BranchNumber, myClass.DefaultPropertyDataSet);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            // customer 5 paid 500 in advance (the latest CustomerACN row holds the balance); a credit bill of 700
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "ACME", "AdvanceCN", 500m, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "CustomerACN", "CustomerNumber", 5, "ID", 1, "Type", 1, "SellNumber", DBNull.Value, "SellBranchNumber", 0, "MoneyIn", 500m, "Balance", 500m, "Comment", DBNull.Value, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "ClientNumber", (int)myClass.m_lClientNumber, "SellNumber", 1, "DocNumber", 1, "CustomerNumber", 5, "Credit", 30,
+                "TotalPrice", 700m, "PaidMoney", 0m, "Paid", 0, "DateTime", DateTime.Now, "Status", DBNull.Value);
+        }
+        // Sell > Sell View, the bill picked, Receive: 700 asked from the advance money (refused, above its 500), then 500 and 200 in cash
+        fSellDetail f = new fSellDetail { myClass = myClass, lLoginONumber = 1 };
+        List<string> messages = new List<string>();
+        AnsweringForms(d =>
+        {
+            if (d is fReceiveMoney) { Control<Button>(d, "btAdvanceCN").PerformClick(); Control<Button>(d, "btCash").PerformClick(); }
+            else if (d is fACNCustomerReceive a)
+            {
+                foreach (string strMoney in new[] { "700", "500" }) { Control<TextBox>(a, "tbMoney").Text = strMoney; Control<Button>(a, "btOK").PerformClick(); }
+            }
+            else if (d is fReceiveCash rc) { rc.tbCash.Text = "200"; Control<Button>(rc, "btOK").PerformClick(); }
+            else if (d is fChangeMoney) d.Close();
+            else if (d.GetType().Name == "MessageBoxForm") { messages.Add((string)d.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)); d.Close(); }
+        }, () =>
+        {
+            f.Show();
+            Control<Button>(f, "btSearch").PerformClick();
+            f.dtGSell.SelectedItems.Add(0);
+            Control<Button>(f, "btReceive").PerformClick();
+        });
+        Assert.Equal(new[] { "จำนวนเงินที่ใช้หักบิลขาย ต้องไม่มากกว่า เงินชำระล่วงหน้าคงเหลือ (500.00)!", "โปรแกรมได้ทำการบันทึกรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal("1 700.0000 257", Convert.ToString(Scalar(myClass, "SELECT CAST(Paid AS VARCHAR) + ' ' + CAST(PaidMoney AS VARCHAR) + ' ' + CAST(PayType AS VARCHAR) FROM Sell WHERE SellNumber = 1")));
+        // the use of the advance, as fCustomerACN lists it: type 3, 500 out for bill 1, nothing left
+        Assert.Equal("3 1 500.0000 0.0000", Convert.ToString(Scalar(myClass, "SELECT CAST(Type AS VARCHAR) + ' ' + CAST(SellNumber AS VARCHAR) + ' ' + CAST(MoneyOut AS VARCHAR) + ' ' + CAST(Balance AS VARCHAR) FROM CustomerACN WHERE CustomerNumber = 5 AND ID = 2")));
+        Assert.Equal(0m, Scalar(myClass, "SELECT AdvanceCN FROM Customer WHERE CustomerNumber = 5"));
+    }
+
+    [Fact]
     public void MoneyCardToppedUpAndRefundedFromTheSellMenuGoesThroughItsStatementAndTheDrawer()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtb15topup");
