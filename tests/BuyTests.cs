@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
@@ -160,6 +161,54 @@ public class BuyTests
         Assert.Equal(new[] { "โปรแกรมได้ทำการบันทึกรายการเสร็จเรียบร้อยแล้ว" }, messages);
         Assert.Equal("30.0000|1", Scalar(myClass, "SELECT CAST(PaidMoney AS varchar) + '|' + CAST(Paid AS varchar) FROM Buy"));
         Assert.Equal("5|30.0000", Scalar(myClass, "SELECT CAST(CashPay.SupplierNumber AS varchar) + '|' + CAST(CashPayD.PayMoney AS varchar) FROM CashPayD JOIN CashPay ON CashPay.ID = CashPayD.ID WHERE CashPayD.BuyNumber = 1"));
+    }
+
+    [Fact]
+    public void BillLeftOwingIsPaidByChequeFromThePurchaseList()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtc16chq");
+        string[] messages = null;
+        fCPay l = null;
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            ReceiveGoods(myClass, false);
+            using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+            {
+                conn.Open();
+                OutsideLibrariesTests.InsertRow(conn, "BFI", "BFINumber", 3, "Name", "Krungthai", "Comment", DBNull.Value, "Status", DBNull.Value);
+            }
+            myClass.bCanUseOtherPay = true;   // the other-pay add-on, as the ALPA check leaves it when the add-on is bought
+            // Buy > Buy View: Pay, then fPayMoney's Cheque button; the cheque of 50 pays the 30 owed
+            fBuyDetail f = new fBuyDetail { myClass = myClass, lLoginONumber = 1 };
+            messages = AnsweringYes(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btSearch").PerformClick();
+                using (OnDialog<fPayMoney>(p =>
+                {
+                    using (OnDialog<fCPayAddEdit>(c =>
+                    {
+                        Control<ComboBox>(c, "cbBFI").SelectedIndex = 1;
+                        c.tbChequeNumber.Text = "0012345";
+                        c.tbChequeMoney.Text = "50";
+                        c.tbMoney.Text = "30";
+                        Control<Button>(c, "btOK").PerformClick();
+                    }))
+                        Control<Button>(p, "btCheque").PerformClick();
+                }))
+                    Control<Button>(f, "btPay").PerformClick();
+                f.Close();
+                // Money > Cheque Pay lists the cheque and the bill it paid
+                l = new fCPay { myClass = myClass, lLoginONumber = 1 };
+                l.Show();
+                l.Close();
+            });
+        });
+        Assert.Equal(new[] { "โปรแกรมได้ทำการบันทึกรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal("30.0000|1|2", Scalar(myClass, "SELECT CAST(PaidMoney AS varchar) + '|' + CAST(Paid AS varchar) + '|' + CAST(PayType AS varchar) FROM Buy"));
+        DataRow r = l.MainDataSet.Tables["Main"].Rows.Cast<DataRow>().Single();
+        Assert.Equal("Alpha Trading|Krungthai|0012345|50.0000", string.Join("|", r["SupplierName"], r["BFIName"], r["ChequeNumber"], r["ChequeMoney"]));
+        Assert.Equal("INV-1|30.0000", string.Join("|", l.DetailDataSet.Tables["Detail"].Rows.Cast<DataRow>().Select(d => d["BillNumber"] + "|" + d["Money"])));
     }
 
     [Fact]

@@ -286,7 +286,7 @@ namespace ZenviTra
 				{
 					rowNew = fParent.ChequeDataSet.Tables["Cheque"].NewRow();
 					rowNew["ID"] = 0;
-					rowNew["BranchNumber"] = lBranchNumber;
+					rowNew["BranchNumber"] = 0;	// 0 and 0: a new cheque to the saves (fBuyDetail's pay), which find an issued one by bank and number
 				}
 				else
 				{
