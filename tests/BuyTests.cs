@@ -212,6 +212,58 @@ public class BuyTests
     }
 
     [Fact]
+    public void BillLeftOwingIsPaidByTransferFromTheShopsBankAccount()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtc16trf");
+        string[] messages = null;
+        fTransferPay l = null;
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            ReceiveGoods(myClass, false);
+            using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+            {
+                conn.Open();
+                OutsideLibrariesTests.InsertRow(conn, "BFI", "BFINumber", 3, "Name", "Krungthai", "Comment", DBNull.Value, "Status", DBNull.Value);
+                OutsideLibrariesTests.InsertRow(conn, "BankAccount", "ID", 1, "BFINumber", 3, "BFIBranchName", DBNull.Value, "AccountNumber", "111-2", "AccountName", "Shop", "Status", DBNull.Value);
+            }
+            myClass.bCanUseOtherPay = true;   // the other-pay add-on, as the ALPA check leaves it when the add-on is bought
+            // Buy > Buy View: Pay, then Transfer: 30 from the shop's account (picked in fBankAccount) to the supplier's, 15 bank charge
+            fBuyDetail f = new fBuyDetail { myClass = myClass, lLoginONumber = 1 };
+            messages = AnsweringYes(() =>
+            {
+                f.Show();
+                Control<Button>(f, "btSearch").PerformClick();
+                using (OnDialog<fPayMoney>(p =>
+                {
+                    using (OnDialog<fTransferPayAddEdit>(t =>
+                    {
+                        using (OnDialog<fBankAccount>(b => Control<Button>(b, "btOK").PerformClick()))
+                            Control<Button>(t, "btSelectAccount").PerformClick();
+                        Control<ComboBox>(t, "cbBFI").SelectedIndex = 1;
+                        t.tbAccountNumber.Text = "999-8";
+                        t.tbTransferMoney.Text = "30";
+                        t.tbBankCharge.Text = "15";
+                        t.tbMoney.Text = "30";
+                        Control<Button>(t, "btOK").PerformClick();
+                    }))
+                        Control<Button>(p, "btTransfer").PerformClick();
+                }))
+                    Control<Button>(f, "btPay").PerformClick();
+                f.Close();
+                // Money > Transfer Pay lists the transfer and the bill it paid
+                l = new fTransferPay { myClass = myClass, lLoginONumber = 1 };
+                l.Show();
+                l.Close();
+            });
+        });
+        Assert.Equal(new[] { "โปรแกรมได้ทำการบันทึกรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal("30.0000|1|4", Scalar(myClass, "SELECT CAST(PaidMoney AS varchar) + '|' + CAST(Paid AS varchar) + '|' + CAST(PayType AS varchar) FROM Buy"));
+        DataRow r = l.MainDataSet.Tables["Main"].Rows.Cast<DataRow>().Single();
+        Assert.Equal("Alpha Trading|Krungthai|111-2|999-8|30.0000|15.0000", string.Join("|", r["SupplierName"], r["FromBankName"], r["FromAccountNumber"], r["ToAccountNumber"], r["TransferMoney"], r["BankCharge"]));
+        Assert.Equal("INV-1|30.0000", string.Join("|", l.DetailDataSet.Tables["Detail"].Rows.Cast<DataRow>().Select(d => d["BillNumber"] + "|" + d["PayMoney"])));
+    }
+
+    [Fact]
     public void GoodsReceivedThroughFBuyLandInBuyBuyDAndTheStockViews()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtb16rcv");

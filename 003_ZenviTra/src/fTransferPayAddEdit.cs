@@ -124,7 +124,6 @@ namespace ZenviTra
 			cnSql.Close();
 			this.Cursor = Cursors.Default;
 
-			cbAccountType.Items.Add("ไม่ระบุประเภทบัญชี");
 			for (int E = 0; E < myClass.m_strBankAccountType.Length; E++)
 			{
 				cbAccountType.Items.Add(myClass.m_strBankAccountType[E]);
@@ -144,7 +143,7 @@ namespace ZenviTra
 				btOK.Text = "&OK (แก้ไข)";
 				this.Text = "Transfer Pay Edit (แก้ไขข้อมูลการโอนเงิน)";
 				cbBFI.SelectedValue = (int)lBFINumber;
-				cbAccountType.SelectedIndex = (m_iAccountType + 1 >= 0 && m_iAccountType + 1 < cbAccountType.Items.Count) ? m_iAccountType + 1 : 0;
+				cbAccountType.SelectedIndex = (m_iAccountType >= 0 && m_iAccountType < cbAccountType.Items.Count) ? m_iAccountType : 0;
 			}
 			ShowRemainPay();
 			m_bDocbBFI_SelectedIndexChanged = true;
@@ -199,7 +198,7 @@ namespace ZenviTra
 				tbBFIBranchName.Text = f.m_strBFIBranchName;
 				tbAccountNumber.Text = f.m_strAccountNumber;
 				tbAccountName.Text = f.m_strAccountName;
-				cbAccountType.SelectedIndex = (f.m_lAccountType + 1 >= 0 && f.m_lAccountType + 1 < cbAccountType.Items.Count) ? (int)f.m_lAccountType + 1 : 0;
+				cbAccountType.SelectedIndex = (f.m_lAccountType >= 0 && f.m_lAccountType < cbAccountType.Items.Count) ? (int)f.m_lAccountType : 0;
 			}
 		}
 
@@ -365,7 +364,7 @@ namespace ZenviTra
 				rowNew["ToBFIName"] = cbBFI.Text;
 				rowNew["ToAccountNumber"] = tbAccountNumber.Text.Trim();
 				rowNew["ToAccountName"] = tbAccountName.Text;
-				rowNew["ToAccountType"] = cbAccountType.SelectedIndex - 1;
+				rowNew["ToAccountType"] = cbAccountType.SelectedIndex;
 				rowNew["ToBFIBranchName"] = tbBFIBranchName.Text;
 				rowNew["TransferMoney"] = Convert.ToDecimal(tbTransferMoney.Text);
 				rowNew["BankCharge"] = Convert.ToDecimal(tbBankCharge.Text);
