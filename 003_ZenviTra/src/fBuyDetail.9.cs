@@ -342,29 +342,9 @@ namespace ZenviTra
         {
             long buyNumber = 0;
             long branchNumber = 0;
-            string supplierName = "";
-            string billNumber = "";
             long docNumber = 0;
             string message = "";
-            bool flag = true;
-            if (flag && this.dtGBuy.SelectedItems.Count != 1)
-            {
-                flag = false;
-                message = "กรุณาเลือกรายการที่ต้องการ แก้ไข เพียง 1 รายการ ก่อนกดปุ่ม Edit";
-            }
-            if (flag)
-            {
-                branchNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BranchNumber"].Value);
-                buyNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BuyNumber"].Value);
-                docNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["DocNumber"].Value);
-                supplierName = Convert.ToString(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["SupplierName"].Value).TrimEnd(new char[0]);
-                billNumber = Convert.ToString(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BillNumber"].Value).TrimEnd(new char[0]);
-                if ((long)branchNumber != this.myClass.BranchNumber)
-                {
-                    flag = false;
-                    message = "ไม่สามารถแก้ไขรายการ Buy ID=" + buyNumber.ToString() + "\nDoc Number = " + docNumber.ToString() + "\nผู้ขาย=" + supplierName + "\nบิลเลขที่=" + billNumber + "\nเพราะว่าเป็นบิลซื้อของสาขาอื่น !";
-                }
-            }
+            bool flag = this.CheckSelectedOwnBranchBill("กรุณาเลือกรายการที่ต้องการ แก้ไข เพียง 1 รายการ ก่อนกดปุ่ม Edit", out branchNumber, out buyNumber, out docNumber, out _, out _, out message);
             if (flag && !this.CheckCanDelete(branchNumber, buyNumber, out message))
             {
                 flag = false;
@@ -391,18 +371,57 @@ namespace ZenviTra
                 }
                 sqlDataReader.Close();
                 sqlConnection.Close();
-                fBuy.WindowState = FormWindowState.Maximized;
-                fBuy.myClass = this.myClass;
-                fBuy.lLoginONumber = this.lLoginONumber;
-                fBuy.ShowDialog();
-                if (fBuy.bIsSave)
-                {
-                    this.ClearViewData();
-                    this.btSearchClick();
-                }
+                this.ShowBuyAndReload(fBuy);
             }
             if (!flag && message != "")
                 MessageBox.Show(message, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
+
+        /// <summary>
+        /// The checks the purchase list's Edit and Edit Price make first: exactly one selected bill,
+        /// and a bill of the user's own branch; gives the bill's numbers, or the message why not.
+        /// </summary>
+        private bool CheckSelectedOwnBranchBill(string strSelectOneMessage, out long branchNumber, out long buyNumber, out long docNumber, out string supplierName, out string billNumber, out string message)
+        {
+            supplierName = billNumber = "";
+            branchNumber = buyNumber = docNumber = 0;
+            message = "";
+            bool flag = true;
+            if (flag && this.dtGBuy.SelectedItems.Count != 1)
+            {
+                flag = false;
+                message = strSelectOneMessage;
+            }
+            if (flag)
+            {
+                // Uses the selected item's position here, while the print handlers use the grid's
+                // current row.
+                branchNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BranchNumber"].Value);
+                buyNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BuyNumber"].Value);
+                docNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["DocNumber"].Value);
+                supplierName = Convert.ToString(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["SupplierName"].Value).TrimEnd(new char[0]);
+                billNumber = Convert.ToString(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BillNumber"].Value).TrimEnd(new char[0]);
+                if ((long)branchNumber != this.myClass.BranchNumber)
+                {
+                    flag = false;
+                    message = "ไม่สามารถแก้ไขรายการ Buy ID=" + buyNumber.ToString() + "\nDoc Number = " + docNumber.ToString() + "\nผู้ขาย=" + supplierName + "\nบิลเลขที่=" + billNumber + "\nเพราะว่าเป็นบิลซื้อของสาขาอื่น !";
+                }
+            }
+            return flag;
+        }
+
+        /// <summary>Opens fBuy as set up by Edit or Edit Price; the list is searched again only when fBuy reports a save.</summary>
+        private void ShowBuyAndReload(fBuy fBuy)
+        {
+            fBuy.WindowState = FormWindowState.Maximized;
+            fBuy.myClass = this.myClass;
+            fBuy.lLoginONumber = this.lLoginONumber;
+            fBuy.ShowDialog();
+            if (fBuy.bIsSave)
+            {
+                this.ClearViewData();
+                this.btSearchClick();
+            }
         }
 
         private void btEditPrice_Click(object sender, EventArgs e)
@@ -422,27 +441,7 @@ namespace ZenviTra
             string billNumber = "";
             long docNumber = 0;
             string message = "";
-            bool flag = true;
-            if (flag && this.dtGBuy.SelectedItems.Count != 1)
-            {
-                flag = false;
-                message = "กรุณาเลือกรายการที่ต้องการ แก้ไขราคา เพียง 1 รายการ ก่อนกดปุ่ม Edit Price";
-            }
-            if (flag)
-            {
-                // Uses the selected item's position here, while the print handlers use the grid's
-                // current row.
-                branchNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BranchNumber"].Value);
-                buyNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BuyNumber"].Value);
-                docNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["DocNumber"].Value);
-                supplierName = Convert.ToString(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["SupplierName"].Value).TrimEnd(new char[0]);
-                billNumber = Convert.ToString(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BillNumber"].Value).TrimEnd(new char[0]);
-                if ((long)branchNumber != this.myClass.BranchNumber)
-                {
-                    flag = false;
-                    message = "ไม่สามารถแก้ไขรายการ Buy ID=" + buyNumber.ToString() + "\nDoc Number = " + docNumber.ToString() + "\nผู้ขาย=" + supplierName + "\nบิลเลขที่=" + billNumber + "\nเพราะว่าเป็นบิลซื้อของสาขาอื่น !";
-                }
-            }
+            bool flag = this.CheckSelectedOwnBranchBill("กรุณาเลือกรายการที่ต้องการ แก้ไขราคา เพียง 1 รายการ ก่อนกดปุ่ม Edit Price", out branchNumber, out buyNumber, out docNumber, out supplierName, out billNumber, out message);
             // On failure the reason from CheckCanEditPrice is wrapped into a message that also
             // names the bill.
             if (flag && !this.CheckCanEditPrice(branchNumber, buyNumber, out message))
@@ -456,17 +455,9 @@ namespace ZenviTra
                 // Mode 3 opens fBuy on the existing bill given by m_lOldBuyNumber.
                 fBuy.lMode = 3L;
                 fBuy.m_lOldBuyNumber = buyNumber;
-                fBuy.WindowState = FormWindowState.Maximized;
-                fBuy.myClass = this.myClass;
-                fBuy.lLoginONumber = this.lLoginONumber;
-                fBuy.ShowDialog();
                 // The list is reloaded only when fBuy reports a save, so the grid shows the edited
                 // prices.
-                if (fBuy.bIsSave)
-                {
-                    this.ClearViewData();
-                    this.btSearchClick();
-                }
+                this.ShowBuyAndReload(fBuy);
             }
             // An empty message means nothing is shown, even when flag is false.
             if (!flag && message != "")
