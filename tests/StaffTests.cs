@@ -23,6 +23,7 @@ public class StaffTests
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtstaff");
         myClass.BranchNumber = 1;
+        myClass.LoadOfficerAccessLevel(1);   // as fMain after the log-in: Admin's rights (fOfficer's Edit)
         fOfficer fList = new fOfficer { myClass = myClass, lLoginONumber = 1 };
         Assert.Empty(StandIns.ClosingMessageBoxes(() => fList.Show()));
         // fOfficer.btAdd_Click
@@ -31,6 +32,7 @@ public class StaffTests
         {
             fAdd.Show();
             fAdd.tbName.Text = "Somchai";
+            fAdd.cbSex.SelectedIndex = 1;
             fAdd.tbSalary.Text = "12000";
             Control<Button>(fAdd, "btOK").PerformClick();
         });
@@ -39,6 +41,15 @@ public class StaffTests
         Assert.Equal(2, Convert.ToInt32(fList.dtGOfficer.GetRow(0).Cells["OfficerNumber"].Value));
         Assert.Equal(12000m, Convert.ToDecimal(Scalar(myClass, "SELECT Salary FROM Officer WHERE Name = 'Somchai'")));
         Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM OfficerBranch WHERE OfficerNumber = 2 AND BranchNumber = 1")));
+
+        // fOfficer's Edit: the dialog opens with the officer's sex selected; sex and name changed
+        int iSexShown = -1;
+        var answers = new System.Collections.Generic.Dictionary<Type, Action<Form>> { [typeof(fOfficerAddEdit)] = d => { fOfficerAddEdit e = (fOfficerAddEdit)d; iSexShown = e.cbSex.SelectedIndex; e.cbSex.SelectedIndex = 0; e.tbName.Text = "Somsak"; Control<Button>(e, "btOK").PerformClick(); } };
+        fList.dtGOfficer.Row = 0;
+        using (RepairDetailTests.Answering(answers))
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(fList, "btEdit").PerformClick()));
+        Assert.Equal(1, iSexShown);
+        Assert.Equal("0 Somsak", Convert.ToString(Scalar(myClass, "SELECT CAST(Sex AS VARCHAR) + ' ' + RTRIM(Name) FROM Officer WHERE OfficerNumber = 2")));
 
         // fOfficer.bSetUserNamePassword_Click: a mistyped confirmation is refused, then the pair is saved
         fSetUserNamePassword fSet = new fSetUserNamePassword { lLoginONumber = 1, myClass = myClass };

@@ -23,6 +23,10 @@ namespace ZenviTra
         public fOfficerAddEdit()
         {
             InitializeComponent();
+            // fOfficer's Edit selects the officer's sex before showing the dialog
+            cbSex.Items.Add("ชาย");
+            cbSex.Items.Add("หญิง");
+            cbSex.SelectedIndex = 0;
         }
 
         private void fOfficerAddEdit_Load(object sender, EventArgs e)
@@ -30,12 +34,6 @@ namespace ZenviTra
             SqlConnection cnn = new SqlConnection(myClass.ConnectionString);
             SqlCommand cmd = cnn.CreateCommand();
             SqlDataAdapter dscmd;
-            if (cbSex.Items.Count == 0)
-            {
-                cbSex.Items.Add("ชาย");
-                cbSex.Items.Add("หญิง");
-                cbSex.SelectedIndex = 0;
-            }
             this.Cursor = Cursors.WaitCursor;
             try
             {
