@@ -124,13 +124,16 @@ public class RestaurantGateTests
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtcar");
         myClass.BranchNumber = 1;
-        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        // the car type, and the district with its province (fDistrictAddEdit's own button opens fProvince), through their list forms from fCar; the add dialogs stay open for the next one and are closed
+        var answers = new Dictionary<Type, Action<Form>>
         {
-            conn.Open();
-            OutsideLibrariesTests.InsertRow(conn, "CarType", "ID", 1, "Name", "รถเก๋ง", "Status", DBNull.Value);
-            OutsideLibrariesTests.InsertRow(conn, "Province", "ID", 1, "Name", "เชียงใหม่", "Status", DBNull.Value);
-            OutsideLibrariesTests.InsertRow(conn, "District", "ID", 1, "ProvinceID", 1, "Name", "เมือง", "Status", DBNull.Value);
-        }
+            [typeof(fCarType)] = f => Control<Button>(f, "btAdd").PerformClick(),
+            [typeof(fCarTypeAddEdit)] = f => { Control<TextBox>(f, "tbName").Text = "รถเก๋ง"; Control<Button>(f, "btOK").PerformClick(); },
+            [typeof(fDistrict)] = f => Control<Button>(f, "btAdd").PerformClick(),
+            [typeof(fDistrictAddEdit)] = f => { Control<Button>(f, "btAddEditProvince").PerformClick(); Control<ComboBox>(f, "cbProvince").SelectedIndex = 1; Control<TextBox>(f, "tbName").Text = "เมือง"; Control<Button>(f, "btOK").PerformClick(); },
+            [typeof(fProvince)] = f => Control<Button>(f, "btAdd").PerformClick(),
+            [typeof(fProvinceAddEdit)] = f => { Control<TextBox>(f, "tbName").Text = "เชียงใหม่"; Control<Button>(f, "btOK").PerformClick(); },
+        };
         fCarCheck fList = new fCarCheck { myClass = myClass, lLoginONumber = 1 };
         var messages = StandIns.ClosingMessageBoxes(() =>
         {
@@ -138,6 +141,12 @@ public class RestaurantGateTests
             // Car: the general customer's car (the customer as fCustomer's picker hands it back)
             fCar fCars = new fCar { myClass = myClass, lLoginONumber = 1 };
             fCars.Show();
+            using (RepairDetailTests.Answering(answers))
+            {
+                Control<Button>(fCars, "btAddEditCarType").PerformClick();
+                Control<Button>(fCars, "btAddEditDistrict").PerformClick();
+            }
+            Assert.Equal("รถเก๋ง|เชียงใหม่|เมือง", fCars.cbCarType.Text + "|" + fCars.cbProvince.Text + "|" + fCars.cbDistrict.Text);
             Control<TextBox>(fCars, "tbLicensePlate").Text = "1กข 234";
             Control<Button>(fCars, "btAdd").PerformClick();   // refused: no machine number, chassis or owner yet
             Control<TextBox>(fCars, "tbMachineNo").Text = "M1";

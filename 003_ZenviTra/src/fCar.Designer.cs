@@ -23,6 +23,7 @@ namespace ZenviTra
             this.tbChassisNo = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.cbCarType = new System.Windows.Forms.ComboBox();
+            this.btAddEditCarType = new System.Windows.Forms.Button();
             this.label5 = new System.Windows.Forms.Label();
             this.lbCustomerName = new System.Windows.Forms.Label();
             this.btSelectCustomer = new System.Windows.Forms.Button();
@@ -32,6 +33,7 @@ namespace ZenviTra
             this.cbProvince = new System.Windows.Forms.ComboBox();
             this.label8 = new System.Windows.Forms.Label();
             this.cbDistrict = new System.Windows.Forms.ComboBox();
+            this.btAddEditDistrict = new System.Windows.Forms.Button();
             this.label9 = new System.Windows.Forms.Label();
             this.cbStatus = new System.Windows.Forms.CheckBox();
             this.btClose = new System.Windows.Forms.Button();
@@ -122,9 +124,18 @@ namespace ZenviTra
             this.cbCarType.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.cbCarType.Location = new System.Drawing.Point(218, 399);
             this.cbCarType.Name = "cbCarType";
-            this.cbCarType.Size = new System.Drawing.Size(410, 23);
+            this.cbCarType.Size = new System.Drawing.Size(250, 23);
             this.cbCarType.TabIndex = 7;
             this.cbCarType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.btAddEditCarType.BackColor = System.Drawing.Color.Violet;
+            this.btAddEditCarType.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.btAddEditCarType.Location = new System.Drawing.Point(474, 399);
+            this.btAddEditCarType.Name = "btAddEditCarType";
+            this.btAddEditCarType.Size = new System.Drawing.Size(154, 23);
+            this.btAddEditCarType.TabIndex = 23;
+            this.btAddEditCarType.Text = "Add / Edit - Car Type";
+            this.btAddEditCarType.UseVisualStyleBackColor = false;
+            this.btAddEditCarType.Click += new System.EventHandler(this.btAddEditCarType_Click);
             this.label5.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.label5.Location = new System.Drawing.Point(12, 428);
             this.label5.Name = "label5";
@@ -181,9 +192,18 @@ namespace ZenviTra
             this.cbDistrict.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.cbDistrict.Location = new System.Drawing.Point(218, 549);
             this.cbDistrict.Name = "cbDistrict";
-            this.cbDistrict.Size = new System.Drawing.Size(410, 23);
+            this.cbDistrict.Size = new System.Drawing.Size(250, 23);
             this.cbDistrict.TabIndex = 16;
             this.cbDistrict.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.btAddEditDistrict.BackColor = System.Drawing.Color.Violet;
+            this.btAddEditDistrict.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.btAddEditDistrict.Location = new System.Drawing.Point(474, 549);
+            this.btAddEditDistrict.Name = "btAddEditDistrict";
+            this.btAddEditDistrict.Size = new System.Drawing.Size(154, 23);
+            this.btAddEditDistrict.TabIndex = 24;
+            this.btAddEditDistrict.Text = "Add / Edit - District";
+            this.btAddEditDistrict.UseVisualStyleBackColor = false;
+            this.btAddEditDistrict.Click += new System.EventHandler(this.btAddEditDistrict_Click);
             this.label9.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.label9.Location = new System.Drawing.Point(12, 578);
             this.label9.Name = "label9";
@@ -243,6 +263,7 @@ namespace ZenviTra
             this.Controls.Add(this.tbChassisNo);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.cbCarType);
+            this.Controls.Add(this.btAddEditCarType);
             this.Controls.Add(this.label5);
             this.Controls.Add(this.lbCustomerName);
             this.Controls.Add(this.btSelectCustomer);
@@ -252,6 +273,7 @@ namespace ZenviTra
             this.Controls.Add(this.cbProvince);
             this.Controls.Add(this.label8);
             this.Controls.Add(this.cbDistrict);
+            this.Controls.Add(this.btAddEditDistrict);
             this.Controls.Add(this.label9);
             this.Controls.Add(this.cbStatus);
             this.Controls.Add(this.btClose);
@@ -280,6 +302,7 @@ namespace ZenviTra
         public System.Windows.Forms.TextBox tbChassisNo;
         private System.Windows.Forms.Label label4;
         public System.Windows.Forms.ComboBox cbCarType;
+        private System.Windows.Forms.Button btAddEditCarType;
         private System.Windows.Forms.Label label5;
         public System.Windows.Forms.Label lbCustomerName;
         public System.Windows.Forms.Button btSelectCustomer;
@@ -289,6 +312,7 @@ namespace ZenviTra
         public System.Windows.Forms.ComboBox cbProvince;
         private System.Windows.Forms.Label label8;
         public System.Windows.Forms.ComboBox cbDistrict;
+        private System.Windows.Forms.Button btAddEditDistrict;
         private System.Windows.Forms.Label label9;
         public System.Windows.Forms.CheckBox cbStatus;
         private System.Windows.Forms.Button btClose;

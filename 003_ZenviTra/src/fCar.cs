@@ -47,12 +47,7 @@ namespace ZenviTra
             try
             {
                 conn.Open();
-                cmd.CommandText = "SELECT CarType.ID,RTRIM(CarType.Name) AS 'Name' FROM CarType WHERE CarType.Status IS NULL ORDER BY CarType.Name ASC";
-                da.Fill(ListDataSet, "CarType");
-                cmd.CommandText = "SELECT Province.ID,RTRIM(Province.Name) AS 'Name' FROM Province WHERE Province.Status IS NULL ORDER BY Province.Name ASC";
-                da.Fill(ListDataSet, "Province");
-                cmd.CommandText = "SELECT District.ID,District.ProvinceID,RTRIM(District.Name) AS 'Name' FROM District WHERE District.Status IS NULL ORDER BY District.Name ASC";
-                da.Fill(ListDataSet, "District");
+                FillLists(da);
                 cbCarType.DisplayMember = "Name";
                 cbCarType.ValueMember = "ID";
                 cbCarType.DataSource = ListDataSet.Tables["CarType"];
@@ -93,6 +88,48 @@ namespace ZenviTra
                 this.Text = "Select Car (เลือกรถ)";
             }
             SearchCar();
+        }
+
+        /// <summary>The car types, provinces and districts in use, into the combo boxes' lists.</summary>
+        private void FillLists(SqlDataAdapter da)
+        {
+            ListDataSet.Clear();
+            da.SelectCommand.CommandText = "SELECT CarType.ID,RTRIM(CarType.Name) AS 'Name' FROM CarType WHERE CarType.Status IS NULL ORDER BY CarType.Name ASC";
+            da.Fill(ListDataSet, "CarType");
+            da.SelectCommand.CommandText = "SELECT Province.ID,RTRIM(Province.Name) AS 'Name' FROM Province WHERE Province.Status IS NULL ORDER BY Province.Name ASC";
+            da.Fill(ListDataSet, "Province");
+            da.SelectCommand.CommandText = "SELECT District.ID,District.ProvinceID,RTRIM(District.Name) AS 'Name' FROM District WHERE District.Status IS NULL ORDER BY District.Name ASC";
+            da.Fill(ListDataSet, "District");
+        }
+
+        /// <summary>Car types, or districts and (through fDistrictAddEdit) provinces, may be added, renamed or taken out of use in the list form, so the lists are read again whatever the result.</summary>
+        private void ShowListAndFillLists(Form f)
+        {
+            f.ShowDialog();
+            try
+            {
+                FillLists(new SqlDataAdapter("", myClass.ConnectionString));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btAddEditCarType_Click(object sender, EventArgs e)
+        {
+            fCarType f = new fCarType();
+            f.lLoginONumber = lLoginONumber;
+            f.myClass = myClass;
+            ShowListAndFillLists(f);
+        }
+
+        private void btAddEditDistrict_Click(object sender, EventArgs e)
+        {
+            fDistrict f = new fDistrict();
+            f.lLoginONumber = lLoginONumber;
+            f.myClass = myClass;
+            ShowListAndFillLists(f);
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
