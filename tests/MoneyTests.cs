@@ -359,14 +359,17 @@ public class MoneyTests
             fCurrency f = new fCurrency { myClass = myClass, lLoginONumber = 1 };
             f.Show();
             Assert.Equal(1, f.dtGCurrency.RowCount);   // บาท, made with the database
+            string strTitle = null;
             Assert.Equal(new[] { "กรุณาป้อนชื่อเงินตราก่อนกดปุ่ม OK!" }, Answering<fCurrencyAddEdit>(() => Control<Button>(f, "btAdd").PerformClick(), d =>
             {
+                strTitle = d.Text;
                 Control<Button>(d, "btOK").PerformClick();
                 d.tbName.Text = "USD";
                 d.tbExchangeRate.Text = "33.5";
                 d.tbExchangeRateSell.Text = "34";
                 Control<Button>(d, "btOK").PerformClick();
             }));
+            Assert.Equal("Add Currency ( เพิ่มรายการเงินตราและอัตรแลกเปลี่ยน )", strTitle);
             Assert.Equal(2, f.dtGCurrency.RowCount);
             Assert.Equal("USD", f.dtGCurrency.GetRow(1).Cells["Name"].Value);
             f.Close();

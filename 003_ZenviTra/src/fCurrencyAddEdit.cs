@@ -63,7 +63,7 @@ namespace ZenviTra
 
                 cbStatus.Visible = false;
                 lbStatus.Visible = false;
-                this.Text = "Add Product Group (เพิ่มยี่ห้อสินค้า)";
+                this.Text = "Add Currency ( เพิ่มรายการเงินตราและอัตรแลกเปลี่ยน )";
                 btOK.Text = "&OK (เพิ่ม)";
             }
             else
