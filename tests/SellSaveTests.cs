@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
@@ -15,12 +16,14 @@ public class SellSaveTests
     }
 
     [Fact]
-    public void CashSaleTakesTheOldestLotsFirstAndPutsTheCashInTheDrawer()
+    public void CreditSaleTakesTheOldestLotsFirstAndTheNextWalkInSalePutsTheCashInTheDrawer()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtsellsave");
+        myClass.LoadOfficerAccessLevel(1);
         using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
         {
             conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "Somchai", "Credit", 30, "PriceType", 1, "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "Barcode", "P7", "SUnit", "ชิ้น", "Price1", 10m, "VatStatus", 0, "AllowDecimal", 0, "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 7, "NumberNS", 5m, "Number", 5m, "BuyPrice", 6m, "CanUseTime", new DateTime(2000, 1, 1));
             OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 2, "PN", 7, "NumberNS", 5m, "Number", 5m, "BuyPrice", 8m, "CanUseTime", new DateTime(2000, 2, 1));
@@ -32,11 +35,23 @@ public class SellSaveTests
             Set(f, "iSellSaveConfirm", 0);
             Set(f, "iSellPrintAsk", 2);
             Set(f, "iSellShowSaveFinish", 0);
+            // a credit bill: customer 5 (30 days' credit) picked through the Customer button
+            using (RepairDetailTests.Answering(new Dictionary<Type, Action<Form>> { { typeof(fCustomer), c =>
+            {
+                var g = ((fCustomer)c).dtGCustomer;
+                ((Button)c.Controls.Find("btSearch", true)[0]).PerformClick();
+                for (int i = 0; i < g.RowCount; i++) if (Convert.ToString(g.GetRow(i).Cells["Name"].Value) == "Somchai") g.Row = i;
+                ((Button)c.Controls.Find("btOK", true)[0]).PerformClick();
+            } } }))
+                ((Button)f.Controls.Find("btCustomer", true)[0]).PerformClick();
             // as a hot-product button adds it (fSell.28): the product and the number
             object[] args = { 7L, 7m, null };
             Call(f, "AddPNToPreSellD", args);
             Assert.Equal("", (string)args[2]); // success: false with no message
             Assert.Equal(1, f.dtGProduct.RowCount);
+            Call(f, "SaveSellBill");
+            // SELL012 (on in a new store): the next bill on the same screen, a walk-in sale
+            Call(f, "AddPNToPreSellD", 7L, 1m, null);
             Call(f, "SaveSellBill");
         });
         Assert.Empty(messages);
@@ -44,9 +59,11 @@ public class SellSaveTests
         Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM SellD WHERE SellNumber = 1 AND PN = 7")));
         // FIFO: the whole first lot (5 at 6) and 2 of the second (at 8)
         Assert.Equal(46m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number * BuyPrice) FROM SellStock WHERE SellNumber = 1")));
-        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
         Assert.Equal(24m, Convert.ToDecimal(Scalar(myClass, "SELECT Profit FROM Sell WHERE SellNumber = 1")));
-        Assert.Equal(70m, Convert.ToDecimal(Scalar(myClass, "SELECT DrawerDetail.Money FROM DrawerDetail INNER JOIN Drawer ON Drawer.DrawerNumber = DrawerDetail.DrawerNumber AND Drawer.ClientNumber = DrawerDetail.ClientNumber WHERE Drawer.OpenType = 1 AND DrawerDetail.SellNumber = 1")));
-        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Paid FROM Sell WHERE SellNumber = 1")));
+        Assert.Equal("5 30 0", Scalar(myClass, "SELECT CAST(CustomerNumber AS varchar(9)) + ' ' + CAST(Credit AS varchar(9)) + ' ' + CAST(Paid AS varchar(9)) FROM Sell WHERE SellNumber = 1"));
+        // the walk-in bill: customer 1, no credit, paid in cash into the drawer
+        Assert.Equal("1 0 1", Scalar(myClass, "SELECT CAST(CustomerNumber AS varchar(9)) + ' ' + CAST(Credit AS varchar(9)) + ' ' + CAST(Paid AS varchar(9)) FROM Sell WHERE SellNumber = 2"));
+        Assert.Equal(2m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
+        Assert.Equal(10m, Convert.ToDecimal(Scalar(myClass, "SELECT DrawerDetail.Money FROM DrawerDetail INNER JOIN Drawer ON Drawer.DrawerNumber = DrawerDetail.DrawerNumber AND Drawer.ClientNumber = DrawerDetail.ClientNumber WHERE Drawer.OpenType = 1 AND DrawerDetail.SellNumber = 2")));
     }
 }

@@ -802,6 +802,9 @@ namespace ZenviTra
             m_dPointUse = 0;
             lbPointUse.Text = "0";
             lbDCPoint.Text = "0";
+            // The next bill starts with the customer of a new one, as Load starts it.
+            lCustomerNumber = 1;
+            GetCustomerData(lCustomerNumber);
             bIsSave = false;
             m_dtSellStartTime = DateTime.Now;
             CalculateSumMoney();
