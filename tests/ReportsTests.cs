@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Xunit;
@@ -29,11 +30,17 @@ public class ReportsTests
             OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 1423, "Name", "Ice plant", "TaxCode", "0105");
             OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Ice", "SUnit", "bag", "Status", DBNull.Value);
             // officer 1: a cash bill with VAT; officer 2: a credit bill of customer 1423 half paid, and a cancelled bill
-            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 1, "BillNumber", "S1", "OfficerNumber", 1, "CustomerNumber", 1, "DateTime", now, "PriceBV", 100m, "PriceVat", 7m, "TotalPrice", 107m, "PaidMoney", 107m, "Profit", 20m, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 1, "BillNumber", "S1", "OfficerNumber", 1, "CustomerNumber", 1, "DateTime", now, "Money", 125m, "PercentVat", 7m, "PriceBV", 100m, "PriceVat", 7m, "TotalPrice", 107m, "PaidMoney", 107m, "Profit", 20m, "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 2, "BillNumber", "S2", "OfficerNumber", 2, "CustomerNumber", 1423, "DateTime", now, "PriceBV", 50m, "TotalPrice", 50m, "PaidMoney", 20m, "Profit", 5m, "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 3, "BillNumber", "S3", "OfficerNumber", 2, "CustomerNumber", 1423, "DateTime", now, "TotalPrice", 999m, "Status", 1);
             OutsideLibrariesTests.InsertRow(conn, "SellD", "BranchNumber", 1, "SellNumber", 2, "Item", 1, "PN", 7, "Number", 5m, "LUnit", "bag", "Price", 10m, "SumPrice", 50m);
             OutsideLibrariesTests.InsertRow(conn, "SellDeleteItem", "BranchNumber", 1, "ID", 1, "PN", 7, "Number", 2m, "LUnit", "bag", "SumPrice", 20m, "OfficerNumber", 2, "CTime", now);
+            // the stock lines of the bills, as fProfit reads them: Ice and Water in bills 1 (Ice with 7 % VAT) and 2, and Ice in the cancelled bill 3;
+            // a service line of 25 in bill 1, whose price before VAT (100) is 80 % of its money (125): 20, 21.40 with VAT
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 8, "Name", "Water", "SUnit", "bottle", "Status", DBNull.Value);
+            foreach (object[] a in new[] { new object[] { 1, 7, 2m, 10m, 6m, 7m }, new object[] { 1, 8, 1m, 20m, 15m, 0m }, new object[] { 2, 7, 3m, 10m, 6m, 0m }, new object[] { 2, 8, 2m, 20m, 12m, 0m }, new object[] { 3, 7, 100m, 10m, 6m, 0m } })
+                OutsideLibrariesTests.InsertRow(conn, "SellStock", "BranchNumber", 1, "SellNumber", a[0], "PN", a[1], "Number", a[2], "SellPrice", a[3], "BuyPrice", a[4], "SellPercentVat", a[5], "BuyPercentVat", a[5]);
+            OutsideLibrariesTests.InsertRow(conn, "SellD", "BranchNumber", 1, "SellNumber", 1, "Item", 1, "PN", -1, "LineText", "Repair", "Number", 1m, "Price", 25m, "SumPrice", 25m);
             OutsideLibrariesTests.InsertRow(conn, "LogInOutRec", "ID", 1, "BranchNumber", 1, "OfficerNumber", 2, "LogInTime", now, "LogOutTime", now.AddHours(8));
         }
         var g = Show(new fReportSellBySale { myClass = myClass, lLoginONumber = 1 });
@@ -56,6 +63,24 @@ public class ReportsTests
         Assert.Equal("Ice", Cell(g, 0, "ProductName"));
         g = Show(new fReportLogInLogOutTime { myClass = myClass, lLoginONumber = 1 });
         Assert.Equal("Somchai", Cell(g, 0, "OfficerName"));
+        // Report > Report Profit from fMain's menu: per product quantity, sales, cost, profit, profit with VAT; in total
+        myClass.BranchNumber = 1;
+        fMain fMainForm = MainMenuTests.StartedMain(myClass);
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => MainMenuTests.Leaves(fMainForm.menuStrip1.Items).First(i => i.Name == "ReportProfitTSMI").PerformClick()));
+        fReportProfit fProfitReport = fMainForm.MdiChildren.OfType<fReportProfit>().Single();
+        g = fProfitReport.dtG01;
+        Assert.Equal(3, g.RowCount);
+        string[] astrColumns = { "Number", "SellPrice", "BuyPrice", "Profit", "ProfitVat" };
+        Assert.Equal(new object[] { "Ice", 5m, 50m, 30m, 20m, 20.56m }, new[] { Cell(g, 0, "ProductName") }.Concat(astrColumns.Select(c => (object)Convert.ToDecimal(Cell(g, 0, c)))));
+        Assert.Equal(new object[] { "Repair", 1m, 20m, 0m, 20m, 21.4m }, new[] { Cell(g, 1, "ProductName") }.Concat(astrColumns.Select(c => (object)Convert.ToDecimal(Cell(g, 1, c)))));
+        Assert.Equal(new object[] { "Water", 3m, 60m, 39m, 21m, 21m }, new[] { Cell(g, 2, "ProductName") }.Concat(astrColumns.Select(c => (object)Convert.ToDecimal(Cell(g, 2, c)))));
+        Assert.Equal(new[] { 9m, 130m, 69m, 61m, 62.96m }, astrColumns.Select(c => Enumerable.Range(0, 3).Sum(i => Convert.ToDecimal(Cell(g, i, c)))));
+        // a period with no sales
+        Control<DateTimePicker>(fProfitReport, "dpStartDate").Value = now.AddYears(-1);
+        Control<DateTimePicker>(fProfitReport, "dpEndDate").Value = now.AddYears(-1);
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(fProfitReport, "btSearch").PerformClick()));
+        Assert.Equal(0, g.RowCount);
+        fMainForm.Close();
     }
 
     [Fact]

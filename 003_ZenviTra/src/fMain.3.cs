@@ -1729,7 +1729,7 @@ namespace ZenviTra
 
         private void ReportProfitTSMI_Click(object sender, EventArgs e)
         {
-            fProfit f = new fProfit();
+            fReportProfit f = new fReportProfit();
             f.myClass = myClass;
             f.lLoginONumber = lLoginONumber;
             f.MdiParent = this;
