@@ -18,7 +18,7 @@ public class LogInTests
         Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "zvt-login-" + Guid.NewGuid().ToString("N"))).FullName;
         try
         {
-            // the installer's Add (shown by Admin / setupconnection): fConnectionAddEdit, a mistake first, then 127.0.0.1 and the store
+            // the installer's Add (shown by Admin / setupconnection on the empty list): fConnectionAddEdit, a mistake first, then 127.0.0.1 and the store
             fLogIn fSetup = new fLogIn { myClass = new MyClass() };
             var messages = StandIns.ClosingMessageBoxes(() =>
             {
@@ -37,7 +37,9 @@ public class LogInTests
                     Control<Button>(f, "btOK").PerformClick();
                 };
                 t.Start();
-                Control<Button>(fSetup, "btAdd").Visible = true;
+                Control<TextBox>(fSetup, "tbUserName").Text = "Admin";
+                Control<TextBox>(fSetup, "tbPassword").Text = "setupconnection" + DateTime.Now.ToString("mmHH");
+                Control<Button>(fSetup, "btOK").PerformClick();
                 Control<Button>(fSetup, "btAdd").PerformClick();
                 t.Dispose();
                 fSetup.Close();

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
 
-/// <summary>003's main form: the start ends in the licence check's refusal on this machine; behind the check, log off writes the log-out time and each visible menu item opens its form.</summary>
+/// <summary>003's main form: the start ends in the licence check's refusal on this machine and the form closes (no error); behind the check, log off writes the log-out time and each visible menu item opens its form.</summary>
 public class MainStartTests
 {
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -41,10 +41,10 @@ public class MainStartTests
                 Control<Button>(fl, "btOK").PerformClick();
             };
             t.Start();
-            var messages = StandIns.ClosingMessageBoxes(() => { try { f.Show(); } catch (ObjectDisposedException) { } });
+            var messages = StandIns.ClosingMessageBoxes(() => { f.Show(); Application.DoEvents(); });
             t.Dispose();
             Assert.Equal(new[] { "ขออภัย คอมพิวเตอร์เครื่องนี้ไม่ได้รับอนุญาติให้ใช้โปรแกรม !" }, messages);
-            Assert.True(f.IsDisposed || !f.Visible);
+            Assert.True(f.IsDisposed);
             Assert.Equal(1L, (long)Get(f, "lLoginONumber"));
         }
         finally { Environment.CurrentDirectory = strCwd; }

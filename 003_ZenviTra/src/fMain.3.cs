@@ -22,14 +22,15 @@ namespace ZenviTra
                 if (LogInAndCheckProgram() == false)
                 {
                     m_bSaveLogOutTime = false;
-                    this.Close();
+                    // closed once Load has returned: Mono's Application.Run goes on to show a form closed in its Load and throws
+                    this.BeginInvoke(new MethodInvoker(this.Close));
                     return;
                 }
             }
             if (StartAfterLogIn() == false)
             {
                 m_bSaveLogOutTime = false;
-                this.Close();
+                this.BeginInvoke(new MethodInvoker(this.Close));
             }
         }
 
