@@ -33,7 +33,7 @@ public class OutsideLibrariesTests
     }
 
     /// <summary>A one-sheet .xlsx file (cells as inline text, or numbers); a null cell is left empty.</summary>
-    static void WriteXlsx(string strPath, string strSheet, object[][] aRows)
+    internal static void WriteXlsx(string strPath, string strSheet, object[][] aRows)
     {
         StringBuilder sb = new StringBuilder();
         for (int r = 0; r < aRows.Length; r++)
@@ -65,7 +65,7 @@ public class OutsideLibrariesTests
     static T OpenForm<T>(Func<T, bool> match) where T : Form => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && match(f));
 
     /// <summary>Answers Mono's OpenFileDialog (the form "Open": the file name is the DropDown box) with a path, and fWarningMessage with its OK.</summary>
-    static Timer AnswerDialogs(string strPath)
+    internal static Timer AnswerDialogs(string strPath)
     {
         Timer t = new Timer { Interval = 200 };
         t.Tick += (s, e) =>

@@ -469,6 +469,89 @@ public class ProductsTests
         f.Close();
     }
     [Fact]
+    public void ProductsImportedFromAnExcelFileAreEditedFromAnotherAndOneIsCloned()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtprodxl");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Brand", "ID", 3, "Name", "Acme", "Status", DBNull.Value);
+        }
+        System.IO.File.Delete("productexcelcolumn.dat");
+        string strAdd = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "zvt-products-" + Guid.NewGuid().ToString("N") + ".xlsx"), strEdit = strAdd.Replace("products", "prices");
+        OutsideLibrariesTests.WriteXlsx(strAdd, "Products", new[]
+        {
+            new object[] { "Code", "Name", "Unit", "Price", "Brand", "Box", "Per box", "Box price", "Box barcode" },
+            new object[] { "P01", "Pen", "ชิ้น", 10, "Acme", "กล่อง", 12, 110, "885002" },
+            new object[] { "P02", "Pencil", null, 5, null, "แพ็ค", 10, 45 },
+            new object[] { "P03", "Eraser", "ก้อน", 3, "Acme" },
+            new object[] { "P04", null, "ชิ้น", 7 },
+        });
+        OutsideLibrariesTests.WriteXlsx(strEdit, "Prices", new[] { new object[] { "P01", null, null, 12 }, new object[] { "P02", null, null, 6 }, new object[] { "P09", null, null, 1 } });
+        string[] astrAdded = null, astrEdited = null;
+        int[] aiEditAssigned = null;
+        System.Collections.Generic.List<string> messages = null;
+        OutsideLibrariesTests.RunWithin(180, () => messages = AnsweringYes(() =>
+        {
+            fProduct f = new fProduct { myClass = myClass, lLoginONumber = 1 };
+            // through Data > Product's buttons: choose the file, then what act does, then OK
+            Func<string, string, Action<fProductAddFromExcelFile>, string[]> import = (strButton, strFile, act) =>
+            {
+                string[] astrResult = null;
+                using (Timer t = OutsideLibrariesTests.AnswerDialogs(strFile))
+                using (OnDialog<fProductAddFromExcelFile>(d =>
+                {
+                    Click(d, "btFileName");
+                    act(d);
+                    Click(d, "btOK");
+                    astrResult = Enumerable.Range(0, d.dtGSheet.RowCount).Select(i => d.dtGSheet.GetRow(i).Cells["Success"].Value + "|" + d.dtGSheet.GetRow(i).Cells["Reason"].Value).ToArray();
+                    d.Close();
+                }))
+                    Click(f, strButton);
+                return astrResult;
+            };
+            f.Show();
+            astrAdded = import("btAddFromExcelFile", strAdd, d =>
+            {
+                d.dtGSheet.SelectedItems.Add(0);
+                Click(d, "btDelete");                              // the heading row
+                ComboBox[] acb = { d.cbProductCode, d.cbProductName, d.cbSUnit, d.cbPrice1, d.cbBrandName, d.cbLUnit, d.cbNumSPerLUnit, d.cbLUnitPrice1, d.cbBarcodeLUnit };
+                for (int i = 0; i < acb.Length; i++) acb[i].SelectedIndex = i + 1;
+                Click(d, "btSaveToDefaultAssignColumn");
+            });
+            // the edit file's four columns take the saved assignment that fits them
+            astrEdited = import("btEditFromExcelFile", strEdit, d => aiEditAssigned = new[] { d.cbProductCode.SelectedIndex, d.cbProductName.SelectedIndex, d.cbSUnit.SelectedIndex, d.cbPrice1.SelectedIndex, d.cbLUnit.SelectedIndex });
+            Click(f, "btSearch");
+            f.dtGProduct.SelectedItems.Clear();
+            Click(f, "btClone");                                   // none selected
+            f.dtGProduct.SelectedItems.Add(0);
+            f.dtGProduct.SelectedItems.Add(1);
+            Click(f, "btClone");
+            int iPen = Enumerable.Range(0, f.dtGProduct.RowCount).First(i => Convert.ToString(f.dtGProduct.GetRow(i).Cells["Name"].Value) == "Pen");
+            f.dtGProduct.SelectedItems.Clear();
+            f.dtGProduct.SelectedItems.Add(iPen);
+            f.dtGProduct.Row = iPen;
+            using (OnDialog<fProductAddEdit>(d =>
+            {
+                d.tbProductCode.Text = "P05";
+                Click(d, "btOK");
+                d.Close();
+            }))
+                Click(f, "btClone");
+            f.Close();
+        }));
+        Assert.Equal(new[] { 1, 2, 3, 4, 0 }, aiEditAssigned);
+        Assert.Equal(new[] { "True|", "True|", "True|", "False|ไม่มีชื่อสินค้า" }, astrAdded);
+        Assert.Equal(new[] { "True|", "True|", "False|ไม่พบสินค้าที่มีรหัสสินค้า หรือ Barcode นี้" }, astrEdited);
+        Assert.Equal(new[] { "บันทึก เป็นค่าเริ่มต้น เรียบร้อยแล้ว.", "Import ข้อมูลสินค้าเสร็จเรียบร้อยแล้ว.", "การแก้ไขจากไฟล์ Excel หากมีการแก้ไขราคาสินค้า", "แก้ไขข้อมูลสินค้าจากไฟล์ Excel เสร็จเรียบร้อยแล้ว.",
+            "กรุณาเลือกรายการ สินค้า ที่ต้องการ Clone เพียง 1 รายการ ก่อนกดปุ่ม Clone", "กรุณาเลือกรายการ สินค้า ที่ต้องการ Clone เพียง 1 รายการ ก่อนกดปุ่ม Clone", "เพิ่มรายการเสร็จเรียบร้อยแล้ว" }, messages.Select(m => m.Split('\n')[0]));
+        Func<int, string> product = iPN => Convert.ToString(Scalar(myClass, "SELECT RTRIM(ProductCode) + ' ' + RTRIM(Name) + ' ' + RTRIM(SUnit) + ' ' + CAST(Price1 AS nvarchar) + ' ' + CAST(BrandID AS nvarchar) FROM Product WHERE PN = " + iPN));
+        Assert.Equal(new[] { "P01 Pen ชิ้น 12.0000 3", "P02 Pencil ชิ้น 6.0000 0", "P03 Eraser ก้อน 3.0000 3", "P05 Pen ชิ้น 12.0000 3" }, Enumerable.Range(1, 4).Select(product));
+        Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM ProductUnit WHERE (PN = 1 AND LUnit = 'กล่อง' AND NumSPerLUnit = 12 AND Price1 = 110 AND Barcode = '885002' AND MUnit = 'ชิ้น') OR (PN = 2 AND LUnit = 'แพ็ค' AND NumSPerLUnit = 10 AND Price1 = 45)")));
+        System.IO.File.Delete("productexcelcolumn.dat");
+    }
+    [Fact]
     public void ProductMultiEditWritesTheCheckedFieldToEverySelectedProduct()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtb18multi");

@@ -305,14 +305,21 @@ namespace ZenviTra
             this.EditProduct();
         }
 
+        private void btClone_Click(object sender, EventArgs e)
+        {
+            this.EditProduct(true);
+        }
+
         /// <summary>
         /// Fills the edit dialog (iMode 1) from the grid's current row and shows it modally.
         /// Nothing happens without the edit right. Any failed check sets flag false and skips the
-        /// dialog.
+        /// dialog. bClone (Clone, with the add right) opens it in add mode with m_bCloneMode
+        /// instead, filled the same but without the code and barcode, which a new product can't
+        /// share.
         /// </summary>
-        private void EditProduct()
+        private void EditProduct(bool bClone = false)
         {
-            if (this.m_bCanEditProduct)
+            if (bClone ? this.m_bCanAddProduct : this.m_bCanEditProduct)
             {
                 bool flag = true;
                 string str = "";
@@ -321,13 +328,13 @@ namespace ZenviTra
                 if (flag && (this.dtGProduct.SelectedItems.Count != 1))
                 {
                     flag = false;
-                    this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "EditProductError1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
+                    this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, bClone ? "CloneProductError1" : "EditProductError1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     str = this.m_strFormLangObjectText;
                 }
                 // A non-null GroupPrice1 means the product has group prices. The user must confirm
                 // before editing, and Yes is the default button. Saying No clears str, so the edit
                 // is dropped without an error message.
-                if (flag && (this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[0].Position).Cells["GroupPrice1"].Value != DBNull.Value))
+                if (flag && !bClone && (this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[0].Position).Cells["GroupPrice1"].Value != DBNull.Value))
                 {
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "EditProductQuestion1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     if (MessageBox.Show(this.m_strFormLangObjectText, "Comfirm message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
@@ -343,12 +350,13 @@ namespace ZenviTra
                         myClass = this.myClass,
                         fParent = this,
                         iProductCommentMultiLine = this.iProductCommentMultiLine,
-                        iMode = 1,
+                        iMode = bClone ? 0 : 1,
+                        m_bCloneMode = bClone,
                         m_bCanCancelProduct = this.m_bCanCancelProduct,
                         lbPN = { Text = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PN"].Value).ToString() },
                         tbName = { Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Name"].Value).TrimEnd(new char[0]) },
-                        tbProductCode = { Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["ProductCode"].Value).TrimEnd(new char[0]) },
-                        tbBarcode = { Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Barcode"].Value).TrimEnd(new char[0]) },
+                        tbProductCode = { Text = bClone ? "" : Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["ProductCode"].Value).TrimEnd(new char[0]) },
+                        tbBarcode = { Text = bClone ? "" : Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Barcode"].Value).TrimEnd(new char[0]) },
                         lbPicName = { Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PicName"].Value).TrimEnd(new char[0]) },
                         cbSUnit = { Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["SUnit"].Value).TrimEnd(new char[0]) }
                     };

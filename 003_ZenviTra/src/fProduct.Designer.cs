@@ -669,6 +669,7 @@ namespace ZenviTra
             this.btClone.TabIndex = 50;
             this.btClone.Text = "Clone";
             this.btClone.UseVisualStyleBackColor = false;
+            this.btClone.Click += new System.EventHandler(this.btClone_Click);
             // 
             // btRawMaterial
             // 
@@ -708,6 +709,7 @@ namespace ZenviTra
             this.btEditFromExcelFile.TabIndex = 53;
             this.btEditFromExcelFile.Text = "Edit From Excel";
             this.btEditFromExcelFile.UseVisualStyleBackColor = false;
+            this.btEditFromExcelFile.Click += new System.EventHandler(this.btEditFromExcelFile_Click);
             // 
             // btUploadPictures
             // 

@@ -909,6 +909,7 @@ namespace ZenviTra
             this.btFileName.Size = new System.Drawing.Size(120, 28);
             this.btFileName.TabIndex = 86;
             this.btFileName.Text = "Select File";
+            this.btFileName.Click += new System.EventHandler(this.btFileName_Click);
             this.btFileName.UseVisualStyleBackColor = false;
             // 
             // label4
@@ -925,6 +926,7 @@ namespace ZenviTra
             this.cbSheets.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.cbSheets.Location = new System.Drawing.Point(90, 38);
             this.cbSheets.Name = "cbSheets";
+            this.cbSheets.SelectedIndexChanged += new System.EventHandler(this.cbSheets_SelectedIndexChanged);
             this.cbSheets.Size = new System.Drawing.Size(250, 24);
             this.cbSheets.TabIndex = 88;
             this.cbSheets.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -966,6 +968,7 @@ namespace ZenviTra
             this.btSaveToDefaultAssignColumn.Size = new System.Drawing.Size(154, 28);
             this.btSaveToDefaultAssignColumn.TabIndex = 92;
             this.btSaveToDefaultAssignColumn.Text = "Save Default";
+            this.btSaveToDefaultAssignColumn.Click += new System.EventHandler(this.btSaveToDefaultAssignColumn_Click);
             this.btSaveToDefaultAssignColumn.UseVisualStyleBackColor = false;
             // 
             // lbNumberItems
@@ -1004,11 +1007,13 @@ namespace ZenviTra
             // 
             this.ctCopy.Name = "ctCopy";
             this.ctCopy.Text = "Copy to Clipboard";
+            this.ctCopy.Click += new System.EventHandler(this.ctCopy_Click);
             // 
             // ctSelectAllRows
             // 
             this.ctSelectAllRows.Name = "ctSelectAllRows";
             this.ctSelectAllRows.Text = "Select All Rows";
+            this.ctSelectAllRows.Click += new System.EventHandler(this.ctSelectAllRows_Click);
             // 
             // dtGSheet
             // 
@@ -1025,6 +1030,7 @@ namespace ZenviTra
             this.dtGSheet.Size = new System.Drawing.Size(976, 330);
             this.dtGSheet.TabIndex = 96;
             this.dtGSheet.ContextMenuStrip = this.ctMenuStrip;
+            this.dtGSheet.FormattingRow += new Janus.Windows.GridEX.RowLoadEventHandler(this.dtGSheet_FormattingRow);
             // 
             // btDelete
             // 
@@ -1037,6 +1043,7 @@ namespace ZenviTra
             this.btDelete.TabIndex = 97;
             this.btDelete.Text = "&Delete (ลบ)";
             this.btDelete.UseVisualStyleBackColor = false;
+            this.btDelete.Click += new System.EventHandler(this.btDelete_Click);
             // 
             // btMoveColumnDataToOtherColumn
             // 
@@ -1049,6 +1056,7 @@ namespace ZenviTra
             this.btMoveColumnDataToOtherColumn.TabIndex = 98;
             this.btMoveColumnDataToOtherColumn.Text = "Move Column Data";
             this.btMoveColumnDataToOtherColumn.UseVisualStyleBackColor = false;
+            this.btMoveColumnDataToOtherColumn.Click += new System.EventHandler(this.btMoveColumnDataToOtherColumn_Click);
             // 
             // btInsertTextInColumn
             // 
@@ -1061,6 +1069,7 @@ namespace ZenviTra
             this.btInsertTextInColumn.TabIndex = 99;
             this.btInsertTextInColumn.Text = "Insert Text";
             this.btInsertTextInColumn.UseVisualStyleBackColor = false;
+            this.btInsertTextInColumn.Click += new System.EventHandler(this.btInsertTextInColumn_Click);
             // 
             // btDeleteTextFromColumn
             // 
@@ -1073,6 +1082,7 @@ namespace ZenviTra
             this.btDeleteTextFromColumn.TabIndex = 100;
             this.btDeleteTextFromColumn.Text = "Delete Text";
             this.btDeleteTextFromColumn.UseVisualStyleBackColor = false;
+            this.btDeleteTextFromColumn.Click += new System.EventHandler(this.btDeleteTextFromColumn_Click);
             // 
             // btChangeTextInColumn
             // 
@@ -1085,6 +1095,7 @@ namespace ZenviTra
             this.btChangeTextInColumn.TabIndex = 101;
             this.btChangeTextInColumn.Text = "Change Text";
             this.btChangeTextInColumn.UseVisualStyleBackColor = false;
+            this.btChangeTextInColumn.Click += new System.EventHandler(this.btChangeTextInColumn_Click);
             // 
             // btOK
             // 
@@ -1097,6 +1108,7 @@ namespace ZenviTra
             this.btOK.TabIndex = 102;
             this.btOK.Text = "&OK";
             this.btOK.UseVisualStyleBackColor = false;
+            this.btOK.Click += new System.EventHandler(this.btOK_Click);
             // 
             // btCancel
             // 
@@ -1109,6 +1121,7 @@ namespace ZenviTra
             this.btCancel.TabIndex = 103;
             this.btCancel.Text = "&Cancel";
             this.btCancel.UseVisualStyleBackColor = false;
+            this.btCancel.Click += new System.EventHandler(this.btCancel_Click);
             // 
             // tbCopy
             // 

@@ -200,7 +200,7 @@ namespace ZenviTra
             // empty data set.
             InitFormLanguage();
 
-            myClass.GetObjectFromFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeForm, "FormText",
+            myClass.GetObjectFromFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeForm, iMode == 1 ? "FormTextEditMode" : "FormText",
                 out m_strFormLangObjectText, out m_fFormLangFont);
             this.Text = m_strFormLangObjectText;
 
@@ -388,6 +388,24 @@ namespace ZenviTra
             myClass.InsertOrUpdateFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeMessage, "OKClickImportSuccess", "Import ข้อมูลสินค้าเสร็จเรียบร้อยแล้ว.",
                 this.Font.Name, (decimal)this.Font.Size, 1, 0, "Font has no effect");
 
+            // The edit mode's texts (iMode 1, fProduct's Edit From Excel) and Save Default's.
+            myClass.InsertOrUpdateFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeForm, "FormTextEditMode", "Edit Product From Excel File (แก้ไขข้อมูลสินค้าจากไฟล์ Excel)",
+                this.Font.Name, (decimal)this.Font.Size, 1, 0, "Font has no effect");
+            myClass.InsertOrUpdateFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeMessage, "OKClickError22", "กรุณาเลือก Column ที่เป็นรหัสสินค้า หรือ Barcode ก่อนกดปุ่ม OK (แก้ไขข้อมูลสินค้า)",
+                this.Font.Name, (decimal)this.Font.Size, 1, 0, "Font has no effect");
+            myClass.InsertOrUpdateFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeMessage, "OKClickError23", "ไม่พบสินค้าที่มีรหัสสินค้า หรือ Barcode นี้",
+                this.Font.Name, (decimal)this.Font.Size, 1, 0, "Font has no effect");
+            myClass.InsertOrUpdateFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeMessage, "OKClickError24", "จำนวนหน่วยเล็กต่อหน่วยใหญ่ ต้องมากกว่า 0",
+                this.Font.Name, (decimal)this.Font.Size, 1, 0, "Font has no effect");
+            myClass.InsertOrUpdateFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeMessage, "OKClickMessage5", "รายการ, แก้ไขข้อมูลสำเร็จ",
+                this.Font.Name, (decimal)this.Font.Size, 1, 0, "Font has no effect");
+            myClass.InsertOrUpdateFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeMessage, "OKClickMessage6", "รายการ, แก้ไขข้อมูลไม่สำเร็จ",
+                this.Font.Name, (decimal)this.Font.Size, 1, 0, "Font has no effect");
+            myClass.InsertOrUpdateFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeMessage, "OKClickEditSuccess", "แก้ไขข้อมูลสินค้าจากไฟล์ Excel เสร็จเรียบร้อยแล้ว.",
+                this.Font.Name, (decimal)this.Font.Size, 1, 0, "Font has no effect");
+            myClass.InsertOrUpdateFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeMessage, "btSaveToDefaultAssignColumn_Click1", "บันทึก เป็นค่าเริ่มต้น เรียบร้อยแล้ว.",
+                this.Font.Name, (decimal)this.Font.Size, 1, 0, "Font has no effect");
+
 
             // Copy makes an independent snapshot. Later edits to FormLangDataSet, including the
             // file load, do not change these defaults.
@@ -403,7 +421,7 @@ namespace ZenviTra
             // The exception list keeps lbFileName and lbImportDetail untouched here as well.
             myClass.LoadLangFromDataSetToControls(this.Controls, FormLangDataSet, FormLangExceptControlDataSet);
 
-            myClass.GetObjectFromFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeForm, "FormText",
+            myClass.GetObjectFromFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeForm, iMode == 1 ? "FormTextEditMode" : "FormText",
                 out m_strFormLangObjectText, out m_fFormLangFont);
             this.Text = m_strFormLangObjectText;
 

@@ -22,6 +22,24 @@ namespace ZenviTra
         }
 
         /// <summary>
+        /// Edit From Excel: after EditFromExcelFileQuestion1, the same import form in its edit mode
+        /// (iMode 1) on the products that the file's codes or barcodes find.
+        /// </summary>
+        private void btEditFromExcelFile_Click(object sender, EventArgs e)
+        {
+            myClass.GetObjectFromFormLangDataSet(FormLangDataSet, myClass.m_strLangObjectTypeMessage, "EditFromExcelFileQuestion1", out m_strFormLangObjectText, out m_fFormLangFont);
+            if (MessageBox.Show(m_strFormLangObjectText, "Comfirm message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+            {
+                fProductAddFromExcelFile fEditProductFromExcelFile = new fProductAddFromExcelFile();
+                fEditProductFromExcelFile.fParent = this;
+                fEditProductFromExcelFile.lLoginONumber = this.lLoginONumber;
+                fEditProductFromExcelFile.myClass = myClass;
+                fEditProductFromExcelFile.iMode = 1;
+                fEditProductFromExcelFile.ShowDialog();
+            }
+        }
+
+        /// <summary>
         /// Each column move or sort change writes the layout file at once, so the user's
         /// arrangement is kept without a separate save step.
         /// </summary>
