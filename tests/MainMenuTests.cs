@@ -12,7 +12,7 @@ public class MainMenuTests
 {
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-    static fMain StartedMain(MyClass myClass)
+    internal static fMain StartedMain(MyClass myClass)
     {
         fMain f = new fMain();
         typeof(fMain).GetField("myClass", Any).SetValue(f, myClass);
@@ -23,7 +23,7 @@ public class MainMenuTests
         return f;
     }
 
-    static IEnumerable<ToolStripMenuItem> Leaves(ToolStripItemCollection items)
+    internal static IEnumerable<ToolStripMenuItem> Leaves(ToolStripItemCollection items)
     {
         foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
         {

@@ -383,13 +383,20 @@ public class StockTests
             conn.Open();
             OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Phone", "ProductCode", "P1", "Barcode", "885005", "SUnit", "pc", "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 4m, "Number", 4m, "BuyPrice", 5m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Rice", "ProductCode", "R1", "Barcode", "885001", "SUnit", "bag", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 3, "Name", "Corn", "ProductCode", "C1", "Barcode", "885002", "SUnit", "bag", "Status", DBNull.Value);
         }
         OutsideLibrariesTests.RunWithin(180, () =>
         {
+            fMain fM = MainMenuTests.StartedMain(myClass);    // Stock > Stock Adjustment, in the main window
             myClass.bCanUseSerial = true;    // the serial-number add-on, as the ALPA check leaves it when the add-on is bought
-            fStockAdjustment f = new fStockAdjustment { myClass = myClass, lLoginONumber = 1 };
-            Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "StockStockAdjustmentTSMI").PerformClick()));
+            fStockAdjustment f = fM.MdiChildren.OfType<fStockAdjustment>().Single();
+            AdjustLine(f, "R1", "5");    // three lines, on the form's own product grid
+            AdjustLine(f, "C1", "2");
             AdjustLine(f, "P1", "7");    // 3 more found, with serials: one typed, then a range
+            Assert.Equal(3, f.dtGProduct.RowCount);
+            Assert.Equal(3, f.dtGProduct.DisplayedRowCount(false));    // all three in sight on the form's product grid
             Assert.Empty(Answering(() => Field<Button>(f, "btAddSerial").PerformClick(), ("fStockAdjustmentAddSNIn", d => d.BeginInvoke(new Action(() =>
             {
                 Field<TextBox>(d, "tbSN").Text = "sn01";
@@ -410,10 +417,18 @@ public class StockTests
             msgs = Answering(() => Field<Button>(f, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
             Assert.Contains("โปรแกรมได้ทำการบันทักรายการปรับสินค้าในคลังสินค้า เรียบร้อยแล้ว.", msgs);
 
-            // Stock > Stock View: the product's View SN button lists them
+            // Stock > Stock Adjustment View: the adjustment and its three lines
+            fStockAdjustmentDetail fD = new fStockAdjustmentDetail { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => fD.Show()));
+            Assert.Equal(1, fD.dtG01.RowCount);
+            Assert.Equal(3, fD.dtG02.RowCount);
+            fD.Close();
+            // Stock > Stock View: the three products' counts; the phone's View SN button lists its serials
             fStock fS = new fStock { myClass = myClass, lLoginONumber = 1 };
             Assert.Empty(StandIns.ClosingMessageBoxes(() => { fS.Show(); Field<Button>(fS, "btSearch").PerformClick(); }));
-            Assert.Equal(3m, Convert.ToDecimal(fS.dtGStock.GetRow(0).Cells["NumberS"].Value));
+            Assert.Equal(new[] { "Corn 2", "Phone 7", "Rice 5" }, Enumerable.Range(0, fS.dtGStock.RowCount).Select(i => fS.dtGStock.GetRow(i).Cells["Name"].Value + " " + Convert.ToDecimal(fS.dtGStock.GetRow(i).Cells["Number"].Value).ToString("0")).OrderBy(x => x).ToArray());
+            fS.dtGStock.Row = Enumerable.Range(0, fS.dtGStock.RowCount).First(i => (string)fS.dtGStock.GetRow(i).Cells["Name"].Value == "Phone");
+            Assert.Equal(3m, Convert.ToDecimal(fS.dtGStock.GetRow(fS.dtGStock.Row).Cells["NumberS"].Value));
             string[] astrSN = null;
             Assert.Empty(Answering(() => Field<Button>(fS, "btViewSN").PerformClick(), ("fStockSerial", d =>
             {
@@ -432,6 +447,7 @@ public class StockTests
             Assert.Equal("Phone", fV.dtG01.GetRow(0).Cells["ProductName"].Value);
             Assert.Equal("1 รายการ", fV.lbNumberItems.Text);
             fV.Close();
+            fM.Close();
         });
         Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 1")));
         Assert.Equal(3, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM StockAdjustSN")));

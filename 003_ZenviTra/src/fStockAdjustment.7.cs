@@ -237,7 +237,7 @@ namespace ZenviTra
             this.dtGProduct.Name = "dtGProduct";
             this.dtGProduct.Size = new System.Drawing.Size(1070, 140);
             this.dtGProduct.TabIndex = 19;
-            this.dtGProduct.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.dtGProduct.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.dtGProduct.FormattingRow += new Janus.Windows.GridEX.RowLoadEventHandler(this.dtGProduct_FormattingRow);
             this.dtGProduct.RowDoubleClick += new Janus.Windows.GridEX.RowActionEventHandler(this.dtGProduct_RowDoubleClick);
             this.dtGProduct.SelectionChanged += new System.EventHandler(this.dtGProduct_SelectionChanged);
