@@ -512,24 +512,32 @@ public class StockTests
         using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
         {
             conn.Open();
-            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Bread", "ProductCode", "B1", "Barcode", "885003", "SUnit", "pc", "Status", DBNull.Value);
+            // Bread is new: saved as fProductAddEdit saves a product, not yet a finished product (FinishProduct NULL)
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Bread", "ProductCode", "B1", "Barcode", "885003", "SUnit", "pc", "FinishProduct", DBNull.Value, "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Flour", "ProductCode", "F1", "Barcode", "885004", "SUnit", "kg", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 3, "Name", "Sugar", "ProductCode", "S1", "Barcode", "885005", "SUnit", "kg", "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 2, "NumberNS", 10m, "Number", 10m, "BuyPrice", 4m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 3, "NumberNS", 10m, "Number", 10m, "BuyPrice", 3m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
         }
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.bCanUseProduce = true;    // the production add-on, as the ALPA check leaves it when the add-on is bought
         OutsideLibrariesTests.RunWithin(180, () =>
         {
-            // Job 47: Bread takes 2 kg of flour, set from Data > Product's raw-material button (shown with the production add-on)
+            // Job 47: Bread takes 2 kg of flour and 1 kg of sugar, set from Data > Product's Raw Material button
             fProduct fP = new fProduct { myClass = myClass, lLoginONumber = 1 };
             Assert.Empty(StandIns.ClosingMessageBoxes(() => { fP.Show(); Field<Button>(fP, "btSearch").PerformClick(); }));
             fP.dtGProduct.Row = Enumerable.Range(0, fP.dtGProduct.RowCount).First(i => (string)fP.dtGProduct.GetRow(i).Cells["Name"].Value == "Bread");
-            var msgs = Answering(() => Call(fP, "btRawMaterial_Click", null, EventArgs.Empty),
+            Assert.True(Field<Button>(fP, "btRawMaterial").Enabled);
+            var picks = new Queue<string>(new[] { "Flour", "Sugar" });
+            var msgs = Answering(() => Field<Button>(fP, "btRawMaterial").PerformClick(),
                 ("fProductRawMaterial", d => d.BeginInvoke(new Action(() =>
                 {
                     Field<Button>(d, "btAdd").PerformClick();
                     Field<Button>(d, "btEdit").PerformClick();
+                    Field<Button>(d, "btAdd").PerformClick();    // 1 kg, as a new raw material starts
                     Field<Button>(d, "btOK").PerformClick();
                 }))),
-                ("fProduct", d => Pick(d, "Flour")),
+                ("fProduct", d => Pick(d, picks.Dequeue())),
                 ("fProductRawMaterialEdit", d =>
                 {
                     fProductRawMaterialEdit e = (fProductRawMaterialEdit)d;
@@ -553,7 +561,7 @@ public class StockTests
             SetNumber("6");     // 12 kg of flour needed, 10 in stock: the form's own message
             Assert.Contains(StandIns.ClosingMessageBoxes(() => Field<Button>(f, "btOK").PerformClick()), m => m.EndsWith("สินค้ามีไม่พอผลิต."));
             SetNumber("3");
-            Assert.Equal(2m, Convert.ToDecimal(f.dtGRawMaterial.GetRow(0).Cells["Number"].Value));
+            Assert.Equal(new[] { "Flour 2", "Sugar 1" }, Enumerable.Range(0, f.dtGRawMaterial.RowCount).Select(i => f.dtGRawMaterial.GetRow(i).Cells["Name"].Value + " " + Convert.ToDecimal(f.dtGRawMaterial.GetRow(i).Cells["Number"].Value).ToString("0")).ToArray());
             msgs = Answering(() => Field<Button>(f, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
             Assert.True(f.IsDisposed, string.Join("|", msgs));
 
@@ -576,7 +584,8 @@ public class StockTests
             fV.Close();
         });
         Assert.Equal(4m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 2")));
+        Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 3")));
         Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 1")));
-        Assert.Equal(8m, Math.Round(Convert.ToDecimal(Scalar(myClass, "SELECT BuyPrice FROM Stock WHERE PN = 1")), 2));    // 2 kg at 4
+        Assert.Equal(11m, Math.Round(Convert.ToDecimal(Scalar(myClass, "SELECT BuyPrice FROM Stock WHERE PN = 1")), 2));    // 2 kg at 4, 1 kg at 3
     }
 }

@@ -9,13 +9,13 @@ namespace ZenviTra
     public partial class fProduct : Form
     {
         /// <summary>
-        /// The raw-material button works only on a finished product (FinishProduct), the product
-        /// whose raw materials it sets.
+        /// The raw-material button works on one selected product, the product whose raw materials
+        /// fProductRawMaterial sets; its first saved raw materials make it a finished product
+        /// (FinishProduct).
         /// </summary>
         private void CheckIsFinishProduct()
         {
-            btRawMaterial.Enabled = dtGProduct.RowCount > 0 && dtGProduct.Row >= 0
-                && Convert.ToBoolean(dtGProduct.GetRow(dtGProduct.Row).Cells["FinishProduct"].Value);
+            btRawMaterial.Enabled = dtGProduct.RowCount > 0 && dtGProduct.SelectedItems.Count == 1;
         }
 
         /// <summary>The codec of the image type given (e.g. "image/jpeg"), or null.</summary>
