@@ -15,7 +15,7 @@ using Xunit;
 using Timer = System.Windows.Forms.Timer;
 using ZenviTra;
 
-/// <summary>003's jobs that go through outside libraries: an Excel import, a grid pick and a chart report (stand-ins in stubs/).</summary>
+/// <summary>003's jobs that go through outside libraries: an Excel import, the supplier register and its grid pick, a chart report (stand-ins in stubs/).</summary>
 public class OutsideLibrariesTests
 {
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
@@ -141,37 +141,73 @@ public class OutsideLibrariesTests
     }
 
     [Fact]
-    public void SupplierPickerReturnsTheChosenSupplierInUse()
+    public void SupplierAddedEditedAndCancelledInTheListIsPickedInBuy()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtpick");
         using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
         {
             conn.Open();
-            InsertRow(conn, "Supplier", "SupplierNumber", 1, "Name", "Alpha Old", "Status", 1);
-            InsertRow(conn, "Supplier", "SupplierNumber", 2, "Name", "Alpha Trading", "Credit", 45, "DiscountP", 2.5m, "CurrencyID", 1, "Status", DBNull.Value);
-            InsertRow(conn, "Supplier", "SupplierNumber", 3, "Name", "Beta", "Status", DBNull.Value);
+            InsertRow(conn, "Supplier", "SupplierNumber", 1, "Name", "Alpha Old", "CurrencyID", 1, "Status", DBNull.Value);
         }
-        fSupplier f = null;
-        DialogResult result = DialogResult.None;
-        RunWithin(60, () =>
+        List<string> astrMessages = new List<string>();
+        fBuy fB = null;
+        RunWithin(120, () =>
         {
-            // As fBuy's supplier button opens it; the user searches "alp" and takes the one row in use.
-            f = new fSupplier { iMode = 1, WindowState = FormWindowState.Normal, myClass = myClass, lLoginONumber = 1 };
+            fMain fM = MainMenuTests.StartedMain(myClass);
+            myClass.LoadOfficerAccessLevel(1);    // officer 1's rights (AddSupplier, EditSupplier, CancelSupplier)
+            // the add dialog (OK with no name first), then the edit dialog, then fBuy's picker; message boxes answered Yes
+            var dialogs = new Queue<Action<fSupplierAddEdit>>(new Action<fSupplierAddEdit>[]
+            {
+                d => { Click(d, "btOK"); d.tbName.Text = "Alpha Tradin"; d.tbCredit.Text = "45"; Click(d, "btOK"); },
+                d => { d.tbName.Text = "Alpha Trading"; d.tbDiscountP.Text = "2.5"; Click(d, "btOK"); },
+            });
+            HashSet<Form> answered = new HashSet<Form>();
             using (Timer t = new Timer { Interval = 200 })
             {
                 t.Tick += (s, e) =>
                 {
-                    t.Stop();
-                    ((TextBox)typeof(fSupplier).GetField("tbName", Any).GetValue(f)).Text = "alp";
-                    Click(f, "btSearch");
-                    if (f.dtGSupplier.RowCount == 1) Click(f, "btOK"); else f.Close();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && answered.Add(f)).ToArray())
+                    {
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            astrMessages.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
+                            f.DialogResult = DialogResult.Yes;
+                        }
+                        else if (f is fSupplierAddEdit d) d.BeginInvoke(new Action(() => dialogs.Dequeue()(d)));
+                        else if (f is fSupplier p)
+                        {
+                            ((TextBox)typeof(fSupplier).GetField("tbName", Any).GetValue(p)).Text = "alp";
+                            Click(p, "btSearch");
+                            if (p.dtGSupplier.RowCount == 1) Click(p, "btOK"); else p.Close();
+                        }
+                    }
                 };
                 t.Start();
-                result = f.ShowDialog();
+                // Data > Supplier: Add, Edit the one added, Cancel the old one
+                MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "DataSupplierTSMI").PerformClick();
+                fSupplier fS = fM.MdiChildren.OfType<fSupplier>().Single();
+                Click(fS, "btAdd");
+                Click(fS, "btEdit");
+                Click(fS, "btSearch");
+                fS.dtGSupplier.Row = Enumerable.Range(0, fS.dtGSupplier.RowCount).First(i => (string)fS.dtGSupplier.GetRow(i).Cells["Name"].Value == "Alpha Old");
+                Click(fS, "btDelete");
+                // Buy: the supplier button's picker finds the one in use by "alp"
+                fB = new fBuy { myClass = myClass, lLoginONumber = 1 };
+                fB.Show();
+                Click(fB, "btSupplier");
+                fB.Close();
+                fM.Close();
             }
         });
-        Assert.Equal(DialogResult.OK, result);
-        Assert.Equal(new object[] { "2", "Alpha Trading", "45", 2.5m.ToString(myClass.GetDecimalPlacesFormatString()), 1L }, new object[] { f.sSupplierNumber, f.sName, f.sCredit, f.sDiscountP, f.m_lCurrencyID });
+        Assert.Equal(new[] { "กรุณาป้อนชื่อผู้จำหน่ายก่อนกดปุ่ม OK!", "เพิ่มรายการเสร็จเรียบร้อยแล้ว", "แก้ไขรายการเสร็จเรียบร้อยแล้ว", "คุณต้องการ ยกเลิกรายการผู้จำหน่าย ที่ได้เลือกไว้\nเป็นผู้จำหน่ายที่ไม่ใช้แล้ว ใช่หรือไม่?", "โปรแกรมได้ทำการ ยกเลิกข้อมูล เสร็จเรียบร้อยแล้ว." }, astrMessages);
+        Assert.Equal(new object[] { 2L, "Alpha Trading", "45", 2.5m.ToString(myClass.GetDecimalPlacesFormatString()) }, new object[] { fB.lSupplierNumber, fB.lbSupplierName.Text, fB.tbCredit.Text, fB.tbDCPercent.Text });
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            // the one added and edited, in use with the default currency; the old one cancelled
+            Assert.Equal("Alpha Trading 45 2.5000 1", Convert.ToString(new SqlCommand("SELECT RTRIM(Name) + ' ' + CAST(Credit AS nvarchar) + ' ' + CAST(DiscountP AS nvarchar) + ' ' + CAST(CurrencyID AS nvarchar) FROM Supplier WHERE SupplierNumber = 2 AND Status IS NULL", conn).ExecuteScalar()));
+            Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT Status FROM Supplier WHERE SupplierNumber = 1", conn).ExecuteScalar()));
+        }
     }
 
     /// <summary>A row with the given values (DBNull leaves a column NULL); every other column gets its type's zero (now, for a date).</summary>

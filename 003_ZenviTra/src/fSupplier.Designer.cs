@@ -17,6 +17,8 @@ namespace ZenviTra
         private System.Windows.Forms.Label lbSupplierDetail;
         public System.Windows.Forms.Label lbNumberItems;
         public Janus.Windows.GridEX.GridEX dtGSupplier;
+        private System.Windows.Forms.Button btAdd;
+        private System.Windows.Forms.Button btEdit;
         private System.Windows.Forms.Button btAddFromExcelFile;
         private System.Windows.Forms.Button btDelete;
         private System.Windows.Forms.Button btSearch;
@@ -48,6 +50,8 @@ namespace ZenviTra
             this.lbSupplierDetail = new System.Windows.Forms.Label();
             this.lbNumberItems = new System.Windows.Forms.Label();
             this.dtGSupplier = new Janus.Windows.GridEX.GridEX();
+            this.btAdd = new System.Windows.Forms.Button();
+            this.btEdit = new System.Windows.Forms.Button();
             this.btAddFromExcelFile = new System.Windows.Forms.Button();
             this.btDelete = new System.Windows.Forms.Button();
             this.btSearch = new System.Windows.Forms.Button();
@@ -185,7 +189,7 @@ namespace ZenviTra
             this.lbNumberItems.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lbNumberItems.BackColor = System.Drawing.Color.Transparent;
             this.lbNumberItems.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
-            this.lbNumberItems.Location = new System.Drawing.Point(850, 64);
+            this.lbNumberItems.Location = new System.Drawing.Point(1082, 64);
             this.lbNumberItems.Name = "lbNumberItems";
             this.lbNumberItems.Size = new System.Drawing.Size(100, 23);
             this.lbNumberItems.TabIndex = 11;
@@ -203,11 +207,43 @@ namespace ZenviTra
             this.dtGSupplier.Location = new System.Drawing.Point(8, 90);
             this.dtGSupplier.Name = "dtGSupplier";
             this.dtGSupplier.SelectionMode = Janus.Windows.GridEX.SelectionMode.MultipleSelection;
-            this.dtGSupplier.Size = new System.Drawing.Size(942, 380);
+            this.dtGSupplier.Size = new System.Drawing.Size(1174, 380);
             this.dtGSupplier.TabIndex = 12;
             this.dtGSupplier.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2010;
             this.dtGSupplier.RowDoubleClick += new Janus.Windows.GridEX.RowActionEventHandler(this.dtGSupplier_RowDoubleClick);
             this.dtGSupplier.FormattingRow += new Janus.Windows.GridEX.RowLoadEventHandler(this.dtGSupplier_FormattingRow);
+            // 
+            // btAdd
+            // 
+            this.btAdd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btAdd.BackColor = System.Drawing.Color.LightGreen;
+            this.btAdd.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.btAdd.Image = global::ZenviTra.Properties.Resources.addsmall;
+            this.btAdd.Location = new System.Drawing.Point(8, 476);
+            this.btAdd.Name = "btAdd";
+            this.btAdd.Size = new System.Drawing.Size(110, 32);
+            this.btAdd.TabIndex = 18;
+            this.btAdd.Text = "Add (เพิ่ม)";
+            this.btAdd.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btAdd.UseVisualStyleBackColor = false;
+            this.btAdd.Visible = false;
+            this.btAdd.Click += new System.EventHandler(this.btAdd_Click);
+            // 
+            // btEdit
+            // 
+            this.btEdit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btEdit.BackColor = System.Drawing.Color.Khaki;
+            this.btEdit.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.btEdit.Image = global::ZenviTra.Properties.Resources.Editsmall;
+            this.btEdit.Location = new System.Drawing.Point(124, 476);
+            this.btEdit.Name = "btEdit";
+            this.btEdit.Size = new System.Drawing.Size(110, 32);
+            this.btEdit.TabIndex = 19;
+            this.btEdit.Text = "&Edit (แก้ไข)";
+            this.btEdit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btEdit.UseVisualStyleBackColor = false;
+            this.btEdit.Visible = false;
+            this.btEdit.Click += new System.EventHandler(this.btEdit_Click);
             // 
             // btAddFromExcelFile
             // 
@@ -215,7 +251,7 @@ namespace ZenviTra
             this.btAddFromExcelFile.BackColor = System.Drawing.Color.SkyBlue;
             this.btAddFromExcelFile.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.btAddFromExcelFile.Image = global::ZenviTra.Properties.Resources.addsmall;
-            this.btAddFromExcelFile.Location = new System.Drawing.Point(8, 476);
+            this.btAddFromExcelFile.Location = new System.Drawing.Point(240, 476);
             this.btAddFromExcelFile.Name = "btAddFromExcelFile";
             this.btAddFromExcelFile.Size = new System.Drawing.Size(330, 32);
             this.btAddFromExcelFile.TabIndex = 13;
@@ -231,7 +267,7 @@ namespace ZenviTra
             this.btDelete.BackColor = System.Drawing.Color.Pink;
             this.btDelete.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.btDelete.Image = global::ZenviTra.Properties.Resources.Deletesmall;
-            this.btDelete.Location = new System.Drawing.Point(344, 476);
+            this.btDelete.Location = new System.Drawing.Point(576, 476);
             this.btDelete.Name = "btDelete";
             this.btDelete.Size = new System.Drawing.Size(200, 32);
             this.btDelete.TabIndex = 14;
@@ -247,7 +283,7 @@ namespace ZenviTra
             this.btSearch.BackColor = System.Drawing.Color.Ivory;
             this.btSearch.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.btSearch.Image = global::ZenviTra.Properties.Resources.searchsmall;
-            this.btSearch.Location = new System.Drawing.Point(571, 476);
+            this.btSearch.Location = new System.Drawing.Point(803, 476);
             this.btSearch.Name = "btSearch";
             this.btSearch.Size = new System.Drawing.Size(143, 32);
             this.btSearch.TabIndex = 15;
@@ -262,7 +298,7 @@ namespace ZenviTra
             this.btOK.BackColor = System.Drawing.Color.Yellow;
             this.btOK.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.btOK.Image = global::ZenviTra.Properties.Resources.OKsmall;
-            this.btOK.Location = new System.Drawing.Point(720, 476);
+            this.btOK.Location = new System.Drawing.Point(952, 476);
             this.btOK.Name = "btOK";
             this.btOK.Size = new System.Drawing.Size(112, 32);
             this.btOK.TabIndex = 16;
@@ -278,7 +314,7 @@ namespace ZenviTra
             this.btCancel.BackColor = System.Drawing.Color.Salmon;
             this.btCancel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.btCancel.Image = global::ZenviTra.Properties.Resources.Closesmall;
-            this.btCancel.Location = new System.Drawing.Point(838, 476);
+            this.btCancel.Location = new System.Drawing.Point(1070, 476);
             this.btCancel.Name = "btCancel";
             this.btCancel.Size = new System.Drawing.Size(112, 32);
             this.btCancel.TabIndex = 17;
@@ -292,7 +328,7 @@ namespace ZenviTra
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.LightSteelBlue;
-            this.ClientSize = new System.Drawing.Size(958, 516);
+            this.ClientSize = new System.Drawing.Size(1190, 516);
             this.Controls.Add(this.lbSupplierCode);
             this.Controls.Add(this.tbSupplierCode);
             this.Controls.Add(this.lbName);
@@ -306,6 +342,8 @@ namespace ZenviTra
             this.Controls.Add(this.lbSupplierDetail);
             this.Controls.Add(this.lbNumberItems);
             this.Controls.Add(this.dtGSupplier);
+            this.Controls.Add(this.btAdd);
+            this.Controls.Add(this.btEdit);
             this.Controls.Add(this.btAddFromExcelFile);
             this.Controls.Add(this.btDelete);
             this.Controls.Add(this.btSearch);

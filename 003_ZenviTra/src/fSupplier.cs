@@ -11,7 +11,8 @@ namespace ZenviTra
     /// The supplier list (menu Data > Supplier, iMode 0) and the supplier picker of the buy, credit
     /// note, repair and report forms (iMode 1). Callers set myClass, lLoginONumber and iMode; after
     /// OK in picker mode they read sSupplierNumber, sName, sCredit, sDiscountP and m_lCurrencyID.
-    /// Suppliers are added through fSupplierAddFromExcelFile and cancelled (Status = 1) here.
+    /// Suppliers are added and edited one at a time through fSupplierAddEdit, added from an Excel
+    /// file through fSupplierAddFromExcelFile, and cancelled (Status = 1) here.
     /// </summary>
     public partial class fSupplier : System.Windows.Forms.Form
     {
@@ -29,6 +30,7 @@ namespace ZenviTra
         public long m_lCurrencyID = 0;
 
         private bool m_bCanAddSupplier = false;
+        private bool m_bCanEditSupplier = false;
         private bool m_bCanCancelSupplier = false;
 
         public DataSet SupplierDataSet = new DataSet();
@@ -36,7 +38,7 @@ namespace ZenviTra
         /// <summary>
         /// The supplier columns of the grid; the search adds its WHERE and ORDER BY after them.
         /// </summary>
-        private const string m_strSelectSupplier = "Supplier.SupplierNumber,RTRIM(Supplier.SupplierCode) AS 'SupplierCode',RTRIM(Supplier.Name) AS 'Name',RTRIM(Supplier.ContactName) AS 'ContactName',RTRIM(Supplier.Address) AS 'Address',RTRIM(Supplier.Tel) AS 'Tel',RTRIM(Supplier.Mobile) AS 'Mobile',RTRIM(Supplier.Fax) AS 'Fax',RTRIM(Supplier.TaxCode) AS 'TaxCode',Supplier.Credit,Supplier.POCreditMoney,Supplier.DiscountP,Supplier.CurrencyID,RTRIM(Currency.Name) AS 'CurrencyName',Supplier.AdvanceCN,Supplier.Status,RTRIM(COff.Name) AS 'COName',Supplier.CTime,RTRIM(UOff.Name) AS 'UOName',Supplier.UTime FROM Supplier LEFT OUTER JOIN Currency ON Supplier.CurrencyID = Currency.ID LEFT OUTER JOIN Officer COff ON Supplier.CONumber = COff.OfficerNumber LEFT OUTER JOIN Officer UOff ON Supplier.UONumber = UOff.OfficerNumber ";
+        internal const string m_strSelectSupplier = "Supplier.SupplierNumber,RTRIM(Supplier.SupplierCode) AS 'SupplierCode',RTRIM(Supplier.Name) AS 'Name',RTRIM(Supplier.ContactName) AS 'ContactName',RTRIM(Supplier.Address) AS 'Address',RTRIM(Supplier.Tel) AS 'Tel',RTRIM(Supplier.Mobile) AS 'Mobile',RTRIM(Supplier.Fax) AS 'Fax',RTRIM(Supplier.TaxCode) AS 'TaxCode',Supplier.Credit,Supplier.POCreditMoney,Supplier.DiscountP,Supplier.CurrencyID,RTRIM(Currency.Name) AS 'CurrencyName',Supplier.AdvanceCN,Supplier.Status,RTRIM(COff.Name) AS 'COName',Supplier.CTime,RTRIM(UOff.Name) AS 'UOName',Supplier.UTime FROM Supplier LEFT OUTER JOIN Currency ON Supplier.CurrencyID = Currency.ID LEFT OUTER JOIN Officer COff ON Supplier.CONumber = COff.OfficerNumber LEFT OUTER JOIN Officer UOff ON Supplier.UONumber = UOff.OfficerNumber ";
 
         public fSupplier()
         {
@@ -56,9 +58,17 @@ namespace ZenviTra
             cbStatus.SelectedIndex = 1;
 
             m_bCanAddSupplier = myClass.GetAccessLevelAllow("AddSupplier");
+            m_bCanEditSupplier = myClass.GetAccessLevelAllow("EditSupplier");
             m_bCanCancelSupplier = myClass.GetAccessLevelAllow("CancelSupplier");
+            // Offline, as in fCustomer, no supplier is added, edited or cancelled.
+            if (myClass.m_bOffLineMode)
+            {
+                m_bCanAddSupplier = m_bCanEditSupplier = m_bCanCancelSupplier = false;
+            }
             // The picker keeps to search and pick: its narrower window has room for those buttons only.
+            btAdd.Visible = m_bCanAddSupplier && iMode == 0;
             btAddFromExcelFile.Visible = m_bCanAddSupplier && iMode == 0;
+            btEdit.Visible = m_bCanEditSupplier && iMode == 0;
             btDelete.Visible = m_bCanCancelSupplier && iMode == 0;
 
             this.Cursor = Cursors.WaitCursor;
@@ -108,12 +118,17 @@ namespace ZenviTra
             }
             else if (msg.WParam.ToInt32() == (int)Keys.Enter)
             {
-                // Enter on the grid picks the current supplier in select mode.
+                // Enter on the grid edits the current supplier in the list (with the edit right) and
+                // picks it in select mode.
                 if (dtGSupplier.Focused)
                 {
                     if (iMode != 0)
                     {
                         OKClick();
+                    }
+                    else if (m_bCanEditSupplier)
+                    {
+                        EditSupplier();
                     }
                     return true;
                 }
@@ -314,6 +329,10 @@ namespace ZenviTra
             {
                 OKClick();
             }
+            else if (m_bCanEditSupplier)
+            {
+                EditSupplier();
+            }
         }
 
         private void btOK_Click(object sender, EventArgs e)
@@ -412,6 +431,58 @@ namespace ZenviTra
             {
                 MessageBox.Show(strErrorMessage, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        private void btAdd_Click(object sender, EventArgs e)
+        {
+            fSupplierAddEdit f = new fSupplierAddEdit();
+            f.iMode = 0;
+            f.fParent = this;
+            f.lLoginONumber = lLoginONumber;
+            f.myClass = myClass;
+            f.ShowDialog();
+        }
+
+        private void btEdit_Click(object sender, EventArgs e)
+        {
+            EditSupplier();
+        }
+
+        /// <summary>
+        /// Opens fSupplierAddEdit in mode 1, filled from the one selected supplier, as
+        /// fCustomer.EditCustomer does; a multi-selection gets a message.
+        /// </summary>
+        private void EditSupplier()
+        {
+            if (dtGSupplier.SelectedItems.Count != 1)
+            {
+                MessageBox.Show("กรุณาเลือกรายการที่ต้องการแก้ไขเพียง 1 รายการ ก่อนกดปุ่ม Edit", "Error message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                if (dtGSupplier.RowCount > 0) dtGSupplier.Focus();
+                return;
+            }
+            GridEXRow theRow = dtGSupplier.GetRow(dtGSupplier.Row);
+            fSupplierAddEdit f = new fSupplierAddEdit();
+            f.iMode = 1;
+            f.fParent = this;
+            f.lLoginONumber = lLoginONumber;
+            f.myClass = myClass;
+            f.m_bCanCancelSupplier = m_bCanCancelSupplier;
+            f.lbSupplierNumber.Text = Convert.ToInt32(theRow.Cells["SupplierNumber"].Value).ToString();
+            f.tbSupplierCode.Text = Convert.ToString(theRow.Cells["SupplierCode"].Value);
+            f.tbName.Text = Convert.ToString(theRow.Cells["Name"].Value);
+            f.tbContactName.Text = Convert.ToString(theRow.Cells["ContactName"].Value);
+            f.tbAddress.Text = Convert.ToString(theRow.Cells["Address"].Value);
+            f.tbTel.Text = Convert.ToString(theRow.Cells["Tel"].Value);
+            f.tbMobile.Text = Convert.ToString(theRow.Cells["Mobile"].Value);
+            f.tbFax.Text = Convert.ToString(theRow.Cells["Fax"].Value);
+            f.tbTaxCode.Text = Convert.ToString(theRow.Cells["TaxCode"].Value);
+            f.tbCredit.Text = Convert.ToInt32(theRow.Cells["Credit"].Value).ToString();
+            f.tbPOCreditMoney.Text = Convert.ToDecimal(theRow.Cells["POCreditMoney"].Value).ToString(myClass.GetDecimalPlacesFormatString());
+            f.tbDiscountP.Text = Convert.ToDecimal(theRow.Cells["DiscountP"].Value).ToString(myClass.GetDecimalPlacesFormatString());
+            f.m_lCurrencyID = Convert.ToInt32(theRow.Cells["CurrencyID"].Value);
+            // Any non-null Status counts as cancelled.
+            f.cbStatus.Checked = !SupplierDataSet.Tables["Supplier"].Rows[theRow.RowIndex].IsNull("Status");
+            f.ShowDialog();
         }
 
         private void btAddFromExcelFile_Click(object sender, EventArgs e)
