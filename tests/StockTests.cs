@@ -383,13 +383,20 @@ public class StockTests
             conn.Open();
             OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Phone", "ProductCode", "P1", "Barcode", "885005", "SUnit", "pc", "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 4m, "Number", 4m, "BuyPrice", 5m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Rice", "ProductCode", "R1", "Barcode", "885001", "SUnit", "bag", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 3, "Name", "Corn", "ProductCode", "C1", "Barcode", "885002", "SUnit", "bag", "Status", DBNull.Value);
         }
         OutsideLibrariesTests.RunWithin(180, () =>
         {
+            fMain fM = MainMenuTests.StartedMain(myClass);    // Stock > Stock Adjustment, in the main window
             myClass.bCanUseSerial = true;    // the serial-number add-on, as the ALPA check leaves it when the add-on is bought
-            fStockAdjustment f = new fStockAdjustment { myClass = myClass, lLoginONumber = 1 };
-            Assert.Empty(StandIns.ClosingMessageBoxes(() => f.Show()));
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "StockStockAdjustmentTSMI").PerformClick()));
+            fStockAdjustment f = fM.MdiChildren.OfType<fStockAdjustment>().Single();
+            AdjustLine(f, "R1", "5");    // three lines, on the form's own product grid
+            AdjustLine(f, "C1", "2");
             AdjustLine(f, "P1", "7");    // 3 more found, with serials: one typed, then a range
+            Assert.Equal(3, f.dtGProduct.RowCount);
+            Assert.Equal(3, f.dtGProduct.DisplayedRowCount(false));    // all three in sight on the form's product grid
             Assert.Empty(Answering(() => Field<Button>(f, "btAddSerial").PerformClick(), ("fStockAdjustmentAddSNIn", d => d.BeginInvoke(new Action(() =>
             {
                 Field<TextBox>(d, "tbSN").Text = "sn01";
@@ -410,10 +417,18 @@ public class StockTests
             msgs = Answering(() => Field<Button>(f, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
             Assert.Contains("โปรแกรมได้ทำการบันทักรายการปรับสินค้าในคลังสินค้า เรียบร้อยแล้ว.", msgs);
 
-            // Stock > Stock View: the product's View SN button lists them
+            // Stock > Stock Adjustment View: the adjustment and its three lines
+            fStockAdjustmentDetail fD = new fStockAdjustmentDetail { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => fD.Show()));
+            Assert.Equal(1, fD.dtG01.RowCount);
+            Assert.Equal(3, fD.dtG02.RowCount);
+            fD.Close();
+            // Stock > Stock View: the three products' counts; the phone's View SN button lists its serials
             fStock fS = new fStock { myClass = myClass, lLoginONumber = 1 };
             Assert.Empty(StandIns.ClosingMessageBoxes(() => { fS.Show(); Field<Button>(fS, "btSearch").PerformClick(); }));
-            Assert.Equal(3m, Convert.ToDecimal(fS.dtGStock.GetRow(0).Cells["NumberS"].Value));
+            Assert.Equal(new[] { "Corn 2", "Phone 7", "Rice 5" }, Enumerable.Range(0, fS.dtGStock.RowCount).Select(i => fS.dtGStock.GetRow(i).Cells["Name"].Value + " " + Convert.ToDecimal(fS.dtGStock.GetRow(i).Cells["Number"].Value).ToString("0")).OrderBy(x => x).ToArray());
+            fS.dtGStock.Row = Enumerable.Range(0, fS.dtGStock.RowCount).First(i => (string)fS.dtGStock.GetRow(i).Cells["Name"].Value == "Phone");
+            Assert.Equal(3m, Convert.ToDecimal(fS.dtGStock.GetRow(fS.dtGStock.Row).Cells["NumberS"].Value));
             string[] astrSN = null;
             Assert.Empty(Answering(() => Field<Button>(fS, "btViewSN").PerformClick(), ("fStockSerial", d =>
             {
@@ -432,6 +447,7 @@ public class StockTests
             Assert.Equal("Phone", fV.dtG01.GetRow(0).Cells["ProductName"].Value);
             Assert.Equal("1 รายการ", fV.lbNumberItems.Text);
             fV.Close();
+            fM.Close();
         });
         Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 1")));
         Assert.Equal(3, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM StockAdjustSN")));
@@ -496,24 +512,32 @@ public class StockTests
         using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
         {
             conn.Open();
-            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Bread", "ProductCode", "B1", "Barcode", "885003", "SUnit", "pc", "Status", DBNull.Value);
+            // Bread is new: saved as fProductAddEdit saves a product, not yet a finished product (FinishProduct NULL)
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Bread", "ProductCode", "B1", "Barcode", "885003", "SUnit", "pc", "FinishProduct", DBNull.Value, "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Flour", "ProductCode", "F1", "Barcode", "885004", "SUnit", "kg", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 3, "Name", "Sugar", "ProductCode", "S1", "Barcode", "885005", "SUnit", "kg", "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 2, "NumberNS", 10m, "Number", 10m, "BuyPrice", 4m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 3, "NumberNS", 10m, "Number", 10m, "BuyPrice", 3m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
         }
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.bCanUseProduce = true;    // the production add-on, as the ALPA check leaves it when the add-on is bought
         OutsideLibrariesTests.RunWithin(180, () =>
         {
-            // Job 47: Bread takes 2 kg of flour, set from Data > Product's raw-material button (shown with the production add-on)
+            // Job 47: Bread takes 2 kg of flour and 1 kg of sugar, set from Data > Product's Raw Material button
             fProduct fP = new fProduct { myClass = myClass, lLoginONumber = 1 };
             Assert.Empty(StandIns.ClosingMessageBoxes(() => { fP.Show(); Field<Button>(fP, "btSearch").PerformClick(); }));
             fP.dtGProduct.Row = Enumerable.Range(0, fP.dtGProduct.RowCount).First(i => (string)fP.dtGProduct.GetRow(i).Cells["Name"].Value == "Bread");
-            var msgs = Answering(() => Call(fP, "btRawMaterial_Click", null, EventArgs.Empty),
+            Assert.True(Field<Button>(fP, "btRawMaterial").Enabled);
+            var picks = new Queue<string>(new[] { "Flour", "Sugar" });
+            var msgs = Answering(() => Field<Button>(fP, "btRawMaterial").PerformClick(),
                 ("fProductRawMaterial", d => d.BeginInvoke(new Action(() =>
                 {
                     Field<Button>(d, "btAdd").PerformClick();
                     Field<Button>(d, "btEdit").PerformClick();
+                    Field<Button>(d, "btAdd").PerformClick();    // 1 kg, as a new raw material starts
                     Field<Button>(d, "btOK").PerformClick();
                 }))),
-                ("fProduct", d => Pick(d, "Flour")),
+                ("fProduct", d => Pick(d, picks.Dequeue())),
                 ("fProductRawMaterialEdit", d =>
                 {
                     fProductRawMaterialEdit e = (fProductRawMaterialEdit)d;
@@ -537,7 +561,7 @@ public class StockTests
             SetNumber("6");     // 12 kg of flour needed, 10 in stock: the form's own message
             Assert.Contains(StandIns.ClosingMessageBoxes(() => Field<Button>(f, "btOK").PerformClick()), m => m.EndsWith("สินค้ามีไม่พอผลิต."));
             SetNumber("3");
-            Assert.Equal(2m, Convert.ToDecimal(f.dtGRawMaterial.GetRow(0).Cells["Number"].Value));
+            Assert.Equal(new[] { "Flour 2", "Sugar 1" }, Enumerable.Range(0, f.dtGRawMaterial.RowCount).Select(i => f.dtGRawMaterial.GetRow(i).Cells["Name"].Value + " " + Convert.ToDecimal(f.dtGRawMaterial.GetRow(i).Cells["Number"].Value).ToString("0")).ToArray());
             msgs = Answering(() => Field<Button>(f, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
             Assert.True(f.IsDisposed, string.Join("|", msgs));
 
@@ -560,7 +584,8 @@ public class StockTests
             fV.Close();
         });
         Assert.Equal(4m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 2")));
+        Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 3")));
         Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 1")));
-        Assert.Equal(8m, Math.Round(Convert.ToDecimal(Scalar(myClass, "SELECT BuyPrice FROM Stock WHERE PN = 1")), 2));    // 2 kg at 4
+        Assert.Equal(11m, Math.Round(Convert.ToDecimal(Scalar(myClass, "SELECT BuyPrice FROM Stock WHERE PN = 1")), 2));    // 2 kg at 4, 1 kg at 3
     }
 }
