@@ -9,13 +9,13 @@ namespace ZenviTra
     public partial class fProduct : Form
     {
         /// <summary>
-        /// The raw-material button works on one selected product, the product whose raw materials
-        /// fProductRawMaterial sets; its first saved raw materials make it a finished product
-        /// (FinishProduct).
+        /// The raw-material button works on the current product, whose raw materials fProductRawMaterial
+        /// sets (its first saved raw materials make it a finished product, FinishProduct); the click
+        /// itself asks for exactly one selected product.
         /// </summary>
         private void CheckIsFinishProduct()
         {
-            btRawMaterial.Enabled = dtGProduct.RowCount > 0 && dtGProduct.SelectedItems.Count == 1;
+            btRawMaterial.Enabled = dtGProduct.RowCount > 0 && dtGProduct.Row >= 0;
         }
 
         /// <summary>The codec of the image type given (e.g. "image/jpeg"), or null.</summary>
