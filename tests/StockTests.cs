@@ -188,6 +188,10 @@ public class StockTests
             conn.Open();
             OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Rice", "ProductCode", "R1", "Barcode", "885001", "SUnit", "bag", "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 4m, "Number", 4m, "BuyPrice", 5m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+            // soap bought at two prices, 20 @ 8 and 1 @ 9: an average cost that does not come out even (169 / 21)
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Soap", "ProductCode", "S1", "Barcode", "885002", "SUnit", "bar", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 2, "PN", 2, "NumberNS", 20m, "Number", 20m, "BuyPrice", 8m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 3, "PN", 2, "NumberNS", 1m, "Number", 1m, "BuyPrice", 9m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
         }
         OutsideLibrariesTests.RunWithin(120, () =>
         {
@@ -212,7 +216,11 @@ public class StockTests
 
             fStock fS = new fStock { myClass = myClass, lLoginONumber = 1 };    // as Stock > Stock View
             Assert.Empty(StandIns.ClosingMessageBoxes(() => { fS.Show(); Field<Button>(fS, "btSearch").PerformClick(); }));
-            Assert.Equal(7m, Convert.ToDecimal(fS.dtGStock.GetRow(0).Cells["Number"].Value));
+            var rows = Enumerable.Range(0, fS.dtGStock.RowCount).Select(i => fS.dtGStock.GetRow(i)).ToDictionary(r => (string)r.Cells["ProductCode"].Value);
+            Assert.Equal(7m, Convert.ToDecimal(rows["R1"].Cells["Number"].Value));
+            Assert.Equal(21m, Convert.ToDecimal(rows["S1"].Cells["Number"].Value));
+            Assert.Equal(8.0476m, Math.Round(Convert.ToDecimal(rows["S1"].Cells["BuyPriceExVat"].Value), 4));
+            Assert.Equal(8.6110m, Math.Round(Convert.ToDecimal(rows["S1"].Cells["BuyPriceInVat"].Value), 4));
             fS.Close();
             // at the end of yesterday, before the adjustment: the 4 there were
             fStockViewByDate fV = new fStockViewByDate { myClass = myClass, lLoginONumber = 1 };

@@ -479,7 +479,7 @@ namespace SqlServerStandIn
                 var row = new object[cols.Count];
                 for (int i = 0; i < cols.Count; i++)
                 {
-                    object v = rd.IsDBNull(i) ? null : cols[i].Type == 0xE7 && rd.GetFieldType(i) != typeof(string) ? TdsWriter.Text(rd.GetValue(i)) : rd.GetValue(i);
+                    object v = rd.IsDBNull(i) ? null : cols[i].Type == 0xE7 && rd.GetFieldType(i) != typeof(string) ? TdsWriter.Text(rd.GetValue(i)) : Value(rd, i);
                     if (v is string s && s.Length > 4000) cols[i].Max = true;
                     if (v is byte[] b && b.Length > 8000) cols[i].Max = true;
                     row[i] = v;
@@ -493,6 +493,25 @@ namespace SqlServerStandIn
                 for (int i = 0; i < cols.Count; i++) w.Value(cols[i], row[i]);
             }
             return rows.Count;
+        }
+
+        // a quotient of numerics can carry more digits than a .NET decimal holds: SQL Server keeps such a result within 38 digits, so it comes back rounded, not as an error
+        static object Value(NpgsqlDataReader rd, int i)
+        {
+            try { return rd.GetValue(i); }
+            catch (OverflowException) when (rd.GetDataTypeName(i).StartsWith("numeric"))
+            {
+                // PostgreSQL's binary numeric: digit count, weight, sign, scale, then base-10000 digits; parsed as text, decimal rounds what it can't hold
+                var ms = new System.IO.MemoryStream();
+                rd.GetStream(i).CopyTo(ms);
+                byte[] b = ms.ToArray();
+                int At(int k) => (b[k] << 8) | b[k + 1];
+                int n = At(0), groups = (short)At(2) + 1;
+                string digits = string.Concat(Enumerable.Range(0, n).Select(k => At(8 + 2 * k).ToString("D4")));
+                string text = groups >= n ? digits + new string('0', 4 * (groups - n)) : groups <= 0 ? "0." + new string('0', -4 * groups) + digits : digits.Insert(4 * groups, ".");
+                decimal d = decimal.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
+                return At(4) == 0x4000 ? -d : d;
+            }
         }
 
         // PostgreSQL type -> SQL Server type: money is numeric(19,4), any numeric without a declared scale is money arithmetic
