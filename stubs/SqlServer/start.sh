@@ -21,12 +21,12 @@ fi
 [ "$(id -u)" = 0 ] && chown postgres "$DIR"
 if ! as_pg "$PGBIN/pg_ctl" -D "$DIR/pgdata" status >/dev/null 2>&1; then
   as_pg "$PGBIN/pg_ctl" -D "$DIR/pgdata" -l "$DIR/pg.log" -w start \
-    -o "-p $PGPORT -k $DIR -c listen_addresses=127.0.0.1 -c datestyle='iso, mdy' -c max_connections=300 -c fsync=off" >/dev/null
+    -o "-p $PGPORT -k $DIR -c listen_addresses=127.0.0.1 -c datestyle='iso, mdy' -c max_connections=300 -c fsync=off" >/dev/null 9>&-    # the server must not hold the start lock
 fi
 
 DLL="$HERE/bin/SqlServerStandIn.dll"
 if [ ! -f "$DLL" ] || [ -n "$(find "$HERE" -maxdepth 1 \( -name '*.cs' -o -name '*.sql' -o -name '*.csproj' \) -newer "$DLL")" ]; then
-  dotnet build "$HERE/SqlServer.csproj" -nologo -v q >"$DIR/build.log" 2>&1 || { cat "$DIR/build.log"; exit 1; }
+  dotnet build "$HERE/SqlServer.csproj" -nologo -v q >"$DIR/build.log" 2>&1 9>&- || { cat "$DIR/build.log"; exit 1; }
 fi
 ZVT_PG="Host=127.0.0.1;Port=$PGPORT;Username=postgres" ZVT_PGBIN="$PGBIN" nohup dotnet "$DLL" >>"$DIR/tds.log" 2>&1 9>&- &
 for i in $(seq 1 300); do
