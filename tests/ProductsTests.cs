@@ -415,16 +415,24 @@ public class ProductsTests
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtb18prod");
         myClass.LoadOfficerAccessLevel(1);
+        myClass.bCanUseProductPicture = true;    // the product-picture add-on, as the ALPA check leaves it when the add-on is bought
         using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
         {
             conn.Open();
             OutsideLibrariesTests.InsertRow(conn, "Brand", "ID", 3, "Name", "Acme", "Status", DBNull.Value);
         }
+        // the picture: a small PNG
+        string strPng = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "zvt-pen-" + Guid.NewGuid().ToString("N") + ".png");
+        using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(4, 3)) bmp.Save(strPng, System.Drawing.Imaging.ImageFormat.Png);
+        string strDirectory = Environment.CurrentDirectory;
+        bool[] abShown = new bool[4];
         // as Data > Product opens it
         fProduct f = new fProduct { myClass = myClass, lLoginONumber = 1 };
-        var messages = StandIns.ClosingMessageBoxes(() =>
+        System.Collections.Generic.List<string> messages = null;
+        OutsideLibrariesTests.RunWithin(120, () => messages = StandIns.ClosingMessageBoxes(() =>
         {
             f.Show();
+            using (OutsideLibrariesTests.AnswerDialogs(strPng))
             using (OnDialog<fProductAddEdit>(d =>
             {
                 Click(d, "btOK");                                  // no name yet
@@ -433,6 +441,17 @@ public class ProductsTests
                 d.cbSUnit.Text = "ชิ้น";
                 d.tbPrice1.Text = "10";
                 d.cbBrand.SelectedValue = 3;
+                Click(d, "btPicName");
+                abShown[0] = Control<PictureBox>(d, "pbPicture").Image != null;
+                // the branch where it is not a hot product, picked from the branch list
+                using (OnDialog<fBranch>(b =>
+                {
+                    b.dtGBranch.SelectedItems.Clear();
+                    b.dtGBranch.SelectedItems.Add(0);
+                    b.dtGBranch.Row = 0;
+                    Click(b, "btOK");
+                }))
+                    Click(d, "btHotProductExceptBranch");
                 Click(d, "btOK");
                 d.Close();
             }))
@@ -447,15 +466,33 @@ public class ProductsTests
                 Click(d, "btOK");
             }))
                 Click(f, "btAddUnit");
+            using (OutsideLibrariesTests.AnswerDialogs(strPng))
             using (OnDialog<fProductAddEdit>(d =>
             {
+                abShown[1] = d.lbPicName.Text == strPng && Control<PictureBox>(d, "pbPicture").Image != null;
                 d.tbPrice1.Text = "12";
+                Control<TabControl>(d, "tabControl1").SelectedTab = Control<TabPage>(d, "tpWebsite");
+                Click(d, "btPicSmall");
+                abShown[2] = Control<PictureBox>(d, "pbPicSmall").Image != null;
+                using (OnDialog<fProductAddPicLarge>(p =>
+                {
+                    Click(p, "btPicLarge");
+                    Click(p, "btOK");
+                }))
+                    Click(d, "btAddPicLarge");
+                abShown[3] = Control<ListView>(d, "lvPicLarge").Items.Count == 1;
                 Click(d, "btOK");
             }))
                 Click(f, "btEdit");
             Click(f, "btSearch");
-        });
+        }));
+        Environment.CurrentDirectory = strDirectory;
         Assert.Equal(new[] { "กรุณาป้อนชื่อสินค้า !", "เพิ่มรายการเสร็จเรียบร้อยแล้ว", "แก้ไขรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        // the picture shown when picked and again on Edit, the small one, the large one in its list
+        Assert.Equal(new[] { true, true, true, true }, abShown);
+        Assert.Equal(strPng + " " + strPng, Convert.ToString(Scalar(myClass, "SELECT RTRIM(PicName) + ' ' + RTRIM(PicSmall) FROM Product WHERE PN = 1")));
+        Assert.Equal(strPng, Convert.ToString(Scalar(myClass, "SELECT RTRIM(PicLocation) FROM ProductPicLarge WHERE PN = 1 AND Priority = 1")));
+        Assert.Equal(myClass.BranchNumber, Convert.ToInt32(Scalar(myClass, "SELECT BranchNumber FROM HotProductExceptBranch WHERE PN = 1 AND Status IS NULL")));
         Assert.Equal(1, f.dtGProduct.RowCount);
         Assert.Equal(12m, f.dtGProduct.GetRow(0).Cells["Price1"].Value);
         Assert.Equal(1, f.dtGUnit.RowCount);

@@ -336,6 +336,7 @@ namespace ZenviTra
             this.btPicName.Size = new System.Drawing.Size(230, 24);
             this.btPicName.TabIndex = 19;
             this.btPicName.Text = "รูปภาพ";
+            this.btPicName.Click += new System.EventHandler(this.btPicName_Click);
             // 
             // lbPicName
             // 
@@ -1304,6 +1305,7 @@ namespace ZenviTra
             this.btHotProductExceptBranch.Size = new System.Drawing.Size(230, 24);
             this.btHotProductExceptBranch.TabIndex = 121;
             this.btHotProductExceptBranch.Text = "Hot Product Except Branch";
+            this.btHotProductExceptBranch.Click += new System.EventHandler(this.btHotProductExceptBranch_Click);
             // 
             // cbShowOnWeb
             // 
@@ -1323,6 +1325,7 @@ namespace ZenviTra
             this.btPicSmall.Size = new System.Drawing.Size(230, 24);
             this.btPicSmall.TabIndex = 123;
             this.btPicSmall.Text = "Small Picture";
+            this.btPicSmall.Click += new System.EventHandler(this.btPicSmall_Click);
             // 
             // lbPicSmall
             // 
@@ -1385,6 +1388,7 @@ namespace ZenviTra
             this.btAddPicLarge.Size = new System.Drawing.Size(230, 24);
             this.btAddPicLarge.TabIndex = 130;
             this.btAddPicLarge.Text = "Add";
+            this.btAddPicLarge.Click += new System.EventHandler(this.btAddPicLarge_Click);
             // 
             // btDeletePicLarge
             // 

@@ -75,6 +75,20 @@ namespace ZenviTra
 
         #region show PicLarge
 
+        private void btAddPicLarge_Click(object sender, EventArgs e)
+        {
+            fProductAddPicLarge ProductAddPicLarge = new fProductAddPicLarge();
+            ProductAddPicLarge.m_iMode = 0;
+            ProductAddPicLarge.myClass = myClass;
+            // The dialog adds its row to the same DataSet, as Edit does.
+            ProductAddPicLarge.ProductPicLargeDataSet = ProductPicLargeDataSet;
+
+            if (ProductAddPicLarge.ShowDialog() == DialogResult.OK)
+            {
+                ShowPicLarge();
+            }
+        }
+
         private void lvPicLarge_DoubleClick(object sender, EventArgs e)
         {
             btEditPicLargeClick();
@@ -146,6 +160,76 @@ namespace ZenviTra
                 MessageBox.Show("กรุณาเลือกรายการที่ต้องการลบ" +
                     "\nก่อนกดปุ่ม " + btDeletePicLarge.Text.Replace("&", ""), "Error Message",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        #endregion
+
+        #region Picture
+
+        /// <summary>
+        /// Picks an image file for lbName (the picture or the website's small picture). A file under
+        /// ZenviTraPath is kept relative to it, with a leading backslash, as ShowPicture reads it;
+        /// Cancel clears the name.
+        /// </summary>
+        private void PickPicture(Label lbName)
+        {
+            string strPath = myClass.ZenviTraPath + "Pictures";
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+
+            if (System.IO.Directory.Exists(strPath) == false)
+            {
+                System.IO.Directory.CreateDirectory(strPath);
+            }
+            openFileDialog1.Filter = "Image Files (*.jpg;*.jpeg,*.bmp,*.png)|*.jpg;*.jpeg;*.bmp;*.png|All files (*.*)|*.*";
+            openFileDialog1.InitialDirectory = strPath;
+
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                lbName.Text = openFileDialog1.FileName.Replace(myClass.ZenviTraPath.Substring(0, myClass.ZenviTraPath.Length - 1), "");
+            }
+            else
+            {
+                lbName.Text = "";
+            }
+            // The file dialog can change the current directory, so it is reset to ZenviTraPath.
+            System.IO.Directory.SetCurrentDirectory(myClass.ZenviTraPath);
+        }
+
+        private void btPicName_Click(object sender, EventArgs e)
+        {
+            PickPicture(lbPicName);
+            ShowPicture();
+        }
+
+        private void btPicSmall_Click(object sender, EventArgs e)
+        {
+            PickPicture(lbPicSmall);
+            ShowPicSmall();
+        }
+
+        #endregion
+
+        #region HotProductExceptBranch
+
+        /// <summary>
+        /// Adds a branch, picked from the branch list, where the product is not a hot product; the
+        /// save writes the list to HotProductExceptBranch.
+        /// </summary>
+        private void btHotProductExceptBranch_Click(object sender, EventArgs e)
+        {
+            fBranch f = new fBranch();
+            f.iMode = 1;
+            f.WindowState = FormWindowState.Normal;
+            f.myClass = myClass;
+            f.lLoginONumber = lLoginONumber;
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                if (HotProductExceptBranchDataSet.Tables["HotProductExceptBranch"].Select("BranchNumber = " + f.m_lSelectBranchNumber.ToString()).Length == 0)
+                {
+                    HotProductExceptBranchDataSet.Tables["HotProductExceptBranch"].Rows.Add(f.m_lSelectBranchNumber);
+                    m_bChangeHotProductExceptBranch = true;
+                }
             }
         }
 
