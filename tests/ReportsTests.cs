@@ -42,6 +42,9 @@ public class ReportsTests
                 OutsideLibrariesTests.InsertRow(conn, "SellStock", "BranchNumber", 1, "SellNumber", a[0], "PN", a[1], "Number", a[2], "SellPrice", a[3], "BuyPrice", a[4], "SellPercentVat", a[5], "BuyPercentVat", a[5]);
             OutsideLibrariesTests.InsertRow(conn, "SellD", "BranchNumber", 1, "SellNumber", 1, "Item", 1, "PN", -1, "LineText", "Repair", "Number", 1m, "Price", 25m, "SumPrice", 25m);
             OutsideLibrariesTests.InsertRow(conn, "LogInOutRec", "ID", 1, "BranchNumber", 1, "OfficerNumber", 2, "LogInTime", now, "LogOutTime", now.AddHours(8));
+            // a credit note with VAT to customer 1423, as fCNCustomer saves it (20 before VAT, 21.40 in all), and a cancelled one
+            OutsideLibrariesTests.InsertRow(conn, "CNCustomer", "BranchNumber", 1, "ID", 1, "DocNumber", 1, "CustomerNumber", 1423, "BillNumber", "CN1", "PercentVat", 7m, "DateTime", now.AddMinutes(1), "PriceV", 21.4m, "PriceBV", 20m, "TotalPrice", 21.4m, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "CNCustomer", "BranchNumber", 1, "ID", 2, "DocNumber", 2, "CustomerNumber", 1423, "BillNumber", "CN2", "PercentVat", 7m, "DateTime", now, "PriceBV", 50m, "TotalPrice", 53.5m, "Status", 1);
         }
         var g = Show(new fReportSellBySale { myClass = myClass, lLoginONumber = 1 });
         Assert.Equal(2, g.RowCount);
@@ -50,9 +53,6 @@ public class ReportsTests
         g = Show(new fReportSellByCompareSale { myClass = myClass, lLoginONumber = 1 });
         Assert.Equal(107m, Convert.ToDecimal(Cell(g, 0, "M" + now.Month)));
         Assert.Equal(157m, Convert.ToDecimal(Cell(g, 0, "Total")) + Convert.ToDecimal(Cell(g, 1, "Total")));
-        g = Show(new fReportVatSell { myClass = myClass, lLoginONumber = 1 });
-        Assert.Equal(1, g.RowCount);
-        Assert.Equal(7m, Convert.ToDecimal(Cell(g, 0, "PriceVat")));
         g = Show(new fReportUnpaidCustomer { myClass = myClass, lLoginONumber = 1 });
         Assert.Equal(1, g.RowCount);
         Assert.Equal(30m, Convert.ToDecimal(Cell(g, 0, "Unpaid")));
@@ -67,6 +67,11 @@ public class ReportsTests
         myClass.BranchNumber = 1;
         fMain fMainForm = MainMenuTests.StartedMain(myClass);
         Assert.Empty(StandIns.ClosingMessageBoxes(() => MainMenuTests.Leaves(fMainForm.menuStrip1.Items).First(i => i.Name == "ReportProfitTSMI").PerformClick()));
+        // Report > Report Vat Sell: the taxed bill, and the credit note as a minus line; the totals are the period's tax
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => MainMenuTests.Leaves(fMainForm.menuStrip1.Items).First(i => i.Name == "ReportVatSellTSMI").PerformClick()));
+        g = fMainForm.MdiChildren.OfType<fReportVatSell>().Single().dtG01;
+        Assert.Equal(new[] { "S1 ลูกค้าทั่วไป 100 7 107", "CN1 Ice plant -20 -1.4 -21.4" }, Enumerable.Range(0, g.RowCount).Select(i => string.Join(" ", Cell(g, i, "BillNumber"), Cell(g, i, "CustomerName"), string.Join(" ", new[] { "PriceBV", "PriceVat", "TotalPrice" }.Select(c => Convert.ToDecimal(Cell(g, i, c)).ToString("0.##"))))));
+        Assert.Equal(new[] { 80m, 5.6m, 85.6m }, new[] { "PriceBV", "PriceVat", "TotalPrice" }.Select(c => Enumerable.Range(0, g.RowCount).Sum(i => Convert.ToDecimal(Cell(g, i, c)))));
         fReportProfit fProfitReport = fMainForm.MdiChildren.OfType<fReportProfit>().Single();
         g = fProfitReport.dtG01;
         Assert.Equal(3, g.RowCount);
@@ -93,13 +98,31 @@ public class ReportsTests
             OutsideLibrariesTests.InsertRow(conn, "Supplier", "SupplierNumber", 1, "Name", "Alpha", "TaxCode", "0999");
             OutsideLibrariesTests.InsertRow(conn, "Buy", "BranchNumber", 1, "BuyNumber", 1, "BillNumber", "B1", "SupplierNumber", 1, "DateTime", DateTime.Now, "PercentVat", 7m, "PriceBV", 200m, "TotalPrice", 214m, "PaidMoney", 100m, "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Buy", "BranchNumber", 1, "BuyNumber", 2, "BillNumber", "B2", "SupplierNumber", 1, "DateTime", DateTime.Now, "PriceBV", 50m, "TotalPrice", 50m, "PaidMoney", 50m, "Status", DBNull.Value);
+            // bought today from Beta, paid, its tax invoice dated next month (Buy.DateTimeTax, as fBuy saves it)
+            OutsideLibrariesTests.InsertRow(conn, "Supplier", "SupplierNumber", 2, "Name", "Beta", "TaxCode", "0777");
+            OutsideLibrariesTests.InsertRow(conn, "Buy", "BranchNumber", 1, "BuyNumber", 3, "BillNumber", "B3", "SupplierNumber", 2, "DateTime", DateTime.Now, "DateTimeTax", DateTime.Today.AddMonths(1), "PercentVat", 7m, "PriceBV", 100m, "TotalPrice", 107m, "PaidMoney", 107m, "Status", DBNull.Value);
+            // a credit note with VAT from Alpha, as fCNSupplier saves it (93.46 before VAT, 100 in all), and a cancelled one
+            OutsideLibrariesTests.InsertRow(conn, "CNSupplier", "BranchNumber", 1, "ID", 1, "DocNumber", 1, "SupplierNumber", 1, "BillNumber", "CN-S1", "PercentVat", 7m, "DateTime", DateTime.Now.AddMinutes(1), "PriceBV", 93.46m, "TotalPrice", 100m, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "CNSupplier", "BranchNumber", 1, "ID", 2, "DocNumber", 2, "SupplierNumber", 1, "BillNumber", "CN-S2", "PercentVat", 7m, "DateTime", DateTime.Now, "PriceBV", 10m, "TotalPrice", 10.7m, "Status", 1);
         }
+        myClass.BranchNumber = 1;
+        fMain fMainForm = MainMenuTests.StartedMain(myClass);
         var g = Show(new fReportBuyProductBySupplier { myClass = myClass, lLoginONumber = 1 });
         Assert.Equal(2, Convert.ToInt32(Cell(g, 0, "NumBill")));
         Assert.Equal(264m, Convert.ToDecimal(Cell(g, 0, "TotalPrice")));
-        g = Show(new fReportVatBuy { myClass = myClass, lLoginONumber = 1 });
-        Assert.Equal(1, g.RowCount);
-        Assert.Equal(14m, Convert.ToDecimal(Cell(g, 0, "Vat")));
+        // Report > Report Vat Buy: this month the bill taxed this month and the credit note as a minus line; Beta's bill in the month of its tax invoice
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => MainMenuTests.Leaves(fMainForm.menuStrip1.Items).First(i => i.Name == "ReportVatBuyTSMI").PerformClick()));
+        fReportVatBuy fVat = fMainForm.MdiChildren.OfType<fReportVatBuy>().Single();
+        g = fVat.dtG01;
+        Func<string[]> rows = () => Enumerable.Range(0, g.RowCount).Select(i => string.Join(" ", Convert.ToDateTime(Cell(g, i, "DateTime")).ToString("yyyy-MM-dd"), Cell(g, i, "BillNumber"), Cell(g, i, "SupplierName"), Cell(g, i, "TaxCode"), string.Join(" ", new[] { "PriceBV", "Vat", "TotalPrice" }.Select(c => Convert.ToDecimal(Cell(g, i, c)).ToString("0.##"))))).ToArray();
+        string strToday = DateTime.Today.ToString("yyyy-MM-dd");
+        Assert.Equal(new[] { strToday + " B1 Alpha 0999 200 14 214", strToday + " CN-S1 Alpha 0999 -93.46 -6.54 -100" }, rows());
+        Assert.Equal(new[] { 106.54m, 7.46m, 114m }, new[] { "PriceBV", "Vat", "TotalPrice" }.Select(c => Enumerable.Range(0, g.RowCount).Sum(i => Convert.ToDecimal(Cell(g, i, c)))));
+        Control<DateTimePicker>(fVat, "dpStartDate").Value = new DateTime(DateTime.Today.AddMonths(1).Year, DateTime.Today.AddMonths(1).Month, 1);
+        Control<DateTimePicker>(fVat, "dpEndDate").Value = DateTime.Today.AddMonths(1);
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(fVat, "btSearch").PerformClick()));
+        Assert.Equal(new[] { DateTime.Today.AddMonths(1).ToString("yyyy-MM-dd") + " B3 Beta 0777 100 7 107" }, rows());
+        fMainForm.Close();
         g = Show(new fReportUnpaidSupplier { myClass = myClass, lLoginONumber = 1 });
         Assert.Equal(114m, Convert.ToDecimal(Cell(g, 0, "Unpaid")));
     }
