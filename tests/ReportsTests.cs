@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Windows.Forms;
@@ -136,14 +137,15 @@ public class ReportsTests
         using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
         {
             conn.Open();
-            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Pen", "SUnit", "pc", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Pen", "ProductCode", "P1", "Barcode", "885001", "SUnit", "pc", "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Ink", "SUnit", "pc", "Status", DBNull.Value);
-            // Pen: 12 bought (1 box of 12), 4 sold, 8 left at cost 5; Ink: none; reorder Pen at 10 up to 30
-            OutsideLibrariesTests.InsertRow(conn, "Buy", "BranchNumber", 1, "BuyNumber", 1, "BillNumber", "B1", "DateTime", now.AddHours(-1), "Status", DBNull.Value);
+            // Pen: 12 bought the day before yesterday (1 box of 12), 4 sold, 8 left at cost 5; Ink: none; reorder Pen at 10 up to 30
+            OutsideLibrariesTests.InsertRow(conn, "Buy", "BranchNumber", 1, "BuyNumber", 1, "BillNumber", "B1", "DateTime", now.Date.AddDays(-2).AddHours(9), "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "BuyD", "BranchNumber", 1, "BuyNumber", 1, "Item", 1, "PN", 1, "Number", 1m, "LUnit", "box", "NumSPerLUnit", 12m);
-            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 1, "BillNumber", 1, "PN", 1, "Number", 8m, "BuyPrice", 5m);
-            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 1, "BillNumber", "S1", "DateTime", now, "Status", DBNull.Value);
-            OutsideLibrariesTests.InsertRow(conn, "SellStock", "BranchNumber", 1, "SellNumber", 1, "PN", 1, "Number", 4m);
+            OutsideLibrariesTests.InsertRow(conn, "BuyStock", "BranchNumber", 1, "BuyNumber", 1, "PN", 1, "Number", 12m, "BuyPrice", 5m);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 8m, "Number", 8m, "BuyPrice", 5m, "CanUseTime", now.Date.AddDays(-2));
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 1, "BillNumber", "S1", "DateTime", now.Date.AddDays(-2).AddHours(10), "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "SellStock", "BranchNumber", 1, "SellNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "Number", 4m, "BuyPrice", 5m);
             OutsideLibrariesTests.InsertRow(conn, "ProductAlert", "BranchNumber", 1, "PN", 1, "NumAlert", 10m, "NumMustHave", 30m, "Status", DBNull.Value);
         }
         fReportStockLeft fLeft = new fReportStockLeft { myClass = myClass, lLoginONumber = 1 };
@@ -163,6 +165,7 @@ public class ReportsTests
             fCard.Show();
             Control<Button>(fCard, "btSearch").PerformClick();      // no product yet: its own message
             Control<TextBox>(fCard, "tbPN").Text = "1";
+            Control<DateTimePicker>(fCard, "dpStartDate").Value = now.Date.AddDays(-7);
             Control<Button>(fCard, "btSearch").PerformClick();
         });
         Assert.Equal(new[] { "กรุณาป้อน รหัสสินค้า ก่อนกดปุ่ม Search" }, messages);
@@ -170,5 +173,131 @@ public class ReportsTests
         Assert.Equal(2, g.RowCount);
         Assert.Equal(12m, Convert.ToDecimal(Cell(g, 0, "Balance")));
         Assert.Equal(8m, Convert.ToDecimal(Cell(g, 1, "Balance")));
+        fCard.Close();
+
+        // then yesterday 1 pen returned by a customer, 2 made and 1 used to make Ink, as fCNCustomer and fProduce save them;
+        // today through the program's own saves: 1 returned to the supplier (fCNSupplier, no invoice), the count set to 1 less (fStockAdjustment),
+        // 2 sent to branch 2 (fStockOut), 3 sent back from branch 2 and received here (fStockOut, iMode 1)
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.GetPercentVat();
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "CNCustomer", "BranchNumber", 1, "ID", 1, "DocNumber", 1, "CustomerNumber", 1, "BillNumber", "CN-C1", "SellNumber", 1, "CNType", 0, "DateTime", now.Date.AddDays(-1), "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "CNCustomerStock", "BranchNumber", 1, "ID", 1, "PN", 1, "Number", 1m, "CNPrice", 10m);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 3, "BillNumber", 1, "PN", 1, "NumberNS", 1m, "Number", 1m, "BuyPrice", 10m, "CanUseTime", now.Date.AddDays(-1));
+            OutsideLibrariesTests.InsertRow(conn, "Produce", "BranchNumber", 1, "ID", 1, "DocNumber", 1, "DocDate", now.Date.AddDays(-1).AddHours(12), "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "ProduceFinishProductStock", "BranchNumber", 1, "ID", 1, "PN", 1, "Number", 2m, "CostBV", 5m);
+            OutsideLibrariesTests.InsertRow(conn, "Produce", "BranchNumber", 1, "ID", 2, "DocNumber", 2, "DocDate", now.Date.AddDays(-1).AddHours(13), "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "ProduceRawMaterialStock", "BranchNumber", 1, "ID", 2, "BillType", 8, "BillNumber", 1, "PN", 1, "Number", 1m, "BuyPrice", 5m);
+            OutsideLibrariesTests.InsertRow(conn, "ProduceFinishProductStock", "BranchNumber", 1, "ID", 2, "PN", 2, "Number", 1m, "CostBV", 5m);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 8, "BillNumber", 1, "PN", 1, "NumberNS", 1m, "Number", 1m, "BuyPrice", 5m, "CanUseTime", now.Date.AddDays(-1));
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 8, "BillNumber", 2, "PN", 2, "NumberNS", 1m, "Number", 1m, "BuyPrice", 5m, "CanUseTime", now.Date.AddDays(-1));
+            OutsideLibrariesTests.InsertRow(conn, "Supplier", "SupplierNumber", 5, "Name", "Alpha Trading", "Status", DBNull.Value, "CurrencyID", 1);
+            OutsideLibrariesTests.InsertRow(conn, "Branch", "BranchNumber", 2, "BranchName", "North", "Name", "North", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 2, "BillType", 0, "BillNumber", 9, "PN", 1, "NumberNS", 5m, "Number", 5m, "BuyPrice", 5m, "CanUseTime", now.Date.AddDays(-2));
+        }
+        fCNSupplier fCN = new fCNSupplier { myClass = myClass, lLoginONumber = 1, m_lReferType = 1 };
+        messages = Answering(strText => strText.Contains("พิมพ์") ? DialogResult.No : DialogResult.Yes, () =>
+        {
+            fCN.Show();
+            fCN.lSupplierNumber = 5;
+            fCN.lbSupplierName.Text = "Alpha Trading";
+            foreach (string strInput in new[] { "+1", "P1" })
+            {
+                fCN.tbAutoInput.Text = strInput;
+                typeof(fCNSupplier).GetMethod("tbAutoInput_KeyPress", Any).Invoke(fCN, new object[] { fCN.tbAutoInput, new KeyPressEventArgs('\r') });
+            }
+            fCN.tbBillNumber.Text = "CN-S1";
+            fCN.tbComment.Text = "damaged";
+            Control<Button>(fCN, "btOK").PerformClick();
+        });
+        Assert.Contains("โปรแกรมได้ทำการบันทึกข้อมูล ใบลดหนี้ผู้จำหน่าย เรียบร้อยแล้ว.", messages);
+        fStockAdjustment fAdjust = new fStockAdjustment { myClass = myClass, lLoginONumber = 1 };
+        messages = Answering(strText => DialogResult.OK, () =>
+        {
+            fAdjust.Show();
+            fAdjust.tbAutoInput.Text = "P1";
+            typeof(fStockAdjustment).GetMethod("tbAutoInput_KeyPress", Any).Invoke(fAdjust, new object[] { fAdjust.tbAutoInput, new KeyPressEventArgs('\r') });
+            Assert.Equal(9m, Convert.ToDecimal(fAdjust.dtGProduct.GetRow(0).Cells["NumStock"].Value));
+            Control<Button>(fAdjust, "btEdit").PerformClick();
+            Control<Button>(fAdjust, "btOK").PerformClick();
+        }, (typeof(fStockAdjustmentProductEdit), d =>
+        {
+            fStockAdjustmentProductEdit e = (fStockAdjustmentProductEdit)d;
+            e.tbNumCount2.Text = "8";
+            typeof(fStockAdjustmentProductEdit).GetMethod("tbComment2_KeyPress", Any).Invoke(e, new object[] { e.tbComment2, new KeyPressEventArgs('\r') });
+        }), (typeof(fWarningMessage), d => d.DialogResult = DialogResult.OK));
+        Assert.Contains("โปรแกรมได้ทำการบันทักรายการปรับสินค้าในคลังสินค้า เรียบร้อยแล้ว.", messages);
+        foreach (int iFrom in new[] { 1, 2 })
+        {
+            myClass.BranchNumber = iFrom;
+            fStockOut fOut = new fStockOut { myClass = myClass, lLoginONumber = 1 };
+            messages = StandIns.ClosingMessageBoxes(() =>
+            {
+                fOut.Show();
+                ((ComboBox)fOut.Controls.Find("cbBranchTo", true)[0]).SelectedValue = 3 - iFrom;
+                for (int i = 0; i < iFrom + 1; i++) fOut.AddProductByCode("885001");
+                Control<Button>(fOut, "btSave").PerformClick();
+            });
+            Assert.True(messages.Count == 1 && messages[0].Contains("เรียบร้อยแล้ว"), string.Join("|", messages));
+            fOut.Close();
+        }
+        myClass.BranchNumber = 1;
+        fStockOut fIn = new fStockOut { myClass = myClass, lLoginONumber = 1, iMode = 1 };
+        messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            fIn.Show();
+            ((ComboBox)fIn.Controls.Find("cbSOut", true)[0]).SelectedIndex = 0;
+            Control<Button>(fIn, "btSave").PerformClick();
+        });
+        Assert.True(messages.Count == 1 && messages[0].Contains("เรียบร้อยแล้ว"), string.Join("|", messages));
+        fIn.Close();
+
+        // Report > Report Stock Card from fMain's menu, over the week: each movement with its running balance, ending at what Stock > Stock View shows
+        fMain fMainForm = MainMenuTests.StartedMain(myClass);
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => MainMenuTests.Leaves(fMainForm.menuStrip1.Items).First(i => i.Name == "ReportStockCardTSMI").PerformClick()));
+        fCard = fMainForm.MdiChildren.OfType<fReportStockCard>().Single();
+        Control<TextBox>(fCard, "tbPN").Text = "1";
+        Control<DateTimePicker>(fCard, "dpStartDate").Value = now.Date.AddDays(-7);
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(fCard, "btSearch").PerformClick()));
+        g = fCard.dtG01;
+        Assert.Equal(new[] { "ซื้อ B1 12 0 12", "ขาย S1 0 4 8", "รับคืนจากลูกค้า CN-C1 1 0 9", "ผลิต 1 2 0 11", "ใช้เป็นวัตถุดิบ 2 0 1 10", "คืนผู้จำหน่าย CN-S1 0 1 9", "ปรับ Stock ออก 1 0 1 8", "โอนออก 1 0 2 6", "รับโอน 2 3 0 9" },
+            Enumerable.Range(0, g.RowCount).Select(i => string.Join(" ", Cell(g, i, "DocType"), Cell(g, i, "BillNumber"), string.Join(" ", new[] { "NumIn", "NumOut", "Balance" }.Select(c => Convert.ToDecimal(Cell(g, i, c)).ToString("0.##"))))));
+        fMainForm.Close();
+        fStock fView = new fStock { myClass = myClass, lLoginONumber = 1 };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => { fView.Show(); Control<Button>(fView, "btSearch").PerformClick(); }));
+        int iRow = Enumerable.Range(0, fView.dtGStock.RowCount).Single(i => Convert.ToInt32(fView.dtGStock.GetRow(i).Cells["PN"].Value) == 1 && Convert.ToInt32(fView.dtGStock.GetRow(i).Cells["BranchNumber"].Value) == 1);
+        Assert.Equal(9m, Convert.ToDecimal(fView.dtGStock.GetRow(iRow).Cells["Number"].Value));
+        fView.Close();
+    }
+
+    const System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+
+    /// <summary>Runs a job, answering each message box as box says for its text and each modal form of a listed type by its action; gives the boxes' texts.</summary>
+    static List<string> Answering(Func<string, DialogResult> box, Action job, params (Type type, Action<Form> answer)[] aAnswers)
+    {
+        HashSet<Form> answered = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+        List<string> astrTexts = new List<string>();
+        using (Timer t = new Timer { Interval = 150 })
+        {
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (f.GetType().Name == "MessageBoxForm" && answered.Add(f))
+                    {
+                        string strText = (string)f.GetType().GetField("msgbox_text", Any).GetValue(f);
+                        astrTexts.Add(strText);
+                        f.DialogResult = box(strText);
+                    }
+                    foreach (var a in aAnswers)
+                        if (f.GetType() == a.type && f.Visible && answered.Add(f)) a.answer(f);
+                }
+            };
+            t.Start();
+            job();
+        }
+        return astrTexts;
     }
 }
