@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Windows.Forms;
@@ -42,6 +43,9 @@ public class ReportsTests
                 OutsideLibrariesTests.InsertRow(conn, "SellStock", "BranchNumber", 1, "SellNumber", a[0], "PN", a[1], "Number", a[2], "SellPrice", a[3], "BuyPrice", a[4], "SellPercentVat", a[5], "BuyPercentVat", a[5]);
             OutsideLibrariesTests.InsertRow(conn, "SellD", "BranchNumber", 1, "SellNumber", 1, "Item", 1, "PN", -1, "LineText", "Repair", "Number", 1m, "Price", 25m, "SumPrice", 25m);
             OutsideLibrariesTests.InsertRow(conn, "LogInOutRec", "ID", 1, "BranchNumber", 1, "OfficerNumber", 2, "LogInTime", now, "LogOutTime", now.AddHours(8));
+            // a credit note with VAT to customer 1423, as fCNCustomer saves it (20 before VAT, 21.40 in all), and a cancelled one
+            OutsideLibrariesTests.InsertRow(conn, "CNCustomer", "BranchNumber", 1, "ID", 1, "DocNumber", 1, "CustomerNumber", 1423, "BillNumber", "CN1", "PercentVat", 7m, "DateTime", now.AddMinutes(1), "PriceV", 21.4m, "PriceBV", 20m, "TotalPrice", 21.4m, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "CNCustomer", "BranchNumber", 1, "ID", 2, "DocNumber", 2, "CustomerNumber", 1423, "BillNumber", "CN2", "PercentVat", 7m, "DateTime", now, "PriceBV", 50m, "TotalPrice", 53.5m, "Status", 1);
         }
         var g = Show(new fReportSellBySale { myClass = myClass, lLoginONumber = 1 });
         Assert.Equal(2, g.RowCount);
@@ -50,9 +54,6 @@ public class ReportsTests
         g = Show(new fReportSellByCompareSale { myClass = myClass, lLoginONumber = 1 });
         Assert.Equal(107m, Convert.ToDecimal(Cell(g, 0, "M" + now.Month)));
         Assert.Equal(157m, Convert.ToDecimal(Cell(g, 0, "Total")) + Convert.ToDecimal(Cell(g, 1, "Total")));
-        g = Show(new fReportVatSell { myClass = myClass, lLoginONumber = 1 });
-        Assert.Equal(1, g.RowCount);
-        Assert.Equal(7m, Convert.ToDecimal(Cell(g, 0, "PriceVat")));
         g = Show(new fReportUnpaidCustomer { myClass = myClass, lLoginONumber = 1 });
         Assert.Equal(1, g.RowCount);
         Assert.Equal(30m, Convert.ToDecimal(Cell(g, 0, "Unpaid")));
@@ -67,6 +68,11 @@ public class ReportsTests
         myClass.BranchNumber = 1;
         fMain fMainForm = MainMenuTests.StartedMain(myClass);
         Assert.Empty(StandIns.ClosingMessageBoxes(() => MainMenuTests.Leaves(fMainForm.menuStrip1.Items).First(i => i.Name == "ReportProfitTSMI").PerformClick()));
+        // Report > Report Vat Sell: the taxed bill, and the credit note as a minus line; the totals are the period's tax
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => MainMenuTests.Leaves(fMainForm.menuStrip1.Items).First(i => i.Name == "ReportVatSellTSMI").PerformClick()));
+        g = fMainForm.MdiChildren.OfType<fReportVatSell>().Single().dtG01;
+        Assert.Equal(new[] { "S1 ลูกค้าทั่วไป 100 7 107", "CN1 Ice plant -20 -1.4 -21.4" }, Enumerable.Range(0, g.RowCount).Select(i => string.Join(" ", Cell(g, i, "BillNumber"), Cell(g, i, "CustomerName"), string.Join(" ", new[] { "PriceBV", "PriceVat", "TotalPrice" }.Select(c => Convert.ToDecimal(Cell(g, i, c)).ToString("0.##"))))));
+        Assert.Equal(new[] { 80m, 5.6m, 85.6m }, new[] { "PriceBV", "PriceVat", "TotalPrice" }.Select(c => Enumerable.Range(0, g.RowCount).Sum(i => Convert.ToDecimal(Cell(g, i, c)))));
         fReportProfit fProfitReport = fMainForm.MdiChildren.OfType<fReportProfit>().Single();
         g = fProfitReport.dtG01;
         Assert.Equal(3, g.RowCount);
@@ -93,13 +99,31 @@ public class ReportsTests
             OutsideLibrariesTests.InsertRow(conn, "Supplier", "SupplierNumber", 1, "Name", "Alpha", "TaxCode", "0999");
             OutsideLibrariesTests.InsertRow(conn, "Buy", "BranchNumber", 1, "BuyNumber", 1, "BillNumber", "B1", "SupplierNumber", 1, "DateTime", DateTime.Now, "PercentVat", 7m, "PriceBV", 200m, "TotalPrice", 214m, "PaidMoney", 100m, "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Buy", "BranchNumber", 1, "BuyNumber", 2, "BillNumber", "B2", "SupplierNumber", 1, "DateTime", DateTime.Now, "PriceBV", 50m, "TotalPrice", 50m, "PaidMoney", 50m, "Status", DBNull.Value);
+            // bought today from Beta, paid, its tax invoice dated next month (Buy.DateTimeTax, as fBuy saves it)
+            OutsideLibrariesTests.InsertRow(conn, "Supplier", "SupplierNumber", 2, "Name", "Beta", "TaxCode", "0777");
+            OutsideLibrariesTests.InsertRow(conn, "Buy", "BranchNumber", 1, "BuyNumber", 3, "BillNumber", "B3", "SupplierNumber", 2, "DateTime", DateTime.Now, "DateTimeTax", DateTime.Today.AddMonths(1), "PercentVat", 7m, "PriceBV", 100m, "TotalPrice", 107m, "PaidMoney", 107m, "Status", DBNull.Value);
+            // a credit note with VAT from Alpha, as fCNSupplier saves it (93.46 before VAT, 100 in all), and a cancelled one
+            OutsideLibrariesTests.InsertRow(conn, "CNSupplier", "BranchNumber", 1, "ID", 1, "DocNumber", 1, "SupplierNumber", 1, "BillNumber", "CN-S1", "PercentVat", 7m, "DateTime", DateTime.Now.AddMinutes(1), "PriceBV", 93.46m, "TotalPrice", 100m, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "CNSupplier", "BranchNumber", 1, "ID", 2, "DocNumber", 2, "SupplierNumber", 1, "BillNumber", "CN-S2", "PercentVat", 7m, "DateTime", DateTime.Now, "PriceBV", 10m, "TotalPrice", 10.7m, "Status", 1);
         }
+        myClass.BranchNumber = 1;
+        fMain fMainForm = MainMenuTests.StartedMain(myClass);
         var g = Show(new fReportBuyProductBySupplier { myClass = myClass, lLoginONumber = 1 });
         Assert.Equal(2, Convert.ToInt32(Cell(g, 0, "NumBill")));
         Assert.Equal(264m, Convert.ToDecimal(Cell(g, 0, "TotalPrice")));
-        g = Show(new fReportVatBuy { myClass = myClass, lLoginONumber = 1 });
-        Assert.Equal(1, g.RowCount);
-        Assert.Equal(14m, Convert.ToDecimal(Cell(g, 0, "Vat")));
+        // Report > Report Vat Buy: this month the bill taxed this month and the credit note as a minus line; Beta's bill in the month of its tax invoice
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => MainMenuTests.Leaves(fMainForm.menuStrip1.Items).First(i => i.Name == "ReportVatBuyTSMI").PerformClick()));
+        fReportVatBuy fVat = fMainForm.MdiChildren.OfType<fReportVatBuy>().Single();
+        g = fVat.dtG01;
+        Func<string[]> rows = () => Enumerable.Range(0, g.RowCount).Select(i => string.Join(" ", Convert.ToDateTime(Cell(g, i, "DateTime")).ToString("yyyy-MM-dd"), Cell(g, i, "BillNumber"), Cell(g, i, "SupplierName"), Cell(g, i, "TaxCode"), string.Join(" ", new[] { "PriceBV", "Vat", "TotalPrice" }.Select(c => Convert.ToDecimal(Cell(g, i, c)).ToString("0.##"))))).ToArray();
+        string strToday = DateTime.Today.ToString("yyyy-MM-dd");
+        Assert.Equal(new[] { strToday + " B1 Alpha 0999 200 14 214", strToday + " CN-S1 Alpha 0999 -93.46 -6.54 -100" }, rows());
+        Assert.Equal(new[] { 106.54m, 7.46m, 114m }, new[] { "PriceBV", "Vat", "TotalPrice" }.Select(c => Enumerable.Range(0, g.RowCount).Sum(i => Convert.ToDecimal(Cell(g, i, c)))));
+        Control<DateTimePicker>(fVat, "dpStartDate").Value = new DateTime(DateTime.Today.AddMonths(1).Year, DateTime.Today.AddMonths(1).Month, 1);
+        Control<DateTimePicker>(fVat, "dpEndDate").Value = DateTime.Today.AddMonths(1);
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(fVat, "btSearch").PerformClick()));
+        Assert.Equal(new[] { DateTime.Today.AddMonths(1).ToString("yyyy-MM-dd") + " B3 Beta 0777 100 7 107" }, rows());
+        fMainForm.Close();
         g = Show(new fReportUnpaidSupplier { myClass = myClass, lLoginONumber = 1 });
         Assert.Equal(114m, Convert.ToDecimal(Cell(g, 0, "Unpaid")));
     }
@@ -113,14 +137,15 @@ public class ReportsTests
         using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
         {
             conn.Open();
-            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Pen", "SUnit", "pc", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Pen", "ProductCode", "P1", "Barcode", "885001", "SUnit", "pc", "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Ink", "SUnit", "pc", "Status", DBNull.Value);
-            // Pen: 12 bought (1 box of 12), 4 sold, 8 left at cost 5; Ink: none; reorder Pen at 10 up to 30
-            OutsideLibrariesTests.InsertRow(conn, "Buy", "BranchNumber", 1, "BuyNumber", 1, "BillNumber", "B1", "DateTime", now.AddHours(-1), "Status", DBNull.Value);
+            // Pen: 12 bought the day before yesterday (1 box of 12), 4 sold, 8 left at cost 5; Ink: none; reorder Pen at 10 up to 30
+            OutsideLibrariesTests.InsertRow(conn, "Buy", "BranchNumber", 1, "BuyNumber", 1, "BillNumber", "B1", "DateTime", now.Date.AddDays(-2).AddHours(9), "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "BuyD", "BranchNumber", 1, "BuyNumber", 1, "Item", 1, "PN", 1, "Number", 1m, "LUnit", "box", "NumSPerLUnit", 12m);
-            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 1, "BillNumber", 1, "PN", 1, "Number", 8m, "BuyPrice", 5m);
-            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 1, "BillNumber", "S1", "DateTime", now, "Status", DBNull.Value);
-            OutsideLibrariesTests.InsertRow(conn, "SellStock", "BranchNumber", 1, "SellNumber", 1, "PN", 1, "Number", 4m);
+            OutsideLibrariesTests.InsertRow(conn, "BuyStock", "BranchNumber", 1, "BuyNumber", 1, "PN", 1, "Number", 12m, "BuyPrice", 5m);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 8m, "Number", 8m, "BuyPrice", 5m, "CanUseTime", now.Date.AddDays(-2));
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 1, "BillNumber", "S1", "DateTime", now.Date.AddDays(-2).AddHours(10), "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "SellStock", "BranchNumber", 1, "SellNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "Number", 4m, "BuyPrice", 5m);
             OutsideLibrariesTests.InsertRow(conn, "ProductAlert", "BranchNumber", 1, "PN", 1, "NumAlert", 10m, "NumMustHave", 30m, "Status", DBNull.Value);
         }
         fReportStockLeft fLeft = new fReportStockLeft { myClass = myClass, lLoginONumber = 1 };
@@ -140,6 +165,7 @@ public class ReportsTests
             fCard.Show();
             Control<Button>(fCard, "btSearch").PerformClick();      // no product yet: its own message
             Control<TextBox>(fCard, "tbPN").Text = "1";
+            Control<DateTimePicker>(fCard, "dpStartDate").Value = now.Date.AddDays(-7);
             Control<Button>(fCard, "btSearch").PerformClick();
         });
         Assert.Equal(new[] { "กรุณาป้อน รหัสสินค้า ก่อนกดปุ่ม Search" }, messages);
@@ -147,5 +173,131 @@ public class ReportsTests
         Assert.Equal(2, g.RowCount);
         Assert.Equal(12m, Convert.ToDecimal(Cell(g, 0, "Balance")));
         Assert.Equal(8m, Convert.ToDecimal(Cell(g, 1, "Balance")));
+        fCard.Close();
+
+        // then yesterday 1 pen returned by a customer, 2 made and 1 used to make Ink, as fCNCustomer and fProduce save them;
+        // today through the program's own saves: 1 returned to the supplier (fCNSupplier, no invoice), the count set to 1 less (fStockAdjustment),
+        // 2 sent to branch 2 (fStockOut), 3 sent back from branch 2 and received here (fStockOut, iMode 1)
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.GetPercentVat();
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "CNCustomer", "BranchNumber", 1, "ID", 1, "DocNumber", 1, "CustomerNumber", 1, "BillNumber", "CN-C1", "SellNumber", 1, "CNType", 0, "DateTime", now.Date.AddDays(-1), "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "CNCustomerStock", "BranchNumber", 1, "ID", 1, "PN", 1, "Number", 1m, "CNPrice", 10m);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 3, "BillNumber", 1, "PN", 1, "NumberNS", 1m, "Number", 1m, "BuyPrice", 10m, "CanUseTime", now.Date.AddDays(-1));
+            OutsideLibrariesTests.InsertRow(conn, "Produce", "BranchNumber", 1, "ID", 1, "DocNumber", 1, "DocDate", now.Date.AddDays(-1).AddHours(12), "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "ProduceFinishProductStock", "BranchNumber", 1, "ID", 1, "PN", 1, "Number", 2m, "CostBV", 5m);
+            OutsideLibrariesTests.InsertRow(conn, "Produce", "BranchNumber", 1, "ID", 2, "DocNumber", 2, "DocDate", now.Date.AddDays(-1).AddHours(13), "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "ProduceRawMaterialStock", "BranchNumber", 1, "ID", 2, "BillType", 8, "BillNumber", 1, "PN", 1, "Number", 1m, "BuyPrice", 5m);
+            OutsideLibrariesTests.InsertRow(conn, "ProduceFinishProductStock", "BranchNumber", 1, "ID", 2, "PN", 2, "Number", 1m, "CostBV", 5m);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 8, "BillNumber", 1, "PN", 1, "NumberNS", 1m, "Number", 1m, "BuyPrice", 5m, "CanUseTime", now.Date.AddDays(-1));
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 8, "BillNumber", 2, "PN", 2, "NumberNS", 1m, "Number", 1m, "BuyPrice", 5m, "CanUseTime", now.Date.AddDays(-1));
+            OutsideLibrariesTests.InsertRow(conn, "Supplier", "SupplierNumber", 5, "Name", "Alpha Trading", "Status", DBNull.Value, "CurrencyID", 1);
+            OutsideLibrariesTests.InsertRow(conn, "Branch", "BranchNumber", 2, "BranchName", "North", "Name", "North", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 2, "BillType", 0, "BillNumber", 9, "PN", 1, "NumberNS", 5m, "Number", 5m, "BuyPrice", 5m, "CanUseTime", now.Date.AddDays(-2));
+        }
+        fCNSupplier fCN = new fCNSupplier { myClass = myClass, lLoginONumber = 1, m_lReferType = 1 };
+        messages = Answering(strText => strText.Contains("พิมพ์") ? DialogResult.No : DialogResult.Yes, () =>
+        {
+            fCN.Show();
+            fCN.lSupplierNumber = 5;
+            fCN.lbSupplierName.Text = "Alpha Trading";
+            foreach (string strInput in new[] { "+1", "P1" })
+            {
+                fCN.tbAutoInput.Text = strInput;
+                typeof(fCNSupplier).GetMethod("tbAutoInput_KeyPress", Any).Invoke(fCN, new object[] { fCN.tbAutoInput, new KeyPressEventArgs('\r') });
+            }
+            fCN.tbBillNumber.Text = "CN-S1";
+            fCN.tbComment.Text = "damaged";
+            Control<Button>(fCN, "btOK").PerformClick();
+        });
+        Assert.Contains("โปรแกรมได้ทำการบันทึกข้อมูล ใบลดหนี้ผู้จำหน่าย เรียบร้อยแล้ว.", messages);
+        fStockAdjustment fAdjust = new fStockAdjustment { myClass = myClass, lLoginONumber = 1 };
+        messages = Answering(strText => DialogResult.OK, () =>
+        {
+            fAdjust.Show();
+            fAdjust.tbAutoInput.Text = "P1";
+            typeof(fStockAdjustment).GetMethod("tbAutoInput_KeyPress", Any).Invoke(fAdjust, new object[] { fAdjust.tbAutoInput, new KeyPressEventArgs('\r') });
+            Assert.Equal(9m, Convert.ToDecimal(fAdjust.dtGProduct.GetRow(0).Cells["NumStock"].Value));
+            Control<Button>(fAdjust, "btEdit").PerformClick();
+            Control<Button>(fAdjust, "btOK").PerformClick();
+        }, (typeof(fStockAdjustmentProductEdit), d =>
+        {
+            fStockAdjustmentProductEdit e = (fStockAdjustmentProductEdit)d;
+            e.tbNumCount2.Text = "8";
+            typeof(fStockAdjustmentProductEdit).GetMethod("tbComment2_KeyPress", Any).Invoke(e, new object[] { e.tbComment2, new KeyPressEventArgs('\r') });
+        }), (typeof(fWarningMessage), d => d.DialogResult = DialogResult.OK));
+        Assert.Contains("โปรแกรมได้ทำการบันทักรายการปรับสินค้าในคลังสินค้า เรียบร้อยแล้ว.", messages);
+        foreach (int iFrom in new[] { 1, 2 })
+        {
+            myClass.BranchNumber = iFrom;
+            fStockOut fOut = new fStockOut { myClass = myClass, lLoginONumber = 1 };
+            messages = StandIns.ClosingMessageBoxes(() =>
+            {
+                fOut.Show();
+                ((ComboBox)fOut.Controls.Find("cbBranchTo", true)[0]).SelectedValue = 3 - iFrom;
+                for (int i = 0; i < iFrom + 1; i++) fOut.AddProductByCode("885001");
+                Control<Button>(fOut, "btSave").PerformClick();
+            });
+            Assert.True(messages.Count == 1 && messages[0].Contains("เรียบร้อยแล้ว"), string.Join("|", messages));
+            fOut.Close();
+        }
+        myClass.BranchNumber = 1;
+        fStockOut fIn = new fStockOut { myClass = myClass, lLoginONumber = 1, iMode = 1 };
+        messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            fIn.Show();
+            ((ComboBox)fIn.Controls.Find("cbSOut", true)[0]).SelectedIndex = 0;
+            Control<Button>(fIn, "btSave").PerformClick();
+        });
+        Assert.True(messages.Count == 1 && messages[0].Contains("เรียบร้อยแล้ว"), string.Join("|", messages));
+        fIn.Close();
+
+        // Report > Report Stock Card from fMain's menu, over the week: each movement with its running balance, ending at what Stock > Stock View shows
+        fMain fMainForm = MainMenuTests.StartedMain(myClass);
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => MainMenuTests.Leaves(fMainForm.menuStrip1.Items).First(i => i.Name == "ReportStockCardTSMI").PerformClick()));
+        fCard = fMainForm.MdiChildren.OfType<fReportStockCard>().Single();
+        Control<TextBox>(fCard, "tbPN").Text = "1";
+        Control<DateTimePicker>(fCard, "dpStartDate").Value = now.Date.AddDays(-7);
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(fCard, "btSearch").PerformClick()));
+        g = fCard.dtG01;
+        Assert.Equal(new[] { "ซื้อ B1 12 0 12", "ขาย S1 0 4 8", "รับคืนจากลูกค้า CN-C1 1 0 9", "ผลิต 1 2 0 11", "ใช้เป็นวัตถุดิบ 2 0 1 10", "คืนผู้จำหน่าย CN-S1 0 1 9", "ปรับ Stock ออก 1 0 1 8", "โอนออก 1 0 2 6", "รับโอน 2 3 0 9" },
+            Enumerable.Range(0, g.RowCount).Select(i => string.Join(" ", Cell(g, i, "DocType"), Cell(g, i, "BillNumber"), string.Join(" ", new[] { "NumIn", "NumOut", "Balance" }.Select(c => Convert.ToDecimal(Cell(g, i, c)).ToString("0.##"))))));
+        fMainForm.Close();
+        fStock fView = new fStock { myClass = myClass, lLoginONumber = 1 };
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => { fView.Show(); Control<Button>(fView, "btSearch").PerformClick(); }));
+        int iRow = Enumerable.Range(0, fView.dtGStock.RowCount).Single(i => Convert.ToInt32(fView.dtGStock.GetRow(i).Cells["PN"].Value) == 1 && Convert.ToInt32(fView.dtGStock.GetRow(i).Cells["BranchNumber"].Value) == 1);
+        Assert.Equal(9m, Convert.ToDecimal(fView.dtGStock.GetRow(iRow).Cells["Number"].Value));
+        fView.Close();
+    }
+
+    const System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+
+    /// <summary>Runs a job, answering each message box as box says for its text and each modal form of a listed type by its action; gives the boxes' texts.</summary>
+    static List<string> Answering(Func<string, DialogResult> box, Action job, params (Type type, Action<Form> answer)[] aAnswers)
+    {
+        HashSet<Form> answered = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+        List<string> astrTexts = new List<string>();
+        using (Timer t = new Timer { Interval = 150 })
+        {
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (f.GetType().Name == "MessageBoxForm" && answered.Add(f))
+                    {
+                        string strText = (string)f.GetType().GetField("msgbox_text", Any).GetValue(f);
+                        astrTexts.Add(strText);
+                        f.DialogResult = box(strText);
+                    }
+                    foreach (var a in aAnswers)
+                        if (f.GetType() == a.type && f.Visible && answered.Add(f)) a.answer(f);
+                }
+            };
+            t.Start();
+            job();
+        }
+        return astrTexts;
     }
 }
