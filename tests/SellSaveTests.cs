@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -24,14 +25,18 @@ public class SellSaveTests
         {
             conn.Open();
             OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "Somchai", "Credit", 30, "PriceType", 1, "Status", DBNull.Value);
-            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "Barcode", "P7", "SUnit", "ชิ้น", "Price1", 10m, "VatStatus", 0, "AllowDecimal", 0, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "Barcode", "P7", "SUnit", "ชิ้น", "Price1", 10m, "VatStatus", 1, "AllowDecimal", 0, "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 7, "NumberNS", 5m, "Number", 5m, "BuyPrice", 6m, "CanUseTime", new DateTime(2000, 1, 1));
             OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 2, "PN", 7, "NumberNS", 5m, "Number", 5m, "BuyPrice", 8m, "CanUseTime", new DateTime(2000, 2, 1));
         }
-        fSell f = new fSell { myClass = myClass, lLoginONumber = 1 };
+        fSell f = null;
+        string strNextBillTax = null;
         var messages = StandIns.ClosingMessageBoxes(() =>
         {
-            f.Show();
+            // Sell > Sell in fMain, whose start has read the store's VAT rate (MainStatus, 7 as the set-up writes it)
+            fMain fM = MainMenuTests.StartedMain(myClass);
+            MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "SellSellTSMI").PerformClick();
+            f = fM.MdiChildren.OfType<fSell>().Single();
             Set(f, "iSellSaveConfirm", 0);
             Set(f, "iSellPrintAsk", 2);
             Set(f, "iSellShowSaveFinish", 0);
@@ -49,13 +54,18 @@ public class SellSaveTests
             Call(f, "AddPNToPreSellD", args);
             Assert.Equal("", (string)args[2]); // success: false with no message
             Assert.Equal(1, f.dtGProduct.RowCount);
+            f.cbHaveTax.SelectedIndex = 1;    // taxed (คิดภาษี), VAT added on top as the branch's SELL002 sets it
+            Assert.Equal("7.00", f.tbPercentVat.Text);
             Call(f, "SaveSellBill");
+            // the next bill starts untaxed, as the branch's SELL001 says
+            strNextBillTax = f.cbHaveTax.SelectedIndex + " " + f.tbPercentVat.Text;
             // SELL012 (on in a new store): the next bill on the same screen, a walk-in sale
             Call(f, "AddPNToPreSellD", 7L, 1m, null);
             Call(f, "SaveSellBill");
         });
         Assert.Empty(messages);
-        Assert.Equal(70m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalPrice FROM Sell WHERE SellNumber = 1")));
+        Assert.Equal("0 0.00", strNextBillTax);
+        Assert.Equal("7.0000|70.0000|4.9000|74.9000", Scalar(myClass, "SELECT CAST(PercentVat AS varchar) + '|' + CAST(PriceBV AS varchar) + '|' + CAST(PriceVat AS varchar) + '|' + CAST(TotalPrice AS varchar) FROM Sell WHERE SellNumber = 1"));
         Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM SellD WHERE SellNumber = 1 AND PN = 7")));
         // FIFO: the whole first lot (5 at 6) and 2 of the second (at 8)
         Assert.Equal(46m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number * BuyPrice) FROM SellStock WHERE SellNumber = 1")));
@@ -63,6 +73,7 @@ public class SellSaveTests
         Assert.Equal("5 30 0", Scalar(myClass, "SELECT CAST(CustomerNumber AS varchar(9)) + ' ' + CAST(Credit AS varchar(9)) + ' ' + CAST(Paid AS varchar(9)) FROM Sell WHERE SellNumber = 1"));
         // the walk-in bill: customer 1, no credit, paid in cash into the drawer
         Assert.Equal("1 0 1", Scalar(myClass, "SELECT CAST(CustomerNumber AS varchar(9)) + ' ' + CAST(Credit AS varchar(9)) + ' ' + CAST(Paid AS varchar(9)) FROM Sell WHERE SellNumber = 2"));
+        Assert.Equal("0.0000|0.0000|10.0000", Scalar(myClass, "SELECT CAST(PercentVat AS varchar) + '|' + CAST(PriceVat AS varchar) + '|' + CAST(TotalPrice AS varchar) FROM Sell WHERE SellNumber = 2"));
         Assert.Equal(2m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
         Assert.Equal(10m, Convert.ToDecimal(Scalar(myClass, "SELECT DrawerDetail.Money FROM DrawerDetail INNER JOIN Drawer ON Drawer.DrawerNumber = DrawerDetail.DrawerNumber AND Drawer.ClientNumber = DrawerDetail.ClientNumber WHERE Drawer.OpenType = 1 AND DrawerDetail.SellNumber = 2")));
     }

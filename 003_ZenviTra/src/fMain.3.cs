@@ -234,6 +234,7 @@ namespace ZenviTra
             myClass.LoadOfficerAccessLevel(lLoginONumber);
             myClass.LoadOfficerLimitSearchDataSet(lLoginONumber);
             myClass.GetBranchProperty(myClass.BranchNumber, myClass.DefaultPropertyDataSet);
+            myClass.GetPercentVat();
             if (myClass.GetDefaultProperty("OTHER001", out lIntValue, out dMoneyValue, out strStringValue) == true)
             {
                 m_iAlwaysUseSmartMenu = (int)lIntValue;

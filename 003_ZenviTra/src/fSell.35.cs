@@ -802,9 +802,11 @@ namespace ZenviTra
             m_dPointUse = 0;
             lbPointUse.Text = "0";
             lbDCPoint.Text = "0";
-            // The next bill starts with the customer of a new one, as Load starts it.
+            // The next bill starts with the customer and the tax of a new one, as Load starts it.
             lCustomerNumber = 1;
             GetCustomerData(lCustomerNumber);
+            cbHaveTax.SelectedIndex = iSellHaveTax;
+            cbVatType.SelectedIndex = iSellTaxStatus;
             bIsSave = false;
             m_dtSellStartTime = DateTime.Now;
             CalculateSumMoney();
