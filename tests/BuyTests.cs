@@ -39,8 +39,9 @@ public class BuyTests
         typeof(fBuy).GetMethod("tbAutoInput_KeyPress", Any).Invoke(f, new object[] { f.tbAutoInput, new KeyPressEventArgs('\r') });
     }
 
-    /// <summary>A store with supplier 5 and product 7 (code P7), and a bill of 3 x 10 of it received from supplier 5 through fBuy as the Buy menu opens it, paid in cash or left owing; gives the save's messages.</summary>
-    static string[] ReceiveGoods(MyClass myClass, bool bPayCash = true)
+    /// <summary>A store with supplier 5 and product 7 (code P7), and a bill of 3 x 10 of it received from supplier 5 through fBuy as the Buy menu opens it, paid in cash or left owing; gives the save's messages.
+    /// Given fMain, the bill is opened from its Buy > Buy, of strNumber at strPrice, taxed with the VAT type iVatType (0 added on top, 1 included; -1 untaxed).</summary>
+    static string[] ReceiveGoods(MyClass myClass, bool bPayCash = true, fMain fM = null, int iVatType = -1, string strNumber = "3", string strPrice = "10")
     {
         myClass.LoadOfficerAccessLevel(1);   // as after the log-in of officer 1 (every right)
         using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
@@ -52,7 +53,18 @@ public class BuyTests
         fBuy f = new fBuy { myClass = myClass, lLoginONumber = 1 };
         var messages = AnsweringYes(() =>
         {
-            f.Show();
+            if (fM == null) f.Show();
+            else
+            {
+                MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "BuyBuyTSMI").PerformClick();
+                f = fM.MdiChildren.OfType<fBuy>().Single();
+                if (iVatType >= 0)
+                {
+                    f.cbHaveTax.SelectedIndex = 1;    // taxed: the rate that fMain's start read
+                    Assert.Equal("7.00", f.tbPercentVat.Text);
+                    f.cbVatType.SelectedIndex = iVatType;
+                }
+            }
             // the supplier searched and taken in fSupplier's picker; "+3" sets the quantity, then the product code adds the line
             using (OnDialog<fSupplier>(d =>
             {
@@ -61,11 +73,11 @@ public class BuyTests
                 Control<Button>(d, "btOK").PerformClick();
             }))
                 Control<Button>(f, "btSupplier").PerformClick();
-            Scan(f, "+3");
+            Scan(f, "+" + strNumber);
             Scan(f, "P7");
             f.tbBillNumber.Text = "INV-1";
             // the line's price through the Edit button's dialog
-            using (OnDialog<fBuyProductEdit>(d => { d.tbPriceBD2.Text = "10"; Control<Button>(d, "btOK").PerformClick(); }))
+            using (OnDialog<fBuyProductEdit>(d => { d.tbPriceBD2.Text = strPrice; Control<Button>(d, "btOK").PerformClick(); }))
                 Control<Button>(f, "btEdit").PerformClick();
             // OK: the payment dialog, paid all in cash, or OK at once (yes, the rest stays owed)
             using (OnDialog<fPayMoney>(p => PayAllInCashOrNothing(myClass, p, bPayCash)))
@@ -380,24 +392,32 @@ public class BuyTests
         Assert.Equal(4m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
     }
 
-    [Fact]
-    public void GoodsReturnedOnASupplierCreditNoteLeaveStockAndComeBackWhenItIsCancelledInTheList()
+    [Theory]
+    [InlineData(-1, "10", "20.00|0.00|20.00")]
+    [InlineData(0, "100", "200.00|14.00|214.00")]
+    [InlineData(1, "53.50", "100.00|7.00|107.00")]    // the lines carry the price with VAT, taken out once
+    public void GoodsReturnedOnASupplierCreditNoteLeaveStockAndComeBackWhenItIsCancelledInTheList(int iVatType, string strPrice, string strNote)
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtb16cn");
         string[] messages = null;
+        string strShown = null;
         bool bClosed = false;
         OutsideLibrariesTests.RunWithin(180, () =>
         {
-            ReceiveGoods(myClass);
+            // 2 pens bought from fMain's Buy > Buy, whose start read the store's VAT rate, untaxed or taxed with the VAT type
+            fMain fM = MainMenuTests.StartedMain(myClass);
+            ReceiveGoods(myClass, true, fM, iVatType, "2", strPrice);
             // Buy > Credit Note Supplier (against a buy invoice): OK with nothing gets the form's message,
             // then the invoice's line is picked in fBuyItemDetail, and the note saved (not printed)
-            fCNSupplier f = new fCNSupplier { myClass = myClass, lLoginONumber = 1, m_lReferType = 0 };
+            fCNSupplier f = null;
             messages = Answering(strText => strText.StartsWith("คุณต้องการ พิมพ์") ? DialogResult.No : DialogResult.Yes, () =>
             {
-                f.Show();
+                MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "BuyCNSupplierTSMI").PerformClick();
+                f = fM.MdiChildren.OfType<fCNSupplier>().Single();
                 Control<Button>(f, "btOK").PerformClick();
                 using (OnDialog<fBuyItemDetail>(d => { d.dtG01.Row = 0; Control<Button>(d, "btOK").PerformClick(); }))
                     Control<Button>(f, "btAdd").PerformClick();
+                strShown = string.Join("|", Control<Label>(f, "lbMoney").Text, Control<Label>(f, "lbVat").Text, Control<Label>(f, "lbTotalPrice").Text);
                 f.tbBillNumber.Text = "CN-1";
                 f.tbComment.Text = "damaged";
                 f.cbCNType.SelectedIndex = 0;   // return goods
@@ -407,9 +427,13 @@ public class BuyTests
         });
         Assert.Equal(new[] { "กรุณาระบุผู้จำหน่ายก่อนที่จะกดปุ่ม OK !", "คุณต้องการบันทึก ใบลดหนี้ ตามรายการที่ได้ทำไว้ใ ช่หรือไม่ ?", "โปรแกรมได้ทำการบันทึกข้อมูล ใบลดหนี้ผู้จำหน่าย เรียบร้อยแล้ว.", "คุณต้องการ พิมพ์ใบลดหนี้ผู้จำหน่ายหรือไม่?" }, messages);
         Assert.True(bClosed, "fCNSupplier closes after the save");
-        Assert.Equal("5|1|30.0000", Scalar(myClass, "SELECT CAST(SupplierNumber AS varchar) + '|' + CAST(BuyNumber AS varchar) + '|' + CAST(TotalPrice AS varchar) FROM CNSupplier WHERE Status IS NULL"));
-        Assert.Equal("7|3.0000", Scalar(myClass, "SELECT CAST(PN AS varchar) + '|' + CAST(Number AS varchar) FROM CNSupplierD"));
-        // the 3 pens went back to the supplier: nothing of them is left in stock
+        decimal[] adNote = strNote.Split('|').Select(decimal.Parse).ToArray();
+        Assert.Equal(adNote[2], Convert.ToDecimal(Scalar(myClass, "SELECT TotalPrice FROM Buy")));
+        Assert.Equal(strNote, strShown);
+        Assert.Equal("5|1", Scalar(myClass, "SELECT CAST(SupplierNumber AS varchar) + '|' + CAST(BuyNumber AS varchar) FROM CNSupplier WHERE Status IS NULL"));
+        Assert.Equal(new[] { adNote[0], adNote[2] }, new[] { Convert.ToDecimal(Scalar(myClass, "SELECT Money FROM CNSupplier")), Convert.ToDecimal(Scalar(myClass, "SELECT TotalPrice FROM CNSupplier")) });
+        Assert.Equal("7|2.0000", Scalar(myClass, "SELECT CAST(PN AS varchar) + '|' + CAST(Number AS varchar) FROM CNSupplierD"));
+        // the 2 pens went back to the supplier: nothing of them is left in stock
         Assert.Equal(0m, Convert.ToDecimal(Scalar(myClass, "SELECT COALESCE(SUM(Number), 0) FROM Stock WHERE PN = 7")));
         OutsideLibrariesTests.RunWithin(120, () =>
         {
@@ -417,14 +441,14 @@ public class BuyTests
             fCNSupplierDetail d = new fCNSupplierDetail { myClass = myClass, lLoginONumber = 1 };
             Assert.Empty(StandIns.ClosingMessageBoxes(() => { d.Show(); Control<Button>(d, "btSearch").PerformClick(); }));
             Assert.Equal(1, d.dtGCNSupplier.RowCount);
-            Assert.Equal(new object[] { "CN-1", 30m }, new object[] { Convert.ToString(d.dtGCNSupplier.GetRow(0).Cells["BillNumber"].Value).TrimEnd(), Convert.ToDecimal(d.dtGCNSupplier.GetRow(0).Cells["TotalPrice"].Value) });
-            Assert.Equal(3m, Convert.ToDecimal(d.dtGProduct.GetRow(0).Cells["Number"].Value));
+            Assert.Equal(new object[] { "CN-1", adNote[2] }, new object[] { Convert.ToString(d.dtGCNSupplier.GetRow(0).Cells["BillNumber"].Value).TrimEnd(), Convert.ToDecimal(d.dtGCNSupplier.GetRow(0).Cells["TotalPrice"].Value) });
+            Assert.Equal(2m, Convert.ToDecimal(d.dtGProduct.GetRow(0).Cells["Number"].Value));
             // cancelling the note there brings the pens back into stock
             Assert.Equal(new[] { "คุณต้องการยกเลิกรายการ ลดหนี้ ที่ได้เลือกไว้ ใช่หรือไม่?\n", "โปรแกรมได้ทำการยกเลิกรายการ เสร็จเรียบร้อยแล้ว" }, AnsweringYes(() => Control<Button>(d, "btDelete").PerformClick()));
             d.Close();
         });
         Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM CNSupplier")));
-        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
+        Assert.Equal(2m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
     }
 
     [Fact]

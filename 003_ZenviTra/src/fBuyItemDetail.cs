@@ -293,6 +293,12 @@ namespace ZenviTra
 						dNumUse = myReader.GetDecimal(0);
 					}
 					myReader.Close();
+					// a VAT-included note reads its lines' prices with the VAT in them: the lot's cost before VAT takes the purchase's rate back
+					decimal dPrice = dCost;
+					if (fPCNSupplier.cbVatType.SelectedIndex == 1)
+					{
+						dPrice = Convert.ToDecimal((dCost * (1 + fPCNSupplier.m_dPercentVat / 100)).ToString(myClass.GetDecimalPlacesFormatString()));
+					}
 					decimal dNumAvailable = dNumBuy - dNumUse;
 					DataRow[] rows = tProduct.Select("", "Item DESC");
 					int iItem = rows.Length == 0 ? 1 : Convert.ToInt32(rows[0]["Item"]) + 1;
@@ -302,8 +308,8 @@ namespace ZenviTra
 						"Barcode", Convert.ToString(g.Cells["Barcode"].Value).TrimEnd(), "Name", Convert.ToString(g.Cells["Name"].Value).TrimEnd(),
 						"ProductColorName", Convert.ToString(g.Cells["ProductColorName"].Value).TrimEnd(), "ProductSizeName", Convert.ToString(g.Cells["ProductSizeName"].Value).TrimEnd(),
 						"NumBuy", dNumBuy, "NumUse", dNumUse, "NumAvailable", dNumAvailable, "SUnit", strSUnit,
-						"Number", dNumAvailable > 0 ? dNumAvailable : 0m, "LUnit", strSUnit, "NumSPerLUnit", 1m, "BuyPrice", dCost, "Price", dCost,
-						"SumPrice", Convert.ToDecimal((dCost * (dNumAvailable > 0 ? dNumAvailable : 0m)).ToString(myClass.GetDecimalPlacesFormatString())),
+						"Number", dNumAvailable > 0 ? dNumAvailable : 0m, "LUnit", strSUnit, "NumSPerLUnit", 1m, "BuyPrice", dCost, "Price", dPrice,
+						"SumPrice", Convert.ToDecimal((dPrice * (dNumAvailable > 0 ? dNumAvailable : 0m)).ToString(myClass.GetDecimalPlacesFormatString())),
 						"Comment", "", "AllowDecimal", g.Cells["AllowDecimal"].Value == DBNull.Value ? (object)false : g.Cells["AllowDecimal"].Value,
 						"NumStock", 0m, "NumStockNS", 0m, "NumStockS", 0m, "NumberNS", 0m, "NumberS", 0m };
 					DataRow row = tProduct.NewRow();
