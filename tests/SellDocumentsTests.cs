@@ -200,38 +200,75 @@ public class SellDocumentsTests
     }
 
     [Fact]
-    public void QuotationSavedFromItsFormIsListedAndCancelledFromTheList()
+    public void QuotationSavedFromItsFormIsListedSoldAndCancelledFromTheList()
     {
         MyClass myClass = StoreWithPens("zvtb14quot");
+        myClass.BranchNumber = 1;
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "Somchai", "Credit", 30, "PriceType", 1, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 8, "Name", "Ink", "Barcode", "P8", "SUnit", "ขวด", "Price1", 25m, "VatStatus", 0, "AllowDecimal", 0, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 2, "PN", 8, "NumberNS", 5m, "Number", 5m, "BuyPrice", 15m, "CanUseTime", new DateTime(2000, 1, 1));
+        }
         OutsideLibrariesTests.RunWithin(120, () =>
         {
-            // as Sell > Quotation opens it
+            // as Sell > Quotation opens it: for Somchai (30 days' credit), the two products in the order the picker lists them (ink, pen)
             fQuotation f = new fQuotation { myClass = myClass, lLoginONumber = 1 };
+            int iPick = 0;
             var messages = Answering(() =>
             {
                 f.Show();
                 Control<Button>(f, "btCustomer").PerformClick();
                 Control<Button>(f, "btAdd").PerformClick();
-                Assert.Equal(1, f.dtGProduct.RowCount);
+                Control<Button>(f, "btAdd").PerformClick();
+                Assert.Equal(2, f.dtGProduct.RowCount);
                 Control<Button>(f, "btOK").PerformClick();
             },
-            Dialog<fCustomer>(c => Control<Button>(c, "btOK").PerformClick()),
-            Dialog<fProduct>(p => { Control<Button>(p, "btSearch").PerformClick(); p.dtGProduct.Row = 0; Control<Button>(p, "btOK").PerformClick(); p.Close(); }));
+            Dialog<fCustomer>(c =>
+            {
+                Control<Button>(c, "btSearch").PerformClick();
+                for (int i = 0; i < c.dtGCustomer.RowCount; i++) if (Convert.ToString(c.dtGCustomer.GetRow(i).Cells["Name"].Value) == "Somchai") c.dtGCustomer.Row = i;
+                Control<Button>(c, "btOK").PerformClick();
+            }),
+            Dialog<fProduct>(p => { Control<Button>(p, "btSearch").PerformClick(); p.dtGProduct.Row = iPick++; Control<Button>(p, "btOK").PerformClick(); p.Close(); }));
             Assert.Equal(new[] { "คุณต้องการทำรายการเสนอราคา ใช่หรือไม่ ?", "โปรแกรมได้ทำการบันทึกข้อมูลใบเสนอราคา เรียบร้อยแล้ว.", "คุณต้องการ พิมพ์ใบเสนอราคานี้หรือไม่?" }, messages);
             Assert.True(f.IsDisposed);
-            Assert.Equal(10m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalPrice FROM Quotation WHERE QuotationID = 1 AND CustomerNumber = 1 AND Status IS NULL")));
+            Assert.Equal(35m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalPrice FROM Quotation WHERE QuotationID = 1 AND CustomerNumber = 5 AND Credit = 30 AND Status IS NULL")));
             Assert.Equal(1m, Convert.ToDecimal(Scalar(myClass, "SELECT Number FROM QuotationD WHERE QuotationID = 1 AND PN = 7")));
 
-            // as Sell > Quotation View opens it: today's quotation is listed; cancelled from the list it leaves it
-            fQuotationDetail d = new fQuotationDetail { myClass = myClass, lLoginONumber = 1 };
-            d.Show();
+            // fMain's Sell > Quotation View: today's quotation is listed; its Sell opens fSell (mode 2) filled from it, saved with its QuotationID
+            fMain fM = MainMenuTests.StartedMain(myClass);
+            MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "SellQuotationDetailTSMI").PerformClick();
+            fQuotationDetail d = fM.MdiChildren.OfType<fQuotationDetail>().Single();
             Assert.Equal(1, d.dtGQuotation.RowCount);
-            Assert.Equal(10m, Convert.ToDecimal(d.dtGQuotation.GetRow(0).Cells["TotalPrice"].Value));
+            Assert.Equal(35m, Convert.ToDecimal(d.dtGQuotation.GetRow(0).Cells["TotalPrice"].Value));
             d.dtGQuotation.Row = 0;
+            string strSale = null;
+            var sell = new Dictionary<Type, Action<Form>>
+            {
+                [typeof(fSell)] = g =>
+                {
+                    fSell s = (fSell)g;
+                    strSale = s.Text + "|" + s.lbCustomerName.Text + "|" + s.tbCredit.Text + "|" + s.lbQuotationID.Text + "|" + string.Join(";", Enumerable.Range(0, s.dtGProduct.RowCount).Select(i => s.dtGProduct.GetRow(i).Cells["PN"].Value + "x" + Convert.ToDecimal(s.dtGProduct.GetRow(i).Cells["Number"].Value).ToString("0") + "@" + Convert.ToDecimal(s.dtGProduct.GetRow(i).Cells["Price"].Value).ToString("0.00")));
+                    Set(s, "iSellSaveConfirm", 0);
+                    Set(s, "iSellPrintAsk", 2);
+                    Set(s, "iSellShowSaveFinish", 0);
+                    Control<Button>(s, "btOK").PerformClick();
+                },
+            };
+            using (RepairDetailTests.Answering(sell))
+                Assert.Empty(StandIns.ClosingMessageBoxes(() => d.btOpenSell.PerformClick()));
+            Assert.Equal("เปิดบิลขายจากใบเสนอราคา (Open Sell Bill from Quotation)|Somchai|30|1|8x1@25.00;7x1@10.00", strSale);
+            Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT QuotationID FROM Sell WHERE BranchNumber = 1 AND SellNumber = 1 AND CustomerNumber = 5 AND Credit = 30")));
+            Assert.Equal(35m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalPrice FROM Sell WHERE BranchNumber = 1 AND SellNumber = 1")));
+            Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM SellD WHERE SellNumber = 1")));
+
+            // cancelled from the list it leaves it
             Assert.Equal(new[] { "คุณต้องการยกเลิก ใบเสนอราคาเลขที่ 1 ใช่หรือไม่ ?" }, Answering(() => Control<Button>(d, "btCancelQuotation").PerformClick()));
             Assert.Equal(0, d.dtGQuotation.RowCount);
             Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM Quotation WHERE QuotationID = 1")));
-            d.Close();
+            fM.Close();
         });
     }
 

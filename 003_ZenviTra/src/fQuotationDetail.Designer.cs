@@ -27,6 +27,7 @@ namespace ZenviTra
             this.btEdit = new System.Windows.Forms.Button();
             this.btCancelQuotation = new System.Windows.Forms.Button();
             this.btPrint = new System.Windows.Forms.Button();
+            this.btOpenSell = new System.Windows.Forms.Button();
             this.btClose = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dtGQuotation)).BeginInit();
             this.SuspendLayout();
@@ -130,6 +131,17 @@ namespace ZenviTra
             this.btPrint.UseVisualStyleBackColor = true;
             this.btPrint.Click += new System.EventHandler(this.btPrint_Click);
             // 
+            // btOpenSell
+            // 
+            this.btOpenSell.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
+            this.btOpenSell.Location = new System.Drawing.Point(856, 172);
+            this.btOpenSell.Name = "btOpenSell";
+            this.btOpenSell.Size = new System.Drawing.Size(136, 32);
+            this.btOpenSell.TabIndex = 10;
+            this.btOpenSell.Text = "&Sell (เปิดบิลขาย)";
+            this.btOpenSell.UseVisualStyleBackColor = true;
+            this.btOpenSell.Click += new System.EventHandler(this.btOpenSell_Click);
+            // 
             // btClose
             // 
             this.btClose.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
@@ -156,6 +168,7 @@ namespace ZenviTra
             this.Controls.Add(this.btEdit);
             this.Controls.Add(this.btCancelQuotation);
             this.Controls.Add(this.btPrint);
+            this.Controls.Add(this.btOpenSell);
             this.Controls.Add(this.btClose);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.Name = "fQuotationDetail";
@@ -178,6 +191,7 @@ namespace ZenviTra
         public System.Windows.Forms.Button btEdit;
         public System.Windows.Forms.Button btCancelQuotation;
         public System.Windows.Forms.Button btPrint;
+        public System.Windows.Forms.Button btOpenSell;
         private System.Windows.Forms.Button btClose;
     }
 }

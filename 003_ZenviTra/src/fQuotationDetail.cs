@@ -251,6 +251,54 @@ namespace ZenviTra
             }
         }
 
+        /// <summary>
+        /// Opens the sale of the chosen quotation (fSell mode 2) with the quotation's customer and terms;
+        /// fSell loads its lines (LoadQuotationData) and saves the sale with its QuotationID.
+        /// </summary>
+        private void btOpenSell_Click(object sender, EventArgs e)
+        {
+            if (dtGQuotation.SelectedItems.Count != 1)
+            {
+                MessageBox.Show("กรุณาเลือกรายการใบเสนอราคาที่ต้องการเปิดบิลขายเพียง 1 รายการ ก่อนกดปุ่มนี้ !", "Guide message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            long lQuotationID = SelectedQuotationID();
+            fSell fSell1 = null;
+            SqlConnection cn = new SqlConnection(myClass.ConnectionString);
+            SqlCommand cm = cn.CreateCommand();
+            cm.CommandText = "SELECT Quotation.CustomerNumber,RTRIM(Customer.Name) AS 'CustomerName',Quotation.Credit,Quotation.VatType,Quotation.DCPercent,Quotation.DCCash,Quotation.PercentVat FROM Quotation LEFT OUTER JOIN Customer ON Customer.CustomerNumber = Quotation.CustomerNumber WHERE Quotation.BranchNumber = @BranchNumber AND Quotation.QuotationID = @QuotationID";
+            cm.Parameters.AddWithValue("@BranchNumber", myClass.BranchNumber);
+            cm.Parameters.AddWithValue("@QuotationID", lQuotationID);
+            cn.Open();
+            SqlDataReader dr = cm.ExecuteReader();
+            if (dr.Read())
+            {
+                fSell1 = new fSell();
+                fSell1.iMode = 2;
+                fSell1.lLoginONumber = lLoginONumber;
+                fSell1.myClass = myClass;
+                fSell1.GetAccessLevel();
+                fSell1.lCustomerNumber = Convert.ToInt64(dr["CustomerNumber"]);
+                fSell1.lbCustomerName.Text = dr["CustomerName"].ToString();
+                fSell1.lQuotationID = lQuotationID;
+                fSell1.lbQuotationID.Text = lQuotationID.ToString();
+                fSell1.dpDate.Value = DateTime.Now;
+                decimal dPercentVat = Convert.ToDecimal(dr["PercentVat"]);
+                fSell1.cbHaveTax.SelectedIndex = dPercentVat > 0 ? 1 : 0;
+                fSell1.tbPercentVat.Text = dPercentVat.ToString(myClass.GetDecimalPlacesFormatString());
+                fSell1.tbCredit.Text = dr["Credit"].ToString();
+                fSell1.cbVatType.SelectedIndex = Convert.ToInt32(dr["VatType"]);
+                fSell1.tbDCPercent.Text = Convert.ToDecimal(dr["DCPercent"]).ToString(myClass.GetDecimalPlacesFormatString());
+                fSell1.tbDCCash.Text = Convert.ToDecimal(dr["DCCash"]).ToString(myClass.GetDecimalPlacesFormatString());
+            }
+            dr.Close();
+            cn.Close();
+            if (fSell1 != null)
+            {
+                fSell1.ShowDialog();
+            }
+        }
+
         private void btClose_Click(object sender, EventArgs e)
         {
             this.Close();
