@@ -881,6 +881,7 @@ namespace ZenviTra
 				m_lCarTypeID = fInputDialog.m_lCarTypeID;
 				lbCarType.Text = fInputDialog.m_strCarTypeName;
 				lbCustomerName.Text = fInputDialog.m_strCustomerName;
+				m_lCustomerNumber = fInputDialog.m_lCustomerID;
 				lbAddress.Text = fInputDialog.m_strAddress;
 				m_lDistrictID = fInputDialog.m_lDistrictID;
 				lbDistrict.Text = fInputDialog.m_strDistrictName;
