@@ -120,10 +120,18 @@ public class RestaurantGateTests
     }
 
     [Fact]
-    public void CarCheckIsMadeForACarPickedFromTheCarList()
+    public void CarCheckIsMadeForACarPickedFromTheCarListAndSold()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtcar");
         myClass.BranchNumber = 1;
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "Somchai", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 9, "Name", "ค่าตรวจสภาพ", "SUnit", "ครั้ง", "Price1", 200m, "Status", DBNull.Value, "PicName", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 9, "NumberNS", 5m, "Number", 5m, "BuyPrice", 0m, "CanUseTime", new DateTime(2000, 1, 1));
+        }
         // the car type, and the district with its province (fDistrictAddEdit's own button opens fProvince), through their list forms from fCar; the add dialogs stay open for the next one and are closed
         var answers = new Dictionary<Type, Action<Form>>
         {
@@ -138,7 +146,7 @@ public class RestaurantGateTests
         var messages = StandIns.ClosingMessageBoxes(() =>
         {
             fList.Show();
-            // Car: the general customer's car (the customer as fCustomer's picker hands it back)
+            // Car: Somchai's car (the customer as fCustomer's picker hands it back)
             fCar fCars = new fCar { myClass = myClass, lLoginONumber = 1 };
             fCars.Show();
             using (RepairDetailTests.Answering(answers))
@@ -151,7 +159,7 @@ public class RestaurantGateTests
             Control<Button>(fCars, "btAdd").PerformClick();   // refused: no machine number, chassis or owner yet
             Control<TextBox>(fCars, "tbMachineNo").Text = "M1";
             Control<TextBox>(fCars, "tbChassisNo").Text = "C1";
-            fCars.m_lCustomerID = 1;
+            fCars.m_lCustomerID = 5;
             Control<Button>(fCars, "btAdd").PerformClick();
             Assert.Equal(1, fCars.dtG01.RowCount);
             fCars.Close();
@@ -173,6 +181,35 @@ public class RestaurantGateTests
             conn.Open();
             Assert.Equal("CC-1", Convert.ToString(new SqlCommand("SELECT RTRIM(DocNumber) FROM CarCheck WHERE BranchNumber = 1 AND CarID = 1", conn).ExecuteScalar()));
         }
+
+        // the list's Sell opens fSell (mode 6) for the car's owner, whose save writes the sale into the check;
+        // then marking the check unused gets fCarCheckAddEdit's refusal while that sale stands
+        string strSale = null;
+        var sell = new Dictionary<Type, Action<Form>>
+        {
+            [typeof(fSell)] = f =>
+            {
+                strSale = f.Text + "|" + ((fSell)f).lbCustomerName.Text;
+                foreach (var v in new[] { ("iSellSaveConfirm", 0), ("iSellPrintAsk", 2), ("iSellShowSaveFinish", 0) })
+                    typeof(fSell).GetField(v.Item1, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, v.Item2);
+                typeof(fSell).GetMethod("AddPNToPreSellD", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { 9L, 1m, null });
+                Control<Button>(f, "btOK").PerformClick();
+            },
+            [typeof(fCarCheckAddEdit)] = f => { Control<CheckBox>(f, "cbStatus").Checked = true; Control<Button>(f, "btOK").PerformClick(); },
+        };
+        fList.dtG01.Row = 0;
+        using (RepairDetailTests.Answering(sell))
+            messages = StandIns.ClosingMessageBoxes(() =>
+            {
+                Control<Button>(fList, "btSell").PerformClick();
+                Control<Button>(fList, "btEdit").PerformClick();
+            });
+        Assert.Equal("เปิดบิลขายจากการตรวจสภาพรถ (Open Sell Bill from Car Check)|Somchai", strSale);
+        Assert.Equal(5, Convert.ToInt32(Scalar(myClass, "SELECT CustomerNumber FROM Sell WHERE BranchNumber = 1 AND SellNumber = 1")));
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT SellID FROM CarCheck WHERE BranchNumber = 1 AND CarID = 1")));
+        Assert.Single(messages);
+        Assert.StartsWith("ไม่สามารถยกเลิกรายการได้\nเนื่องจากมีการเปิดใบขายที่มาจากรายการตรวจสภาพรถนี้ คือ ใบขาย\nID = 1\n", messages[0]);
+        Assert.True(Scalar(myClass, "SELECT Status FROM CarCheck WHERE BranchNumber = 1 AND CarID = 1") is DBNull);
         fList.Close();
     }
 

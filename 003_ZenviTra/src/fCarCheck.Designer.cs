@@ -13,6 +13,7 @@ namespace ZenviTra
         private System.Windows.Forms.DateTimePicker dpEndDate;
         private System.Windows.Forms.Button btSearch;
         private System.Windows.Forms.Button btCarList;
+        private System.Windows.Forms.Button btSell;
         private System.Windows.Forms.Button btPrint;
 
         protected override void Dispose(bool disposing)
@@ -37,6 +38,7 @@ namespace ZenviTra
             this.dpEndDate = new System.Windows.Forms.DateTimePicker();
             this.btSearch = new System.Windows.Forms.Button();
             this.btCarList = new System.Windows.Forms.Button();
+            this.btSell = new System.Windows.Forms.Button();
             this.btPrint = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dtG01)).BeginInit();
             this.SuspendLayout();
@@ -137,6 +139,13 @@ namespace ZenviTra
             this.btCarList.Size = new System.Drawing.Size(118, 32);
             this.btCarList.Text = "Ca&r (รถ)";
             this.btCarList.Click += new System.EventHandler(this.btCarList_Click);
+            this.btSell.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btSell.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.btSell.Location = new System.Drawing.Point(508, 478);
+            this.btSell.Name = "btSell";
+            this.btSell.Size = new System.Drawing.Size(118, 32);
+            this.btSell.Text = "&Sell (เปิดบิลขาย)";
+            this.btSell.Click += new System.EventHandler(this.btSell_Click);
             this.btPrint.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.btPrint.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.btPrint.Location = new System.Drawing.Point(384, 478);
@@ -156,6 +165,7 @@ namespace ZenviTra
             this.Controls.Add(this.dpEndDate);
             this.Controls.Add(this.btSearch);
             this.Controls.Add(this.btCarList);
+            this.Controls.Add(this.btSell);
             this.Controls.Add(this.btPrint);
             this.Name = "fCarCheck";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

@@ -170,6 +170,27 @@ namespace ZenviTra
             f.ShowDialog();
         }
 
+        /// <summary>Opens the sale of the current check (fSell mode 6) for its car's owner; the sale's save writes its SellID into the check.</summary>
+        private void btSell_Click(object sender, EventArgs e)
+        {
+            if (dtG01.RowCount == 0)
+            {
+                MessageBox.Show("กรุณาเลือกรายการที่ต้องการเปิดบิลขาย ก่อนกดปุ่ม Sell", "Guide message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            DataRow dr = CarCheckDataSet.Tables["CarCheck"].Rows[dtG01.GetRow(dtG01.Row).RowIndex];
+            fSell fSell1 = new fSell();
+            fSell1.iMode = 6;
+            fSell1.lLoginONumber = lLoginONumber;
+            fSell1.myClass = myClass;
+            fSell1.GetAccessLevel();
+            fSell1.lCustomerNumber = Convert.ToInt64(dr["CustomerID"]);
+            fSell1.lbCustomerName.Text = dr["CustomerName"].ToString();
+            fSell1.m_lCarCheckID = Convert.ToInt64(dr["ID"]);
+            fSell1.ShowDialog();
+            SearchCarCheck();
+        }
+
         private void btPrint_Click(object sender, EventArgs e)
         {
             if (dtG01.RowCount == 0)

@@ -25,7 +25,8 @@ namespace ZenviTra
         /// days) with SELL017 on is paid in cash at once: a Drawer row (OpenType 1) and its
         /// DrawerDetail for the sale, as the shift close reads them; otherwise the bill stays
         /// unpaid for fSellDetail's receive. A table's bill (mode 5) frees the table: its orders and
-        /// check bill go; part of it (mode 7) takes the paid quantities off the table's orders. Then
+        /// check bill go; part of it (mode 7) takes the paid quantities off the table's orders. A car
+        /// check's bill (mode 6) writes its SellID into the check. Then
         /// the bill is printed (SELL005), and the screen is cleared for the next sale (SELL012) or
         /// closed (a table's bill with OK).
         /// </summary>
@@ -642,6 +643,17 @@ namespace ZenviTra
                 cmd.CommandText = "DELETE FROM TableFoodCheck WHERE BranchNumber = @BranchNumber AND ID = @TableFoodID";
                 cmd.ExecuteNonQuery();
                 cmd.CommandText = "UPDATE TableFood SET StartTime = NULL,ExpireTime = NULL WHERE BranchNumber = @BranchNumber AND ID = @TableFoodID";
+                cmd.ExecuteNonQuery();
+            }
+
+            // ------------------------- a car check's bill (mode 6): the check keeps its sale, which fCarCheckAddEdit reads before the check is marked unused
+            if (iMode == 6)
+            {
+                cmd.Parameters.Clear();
+                cmd.Parameters.AddWithValue("@BranchNumber", lBranchNumber);
+                cmd.Parameters.AddWithValue("@SellNumber", lNewSellNumber);
+                cmd.Parameters.AddWithValue("@CarCheckID", m_lCarCheckID);
+                cmd.CommandText = "UPDATE CarCheck SET SellID = @SellNumber WHERE BranchNumber = @BranchNumber AND ID = @CarCheckID";
                 cmd.ExecuteNonQuery();
             }
 
