@@ -33,30 +33,41 @@ public class OutsideLibrariesTests
     }
 
     /// <summary>A one-sheet .xlsx file (cells as inline text, or numbers); a null cell is left empty.</summary>
-    internal static void WriteXlsx(string strPath, string strSheet, object[][] aRows)
+    internal static void WriteXlsx(string strPath, string strSheet, object[][] aRows) => WriteXlsxSheets(strPath, (strSheet, aRows));
+
+    /// <summary>An .xlsx file of these sheets, in this order.</summary>
+    internal static void WriteXlsxSheets(string strPath, params (string strSheet, object[][] aRows)[] aSheets)
     {
-        StringBuilder sb = new StringBuilder();
-        for (int r = 0; r < aRows.Length; r++)
-        {
-            sb.Append("<row r=\"" + (r + 1) + "\">");
-            for (int c = 0; c < aRows[r].Length; c++)
-            {
-                string strRef = (char)('A' + c) + (r + 1).ToString();
-                if (aRows[r][c] is string) sb.Append("<c r=\"" + strRef + "\" t=\"inlineStr\"><is><t xml:space=\"preserve\">" + aRows[r][c] + "</t></is></c>");
-                else if (aRows[r][c] != null) sb.Append("<c r=\"" + strRef + "\"><v>" + Convert.ToString(aRows[r][c], System.Globalization.CultureInfo.InvariantCulture) + "</v></c>");
-            }
-            sb.Append("</row>");
-        }
         const string Rel = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
         File.Delete(strPath);
         using (ZipArchive zip = ZipFile.Open(strPath, ZipArchiveMode.Create))
         {
             Action<string, string> add = (strName, strXml) => { using (StreamWriter w = new StreamWriter(zip.CreateEntry(strName).Open())) w.Write("<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + strXml); };
-            add("[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>");
+            string strTypes = "", strSheets = "", strRels = "";
+            for (int i = 1; i <= aSheets.Length; i++)
+            {
+                object[][] aRows = aSheets[i - 1].aRows;
+                StringBuilder sb = new StringBuilder();
+                for (int r = 0; r < aRows.Length; r++)
+                {
+                    sb.Append("<row r=\"" + (r + 1) + "\">");
+                    for (int c = 0; c < aRows[r].Length; c++)
+                    {
+                        string strRef = (char)('A' + c) + (r + 1).ToString();
+                        if (aRows[r][c] is string) sb.Append("<c r=\"" + strRef + "\" t=\"inlineStr\"><is><t xml:space=\"preserve\">" + aRows[r][c] + "</t></is></c>");
+                        else if (aRows[r][c] != null) sb.Append("<c r=\"" + strRef + "\"><v>" + Convert.ToString(aRows[r][c], System.Globalization.CultureInfo.InvariantCulture) + "</v></c>");
+                    }
+                    sb.Append("</row>");
+                }
+                add("xl/worksheets/sheet" + i + ".xml", "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>" + sb + "</sheetData></worksheet>");
+                strTypes += "<Override PartName=\"/xl/worksheets/sheet" + i + ".xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/>";
+                strSheets += "<sheet name=\"" + aSheets[i - 1].strSheet + "\" sheetId=\"" + i + "\" r:id=\"rId" + i + "\"/>";
+                strRels += "<Relationship Id=\"rId" + i + "\" Type=\"" + Rel + "/worksheet\" Target=\"worksheets/sheet" + i + ".xml\"/>";
+            }
+            add("[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/>" + strTypes + "</Types>");
             add("_rels/.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"" + Rel + "/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
-            add("xl/workbook.xml", "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"" + Rel + "\"><sheets><sheet name=\"" + strSheet + "\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
-            add("xl/_rels/workbook.xml.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"" + Rel + "/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
-            add("xl/worksheets/sheet1.xml", "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>" + sb + "</sheetData></worksheet>");
+            add("xl/workbook.xml", "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"" + Rel + "\"><sheets>" + strSheets + "</sheets></workbook>");
+            add("xl/_rels/workbook.xml.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\">" + strRels + "</Relationships>");
         }
     }
 

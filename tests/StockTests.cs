@@ -189,6 +189,9 @@ public class StockTests
             OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Rice", "ProductCode", "R1", "Barcode", "885001", "SUnit", "bag", "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 4m, "Number", 4m, "BuyPrice", 5m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
         }
+        // a count file of two sheets: the second is the one chosen
+        string strFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "zvtb17adj-" + Guid.NewGuid().ToString("N") + ".xlsx");
+        OutsideLibrariesTests.WriteXlsxSheets(strFile, ("Old", new[] { new object[] { "885002", 9 } }), ("New", new[] { new object[] { "885002", 5 } }));
         OutsideLibrariesTests.RunWithin(120, () =>
         {
             fStockAdjustment f = new fStockAdjustment { myClass = myClass, lLoginONumber = 1 };    // as Stock > Stock Adjustment
@@ -227,9 +230,50 @@ public class StockTests
             Assert.Equal(1, fD.dtG01.RowCount);
             Assert.Equal(3m, Convert.ToDecimal(fD.dtG02.GetRow(0).Cells["NumAdjust"].Value));
             fD.Close();
+
+            // a second adjustment added from the Excel file, its second sheet chosen after the file
+            using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+            {
+                conn.Open();
+                OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Corn", "ProductCode", "C1", "Barcode", "885002", "SUnit", "bag", "Status", DBNull.Value);
+            }
+            fStockAdjustment fX = new fStockAdjustment { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => fX.Show()));
+            msgs = ChoosingFile(strFile, () => Answering(DialogResult.Yes, () => Field<Button>(fX, "btAddFromExcelFile").PerformClick(), ("fStockAdjustmentAddFromExcelFile", d => d.BeginInvoke(new Action(() =>
+            {
+                fStockAdjustmentAddFromExcelFile x = (fStockAdjustmentAddFromExcelFile)d;
+                Field<Button>(x, "btFileName").PerformClick();
+                x.cbSheets.SelectedIndex = 1;
+                x.cbBarcode.SelectedIndex = 1;
+                x.cbNumber.SelectedIndex = 2;
+                Field<Button>(x, "btOK").PerformClick();
+            })))));
+            Assert.Contains("Import ข้อมูลเข้ารายการตรวจนับสินสินค้าเสร็จเรียบร้อยแล้ว.", msgs);
+            Assert.Equal(5m, Convert.ToDecimal(fX.dtGProduct.GetRow(0).Cells["NumAdjust"].Value));
+            msgs = Answering(() => Field<Button>(fX, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
+            Assert.Contains("โปรแกรมได้ทำการบันทักรายการปรับสินค้าในคลังสินค้า เรียบร้อยแล้ว.", msgs);
+
+            // 2 Corn sold beyond the stock: the sale's negative-stock row (BillType 5); Stock View's Clear Negative Stock, Yes to its three questions, takes it out
+            using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+            {
+                conn.Open();
+                OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 5, "BillNumber", 1, "PN", 2, "NumberNS", -2m, "Number", -2m, "BuyPrice", 0m, "PercentVat", 7m, "CanUseTime", DateTime.Now);
+            }
+            fS = new fStock { myClass = myClass, lLoginONumber = 1 };
+            Func<decimal> corn = () => Convert.ToDecimal(Enumerable.Range(0, fS.dtGStock.RowCount).Select(i => fS.dtGStock.GetRow(i)).First(r => Convert.ToInt32(r.Cells["PN"].Value) == 2).Cells["Number"].Value);
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => { fS.Show(); Field<Button>(fS, "btSearch").PerformClick(); }));
+            Assert.Equal(3m, corn());
+            msgs = Answering(DialogResult.Yes, () => Field<Button>(fS, "btClearNegativeStock").PerformClick());
+            Assert.Equal(4, msgs.Count);
+            Assert.Equal("โปรแกรมได้ทำการ เคลียร์ข้อมูลสินค้าที่ติดลบอยู่เรียบร้อยแล้ว", msgs[3]);
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Field<Button>(fS, "btSearch").PerformClick()));
+            Assert.Equal(5m, corn());
+            fS.Close();
         });
         Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 1")));
-        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalNumAdd FROM StockAdjust")));
+        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalNumAdd FROM StockAdjust WHERE ID = 1")));
+        Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM Stock WHERE BillType = 5")));
+        Assert.Equal(5m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 2")));
     }
 
     [Fact]

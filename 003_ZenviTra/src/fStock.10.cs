@@ -57,6 +57,7 @@ namespace ZenviTra
             this.btPrint = new System.Windows.Forms.Button();
             this.btOK = new System.Windows.Forms.Button();
             this.btCancel = new System.Windows.Forms.Button();
+            this.btClearNegativeStock = new System.Windows.Forms.Button();
             this.tbCopy = new System.Windows.Forms.TextBox();
             this.ctMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.ctCopy = new System.Windows.Forms.ToolStripMenuItem();
@@ -534,6 +535,16 @@ namespace ZenviTra
             this.btCancel.UseVisualStyleBackColor = true;
             this.btCancel.Click += new System.EventHandler(this.btCancel_Click);
             // 
+            // btClearNegativeStock
+            // 
+            this.btClearNegativeStock.Location = new System.Drawing.Point(390, 745);
+            this.btClearNegativeStock.Name = "btClearNegativeStock";
+            this.btClearNegativeStock.Size = new System.Drawing.Size(110, 30);
+            this.btClearNegativeStock.TabIndex = 51;
+            this.btClearNegativeStock.Text = "Clear Negative Stock";
+            this.btClearNegativeStock.UseVisualStyleBackColor = true;
+            this.btClearNegativeStock.Click += new System.EventHandler(this.btClearNegativeStock_Click);
+            // 
             // tbCopy
             // 
             this.tbCopy.Location = new System.Drawing.Point(12, 815);
@@ -630,6 +641,7 @@ namespace ZenviTra
             this.Controls.Add(this.btPrint);
             this.Controls.Add(this.btOK);
             this.Controls.Add(this.btCancel);
+            this.Controls.Add(this.btClearNegativeStock);
             this.Controls.Add(this.tbCopy);
             this.Name = "fStock";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

@@ -96,6 +96,11 @@ namespace ZenviTra
             }
         }
 
+        private void btClearNegativeStock_Click(object sender, EventArgs e)
+        {
+            ClearNegativeStock();
+        }
+
         private void ClearNegativeStock()
         {
             Boolean bStatus = true;

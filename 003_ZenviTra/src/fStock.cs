@@ -246,6 +246,7 @@ namespace ZenviTra
         private System.Windows.Forms.Button btPrintBarcodeProduct;
         public System.Windows.Forms.ProgressBar pbPercent;
         private System.Windows.Forms.Button btEditSellPrice;
+        private System.Windows.Forms.Button btClearNegativeStock;
         public Janus.Windows.GridEX.GridEX dtGMoreDetail;
         private System.Windows.Forms.TextBox tbComment;
         private System.Windows.Forms.Label label8;

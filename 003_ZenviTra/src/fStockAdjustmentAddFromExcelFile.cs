@@ -1515,6 +1515,7 @@ namespace ZenviTra
             this.cbSheets.Name = "cbSheets";
             this.cbSheets.Size = new System.Drawing.Size(247, 24);
             this.cbSheets.TabIndex = 28;
+            this.cbSheets.SelectedIndexChanged += new System.EventHandler(this.cbSheets_SelectedIndexChanged);
             // 
             // btDelete
             // 
