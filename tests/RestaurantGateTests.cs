@@ -311,12 +311,32 @@ public class RestaurantGateTests
         List<string> messages;
         string afterFirst = null;
         long statusAfterFirst = 0;
+        int iPerPage = 0;
+        string[] astrPages = null;
+        // a page of the joined-tables list: its page box and the IDs it shows
+        Func<string> connectPage = () => Control<ComboBox>(f, "cbConnectTablePage").Text + " " + string.Join(",", Control<ListView>(f, "lvConnectTable").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
         using (RepairDetailTests.Answering(answers))
             messages = StandIns.ClosingMessageBoxes(() =>
             {
                 f.Show();
                 Application.DoEvents();
                 ClickTable(f, 3);
+                // table 3 joined to a page of tables (IDs 10 ...): with itself, its list is one longer than a page
+                iPerPage = (int)typeof(fSellByTableFood).GetField("m_iNumConnectTablePerPage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+                {
+                    conn.Open();
+                    for (int i = 10; i <= 10 + iPerPage - 1; i++)
+                        OutsideLibrariesTests.InsertRow(conn, "TableFood", "BranchNumber", 1, "ID", i, "Name", "B" + i, "MainTable", 3, "Status", DBNull.Value);
+                }
+                ClickTable(f, 3);
+                string strFirst = connectPage();
+                Control<Button>(f, "btConnectTableNext").PerformClick();
+                string strNext = connectPage();
+                Control<Button>(f, "btConnectTablePre").PerformClick();
+                string strBack = connectPage();
+                Control<ComboBox>(f, "cbConnectTablePage").SelectedIndex = 1;
+                astrPages = new[] { strFirst, strNext, strBack, connectPage() };
                 Control<Button>(f, "btCheckSeparate").PerformClick();
                 afterFirst = TableOrders(myClass);
                 statusAfterFirst = f.GetTableStatus(3);
@@ -324,6 +344,10 @@ public class RestaurantGateTests
                 Control<Button>(f, "btCheckSeparate").PerformClick();
             });
         Assert.Empty(messages);
+        // the list's first page, the next, back, and the page picked in its box
+        string strPage1 = "1/2 " + string.Join(",", new[] { 3 }.Concat(Enumerable.Range(10, iPerPage - 1)));
+        string strPage2 = "2/2 " + (9 + iPerPage);
+        Assert.Equal(new[] { strPage1, strPage2, strPage1, strPage2 }, astrPages);
         // the served two are paid: the first line goes, the rest and the set (with its sub-line) move up
         Assert.Equal("1/0/5/0/1/0;2/0/0/7/1/0;2/1/6/0/2/0", afterFirst);
         Assert.NotEqual(1L, statusAfterFirst);

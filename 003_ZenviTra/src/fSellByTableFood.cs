@@ -818,6 +818,35 @@ namespace ZenviTra
             }
         }
 
+        private void cbConnectTablePage_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // As cbTableFoodPage: reacts only to another page than the current one, so the page
+            // ShowConnectTable selects itself does not redraw again.
+            if (this.cbConnectTablePage.Items.Count > 0 && this.cbConnectTablePage.SelectedIndex != this.m_iThisConnectTablePage - 1)
+            {
+                this.m_iThisConnectTablePage = this.cbConnectTablePage.SelectedIndex + 1;
+                this.ShowConnectTable(this.m_iThisConnectTablePage);
+            }
+        }
+
+        private void btConnectTableNext_Click(object sender, EventArgs e)
+        {
+            if (this.m_iThisConnectTablePage < this.cbConnectTablePage.Items.Count)
+            {
+                this.m_iThisConnectTablePage++;
+                this.ShowConnectTable(this.m_iThisConnectTablePage);
+            }
+        }
+
+        private void btConnectTablePre_Click(object sender, EventArgs e)
+        {
+            if (this.m_iThisConnectTablePage > 1)
+            {
+                this.m_iThisConnectTablePage--;
+                this.ShowConnectTable(this.m_iThisConnectTablePage);
+            }
+        }
+
         private void lvTableFood_MouseUp(object sender, MouseEventArgs e)
         {
             this.TableFoodClick();
@@ -2746,6 +2775,7 @@ namespace ZenviTra
             this.cbConnectTablePage.Name = "cbConnectTablePage";
             this.cbConnectTablePage.Size = new Size(70, 32);
             this.cbConnectTablePage.TabIndex = 20;
+            this.cbConnectTablePage.SelectedIndexChanged += new EventHandler(this.cbConnectTablePage_SelectedIndexChanged);
             this.btConnectTableNext.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             this.btConnectTableNext.BackColor = Color.CornflowerBlue;
             this.btConnectTableNext.Enabled = false;
@@ -2756,6 +2786,7 @@ namespace ZenviTra
             this.btConnectTableNext.TabIndex = 21;
             this.btConnectTableNext.Text = "=>";
             this.btConnectTableNext.UseVisualStyleBackColor = false;
+            this.btConnectTableNext.Click += new EventHandler(this.btConnectTableNext_Click);
             this.btConnectTablePre.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             this.btConnectTablePre.BackColor = Color.CornflowerBlue;
             this.btConnectTablePre.Enabled = false;
@@ -2766,6 +2797,7 @@ namespace ZenviTra
             this.btConnectTablePre.TabIndex = 19;
             this.btConnectTablePre.Text = "<=";
             this.btConnectTablePre.UseVisualStyleBackColor = false;
+            this.btConnectTablePre.Click += new EventHandler(this.btConnectTablePre_Click);
             this.btSetMainTable.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
             this.btSetMainTable.BackColor = Color.Transparent;
             this.btSetMainTable.Font = new Font("Microsoft Sans Serif", 15.75f, FontStyle.Regular, GraphicsUnit.Point, 222);
