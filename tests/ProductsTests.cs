@@ -216,6 +216,25 @@ public class ProductsTests
         Assert.Equal(1, f.dtGCoupon.RowCount);
         Assert.Equal(100m, Convert.ToDecimal(Scalar(myClass, "SELECT DiscountM FROM Coupon WHERE ID = 1 AND Barcode = 'CP100' AND Price = 1000")));
         Assert.Equal(myClass.BranchNumber, Convert.ToInt32(Scalar(myClass, "SELECT BranchNumber FROM CouponBranch WHERE ID = 1")));
+        // bills that used it, as fSell saves them: 2 today, 1 three days ago; the list's Report Coupon Usage, for today (its period as it opens)
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            foreach (var (iSell, dtSell, iUse) in new[] { (1, DateTime.Now, 2), (2, DateTime.Now.AddDays(-3), 1) })
+            {
+                OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", (int)myClass.BranchNumber, "SellNumber", iSell, "DocNumber", iSell, "TotalPrice", 2000m, "DateTime", dtSell, "Status", DBNull.Value);
+                OutsideLibrariesTests.InsertRow(conn, "SellCoupon", "BranchNumber", (int)myClass.BranchNumber, "SellNumber", iSell, "CouponID", 1, "NumUse", iUse);
+            }
+        }
+        fReportCouponUsage fReport = null;
+        Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+        {
+            Click(f, "btReport");
+            fReport = Application.OpenForms.OfType<fReportCouponUsage>().Single();
+            Click(fReport, "btSearch");
+        }));
+        Assert.Equal(new[] { "CP100 2 200" }, fReport.CouponUsageDataSet.Tables["CouponUsage"].Rows.Cast<System.Data.DataRow>().Select(r => r["CouponBarcode"] + " " + Convert.ToInt32(r["SumNumUse"]) + " " + Convert.ToDecimal(r["SumDiscountM"]).ToString("0")));
+        fReport.Close();
         f.Close();
 
         // fPrintCoupon's Add opens the list as its picker
@@ -562,7 +581,9 @@ public class ProductsTests
             OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Pen", "SUnit", "ชิ้น", "Price1", 10m, "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Pencil", "SUnit", "ชิ้น", "Price1", 5m, "Status", DBNull.Value);
         }
+        System.IO.File.Delete("productmultiedit.dat");    // no choices of an earlier OK
         fProduct f = new fProduct { myClass = myClass, lLoginONumber = 1 };
+        string strChoices = null;
         var messages = StandIns.ClosingMessageBoxes(() =>
         {
             f.Show();
@@ -574,13 +595,29 @@ public class ProductsTests
                 Click(d, "btOK");                                  // nothing checked
                 Control<CheckBox>(d, "cbEditComment").Checked = true;
                 Control<TextBox>(d, "tbComment").Text = "ลดราคา";
+                // price 1 up 15 %, rounded up to tens
+                Control<CheckBox>(d, "cbEditPrice").Checked = true;
+                Control<ComboBox>(d, "cbEditPriceType").SelectedIndex = 1;
+                Control<ComboBox>(d, "cbRoundingType").SelectedIndex = 2;
+                d.PriceDataSet.Tables["Price"].Rows[0]["Edit"] = true;
+                d.PriceDataSet.Tables["Price"].Rows[0]["ChangeValue"] = 15m;
                 using (OnDialog<fWarningMessage>(w => w.btOK.PerformClick()))       // Yes, update them
                     Click(d, "btOK");
+            }))
+                Click(f, "btEditPrice");
+            // Multi Edit again opens with the price choices of that OK (productmultiedit.dat)
+            using (OnDialog<fProductMultiEdit>(d =>
+            {
+                strChoices = Control<CheckBox>(d, "cbEditPrice").Checked + " " + Control<ComboBox>(d, "cbEditPriceType").SelectedIndex + " " + Control<ComboBox>(d, "cbRoundingType").SelectedIndex;
+                d.Close();
             }))
                 Click(f, "btEditPrice");
         });
         Assert.Equal(new[] { "กรุณาเลือกปรับปรุงรายการ อย่างน้อย 1 อย่าง ก่อนกดปุม OK!", "ปรับปรุงรายการสินค้าเสร็จเรียบร้อยแล้ว" }, messages);
         Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM Product WHERE Comment = 'ลดราคา'")));
+        Assert.Equal(new[] { 20m, 10m }, new[] { 1, 2 }.Select(iPN => Convert.ToDecimal(Scalar(myClass, "SELECT Price1 FROM Product WHERE PN = " + iPN))));    // 11.50 and 5.75
+        Assert.Equal("True 1 2", strChoices);
+        System.IO.File.Delete("productmultiedit.dat");
         Assert.Equal("ลดราคา", f.dtGProduct.GetRow(1).Cells["Comment"].Value);
         f.Close();
     }

@@ -336,6 +336,15 @@ namespace ZenviTra
             this.Close();
         }
 
+        private void btReport_Click(object sender, EventArgs e)
+        {
+            fReportCouponUsage f = new fReportCouponUsage();
+            f.myClass = myClass;
+            f.lLoginONumber = lLoginONumber;
+            f.MdiParent = this.MdiParent;
+            f.Show();
+        }
+
         private void btClose_Click(object sender, EventArgs e)
         {
             this.Close();

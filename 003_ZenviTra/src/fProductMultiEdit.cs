@@ -408,6 +408,9 @@ namespace ZenviTra
             tbStandardCost.Text = dValue.ToString(myClass.GetDecimalPlacesFormatString());
             tbGrossWeight.Text = dValue.ToString(myClass.GetDecimalPlacesFormatString());
 
+            //Load ProductEditPrice From File
+            LoadProductEditPriceFromFile();
+
             //Load FormLang From File
             LoadFormLangFromFile();
 
