@@ -312,6 +312,7 @@ public class CustomerSideTests
         // Sell > Sell View, the bill picked, Receive: a cheque of 1,000 (no. 123456) of which 700 pays the bill
         fSellDetail f = new fSellDetail { myClass = myClass, lLoginONumber = 1 };
         List<string> messages = new List<string>();
+        string strChequeStatus = null;
         AnsweringForms(d =>
         {
             if (d is fReceiveMoney) Control<Button>(d, "btCheque").PerformClick();
@@ -322,6 +323,7 @@ public class CustomerSideTests
                 c.tbChequeMoney.Text = "1000";
                 c.tbMoney.Text = "700";
                 Control<Button>(c, "btOK").PerformClick();
+                strChequeStatus = c.fParent.dtGCheque.GetRow(0).Cells["ChequeStatus"].Text;    // the cheque as Receive lists it
             }
             else if (d.GetType().Name == "MessageBoxForm") { messages.Add((string)d.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)); d.Close(); }
         }, () =>
@@ -332,6 +334,7 @@ public class CustomerSideTests
             Control<Button>(f, "btReceive").PerformClick();
         });
         Assert.Equal(new[] { "โปรแกรมได้ทำการบันทึกรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal("ยังไม่ได้ขึ้นเงิน", strChequeStatus);
         Assert.Equal("1 700.0000 2", Convert.ToString(Scalar(myClass, "SELECT CAST(Paid AS VARCHAR) + ' ' + CAST(PaidMoney AS VARCHAR) + ' ' + CAST(PayType AS VARCHAR) FROM Sell WHERE SellNumber = 1")));
         // Money > cheques received: the cheque of the customer at its bank, its 700 used on bill 1
         fCReceive fC = new fCReceive { myClass = myClass, lLoginONumber = 1 };

@@ -1130,6 +1130,7 @@ namespace ZenviTra
             this.dtGCheque.TabIndex = 2;
             this.dtGCheque.VisualStyle = Janus.Windows.GridEX.VisualStyle.Office2007;
             this.dtGCheque.RowDoubleClick += new Janus.Windows.GridEX.RowActionEventHandler(this.dtGCheque_RowDoubleClick_1);
+            this.dtGCheque.FormattingRow += new Janus.Windows.GridEX.RowLoadEventHandler(this.dtGCheque_FormattingRow);
             // 
             // lbNumberItemsCheque
             // 
