@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -340,6 +341,103 @@ public class CustomerSideTests
         Assert.Equal("ACME KBank 123456 1000.0000", string.Join(" ", new[] { "CustomerName", "BFIName", "ChequeNumber", "MoneyReceive" }.Select(c => Convert.ToString(fC.dtGMain.GetRow(0).Cells[c].Value))));
         Assert.Equal(700m, Scalar(myClass, "SELECT MoneyReceive FROM CReceiveD WHERE ID = 1 AND SellNumber = 1 AND Status IS NULL"));
         fC.Close();
+    }
+
+    [Theory]
+    [InlineData(0)]
+    [InlineData(1)]
+    public void CreditBillPaidByCardThroughTheEDCTerminalIsSavedAsATypedCardAndNotWhileTheTerminalIsAway(int iEDCType)
+    {
+        // File > Program Config: the terminal's protocol (edctype) and its port (edcport, the EDC stand-in) saved to config.dat,
+        // which the store's MyClass reads when it starts
+        string strCwd = Environment.CurrentDirectory;
+        Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "zvt-edc-" + Guid.NewGuid().ToString("N"))).FullName;
+        MyClass myClass;
+        try
+        {
+            fProgramConfig fConfig = new fProgramConfig { myClass = new MyClass() };
+            Assert.Equal(new[] { "โปรแกรมได้ทำการบันทึกข้อมูลเสร็จเรียบร้อยแล้ว.\n" }, StandIns.ClosingMessageBoxes(() =>
+            {
+                fConfig.Show();
+                System.Data.DataTable dtConfig = fConfig.ConfigDataSet.Tables["Config"];
+                foreach (var setting in new[] { ("edctype", iEDCType.ToString()), ("edcport", StandIns.EdcDir + "/ttyedc") })
+                {
+                    fConfig.dtGConfig.Row = dtConfig.Rows.IndexOf(dtConfig.Select("Name = '" + setting.Item1 + "'")[0]);
+                    Control<TextBox>(fConfig, "tbValue").Text = setting.Item2;
+                }
+                Control<Button>(fConfig, "btSave").PerformClick();
+                fConfig.Close();
+            }));
+            myClass = StandIns.NewStoreDatabase("zvtc39edc");
+        }
+        finally { Environment.CurrentDirectory = strCwd; }
+        Assert.Equal(StandIns.EdcDir + "/ttyedc", myClass.m_strEDCComport);
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.LoadOfficerLimitSearchDataSet(1);
+        myClass.GetBranchProperty(myClass.BranchNumber, myClass.DefaultPropertyDataSet);
+        // the other-receipts add-on (credit card among them), as the ALPA check leaves it when the add-on is bought
+        myClass.bCanUseOtherReceive = true;
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "BFI", "BFINumber", 4, "Name", "KBank", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "ACME", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "ClientNumber", (int)myClass.m_lClientNumber, "SellNumber", 1, "DocNumber", 1, "CustomerNumber", 5, "Credit", 30,
+                "TotalPrice", 700m, "PaidMoney", 0m, "Paid", 0, "DateTime", DateTime.Now, "Status", DBNull.Value);
+        }
+        // the card the terminal reads
+        StandIns.StartEdc();
+        File.WriteAllLines(StandIns.EdcDir + "/card", new[] { "number = 4111111111111111", "name = SOMCHAI JAIDEE", "expire = 2812", "label = VISA" });
+        long lLogStart = File.Exists(StandIns.EdcDir + "/edc.log") ? new FileInfo(StandIns.EdcDir + "/edc.log").Length : 0;
+
+        // Sell > Sell View, the bill picked, Receive, Credit Card, the bank picked, EDC: first with the terminal away (stopped),
+        // then with it there; the card's number read is OK'd as a typed one
+        fSellDetail f = new fSellDetail { myClass = myClass, lLoginONumber = 1 };
+        List<string> messages = new List<string>();
+        List<string> astrCardIDs = new List<string>();
+        Action<Form> answer = d =>
+        {
+            if (d is fReceiveMoney)
+            {
+                Control<Button>(d, "btCreditCard").PerformClick();
+                if (d.DialogResult == DialogResult.None) d.Close();
+            }
+            else if (d is fCreditCardAddEdit c)
+            {
+                c.cbBFI.SelectedIndex = 1;
+                Control<Button>(c, "btEDC").PerformClick();
+                astrCardIDs.Add(c.tbCCardID.Text);
+                Control<Button>(c, c.tbCCardID.Text == "" ? "btCancel" : "btOK").PerformClick();
+            }
+            else if (d.GetType().Name == "MessageBoxForm") { messages.Add((string)d.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)); d.Close(); }
+        };
+        Action receive = () =>
+        {
+            Control<Button>(f, "btSearch").PerformClick();
+            f.dtGSell.SelectedItems.Clear();
+            f.dtGSell.SelectedItems.Add(0);
+            Control<Button>(f, "btReceive").PerformClick();
+        };
+        f.Show();
+        StandIns.StopEdc();
+        AnsweringForms(answer, receive);
+        Assert.Equal(new[] { "Error !\nNo such file or directory" }, messages);
+        Assert.Equal("0 0.0000", Convert.ToString(Scalar(myClass, "SELECT CAST(Paid AS VARCHAR) + ' ' + CAST(PaidMoney AS VARCHAR) FROM Sell WHERE SellNumber = 1")));
+        Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM CCard")));
+
+        StandIns.StartEdc();
+        messages.Clear();
+        astrCardIDs.Clear();
+        AnsweringForms(answer, receive);
+        Assert.Equal(new[] { "4111111111111111" }, astrCardIDs);
+        Assert.Equal(new[] { "โปรแกรมได้ทำการบันทึกรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        // the amount reached the terminal, which approved it and had its reply acknowledged
+        string strLog = File.ReadAllText(StandIns.EdcDir + "/edc.log").Substring((int)lLogStart);
+        Assert.Contains((iEDCType == 0 ? "posnet" : "verifone") + " SALE 000000070000 (700.00): APPROVAL 4111111111111111 SOMCHAI JAIDEE, ack", strLog);
+        Assert.Equal("1 700.0000 8", Convert.ToString(Scalar(myClass, "SELECT CAST(Paid AS VARCHAR) + ' ' + CAST(PaidMoney AS VARCHAR) + ' ' + CAST(PayType AS VARCHAR) FROM Sell WHERE SellNumber = 1")));
+        Assert.Equal("4 4111111111111111 2812 700.0000 700.0000", Convert.ToString(Scalar(myClass, "SELECT CAST(BFINumber AS VARCHAR) + ' ' + CCardID + ' ' + Expire + ' ' + CAST(Money AS VARCHAR) + ' ' + CAST(PullMoney AS VARCHAR) FROM CCard WHERE CustomerNumber = 5")));
+        Assert.Equal(700m, Scalar(myClass, "SELECT Money FROM CCardDetail WHERE SellNumber = 1"));
+        f.Close();
     }
 
     [Fact]

@@ -25,6 +25,7 @@ namespace ZenviTra
         public System.Windows.Forms.Label lbRemainPay;
         private System.Windows.Forms.Button btOK;
         private System.Windows.Forms.Button btCancel;
+        private System.Windows.Forms.Button btEDC;
 
         protected override void Dispose(bool disposing)
         {
@@ -61,6 +62,7 @@ namespace ZenviTra
             this.lbRemainPay = new System.Windows.Forms.Label();
             this.btOK = new System.Windows.Forms.Button();
             this.btCancel = new System.Windows.Forms.Button();
+            this.btEDC = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // label1
@@ -299,6 +301,17 @@ namespace ZenviTra
             this.btCancel.UseVisualStyleBackColor = false;
             this.btCancel.Click += new System.EventHandler(this.btCancel_Click);
             // 
+            // btEDC
+            // 
+            this.btEDC.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.btEDC.Text = "&EDC";
+            this.btEDC.Location = new System.Drawing.Point(114, 320);
+            this.btEDC.Size = new System.Drawing.Size(118, 36);
+            this.btEDC.Name = "btEDC";
+            this.btEDC.TabIndex = 10;
+            this.btEDC.UseVisualStyleBackColor = true;
+            this.btEDC.Click += new System.EventHandler(this.btEDC_Click);
+            // 
             // fCreditCardAddEdit
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -326,6 +339,7 @@ namespace ZenviTra
             this.Controls.Add(this.lbRemainPay);
             this.Controls.Add(this.btOK);
             this.Controls.Add(this.btCancel);
+            this.Controls.Add(this.btEDC);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

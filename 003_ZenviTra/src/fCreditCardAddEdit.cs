@@ -126,6 +126,19 @@ namespace ZenviTra
             DialogResult = DialogResult.OK;
         }
 
+        /// <summary>The card read by the EDC terminal for the amount swiped: its number and expiry go into the boxes, OK records it as a typed one.</summary>
+        private void btEDC_Click(object sender, EventArgs e)
+        {
+            fCreditCardAddByEDC f = new fCreditCardAddByEDC();
+            f.myClass = myClass;
+            f.m_dAmount = fLoanAddEdit.ToMoney(myClass, tbPullMoney);
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                tbCCardID.Text = f.m_strCardNumber;
+                tbExpire.Text = f.m_strExpireDate;
+            }
+        }
+
         private void btCancel_Click(object sender, EventArgs e)
         {
             this.Close();
