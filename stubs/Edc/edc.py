@@ -62,12 +62,14 @@ class Port:
         return not self.events(0) & select.POLLHUP    # the master hangs up while nobody has the slave open
 
     def read(self, ms):
-        if self.events(ms) & select.POLLIN:
+        ev = self.events(ms)
+        if ev & select.POLLIN:
             try:
                 return os.read(self.master, 1024)
             except OSError:
                 return b""
-        time.sleep(ms / 1000.0 if not self.is_open() else 0)
+        if ev & select.POLLHUP:
+            time.sleep(ms / 1000.0)    # the port is closed: poll answers at once
         return b""
 
     def wait(self, opened, seconds):
