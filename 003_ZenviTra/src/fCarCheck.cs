@@ -179,6 +179,9 @@ namespace ZenviTra
             }
             fPrinterSelect fPSct = new fPrinterSelect();
             fPSct.myClass = myClass;
+            fPSct.lLoginONumber = lLoginONumber;
+            fPSct.m_lFormType = 7;
+            fPSct.btSetupPaper.Visible = true;
             if (fPSct.ShowDialog() == DialogResult.OK)
             {
                 CarCheckPrint ccp = new CarCheckPrint();

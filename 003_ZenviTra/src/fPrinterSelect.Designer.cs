@@ -10,6 +10,9 @@ namespace ZenviTra
         public System.Windows.Forms.RadioButton rbPaper3Inch;
         public System.Windows.Forms.RadioButton rbPaper9x55;
         public System.Windows.Forms.RadioButton rbPaper9x11;
+        public System.Windows.Forms.RadioButton rbPaperBlock;
+        public System.Windows.Forms.Button btSetupPaper;
+        public System.Windows.Forms.Button btSetColumn;
         public System.Windows.Forms.CheckBox cbPrintPreview;
         private System.Windows.Forms.Button btOK;
         private System.Windows.Forms.Button btCancel;
@@ -33,6 +36,9 @@ namespace ZenviTra
             this.rbPaper3Inch = new System.Windows.Forms.RadioButton();
             this.rbPaper9x55 = new System.Windows.Forms.RadioButton();
             this.rbPaper9x11 = new System.Windows.Forms.RadioButton();
+            this.rbPaperBlock = new System.Windows.Forms.RadioButton();
+            this.btSetupPaper = new System.Windows.Forms.Button();
+            this.btSetColumn = new System.Windows.Forms.Button();
             this.cbPrintPreview = new System.Windows.Forms.CheckBox();
             this.btOK = new System.Windows.Forms.Button();
             this.btCancel = new System.Windows.Forms.Button();
@@ -66,6 +72,7 @@ namespace ZenviTra
             this.gbPaper.Controls.Add(this.rbPaper3Inch);
             this.gbPaper.Controls.Add(this.rbPaper9x55);
             this.gbPaper.Controls.Add(this.rbPaper9x11);
+            this.gbPaper.Controls.Add(this.rbPaperBlock);
             this.gbPaper.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.gbPaper.Location = new System.Drawing.Point(12, 71);
             this.gbPaper.Name = "gbPaper";
@@ -78,9 +85,9 @@ namespace ZenviTra
             // 
             this.rbPaper3Inch.Checked = true;
             this.rbPaper3Inch.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
-            this.rbPaper3Inch.Location = new System.Drawing.Point(36, 21);
+            this.rbPaper3Inch.Location = new System.Drawing.Point(36, 18);
             this.rbPaper3Inch.Name = "rbPaper3Inch";
-            this.rbPaper3Inch.Size = new System.Drawing.Size(250, 24);
+            this.rbPaper3Inch.Size = new System.Drawing.Size(250, 22);
             this.rbPaper3Inch.TabIndex = 0;
             this.rbPaper3Inch.TabStop = true;
             this.rbPaper3Inch.Text = "&1 ) ขนาดเล็ก (กว้าง 3 นิ้ว)";
@@ -89,9 +96,9 @@ namespace ZenviTra
             // rbPaper9x55
             // 
             this.rbPaper9x55.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
-            this.rbPaper9x55.Location = new System.Drawing.Point(36, 51);
+            this.rbPaper9x55.Location = new System.Drawing.Point(36, 41);
             this.rbPaper9x55.Name = "rbPaper9x55";
-            this.rbPaper9x55.Size = new System.Drawing.Size(250, 24);
+            this.rbPaper9x55.Size = new System.Drawing.Size(250, 22);
             this.rbPaper9x55.TabIndex = 1;
             this.rbPaper9x55.Text = "&2 ) ขนาด (9 x 5.5 นิ้ว)";
             this.rbPaper9x55.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Control_KeyPress);
@@ -99,12 +106,23 @@ namespace ZenviTra
             // rbPaper9x11
             // 
             this.rbPaper9x11.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
-            this.rbPaper9x11.Location = new System.Drawing.Point(36, 81);
+            this.rbPaper9x11.Location = new System.Drawing.Point(36, 64);
             this.rbPaper9x11.Name = "rbPaper9x11";
-            this.rbPaper9x11.Size = new System.Drawing.Size(250, 24);
+            this.rbPaper9x11.Size = new System.Drawing.Size(250, 22);
             this.rbPaper9x11.TabIndex = 2;
             this.rbPaper9x11.Text = "&3 ) ขนาด (9 x 11 นิ้ว)";
             this.rbPaper9x11.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Control_KeyPress);
+            // 
+            // rbPaperBlock
+            // 
+            this.rbPaperBlock.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.rbPaperBlock.Location = new System.Drawing.Point(36, 87);
+            this.rbPaperBlock.Name = "rbPaperBlock";
+            this.rbPaperBlock.Size = new System.Drawing.Size(358, 22);
+            this.rbPaperBlock.TabIndex = 3;
+            this.rbPaperBlock.Text = "&4 ) พิมพ์เฉพาะส่วนข้อมูล (กระดาษที่ทำบล๊อกมาแล้ว)";
+            this.rbPaperBlock.Visible = false;
+            this.rbPaperBlock.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Control_KeyPress);
             // 
             // cbPrintPreview
             // 
@@ -145,6 +163,32 @@ namespace ZenviTra
             this.btCancel.UseVisualStyleBackColor = false;
             this.btCancel.Click += new System.EventHandler(this.btCancel_Click);
             // 
+            // btSetupPaper
+            // 
+            this.btSetupPaper.BackColor = System.Drawing.Color.Chartreuse;
+            this.btSetupPaper.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.btSetupPaper.Location = new System.Drawing.Point(12, 230);
+            this.btSetupPaper.Name = "btSetupPaper";
+            this.btSetupPaper.Size = new System.Drawing.Size(95, 32);
+            this.btSetupPaper.TabIndex = 6;
+            this.btSetupPaper.Text = "Setup &Paper";
+            this.btSetupPaper.UseVisualStyleBackColor = false;
+            this.btSetupPaper.Visible = false;
+            this.btSetupPaper.Click += new System.EventHandler(this.btSetupPaper_Click);
+            // 
+            // btSetColumn
+            // 
+            this.btSetColumn.BackColor = System.Drawing.Color.Aquamarine;
+            this.btSetColumn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.btSetColumn.Location = new System.Drawing.Point(113, 230);
+            this.btSetColumn.Name = "btSetColumn";
+            this.btSetColumn.Size = new System.Drawing.Size(95, 32);
+            this.btSetColumn.TabIndex = 7;
+            this.btSetColumn.Text = "Set Co&lumn";
+            this.btSetColumn.UseVisualStyleBackColor = false;
+            this.btSetColumn.Visible = false;
+            this.btSetColumn.Click += new System.EventHandler(this.btSetColumn_Click);
+            // 
             // fPrinterSelect
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -157,6 +201,8 @@ namespace ZenviTra
             this.Controls.Add(this.cbPrintPreview);
             this.Controls.Add(this.btOK);
             this.Controls.Add(this.btCancel);
+            this.Controls.Add(this.btSetupPaper);
+            this.Controls.Add(this.btSetColumn);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -8,7 +8,8 @@ namespace ZenviTra
     /// <summary>
     /// The customer billing notes of this branch (menu Sell > Sell Billing Note View): the SellBillNote rows dated
     /// between the two dates, cancelling one (Status = 1, right CancelSellBillNote) and printing the selected ones
-    /// through SellBillNotePrint on the printer and paper picked in fPrinterSelect.
+    /// through SellBillNotePrint on the printer and paper picked in fPrinterSelect, which also opens the note's
+    /// layout (PrintForm type 4, right EditSellBillNotePrintForm) and printed columns (fSetPrintColumn mode 7).
     /// </summary>
     public partial class fSellBillNoteDetail : Form
     {
@@ -134,7 +135,7 @@ namespace ZenviTra
             }
         }
 
-        /// <summary>Prints the selected notes (or the current one) on the paper picked: 9 x 5.5 (2) or 9 x 11 (3).</summary>
+        /// <summary>Prints the selected notes (or the current one) on the paper picked: 9 x 5.5 (2), 9 x 11 (3) or the block form (4).</summary>
         private void btPrint_Click(object sender, EventArgs e)
         {
             if (dtG01.RowCount == 0)
@@ -149,6 +150,12 @@ namespace ZenviTra
             f.rbPaper9x11.Enabled = true;
             f.rbPaper9x11.Visible = true;
             f.rbPaper9x11.Checked = true;
+            f.rbPaperBlock.Visible = true;
+            f.lLoginONumber = lLoginONumber;
+            f.m_lFormType = 4;
+            f.btSetupPaper.Visible = myClass.GetAccessLevelAllow("EditSellBillNotePrintForm");
+            f.m_iColumnMode = 7;
+            f.btSetColumn.Visible = true;
             if (f.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -167,7 +174,7 @@ namespace ZenviTra
             print.myClass = myClass;
             print.lBranchNumberArray = alBranchNumber;
             print.lSellBillNoteIDArray = alID;
-            print.iPaperSize = f.rbPaper9x11.Checked ? 3 : 2;
+            print.iPaperSize = f.rbPaper9x11.Checked ? 3 : f.rbPaperBlock.Checked ? 4 : 2;
             print.m_strPrinterName = f.cbPrinter.Text;
             print.m_bPrintPreview = f.cbPrintPreview.Checked;
             try

@@ -12,6 +12,7 @@ namespace ZenviTra
         public System.Windows.Forms.CheckBox cbPrintPreview;
         private System.Windows.Forms.Button btOK;
         private System.Windows.Forms.Button btCancel;
+        private System.Windows.Forms.Button btSetColumn;
 
         protected override void Dispose(bool disposing)
         {
@@ -34,6 +35,7 @@ namespace ZenviTra
             this.cbPrintPreview = new System.Windows.Forms.CheckBox();
             this.btOK = new System.Windows.Forms.Button();
             this.btCancel = new System.Windows.Forms.Button();
+            this.btSetColumn = new System.Windows.Forms.Button();
             this.groupBox2.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -123,12 +125,24 @@ namespace ZenviTra
             this.btCancel.UseVisualStyleBackColor = false;
             this.btCancel.Click += new System.EventHandler(this.btCancel_Click);
             // 
+            // btSetColumn
+            // 
+            this.btSetColumn.BackColor = System.Drawing.Color.Aquamarine;
+            this.btSetColumn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.btSetColumn.Location = new System.Drawing.Point(15, 181);
+            this.btSetColumn.Name = "btSetColumn";
+            this.btSetColumn.Size = new System.Drawing.Size(554, 32);
+            this.btSetColumn.TabIndex = 7;
+            this.btSetColumn.Text = "&0. กำหนดหัวข้อที่ต้องการพิมพ์ [มีผลเฉพาะเครื่องนี้เท่านั้น]";
+            this.btSetColumn.UseVisualStyleBackColor = false;
+            this.btSetColumn.Click += new System.EventHandler(this.btSetColumn_Click);
+            // 
             // fSellItemDetailPrintSelect
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btCancel;
-            this.ClientSize = new System.Drawing.Size(581, 187);
+            this.ClientSize = new System.Drawing.Size(581, 225);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.cbPrinter);
             this.Controls.Add(this.groupBox2);
@@ -136,6 +150,7 @@ namespace ZenviTra
             this.Controls.Add(this.cbPrintPreview);
             this.Controls.Add(this.btOK);
             this.Controls.Add(this.btCancel);
+            this.Controls.Add(this.btSetColumn);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

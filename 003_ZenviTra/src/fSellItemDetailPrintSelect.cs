@@ -8,7 +8,8 @@ namespace ZenviTra
     /// (the report prints on 9 x 11 inch paper only, iPaperSize = 3), preview, and the buy price
     /// and profit columns, offered only when the caller's bCanViewProfit is set. Defaults come
     /// from the sell report's branch properties, as fSellPrintReportSelect reads them
-    /// (SELL044 print profit).
+    /// (SELL044 print profit). Set Column opens the printed columns (fSetPrintColumn mode 5,
+    /// sellitemviewprintcolumn.dat) that fSellItemDetail's print reads.
     /// </summary>
     public partial class fSellItemDetailPrintSelect : Form
     {
@@ -76,6 +77,14 @@ namespace ZenviTra
         private void rbPaper3_CheckedChanged(object sender, EventArgs e)
         {
             iPaperSize = 3;
+        }
+
+        private void btSetColumn_Click(object sender, EventArgs e)
+        {
+            fSetPrintColumn fSetPrintColumn1 = new fSetPrintColumn();
+            fSetPrintColumn1.m_iMode = 5;
+            fSetPrintColumn1.myClass = this.myClass;
+            fSetPrintColumn1.ShowDialog();
         }
 
         private void btOK_Click(object sender, EventArgs e)

@@ -16,6 +16,7 @@ namespace ZenviTra
             this.cbPrintPreview = new System.Windows.Forms.CheckBox();
             this.btOK = new System.Windows.Forms.Button();
             this.btCancel = new System.Windows.Forms.Button();
+            this.btSetColumn = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // label1
@@ -102,6 +103,18 @@ namespace ZenviTra
             this.btCancel.UseVisualStyleBackColor = true;
             this.btCancel.Click += new System.EventHandler(this.btCancel_Click);
             // 
+            // btSetColumn
+            // 
+            this.btSetColumn.BackColor = System.Drawing.Color.Aquamarine;
+            this.btSetColumn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.btSetColumn.Location = new System.Drawing.Point(12, 174);
+            this.btSetColumn.Name = "btSetColumn";
+            this.btSetColumn.Size = new System.Drawing.Size(346, 51);
+            this.btSetColumn.TabIndex = 9;
+            this.btSetColumn.Text = "&0. กำหนดหัวข้อที่ต้องการพิมพ์ [มีผลเฉพาะเครื่องนี้เท่านั้น]";
+            this.btSetColumn.UseVisualStyleBackColor = false;
+            this.btSetColumn.Click += new System.EventHandler(this.btSetColumn_Click);
+            // 
             // fStockPrintSelect
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -116,6 +129,7 @@ namespace ZenviTra
             this.Controls.Add(this.cbPrintPreview);
             this.Controls.Add(this.btOK);
             this.Controls.Add(this.btCancel);
+            this.Controls.Add(this.btSetColumn);
             this.Name = "fStockPrintSelect";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Print Select (เลือกรูปแบบการพิมพ์)";
@@ -133,5 +147,6 @@ namespace ZenviTra
         public System.Windows.Forms.CheckBox cbPrintPreview;
         public System.Windows.Forms.Button btOK;
         public System.Windows.Forms.Button btCancel;
+        public System.Windows.Forms.Button btSetColumn;
     }
 }

@@ -5,7 +5,8 @@ namespace ZenviTra
 {
     /// <summary>
     /// Print options for the stock view (fStock): printer, preview, paper, base price (cost, only for
-    /// officers who may see the cost: bCanViewCost) and serial numbers.
+    /// officers who may see the cost: bCanViewCost) and serial numbers; Set Column opens the printed
+    /// columns (fSetPrintColumn mode 2, stockprintcolumn.dat) that fStock's print reads.
     /// Paper sizes as fBuyPrintSelect: 2 = 9 x 5.5 inch, 3 = 9 x 11 inch.
     /// </summary>
     public partial class fStockPrintSelect : Form
@@ -77,6 +78,14 @@ namespace ZenviTra
             {
                 iPaperSize = 3;
             }
+        }
+
+        private void btSetColumn_Click(object sender, EventArgs e)
+        {
+            fSetPrintColumn fSetPrintColumn1 = new fSetPrintColumn();
+            fSetPrintColumn1.m_iMode = 2;
+            fSetPrintColumn1.myClass = this.myClass;
+            fSetPrintColumn1.ShowDialog();
         }
 
         private void btOK_Click(object sender, EventArgs e)
