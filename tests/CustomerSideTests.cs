@@ -166,14 +166,42 @@ public class CustomerSideTests
         Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT NextNumber FROM BillNumberRun WHERE BillType = 6 AND BranchNumber = 1")));
         Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM SellBillNoteD WHERE ID = 1 AND Type = 0")));
 
-        fSellBillNoteDetail fList = new fSellBillNoteDetail { myClass = myClass, lLoginONumber = 1 };
-        AnsweringOK(() =>
+        // Sell > Sell Billing Note View from the main menu; its Print's options open the note's layout (the block form,
+        // PrintForm type 4) and printed columns (sellbillnoteprintcolumn.dat), and what is saved there shows in the preview
+        StandIns.StartPrinter();
+        System.IO.File.Delete(myClass.m_strSellBillNotePrintColumnFileName);
+        OutsideLibrariesTests.RunWithin(300, () =>
         {
-            fList.Show();
+            fMain fM = MainMenuTests.StartedMain(myClass);
+            myClass.LoadOfficerAccessLevel(1);    // officer 1's rights (EditSellBillNotePrintForm, CancelSellBillNote)
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "SellSellBillNoteDetailTSMI").PerformClick()));
+            fSellBillNoteDetail fList = fM.MdiChildren.OfType<fSellBillNoteDetail>().Single();
             Assert.Equal(1, fList.dtG01.RowCount);
             Assert.Equal("ACME", fList.dtG01.GetRow(0).Cells["CustomerName"].Value);
-            Control<Button>(fList, "btCancelBillNote").PerformClick();
+            Action print = () => Control<Button>(fList, "btPrint").PerformClick();
+            // the block form as set up by the store's set-up, then with the customer's name moved 400 units down (80 clicks of Down 5)
+            var block = PrintTests.PrintedPage<fPrinterSelect>(print, p => p.cbPrintPreview, p => p.rbPaperBlock.Checked = true);
+            var moved = PrintTests.PrintedPage<fPrinterSelect>(print, p => p.cbPrintPreview, p =>
+            {
+                Assert.True(p.btSetupPaper.Visible && p.btSetColumn.Visible);
+                p.btSetupPaper.PerformClick();
+                p.rbPaperBlock.Checked = true;
+            }, PrintTests.MovingField("CustomerName", "btDown5", 80));
+            Assert.Empty(block.messages);
+            Assert.Equal(new[] { "คุณต้องที่จะบันทึก ค่าที่กำหนดไว้ใช่หรือไม่?\n", "โปรแกรมได้ทำการบันทึกข้อมูลเสร็จเรียบร้อยแล้ว." }, moved.messages);
+            Assert.True(PrintTests.Ink(block.page, 0.12, 180 / 1100.0, 0.99, 205 / 1100.0) > 0 && PrintTests.Ink(block.page, 0.12, 580 / 1100.0, 0.99, 605 / 1100.0) == 0, "the name at y 180");
+            Assert.True(PrintTests.Ink(moved.page, 0.12, 180 / 1100.0, 0.99, 205 / 1100.0) == 0 && PrintTests.Ink(moved.page, 0.12, 580 / 1100.0, 0.99, 605 / 1100.0) > 0, "the name at y 580");
+            // 9 x 11 inch with all its columns, then with the column Type left out
+            var all = PrintTests.PrintedPage<fPrinterSelect>(print, p => p.cbPrintPreview, null);
+            var fewer = PrintTests.PrintedPage<fPrinterSelect>(print, p => p.cbPrintPreview, p => p.btSetColumn.PerformClick(), PrintTests.LeavingOut("Type"));
+            Assert.Equal(new[] { "บันทึก ข้อมูลเรียบร้อยแล้ว." }, fewer.messages);
+            Assert.True(PrintTests.Ink(fewer.page) < PrintTests.Ink(all.page), "less drawn without Type: " + PrintTests.Ink(fewer.page) + " < " + PrintTests.Ink(all.page));
+
+            AnsweringOK(() => Control<Button>(fList, "btCancelBillNote").PerformClick());
+            fList.Close();
+            fM.Close();
         });
+        System.IO.File.Delete(myClass.m_strSellBillNotePrintColumnFileName);
         Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM SellBillNote WHERE ID = 1")));
     }
 

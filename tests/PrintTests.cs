@@ -15,33 +15,33 @@ public class PrintTests
 {
     static object Call(object o, string strMethod, params object[] args) => o.GetType().GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
     static void Set(object o, string strField, object value) => o.GetType().GetField(strField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, value);
-    static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
+    internal static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
 
-    /// <summary>The pages of a shown print preview, once its control has made them (painted until then, up to a minute), each with the share of its pixels drawn dark.</summary>
-    static List<double> PreviewPages(PrintPreviewDialog d)
+    /// <summary>The pages of a shown print preview (copies), once its control has made them (painted until then, up to a minute).</summary>
+    static List<Bitmap> PreviewPages(PrintPreviewDialog d)
     {
         PrintPreviewControl c = d.PrintPreviewControl;
         FieldInfo fiPages = typeof(PrintPreviewControl).GetField("page_infos", BindingFlags.Instance | BindingFlags.NonPublic);
         DateTime dtEnd = DateTime.Now.AddMinutes(1);
         while (fiPages.GetValue(c) == null && DateTime.Now < dtEnd) { c.Refresh(); Application.DoEvents(); Thread.Sleep(20); }
-        List<double> aInk = new List<double>();
-        foreach (PreviewPageInfo p in (PreviewPageInfo[])fiPages.GetValue(c) ?? new PreviewPageInfo[0])
-        {
-            Bitmap bmp = (Bitmap)p.Image;
-            int iDark = 0, iAll = 0;
-            for (int x = 0; x < bmp.Width; x += 2)
-                for (int y = 0; y < bmp.Height; y += 2, iAll++)
-                {
-                    Color px = bmp.GetPixel(x, y);
-                    if (px.A > 128 && px.GetBrightness() < 0.5f) iDark++;
-                }
-            aInk.Add((double)iDark / iAll);
-        }
-        return aInk;
+        return ((PreviewPageInfo[])fiPages.GetValue(c) ?? new PreviewPageInfo[0]).Select(p => new Bitmap(p.Image)).ToList();
     }
 
-    /// <summary>Runs a job while a timer closes each message box (its text kept), answers each dialog of the given types once, and takes the pages of each print preview before closing it.</summary>
-    static List<string> Printing(Action job, List<List<double>> aPreviews, params KeyValuePair<Type, Action<Form>>[] dialogs)
+    /// <summary>The share of a page's pixels drawn dark, in the part given as fractions of its width and height (a layout's units over its 900 x 1100 page).</summary>
+    internal static double Ink(Bitmap bmp, double fLeft = 0, double fTop = 0, double fRight = 1, double fBottom = 1)
+    {
+        int iDark = 0, iAll = 0;
+        for (int x = (int)(fLeft * bmp.Width); x < (int)(fRight * bmp.Width); x += 2)
+            for (int y = (int)(fTop * bmp.Height); y < (int)(fBottom * bmp.Height); y += 2, iAll++)
+            {
+                Color px = bmp.GetPixel(x, y);
+                if (px.A > 128 && px.GetBrightness() < 0.5f) iDark++;
+            }
+        return (double)iDark / Math.Max(iAll, 1);
+    }
+
+    /// <summary>Runs a job while a timer answers each message box Yes (its text kept), answers each dialog of the given types once, and takes the pages of each print preview before closing it.</summary>
+    internal static List<string> Printing(Action job, List<List<Bitmap>> aPreviews, params KeyValuePair<Type, Action<Form>>[] dialogs)
     {
         List<string> astrTexts = new List<string>();
         using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 })
@@ -53,7 +53,7 @@ public class PrintTests
                     if (f.GetType().Name == "MessageBoxForm")
                     {
                         astrTexts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                        f.Controls.OfType<Button>().First().PerformClick();
+                        f.DialogResult = DialogResult.Yes;
                     }
                     else if (f.Visible && f.Tag == null && (f is PrintPreviewDialog || dialogs.Any(d => d.Key == f.GetType())))
                     {
@@ -68,7 +68,41 @@ public class PrintTests
         }
         return astrTexts;
     }
-    static KeyValuePair<Type, Action<Form>> Dialog<T>(Action<T> answer) where T : Form => new KeyValuePair<Type, Action<Form>>(typeof(T), f => answer((T)f));
+    internal static KeyValuePair<Type, Action<Form>> Dialog<T>(Action<T> answer) where T : Form => new KeyValuePair<Type, Action<Form>>(typeof(T), f => answer((T)f));
+
+    /// <summary>
+    /// Prints through a job's print options dialog T (its Print clicked by the job): setUp done on the dialog first (the set-up
+    /// dialogs it opens answered as given), then preview ticked and OK; gives the preview's only page and the message boxes' texts.
+    /// </summary>
+    internal static (Bitmap page, List<string> messages) PrintedPage<T>(Action job, Func<T, CheckBox> preview, Action<T> setUp, params KeyValuePair<Type, Action<Form>>[] dialogs) where T : Form
+    {
+        List<List<Bitmap>> aPreviews = new List<List<Bitmap>>();
+        var messages = Printing(job, aPreviews, new[] { Dialog<T>(p => p.BeginInvoke(new Action(() =>
+        {
+            setUp?.Invoke(p);
+            preview(p).Checked = true;
+            Control<Button>(p, "btOK").PerformClick();
+        }))) }.Concat(dialogs).ToArray());
+        Assert.Single(aPreviews);
+        Assert.Single(aPreviews[0]);
+        return (aPreviews[0][0], messages);
+    }
+
+    /// <summary>fPrintForm's answer (the layout designer): the field picked in its grid is moved by an arrow button clicked so many times, then Save and Close.</summary>
+    internal static KeyValuePair<Type, Action<Form>> MovingField(string strPosName, string strButton, int iClicks) => Dialog<fPrintForm>(f => f.BeginInvoke(new Action(() =>
+    {
+        f.dtG01.Row = Enumerable.Range(0, f.dtG01.RowCount).First(i => Convert.ToString(f.dtG01.GetRow(i).Cells["PosName"].Value).Trim() == strPosName);
+        for (int i = 0; i < iClicks; i++) Control<Button>(f, strButton).PerformClick();
+        Control<Button>(f, "bSave").PerformClick();
+    })));
+
+    /// <summary>fSetPrintColumn's answer (the column chooser): the column's Show ticked off in its grid, then Save and Close.</summary>
+    internal static KeyValuePair<Type, Action<Form>> LeavingOut(string strColumn) => Dialog<fSetPrintColumn>(f => f.BeginInvoke(new Action(() =>
+    {
+        f.dtGColumn.Row = Enumerable.Range(0, f.dtGColumn.RowCount).First(i => Convert.ToString(f.dtGColumn.GetRow(i).Cells["Name"].Value) == strColumn);
+        ((DataGridView)f.dtGColumn).Rows[f.dtGColumn.Row].Cells["Show"].Value = false;
+        Control<Button>(f, "bSave").PerformClick();
+    })));
 
     /// <summary>A store with the product Pen (PN 7, 10 a piece) and 5 in stock at 6; MyClass after the officer's log-in.</summary>
     static MyClass StoreWithPens(string strPrefix)
@@ -107,7 +141,7 @@ public class PrintTests
 
             // Sell > Sell View: the bill found, Print, preview ticked in the print options, OK
             fSellDetail f = new fSellDetail { myClass = myClass, lLoginONumber = 1 };
-            List<List<double>> aPreviews = new List<List<double>>();
+            List<List<Bitmap>> aPreviews = new List<List<Bitmap>>();
             var messages = Printing(() =>
             {
                 f.Show();
@@ -120,7 +154,7 @@ public class PrintTests
             Assert.Empty(messages);
             Assert.Single(aPreviews);
             Assert.Single(aPreviews[0]);
-            Assert.True(aPreviews[0][0] > 0.001, "the bill's page is drawn: " + aPreviews[0][0]);
+            Assert.True(Ink(aPreviews[0][0]) > 0.001, "the bill's page is drawn: " + Ink(aPreviews[0][0]));
         });
     }
 
@@ -139,7 +173,7 @@ public class PrintTests
         {
             // Buy > Buy View: the receipt found, Print, preview ticked in the print options, OK
             fBuyDetail f = new fBuyDetail { myClass = myClass, lLoginONumber = 1 };
-            List<List<double>> aPreviews = new List<List<double>>();
+            List<List<Bitmap>> aPreviews = new List<List<Bitmap>>();
             var messages = Printing(() =>
             {
                 f.Show();
@@ -152,7 +186,7 @@ public class PrintTests
             Assert.Empty(messages);
             Assert.Single(aPreviews);
             Assert.Single(aPreviews[0]);
-            Assert.True(aPreviews[0][0] > 0.001, "the receipt's page is drawn: " + aPreviews[0][0]);
+            Assert.True(Ink(aPreviews[0][0]) > 0.001, "the receipt's page is drawn: " + Ink(aPreviews[0][0]));
         });
     }
 }
