@@ -174,6 +174,28 @@ public class RestaurantGateTests
             Assert.Equal("CC-1", Convert.ToString(new SqlCommand("SELECT RTRIM(DocNumber) FROM CarCheck WHERE BranchNumber = 1 AND CarID = 1", conn).ExecuteScalar()));
         }
         fList.Close();
+
+        // Repair > Car Check from the main menu (the add-on's item, there once the add-on is bought): its Print's options open the
+        // certificate's layout (PrintForm type 7), and the licence plate moved 500 units right (100 clicks of Right 5) shows in the preview
+        StandIns.StartPrinter();
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            fMain fM = MainMenuTests.StartedMain(myClass);
+            myClass.bCanUseCarCheck = true;    // as the ALPA check leaves it when the add-on is bought
+            ToolStripMenuItem item = fM.menuStrip1.Items.OfType<ToolStripMenuItem>().First(m => m.Name == "RepairTSMI").DropDownItems.OfType<ToolStripMenuItem>().First(m => m.Name == "RepairCarCheckTSMI");
+            item.Enabled = item.Visible = true;
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => item.PerformClick()));
+            fCarCheck fPrint = fM.MdiChildren.OfType<fCarCheck>().Single();
+            Action print = () => Control<Button>(fPrint, "btPrint").PerformClick();
+            var before = PrintTests.PrintedPage<fPrinterSelect>(print, p => p.cbPrintPreview, null);
+            var moved = PrintTests.PrintedPage<fPrinterSelect>(print, p => p.cbPrintPreview, p => p.btSetupPaper.PerformClick(), PrintTests.MovingField("LicensePlate", "btRight5", 100));
+            Assert.Empty(before.messages);
+            Assert.Equal(new[] { "คุณต้องที่จะบันทึก ค่าที่กำหนดไว้ใช่หรือไม่?\n", "โปรแกรมได้ทำการบันทึกข้อมูลเสร็จเรียบร้อยแล้ว." }, moved.messages);
+            Assert.True(PrintTests.Ink(before.page, 100 / 900.0, 10 / 1100.0, 300 / 900.0, 35 / 1100.0) > 0 && PrintTests.Ink(before.page, 610 / 900.0, 10 / 1100.0, 800 / 900.0, 35 / 1100.0) == 0, "the plate at x 100");
+            Assert.True(PrintTests.Ink(moved.page, 100 / 900.0, 10 / 1100.0, 300 / 900.0, 35 / 1100.0) == 0 && PrintTests.Ink(moved.page, 610 / 900.0, 10 / 1100.0, 800 / 900.0, 35 / 1100.0) > 0, "the plate at x 600");
+            fPrint.Close();
+            fM.Close();
+        });
     }
 
     static object Scalar(MyClass myClass, string sql) { using (var c = new SqlConnection(myClass.ConnectionString)) { c.Open(); return new SqlCommand(sql, c).ExecuteScalar(); } }
