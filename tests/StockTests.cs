@@ -227,6 +227,24 @@ public class StockTests
             Assert.Equal(1, fD.dtG01.RowCount);
             Assert.Equal(3m, Convert.ToDecimal(fD.dtG02.GetRow(0).Cells["NumAdjust"].Value));
             fD.Close();
+
+            // Stock > Stock View from the main menu: its print options' Set Column opens the printed columns (stockprintcolumn.dat),
+            // and the column Barcode left out there is not drawn in the print preview
+            StandIns.StartPrinter();
+            System.IO.File.Delete(myClass.m_strStockPrintColumnFileName);
+            fMain fM = MainMenuTests.StartedMain(myClass);
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "StockStockTSMI").PerformClick()));
+            fStock fP = fM.MdiChildren.OfType<fStock>().Single();
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Field<Button>(fP, "btSearch").PerformClick()));
+            Action print = () => Field<Button>(fP, "btPrint").PerformClick();
+            var all = PrintTests.PrintedPage<fStockPrintSelect>(print, p => p.cbPrintPreview, null);
+            var fewer = PrintTests.PrintedPage<fStockPrintSelect>(print, p => p.cbPrintPreview, p => p.btSetColumn.PerformClick(), PrintTests.LeavingOut("Barcode"));
+            System.IO.File.Delete(myClass.m_strStockPrintColumnFileName);
+            Assert.Empty(all.messages);
+            Assert.Equal(new[] { "บันทึก ข้อมูลเรียบร้อยแล้ว." }, fewer.messages);
+            Assert.True(PrintTests.Ink(fewer.page) < PrintTests.Ink(all.page), "less drawn without Barcode: " + PrintTests.Ink(fewer.page) + " < " + PrintTests.Ink(all.page));
+            fP.Close();
+            fM.Close();
         });
         Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 1")));
         Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalNumAdd FROM StockAdjust")));
