@@ -307,6 +307,24 @@ public class SellDocumentsTests
             Assert.Equal(30m, Convert.ToDecimal(g.GetRow(0).Cells["SumSellPriceBV"].Value));
             Assert.Equal(18m, Convert.ToDecimal(g.GetRow(0).Cells["SumBuyPriceBV"].Value));
             f.Close();
+
+            // Sell > Sell Item View from the main menu: its print options' Set Column opens the printed columns
+            // (sellitemviewprintcolumn.dat), and the column SellPriceAV left out there is not drawn in the print preview
+            StandIns.StartPrinter();
+            System.IO.File.Delete(myClass.m_strSellItemViewPrintColumnFileName);
+            fMain fM = MainMenuTests.StartedMain(myClass);
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "SellSellItemDetailTSMI").PerformClick()));
+            fSellItemDetail fP = fM.MdiChildren.OfType<fSellItemDetail>().Single();
+            Assert.Empty(Answering(() => Control<Button>(fP, "btSearch").PerformClick()));
+            Action print = () => Control<Button>(fP, "btPrint").PerformClick();
+            var all = PrintTests.PrintedPage<fSellItemDetailPrintSelect>(print, p => p.cbPrintPreview, null);
+            var fewer = PrintTests.PrintedPage<fSellItemDetailPrintSelect>(print, p => p.cbPrintPreview, p => Control<Button>(p, "btSetColumn").PerformClick(), PrintTests.LeavingOut("SellPriceAV"));
+            System.IO.File.Delete(myClass.m_strSellItemViewPrintColumnFileName);
+            Assert.Empty(all.messages);
+            Assert.Equal(new[] { "บันทึก ข้อมูลเรียบร้อยแล้ว." }, fewer.messages);
+            Assert.True(PrintTests.Ink(fewer.page) < PrintTests.Ink(all.page), "less drawn without SellPriceAV: " + PrintTests.Ink(fewer.page) + " < " + PrintTests.Ink(all.page));
+            fP.Close();
+            fM.Close();
         });
     }
 
