@@ -189,9 +189,9 @@ public class StockTests
             OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Rice", "ProductCode", "R1", "Barcode", "885001", "SUnit", "bag", "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 4m, "Number", 4m, "BuyPrice", 5m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
             // soap bought at two prices, 20 @ 8 and 1 @ 9: an average cost that does not come out even (169 / 21)
-            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Soap", "ProductCode", "S1", "Barcode", "885002", "SUnit", "bar", "Status", DBNull.Value);
-            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 2, "PN", 2, "NumberNS", 20m, "Number", 20m, "BuyPrice", 8m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
-            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 3, "PN", 2, "NumberNS", 1m, "Number", 1m, "BuyPrice", 9m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 3, "Name", "Soap", "ProductCode", "S1", "Barcode", "885003", "SUnit", "bar", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 2, "PN", 3, "NumberNS", 20m, "Number", 20m, "BuyPrice", 8m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 3, "PN", 3, "NumberNS", 1m, "Number", 1m, "BuyPrice", 9m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
         }
         // a count file of two sheets: the second is the one chosen
         string strFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "zvtb17adj-" + Guid.NewGuid().ToString("N") + ".xlsx");
@@ -277,6 +277,23 @@ public class StockTests
             Assert.Empty(StandIns.ClosingMessageBoxes(() => Field<Button>(fS, "btSearch").PerformClick()));
             Assert.Equal(5m, corn());
             fS.Close();
+            // Stock > Stock View from the main menu: its print options' Set Column opens the printed columns (stockprintcolumn.dat),
+            // and the column Barcode left out there is not drawn in the print preview
+            StandIns.StartPrinter();
+            System.IO.File.Delete(myClass.m_strStockPrintColumnFileName);
+            fMain fM = MainMenuTests.StartedMain(myClass);
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "StockStockTSMI").PerformClick()));
+            fStock fP = fM.MdiChildren.OfType<fStock>().Single();
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => Field<Button>(fP, "btSearch").PerformClick()));
+            Action print = () => Field<Button>(fP, "btPrint").PerformClick();
+            var all = PrintTests.PrintedPage<fStockPrintSelect>(print, p => p.cbPrintPreview, null);
+            var fewer = PrintTests.PrintedPage<fStockPrintSelect>(print, p => p.cbPrintPreview, p => p.btSetColumn.PerformClick(), PrintTests.LeavingOut("Barcode"));
+            System.IO.File.Delete(myClass.m_strStockPrintColumnFileName);
+            Assert.Empty(all.messages);
+            Assert.Equal(new[] { "บันทึก ข้อมูลเรียบร้อยแล้ว." }, fewer.messages);
+            Assert.True(PrintTests.Ink(fewer.page) < PrintTests.Ink(all.page), "less drawn without Barcode: " + PrintTests.Ink(fewer.page) + " < " + PrintTests.Ink(all.page));
+            fP.Close();
+            fM.Close();
         });
         Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 1")));
         Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalNumAdd FROM StockAdjust WHERE ID = 1")));
