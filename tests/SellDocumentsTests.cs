@@ -23,11 +23,12 @@ public class SellDocumentsTests
     static List<string> Answering(Action job, params KeyValuePair<Type, Action<Form>>[] dialogs)
     {
         List<string> astrTexts = new List<string>();
+        HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());    // forms that earlier tests left open are not the job's
         using (Timer t = new Timer { Interval = 100 })
         {
             t.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToArray())
                 {
                     if (f.GetType().Name == "MessageBoxForm")
                     {
