@@ -75,7 +75,7 @@ namespace ZenviTra
             SqlCommand cm = cn.CreateCommand();
             SqlDataAdapter da;
 
-            cm.CommandText = "SELECT Quotation.QuotationID,Quotation.DocNumber,Quotation.EditCount,RTRIM(Quotation.BillNumber) AS 'BillNumber',Quotation.DateTime,Quotation.CustomerNumber,RTRIM(Customer.Name) AS 'CustomerName',RTRIM(Officer.Name) AS 'OfficerName',Quotation.Credit,Quotation.Validety,Quotation.Money,Quotation.DCPercent,Quotation.DCCash,Quotation.PriceBV,Quotation.PercentVat,Quotation.TotalPrice,RTRIM(Quotation.Comment) AS 'Comment'"
+            cm.CommandText = "SELECT Quotation.QuotationID,Quotation.DocNumber,Quotation.EditCount,RTRIM(Quotation.BillNumber) AS 'BillNumber',Quotation.DateTime,Quotation.CustomerNumber,RTRIM(Customer.Name) AS 'CustomerName',RTRIM(Officer.Name) AS 'OfficerName',Quotation.Credit,Quotation.Validety,Quotation.Money,Quotation.DCPercent,Quotation.DCCash,Quotation.PriceBV,Quotation.PercentVat,Quotation.TotalPrice,RTRIM(Quotation.Comment) AS 'Comment',Quotation.VatType"
                 + " FROM Quotation LEFT OUTER JOIN Customer ON Customer.CustomerNumber = Quotation.CustomerNumber LEFT OUTER JOIN Officer ON Officer.OfficerNumber = Quotation.OfficerNumber"
                 + " WHERE Quotation.Status IS NULL AND Quotation.BranchNumber = @BranchNumber AND Quotation.DateTime >= @StartDate AND Quotation.DateTime < @EndDate"
                 + " ORDER BY Quotation.QuotationID ASC";
@@ -135,6 +135,7 @@ namespace ZenviTra
             dtGQuotation.RootTable.Columns["PercentVat"].Caption = "VAT %";
             dtGQuotation.RootTable.Columns["TotalPrice"].Caption = "รวมทั้งสิ้น";
             dtGQuotation.RootTable.Columns["Comment"].Caption = "หมายเหตุ";
+            dtGQuotation.RootTable.Columns["VatType"].Visible = false;    // read by Sell
         }
 
         /// <summary>
@@ -262,41 +263,25 @@ namespace ZenviTra
                 MessageBox.Show("กรุณาเลือกรายการใบเสนอราคาที่ต้องการเปิดบิลขายเพียง 1 รายการ ก่อนกดปุ่มนี้ !", "Guide message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            long lQuotationID = SelectedQuotationID();
-            fSell fSell1 = null;
-            SqlConnection cn = new SqlConnection(myClass.ConnectionString);
-            SqlCommand cm = cn.CreateCommand();
-            cm.CommandText = "SELECT Quotation.CustomerNumber,RTRIM(Customer.Name) AS 'CustomerName',Quotation.Credit,Quotation.VatType,Quotation.DCPercent,Quotation.DCCash,Quotation.PercentVat FROM Quotation LEFT OUTER JOIN Customer ON Customer.CustomerNumber = Quotation.CustomerNumber WHERE Quotation.BranchNumber = @BranchNumber AND Quotation.QuotationID = @QuotationID";
-            cm.Parameters.AddWithValue("@BranchNumber", myClass.BranchNumber);
-            cm.Parameters.AddWithValue("@QuotationID", lQuotationID);
-            cn.Open();
-            SqlDataReader dr = cm.ExecuteReader();
-            if (dr.Read())
-            {
-                fSell1 = new fSell();
-                fSell1.iMode = 2;
-                fSell1.lLoginONumber = lLoginONumber;
-                fSell1.myClass = myClass;
-                fSell1.GetAccessLevel();
-                fSell1.lCustomerNumber = Convert.ToInt64(dr["CustomerNumber"]);
-                fSell1.lbCustomerName.Text = dr["CustomerName"].ToString();
-                fSell1.lQuotationID = lQuotationID;
-                fSell1.lbQuotationID.Text = lQuotationID.ToString();
-                fSell1.dpDate.Value = DateTime.Now;
-                decimal dPercentVat = Convert.ToDecimal(dr["PercentVat"]);
-                fSell1.cbHaveTax.SelectedIndex = dPercentVat > 0 ? 1 : 0;
-                fSell1.tbPercentVat.Text = dPercentVat.ToString(myClass.GetDecimalPlacesFormatString());
-                fSell1.tbCredit.Text = dr["Credit"].ToString();
-                fSell1.cbVatType.SelectedIndex = Convert.ToInt32(dr["VatType"]);
-                fSell1.tbDCPercent.Text = Convert.ToDecimal(dr["DCPercent"]).ToString(myClass.GetDecimalPlacesFormatString());
-                fSell1.tbDCCash.Text = Convert.ToDecimal(dr["DCCash"]).ToString(myClass.GetDecimalPlacesFormatString());
-            }
-            dr.Close();
-            cn.Close();
-            if (fSell1 != null)
-            {
-                fSell1.ShowDialog();
-            }
+            DataRow dr = QuotationDataSet.Tables["Quotation"].Rows[dtGQuotation.GetRow(dtGQuotation.Row).RowIndex];
+            fSell fSell1 = new fSell();
+            fSell1.iMode = 2;
+            fSell1.lLoginONumber = lLoginONumber;
+            fSell1.myClass = myClass;
+            fSell1.GetAccessLevel();
+            fSell1.lCustomerNumber = Convert.ToInt64(dr["CustomerNumber"]);
+            fSell1.lbCustomerName.Text = dr["CustomerName"].ToString();
+            fSell1.lQuotationID = Convert.ToInt64(dr["QuotationID"]);
+            fSell1.lbQuotationID.Text = fSell1.lQuotationID.ToString();
+            fSell1.dpDate.Value = DateTime.Now;
+            decimal dPercentVat = Convert.ToDecimal(dr["PercentVat"]);
+            fSell1.cbHaveTax.SelectedIndex = dPercentVat > 0 ? 1 : 0;
+            fSell1.tbPercentVat.Text = dPercentVat.ToString(myClass.GetDecimalPlacesFormatString());
+            fSell1.tbCredit.Text = dr["Credit"].ToString();
+            fSell1.cbVatType.SelectedIndex = Convert.ToInt32(dr["VatType"]);
+            fSell1.tbDCPercent.Text = Convert.ToDecimal(dr["DCPercent"]).ToString(myClass.GetDecimalPlacesFormatString());
+            fSell1.tbDCCash.Text = Convert.ToDecimal(dr["DCCash"]).ToString(myClass.GetDecimalPlacesFormatString());
+            fSell1.ShowDialog();
         }
 
         private void btClose_Click(object sender, EventArgs e)
