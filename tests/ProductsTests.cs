@@ -443,8 +443,10 @@ public class ProductsTests
         // the picture: a small PNG
         string strPng = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "zvt-pen-" + Guid.NewGuid().ToString("N") + ".png");
         using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(4, 3)) bmp.Save(strPng, System.Drawing.Imaging.ImageFormat.Png);
-        string strDirectory = Environment.CurrentDirectory;
-        bool[] abShown = new bool[4];
+        string[] astrLarge = { strPng.Replace(".png", "-1.png"), strPng.Replace(".png", "-2.png") };    // the large pictures added while adding
+        foreach (string strLarge in astrLarge) System.IO.File.Copy(strPng, strLarge);
+        string strDirectory = Environment.CurrentDirectory, strAddedLarge = null;
+        bool[] abShown = new bool[5];
         // as Data > Product opens it
         fProduct f = new fProduct { myClass = myClass, lLoginONumber = 1 };
         System.Collections.Generic.List<string> messages = null;
@@ -471,10 +473,15 @@ public class ProductsTests
                     Click(b, "btOK");
                 }))
                     Click(d, "btHotProductExceptBranch");
+                Control<TabControl>(d, "tabControl1").SelectedTab = Control<TabPage>(d, "tpWebsite");
+                foreach (string strLarge in astrLarge)
+                    using (OnDialog<fProductAddPicLarge>(p => { p.lbPicLarge.Text = strLarge; Click(p, "btOK"); }))
+                        Click(d, "btAddPicLarge");
                 Click(d, "btOK");
                 d.Close();
             }))
                 Click(f, "btAdd");
+            strAddedLarge = Convert.ToString(Scalar(myClass, "SELECT STRING_AGG(CAST(PN AS nvarchar) + ' ' + CAST(Priority AS nvarchar) + ' ' + RTRIM(PicLocation), '|') FROM ProductPicLarge"));
             // the unit grid's Add for the product just added
             using (OnDialog<fProductUnitAddEdit>(d =>
             {
@@ -493,13 +500,14 @@ public class ProductsTests
                 Control<TabControl>(d, "tabControl1").SelectedTab = Control<TabPage>(d, "tpWebsite");
                 Click(d, "btPicSmall");
                 abShown[2] = Control<PictureBox>(d, "pbPicSmall").Image != null;
+                abShown[3] = Control<ListView>(d, "lvPicLarge").Items.Count == 2;    // the two added while adding
                 using (OnDialog<fProductAddPicLarge>(p =>
                 {
                     Click(p, "btPicLarge");
                     Click(p, "btOK");
                 }))
                     Click(d, "btAddPicLarge");
-                abShown[3] = Control<ListView>(d, "lvPicLarge").Items.Count == 1;
+                abShown[4] = Control<ListView>(d, "lvPicLarge").Items.Count == 3;
                 Click(d, "btOK");
             }))
                 Click(f, "btEdit");
@@ -507,10 +515,11 @@ public class ProductsTests
         }));
         Environment.CurrentDirectory = strDirectory;
         Assert.Equal(new[] { "กรุณาป้อนชื่อสินค้า !", "เพิ่มรายการเสร็จเรียบร้อยแล้ว", "แก้ไขรายการเสร็จเรียบร้อยแล้ว" }, messages);
-        // the picture shown when picked and again on Edit, the small one, the large one in its list
-        Assert.Equal(new[] { true, true, true, true }, abShown);
+        // the picture shown when picked and again on Edit, the small one, the two large ones added while adding, then the large one with them
+        Assert.Equal(new[] { true, true, true, true, true }, abShown);
+        Assert.Equal("1 1 " + astrLarge[0] + "|1 2 " + astrLarge[1], strAddedLarge);
         Assert.Equal(strPng + " " + strPng, Convert.ToString(Scalar(myClass, "SELECT RTRIM(PicName) + ' ' + RTRIM(PicSmall) FROM Product WHERE PN = 1")));
-        Assert.Equal(strPng, Convert.ToString(Scalar(myClass, "SELECT RTRIM(PicLocation) FROM ProductPicLarge WHERE PN = 1 AND Priority = 1")));
+        Assert.Equal(strPng, Convert.ToString(Scalar(myClass, "SELECT RTRIM(PicLocation) FROM ProductPicLarge WHERE PN = 1 AND Priority = 3")));
         Assert.Equal(myClass.BranchNumber, Convert.ToInt32(Scalar(myClass, "SELECT BranchNumber FROM HotProductExceptBranch WHERE PN = 1 AND Status IS NULL")));
         Assert.Equal(1, f.dtGProduct.RowCount);
         Assert.Equal(12m, f.dtGProduct.GetRow(0).Cells["Price1"].Value);

@@ -381,9 +381,10 @@ namespace ZenviTra
         }
 
         /// <summary>
-        /// Inserts the new product (PN: MAX + 1) with its location, alert levels and the branches
-        /// where it is not a hot product, in one transaction, after the checks that EditData makes;
-        /// then adds it to fParent's list and clears the boxes for the next product.
+        /// Inserts the new product (PN: MAX + 1) with its location, alert levels, the branches
+        /// where it is not a hot product and its large pictures, in one transaction, after the
+        /// checks that EditData makes; then adds it to fParent's list and clears the boxes for the
+        /// next product.
         /// </summary>
         private void InsertData()
         {
@@ -503,6 +504,9 @@ namespace ZenviTra
                         cmd.Parameters["@ExceptBranch"].Value = row["BranchNumber"];
                         cmd.ExecuteNonQuery();
                     }
+                    cmd.Parameters.Clear();
+                    lbPN.Text = lPN.ToString();
+                    InsertProductPicLarge(cmd);
                     cmd.Transaction.Commit();
                 }
             }
