@@ -481,7 +481,7 @@ public class ProductsTests
                 d.Close();
             }))
                 Click(f, "btAdd");
-            strAddedLarge = Convert.ToString(Scalar(myClass, "SELECT STRING_AGG(CAST(PN AS nvarchar) + ' ' + CAST(Priority AS nvarchar) + ' ' + RTRIM(PicLocation), '|') FROM ProductPicLarge"));
+            strAddedLarge = Scalar(myClass, "SELECT COUNT(*) FROM ProductPicLarge") + " " + Scalar(myClass, "SELECT RTRIM(PicLocation) FROM ProductPicLarge WHERE PN = 1 AND Priority = 1") + "|" + Scalar(myClass, "SELECT RTRIM(PicLocation) FROM ProductPicLarge WHERE PN = 1 AND Priority = 2");
             // the unit grid's Add for the product just added
             using (OnDialog<fProductUnitAddEdit>(d =>
             {
@@ -517,7 +517,7 @@ public class ProductsTests
         Assert.Equal(new[] { "กรุณาป้อนชื่อสินค้า !", "เพิ่มรายการเสร็จเรียบร้อยแล้ว", "แก้ไขรายการเสร็จเรียบร้อยแล้ว" }, messages);
         // the picture shown when picked and again on Edit, the small one, the two large ones added while adding, then the large one with them
         Assert.Equal(new[] { true, true, true, true, true }, abShown);
-        Assert.Equal("1 1 " + astrLarge[0] + "|1 2 " + astrLarge[1], strAddedLarge);
+        Assert.Equal("2 " + astrLarge[0] + "|" + astrLarge[1], strAddedLarge);
         Assert.Equal(strPng + " " + strPng, Convert.ToString(Scalar(myClass, "SELECT RTRIM(PicName) + ' ' + RTRIM(PicSmall) FROM Product WHERE PN = 1")));
         Assert.Equal(strPng, Convert.ToString(Scalar(myClass, "SELECT RTRIM(PicLocation) FROM ProductPicLarge WHERE PN = 1 AND Priority = 3")));
         Assert.Equal(myClass.BranchNumber, Convert.ToInt32(Scalar(myClass, "SELECT BranchNumber FROM HotProductExceptBranch WHERE PN = 1 AND Status IS NULL")));
