@@ -214,12 +214,14 @@ public class SellDocumentsTests
         }
         OutsideLibrariesTests.RunWithin(120, () =>
         {
-            // as Sell > Quotation opens it: for Somchai (30 days' credit), the two products in the order the picker lists them (ink, pen)
+            fMain fM = MainMenuTests.StartedMain(myClass);   // its start reads the store's VAT rate (7 %)
+            // as Sell > Quotation opens it: for Somchai (30 days' credit), taxed, the two products in the order the picker lists them (ink, pen)
             fQuotation f = new fQuotation { myClass = myClass, lLoginONumber = 1 };
             int iPick = 0;
             var messages = Answering(() =>
             {
                 f.Show();
+                f.cbHaveTax.SelectedIndex = 1;
                 Control<Button>(f, "btCustomer").PerformClick();
                 Control<Button>(f, "btAdd").PerformClick();
                 Control<Button>(f, "btAdd").PerformClick();
@@ -235,15 +237,14 @@ public class SellDocumentsTests
             Dialog<fProduct>(p => { Control<Button>(p, "btSearch").PerformClick(); p.dtGProduct.Row = iPick++; Control<Button>(p, "btOK").PerformClick(); p.Close(); }));
             Assert.Equal(new[] { "คุณต้องการทำรายการเสนอราคา ใช่หรือไม่ ?", "โปรแกรมได้ทำการบันทึกข้อมูลใบเสนอราคา เรียบร้อยแล้ว.", "คุณต้องการ พิมพ์ใบเสนอราคานี้หรือไม่?" }, messages);
             Assert.True(f.IsDisposed);
-            Assert.Equal(35m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalPrice FROM Quotation WHERE QuotationID = 1 AND CustomerNumber = 5 AND Credit = 30 AND Status IS NULL")));
+            Assert.Equal(37.45m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalPrice FROM Quotation WHERE QuotationID = 1 AND CustomerNumber = 5 AND Credit = 30 AND PercentVat = 7 AND Status IS NULL")));
             Assert.Equal(1m, Convert.ToDecimal(Scalar(myClass, "SELECT Number FROM QuotationD WHERE QuotationID = 1 AND PN = 7")));
 
             // fMain's Sell > Quotation View: today's quotation is listed; its Sell opens fSell (mode 2) filled from it, saved with its QuotationID
-            fMain fM = MainMenuTests.StartedMain(myClass);
             MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "SellQuotationDetailTSMI").PerformClick();
             fQuotationDetail d = fM.MdiChildren.OfType<fQuotationDetail>().Single();
             Assert.Equal(1, d.dtGQuotation.RowCount);
-            Assert.Equal(35m, Convert.ToDecimal(d.dtGQuotation.GetRow(0).Cells["TotalPrice"].Value));
+            Assert.Equal(37.45m, Convert.ToDecimal(d.dtGQuotation.GetRow(0).Cells["TotalPrice"].Value));
             d.dtGQuotation.Row = 0;
             string strSale = null;
             var sell = new Dictionary<Type, Action<Form>>
@@ -262,7 +263,8 @@ public class SellDocumentsTests
                 Assert.Empty(StandIns.ClosingMessageBoxes(() => d.btOpenSell.PerformClick()));
             Assert.Equal("เปิดบิลขายจากใบเสนอราคา (Open Sell Bill from Quotation)|Somchai|30|1|8x1@25.00;7x1@10.00", strSale);
             Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT QuotationID FROM Sell WHERE BranchNumber = 1 AND SellNumber = 1 AND CustomerNumber = 5 AND Credit = 30")));
-            Assert.Equal(35m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalPrice FROM Sell WHERE BranchNumber = 1 AND SellNumber = 1")));
+            Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT PercentVat FROM Sell WHERE BranchNumber = 1 AND SellNumber = 1")));
+            Assert.Equal(37.45m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalPrice FROM Sell WHERE BranchNumber = 1 AND SellNumber = 1")));
             Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM SellD WHERE SellNumber = 1")));
 
             // cancelled from the list it leaves it

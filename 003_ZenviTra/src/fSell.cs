@@ -1264,7 +1264,7 @@ namespace ZenviTra
 					FoundRows=CompanyDataSet.Tables["Company"].Select("ID = "+myClass.m_lSellDefaultCompanyID.ToString());
 					if(FoundRows.Length!=0)
 					{
-						cbCompany.SelectedValue=myClass.m_lSellDefaultCompanyID;
+						cbCompany.SelectedValue=(int)myClass.m_lSellDefaultCompanyID;
 					}
 					tmTimeChange.Enabled=true;
 				}
@@ -1282,7 +1282,7 @@ namespace ZenviTra
 					LoadCloneSellData();
 					LoadCustomerShippingAddress(lCustomerNumber);
 					cbShippingAddress.SelectedValue=m_lShippingAddressID;
-					cbCompany.SelectedValue=m_lCompanyID;
+					cbCompany.SelectedValue=(int)m_lCompanyID;
 					if(cbHaveTax.SelectedIndex==1)
 					{
 						dPercentVat=Convert.ToDecimal(tbPercentVat.Text.ToString());
@@ -1297,7 +1297,7 @@ namespace ZenviTra
 					FoundRows=CompanyDataSet.Tables["Company"].Select("ID = "+myClass.m_lSellDefaultCompanyID.ToString());
 					if(FoundRows.Length!=0)
 					{
-						cbCompany.SelectedValue=myClass.m_lSellDefaultCompanyID;
+						cbCompany.SelectedValue=(int)myClass.m_lSellDefaultCompanyID;
 					}
 					ShowAddText();
 					tmTimeChange.Enabled=true;
