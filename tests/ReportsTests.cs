@@ -176,6 +176,7 @@ public class ReportsTests
         fCard.Close();
 
         // then yesterday 1 pen returned by a customer, 2 made and 1 used to make Ink, as fCNCustomer and fProduce save them;
+        // today 1 sold on a bill without invoice number (Doc No. 2) and returned (the return dated the day only, as fCNCustomer saves it);
         // today through the program's own saves: 1 returned to the supplier (fCNSupplier, no invoice), the count set to 1 less (fStockAdjustment),
         // 2 sent to branch 2 (fStockOut), 3 sent back from branch 2 and received here (fStockOut, iMode 1)
         myClass.LoadOfficerAccessLevel(1);
@@ -193,6 +194,10 @@ public class ReportsTests
             OutsideLibrariesTests.InsertRow(conn, "ProduceFinishProductStock", "BranchNumber", 1, "ID", 2, "PN", 2, "Number", 1m, "CostBV", 5m);
             OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 8, "BillNumber", 1, "PN", 1, "NumberNS", 1m, "Number", 1m, "BuyPrice", 5m, "CanUseTime", now.Date.AddDays(-1));
             OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 8, "BillNumber", 2, "PN", 2, "NumberNS", 1m, "Number", 1m, "BuyPrice", 5m, "CanUseTime", now.Date.AddDays(-1));
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 2, "DocNumber", 2, "BillNumber", DBNull.Value, "DateTime", now, "CTime", now, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "SellStock", "BranchNumber", 1, "SellNumber", 2, "BillType", 0, "BillNumber", 1, "PN", 1, "Number", 1m, "BuyPrice", 5m);
+            OutsideLibrariesTests.InsertRow(conn, "CNCustomer", "BranchNumber", 1, "ID", 2, "DocNumber", 2, "CustomerNumber", 1, "BillNumber", "CN-C2", "SellNumber", 2, "CNType", 0, "DateTime", now.Date, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "CNCustomerStock", "BranchNumber", 1, "ID", 2, "PN", 1, "Number", 1m, "CNPrice", 10m);
             OutsideLibrariesTests.InsertRow(conn, "Supplier", "SupplierNumber", 5, "Name", "Alpha Trading", "Status", DBNull.Value, "CurrencyID", 1);
             OutsideLibrariesTests.InsertRow(conn, "Branch", "BranchNumber", 2, "BranchName", "North", "Name", "North", "Status", DBNull.Value);
             OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 2, "BillType", 0, "BillNumber", 9, "PN", 1, "NumberNS", 5m, "Number", 5m, "BuyPrice", 5m, "CanUseTime", now.Date.AddDays(-2));
@@ -262,7 +267,7 @@ public class ReportsTests
         Control<DateTimePicker>(fCard, "dpStartDate").Value = now.Date.AddDays(-7);
         Assert.Empty(StandIns.ClosingMessageBoxes(() => Control<Button>(fCard, "btSearch").PerformClick()));
         g = fCard.dtG01;
-        Assert.Equal(new[] { "ซื้อ B1 12 0 12", "ขาย S1 0 4 8", "รับคืนจากลูกค้า CN-C1 1 0 9", "ผลิต 1 2 0 11", "ใช้เป็นวัตถุดิบ 2 0 1 10", "คืนผู้จำหน่าย CN-S1 0 1 9", "ปรับ Stock ออก 1 0 1 8", "โอนออก 1 0 2 6", "รับโอน 2 3 0 9" },
+        Assert.Equal(new[] { "ซื้อ B1 12 0 12", "ขาย S1 0 4 8", "รับคืนจากลูกค้า CN-C1 1 0 9", "ผลิต 1 2 0 11", "ใช้เป็นวัตถุดิบ 2 0 1 10", "ขาย 2 0 1 9", "รับคืนจากลูกค้า CN-C2 1 0 10", "คืนผู้จำหน่าย CN-S1 0 1 9", "ปรับ Stock ออก 1 0 1 8", "โอนออก 1 0 2 6", "รับโอน 2 3 0 9" },
             Enumerable.Range(0, g.RowCount).Select(i => string.Join(" ", Cell(g, i, "DocType"), Cell(g, i, "BillNumber"), string.Join(" ", new[] { "NumIn", "NumOut", "Balance" }.Select(c => Convert.ToDecimal(Cell(g, i, c)).ToString("0.##"))))));
         fMainForm.Close();
         fStock fView = new fStock { myClass = myClass, lLoginONumber = 1 };

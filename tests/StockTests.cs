@@ -261,21 +261,34 @@ public class StockTests
             msgs = Answering(() => Field<Button>(fX, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
             Assert.Contains("โปรแกรมได้ทำการบันทักรายการปรับสินค้าในคลังสินค้า เรียบร้อยแล้ว.", msgs);
 
-            // 2 Corn sold beyond the stock: the sale's negative-stock row (BillType 5); Stock View's Clear Negative Stock, Yes to its three questions, takes it out
+            // 3 more Corn bought at 15, then 10 sold through fSell's own save with the negative-stock add-on: the 2 beyond the stock go
+            // below zero under the sale (BillType 5) at the last buy price, 15; Stock View's Clear Negative Stock, Yes to its three questions, takes them out
             using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
             {
                 conn.Open();
-                OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 5, "BillNumber", 1, "PN", 2, "NumberNS", -2m, "Number", -2m, "BuyPrice", 0m, "PercentVat", 7m, "CanUseTime", DateTime.Now);
+                OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 4, "PN", 2, "NumberNS", 3m, "Number", 3m, "BuyPrice", 15m, "PercentVat", 7m, "CanUseTime", DateTime.Now);
             }
+            myClass.bCanUseStockNegative = true;    // the negative-stock add-on, as the ALPA check leaves it when the add-on is bought
+            myClass.LoadOfficerAccessLevel(1);    // the officer's rights, as the log-in loads them (Admin may open more than one sale screen)
+            fSell fSale = new fSell { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+            {
+                fSale.Show();
+                foreach (var v in new[] { ("iSellSaveConfirm", 0), ("iSellPrintAsk", 2), ("iSellShowSaveFinish", 0) }) fSale.GetType().GetField(v.Item1, Any).SetValue(fSale, v.Item2);
+                Call(fSale, "AddPNToPreSellD", 2L, 10m, null);
+                Call(fSale, "SaveSellBill");
+            }));
+            fSale.Close();
+            Assert.Equal("-2.0000 15.0000 2.0000 15.0000", Scalar(myClass, "SELECT CAST(Stock.Number AS varchar) + ' ' + CAST(Stock.BuyPrice AS varchar) + ' ' + CAST(SellStock.Number AS varchar) + ' ' + CAST(SellStock.BuyPrice AS varchar) FROM Stock INNER JOIN SellStock ON SellStock.BillType = 5 AND SellStock.BillNumber = Stock.BillNumber AND SellStock.PN = Stock.PN WHERE Stock.BillType = 5 AND Stock.PN = 2"));
             fS = new fStock { myClass = myClass, lLoginONumber = 1 };
-            Func<decimal> corn = () => Convert.ToDecimal(Enumerable.Range(0, fS.dtGStock.RowCount).Select(i => fS.dtGStock.GetRow(i)).First(r => Convert.ToInt32(r.Cells["PN"].Value) == 2).Cells["Number"].Value);
+            Func<decimal> corn = () => Convert.ToDecimal(Enumerable.Range(0, fS.dtGStock.RowCount).Select(i => fS.dtGStock.GetRow(i)).FirstOrDefault(r => Convert.ToInt32(r.Cells["PN"].Value) == 2)?.Cells["Number"].Value);
             Assert.Empty(StandIns.ClosingMessageBoxes(() => { fS.Show(); Field<Button>(fS, "btSearch").PerformClick(); }));
-            Assert.Equal(3m, corn());
+            Assert.Equal(-2m, corn());
             msgs = Answering(DialogResult.Yes, () => Field<Button>(fS, "btClearNegativeStock").PerformClick());
             Assert.Equal(4, msgs.Count);
             Assert.Equal("โปรแกรมได้ทำการ เคลียร์ข้อมูลสินค้าที่ติดลบอยู่เรียบร้อยแล้ว", msgs[3]);
             Assert.Empty(StandIns.ClosingMessageBoxes(() => Field<Button>(fS, "btSearch").PerformClick()));
-            Assert.Equal(5m, corn());
+            Assert.Equal(0m, corn());
             fS.Close();
             // Stock > Stock View from the main menu: its print options' Set Column opens the printed columns (stockprintcolumn.dat),
             // and the column Barcode left out there is not drawn in the print preview
@@ -288,6 +301,10 @@ public class StockTests
             Action print = () => Field<Button>(fP, "btPrint").PerformClick();
             var all = PrintTests.PrintedPage<fStockPrintSelect>(print, p => p.cbPrintPreview, null);
             var fewer = PrintTests.PrintedPage<fStockPrintSelect>(print, p => p.cbPrintPreview, p => p.btSetColumn.PerformClick(), PrintTests.LeavingOut("Barcode"));
+            // the 9 x 5.5 paper's totals (the strip under the rows, 490 to 515 of its 551 units) are the list's totals whichever product the grid shows last
+            fP.dtGStock.RootTable.SortKeys.Add(new Janus.Windows.GridEX.GridEXSortKey(fP.dtGStock.RootTable.Columns["Number"], Janus.Windows.GridEX.SortOrder.Descending));
+            var sorted = PrintTests.PrintedPage<fStockPrintSelect>(print, p => p.cbPrintPreview, null);
+            Assert.Equal(PrintTests.Ink(fewer.page, 0, 490 / 551.0, 1, 515 / 551.0), PrintTests.Ink(sorted.page, 0, 490 / 551.0, 1, 515 / 551.0));
             System.IO.File.Delete(myClass.m_strStockPrintColumnFileName);
             Assert.Empty(all.messages);
             Assert.Equal(new[] { "บันทึก ข้อมูลเรียบร้อยแล้ว." }, fewer.messages);
@@ -298,7 +315,7 @@ public class StockTests
         Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 1")));
         Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalNumAdd FROM StockAdjust WHERE ID = 1")));
         Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM Stock WHERE BillType = 5")));
-        Assert.Equal(5m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 2")));
+        Assert.Equal(0, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM Stock WHERE BranchNumber = 1 AND PN = 2")));
     }
 
     [Fact]

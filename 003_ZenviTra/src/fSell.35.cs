@@ -451,6 +451,8 @@ namespace ZenviTra
                         break;
                     }
                     decimal dTake = Math.Min(dNumber, dStock);
+                    dLastBuyPrice = dBuyPrice;
+                    dLastBuyVat = dBuyVat;
                     AddSellStock(cmd, lNewSellNumber, lBillType, lBillNumber, lPN, dTake, dBuyPrice, dBuyVat, dicSellPrice[lPN], dicSellVat[lPN], dtCanUse);
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@BranchNumber", lBranchNumber);

@@ -1008,9 +1008,7 @@ namespace ZenviTra
                 {
                     if (m_bCanViewNumStock)
                     {
-                        // The total quantity is read from the grid's last row, not summed from the
-                        // print rows.
-                        dSumNumber = System.Convert.ToDecimal(dtGStock.GetRow(dtGStock.RowCount - 1).Cells["Number"].Value);
+                        dSumNumber = m_dSumNumber;
 
                         strPrint = dSumNumber.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                         textRect2 = new RectangleF(fResizeFactorWidth * (iNumberHeigthPosition + 2),
@@ -1022,12 +1020,12 @@ namespace ZenviTra
                     iCurrentWidth += m_iColumnNumberWidth;
                 }
                 // Line cost totals follow the same bPrintBasePrice flag as the cost values in the
-                // body. They are also read from the grid's last row.
+                // body.
                 if (bPrintBasePrice)
                 {
                     if (m_bShowLineBuyPriceExVat)
                     {
-                        dSumLineBuyPriceExVat = System.Convert.ToDecimal(dtGStock.GetRow(dtGStock.RowCount - 1).Cells["LineBuyPriceExVat"].Value);
+                        dSumLineBuyPriceExVat = m_dSumBuyPriceExVat;
                         strPrint = dSumLineBuyPriceExVat.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                         textRect2 = new RectangleF(fResizeFactorWidth * (iLineBuyPriceExVatHeightPosition + 2),
                             fResizeFactorHeight * (90 + iMaxLine * 25),
@@ -1038,7 +1036,7 @@ namespace ZenviTra
                     }
                     if (m_bShowLineBuyPriceInVat)
                     {
-                        dSumLineBuyPriceInVat = System.Convert.ToDecimal(dtGStock.GetRow(dtGStock.RowCount - 1).Cells["LineBuyPriceInVat"].Value);
+                        dSumLineBuyPriceInVat = m_dSumBuyPriceInVat;
                         strPrint = dSumLineBuyPriceInVat.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                         textRect2 = new RectangleF(fResizeFactorWidth * (iLineBuyPriceInVatHeightPosition + 2),
                             fResizeFactorHeight * (90 + iMaxLine * 25),
