@@ -472,6 +472,68 @@ public class CustomerSideTests
     }
 
     [Fact]
+    public void SaleOfTwoProductsShowsEachLineAndTheRunningTotalOnThePoleDisplay()
+    {
+        // File > Program Config: the pole display (usecustomerdisplay 1) on the display stand-in's port, saved to config.dat,
+        // which the store's MyClass reads when it starts
+        string strCwd = Environment.CurrentDirectory;
+        Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "zvt-display-" + Guid.NewGuid().ToString("N"))).FullName;
+        MyClass myClass;
+        try
+        {
+            fProgramConfig fConfig = new fProgramConfig { myClass = new MyClass() };
+            StandIns.ClosingMessageBoxes(() =>
+            {
+                fConfig.Show();
+                System.Data.DataTable dtConfig = fConfig.ConfigDataSet.Tables["Config"];
+                foreach (var setting in new[] { ("usecustomerdisplay", "1"), ("customerdisplayport", StandIns.DisplayDir + "/ttydisplay") })
+                {
+                    fConfig.dtGConfig.Row = dtConfig.Rows.IndexOf(dtConfig.Select("Name = '" + setting.Item1 + "'")[0]);
+                    Control<TextBox>(fConfig, "tbValue").Text = setting.Item2;
+                }
+                Control<Button>(fConfig, "btSave").PerformClick();
+                fConfig.Close();
+            });
+            myClass = StandIns.NewStoreDatabase("zvtc49display");
+        }
+        finally { Environment.CurrentDirectory = strCwd; }
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.LoadOfficerLimitSearchDataSet(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Soap Bar", "Barcode", "S1", "SUnit", "ชิ้น", "Price1", 30m, "VatStatus", 0, "AllowDecimal", 0, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "Shampoo 200ml", "Barcode", "S2", "SUnit", "ขวด", "Price1", 85m, "VatStatus", 0, "AllowDecimal", 0, "Status", DBNull.Value);
+            foreach (int iPN in new[] { 1, 2 })
+                OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", iPN, "NumberNS", 5m, "Number", 5m, "BuyPrice", 10m, "CanUseTime", new DateTime(2000, 1, 1));
+        }
+        StandIns.StartDisplay();
+        string strLogFile = StandIns.DisplayDir + "/display.log";
+        long lLogStart = File.Exists(strLogFile) ? new FileInfo(strLogFile).Length : 0;
+
+        // Sell > Sell: 2 soap, then 1 shampoo, saved through fSell's own save
+        fSell s = new fSell { myClass = myClass, lLoginONumber = 1 };
+        BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+        {
+            s.Show();
+            foreach (var v in new[] { ("iSellSaveConfirm", 0), ("iSellPrintAsk", 2), ("iSellShowSaveFinish", 0) }) typeof(fSell).GetField(v.Item1, Any).SetValue(s, v.Item2);
+            foreach (var line in new[] { (1L, 2m), (2L, 1m) }) typeof(fSell).GetMethod("AddPNToPreSellD", Any).Invoke(s, new object[] { line.Item1, line.Item2, null });
+            typeof(fSell).GetMethod("SaveSellBill", Any).Invoke(s, null);
+        }));
+        s.Close();
+        // each line as the display shows it: the product's name, then under it the quantity and price, and the bill's total so far
+        string strSoap = "<FF>Soap Bar<LF>" + string.Concat(Enumerable.Repeat("<BS>", 8)) + "2x30.00      [60.00]";
+        string strShampoo = "<FF>Shampoo 200ml<LF>" + string.Concat(Enumerable.Repeat("<BS>", 13)) + "1x85.00     [145.00]";
+        string strLog = "";
+        for (int i = 0; i < 50 && !strLog.Contains(strShampoo); i++, System.Threading.Thread.Sleep(100))
+            strLog = File.Exists(strLogFile) ? File.ReadAllText(strLogFile).Substring((int)lLogStart) : "";
+        Assert.Contains(strSoap, strLog);
+        Assert.Contains(strShampoo, strLog);
+        Assert.True(strLog.IndexOf(strSoap) < strLog.IndexOf(strShampoo), strLog);
+    }
+
+    [Fact]
     public void CreditBillPaidFromAdvanceMoneyTakesNoMoreThanTheAdvanceBalanceAndBooksItsUse()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtc15advance");

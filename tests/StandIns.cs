@@ -17,7 +17,8 @@ public static class StandIns
     public static readonly string Root = FindRoot();
     public const string WebRoot = "/tmp/zvt-web";
     public const string EdcDir = "/tmp/zvt-edc";
-    static bool s_bSql, s_bWeb, s_bPrinter, s_bEdc;
+    public const string DisplayDir = "/tmp/zvt-display";
+    static bool s_bSql, s_bWeb, s_bPrinter, s_bEdc, s_bDisplay;
     [ThreadStatic] static bool t_bPtyModemLines;
 
     static string FindRoot()
@@ -38,6 +39,9 @@ public static class StandIns
     public static void StartEdc() { if (!s_bEdc) { Run("stubs/Edc/start.sh"); s_bEdc = true; } PtyModemLines(); }
 
     public static void StopEdc() { Run("stubs/Edc/start.sh stop"); s_bEdc = false; }
+
+    /// <summary>The customer display on the pseudo-terminal DisplayDir/ttydisplay (customerdisplayport); what it is sent goes to DisplayDir/display.log.</summary>
+    public static void StartDisplay() { if (!s_bDisplay) { Run("stubs/Display/start.sh"); s_bDisplay = true; } PtyModemLines(); }
 
     [StructLayout(LayoutKind.Sequential)] struct SockFilter { public ushort code; public byte jt, jf; public uint k; public SockFilter(ushort c, byte t, byte f, uint v) { code = c; jt = t; jf = f; k = v; } }
     [StructLayout(LayoutKind.Sequential)] struct SockFprog { public ushort len; public IntPtr filter; }
