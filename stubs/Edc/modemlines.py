@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-# Starts the command given (e.g. `modemlines.py mono ZenviTra.exe`) so that the EDC stand-in's pseudo-terminal opens for it as a
+# Starts the command given (e.g. `modemlines.py mono ZenviTra.exe`) so that the EDC and display stand-ins' pseudo-terminals open for it as a
 # serial port: Mono 6.8's SerialPort.Open sets the port's DTR and RTS lines (ioctl TIOCMGET, TIOCMSET) and fails when they fail, and a
 # pseudo-terminal has no modem lines and answers ENOTTY ("Inappropriate ioctl for device"; since Linux 5.13, mono/mono#21203). A
 # seccomp filter, which the command and its threads and children inherit, answers 0 to those two ioctls, as a serial port's driver
