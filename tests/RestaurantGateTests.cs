@@ -449,6 +449,15 @@ public class RestaurantGateTests
         Assert.Equal(1, fTable.dtGTableFood.RowCount);
         Assert.Equal("Garden", fTable.dtGTableFood.GetRow(0).Cells["ZoneName"].Value);
         Assert.Equal("G1", Convert.ToString(Scalar(myClass, "SELECT RTRIM(TableFood.Name) FROM TableFood INNER JOIN TableFoodZone ON TableFood.ZoneID = TableFoodZone.ID WHERE TableFood.MainTable = TableFood.ID AND TableFood.Status IS NULL AND TableFoodZone.Name = 'Garden'")));
+        // Edit opens on the table's zone and a renamed table keeps it (with a long the list selected nothing: ZoneID 0)
+        string strZoneShown = null;
+        using (RepairDetailTests.Answering(new Dictionary<Type, Action<Form>> { [typeof(fTableFoodAddEdit)] = t => { strZoneShown = Control<ComboBox>(t, "cbTableFoodZone").Text; Control<TextBox>(t, "tbName").Text = "G1-window"; Control<Button>(t, "btOK").PerformClick(); } }))
+            messages = StandIns.ClosingMessageBoxes(() => Control<Button>(fTable, "btEdit").PerformClick());
+        Assert.Equal(new[] { "แก้ไขรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal("Garden", strZoneShown);
+        Assert.Equal("G1-window", Convert.ToString(fTable.dtGTableFood.GetRow(0).Cells["Name"].Value));
+        Assert.Equal("Garden", fTable.dtGTableFood.GetRow(0).Cells["ZoneName"].Value);
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT TableFood.ZoneID FROM TableFood WHERE RTRIM(TableFood.Name) = 'G1-window'")));
         fZone.Close();
         fTable.Close();
     }

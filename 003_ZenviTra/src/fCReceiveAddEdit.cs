@@ -139,7 +139,7 @@ namespace ZenviTra {
 			}
 			else if(iMode == 1) {
 				btOK.Text = "&OK (แก้ไข)";
-				cbBFI.SelectedValue = lBFINumber;
+				cbBFI.SelectedValue = (int)lBFINumber;
 				CheckChequeRecieve();
 			}
 

@@ -37,7 +37,7 @@ namespace ZenviTra
             else
             {
                 btOK.Text = "&OK (แก้ไข)";
-                cbBFI.SelectedValue = lBFINumber;
+                cbBFI.SelectedValue = (int)lBFINumber;
             }
         }
 

@@ -161,7 +161,7 @@ namespace ZenviTra
 
                 // Set only after DataSource is bound; before binding there are no items to match
                 // the value against.
-                cbProvince.SelectedValue = m_lProvinceID;
+                cbProvince.SelectedValue = (int)m_lProvinceID;
             }
 
             connUp.Close();

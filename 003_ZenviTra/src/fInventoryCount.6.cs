@@ -39,7 +39,7 @@ namespace ZenviTra
 					// Checks whether the earlier brand is still listed.
 					Finds = BrandDataSet.Tables["Brand"].Select("ID = " + brand_id.ToString());
 					if (Finds.Length != 0) { //ถ้าเจอ
-						cbBrand.SelectedValue = brand_id;
+						cbBrand.SelectedValue = (int)brand_id;
 					}
 					else { //ถ้าค่าเดิมที่เลือกอยู่ไม่อยู่ใน list
 						cbBrand.SelectedValue = 0;

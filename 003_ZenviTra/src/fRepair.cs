@@ -1505,7 +1505,7 @@ namespace ZenviTra
                                 {
                                     lProductColorID = 0;
                                 }
-                                cbProductColor.SelectedValue = lProductColorID;
+                                cbProductColor.SelectedValue = (int)lProductColorID;
                             }
                         }
                         else

@@ -626,7 +626,7 @@ namespace ZenviTra
                     BrandDataSet.Tables["Brand"].Rows.InsertAt(drow, 0);
                     if (BrandDataSet.Tables["Brand"].Select("ID = " + BrandID.ToString()).Length > 0)
                     {
-                        cbBrand.SelectedValue = BrandID;
+                        cbBrand.SelectedValue = (int)BrandID;
                     }
                     else
                     {

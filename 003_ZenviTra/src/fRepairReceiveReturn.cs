@@ -293,7 +293,7 @@ namespace ZenviTra
                         tbSNReceive.Text = lbSerialNumber.Text;
                         // This runs while the change handler is off, so lSNReceiveColorID keeps
                         // its incoming value until the user picks a colour.
-                        cbSNReceiveColor.SelectedValue = lSNColorID;
+                        cbSNReceiveColor.SelectedValue = (int)lSNColorID;
                         dpDateSend.Enabled = false;
                         dpDateReceive.Enabled = false;
 
@@ -319,7 +319,7 @@ namespace ZenviTra
                         cbSNReceiveColor.Enabled = false;
                         // Shows the colour that was recorded when the item came back from the
                         // supplier.
-                        cbSNReceiveColor.SelectedValue = lSNReceiveColorID;
+                        cbSNReceiveColor.SelectedValue = (int)lSNReceiveColorID;
                         tbCostReceive.Enabled = false;
                         tbMoneyReceive.Enabled = false;
                         

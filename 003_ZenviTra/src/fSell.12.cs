@@ -480,7 +480,7 @@ namespace ZenviTra
 
 				lCreditNowMoney=fCustomerBarcodeDialog.m_lCredit;
 				tbCredit.Text=lCreditNowMoney.ToString();
-				cbDelivery.SelectedValue=fCustomerBarcodeDialog.m_lDeliveryID;
+				cbDelivery.SelectedValue=(int)fCustomerBarcodeDialog.m_lDeliveryID;
 
 				m_bLimitCreditMoney=fCustomerBarcodeDialog.m_bLimitCreditMoney;
 				m_dCreditMoney=fCustomerBarcodeDialog.m_dCreditMoney;

@@ -272,14 +272,14 @@ namespace ZenviTra
                 this.tbPONumber.Text = sPONumber;
                 this.tbComment.Text = sComment;
                 this.m_lDeliveryID = lDeliveryID;
-                // Setting SelectedValue with a long relies on the delivery list's value type
-                // matching. A DeliveryID of 0 comes from a null column.
-                this.cbDelivery.SelectedValue = this.m_lDeliveryID;
+                // The delivery list holds int IDs, so the value is given as int. A DeliveryID of
+                // 0 comes from a null column.
+                this.cbDelivery.SelectedValue = (int)this.m_lDeliveryID;
                 this.m_lShippingAddressID = lShippingAddressID;
                 // The shipping address list for the customer must be loaded before SelectedValue
                 // is set. Otherwise the saved address ID has no item to select.
                 this.LoadCustomerShippingAddress(this.lCustomerNumber);
-                this.cbShippingAddress.SelectedValue = this.m_lShippingAddressID;
+                this.cbShippingAddress.SelectedValue = (int)this.m_lShippingAddressID;
                 this.tbTermOfPayment.Text = sTermOfPayment;
                 this.tbIncoterms.Text = sIncoterms;
                 this.tbModeOfShipment.Text = sModeOfShipment;

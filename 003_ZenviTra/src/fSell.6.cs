@@ -470,7 +470,7 @@ namespace ZenviTra
                 lbCustomerName.Text = fPC.sName;
                 tbCredit.Text = fPC.sCredit;
 
-                cbDelivery.SelectedValue = fPC.m_lDeliveryID;
+                cbDelivery.SelectedValue = (int)fPC.m_lDeliveryID;
 
                 m_bLimitCreditMoney = fPC.m_bLimitCreditMoney;
                 m_dCreditMoney = fPC.m_dCreditMoney;

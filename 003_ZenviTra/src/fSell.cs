@@ -512,7 +512,7 @@ namespace ZenviTra
 					cbOfficer.ValueMember="OfficerNumber";
 					cbOfficer.DisplayMember="Name";
 					cbOfficer.DataSource=OfficerDataSet.Tables["Officer"];
-					cbOfficer.SelectedValue=lLoginONumber;
+					cbOfficer.SelectedValue=(int)lLoginONumber;
 					// In edit mode with SELL027 equal to 0, the officer cannot be changed after
 					// the bill was saved.
 					if(iMode==1 && iSellInputSalesAfterEdit==0)
@@ -1176,7 +1176,7 @@ namespace ZenviTra
 					}
 
 					LoadCustomerShippingAddress(lCustomerNumber);
-					cbShippingAddress.SelectedValue=m_lShippingAddressID;
+					cbShippingAddress.SelectedValue=(int)m_lShippingAddressID;
 					cbCompany.SelectedValue=m_lCompanyID;
 
 					// A tax index of 1 means the bill carries its own VAT percent, which is read
@@ -1193,7 +1193,7 @@ namespace ZenviTra
 					// The old bill number is kept so the save step can compare it with any change.
 					m_strOldBillNumber=tbBillNumber.Text;
 
-					cbOfficer.SelectedValue=m_lSellOfficerNumber;
+					cbOfficer.SelectedValue=(int)m_lSellOfficerNumber;
 
 					// An edited bill keeps its number, so auto numbering is turned off here even
 					// in offline mode. The check box is then cleared at the end of setup.
@@ -1244,7 +1244,7 @@ namespace ZenviTra
 					// copied.
 					lbChargePercent.Text=lbMoney.Text;
 					
-					cbDelivery.SelectedValue=m_lDeliveryID;
+					cbDelivery.SelectedValue=(int)m_lDeliveryID;
 					
 					LoadQuotationData();
 
@@ -1277,11 +1277,11 @@ namespace ZenviTra
 
 					lbPointUse.Text=totalProfit.ToString(myClass.GetDecimalPlacesFormatString());
 					lbDCPoint.Text=lbPointUse.Text;
-					cbDelivery.SelectedValue=m_lDeliveryID;
+					cbDelivery.SelectedValue=(int)m_lDeliveryID;
 				
 					LoadCloneSellData();
 					LoadCustomerShippingAddress(lCustomerNumber);
-					cbShippingAddress.SelectedValue=m_lShippingAddressID;
+					cbShippingAddress.SelectedValue=(int)m_lShippingAddressID;
 					cbCompany.SelectedValue=(int)m_lCompanyID;
 					if(cbHaveTax.SelectedIndex==1)
 					{
@@ -1339,7 +1339,7 @@ namespace ZenviTra
 
 					GetCustomerData(lCustomerNumber);
 
-					cbDelivery.SelectedValue=m_lDeliveryID;
+					cbDelivery.SelectedValue=(int)m_lDeliveryID;
 					dpDate.Value=m_dtServerDateTime;
 
 					dPercentVat=myClass.m_dPercentVat;
@@ -1518,7 +1518,7 @@ namespace ZenviTra
 
 					GetCustomerData(lCustomerNumber);
 
-					cbDelivery.SelectedValue=m_lDeliveryID;
+					cbDelivery.SelectedValue=(int)m_lDeliveryID;
 					dpDate.Value=m_dtServerDateTime;
 
 					dPercentVat=myClass.m_dPercentVat;

@@ -822,7 +822,7 @@ namespace ZenviTra
                     BrandRow = BrandDataSet.Tables["Brand"].Select("ID = " + lBrand.ToString());
                     if (BrandRow.Length > 0)
                     {
-                        cbBrand.SelectedValue = lBrand;
+                        cbBrand.SelectedValue = (int)lBrand;
                     }
                     else
                     {

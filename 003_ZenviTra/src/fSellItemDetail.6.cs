@@ -746,7 +746,7 @@ namespace ZenviTra
 					Rows = BrandDataSet.Tables["Brand"].Select("ID = " + lBrandID.ToString());
 
 					if (Rows.Length > 0)
-						cbBrand.SelectedValue = lBrandID;
+						cbBrand.SelectedValue = (int)lBrandID;
 					else
 						cbBrand.SelectedValue = 0;
 				}

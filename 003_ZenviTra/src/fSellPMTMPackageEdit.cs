@@ -120,7 +120,7 @@ namespace ZenviTra
                     this.cbPackage.SelectedIndex = 0;
                     // SelectedIndex is set to 0 first, so a package is chosen before the saved ID
                     // is applied.
-                    this.cbPackage.SelectedValue = this.m_lPMTMPackageID;
+                    this.cbPackage.SelectedValue = (int)this.m_lPMTMPackageID;
                 }
                 // The stored status indexes the two items added in InitializeComponent, so it must
                 // be 0 or 1; any other value throws.

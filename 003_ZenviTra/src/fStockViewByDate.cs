@@ -290,7 +290,7 @@ namespace ZenviTra
 					objrows = BrandDataSet.Tables["Brand"].Select("ID = " + lBrandID.ToString());
 					if (objrows.Length != 0)
 					{
-						cbBrand.SelectedValue = lBrandID;
+						cbBrand.SelectedValue = (int)lBrandID;
 					}
 					else
 					{

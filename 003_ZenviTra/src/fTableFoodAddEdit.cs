@@ -473,7 +473,7 @@ namespace ZenviTra
             }
             else
             {
-                this.cbTableFoodZone.SelectedValue = this.m_lEditZoneID;
+                this.cbTableFoodZone.SelectedValue = (int)this.m_lEditZoneID;
                 // If the zone being edited is not in the list, for example because its Status is
                 // set, the combo has no selection. The no-zone entry is then chosen, and saving
                 // writes ZoneID 0.

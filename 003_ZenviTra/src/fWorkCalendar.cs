@@ -129,7 +129,7 @@ namespace ZenviTra
 					cbOfficer.DataSource = OfficerDataSet.Tables["Officer"];
 					// The combo starts on the logged-in officer. Without the ViewOtherWorkCalendar
 					// right it is disabled, so searches stay on that officer.
-					cbOfficer.SelectedValue = this.lLoginONumber;
+					cbOfficer.SelectedValue = (int)this.lLoginONumber;
 				}
 				catch (Exception ex)
 				{
