@@ -340,6 +340,17 @@ public class BuyTests
             OutsideLibrariesTests.InsertRow(conn, "Supplier", "SupplierNumber", 5, "Name", "Alpha Trading", "Status", DBNull.Value, "CurrencyID", 1);
             OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Blue Pen", "Barcode", "885001", "ProductCode", "P7", "SUnit", "ชิ้น", "Status", DBNull.Value);
         }
+        // Data > Preferences, PO tab: VAT included (PO002 1), the number made from Autorun Bill Number (PO006 1); saved, then read as 003's start reads them
+        fBranchProperty fProperty = new fBranchProperty { myClass = myClass, lLoginONumber = 1 };
+        fProperty.lbBranchNumber.Text = "1";
+        Assert.Equal(new[] { "โปรแกรมได้ทำการบันทึกข้อมูลเสร็จเรียบร้อยแล้ว.\n" }, StandIns.ClosingMessageBoxes(() =>
+        {
+            fProperty.Show();
+            fProperty.cbPOTaxStatus.SelectedIndex = 1;
+            fProperty.cbPOAutoInvoice.SelectedIndex = 1;
+            Control<Button>(fProperty, "btSave").PerformClick();
+        }));
+        myClass.GetBranchProperty(myClass.BranchNumber, myClass.DefaultPropertyDataSet);
         string[] messages = null;
         OutsideLibrariesTests.RunWithin(120, () =>
         {
@@ -368,6 +379,9 @@ public class BuyTests
         });
         Assert.Equal(new[] { "กรุณาเลือกผู้จำหน่าย ก่อนกดปุ่ม OK", "บันทึกใบสั่งซื้อ Doc Number = 1 เรียบร้อยแล้ว" }, messages);
         Assert.Equal("5|40.0000", Scalar(myClass, "SELECT CAST(SupplierNumber AS varchar) + '|' + CAST(Money AS varchar) FROM PO WHERE Status IS NULL"));
+        // VAT included as the form opened, and the number of the PO rule (bill type 2: the year's two digits, seven digits), which moves on
+        Assert.Equal("1|" + (DateTime.Now.Year % 100).ToString("00") + "0000001", Scalar(myClass, "SELECT CAST(VatType AS varchar) + '|' + RTRIM(BillNumber) FROM PO WHERE Status IS NULL"));
+        Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT NextNumber FROM BillNumberRun WHERE BillType = 2 AND BranchNumber = 1")));
         OutsideLibrariesTests.RunWithin(120, () =>
         {
             // Buy > Purchase Order View lists it with its line

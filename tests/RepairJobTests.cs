@@ -33,6 +33,9 @@ public class RepairJobTests
             conn.Open();
             SqlCommand cmd = new SqlCommand("SELECT COUNT(*) FROM RepairJob WHERE CustomerName = 'Somchai' AND JobStatus = 0", conn);
             Assert.Equal(1, Convert.ToInt32(cmd.ExecuteScalar()));
+            // no number typed, REPAIR009 1 (a new store's default): the number of the Repair Job rule (bill type 4: the year's two digits, seven digits), which moves on
+            Assert.Equal((DateTime.Now.Year % 100).ToString("00") + "0000001", Convert.ToString(new SqlCommand("SELECT RTRIM(BillNumber) FROM RepairJob", conn).ExecuteScalar()));
+            Assert.Equal(2, Convert.ToInt32(new SqlCommand("SELECT NextNumber FROM BillNumberRun WHERE BillType = 4 AND BranchNumber = 1", conn).ExecuteScalar()));
         }
     }
 }

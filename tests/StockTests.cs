@@ -299,11 +299,14 @@ public class StockTests
             fStock fP = fM.MdiChildren.OfType<fStock>().Single();
             Assert.Empty(StandIns.ClosingMessageBoxes(() => Field<Button>(fP, "btSearch").PerformClick()));
             Action print = () => Field<Button>(fP, "btPrint").PerformClick();
-            var all = PrintTests.PrintedPage<fStockPrintSelect>(print, p => p.cbPrintPreview, null);
-            var fewer = PrintTests.PrintedPage<fStockPrintSelect>(print, p => p.cbPrintPreview, p => p.btSetColumn.PerformClick(), PrintTests.LeavingOut("Barcode"));
+            // the dialog opens on the paper of STOCK001 (1, a new store's default: 9 x 11); these prints take 9 x 5.5
+            bool bOpenedOn9x11 = false;
+            var all = PrintTests.PrintedPage<fStockPrintSelect>(print, p => p.cbPrintPreview, p => { bOpenedOn9x11 = p.rbPaper3.Checked && p.iPaperSize == 3; p.rbPaper2.Checked = true; });
+            Assert.True(bOpenedOn9x11, "Stock View's print opens on 9 x 11");
+            var fewer = PrintTests.PrintedPage<fStockPrintSelect>(print, p => p.cbPrintPreview, p => { p.rbPaper2.Checked = true; p.btSetColumn.PerformClick(); }, PrintTests.LeavingOut("Barcode"));
             // the 9 x 5.5 paper's totals (the strip under the rows, 490 to 515 of its 551 units) are the list's totals whichever product the grid shows last
             fP.dtGStock.RootTable.SortKeys.Add(new Janus.Windows.GridEX.GridEXSortKey(fP.dtGStock.RootTable.Columns["Number"], Janus.Windows.GridEX.SortOrder.Descending));
-            var sorted = PrintTests.PrintedPage<fStockPrintSelect>(print, p => p.cbPrintPreview, null);
+            var sorted = PrintTests.PrintedPage<fStockPrintSelect>(print, p => p.cbPrintPreview, p => p.rbPaper2.Checked = true);
             Assert.Equal(PrintTests.Ink(fewer.page, 0, 490 / 551.0, 1, 515 / 551.0), PrintTests.Ink(sorted.page, 0, 490 / 551.0, 1, 515 / 551.0));
             System.IO.File.Delete(myClass.m_strStockPrintColumnFileName);
             Assert.Empty(all.messages);

@@ -24,6 +24,14 @@ namespace ZenviTra
         private void fCNCustomerPrintSelect_Load(object sender, EventArgs e)
         {
             cbPrintSerialNumber.Visible = myClass.bCanUseSerial;
+            // the paper that Branch Property's SELL040 names (0 = 3-inch slip, 1 = 9 x 5.5 inch, 2 = 9 x 11 inch)
+            long lPaper;
+            decimal dValue;
+            string sValue;
+            if (myClass.GetDefaultProperty("SELL040", out lPaper, out dValue, out sValue))
+            {
+                iPaperSize = (int)lPaper + 1;
+            }
             rbPaper1.Checked = iPaperSize == 1;
             rbPaper2.Checked = iPaperSize == 2;
             rbPaper3.Checked = iPaperSize == 3;

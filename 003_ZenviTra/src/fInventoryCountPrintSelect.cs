@@ -46,7 +46,18 @@ namespace ZenviTra
             {
                 cbPrintPreview.Checked = true;
             }
-            rbPaper2.Checked = true;
+            // the paper that Branch Property's STOCK004 names (0 = 9 x 5.5 inch, 1 = 9 x 11 inch)
+            long lPaper;
+            decimal dValue;
+            string sValue;
+            if (myClass.GetDefaultProperty("STOCK004", out lPaper, out dValue, out sValue) && (lPaper == 1))
+            {
+                rbPaper3.Checked = true;
+            }
+            else
+            {
+                rbPaper2.Checked = true;
+            }
             cbPrintType.Items.Add("ทั้งหมด");
             cbPrintType.Items.Add("เฉพาะรายการผิดปกติ");
             cbPrintType.Items.Add("เฉพาะรายการขาด");

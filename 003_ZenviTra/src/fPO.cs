@@ -25,6 +25,7 @@ namespace ZenviTra
 		public bool m_bUseLastPOPrice = false;
 		public int iCalculateAccurateSumPriceLine = 0;
 		public int iBuyEnableDiscountCash = 0;
+		public int iPOAutoInvoice = 0;
 		public bool bIsSave = false;
 		public DataSet PODDataSet = new DataSet();
 		private long m_lDocNumber = 0;
@@ -94,22 +95,26 @@ namespace ZenviTra
 			string sValue;
 
 			cbHaveTax.SelectedIndex = 1;
-			if (myClass.GetDefaultProperty("BUY001", out lValue, out dValue, out sValue))
+			if (myClass.GetDefaultProperty("PO001", out lValue, out dValue, out sValue))
 			{
 				cbHaveTax.SelectedIndex = (lValue == 0) ? 0 : 1;
 			}
 			cbVatType.SelectedIndex = 0;
-			if (myClass.GetDefaultProperty("BUY002", out lValue, out dValue, out sValue))
+			if (myClass.GetDefaultProperty("PO002", out lValue, out dValue, out sValue))
 			{
 				cbVatType.SelectedIndex = (lValue == 0) ? 0 : 1;
 			}
-			if (myClass.GetDefaultProperty("BUY003", out lValue, out dValue, out sValue))
+			if (myClass.GetDefaultProperty("PO008", out lValue, out dValue, out sValue))
 			{
 				m_bUseLastPOPrice = (lValue == 1);
 			}
 			if (myClass.GetDefaultProperty("BUY008", out lValue, out dValue, out sValue))
 			{
 				iBuyEnableDiscountCash = (int)lValue;
+			}
+			if (myClass.GetDefaultProperty("PO006", out lValue, out dValue, out sValue))
+			{
+				iPOAutoInvoice = (int)lValue;
 			}
 			dpDate.Value = DateTime.Now;
 			dpDate.Enabled = myClass.GetAccessLevelAllow("ChangePODate");
@@ -519,12 +524,25 @@ namespace ZenviTra
 					{
 						m_lEditCount++;
 					}
+					string strBillNumber = tbBillNumber.Text.Trim();
+					long lBillNumberNextNumber;
+					// PO006 on: a PO without a typed number takes the next number of the branch's PO rule (Autorun Bill Number, bill type 2), which moves on in this transaction
+					if (iPOAutoInvoice == 1 && strBillNumber == "")
+					{
+						if (!myClass.GetNextBillNumberRun(myCommand, 2, myClass.BranchNumber, dpDate.Value, out strBillNumber, out lBillNumberNextNumber, out ErrorMessage))
+						{
+							throw new Exception(ErrorMessage);
+						}
+						myCommand.CommandText = "UPDATE BillNumberRun SET BillYear = GetDate(),BillMonth = MONTH(GetDate()),BillDay = DAY(GetDate()),NextNumber = @NextNumber WHERE BillNumberRun.BillType = 2 AND BillNumberRun.BranchNumber = @BranchNumber";
+						myCommand.Parameters.AddWithValue("@NextNumber", lBillNumberNextNumber + 1);
+						myCommand.ExecuteNonQuery();
+					}
 					myCommand.CommandText = "INSERT INTO PO(BranchNumber,POID,DocNumber,EditCount,BillNumber,SupplierNumber,ContactID,Credit,VatType,Money,DCPercent,DCCash,PercentVat,DateTime,PriceBV,TotalPrice,CurrencyID,Comment,Approve,ReceiveStatus,Status,CONumber,UONumber,CTime,UTime)"
 						+ " VALUES(@BranchNumber,@POID,@DocNumber,@EditCount,@BillNumber,@SupplierNumber,NULL,@Credit,@VatType,@Money,@DCPercent,@DCCash,@PercentVat,@DateTime,@PriceBV,@TotalPrice,@CurrencyID,@Comment,NULL,0,NULL,@UONumber,@UONumber,GetDate(),GetDate())";
 					myCommand.Parameters.AddWithValue("@POID", lPOID);
 					myCommand.Parameters.AddWithValue("@DocNumber", m_lDocNumber);
 					myCommand.Parameters.AddWithValue("@EditCount", m_lEditCount);
-					myCommand.Parameters.AddWithValue("@BillNumber", tbBillNumber.Text.Trim());
+					myCommand.Parameters.AddWithValue("@BillNumber", strBillNumber);
 					myCommand.Parameters.AddWithValue("@SupplierNumber", lSupplierNumber);
 					int iCredit;
 					myCommand.Parameters.AddWithValue("@Credit", int.TryParse(tbCredit.Text.Trim(), out iCredit) ? iCredit : 0);
@@ -567,6 +585,7 @@ namespace ZenviTra
 					m_lOldPOID = lPOID;
 					lMode = 1;
 					lbDocNumber.Text = m_lDocNumber.ToString();
+					tbBillNumber.Text = strBillNumber;
 				}
 			}
 			catch (Exception ex)

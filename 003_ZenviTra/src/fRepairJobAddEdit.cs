@@ -231,6 +231,7 @@ namespace ZenviTra
             SqlTransaction transaction = null;
             long lBranchNumber = (this.iMode == 0) ? this.myClass.BranchNumber : Convert.ToInt32(this.fParent.dtG01.GetRow(this.fParent.dtG01.Row).Cells["BranchNumber"].Value);
             long lID = Convert.ToInt32(this.lbID.Text);
+            string strBillNumber = this.tbBillNumber.Text.Trim();
             bool flag = true;
             base.Cursor = Cursors.WaitCursor;
             connection.Open();
@@ -246,16 +247,30 @@ namespace ZenviTra
                     command.CommandText = "SELECT MAX(ID) FROM RepairJob WHERE BranchNumber = @BranchNumber";
                     object oMax = command.ExecuteScalar();
                     lID = ((oMax == null) || (oMax == DBNull.Value)) ? 1 : Convert.ToInt32(oMax) + 1;
-                    // Without a typed bill number the job gets its ID as bill number.
-                    if (this.tbBillNumber.Text.Trim() == "")
+                    // Without a typed bill number the job gets its ID as bill number, or with REPAIR009 on the next number of the
+                    // branch's Repair Job rule (Autorun Bill Number, bill type 4), which moves on in this transaction.
+                    if (strBillNumber == "")
                     {
-                        this.tbBillNumber.Text = lID.ToString();
+                        strBillNumber = lID.ToString();
+                        long lAutoBillNumber, lBillNumberNextNumber;
+                        decimal dValue;
+                        string sValue;
+                        if (this.myClass.GetDefaultProperty("REPAIR009", out lAutoBillNumber, out dValue, out sValue) && (lAutoBillNumber == 1))
+                        {
+                            if (!this.myClass.GetNextBillNumberRun(command, 4, lBranchNumber, this.dpDateStart.Value, out strBillNumber, out lBillNumberNextNumber, out message))
+                            {
+                                throw new Exception(message);
+                            }
+                            command.CommandText = "UPDATE BillNumberRun SET BillYear = GetDate(),BillMonth = MONTH(GetDate()),BillDay = DAY(GetDate()),NextNumber = @NextNumber WHERE BillNumberRun.BillType = 4 AND BillNumberRun.BranchNumber = @BranchNumber";
+                            command.Parameters.AddWithValue("@NextNumber", lBillNumberNextNumber + 1);
+                            command.ExecuteNonQuery();
+                        }
                     }
                 }
                 command.Parameters.AddWithValue("@ID", lID);
                 if ((this.iMode == 0) || (this.iMode == 1))
                 {
-                    command.Parameters.AddWithValue("@BillNumber", this.tbBillNumber.Text.Trim());
+                    command.Parameters.AddWithValue("@BillNumber", strBillNumber);
                     command.Parameters.AddWithValue("@CustomerNumber", this.lCustomerNumber);
                     command.Parameters.AddWithValue("@CustomerName", this.tbCustomerName.Text.Trim());
                     command.Parameters.AddWithValue("@CustomerTel", this.tbCustomerTel.Text.Trim());
@@ -299,6 +314,7 @@ namespace ZenviTra
                 command.ExecuteNonQuery();
                 transaction.Commit();
                 transaction = null;
+                this.tbBillNumber.Text = strBillNumber;
             }
             catch (Exception exception)
             {

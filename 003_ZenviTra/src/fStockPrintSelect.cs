@@ -48,7 +48,18 @@ namespace ZenviTra
             {
                 cbPrintPreview.Checked = true;
             }
-            rbPaper2.Checked = true;
+            // the paper that Branch Property's STOCK001 names (0 = 9 x 5.5 inch, 1 = 9 x 11 inch)
+            long lPaper;
+            decimal dValue;
+            string sValue;
+            if (myClass.GetDefaultProperty("STOCK001", out lPaper, out dValue, out sValue) && (lPaper == 1))
+            {
+                rbPaper3.Checked = true;
+            }
+            else
+            {
+                rbPaper2.Checked = true;
+            }
             cbPrintBasePrice.Enabled = bCanViewCost;
             cbPrintBasePrice.Checked = false;
             cbPrintSerialNumber.Visible = myClass.bCanUseSerial;
