@@ -77,4 +77,66 @@ public class SellSaveTests
         Assert.Equal(2m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
         Assert.Equal(10m, Convert.ToDecimal(Scalar(myClass, "SELECT DrawerDetail.Money FROM DrawerDetail INNER JOIN Drawer ON Drawer.DrawerNumber = DrawerDetail.DrawerNumber AND Drawer.ClientNumber = DrawerDetail.ClientNumber WHERE Drawer.OpenType = 1 AND DrawerDetail.SellNumber = 2")));
     }
+
+    [Fact]
+    public void SaleUnderACompanyIsSavedWithTheCompanyAndTheNumberOfItsOwnRun()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtsellcompany");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Soap", "Barcode", "P7", "SUnit", "ชิ้น", "Price1", 50m, "VatStatus", 1, "AllowDecimal", 0, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 7, "NumberNS", 5m, "Number", 5m, "BuyPrice", 30m, "CanUseTime", new DateTime(2000, 1, 1));
+        }
+        T C<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
+        int iCompanyRuns = -1;
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            fMain fM = MainMenuTests.StartedMain(myClass);
+            // Data > Company > Add: Zen, taxed, with auto bill number
+            MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "DataCompanyTSMI").PerformClick();
+            using (RepairDetailTests.Answering(new Dictionary<Type, Action<Form>> { { typeof(fCompanyAddEdit), d =>
+            {
+                C<TextBox>(d, "tbName").Text = "Zen Co., Ltd.";
+                C<ComboBox>(d, "cbSellHaveTax").SelectedIndex = 2;
+                C<ComboBox>(d, "cbSellAutoRunBillNumber").SelectedIndex = 2;
+                C<Button>(d, "btOK").PerformClick();
+            } } }))
+                C<Button>(fM.MdiChildren.OfType<fCompany>().Single(), "btAdd").PerformClick();
+            // Data > Autorun Bill Number: the company tab lists Zen's two runs; Edit gives the sell invoice run the prefix ZEN
+            MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "DataAutorunBillNumberTSMI").PerformClick();
+            fAutorunBillNumber fA = fM.MdiChildren.OfType<fAutorunBillNumber>().Single();
+            C<TabControl>(fA, "tabControl1").SelectedTab = (TabPage)fA.Controls.Find("tpCompany", true)[0];
+            iCompanyRuns = fA.dtGCompany.RowCount;
+            fA.dtGCompany.Row = 0;
+            using (RepairDetailTests.Answering(new Dictionary<Type, Action<Form>> { { typeof(fAutorunBillNumberEdit), d =>
+            {
+                ((fAutorunBillNumberEdit)d).tbPrefix.Text = "ZEN";
+                C<Button>(d, "btOK").PerformClick();
+            } } }))
+                C<Button>(fA, "btEditCompany").PerformClick();
+            // Sell > Sell, Zen picked: its settings (taxed, auto invoice) and its run
+            MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "SellSellTSMI").PerformClick();
+            fSell f = fM.MdiChildren.OfType<fSell>().Single();
+            Set(f, "iSellSaveConfirm", 0);
+            Set(f, "iSellPrintAsk", 2);
+            Set(f, "iSellShowSaveFinish", 0);
+            f.cbCompany.SelectedIndex = 1;
+            Call(f, "AddPNToPreSellD", 7L, 2m, null);
+            Call(f, "SaveSellBill");
+            // the next bill with no company, auto invoice ticked: the branch's run
+            f.cbCompany.SelectedIndex = 0;
+            C<CheckBox>(f, "cbAutoInvoice").Checked = true;
+            Call(f, "AddPNToPreSellD", 7L, 1m, null);
+            Call(f, "SaveSellBill");
+        });
+        Assert.Equal(new[] { "แก้ไขรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal(2, iCompanyRuns);
+        string strYear = DateTime.Now.ToString("yy");
+        Assert.Equal("1 ZEN" + strYear + "0000001 7.0000", Scalar(myClass, "SELECT CAST(CompanyID AS varchar(9)) + ' ' + BillNumber + ' ' + CAST(PercentVat AS varchar) FROM Sell WHERE SellNumber = 1"));
+        Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT NextNumber FROM BillNumberRunCompany WHERE BillType = 1 AND CompanyID = 1")));
+        Assert.Equal("- " + strYear + "0000001", Scalar(myClass, "SELECT COALESCE(CAST(CompanyID AS varchar(9)), '-') + ' ' + BillNumber FROM Sell WHERE SellNumber = 2"));
+        Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT NextNumber FROM BillNumberRun WHERE BillType = 1 AND BranchNumber = 1")));
+    }
 }

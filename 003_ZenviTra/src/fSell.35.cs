@@ -201,12 +201,14 @@ namespace ZenviTra
                 lDocNumber = (o == null || o == DBNull.Value) ? 1 : Convert.ToInt64(o) + 1;
             }
 
-            // Automatic invoice number (BillNumberRun, bill type 1 = sell invoice).
+            long lCompanyID = cbCompany.SelectedValue != null ? Convert.ToInt64(cbCompany.SelectedValue) : m_lCompanyID;
+            // Automatic invoice number (bill type 1 = sell invoice): the chosen company's run
+            // (BillNumberRunCompany), else the branch's (BillNumberRun).
             if (cbAutoInvoice.Checked && tbBillNumber.Text.Trim() == "")
             {
                 string strBillNumber, strAnswer;
                 long lNextNumber;
-                if (!myClass.GetNextBillNumberRun(cmd, 1, lBranchNumber, dtSell, out strBillNumber, out lNextNumber, out strAnswer))
+                if (!(lCompanyID > 0 ? myClass.GetNextBillNumberRunCompany(cmd, 1, lCompanyID, dtSell, out strBillNumber, out lNextNumber, out strAnswer) : myClass.GetNextBillNumberRun(cmd, 1, lBranchNumber, dtSell, out strBillNumber, out lNextNumber, out strAnswer)))
                 {
                     throw new Exception(strAnswer);
                 }
@@ -216,7 +218,9 @@ namespace ZenviTra
                 cmd.Parameters.AddWithValue("@NextNumber", lNextNumber + 1);
                 cmd.Parameters.AddWithValue("@Month", m_dtServerDateTime.Month);
                 cmd.Parameters.AddWithValue("@Day", m_dtServerDateTime.Day);
-                cmd.CommandText = "UPDATE BillNumberRun SET BillYear = GETDATE(),BillMonth = @Month,BillDay = @Day,NextNumber = @NextNumber WHERE BillType = 1 AND BranchNumber = @BranchNumber";
+                cmd.Parameters.AddWithValue("@CompanyID", lCompanyID);
+                cmd.CommandText = lCompanyID > 0 ? "UPDATE BillNumberRunCompany SET BillYear = GETDATE(),BillMonth = @Month,BillDay = @Day,NextNumber = @NextNumber WHERE BillType = 1 AND CompanyID = @CompanyID"
+                    : "UPDATE BillNumberRun SET BillYear = GETDATE(),BillMonth = @Month,BillDay = @Day,NextNumber = @NextNumber WHERE BillType = 1 AND BranchNumber = @BranchNumber";
                 cmd.ExecuteNonQuery();
             }
 
@@ -233,7 +237,7 @@ namespace ZenviTra
             // ------------------------- Sell
             cmd.Parameters.Clear();
             cmd.Parameters.AddWithValue("@BranchNumber", lBranchNumber);
-            cmd.Parameters.AddWithValue("@CompanyID", m_lCompanyID > 0 ? (object)m_lCompanyID : DBNull.Value);
+            cmd.Parameters.AddWithValue("@CompanyID", lCompanyID > 0 ? (object)lCompanyID : DBNull.Value);
             cmd.Parameters.AddWithValue("@ClientNumber", myClass.m_lClientNumber);
             cmd.Parameters.AddWithValue("@TableFoodID", m_lTableFoodID > 0 ? (object)m_lTableFoodID : DBNull.Value);
             cmd.Parameters.AddWithValue("@SellNumber", lNewSellNumber);

@@ -1144,7 +1144,7 @@ namespace ZenviTra
 					FoundRows=CompanyDataSet.Tables["Company"].Select("ID = "+myClass.m_lSellDefaultCompanyID.ToString());
 					if(FoundRows.Length!=0)
 					{
-						cbCompany.SelectedValue=myClass.m_lSellDefaultCompanyID;
+						cbCompany.SelectedValue=(int)myClass.m_lSellDefaultCompanyID;
 					}
 
 					tmTimeChange.Enabled=true;
@@ -1177,7 +1177,7 @@ namespace ZenviTra
 
 					LoadCustomerShippingAddress(lCustomerNumber);
 					cbShippingAddress.SelectedValue=m_lShippingAddressID;
-					cbCompany.SelectedValue=m_lCompanyID;
+					cbCompany.SelectedValue=(int)m_lCompanyID;
 
 					// A tax index of 1 means the bill carries its own VAT percent, which is read
 					// from the loaded text box. Otherwise the system rate is used.
@@ -1348,7 +1348,7 @@ namespace ZenviTra
 					FoundRows=CompanyDataSet.Tables["Company"].Select("ID = "+myClass.m_lSellDefaultCompanyID.ToString());
 					if(FoundRows.Length!=0)
 					{
-						cbCompany.SelectedValue=myClass.m_lSellDefaultCompanyID;
+						cbCompany.SelectedValue=(int)myClass.m_lSellDefaultCompanyID;
 					}
 					tmTimeChange.Enabled=true;
 				}
@@ -1475,7 +1475,7 @@ namespace ZenviTra
 					FoundRows=CompanyDataSet.Tables["Company"].Select("ID = "+myClass.m_lSellDefaultCompanyID.ToString());
 					if(FoundRows.Length!=0)
 					{
-						cbCompany.SelectedValue=myClass.m_lSellDefaultCompanyID;
+						cbCompany.SelectedValue=(int)myClass.m_lSellDefaultCompanyID;
 					}
 					tmTimeChange.Enabled=true;
 				}
@@ -1528,7 +1528,7 @@ namespace ZenviTra
 					FoundRows=CompanyDataSet.Tables["Company"].Select("ID = "+myClass.m_lSellDefaultCompanyID.ToString());
 					if(FoundRows.Length!=0)
 					{
-						cbCompany.SelectedValue=myClass.m_lSellDefaultCompanyID;
+						cbCompany.SelectedValue=(int)myClass.m_lSellDefaultCompanyID;
 					}
 					tmTimeChange.Enabled=true;
 				}
@@ -1652,7 +1652,7 @@ namespace ZenviTra
 					FoundRows=CompanyDataSet.Tables["Company"].Select("ID = "+myClass.m_lSellDefaultCompanyID.ToString());
 					if(FoundRows.Length!=0)
 					{
-						cbCompany.SelectedValue=myClass.m_lSellDefaultCompanyID;
+						cbCompany.SelectedValue=(int)myClass.m_lSellDefaultCompanyID;
 					}
 
 					tmTimeChange.Enabled=true;
