@@ -197,6 +197,14 @@ public class CustomerSideTests
             var fewer = PrintTests.PrintedPage<fPrinterSelect>(print, p => p.cbPrintPreview, p => p.btSetColumn.PerformClick(), PrintTests.LeavingOut("Type"));
             Assert.Equal(new[] { "บันทึก ข้อมูลเรียบร้อยแล้ว." }, fewer.messages);
             Assert.True(PrintTests.Ink(fewer.page) < PrintTests.Ink(all.page), "less drawn without Type: " + PrintTests.Ink(fewer.page) + " < " + PrintTests.Ink(all.page));
+            // 9 x 5.5 without the border; then Data > Preferences sets the note's paper to 9 x 5.5 (SELL020 0) and its border (SELL033 1): Print opens on 9 x 5.5 and draws the border
+            var plain = PrintTests.PrintedPage<fPrinterSelect>(print, p => p.cbPrintPreview, p => p.rbPaper9x55.Checked = true);
+            PrintTests.Printing(() => MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "DataPreferencesTSMI").PerformClick(), new List<List<System.Drawing.Bitmap>>(),
+                PrintTests.Dialog<fBranchProperty>(b => b.BeginInvoke(new Action(() => { b.cbSellBillNoteDefaultPrintPaper.SelectedIndex = 0; b.cbSellBillNotePrintBorder.SelectedIndex = 1; Control<Button>(b, "btSave").PerformClick(); }))));
+            bool b9x55 = false;
+            var bordered = PrintTests.PrintedPage<fPrinterSelect>(print, p => p.cbPrintPreview, p => b9x55 = p.rbPaper9x55.Checked);
+            Assert.True(b9x55, "Print opens on 9 x 5.5");
+            Assert.True(PrintTests.Ink(bordered.page) > PrintTests.Ink(plain.page), "more drawn with the border: " + PrintTests.Ink(bordered.page) + " > " + PrintTests.Ink(plain.page));
 
             AnsweringOK(() => Control<Button>(fList, "btCancelBillNote").PerformClick());
             fList.Close();

@@ -88,6 +88,38 @@ public class StockTests
             Assert.Equal(3m, Convert.ToDecimal(fItem.dtG01.GetRow(0).Cells["Number"].Value));
             fItem.Close();
         });
+
+        // the transfer to North gets a second line (a long name, code A0) and its lots; Data > Preferences sets its print to
+        // the buy price (STOCK006 1) and product code order (STOCK008 1): Print opens on the default paper (STOCK002, 9 x 11)
+        // and the printout has the buy price columns and A0's line first
+        StandIns.StartPrinter();
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 2, "Name", "WWWWWWWWWWWWWWWWWWWWWWWWWWWWWW", "ProductCode", "A0", "Barcode", "885000", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "SOutD", "ID", 1, "BranchNumber", 1, "Item", 2, "PN", 2, "Number", 1m, "LUnit", "box", "NumSPerLUnit", 1m);
+            OutsideLibrariesTests.InsertRow(conn, "SOutStock", "ID", 1, "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "Number", 3m, "BuyPrice", 5m, "BuyPercentVat", 7m, "CanUseTime", DateTime.Now);
+            OutsideLibrariesTests.InsertRow(conn, "SOutStock", "ID", 1, "BranchNumber", 1, "BillType", 0, "BillNumber", 2, "PN", 2, "Number", 1m, "BuyPrice", 40m, "BuyPercentVat", 7m, "CanUseTime", DateTime.Now);
+        }
+        OutsideLibrariesTests.RunWithin(300, () =>
+        {
+            fMain fM = MainMenuTests.StartedMain(myClass);
+            myClass.LoadOfficerAccessLevel(1);    // officer 1's rights (CanViewCost)
+            PrintTests.Printing(() => MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "DataPreferencesTSMI").PerformClick(), new List<List<System.Drawing.Bitmap>>(),
+                PrintTests.Dialog<fBranchProperty>(b => b.BeginInvoke(new Action(() => { b.cbStockOutPrintBuyPrice.SelectedIndex = 1; b.cbStockOutPrintOrderBy.SelectedIndex = 1; PrintTests.Control<Button>(b, "btSave").PerformClick(); }))));
+            fStockOutDetail f = new fStockOutDetail { myClass = myClass, lLoginONumber = 1 };
+            f.Show();
+            f.dtG01.Row = 0;
+            bool b9x11 = false;
+            var printed = PrintTests.PrintedPage<fPrinterSelect>(() => f.btPrint.PerformClick(), p => p.cbPrintPreview, p => b9x11 = p.rbPaper9x11.Checked);
+            Assert.True(b9x11, "Print opens on 9 x 11");
+            double dBuyPrice = PrintTests.Ink(printed.page, 750 / 901.0, 140 / 1101.0, 895 / 901.0, 190 / 1101.0);
+            Assert.True(dBuyPrice > 0, "the buy price columns drawn: " + dBuyPrice);
+            double dLine1 = PrintTests.Ink(printed.page, 222 / 901.0, 142 / 1101.0, 598 / 901.0, 163 / 1101.0), dLine2 = PrintTests.Ink(printed.page, 222 / 901.0, 167 / 1101.0, 598 / 901.0, 188 / 1101.0);
+            Assert.True(dLine1 > dLine2, "A0's long name on the first line: " + dLine1 + " > " + dLine2);
+            f.Close();
+            fM.Close();
+        });
     }
 
     [Fact]

@@ -149,7 +149,11 @@ namespace ZenviTra
             f.rbPaper9x55.Visible = true;
             f.rbPaper9x11.Enabled = true;
             f.rbPaper9x11.Visible = true;
-            f.rbPaper9x11.Checked = true;
+            long lValue;
+            decimal dValue;
+            string sValue;
+            myClass.GetDefaultProperty("SELL020", out lValue, out dValue, out sValue);    // SELL020: 0 = 9 x 5.5, 1 = 9 x 11, 2 = the block form
+            (lValue == 0 ? f.rbPaper9x55 : lValue == 2 ? f.rbPaperBlock : f.rbPaper9x11).Checked = true;
             f.rbPaperBlock.Visible = true;
             f.lLoginONumber = lLoginONumber;
             f.m_lFormType = 4;
@@ -177,6 +181,8 @@ namespace ZenviTra
             print.iPaperSize = f.rbPaper9x11.Checked ? 3 : f.rbPaperBlock.Checked ? 4 : 2;
             print.m_strPrinterName = f.cbPrinter.Text;
             print.m_bPrintPreview = f.cbPrintPreview.Checked;
+            myClass.GetDefaultProperty("SELL033", out lValue, out dValue, out sValue);
+            print.bPrintBorder = (lValue == 1);
             try
             {
                 print.Print();

@@ -184,14 +184,23 @@ namespace ZenviTra
             }
             fPrinterSelect f = new fPrinterSelect();
             f.myClass = myClass;
+            long lValue;
+            decimal dValue;
+            string sValue;
+            myClass.GetDefaultProperty("STOCK002", out lValue, out dValue, out sValue);    // STOCK002: 0 = 9 x 5.5, 1 = 9 x 11, 2 = 3-inch slip
+            (lValue == 0 ? f.rbPaper9x55 : lValue == 2 ? f.rbPaper3Inch : f.rbPaper9x11).Checked = true;
             if (f.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
             StockOutPrint Print = new StockOutPrint();
             Print.myClass = myClass;
-            Print.iPaperSize = f.rbPaper9x11.Checked ? 3 : 2;
+            Print.iPaperSize = f.rbPaper9x11.Checked ? 3 : f.rbPaper9x55.Checked ? 2 : 1;
             Print.bPrintSerialNumber = myClass.bCanUseSerial;
+            myClass.GetDefaultProperty("STOCK006", out lValue, out dValue, out sValue);    // the buy price only for an officer who may see the cost, as STOCK006 says
+            Print.bPrintBuyPrice = (lValue == 1) && myClass.GetAccessLevelAllow("CanViewCost");
+            myClass.GetDefaultProperty("STOCK008", out lValue, out dValue, out sValue);
+            Print.iStockOutPrintOrderBy = (int)lValue;
             Print.lBranchNumberArray = new long[dtG01.SelectedItems.Count];
             Print.lSOutIDArray = new long[dtG01.SelectedItems.Count];
             for (int i = 0; i < dtG01.SelectedItems.Count; i++)
