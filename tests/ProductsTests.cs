@@ -292,6 +292,22 @@ public class ProductsTests
         Assert.Equal(1, Convert.ToInt32(myClass.EmbeddedBarcodeDataSet.Tables["EmbeddedBarcode"].Rows[0]["UseEmbeddedBarcode"]));
         Assert.Equal("20", myClass.EmbeddedBarcodeDataSet.Tables["EmbeddedBarcode"].Rows[0]["FlagCode"]);
         f.Close();
+        // 003 started again (fMain's start on a new MyClass), with the barcode add-on: Sell > Sell reads 48.00 of pork at 240 as 0.2 kg
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 6, "ProductCode", "SB06", "Barcode", "0006", "Name", "Pork", "SUnit", "kg", "Price1", 240m, "AllowDecimal", 1, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 6, "NumberNS", 5m, "Number", 5m, "BuyPrice", 150m, "CanUseTime", DateTime.Now.AddDays(-1));
+        }
+        MyClass myClass2 = new MyClass { m_strDataSource = myClass.m_strDataSource, m_strDatabaseName = myClass.m_strDatabaseName, ConnectionString = myClass.ConnectionString };
+        fMain fM = MainMenuTests.StartedMain(myClass2);
+        myClass2.bCanUseBarcodeProduct = true;    // the barcode add-on, as the ALPA check leaves it when the add-on is bought
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "SellSellTSMI").PerformClick()));
+        fSell fS = fM.MdiChildren.OfType<fSell>().Single();
+        fS.tbAutoInput.Text = "2000060048000";
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => typeof(fSell).GetMethod("tbAutoInput_KeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(fS, new object[] { fS.tbAutoInput, new KeyPressEventArgs('\r') })));
+        Assert.Equal("6 0.2", string.Join("|", fS.SellDDataSet.Tables["SellD"].Rows.Cast<System.Data.DataRow>().Select(r => r["PN"] + " " + Convert.ToDecimal(r["Number"]).ToString("0.0##"))));
+        StandIns.ClosingMessageBoxes(() => fM.Close());    // its question on the unsaved bill
     }
     [Fact]
     public void CollectPointRuleForABrandLandsInCPointWithItsItemAndBranch()
@@ -315,12 +331,15 @@ public class ProductsTests
             Control<ComboBox>(f, "cbItemBrand").SelectedValue = 3;
             f.AddItem();
             f.btSaveClick();
+            Control<TextBox>(f, "tbMoneyPerPoint").Text = "2";    // the store's money per point, which Sell's Use Point gives off
+            Click(f, "btSaveMoneyPerPoint");
         });
         Assert.Equal(new[] { "กรุณาเพิ่มรายการสินค้าที่ได้แต้ม อย่างน้อย 1 รายการ !" }, messages);
         Assert.Equal(1, f.dtGCPoint.RowCount);
         Assert.Equal("2 Acme x2 100.0000 2.0000 11111100", Convert.ToString(Scalar(myClass, "SELECT CAST(Type AS nvarchar) + ' ' + Name + ' ' + CAST(Price AS nvarchar) + ' ' + CAST(Point AS nvarchar) + ' ' + RTRIM(DayOfWeek) FROM CPoint WHERE ID = 1")));
         Assert.Equal(3, Convert.ToInt32(Scalar(myClass, "SELECT BrandID FROM CPointD WHERE ID = 1 AND PN = 0 AND Number = 1")));
         Assert.Equal(myClass.BranchNumber, Convert.ToInt32(Scalar(myClass, "SELECT BranchNumber FROM CPointBranch WHERE ID = 1")));
+        Assert.Equal(2m, myClass.GetMoneyPerPoint());
         f.Close();
     }
     [Fact]

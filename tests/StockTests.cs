@@ -579,6 +579,30 @@ public class StockTests
             fE.Close();
         });
         Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 1")));
+        OutsideLibrariesTests.RunWithin(180, () =>
+        {
+            // Buy > Buy takes a line's lots through its button when expiry is on (serials off)
+            fBuy fB = new fBuy { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => fB.Show()));
+            Assert.True(Field<Button>(fB, "btAddSerial").Visible);
+            fB.Close();
+            // a sale of 2 with Auto Expire (on by default with the add-on) takes the nearer lot L1 and leaves L2
+            myClass.LoadOfficerAccessLevel(1);
+            fSell fSale = new fSell { myClass = myClass, lLoginONumber = 1 };
+            Assert.Empty(StandIns.ClosingMessageBoxes(() =>
+            {
+                fSale.Show();
+                foreach (var v in new[] { ("iSellSaveConfirm", 0), ("iSellPrintAsk", 2), ("iSellShowSaveFinish", 0) }) fSale.GetType().GetField(v.Item1, Any).SetValue(fSale, v.Item2);
+                Assert.True(Field<CheckBox>(fSale, "cbAutoExpire").Checked);
+                Call(fSale, "AddPNToPreSellD", 1L, 2m, null);
+                Call(fSale, "SaveSellBill");
+            }));
+            fSale.Close();
+        });
+        // rows, lot, number: SellExpire, then what StockExpire keeps
+        const string strLots = "SELECT CAST(COUNT(*) AS varchar) + ' ' + MIN(RTRIM(LotNumber)) + ' ' + CAST(CAST(SUM(Number) AS int) AS varchar) FROM ";
+        Assert.Equal("1 L1 2", Convert.ToString(Scalar(myClass, strLots + "SellExpire WHERE SellNumber = 1 AND Item = 1")));
+        Assert.Equal("1 L2 1", Convert.ToString(Scalar(myClass, strLots + "StockExpire WHERE PN = 1")));
     }
 
     /// <summary>fProduct as a picker (iMode 20/21): Search, the product selected by name, OK, closed.</summary>

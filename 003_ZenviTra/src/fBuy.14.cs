@@ -29,7 +29,7 @@ namespace ZenviTra
 			lbSerialNumber.Visible = myClass.bCanUseSerial;
 			lbMaxSerial.Visible = myClass.bCanUseSerial;
 			dtGSN.Visible = myClass.bCanUseSerial;
-			btAddSerial.Visible = myClass.bCanUseSerial;
+			btAddSerial.Visible = myClass.bCanUseSerial || myClass.bCanUseProductExpire;
 			btAddSerialGroup.Visible = myClass.bCanUseSerial;
 			btDeleteSerial.Visible = myClass.bCanUseSerial;
 			dtGExpire.Visible = myClass.bCanUseProductExpire;

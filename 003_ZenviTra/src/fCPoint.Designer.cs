@@ -52,6 +52,9 @@ namespace ZenviTra
         public Janus.Windows.GridEX.GridEX dtGBranch;
         public Janus.Windows.GridEX.GridEX dtGCPoint;
         private System.Windows.Forms.Button btClose;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.TextBox tbMoneyPerPoint;
+        private System.Windows.Forms.Button btSaveMoneyPerPoint;
 
         protected override void Dispose(bool disposing)
         {
@@ -115,6 +118,9 @@ namespace ZenviTra
             this.dtGBranch = new Janus.Windows.GridEX.GridEX();
             this.dtGCPoint = new Janus.Windows.GridEX.GridEX();
             this.btClose = new System.Windows.Forms.Button();
+            this.label15 = new System.Windows.Forms.Label();
+            this.tbMoneyPerPoint = new System.Windows.Forms.TextBox();
+            this.btSaveMoneyPerPoint = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.nuHourFrom)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nuHourTo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtGCPointD)).BeginInit();
@@ -604,6 +610,37 @@ namespace ZenviTra
             this.btClose.Text = "&Close";
             this.btClose.UseVisualStyleBackColor = false;
             this.btClose.Click += new System.EventHandler(this.btClose_Click);
+            // 
+            // label15
+            // 
+            this.label15.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.label15.Location = new System.Drawing.Point(342, 260);
+            this.label15.Name = "label15";
+            this.label15.Size = new System.Drawing.Size(150, 22);
+            this.label15.TabIndex = 49;
+            this.label15.Text = "มูลค่าต่อ 1 Point (บาท)";
+            // 
+            // tbMoneyPerPoint
+            // 
+            this.tbMoneyPerPoint.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.tbMoneyPerPoint.Location = new System.Drawing.Point(494, 258);
+            this.tbMoneyPerPoint.Name = "tbMoneyPerPoint";
+            this.tbMoneyPerPoint.Size = new System.Drawing.Size(70, 22);
+            this.tbMoneyPerPoint.TabIndex = 50;
+            this.tbMoneyPerPoint.Text = "";
+            this.tbMoneyPerPoint.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbMoney_KeyPress);
+            // 
+            // btSaveMoneyPerPoint
+            // 
+            this.btSaveMoneyPerPoint.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
+            this.btSaveMoneyPerPoint.BackColor = System.Drawing.Color.LightGreen;
+            this.btSaveMoneyPerPoint.Location = new System.Drawing.Point(568, 254);
+            this.btSaveMoneyPerPoint.Name = "btSaveMoneyPerPoint";
+            this.btSaveMoneyPerPoint.Size = new System.Drawing.Size(68, 30);
+            this.btSaveMoneyPerPoint.TabIndex = 51;
+            this.btSaveMoneyPerPoint.Text = "บันทึก";
+            this.btSaveMoneyPerPoint.UseVisualStyleBackColor = false;
+            this.btSaveMoneyPerPoint.Click += new System.EventHandler(this.btSaveMoneyPerPoint_Click);
             this.pnEdit.Controls.Add(this.lbID);
             this.pnEdit.Controls.Add(this.label1);
             this.pnEdit.Controls.Add(this.cbType);
@@ -647,6 +684,9 @@ namespace ZenviTra
             this.pnEdit.Controls.Add(this.btDeleteItem);
             this.pnEdit.Controls.Add(this.dtGCPointD);
             this.pnEdit.Controls.Add(this.dtGBranch);
+            this.pnEdit.Controls.Add(this.label15);
+            this.pnEdit.Controls.Add(this.tbMoneyPerPoint);
+            this.pnEdit.Controls.Add(this.btSaveMoneyPerPoint);
             // 
             // fCPoint
             // 

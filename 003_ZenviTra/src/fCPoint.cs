@@ -82,6 +82,7 @@ namespace ZenviTra
             conn.Close();
             pnEdit.Visible = myClass.GetAccessLevelAllow("AddEditCancelCPoint");
             cbStatus.SelectedIndex = 1;
+            tbMoneyPerPoint.Text = myClass.GetMoneyPerPoint().ToString(myClass.GetDecimalPlacesFormatString());
             ClearEditBox();
             btSearchClick();
             this.WindowState = FormWindowState.Maximized;
@@ -399,6 +400,28 @@ namespace ZenviTra
             conn.Close();
             btSearchClick();
             ClearEditBox();
+        }
+
+        /// <summary>Saves the store's money per point (MainStatus.MoneyPerPoint), which Sell's Use Point gives off for each point.</summary>
+        private void btSaveMoneyPerPoint_Click(object sender, EventArgs e)
+        {
+            decimal dMoneyPerPoint;
+            try { dMoneyPerPoint = Convert.ToDecimal(tbMoneyPerPoint.Text); } catch { dMoneyPerPoint = 0; }
+            SqlConnection conn = new SqlConnection(myClass.ConnectionString);
+            SqlCommand cmd = conn.CreateCommand();
+            cmd.CommandText = "UPDATE MainStatus SET MoneyPerPoint=@MoneyPerPoint,UONumber=@ONumber,UTime=GetDate()";
+            cmd.Parameters.AddWithValue("@MoneyPerPoint", dMoneyPerPoint);
+            cmd.Parameters.AddWithValue("@ONumber", lLoginONumber);
+            try
+            {
+                conn.Open();
+                cmd.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            conn.Close();
         }
 
         private void btClose_Click(object sender, EventArgs e)

@@ -235,6 +235,7 @@ namespace ZenviTra
             myClass.LoadOfficerLimitSearchDataSet(lLoginONumber);
             myClass.GetBranchProperty(myClass.BranchNumber, myClass.DefaultPropertyDataSet);
             myClass.GetPercentVat();
+            myClass.GetEmbeddedBarcode();
             if (myClass.GetDefaultProperty("OTHER001", out lIntValue, out dMoneyValue, out strStringValue) == true)
             {
                 m_iAlwaysUseSmartMenu = (int)lIntValue;

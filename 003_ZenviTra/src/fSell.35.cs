@@ -471,6 +471,24 @@ namespace ZenviTra
             // ------------------------- expiry lots
             if (myClass.bCanUseProductExpire)
             {
+                // Auto Expire: each product's lots nearest expiry first, spread over its lines
+                if (cbAutoExpire.Checked)
+                {
+                    ExpireDataSet.Tables["Expire"].Rows.Clear();
+                    foreach (long lPN in dicLeft.Keys)
+                    {
+                        cmd.Parameters.Clear();
+                        cmd.Parameters.AddWithValue("@BranchNumber", lBranchNumber);
+                        cmd.Parameters.AddWithValue("@PN", lPN);
+                        cmd.CommandText = "SELECT Expire,RTRIM(LotNumber) AS 'LotNumber',Number FROM StockExpire WHERE BranchNumber = @BranchNumber AND PN = @PN ORDER BY Expire ASC, LotNumber ASC";
+                        DataTable dtLot = new DataTable();
+                        new SqlDataAdapter(cmd).Fill(dtLot);
+                        foreach (DataRow rLot in dtLot.Rows)
+                        {
+                            AutoInsertExpireDataSet(lPN, Convert.ToDateTime(rLot["Expire"]), Convert.ToString(rLot["LotNumber"]), Convert.ToDecimal(rLot["Number"]));
+                        }
+                    }
+                }
                 foreach (DataRow r in ExpireDataSet.Tables["Expire"].Rows)
                 {
                     if (r.RowState == DataRowState.Deleted)
