@@ -217,6 +217,7 @@ public class StockTests
             Assert.Contains("โปรแกรมได้ทำการบันทักรายการปรับสินค้าในคลังสินค้า เรียบร้อยแล้ว.", msgs);
             Assert.True(f.IsDisposed);
 
+            myClass.LoadOfficerAccessLevel(1);    // the officer's rights, as the log-in loads them (Admin may edit products: Stock View's Edit Sell Price)
             fStock fS = new fStock { myClass = myClass, lLoginONumber = 1 };    // as Stock > Stock View
             Assert.Empty(StandIns.ClosingMessageBoxes(() => { fS.Show(); Field<Button>(fS, "btSearch").PerformClick(); }));
             var rows = Enumerable.Range(0, fS.dtGStock.RowCount).Select(i => fS.dtGStock.GetRow(i)).ToDictionary(r => (string)r.Cells["ProductCode"].Value);
@@ -224,6 +225,22 @@ public class StockTests
             Assert.Equal(21m, Convert.ToDecimal(rows["S1"].Cells["Number"].Value));
             Assert.Equal(8.0476m, Math.Round(Convert.ToDecimal(rows["S1"].Cells["BuyPriceExVat"].Value), 4));
             Assert.Equal(8.6110m, Math.Round(Convert.ToDecimal(rows["S1"].Cells["BuyPriceInVat"].Value), 4));
+            // Edit Sell Price on the soap (fProductAddEdit mode 2): price 1 at 33 is saved and shown in the row; then a member discount of 100
+            // (with price 1 at 34) is refused with its message and saves nothing
+            fS.dtGStock.Row = Enumerable.Range(0, fS.dtGStock.RowCount).First(i => (string)fS.dtGStock.GetRow(i).Cells["ProductCode"].Value == "S1");
+            Func<string, string, List<string>> editSellPrice = (strDiscount, strPrice1) => Answering(() => Field<Button>(fS, "btEditSellPrice").PerformClick(), ("fProductAddEdit", d => d.BeginInvoke(new Action(() =>
+            {
+                fProductAddEdit p = (fProductAddEdit)d;
+                p.tbMDiscountP1.Text = strDiscount;
+                p.tbPrice1.Text = strPrice1;
+                Field<Button>(p, "btOK").PerformClick();
+                if (p.DialogResult != DialogResult.OK) Field<Button>(p, "btCancel").PerformClick();
+            }))));
+            msgs = editSellPrice("0", "33");
+            Assert.Equal(33m, Convert.ToDecimal(fS.dtGStock.GetRow(fS.dtGStock.Row).Cells["Price1"].Value));
+            msgs.AddRange(editSellPrice("100", "34"));
+            Assert.Collection(msgs, m => Assert.Equal("แก้ไขรายการเสร็จเรียบร้อยแล้ว", m), m => Assert.StartsWith("ส่วนลด % สมาชิกระดับ 1 (รวมส่วนลดซ้อนแล้ว) ต้องมีค่าน้อยกว่า 100", m));
+            Assert.Equal(33m, Convert.ToDecimal(Scalar(myClass, "SELECT Price1 FROM Product WHERE PN = 3")));
             fS.Close();
             // at the end of yesterday, before the adjustment: the 4 there were
             fStockViewByDate fV = new fStockViewByDate { myClass = myClass, lLoginONumber = 1 };

@@ -16,6 +16,10 @@ namespace ZenviTra
             {
                 InsertData();
             }
+            else if (iMode == 2)
+            {
+                EditSellPrice();
+            }
             else
             {
                 EditData();
