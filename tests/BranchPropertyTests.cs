@@ -12,6 +12,11 @@ public class BranchPropertyTests
     public void SaveWritesTheShownDefaultsToDefaultProperty()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtbprop");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();    // the block form: the store's second sale form (ใบขาย แบบที่ 2) instead of the first
+            OutsideLibrariesTests.InsertRow(conn, "DefaultProperty", "BranchNumber", 1, "ID", "SELL045", "IntValue", 2);
+        }
         fBranchProperty f = new fBranchProperty { myClass = myClass, lLoginONumber = 1 };
         f.lbBranchNumber.Text = "1";
         f.lbBranchName.Text = "Main";
@@ -32,6 +37,7 @@ public class BranchPropertyTests
             Assert.Equal(1, value("PRODUCT004"));
             Assert.Equal(4, value("PO009"));
             Assert.Equal(0, value("SELL003"));
+            Assert.Equal(2, value("SELL045"));
         }
     }
 }

@@ -138,10 +138,10 @@ namespace ZenviTra
 					case "SELL043": cbSellReportPrintSerialNumber.SelectedIndex = (int)Field2; break;
 					case "SELL044": cbSellReportPrintProfit.SelectedIndex = (int)Field2; break;
 					// SELL045 selects by SelectedValue instead of by position, so the stored
-					// number must equal a value in the selector's data source. Because Field2 is a
-					// long, the match depends on the data source's value type accepting a boxed
-					// long. With no match, the selection is not set from this row.
-					case "SELL045": cbSellPrintForm.SelectedValue = Field2; break;
+					// number must equal a value in the selector's data source. Its IDs are int and
+					// Mono's ComboBox matches no boxed long against them, so Field2 is given as an
+					// int. With no match, the selection is not set from this row.
+					case "SELL045": cbSellPrintForm.SelectedValue = (int)Field2; break;
 					case "SELL046": cbSellPrintSalesName.SelectedIndex = (int)Field2; break;
 					case "SELL047": cbSellPrintCustomerNameToCash.SelectedIndex = (int)Field2; break;
 					case "SELL048": cbSellShowNumStock.SelectedIndex = (int)Field2; break;

@@ -17,7 +17,7 @@ namespace ZenviTra
         /// lines (SellD), serials (SellSN), expiry lots (SellExpire), promotions (SellPMT,
         /// SellPMTMPackage), collect points (SellCPoint), coupons (SellCoupon) and added texts
         /// (SellAddText). The stock leaves Stock as fSellDetail's cancel puts it back: each serial
-        /// from the lot it came in with, the rest from the oldest lots (SELL011 FIFO) or the newest
+        /// from the lot it came in with, the rest from the oldest lots (SELL003 FIFO) or the newest
         /// (LIFO) usable on the sale date, each lot taken into SellStock at its buy price with the
         /// sale price before VAT from SellTemp; what no lot covers (negative stock allowed) becomes
         /// a BillType 5 Stock row under the sale number, which a later buy settles. Points go to
@@ -389,7 +389,7 @@ namespace ZenviTra
             }
 
             // The rest without serials, from the lots usable on the sale date: oldest first with
-            // SELL011 = 0 (FIFO), newest first otherwise.
+            // SELL003 = 0 (FIFO), newest first otherwise.
             foreach (KeyValuePair<long, decimal> kv in dicLeft)
             {
                 long lPN = kv.Key;
