@@ -125,6 +125,10 @@ public class SellSaveTests
             f.cbCompany.SelectedIndex = 1;
             Call(f, "AddPNToPreSellD", 7L, 2m, null);
             Call(f, "SaveSellBill");
+            // the next bill, Zen picked again as a user picks it: Zen's tax and the next number of its run
+            f.cbCompany.SelectedIndex = 1;
+            Call(f, "AddPNToPreSellD", 7L, 1m, null);
+            Call(f, "SaveSellBill");
             // the next bill with no company, auto invoice ticked: the branch's run
             f.cbCompany.SelectedIndex = 0;
             C<CheckBox>(f, "cbAutoInvoice").Checked = true;
@@ -135,8 +139,9 @@ public class SellSaveTests
         Assert.Equal(2, iCompanyRuns);
         string strYear = DateTime.Now.ToString("yy");
         Assert.Equal("1 ZEN" + strYear + "0000001 7.0000", Scalar(myClass, "SELECT CAST(CompanyID AS varchar(9)) + ' ' + BillNumber + ' ' + CAST(PercentVat AS varchar) FROM Sell WHERE SellNumber = 1"));
-        Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT NextNumber FROM BillNumberRunCompany WHERE BillType = 1 AND CompanyID = 1")));
-        Assert.Equal("- " + strYear + "0000001", Scalar(myClass, "SELECT COALESCE(CAST(CompanyID AS varchar(9)), '-') + ' ' + BillNumber FROM Sell WHERE SellNumber = 2"));
+        Assert.Equal("1 ZEN" + strYear + "0000002 3.5000", Scalar(myClass, "SELECT CAST(CompanyID AS varchar(9)) + ' ' + BillNumber + ' ' + CAST(PriceVat AS varchar) FROM Sell WHERE SellNumber = 2"));
+        Assert.Equal(3, Convert.ToInt32(Scalar(myClass, "SELECT NextNumber FROM BillNumberRunCompany WHERE BillType = 1 AND CompanyID = 1")));
+        Assert.Equal("- " + strYear + "0000001", Scalar(myClass, "SELECT COALESCE(CAST(CompanyID AS varchar(9)), '-') + ' ' + BillNumber FROM Sell WHERE SellNumber = 3"));
         Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT NextNumber FROM BillNumberRun WHERE BillType = 1 AND BranchNumber = 1")));
     }
 }

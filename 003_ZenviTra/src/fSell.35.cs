@@ -838,11 +838,15 @@ namespace ZenviTra
             m_dPointUse = 0;
             lbPointUse.Text = "0";
             lbDCPoint.Text = "0";
-            // The next bill starts with the customer and the tax of a new one, as Load starts it.
+            // The next bill starts with the customer, the tax and the company of a new one, as Load
+            // starts it; the company's settings are applied even when the list's value stays.
             lCustomerNumber = 1;
             GetCustomerData(lCustomerNumber);
             cbHaveTax.SelectedIndex = iSellHaveTax;
             cbVatType.SelectedIndex = iSellTaxStatus;
+            DataRow[] FoundRows = CompanyDataSet.Tables["Company"].Select("ID = " + myClass.m_lSellDefaultCompanyID.ToString());
+            cbCompany.SelectedValue = FoundRows.Length != 0 ? (int)myClass.m_lSellDefaultCompanyID : 0;
+            cbCompany_SelectedIndexChanged(cbCompany, EventArgs.Empty);
             bIsSave = false;
             m_dtSellStartTime = DateTime.Now;
             CalculateSumMoney();
