@@ -158,13 +158,16 @@ namespace ZenviTra
                 command.ExecuteNonQuery();
                 // A new company gets its numbering rows in the same save, one per company bill
                 // type, starting as a new branch's BillNumberRun rows do (fBranchEdit).
-                command.Parameters.AddWithValue("@BillType", 0);
-                for (int iI = 1; iI <= myClass.m_lBillNumberRunCompanyMaxBillType && iMode == 0; iI++)
+                if (iMode == 0)
                 {
-                    command.Parameters["@BillType"].Value = iI;
                     command.CommandText = "INSERT INTO BillNumberRunCompany(BillType,CompanyID,ResetMode,BillYear,BillMonth,BillDay,Prefix,IncludeCompany,IncludeYear,IncludeMonth,IncludeDay,NumDigit,NextNumber,CONumber,UONumber,CTime,UTime)" +
                         " VALUES(@BillType,@ID,1,GetDate(),MONTH(GetDate()),DAY(GetDate()),NULL,0,1,0,0,7,1,@LoginONumber,@LoginONumber,GetDate(),GetDate())";
-                    command.ExecuteNonQuery();
+                    command.Parameters.AddWithValue("@BillType", 0);
+                    for (int iI = 1; iI <= myClass.m_lBillNumberRunCompanyMaxBillType; iI++)
+                    {
+                        command.Parameters["@BillType"].Value = iI;
+                        command.ExecuteNonQuery();
+                    }
                 }
                 command.Transaction.Commit();
             }
