@@ -53,8 +53,8 @@ namespace DataTransmission
                         {
                             vLastPath = vLastPath + DataSourceIn[x].ToString();
                         }
-                        // The downloaded text is used as the address exactly as it was received.
-                        DataSourceOut = vIP + vLastPath;
+                        // The downloaded text is used as the address with surrounding whitespace removed.
+                        DataSourceOut = vIP.Trim() + vLastPath;
                     }
                 }
                 else if (cbUseEmergencyDDNS.Checked && Mode == 0)

@@ -502,7 +502,7 @@ namespace ZenviTra
 
 
                 // ต่อ Address
-                strIPAndPort1 = strGetIPAddress + strGetPortHostname;
+                strIPAndPort1 = strGetIPAddress.Trim() + strGetPortHostname;
             }
 
             // Get ค่าไม่ได้ แจ้ง error

@@ -99,7 +99,7 @@ namespace ZenviTraUpdate
                     LastPosDasharray++;
                 }
 
-                FinalIP = HtmIP + FinalIP;
+                FinalIP = HtmIP.Trim() + FinalIP;
             }
 
             if (!FoundIP)
