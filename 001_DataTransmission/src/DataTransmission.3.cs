@@ -1676,17 +1676,17 @@ namespace DataTransmission
 						// Update StockExpire and SellStock
 						if(bIsError == true)
 						{
+							if(bIsClientSNUse == true)
+							{
+								// dtExpire is shared by every sale in the loop, so it is
+								// emptied here. Without this, one sale's lot rows would be
+								// written under the next sale's number.
+								dtExpire.Tables["Expire"].Rows.Clear();
+							}
 							// Stock, lots, profit, drawer, card and points are posted only for an
 							// unedited sale.
 							if(lIsEdit == 0)
 							{
-								if(bIsClientSNUse == true)
-								{
-									// dtExpire is shared by every sale in the loop, so it is
-									// emptied here. Without this, one sale's lot rows would be
-									// written under the next sale's number.
-									dtExpire.Tables["Expire"].Rows.Clear();
-								}
 							
 								for(iStockRow=0;iStockRow<bgMySellTemp.Length && bIsError == true;iStockRow++)
 								{
@@ -1707,72 +1707,80 @@ namespace DataTransmission
 
 										dRemainNumber = dNumber;
 
-										SqlCmdServer.CommandText = "SELECT StockExpire.Expire,RTRIM(StockExpire.LotNumber) AS 'LotNumber',StockExpire.Number FROM StockExpire " +
-											" WHERE StockExpire.BranchNumber = " + lBranchNumber.ToString() +
-											" AND StockExpire.PN = " + lPN.ToString() +
-											" ORDER BY Expire ASC, LotNumber ASC";
-
-										DataAdapter = new SqlDataAdapter();
-										DataAdapter.SelectCommand = SqlCmdServer;
-										dsStockExpire.Clear();
-										DataAdapter.Fill(dsStockExpire, "StockExpire");
-										DataAdapter.Dispose();
-
-										for(iStockExpireRow=0; iStockExpireRow < dsStockExpire.Tables["StockExpire"].Rows.Count; iStockExpireRow++)
+										try
 										{
-											dtLotExpire = Convert.ToDateTime(dsStockExpire.Tables["StockExpire"].Rows[iStockExpireRow]["Expire"]);
-											sLotNumber = Convert.ToString(dsStockExpire.Tables["StockExpire"].Rows[iStockExpireRow]["LotNumber"]).TrimEnd();
-											dLotNumber = Convert.ToDecimal(dsStockExpire.Tables["StockExpire"].Rows[iStockExpireRow]["Number"]);
+											SqlCmdServer.CommandText = "SELECT StockExpire.Expire,RTRIM(StockExpire.LotNumber) AS 'LotNumber',StockExpire.Number FROM StockExpire " +
+												" WHERE StockExpire.BranchNumber = " + lBranchNumber.ToString() +
+												" AND StockExpire.PN = " + lPN.ToString() +
+												" ORDER BY Expire ASC, LotNumber ASC";
 
-											// Takes lots oldest expiry first. A lot no larger than
-											// the quantity still needed is deleted whole;
-											// otherwise only the remainder is written back. For
-											// example, needing 7 from lots of 5 and 4 deletes the
-											// first lot, sets the second to 2, and records uses of
-											// 5 and 2.
-											if(dRemainNumber >= dLotNumber)
+											DataAdapter = new SqlDataAdapter();
+											DataAdapter.SelectCommand = SqlCmdServer;
+											dsStockExpire.Clear();
+											DataAdapter.Fill(dsStockExpire, "StockExpire");
+											DataAdapter.Dispose();
+
+											for(iStockExpireRow=0; iStockExpireRow < dsStockExpire.Tables["StockExpire"].Rows.Count; iStockExpireRow++)
 											{
-												// Use whole lot
-												SqlCmdServer.CommandText = "DELETE FROM StockExpire " +
-													" WHERE StockExpire.BranchNumber = " + lBranchNumber.ToString() +
-													" AND StockExpire.PN = " + lPN.ToString() +
-													" AND StockExpire.Expire = '" + dtLotExpire.Month + "-" + dtLotExpire.Day + "-" + dtLotExpire.Year + "'" +
-													" AND StockExpire.LotNumber = N'" + sLotNumber.Replace("'", "''") + "'";
-												SqlCmdServer.ExecuteNonQuery();
+												dtLotExpire = Convert.ToDateTime(dsStockExpire.Tables["StockExpire"].Rows[iStockExpireRow]["Expire"]);
+												sLotNumber = Convert.ToString(dsStockExpire.Tables["StockExpire"].Rows[iStockExpireRow]["LotNumber"]).TrimEnd();
+												dLotNumber = Convert.ToDecimal(dsStockExpire.Tables["StockExpire"].Rows[iStockExpireRow]["Number"]);
 
-												dUseNumber = dLotNumber;
-												dRemainNumber = dRemainNumber - dLotNumber;
+												// Takes lots oldest expiry first. A lot no larger than
+												// the quantity still needed is deleted whole;
+												// otherwise only the remainder is written back. For
+												// example, needing 7 from lots of 5 and 4 deletes the
+												// first lot, sets the second to 2, and records uses of
+												// 5 and 2.
+												if(dRemainNumber >= dLotNumber)
+												{
+													// Use whole lot
+													SqlCmdServer.CommandText = "DELETE FROM StockExpire " +
+														" WHERE StockExpire.BranchNumber = " + lBranchNumber.ToString() +
+														" AND StockExpire.PN = " + lPN.ToString() +
+														" AND StockExpire.Expire = '" + dtLotExpire.Month + "-" + dtLotExpire.Day + "-" + dtLotExpire.Year + "'" +
+														" AND StockExpire.LotNumber = N'" + sLotNumber.Replace("'", "''") + "'";
+													SqlCmdServer.ExecuteNonQuery();
+
+													dUseNumber = dLotNumber;
+													dRemainNumber = dRemainNumber - dLotNumber;
+												}
+												else
+												{
+													// Use part of lot
+													dLotNumber = dLotNumber - dRemainNumber;
+
+													SqlCmdServer.CommandText = "UPDATE StockExpire SET Number = " + dLotNumber.ToString(GetDecimalPlacesFormatString(lUse)) +
+														" WHERE StockExpire.BranchNumber = " + lBranchNumber.ToString() +
+														" AND StockExpire.PN = " + lPN.ToString() +
+														" AND StockExpire.Expire = '" + dtLotExpire.Month + "-" + dtLotExpire.Day + "-" + dtLotExpire.Year + "'" +
+														" AND StockExpire.LotNumber = N'" + sLotNumber.Replace("'", "''") + "'";
+													SqlCmdServer.ExecuteNonQuery();
+
+													dUseNumber = dRemainNumber;
+													dRemainNumber = 0;
+												}
+
+												if(dUseNumber > 0)
+												{
+													// Records the lot used against this sale in
+													// dtExpire. Those rows are written to server
+													// SellExpire after all products are done.
+													AutoInsertExpireDataSet(lPN, dtLotExpire, sLotNumber, dUseNumber, dtSellD, lSellNumber, dtExpire, lUse);
+												}
+
+												if(dRemainNumber == 0)
+												{
+													// Sets the row index to the row count to end the lot
+													// loop once the whole quantity is covered.
+													iStockExpireRow = dsStockExpire.Tables["StockExpire"].Rows.Count;
+												}
 											}
-											else
-											{
-												// Use part of lot
-												dLotNumber = dLotNumber - dRemainNumber;
-
-												SqlCmdServer.CommandText = "UPDATE StockExpire SET Number = " + dLotNumber.ToString(GetDecimalPlacesFormatString(lUse)) +
-													" WHERE StockExpire.BranchNumber = " + lBranchNumber.ToString() +
-													" AND StockExpire.PN = " + lPN.ToString() +
-													" AND StockExpire.Expire = '" + dtLotExpire.Month + "-" + dtLotExpire.Day + "-" + dtLotExpire.Year + "'" +
-													" AND StockExpire.LotNumber = N'" + sLotNumber.Replace("'", "''") + "'";
-												SqlCmdServer.ExecuteNonQuery();
-
-												dUseNumber = dRemainNumber;
-												dRemainNumber = 0;
-											}
-
-											if(dUseNumber > 0)
-											{
-												// Records the lot used against this sale in
-												// dtExpire. Those rows are written to server
-												// SellExpire after all products are done.
-												AutoInsertExpireDataSet(lPN, dtLotExpire, sLotNumber, dUseNumber, dtSellD, lSellNumber, dtExpire, lUse);
-											}
-
-											if(dRemainNumber == 0)
-											{
-												// Sets the row index to the row count to end the lot
-												// loop once the whole quantity is covered.
-												iStockExpireRow = dsStockExpire.Tables["StockExpire"].Rows.Count;
-											}
+										}
+										catch(Exception Ex)
+										{
+											bIsError = false;
+											sErr = "Error while update Server StockExpire\n\n" + Ex.Message;
 										}
 									}
 
