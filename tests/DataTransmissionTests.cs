@@ -105,6 +105,13 @@ public class DataTransmissionTests : IDisposable
         Assert.Equal(0, Convert.ToInt32(Scalar(strClient, "SELECT COUNT(*) FROM Sell")));
         Assert.Equal("OFF-1", Convert.ToString(Scalar(strServer, "SELECT BillNumber FROM Sell WHERE BranchNumber = 1")).TrimEnd());
         Assert.Equal(1, Convert.ToInt32(Scalar(strServer, "SELECT COUNT(*) FROM SellD WHERE BranchNumber = 1")));
+
+        // the sale cancelled on the server puts its 2 back on a sold-out lot (Stock row holding 0), in that one row
+        Insert(strServer, "Stock", "BranchNumber,BillType,BillNumber,PN,NumberNS,NumberS,Number,BuyPrice,PercentVat,CanUseTime", 1, 1, 9, 1, 0m, 0m, 0m, 50m, 7m, DateTime.Now);
+        Insert(strServer, "SellStock", "BranchNumber,SellNumber,BillType,BillNumber,PN,Number,BuyPrice,BuyPercentVat,SellPrice,SellPercentVat,CanUseTime", 1, Scalar(strServer, "SELECT SellNumber FROM Sell"), 1, 9, 1, 2m, 50m, 7m, 100m, 7m, DateTime.Now);
+        using (SqlConnection connServer = Open(strServer))
+            Call(f, "DeleteSellServer", connServer.CreateCommand(), 1L, Convert.ToInt64(Scalar(strServer, "SELECT SellNumber FROM Sell")), 1L);
+        Assert.Equal(2m, Convert.ToDecimal(Scalar(strServer, "SELECT SUM(Number) FROM Stock WHERE BillType = 1 AND BillNumber = 9")));
     }
 
     [Fact]

@@ -188,9 +188,10 @@ namespace DataTransmission
                 dPercentVat = Convert.ToDecimal(dsSellStock.Tables["SellStock"].Rows[i]["BuyPercentVat"]);
                 dtCanUseTime = Convert.ToDateTime(dsSellStock.Tables["SellStock"].Rows[i]["CanUseTime"]);
 
-                // Reset for every item so that a missing Stock row reads as zero and takes the
-                // insert branch.
+                // Reset for every item so that a missing Stock row reads as zero and is not
+                // marked as found.
                 dStockNumber = 0;
+                bFound = false;
                 myCommandIn.CommandText = "SELECT Number FROM Stock WHERE BranchNumber=" + BranchNumberIn + " AND BillType=" + lBillType + " AND BillNumber=" + lBillNumber + " AND PN=" + lPN;
 
                 myReaderSell = myCommandIn.ExecuteReader();
@@ -198,12 +199,13 @@ namespace DataTransmission
                 if (myReaderSell.Read())
                 {
                     dStockNumber = Convert.ToDecimal(myReaderSell.GetDecimal(0).ToString());
+                    bFound = true;
                 }
                 myReaderSell.Close();
 
-                // A Stock row holding exactly zero is also treated as missing, so the insert runs;
-                // if a zero row already exists for the same key, this insert adds a second row.
-                if (dStockNumber == 0)
+                // Only a missing Stock row takes the insert; a row holding zero is updated like
+                // any other existing row.
+                if (!bFound)
                 {
                     // NumberNS and NumberS start at 0 here and are filled in by the split update
                     // further down.

@@ -266,7 +266,8 @@ namespace ZenviTra
 
                             cm.CommandText = "SELECT Number FROM Stock WHERE BranchNumber=" + BranchNumberIn.ToString() + " AND BillType=" + l.ToString() + " AND BillNumber=" + j.ToString() + " AND PN=" + PN.ToString();
                             dr = cm.ExecuteReader();
-                            if (dr.Read() == true)
+                            bool bStockFound = dr.Read();
+                            if (bStockFound == true)
                             {
                                 // The quantity on hand is rounded through the configured
                                 // decimal-places format before it is compared and added.
@@ -274,10 +275,10 @@ namespace ZenviTra
                             }
                             dr.Close();
 
-                            // A current quantity of exactly 0 is handled the same way as a missing
-                            // row and takes the INSERT branch. The inserted row starts with
-                            // NumberNS and NumberS at 0; both are set a few lines below.
-                            if (StockNumber == 0)
+                            // Only a missing row takes the INSERT branch; a row holding 0 is
+                            // updated. The inserted row starts with NumberNS and NumberS at 0;
+                            // both are set a few lines below.
+                            if (bStockFound == false)
                             {
                                 cm.CommandText = "INSERT INTO Stock(BranchNumber,BillType,BillNumber,PN,NumberNS,NumberS,Number,BuyPrice,PercentVat,CanUseTime) VALUES(" + BranchNumberIn.ToString() + "," + l.ToString() + "," + j.ToString() + "," + PN.ToString() + ",0,0," + dNumber.ToString(myClass.GetDecimalPlacesFormatString()) + "," + BuyPrice.ToString(myClass.GetDecimalPlacesFormatString()) + "," + BuyVat.ToString(myClass.GetDecimalPlacesFormatString()) + ",'" + dtCanUse.Month.ToString() + "-" + dtCanUse.Day.ToString() + "-" + dtCanUse.Year.ToString() + "')";
                                 cm.ExecuteNonQuery();
