@@ -137,7 +137,7 @@ namespace DataTransmission
 			ErrorMessage = "";
 			try 
 			{
-				fileRead = new System.IO.FileStream(m_strFenvoNixServerDataSourceFileName, System.IO.FileMode.Open);					
+				fileRead = new System.IO.FileStream(m_strFenvoNixServerDataSourceFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);					
 				System.IO.BinaryReader binReader = new System.IO.BinaryReader(fileRead);
 				Index = 0;
 				while (!(binReader.BaseStream.Position == binReader.BaseStream.Length))

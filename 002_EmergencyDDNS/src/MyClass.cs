@@ -68,7 +68,7 @@ namespace EmergencyDDNS
             try
             {
 
-                fs = new FileStream(m_strFenvoNixServerDataSourceFileName, FileMode.Open);
+                fs = new FileStream(m_strFenvoNixServerDataSourceFileName, FileMode.Open, FileAccess.Read);
 
                 BinaryReader br = new BinaryReader(fs);
                 i = 0;

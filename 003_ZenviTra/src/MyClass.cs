@@ -501,7 +501,7 @@ namespace ZenviTra
                 // The file name has no directory, so the file is opened relative to the current
                 // working directory, not ZenviTraPath. FileMode.Open throws if the file is
                 // missing, and the catch turns that into a false result.
-                Input = new FileStream(m_strFenvoNixServerDataSourceFileName, FileMode.Open);
+                Input = new FileStream(m_strFenvoNixServerDataSourceFileName, FileMode.Open, FileAccess.Read);
                 BinaryReader Reader = new BinaryReader(Input);
                 iPosition = 0;
                 // The loop reads four bytes at a time until the stream ends. If the file length is
