@@ -2950,6 +2950,7 @@ namespace ZenviTra
             // width of 280 units, XC of 2, a widest bracketed serial of 100 px and a gap of 15
             // units (30 px) give 560 / 130 = 4 per line.
             iMaxSNPerLine = (int)(LineTextWidth * XC / (fMaxSNWidth + (iSNGapWidth * XC)));
+            if (iMaxSNPerLine < 1) { iMaxSNPerLine = 1; }
 
             // Walks only the top-level lines selected in GetBuyData. Set members are reached
             // through their parent.

@@ -1505,7 +1505,7 @@ namespace ZenviTra
                 }
                 // Serial numbers per line is the available width divided by the widest serial
                 // number plus the gap. For example, 705 units × 1.0 scale / (60 + 15) gives 9.
-                iMaxSNPerLine = (int)(iModParagraphWidth * fPageResizeWidth / (fNSWidth + iSNGapWidth * fPageResizeWidth));
+                iMaxSNPerLine = Math.Max(1, (int)(iModParagraphWidth * fPageResizeWidth / (fNSWidth + iSNGapWidth * fPageResizeWidth)));
 
                 for (int i = 0; i < CNCustomerDPrintDataSet.Tables["CNCustomerD"].Rows.Count; i++)
                 {
@@ -2555,7 +2555,7 @@ namespace ZenviTra
                 {
                     fNSWidth = 1.0F;
                 }
-                iMaxSNPerLine = (int)(iModParagraphWidth * fPageResizeWidth / (fNSWidth + iSNGapWidth * fPageResizeWidth));
+                iMaxSNPerLine = Math.Max(1, (int)(iModParagraphWidth * fPageResizeWidth / (fNSWidth + iSNGapWidth * fPageResizeWidth)));
 
                 for (int i = 0; i < CNCustomerDPrintDataSet.Tables["CNCustomerD"].Rows.Count; i++)
                 {

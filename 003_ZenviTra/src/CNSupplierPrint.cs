@@ -1234,9 +1234,8 @@ namespace ZenviTra
 				}
 				// Serial numbers that fit on one line across the free width of the name area, each
 				// widened by the gap. Example: iSNWidth 735, fraction 1.0, widest SN 80, gap 15
-				// gives 735 / 95 = 7 per line. If the result is 0, every serial number goes on a
-				// line of its own, and the drawing code then divides by zero.
-				iMaxSNPerLine = (int)(iSNWidth * iWidthFractor / (fMaxSNWidth + iSNGapWidth * iWidthFractor));
+				// gives 735 / 95 = 7 per line, and never fewer than 1.
+				iMaxSNPerLine = Math.Max(1, (int)(iSNWidth * iWidthFractor / (fMaxSNWidth + iSNGapWidth * iWidthFractor)));
 
 				//Order per Page
 				for (int iCount1 = 0 ; iCount1 < CNSupplierDPrintDataSet.Tables["CNSupplierD"].Rows.Count ; iCount1 ++)
@@ -2274,9 +2273,8 @@ namespace ZenviTra
 				{
 					fMaxSNWidth = 1;
 				}
-				// Same rule as on the 9 x 5.5 form. A result of 0 puts one serial number per line
-				// and leaves the slot division below with a zero divisor.
-				iMaxSNPerLine = (int)(iSNWidth * iWidthFractor / (fMaxSNWidth + iSNGapWidth * iWidthFractor));
+				// Same rule as on the 9 x 5.5 form.
+				iMaxSNPerLine = Math.Max(1, (int)(iSNWidth * iWidthFractor / (fMaxSNWidth + iSNGapWidth * iWidthFractor)));
 
 				//Order per Page
 				for (int iCount1 = 0 ; iCount1 < CNSupplierDPrintDataSet.Tables["CNSupplierD"].Rows.Count ; iCount1 ++)

@@ -716,7 +716,7 @@ namespace ZenviTra
                 // Number of serial-number slots per line. For example, 565 units at a factor of
                 // 1.0, with the widest serial 80 and a gap of 15, gives 565 / (80 + 15) = 5.9,
                 // truncated to 5.
-                iMaxSNPerLine = (int)((iColumnPNWidth * fSheetWidth) / (fSerialNumberPrintWidth + (iSNGapWidth * fSheetWidth)));
+                iMaxSNPerLine = Math.Max(1, (int)((iColumnPNWidth * fSheetWidth) / (fSerialNumberPrintWidth + (iSNGapWidth * fSheetWidth))));
 
                 for (int iProduce = 0; iProduce < FinishProductDataSet.Tables["FinishProduct"].Rows.Count; iProduce++)
                 {
@@ -1619,7 +1619,7 @@ namespace ZenviTra
                     fSerialNumberPrintWidth = 1;
                 }
 
-                iMaxSNPerLine = (int)((iColumnPNWidth * fSheetWidth) / (fSerialNumberPrintWidth + (iSNGapWidth * fSheetWidth)));
+                iMaxSNPerLine = Math.Max(1, (int)((iColumnPNWidth * fSheetWidth) / (fSerialNumberPrintWidth + (iSNGapWidth * fSheetWidth))));
 
                 for (int iProduce = 0; iProduce < FinishProductDataSet.Tables["FinishProduct"].Rows.Count; iProduce++)
                 {

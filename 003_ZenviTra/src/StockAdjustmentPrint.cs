@@ -537,7 +537,7 @@ namespace ZenviTra
                     }
                 }
                 // iMaxSerialNumberCanPrintPerLine
-                iMaxSNPerLine = (int)((iTotalWidth * fCanvas_Width) / (fSNHeight + (iSNGapWidth * fCanvas_Width)));
+                iMaxSNPerLine = Math.Max(1, (int)((iTotalWidth * fCanvas_Width) / (fSNHeight + (iSNGapWidth * fCanvas_Width))));
 
                 // PrintDataSet.Tables["Print"]
                 for (int iCount = 0; iCount < drStockAdjustDRow.Length; iCount++)
@@ -1154,7 +1154,7 @@ namespace ZenviTra
                     }
                 }
                 // iMaxSerialNumberCanPrintPerLine
-                iMaxSNPerLine = (int)((iTotalWidth * fCanvas_Width) / (fSNHeight + (iSNGapWidth * fCanvas_Width)));
+                iMaxSNPerLine = Math.Max(1, (int)((iTotalWidth * fCanvas_Width) / (fSNHeight + (iSNGapWidth * fCanvas_Width))));
 
                 // PrintDataSet.Tables["Print"]
                 for (int iCount = 0; iCount < drStockAdjustDRow.Length; iCount++)

@@ -226,7 +226,7 @@ namespace ZenviTra
                 // This is how many serial numbers fit across one line: the printable width divided
                 // by the widest serial number plus the gap. For example, with fKewX 1, a widest SN
                 // of 95 and a gap of 10, 860 / 105 gives 8 per line.
-                iMaxSNPerLine = (int)(iPrintMaxWidth * fKewX / (fMaxWidth + (iSNGapWidth * fKewX)));
+                iMaxSNPerLine = Math.Max(1, (int)(iPrintMaxWidth * fKewX / (fMaxWidth + (iSNGapWidth * fKewX))));
                 
 
                 #region Create Print DataSet

@@ -77,7 +77,7 @@ namespace ZenviTra
       // Number of serials that fit on one line is the printable width divided by the widest serial
       // plus the gap. For example, with a scale of 1, a widest serial of 100 and a gap of 20, 860
       // / 120 gives 7 per line.
-      this.iMaxSNPerLine = (int)(NC * k11S / (SNLength + this.iSNGapWidth * k11S));
+      this.iMaxSNPerLine = Math.Max(1, (int)(NC * k11S / (SNLength + this.iSNGapWidth * k11S)));
 
       //Calculate SN Per Line End
 

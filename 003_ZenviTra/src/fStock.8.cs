@@ -102,7 +102,7 @@ namespace ZenviTra
                 // by the widest serial plus a scaled gap. For example, with a factor of 1, a
                 // widest serial of 100 and a gap of 20, this is 860 / 120 = 7. The int cast drops
                 // the fraction.
-                iMaxSNPerLine = (int)(iPageWidth * fResizeFactorWidth / (fMaxSNWidth + iSNGapWidth * fResizeFactorWidth));
+                iMaxSNPerLine = Math.Max(1, (int)(iPageWidth * fResizeFactorWidth / (fMaxSNWidth + iSNGapWidth * fResizeFactorWidth)));
                 #endregion
 
                 iItem = 0;

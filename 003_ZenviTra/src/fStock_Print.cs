@@ -103,7 +103,7 @@ namespace ZenviTra
                 // example, with fX = 1, a widest serial of 80 and a gap of 20, 860 / 100 gives 8
                 // per line. The result is kept in a field because the serial drawing below reads
                 // it on later pages.
-                iMaxSNPerLine = (int)((lLinePrintWidth * fX) / (fProductNameLine + (iSNGapWidth * fX)));
+                iMaxSNPerLine = Math.Max(1, (int)((lLinePrintWidth * fX) / (fProductNameLine + (iSNGapWidth * fX))));
 
                 lItem = 0;
                 for (int i = 0; i < dtGStock.RowCount; i++)
