@@ -1690,7 +1690,7 @@ namespace ZenviTra
             if (iCountTablePage != 0)
             {
                 lCountMainPage = PrintDataSet.Tables["Print"].Rows.Count / iCountTablePage;
-                if ((PrintDataSet.Tables["Print"].Rows.Count % iCountTablePage) > 0)
+                if ((PrintDataSet.Tables["Print"].Rows.Count % iCountTablePage) > 0 || lCountMainPage == 0)
                 {
                     lCountMainPage = lCountMainPage + 1;
                 }
@@ -2729,7 +2729,7 @@ namespace ZenviTra
             if (iCountTablePage != 0)
             {
                 lCountMainPage = PrintDataSet.Tables["Print"].Rows.Count / iCountTablePage;
-                if ((PrintDataSet.Tables["Print"].Rows.Count % iCountTablePage) > 0)
+                if ((PrintDataSet.Tables["Print"].Rows.Count % iCountTablePage) > 0 || lCountMainPage == 0)
                 {
                     lCountMainPage = lCountMainPage + 1;
                 }

@@ -1422,10 +1422,9 @@ namespace ZenviTra
 			if (lrowpage != 0)
 			{
 				// Page count is the ceiling of rows / rows per page. Example: 23 rows at 10 per
-				// page gives 2 + 1 = 3 pages. With zero rows it stays 0, so the last-page totals
-				// test (iCountPage == lpage) never matches and no totals are printed.
+				// page gives 2 + 1 = 3 pages. Zero rows still make one page, which prints the totals.
 				lpage = (int)(PrintDataSet.Tables["Print"].Rows.Count / lrowpage);
-				if(PrintDataSet.Tables["Print"].Rows.Count % lrowpage > 0)
+				if(PrintDataSet.Tables["Print"].Rows.Count % lrowpage > 0 || lpage == 0)
 				{
 					lpage ++;
 				}
@@ -2461,7 +2460,7 @@ namespace ZenviTra
 			{
 				// Example: 65 rows at 30 per page gives 2 + 1 = 3 pages.
 				lpage = (int)(PrintDataSet.Tables["Print"].Rows.Count / lrowpage);
-				if(PrintDataSet.Tables["Print"].Rows.Count % lrowpage > 0)
+				if(PrintDataSet.Tables["Print"].Rows.Count % lrowpage > 0 || lpage == 0)
 				{
 					lpage ++;
 				}
