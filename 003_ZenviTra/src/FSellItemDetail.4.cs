@@ -390,7 +390,7 @@ namespace ZenviTra
 				}
 				if (bPass==true)
 				{
-					if (fPCNCustomer.dtGProduct.RowCount > 0)
+					if (fPCNCustomer.dtGProduct.RowCount > 0 || cSN!="")
 					{						
 						// A line without a serial number may sit on the note only once per PN. A
 						// line with a serial number is blocked only when the same PN and SN pair
