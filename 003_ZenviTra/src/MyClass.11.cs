@@ -50,8 +50,10 @@ namespace ZenviTra
                     // the command carries the caller's transaction, SQL Server holds a lock on
                     // that row until commit. Other callers doing the same update wait here, before
                     // they read NextNumber.
-                    myCommandIn.CommandText = "UPDATE BillNumberRun SET BillType = 1 WHERE BranchNumber = 1 AND BillType = 1";
-                    myCommandIn.ExecuteNonQuery();
+                    SqlCommand lockCommand = new SqlCommand("UPDATE BillNumberRun SET BillType = @BillType WHERE BranchNumber = @BranchNumber AND BillType = @BillType", myCommandIn.Connection, myCommandIn.Transaction);
+                    lockCommand.Parameters.AddWithValue("@BillType", BillTypeIn);
+                    lockCommand.Parameters.AddWithValue("@BranchNumber", BranchNumberIn);
+                    lockCommand.ExecuteNonQuery();
                 }
                 catch (Exception Ex)
                 {
@@ -287,8 +289,10 @@ namespace ZenviTra
                     // Rewrites the company row's BillType with the same value. Inside the caller's
                     // transaction this locks the row, so concurrent numbering for that company
                     // waits here.
-                    myCommandIn.CommandText = "UPDATE BillNumberRunCompany SET BillType = 1 WHERE CompanyID = 1 AND BillType = 1";
-                    myCommandIn.ExecuteNonQuery();
+                    SqlCommand lockCommand = new SqlCommand("UPDATE BillNumberRunCompany SET BillType = @BillType WHERE CompanyID = @CompanyID AND BillType = @BillType", myCommandIn.Connection, myCommandIn.Transaction);
+                    lockCommand.Parameters.AddWithValue("@BillType", BillTypeIn);
+                    lockCommand.Parameters.AddWithValue("@CompanyID", CompanyIDIn);
+                    lockCommand.ExecuteNonQuery();
                 }
                 catch (Exception Ex)
                 {
