@@ -1160,6 +1160,7 @@ namespace ZenviTra
                 CorrectState = false;
                 ErrorMessage = ex.Message;
             }
+            MyConnection.Close();
             if (Loop1 == 0)
             {
                 m_bReturn = true;
