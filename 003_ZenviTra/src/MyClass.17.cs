@@ -115,7 +115,7 @@ namespace ZenviTra
 					// The version is spliced into the SQL text with three decimals, so a version
 					// of 1.5 is sent as 1.500. The 7 in the same row is the VAT percentage used as
 					// the default.
-					myCommand.CommandText = "INSERT INTO MainStatus(PercentVat,Version,MoneyPerPoint,CONumber,UONumber,CTime,UTime) VALUES(7," + m_dDatabaseVersion.ToString("#0.000") + ",0,1,1,GetDate(),GetDate())";
+					myCommand.CommandText = "INSERT INTO MainStatus(PercentVat,Version,MoneyPerPoint,CONumber,UONumber,CTime,UTime) VALUES(7," + m_dDatabaseVersion.ToString("#0.000", System.Globalization.CultureInfo.InvariantCulture) + ",0,1,1,GetDate(),GetDate())";
 					myCommand.ExecuteNonQuery();
 				}
 				catch (Exception Err)
