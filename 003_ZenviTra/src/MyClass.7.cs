@@ -515,9 +515,9 @@ namespace ZenviTra
 
 				if (strSubMoneyString1 != "")
 				{
-					// Assignment, not append, so a leading "-" put in StringIn above is lost
+					// Appended, so a leading "-" put in StringIn above is kept
 					// whenever the amount has seven or more integer digits.
-					StringIn = GetSubMoneyStringType0(strSubMoneyString1);
+					StringIn = StringIn + GetSubMoneyStringType0(strSubMoneyString1);
 					StringIn = StringIn + GetMoneyStringObjectText(m_lLangMoneyStringType, "1,000,000");
 				}
                 StringIn = StringIn + GetSubMoneyStringType0(strSubMoneyString2);
@@ -922,9 +922,9 @@ namespace ZenviTra
 
 				if (strSubMoneyString1 != "")
 				{
-					// Assignment drops a leading "-" for amounts of seven or more integer digits,
+					// Appended, so a leading "-" is kept for amounts of seven or more integer digits,
 					// as in the Thai version.
-					StringIn = GetSubMoneyStringType1(strSubMoneyString1);
+					StringIn = StringIn + GetSubMoneyStringType1(strSubMoneyString1);
 					StringIn = StringIn + " " + GetMoneyStringObjectText(m_lLangMoneyStringType, "1,000,000");
 				}
 				StringIn = StringIn + " " + GetSubMoneyStringType1(strSubMoneyString2);
