@@ -447,10 +447,9 @@ namespace ZenviTra
 
        public string StringToMoneyStringType0(string StringIn) 
 		{
-			// Thai reading of an amount string. Input must contain a '.'; the first loop scans
-			// until it finds one, so "123" without a point runs past the end and throws
-			// IndexOutOfRangeException. Commas are dropped, so "1,234.50" gives integer part
-			// "1234" and decimal part "50".
+			// Thai reading of an amount string. The integer part runs to the first '.' or the
+			// end, so "123" reads as a whole amount. Commas are dropped, so "1,234.50" gives
+			// integer part "1234" and decimal part "50".
 			int i, j;
 			string strIntPart="", strDecPart="", strPart="";
 			string strTemp="";
@@ -470,9 +469,7 @@ namespace ZenviTra
 
 			i = 0;
 			j = 0;
-			// Stops only on '.', never on end of string; callers must always pass a formatted
-			// value such as "0.00".
-			for (; strTemp[i]!='.'; i++)
+			for (; i < strTemp.Length && strTemp[i]!='.'; i++)
 			{
 				if (strTemp[i] != ',') strIntPart += strTemp[i];
 				j++;
@@ -527,9 +524,8 @@ namespace ZenviTra
 			StringIn = StringIn + GetMoneyStringObjectText(m_lLangMoneyStringType, "Currency");
 
 			strPart = "";
-			// An empty decimal part ("12.") makes ToInt32 throw FormatException, so the caller
-			// must always supply digits after the point.
-			if  (System.Convert.ToInt32(strDecPart) == 0)
+			// No digits after the point ("123", "12.") read as a whole amount.
+			if  ((strDecPart == "") || (System.Convert.ToInt32(strDecPart) == 0))
 			{
 				StringIn = StringIn + GetMoneyStringObjectText(m_lLangMoneyStringType, "LastWordForIntegerNumber");
 			}
@@ -859,8 +855,8 @@ namespace ZenviTra
 			return strLocalPart;
 		}
 		/// <summary>
-		/// English reading of an amount string. Same input rules as the Thai version: a '.' is
-		/// required and the integer part must fit Int32. Words are joined with spaces and the
+		/// English reading of an amount string. Same input rules as the Thai version: the '.' may
+		/// be left out and the integer part must fit Int32. Words are joined with spaces and the
 		/// result is trimmed.
 		/// </summary>
 		public string StringToMoneyStringType1(string StringIn) 
@@ -884,7 +880,7 @@ namespace ZenviTra
 
 			i = 0;
 			j = 0;
-			for (; strTemp[i]!='.'; i++)
+			for (; i < strTemp.Length && strTemp[i]!='.'; i++)
 			{
 				if (strTemp[i] != ',') strIntPart += strTemp[i];
 				j++;
@@ -935,7 +931,7 @@ namespace ZenviTra
 			// Unlike the Thai version, a zero fraction adds nothing. The fraction is read as
 			// "point" plus one word per digit, for example ".50" becomes point five zero after
 			// trimming and padding to two digits.
-			if  (System.Convert.ToInt32(strDecPart) != 0)
+			if  ((strDecPart != "") && (System.Convert.ToInt32(strDecPart) != 0))
 			{
 				StringIn = StringIn + " " + GetMoneyStringObjectText(m_lLangMoneyStringType, ".");
 

@@ -275,9 +275,9 @@ namespace ZenviTra
             }
             a = 0;
             ii = 0;
-            // The integer digits are read up to the first '.', so the input must contain a decimal
-            // point. Commas are dropped here, so "12,345,678.50" gives StringInt "12345678".
-            while (StringTemp1[a] != '.')
+            // The integer digits are read up to the first '.' or the end of the input. Commas are
+            // dropped here, so "12,345,678.50" gives StringInt "12345678".
+            while ((a < StringTemp1.Length) && (StringTemp1[a] != '.'))
             {
                 if (StringTemp1[a] != ',')
                 {
@@ -333,9 +333,9 @@ namespace ZenviTra
                 }
                 if (StringOneMillionUP != "")
                 {
-                    // This assignment replaces the "-" prefix set earlier, while the part below
-                    // one million is appended.
-                    StringIn = GetSubMoneyStringType2(StringOneMillionUP);
+                    // This is appended after any "-" prefix set earlier, and the part below
+                    // one million follows.
+                    StringIn += GetSubMoneyStringType2(StringOneMillionUP);
                     StringIn += GetMoneyStringObjectText(m_lLangMoneyStringType, "1,000,000");
                 }
                 StringIn += GetSubMoneyStringType2(StringDownOneMillion);
@@ -345,7 +345,7 @@ namespace ZenviTra
 
             // A decimal part of zero, such as ".00", ends with the word for whole amounts instead
             // of spelling the decimals.
-            if (Convert.ToInt32(StringDecimal) == 0)
+            if ((StringDecimal == "") || (Convert.ToInt32(StringDecimal) == 0))
             {
                 StringIn += GetMoneyStringObjectText(m_lLangMoneyStringType, "LastWordForIntegerNumber");
             }
