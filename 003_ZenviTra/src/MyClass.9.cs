@@ -1016,12 +1016,12 @@ namespace ZenviTra
                     // After overflowing the width, the line is moved back to the last space. If no
                     // space is found, the cut falls one character before the overflow. The loop's
                     // y++ then starts the next line after that point.
-                    while (StringIn[y] != ' ' && y > 0)
+                    while (StringIn[y] != ' ' && Temp.Length > 1)
                     {
                         Temp = Temp.Remove(Temp.Length - 1);
                         y--;
                     }
-                    if (!(y > 0))
+                    if (StringIn[y] != ' ')
                     {
                         y = Pos;
                         Temp = OldTemp;
@@ -1057,7 +1057,7 @@ namespace ZenviTra
             {
                 OldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
                 // Excel interop can fail under a non-en-US thread culture, so the culture is
-                // switched while the workbook is read. It is restored only on success.
+                // switched while the workbook is read. It is restored afterwards.
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
                 MyApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
                 MyWorkbooks = MyApp.Workbooks.Open(FileNameIn, 0, true, 5, "", "", true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
@@ -1075,6 +1075,7 @@ namespace ZenviTra
             }
             catch (Exception MyException)
             {
+                if (OldCulture != null) System.Threading.Thread.CurrentThread.CurrentCulture = OldCulture;
                 MessageBox.Show(MyException.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
 
@@ -1224,6 +1225,7 @@ namespace ZenviTra
             }
             catch (Exception MyException)
             {
+                if (OldCulture != null) System.Threading.Thread.CurrentThread.CurrentCulture = OldCulture;
                 MessageBox.Show(MyException.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
 
