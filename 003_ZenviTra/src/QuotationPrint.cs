@@ -365,10 +365,14 @@ namespace ZenviTra
                 iColumn = myReader.GetOrdinal("Fax");
                 if (!myReader.IsDBNull(iColumn))
                     sCustomerFax = myReader.GetString(iColumn).TrimEnd();
+                else
+                    sCustomerFax = "";
 
                 iColumn = myReader.GetOrdinal("TaxCode");
                 if (!myReader.IsDBNull(iColumn))
                     sCustomerTaxCode = myReader.GetString(iColumn).TrimEnd();
+                else
+                    sCustomerTaxCode = "";
             }
             myReader.Close();
             // A ContactID of 0 or NULL means the quotation has no particular contact, so the
@@ -3927,7 +3931,7 @@ namespace ZenviTra
 
                 // The name is broken into lines that fit the name column. The first line goes on
                 // the item row and the rest become LineType 9 rows.
-                iMeasuredLine = myClass.MeasureStringToLineStringArray(ev.Graphics, sName, FontTextInTable, XC * (m_iColumnNameWidth - 2), YC * 25, out sSplitString);
+                iMeasuredLine = myClass.MeasureStringToLineStringArray(ev.Graphics, sName, FontTextInTable, XC * (ColumnNameWidth - 2), YC * 25, out sSplitString);
 
                 dRow = PrintDataSet.Tables["Print"].NewRow();
                 dRow["LineType"] = 1;
@@ -3990,7 +3994,7 @@ namespace ZenviTra
                                 {
                                     sLNameComment = sLNameComment + sSplitProductComment[j][k].ToString();
                                     sMeasureSizeF = ev.Graphics.MeasureString(sLNameComment, FontTextInTable);
-                                    if (sMeasureSizeF.Width > ((ColumnNameWidth - iParagraphWidthTextUnderProduct) * XC))
+                                    if ((sMeasureSizeF.Width > ((ColumnNameWidth - iParagraphWidthTextUnderProduct) * XC)) && (sLNameComment.Length > 1))
                                     {
                                         sLNameComment = sLNameComment.Remove(sLNameComment.Length - 1);
                                         dRow = PrintDataSet.Tables["Print"].NewRow();
@@ -4090,7 +4094,7 @@ namespace ZenviTra
                         {
                             sString = sString + sProductSetDetail[j].ToString();
                             sMeasureSizeF = ev.Graphics.MeasureString(sString, FontTextInTable);
-                            if (sMeasureSizeF.Width > (LineTextWidth * XC))
+                            if ((sMeasureSizeF.Width > (LineTextWidth * XC)) && (sString.Length > 1))
                             {
                                 sString = sString.Remove(sString.Length - 1);
                                 dRow = PrintDataSet.Tables["Print"].NewRow();

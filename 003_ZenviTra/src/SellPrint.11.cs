@@ -392,7 +392,7 @@ namespace ZenviTra
                                 {
                                     sProductCommentLine += sParaTemp2[i2][i3].ToString();
                                     Size = ev.Graphics.MeasureString(sProductCommentLine, FontTextInTable);
-                                    if (Size.Width > (ColumnNameWidth - iParagraphWidthTextUnderProduct) * XC)
+                                    if (Size.Width > (ColumnNameWidth - iParagraphWidthTextUnderProduct) * XC && sProductCommentLine.Length > 1)
                                     {
                                         sProductCommentLine = sProductCommentLine.Remove(sProductCommentLine.Length - 1);
                                         NewRow = PrintDataSet.Tables["Print"].NewRow();

@@ -517,7 +517,7 @@ namespace ZenviTra
                                     {
                                         strCommentLine = strCommentLine + strCommentLines[j][iChar].ToString();
                                         f = ev.Graphics.MeasureString(strCommentLine, fFontProductName);
-                                        if (f.Width > (iProductNameWidth - iParagraphWidthTextUnderProduct) * k)
+                                        if (f.Width > (iProductNameWidth - iParagraphWidthTextUnderProduct) * k && strCommentLine.Length > 1)
                                         {
                                             strCommentLine = strCommentLine.Remove(strCommentLine.Length - 1);
                                             PrintDataSet.Tables["Print"].Rows.Add(NewPrintTextRow(10, strCommentLine));
