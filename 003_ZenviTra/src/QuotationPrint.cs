@@ -3597,7 +3597,8 @@ namespace ZenviTra
 
         /// <summary>
         /// Returns the layout of the named form field from PrintFormD. If there is no row, it
-        /// returns zeros, the AngsanaUPC font, size 0 and ShowOrHide 1, so the field stays hidden.
+        /// returns zeros, the AngsanaUPC font, size 1 (a Font of size 0 throws) and ShowOrHide 1,
+        /// so the field stays hidden.
         /// </summary>
         private void GetPositionBlock(string PosName, out int PosX, out int PosY, out int PosWidth, out int PosHeight, out int GapHeight, out int MaxLine, out string FontName, out int FontSize, out int ShowOrHide)
         {
@@ -3610,7 +3611,7 @@ namespace ZenviTra
             GapHeight = 0;
             MaxLine = 0;
             FontName = "AngsanaUPC";
-            FontSize = 0;
+            FontSize = 1;
             ShowOrHide = 1;
 
             // PosName is put directly into the filter expression, so a name containing a quote

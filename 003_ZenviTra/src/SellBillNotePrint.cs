@@ -2552,10 +2552,10 @@ namespace ZenviTra
 			GapHeight = 0;
 			MaxLine = 0;
 			FontName = "AngsanaUPC";
-			FontSize = 0;
+			FontSize = 1;
 			// 1 means hidden, because callers draw only when ShowOrHide is 0. A block missing from
 			// PrintFormD is therefore never drawn. Its Font is still built from the default name
-			// and size 0, so that must not fail where the block is absent.
+			// and size, so the default size is a valid positive value.
 			ShowOrHide = 1;
 
 			// The filter is built by joining the text in quotes. Every caller in this class passes

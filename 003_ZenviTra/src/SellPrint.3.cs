@@ -398,8 +398,8 @@ namespace ZenviTra
 
         /// <summary>
         /// Looks up one layout block by name in the loaded PrintFormD rows, and only the first
-        /// match is used. When no row matches, every size is 0, the font is AngsanaUPC at size 0,
-        /// and ShowOrHide is 1. Callers must cope with a zero-size block.
+        /// match is used. When no row matches, every size is 0, the font is AngsanaUPC at size 1
+        /// (a Font of size 0 throws), and ShowOrHide is 1. Callers must cope with a zero-size block.
         /// </summary>
         private void GetPositionBlock(string PosName, out int PosX, out int PosY, out int PosWidth, out int PosHeight, out int GapHeight, out int MaxLine, out string FontName, out int FontSize, out int ShowOrHide)
         {
@@ -412,7 +412,7 @@ namespace ZenviTra
             GapHeight = 0;
             MaxLine = 0;
             FontName = "AngsanaUPC";
-            FontSize = 0;
+            FontSize = 1;
             ShowOrHide = 1;
 
             // PosName is placed inside a quoted filter expression, so a name that contains a
