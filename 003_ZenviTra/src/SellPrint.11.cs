@@ -140,7 +140,7 @@ namespace ZenviTra
             // a widest label of 110 and a gap of 5 * 4 = 20 give 720 / 130 = 5.5, so 5 per line.
             // The packing loops below start a new row each time this count is reached, so they
             // rely on it being at least 1.
-            iMaxSNPerLine = (int)(LineTextWidth * XC / (FontMaxWidth + iSNGapWidth * XC));
+            iMaxSNPerLine = Math.Max(1, (int)(LineTextWidth * XC / (FontMaxWidth + iSNGapWidth * XC)));
 
             for (int i = 0; i < drSellDRow.Length; i++)
             {
