@@ -160,8 +160,8 @@ namespace ZenviTra
 			// paper height.
 			fYRatio = ev.Graphics.VisibleClipBounds.Height / ev.PageSettings.PaperSize.Height;
 
-            // This is the width in layout units used to fit serial or expiry columns and to wrap
-            // set details. It is narrower than the 300-unit page so the serial columns get a
+            // This is the width in layout units used to fit serial or expiry columns. It is
+            // narrower than the 300-unit page so the serial columns get a
             // margin on each side.
             iPrintWidth = 280;
 
@@ -1322,7 +1322,7 @@ namespace ZenviTra
                             {
                                 sSetLine += sProductSetDetail[k].ToString();
                                 sizeText = ev.Graphics.MeasureString(sSetLine, LangFont1);
-                                if (sizeText.Width > iPrintWidth * fXRatio)
+                                if (sizeText.Width > 270 * fXRatio)
                                 {
                                     sSetLine = sSetLine.Remove(sSetLine.Length - 1);
                                     drPrintRow = PrintDataSet.Tables["Print"].NewRow();
