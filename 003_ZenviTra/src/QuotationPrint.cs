@@ -3088,10 +3088,9 @@ namespace ZenviTra
                     fFontLocal.Dispose();
                 fFontLocal = new Font(sFontName, iFontSize);
                 sText = "หน้า " + iCountPage.ToString() + " / " + iNumCommentLine.ToString();
-                // Moves down by GapHeight per row of iCountLine. iCountLine is 0 here because it
-                // is reset at the end of each quotation.
+                // The page label is drawn at its block's fixed position on every page.
                 if (iShow == 0)
-                    ev.Graphics.DrawString(sText, fFontLocal, Brushes.Black, new RectangleF(XC * iPosX, YC * (iPosY + (iCountLine * iTemp)), XC * iPosWidth, YC * iPosHeight), sfRight);
+                    ev.Graphics.DrawString(sText, fFontLocal, Brushes.Black, new RectangleF(XC * iPosX, YC * iPosY, XC * iPosWidth, YC * iPosHeight), sfRight);
             }
 
             GetPositionBlock("OfficerName", out iPosX, out iPosY, out iPosWidth, out iPosHeight, out iTemp, out iMaxLine, out sFontName, out iFontSize, out iShow);

@@ -1380,9 +1380,8 @@ namespace ZenviTra
                 m = "หน้า " + iCountPage.ToString() + " / " + lPageCount.ToString();
                 if (iHidden == 0)
                 {
-                    // The page label is moved down by iCountLine, the line counter left from the
-                    // previous page. On a bill's first page that counter is 0.
-                    rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
+                    // The page label is drawn at its block's fixed position on every page.
+                    rect = new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight);
                     myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
                 }
             }
