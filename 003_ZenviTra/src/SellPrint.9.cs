@@ -1624,7 +1624,8 @@ namespace ZenviTra
                                 rect = new RectangleF(fScaleX * 650, fScaleY * (290 + iLinePerPage * 25 + iSummaryLine * lSummaryLineHeight), fScaleX * 150, fScaleY * lSummaryLineHeight);
                                 myClass.myDrawString(ev.Graphics, rect, strText, fontText, sfLeft, (int)1);
 
-                                strText = dChargeMoney.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                                dValue = dChargeMoney / m_dExchangeRate;
+                                strText = dValue.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                                 rect = new RectangleF(fScaleX * 750, fScaleY * (290 + iLinePerPage * 25 + iSummaryLine * lSummaryLineHeight), fScaleX * 150, fScaleY * lSummaryLineHeight);
                                 myClass.myDrawString(ev.Graphics, rect, strText, fontText, sfRight, (int)1);
                                 iSummaryLine = iSummaryLine + 1;
