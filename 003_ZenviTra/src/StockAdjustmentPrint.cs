@@ -854,8 +854,11 @@ namespace ZenviTra
             ev.Graphics.DrawString(sPrint, fFontNormal2, Brushes.Black, new RectangleF(fCanvas_Width * 719, fCanvas_Height * 85, fCanvas_Width * 60, fCanvas_Height * 25), sfRight);
             sPrint = "หน่วย";
             ev.Graphics.DrawString(sPrint, fFontNormal2, Brushes.Black, new RectangleF(fCanvas_Width * 780, fCanvas_Height * 85, fCanvas_Width * 50, fCanvas_Height * 25), sfCenter);
-            sPrint = "ต้นทุน";
-            ev.Graphics.DrawString(sPrint, fFontNormal2, Brushes.Black, new RectangleF(fCanvas_Width * 831, fCanvas_Height * 85, fCanvas_Width * 69, fCanvas_Height * 25), sfRight);
+            if (m_bCanViewCost)
+            {
+                sPrint = "ต้นทุน";
+                ev.Graphics.DrawString(sPrint, fFontNormal2, Brushes.Black, new RectangleF(fCanvas_Width * 831, fCanvas_Height * 85, fCanvas_Width * 69, fCanvas_Height * 25), sfRight);
+            }
 
             // Counted when the page is drawn, so the first page of a document shows 1.
             iCountPage = iCountPage + 1;
@@ -939,7 +942,10 @@ namespace ZenviTra
                     myClass.myDrawString(ev.Graphics, new RectangleF(fCanvas_Width * 668, fCanvas_Height * (115 + (iCountLine * 25)), fCanvas_Width * 50, fCanvas_Height * 25), sLUnitCount, fFontNormal2, sfCenter, 1);
                     myClass.myDrawString(ev.Graphics, new RectangleF(fCanvas_Width * 719, fCanvas_Height * (115 + (iCountLine * 25)), fCanvas_Width * 60, fCanvas_Height * 25), sNumAdjust, fFontNormal2, sfRight, 1);
                     myClass.myDrawString(ev.Graphics, new RectangleF(fCanvas_Width * 780, fCanvas_Height * (115 + (iCountLine * 25)), fCanvas_Width * 50, fCanvas_Height * 25), sSUnitAdjust, fFontNormal2, sfCenter, 1);
-                    myClass.myDrawString(ev.Graphics, new RectangleF(fCanvas_Width * 831, fCanvas_Height * (115 + (iCountLine * 25)), fCanvas_Width * 69, fCanvas_Height * 25), sBuyPrice, fFontNormal2, sfRight, 1);
+                    if (m_bCanViewCost)
+                    {
+                        myClass.myDrawString(ev.Graphics, new RectangleF(fCanvas_Width * 831, fCanvas_Height * (115 + (iCountLine * 25)), fCanvas_Width * 69, fCanvas_Height * 25), sBuyPrice, fFontNormal2, sfRight, 1);
+                    }
                 }
                 else if (lLineType == 2)
                 {
@@ -997,9 +1003,12 @@ namespace ZenviTra
                 {
                     sPrint = sPrint + deTotalNumAdd.ToString("#,##0");
                 }
-                sPrint = sPrint
-                + "]     [มูลค่าที่ปรับเพิ่ม = " + deTotalValueAdd.ToString(myClass.GetDecimalPlacesFormatStringWithComma())
-                + "]     [จำนวนที่ปรับลด = ";
+                sPrint = sPrint + "]     ";
+                if (m_bCanViewCost)
+                {
+                    sPrint = sPrint + "[มูลค่าที่ปรับเพิ่ม = " + deTotalValueAdd.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "]     ";
+                }
+                sPrint = sPrint + "[จำนวนที่ปรับลด = ";
                 if (bPrintNumberAsDecimal == true)
                 {
                     sPrint = sPrint + deTotalNumRemove.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
@@ -1008,7 +1017,11 @@ namespace ZenviTra
                 {
                     sPrint = sPrint + deTotalNumRemove.ToString("#,##0");
                 }
-                sPrint = sPrint + "]     [มูลค่าที่ปรับลด = " + deTotalValueRemove.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "]";
+                sPrint = sPrint + "]";
+                if (m_bCanViewCost)
+                {
+                    sPrint = sPrint + "     [มูลค่าที่ปรับลด = " + deTotalValueRemove.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "]";
+                }
                 // Totals come from the header row, not from adding up the detail lines.
                 ev.Graphics.DrawString(sPrint, fFontNormal2B, Brushes.Black, new RectangleF(fCanvas_Width * 1, fCanvas_Height * 523, fCanvas_Width * 900, fCanvas_Height * 25), sfRight);
 
@@ -1053,7 +1066,7 @@ namespace ZenviTra
 
         /// <summary>
         /// Draws one page of the tall layout, which uses a logical grid of 901 x 1101 units and 37
-        /// detail lines per page. Its logic matches the short layout, except that the cost column
+        /// detail lines per page. Its logic matches the short layout; in both, the cost column
         /// and the cost totals appear only for users allowed to see cost.
         /// </summary>
         private void PD_PrintPage9x11(object sender, PrintPageEventArgs ev)
