@@ -694,7 +694,16 @@ namespace ZenviTra
                                     sTempStr = "";
                                     // The serial that did not fit is not dropped. The counter
                                     // steps back so the same serial starts the next row.
-                                    iFor--;
+                                    // When not even one serial fits a line, each serial takes
+                                    // a row of its own.
+                                    if (this.iMaxSNPerLine > 0)
+                                    {
+                                        iFor--;
+                                    }
+                                    else
+                                    {
+                                        drWork["ProductName"] = sSN;
+                                    }
                                 }
                             }
                             // Emits the last, partly filled row of serials.
@@ -1390,8 +1399,16 @@ namespace ZenviTra
                                     iTempFor = 0;
                                     sTempStr = "";
                                     // Steps back so the serial that did not fit opens the next
-                                    // row.
-                                    iFor--;
+                                    // row. When not even one serial fits a line, each serial
+                                    // takes a row of its own.
+                                    if (this.iMaxSNPerLine > 0)
+                                    {
+                                        iFor--;
+                                    }
+                                    else
+                                    {
+                                        drWork["ProductName"] = sSN;
+                                    }
                                 }
                             }
                             if (sTempStr != "")
@@ -2199,8 +2216,16 @@ namespace ZenviTra
                                     iTempFor = 0;
                                     sTempStr = "";
                                     // Steps back so the serial that did not fit starts the next
-                                    // row.
-                                    iFor--;
+                                    // row. When not even one serial fits a line, each serial
+                                    // takes a row of its own.
+                                    if (this.iMaxSNPerLine > 0)
+                                    {
+                                        iFor--;
+                                    }
+                                    else
+                                    {
+                                        drWork["ProductName"] = sSN;
+                                    }
                                 }
                             }
                             if (sTempStr != "")
