@@ -350,8 +350,8 @@ namespace ZenviTra
 			cnSp01.Open();
 			cmSp01.CommandText = "SELECT BranchNumber,BranchName FROM Branch ORDER BY BranchNumber ASC";
 			drSp01 = cmSp01.ExecuteReader();
-			// Must stay at index 0, because btSearchClick skips the branch filter only when
-			// SelectedIndex is 0.
+			// Must stay at index 0, because btSearchClick applies the branch filter only when
+			// SelectedIndex is above 0.
 			this.cbBranchName.Items.Insert(i,"ทุกสาขา");
 			i++;
 			while (drSp01.Read())
@@ -392,7 +392,7 @@ namespace ZenviTra
 				}
 				tWhere = tWhere + "BillNumberRun.BillType = " + this.cbBillType.SelectedIndex.ToString();
 			}
-			if (this.cbBranchName.SelectedIndex != 0)
+			if (this.cbBranchName.SelectedIndex > 0)
 			{
 				i = 0;
 				tBranchNo = "";
@@ -556,17 +556,25 @@ namespace ZenviTra
 		/// </summary>
 		private void ctCopy_Click(object sender,EventArgs e)
 		{
-			this.tbCopy.Text = this.dtG01.GetClipString();
+			if (this.ctMenuStrip.SourceControl == this.dtGCompany)
+			{
+				this.tbCopy.Text = this.dtGCompany.GetClipString();
+			}
+			else
+			{
+				this.tbCopy.Text = this.dtG01.GetClipString();
+			}
 			this.tbCopy.SelectAll();
 			this.tbCopy.Copy();
 		}
 
 		private void ctSelectAllRows_Click(object sender,EventArgs e)
 		{
-			this.dtG01.SelectedItems.Clear();
-			for (int i = 0; i <= this.dtG01.RowCount - 1; i++)
+			Janus.Windows.GridEX.GridEX dtGrid = (this.ctMenuStrip.SourceControl == this.dtGCompany) ? this.dtGCompany : this.dtG01;
+			dtGrid.SelectedItems.Clear();
+			for (int i = 0; i <= dtGrid.RowCount - 1; i++)
 			{
-				this.dtG01.SelectedItems.Add(i);
+				dtGrid.SelectedItems.Add(i);
 			}
 		}
 
