@@ -329,7 +329,8 @@ namespace ZenviTra
                 cmd.Transaction = trn;
 
 		        // ดึงรหัสใหม่
-		        lbID.Text = GetThisID().ToString();
+		        cmd.CommandText = "SELECT ISNULL(MAX(ID), 0) + 1 FROM BankAccount";
+		        lbID.Text = Convert.ToInt32(cmd.ExecuteScalar()).ToString();
 
                 try
                 {
