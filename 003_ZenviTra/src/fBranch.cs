@@ -162,6 +162,11 @@ namespace ZenviTra
 
         private void btEditClientInBranch_Click(object sender, EventArgs e)
         {
+            if (this.dtGBranch.SelectedItems.Count != 1)
+            {
+                MessageBox.Show("กรุณาเลือกรายการที่ต้องการแก้ไขเพียง 1 รายการ ก่อนกดปุ่ม Edit", "Guide message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
             fBranchClient client = new fBranchClient
             {
                 myClass = this.myClass,
@@ -834,7 +839,10 @@ namespace ZenviTra
             {
                 if (this.iMode == 0L)
                 {
-                    this.EditBranch();
+                    if (this.m_bCanEditBranch)
+                    {
+                        this.EditBranch();
+                    }
                 }
                 else
                 {
