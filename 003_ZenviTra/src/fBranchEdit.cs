@@ -1653,7 +1653,7 @@ namespace ZenviTra
                 {
                     strAmount = tbDiscountP.Text.Remove(tbDiscountP.SelectionStart, tbDiscountP.SelectionLength);
                 }
-                else if (tbDiscountP.Text.Length > 0)
+                else if (tbDiscountP.SelectionStart < tbDiscountP.Text.Length)
                 {
                     strAmount = tbDiscountP.Text.Remove(tbDiscountP.SelectionStart, 1);
                 }
@@ -1751,7 +1751,7 @@ namespace ZenviTra
                 {
                     strAmount = tbChargePercent.Text.Remove(tbChargePercent.SelectionStart, tbChargePercent.SelectionLength);
                 }
-                else if (tbChargePercent.Text.Length > 0)
+                else if (tbChargePercent.SelectionStart < tbChargePercent.Text.Length)
                 {
                     strAmount = tbChargePercent.Text.Remove(tbChargePercent.SelectionStart, 1);
                 }

@@ -473,10 +473,10 @@ namespace ZenviTra
 				}
 				else
 				{
-					if(tbDCPercent.Text.Length > 0)
+					if(tbDCPercent.SelectionStart < tbDCPercent.Text.Length)
 					{
 						// This removes the character after the caret. With the caret at the end of
-						// the text, Remove throws because the start index equals the length.
+						// the text there is none, and the text stays as it is.
 						sTemp = tbDCPercent.Text.Remove(tbDCPercent.SelectionStart,1);
 					}
 					else

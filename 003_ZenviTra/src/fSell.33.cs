@@ -52,7 +52,7 @@ namespace ZenviTra
 
 				if(tbChargePercent.SelectionLength>0)
 					s=tbChargePercent.Text.Remove(tbChargePercent.SelectionStart,tbChargePercent.SelectionLength);
-				else if(tbChargePercent.Text.Length>0)
+				else if(tbChargePercent.SelectionStart<tbChargePercent.Text.Length)
 					s=tbChargePercent.Text.Remove(tbChargePercent.SelectionStart,1);
 				else
 					s=tbChargePercent.Text;
