@@ -26,6 +26,7 @@ public class BranchPropertyTests
         {
             Assert.Equal(1, f.cbProductProfitPercentType.SelectedIndex);   // the store database's default (MyClass.InitDefaultPropertyValue)
             f.cbPOFontLevel.SelectedIndex = 4;
+            f.tbRestaurantBuffetWarningTime.Text = "";   // emptied, then saved before the box is left
             ((Button)f.Controls.Find("btSave", true)[0]).PerformClick();
         });
         Assert.Equal(new[] { "โปรแกรมได้ทำการบันทึกข้อมูลเสร็จเรียบร้อยแล้ว.\n" }, messages);
@@ -38,6 +39,7 @@ public class BranchPropertyTests
             Assert.Equal(4, value("PO009"));
             Assert.Equal(0, value("SELL003"));
             Assert.Equal(2, value("SELL045"));
+            Assert.Equal(0, value("RESTAURANT003"));
         }
     }
 }

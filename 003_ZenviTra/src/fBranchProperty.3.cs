@@ -242,12 +242,14 @@ namespace ZenviTra
 		}
 
 		/// <summary>
-		/// Runs the leave handling of the buffet-time text box, so the same correction applies as
-		/// when focus leaves that box.
+		/// Runs the leave handling of the three typed-in number boxes, so the same correction
+		/// applies as when focus leaves them.
 		/// </summary>
 		private void MakeTrueValue()
 		{
 			tbRestaurantBuffetTimeLeave();
+			tbRestaurantBuffetWarningTimeLeave();
+			tbWebWhenShowNumStockLeave();
 		}
 	}
 }

@@ -9,9 +9,12 @@ namespace ZenviTra
 {
 	public partial class fBranchProperty : System.Windows.Forms.Form
 	{
+        private bool m_bBranchPropertyWriteError = false;
+
         void SaveBranchProperty()
         {
             bool bResultError = false;
+            m_bBranchPropertyWriteError = false;
             long lBranchNumberIn = 0;
 
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
@@ -174,9 +177,8 @@ namespace ZenviTra
             bResultError = AddOrEditBranchProperty(lBranchNumberIn, "REPAIR011", cbRepairReceiveListPrintComment.SelectedIndex, decimal.Zero, "");
 
             bResultError = AddOrEditBranchProperty(lBranchNumberIn, "RESTAURANT001", cbRestaurantSumSameProductWhenSell.SelectedIndex, decimal.Zero, "");
-            // The restaurant and web values are typed in, not picked. Text that is empty or not a
-            // whole number throws FormatException, which nothing here catches. Properties saved
-            // above stay saved and the wait cursor stays on.
+            // The restaurant and web values are typed in, not picked. MakeTrueValue above has
+            // already turned text that is not a whole number into 0, as leaving the box does.
             bResultError = AddOrEditBranchProperty(lBranchNumberIn, "RESTAURANT002", System.Convert.ToInt32(tbRestaurantBuffetTime.Text), decimal.Zero, "");
             bResultError = AddOrEditBranchProperty(lBranchNumberIn, "RESTAURANT003", System.Convert.ToInt32(tbRestaurantBuffetWarningTime.Text), decimal.Zero, "");
 
@@ -239,7 +241,7 @@ namespace ZenviTra
             this.Cursor = System.Windows.Forms.Cursors.Default;
             // On success the form closes with DialogResult.Yes, which the caller can check. On
             // failure it stays open so the user can try again.
-            if (!bResultError)
+            if (!bResultError && !m_bBranchPropertyWriteError)
             {
                 MessageBox.Show("โปรแกรมได้ทำการบันทึกข้อมูลเสร็จเรียบร้อยแล้ว.\n", "Save Done.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.DialogResult = DialogResult.Yes;
@@ -430,6 +432,7 @@ namespace ZenviTra
             catch
             {
                 iReturn = true;
+                m_bBranchPropertyWriteError = true;
             }
             // This runs on both success and failure, because the catch does not return early.
             PanicConnection.Close();
