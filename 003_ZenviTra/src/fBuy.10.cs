@@ -771,10 +771,11 @@ namespace ZenviTra
 					{
 						if(Item>1)
 						{
-							// This reads grid row Item-2 as the line with Item Item-1. That holds
-							// only while grid rows stay in Item order with no gaps.
-							if(System.Convert.ToInt32(dtGProduct.GetRow(Item-2).Cells["PN"].Value)==PN 
-								&& System.Convert.ToString(dtGProduct.GetRow(Item-2).Cells["LUnit"].Value).TrimEnd()==LUnit)
+							// The last line is the one with Item Item-1, since Item is one more
+							// than the highest existing Item, even when earlier Items have gaps.
+							dataRows=ProductDataSet.Tables["Product"].Select("Item="+(Item-1).ToString());
+							if(dataRows.Length!=0 && System.Convert.ToInt64(dataRows[0]["PN"])==PN 
+								&& System.Convert.ToString(dataRows[0]["LUnit"]).TrimEnd()==LUnit)
 							{
 								iSameItem=Item-1;
 							}

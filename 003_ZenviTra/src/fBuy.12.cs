@@ -258,11 +258,10 @@ namespace ZenviTra
                     {
                         if (iSItem > 1)
                         {
-                            // Grid row index iSItem - 2 assumes dtGProductSet shows exactly this
-                            // bundle's lines in SItem order, numbered 1 to n with no gaps. For
-                            // example, the next SItem 4 points at row index 2, which holds SItem
-                            // 3.
-                            if (System.Convert.ToInt32(dtGProductSet.GetRow(iSItem - 2).Cells["PN"].Value) == iPN && System.Convert.ToString(dtGProductSet.GetRow(iSItem - 2).Cells["LUnit"].Value).TrimEnd() == sSUnit)
+                            // The last bundle line is the one with SItem iSItem - 1, since iSItem is
+                            // one more than the highest SItem of this Item, whatever the grid's order.
+                            FindRow = BuyDDataSet.Tables["BuyD"].Select("Item = " + iProductRow.ToString() + " AND SItem = " + (iSItem - 1).ToString());
+                            if (FindRow.Length != 0 && System.Convert.ToInt32(FindRow[0]["PN"]) == iPN && System.Convert.ToString(FindRow[0]["LUnit"]).TrimEnd() == sSUnit)
                             {
                                 lOldSItem = iSItem - 1;
                             }
@@ -553,8 +552,7 @@ namespace ZenviTra
                     }  
                 }
 
-                // The merge choice is the same as in AddBarcodeToPreBuySet. Mode 0 relies on the
-                // grid rows being ordered by SItem.
+                // The merge choice is the same as in AddBarcodeToPreBuySet.
                 if (bValidToIncludeItemSet)
                 {
                     lOldSItem = 0;
@@ -562,7 +560,8 @@ namespace ZenviTra
                     {
                         if (iSItem > 1)
                         {
-                            if (System.Convert.ToInt32(dtGProductSet.GetRow(iSItem - 2).Cells["PN"].Value) == iPN && System.Convert.ToString(dtGProductSet.GetRow(iSItem - 2).Cells["LUnit"].Value).TrimEnd() == sSUnit)
+                            FindRow = BuyDDataSet.Tables["BuyD"].Select("Item = " + iProductRow.ToString() + " AND SItem = " + (iSItem - 1).ToString());
+                            if (FindRow.Length != 0 && System.Convert.ToInt32(FindRow[0]["PN"]) == iPN && System.Convert.ToString(FindRow[0]["LUnit"]).TrimEnd() == sSUnit)
                             {
                                 lOldSItem = iSItem - 1;
                             }

@@ -244,9 +244,10 @@ namespace ZenviTra
           {
            if (iItemNew > 1)
            {
-            // This takes the grid row at index Item - 1 to be that Item's line. That holds only
-            // while the grid shows one row per Item, in Item order.
-            if (System.Convert.ToString(dtGProduct.GetRow(iItemNew - 2).Cells["Barcode"].Value).TrimEnd().ToUpper() == tbAutoInput.Text.ToUpper())
+            // The last line is the one with Item iItemNew - 1, since iItemNew is one more than
+            // the highest existing Item, whatever the grid's order.
+            findRows = ProductDataSet.Tables["Product"].Select("Item=" + (iItemNew - 1).ToString());
+            if (findRows.Length != 0 && System.Convert.ToString(findRows[0]["Barcode"]).TrimEnd().ToUpper() == tbAutoInput.Text.ToUpper())
             {
              lDItemTemp = iItemNew - 1;
              findRows = BuyDDataSet.Tables["BuyD"].Select("Item = " + lDItemTemp.ToString() + " AND SItem <> 0", "SItem ASC");
