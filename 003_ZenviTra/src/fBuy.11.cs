@@ -207,11 +207,12 @@ namespace ZenviTra
                     {
                         if (iItem > 1)
                         {
-                            // Grid row index is zero based and lines are numbered from 1, so iItem
-                            // - 2 is the last row shown. This assumes grid order matches Item
-                            // order.
-                            if ((System.Convert.ToInt32(dtGProduct.GetRow(iItem - 2).Cells["PN"].Value) == PN)
-                            && (System.Convert.ToString(dtGProduct.GetRow(iItem - 2).Cells["LUnit"].Value).TrimEnd() == LUnit))
+                            // iItem - 1 is the highest line number in use, so that line is the
+                            // last one added, whatever gaps exist in the numbering.
+                            rows = ProductDataSet.Tables["Product"].Select("Item=" + (iItem - 1).ToString());
+                            if ((rows.Length != 0)
+                            && (System.Convert.ToInt32(rows[0]["PN"]) == PN)
+                            && (System.Convert.ToString(rows[0]["LUnit"]).TrimEnd() == LUnit))
                             {
                                 lsaItem = iItem - 1;
                             }
