@@ -1664,7 +1664,7 @@ namespace ZenviTra
                 }
                 if (strAmount != "")
                 {
-                    if (double.Parse(strAmount) > 99.99)
+                    if (double.TryParse(strAmount, out double dAmount) && dAmount > 99.99)
                     {
                         e.Handled = true;
                     }
@@ -1762,7 +1762,7 @@ namespace ZenviTra
                 }
                 if (strAmount != "")
                 {
-                    if (double.Parse(strAmount) > 99.99)
+                    if (double.TryParse(strAmount, out double dAmount) && dAmount > 99.99)
                     {
                         e.Handled = true;
                     }

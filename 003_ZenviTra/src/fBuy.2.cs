@@ -486,7 +486,7 @@ namespace ZenviTra
 				}
 				if(sTemp != "")
 				{
-					if(Convert.ToDecimal(sTemp) > Convert.ToDecimal(99.99))
+					if(decimal.TryParse(sTemp, out decimal dTemp) && dTemp > Convert.ToDecimal(99.99))
 					{
 						// Setting Handled on KeyDown does not stop a TextBox from deleting, so
 						// this check may not block the deletion.

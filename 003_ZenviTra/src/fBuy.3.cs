@@ -494,6 +494,7 @@ namespace ZenviTra
 		private void tbPercentVat_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			string str;
+			decimal dValue;
 			// Key value 46 is the Delete key. The text is worked out as it would look after the
 			// delete, and the key is blocked if the result would go over 99.99.
 			if(e.KeyValue == 46)
@@ -513,7 +514,7 @@ namespace ZenviTra
 
 				if(str != "")
 				{
-					if(Convert.ToDecimal(str) > 99.99m)
+					if(decimal.TryParse(str, out dValue) && dValue > 99.99m)
 					{
 						e.Handled = true;
 					}

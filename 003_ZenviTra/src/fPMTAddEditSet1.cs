@@ -552,7 +552,7 @@ namespace ZenviTra
 
                 if (sNewText != "")
                 {
-                    if (Double.Parse(sNewText) > 99.99)
+                    if (Double.TryParse(sNewText, out double dNewText) && dNewText > 99.99)
                     {
                         e.Handled = true;
                     }

@@ -473,7 +473,7 @@ namespace ZenviTra
 
 				if(strTextTmp != "")
 				{
-					if(double.Parse(strTextTmp) > 99.99)
+					if(double.TryParse(strTextTmp, out double dTextTmp) && dTextTmp > 99.99)
 					{
 						e.Handled = true;
 					}

@@ -388,7 +388,7 @@ namespace ZenviTra
             else strFullText = tbDiscountP.Text;
             if (strFullText != "")
             {
-               if (double.Parse(strFullText) > 99.99) e.Handled = true;
+               if (double.TryParse(strFullText, out double dFullText) && dFullText > 99.99) e.Handled = true;
             }
          }
       }

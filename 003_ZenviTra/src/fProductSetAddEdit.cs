@@ -2658,7 +2658,7 @@ namespace ZenviTra
                 if (cMoney != "")
                 {
                     // An empty result is allowed and is normalized to 0 when the field is left.
-                    if (Double.Parse(cMoney) > 99.99)
+                    if (Double.TryParse(cMoney, out double dMoney) && dMoney > 99.99)
                     {
                         e.Handled = true;
                     }
@@ -2741,7 +2741,7 @@ namespace ZenviTra
 
                 if (cMoney != "")
                 {
-                    if (Double.Parse(cMoney) > 99.99)
+                    if (Double.TryParse(cMoney, out double dMoney) && dMoney > 99.99)
                     {
                         e.Handled = true;
                     }
@@ -2814,7 +2814,7 @@ namespace ZenviTra
 
                 if (cMoney != "")
                 {
-                    if (Double.Parse(cMoney) > 99.99)
+                    if (Double.TryParse(cMoney, out double dMoney) && dMoney > 99.99)
                     {
                         e.Handled = true;
                     }

@@ -536,7 +536,7 @@ namespace ZenviTra
                     text = this.tbDCPercent.Text;
                 }
                 // Empty text skips the limit check.
-                if ((text != "") && (Convert.ToDecimal(text) > new decimal(0x270f, 0, 0, false, 2)))
+                if ((text != "") && decimal.TryParse(text, out decimal dText) && (dText > new decimal(0x270f, 0, 0, false, 2)))
                 {
                     e.Handled = true;
                 }
@@ -660,7 +660,7 @@ namespace ZenviTra
                 {
                     text = this.tbChargePercent.Text;
                 }
-                if ((text != "") && (Convert.ToDecimal(text) > new decimal(0x270f, 0, 0, false, 2)))
+                if ((text != "") && decimal.TryParse(text, out decimal dText) && (dText > new decimal(0x270f, 0, 0, false, 2)))
                 {
                     e.Handled = true;
                 }
@@ -733,7 +733,7 @@ namespace ZenviTra
                 {
                     text = this.tbPercentVat.Text;
                 }
-                if ((text != "") && (Convert.ToDecimal(text) > new decimal(0x270f, 0, 0, false, 2)))
+                if ((text != "") && decimal.TryParse(text, out decimal dText) && (dText > new decimal(0x270f, 0, 0, false, 2)))
                 {
                     e.Handled = true;
                 }

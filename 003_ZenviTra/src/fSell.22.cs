@@ -920,8 +920,8 @@ namespace ZenviTra
 
                 if (sTextTarget != "")
                 {
-                    // A result such as "." that cannot be parsed throws here.
-                    if (System.Convert.ToDecimal(sTextTarget) > (decimal)99.99)
+                    // A result such as "." that cannot be parsed is not over the limit.
+                    if (decimal.TryParse(sTextTarget, out decimal dTextTarget) && dTextTarget > (decimal)99.99)
                     {
                         e.Handled = true;
                     }

@@ -59,8 +59,8 @@ namespace ZenviTra
 
 				if(s!="")
 				{
-					// This conversion can throw when the remaining text is not a number.
-					if(System.Convert.ToDecimal(s)>(decimal)99.99)
+					// Text that is not a number, such as ".", is not over the limit.
+					if(decimal.TryParse(s,out decimal d)&&d>(decimal)99.99)
 						e.Handled = true;
 				}
 			}			

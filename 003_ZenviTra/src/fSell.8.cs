@@ -660,7 +660,7 @@ namespace ZenviTra
                     // Removing a decimal point can make the value jump, for example "10.50" with
                     // the caret before the point becomes "1050". Anything over 99.99 is refused,
                     // so the field keeps the same ceiling as typed input.
-                    if (System.Convert.ToDecimal(sNetText) > (decimal)99.99)
+                    if (decimal.TryParse(sNetText, out decimal dNetText) && dNetText > (decimal)99.99)
                     {
                         e.Handled = true;
                     }
@@ -789,7 +789,7 @@ namespace ZenviTra
                 {
                     // For example, "12.34" with the caret before the point would become "1234".
                     // That is over 99.99, so the delete is marked handled.
-                    if (System.Convert.ToDecimal(sNetText) > (decimal)99.99)
+                    if (decimal.TryParse(sNetText, out decimal dNetText) && dNetText > (decimal)99.99)
                     {
                         e.Handled = true;
                     }
