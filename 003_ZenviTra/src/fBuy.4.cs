@@ -234,7 +234,10 @@ namespace ZenviTra
 
       ErrorMessage        = "";
       // The VAT rate is used to strip VAT from hidden cost and hidden discount.
-      percentVat  = Convert.ToDecimal(tbPercentVat.Text);
+      if(tbPercentVat.Text != "" && tbPercentVat.Text != ".")
+      {
+        percentVat  = Convert.ToDecimal(tbPercentVat.Text);
+      }
       tempMyConnection.Open();      // -------------------------------------
       // delete all row in temp
       BuyTempDataSet.Tables["BuyTemp"].Rows.Clear();
