@@ -657,37 +657,6 @@ namespace ZenviTra
 								sqlCommand.ExecuteNonQuery();
 							}
 						}
-						if (myClass.bCanUseProductExpire)
-						{
-							for (int iRow = 0; iRow < dsExpire.Tables["Expire"].Rows.Count; iRow++)
-							{
-								lPN = Convert.ToInt32(dsExpire.Tables["Expire"].Rows[iRow]["PN"]);
-								dtExpire = Convert.ToDateTime(dsExpire.Tables["Expire"].Rows[iRow]["Expire"]);
-								strLotNumber = Convert.ToString(dsExpire.Tables["Expire"].Rows[iRow]["LotNumber"]).TrimEnd(new char[0]);
-								dExpireNumber = Convert.ToDecimal(dsExpire.Tables["Expire"].Rows[iRow]["Number"]);
-								sqlCommand.Parameters.Clear();
-								sqlCommand.Parameters.AddWithValue("@LotNumber", strLotNumber);
-								sqlCommand.CommandText = "SELECT Number FROM StockExpire WHERE BranchNumber = " + myClass.BranchNumber + " AND PN = " + lPN + " AND Expire = '" + dtExpire.Month + "-" + dtExpire.Day + "-" + dtExpire.Year + "' AND LotNumber = @LotNumber";
-								sqlDataReader = sqlCommand.ExecuteReader();
-								dStockExpireNumber = decimal.MinusOne;
-								if (sqlDataReader.HasRows && sqlDataReader.Read() && !sqlDataReader.IsDBNull(0))
-								{
-									dStockExpireNumber = sqlDataReader.GetDecimal(0);
-								}
-								sqlDataReader.Close();
-								if (dStockExpireNumber != decimal.MinusOne)
-								{
-									dExpireNumber += dStockExpireNumber;
-									sqlCommand.CommandText = "UPDATE StockExpire SET Number = " + dExpireNumber.ToString(myClass.GetDecimalPlacesFormatString()) + " WHERE BranchNumber = " + myClass.BranchNumber + " AND PN = " + lPN + " AND Expire = '" + dtExpire.Month + "-" + dtExpire.Day + "-" + dtExpire.Year + "' AND LotNumber = @LotNumber";
-									sqlCommand.ExecuteNonQuery();
-								}
-								else
-								{
-									sqlCommand.CommandText = "INSERT INTO StockExpire" + "(BranchNumber,PN,Expire,LotNumber,Number)" + " VALUES(" + myClass.BranchNumber + "," + lPN + ",'" + dtExpire.Month + "-" + dtExpire.Day + "-" + dtExpire.Year + "',@LotNumber," + dExpireNumber.ToString(myClass.GetDecimalPlacesFormatString()) + ")";
-									sqlCommand.ExecuteNonQuery();
-								}
-							}
-						}
 					}
 					else
 					{
@@ -702,6 +671,37 @@ namespace ZenviTra
 							sqlCommand.Parameters.Clear();
 							sqlCommand.Parameters.AddWithValue("@PercentVat", tbPercentVat.Text);
 							sqlCommand.ExecuteNonQuery();
+						}
+					}
+					if (myClass.bCanUseProductExpire)
+					{
+						for (int iRow = 0; iRow < dsExpire.Tables["Expire"].Rows.Count; iRow++)
+						{
+							lPN = Convert.ToInt32(dsExpire.Tables["Expire"].Rows[iRow]["PN"]);
+							dtExpire = Convert.ToDateTime(dsExpire.Tables["Expire"].Rows[iRow]["Expire"]);
+							strLotNumber = Convert.ToString(dsExpire.Tables["Expire"].Rows[iRow]["LotNumber"]).TrimEnd(new char[0]);
+							dExpireNumber = Convert.ToDecimal(dsExpire.Tables["Expire"].Rows[iRow]["Number"]);
+							sqlCommand.Parameters.Clear();
+							sqlCommand.Parameters.AddWithValue("@LotNumber", strLotNumber);
+							sqlCommand.CommandText = "SELECT Number FROM StockExpire WHERE BranchNumber = " + myClass.BranchNumber + " AND PN = " + lPN + " AND Expire = '" + dtExpire.Month + "-" + dtExpire.Day + "-" + dtExpire.Year + "' AND LotNumber = @LotNumber";
+							sqlDataReader = sqlCommand.ExecuteReader();
+							dStockExpireNumber = decimal.MinusOne;
+							if (sqlDataReader.HasRows && sqlDataReader.Read() && !sqlDataReader.IsDBNull(0))
+							{
+								dStockExpireNumber = sqlDataReader.GetDecimal(0);
+							}
+							sqlDataReader.Close();
+							if (dStockExpireNumber != decimal.MinusOne)
+							{
+								dExpireNumber += dStockExpireNumber;
+								sqlCommand.CommandText = "UPDATE StockExpire SET Number = " + dExpireNumber.ToString(myClass.GetDecimalPlacesFormatString()) + " WHERE BranchNumber = " + myClass.BranchNumber + " AND PN = " + lPN + " AND Expire = '" + dtExpire.Month + "-" + dtExpire.Day + "-" + dtExpire.Year + "' AND LotNumber = @LotNumber";
+								sqlCommand.ExecuteNonQuery();
+							}
+							else
+							{
+								sqlCommand.CommandText = "INSERT INTO StockExpire" + "(BranchNumber,PN,Expire,LotNumber,Number)" + " VALUES(" + myClass.BranchNumber + "," + lPN + ",'" + dtExpire.Month + "-" + dtExpire.Day + "-" + dtExpire.Year + "',@LotNumber," + dExpireNumber.ToString(myClass.GetDecimalPlacesFormatString()) + ")";
+								sqlCommand.ExecuteNonQuery();
+							}
 						}
 					}
 				}
