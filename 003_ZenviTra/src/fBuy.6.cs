@@ -69,7 +69,7 @@ namespace ZenviTra
 				lSupplierNumber = r.GetInt32(iOrdinal);
 				m_lOldSupplierNumber = lSupplierNumber;
 				iOrdinal = r.GetOrdinal("Name");
-				lbSupplierName.Text = r.GetString(iOrdinal).TrimEnd();
+				lbSupplierName.Text = r.IsDBNull(iOrdinal) ? "" : r.GetString(iOrdinal).TrimEnd();
 				iOrdinal = r.GetOrdinal("BillNumber");
 				if(!r.IsDBNull(iOrdinal))
 				{
@@ -148,7 +148,7 @@ namespace ZenviTra
 				if (cbCurrency.SelectedValue == null)
 				{
 					iOrdinal = r.GetOrdinal("CurrencyName");
-					sCurrencyName = r.GetString(iOrdinal).TrimEnd();
+					sCurrencyName = r.IsDBNull(iOrdinal) ? "" : r.GetString(iOrdinal).TrimEnd();
 					newrow1 = CurrencyDataSet.Tables["Currency"].NewRow();
 					newrow1["ID"] = lCurrencyID;
 					newrow1["Name"] = sCurrencyName;
