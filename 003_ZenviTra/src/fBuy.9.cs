@@ -661,10 +661,12 @@ namespace ZenviTra
                                 }
                                 else if (CNReturnFinish == 1)
                                 {
+                                    Pass = false;
                                     ErrorMessage = "ไม่สามารถทำรายการได้\nเนื่องใบลดหนี้ ID : " + CNID.ToString() + "\nเลขที่ใบกำกับใบลดหนี้ : " + CNBilllNumber + "\nวันที่เอกสารใบลดหนี้ : " + CNDocDate.ToLongDateString() + "\nได้ถูกใช้หักหนี้ไปหมดแล้ว !";
                                 }
                                 else if (CNMoneyRemain < CNMoney)
                                 {
+                                    Pass = false;
                                     ErrorMessage = "ไม่สามารถทำรายการได้\nเนื่องใบลดหนี้ ID : " + CNID.ToString() + "\nเลขที่ใบกำกับใบลดหนี้ : " + CNBilllNumber + "\nวันที่เอกสารใบลดหนี้ : " + CNDocDate.ToLongDateString() + "\nเหลือยอดเงินที่สามารถใช้หักหนี้ได้ = " + CNMoneyRemain.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "\nแต่ยอดที่ป้อนหักหนี้ไว้ = " + CNMoney.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนเงินที่สามารถใช้หักหนี้ได้ไม่พอใช้หักหนี้ได้ตามที่ป้อนเอาไว้\nอาจเป็นเพราะระหว่างที่ป้อนข้อมูลอยู่นี้ มีการใช้ใบลดหนี้นี้ไปหักหนี้กับใบขายอื่นไปแล้ว !";
                                 }
                             }
@@ -688,9 +690,9 @@ namespace ZenviTra
                             }
                             if (Pass == true)
                             {
-                                // The loop ends once CNMoney reaches 0. Each pass either uses the
-                                // whole remaining bill balance or the whole credit note amount.
-                                while (CNMoney > 0)
+                                // The loop ends once CNMoney or the bill balance reaches 0. Each pass
+                                // either uses the whole remaining bill balance or the whole credit note amount.
+                                while (CNMoney > 0 && DevideMoney > 0)
                                 {
                                     if (CNMoney >= DevideMoney)
                                     {
@@ -730,8 +732,8 @@ namespace ZenviTra
                                         myCommand.CommandText = "UPDATE CNSupplier SET ReturnMoney = " + CNMoneyUsed.ToString(myClass.GetDecimalPlacesFormatString()) + ",ReturnFinish = " + CNReturnFinish.ToString() + "WHERE  CNSupplier.BranchNumber = " + myClass.BranchNumber.ToString() + " AND CNSupplier.ID = " + CNID.ToString();
                                         myCommand.ExecuteNonQuery();
                                         // Removes what this bill took from the note. Any part of
-                                        // the note that is left keeps the loop running against the
-                                        // remaining balance.
+                                        // the note that is left is not applied, since the bill
+                                        // balance is now 0.
                                         CNMoney -= DevideMoney;
                                         CNMoney = Convert.ToDecimal(CNMoney.ToString(myClass.GetDecimalPlacesFormatString()));
                                         DevideMoney = 0;
