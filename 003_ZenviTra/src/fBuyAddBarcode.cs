@@ -1030,12 +1030,11 @@ namespace ZenviTra
 					{
 						// Round the piece count up to whole purchase units: with 12 pieces per
 						// unit, serial 13 gives 13/12 = 1.083…, and since 13 % 12 = 1 > 0 the line
-						// gets 2.083…; the value is not truncated here, so the fraction stays in
-						// "Number".
+						// gets 2; the fraction is dropped before the extra unit is added.
 						dNewRNumber = dRNumber / m_dNumSPerLUnit;			//จำนวนซื้อ = จำนวนชิ้น / NSPU
 						if(dRNumber % m_dNumSPerLUnit > 0)
 						{
-							dNewRNumber = dNewRNumber + 1;
+							dNewRNumber = Math.Floor(dNewRNumber) + 1;
 						}
 
 						fPBuy.ProductDataSet.Tables["Product"].Rows[fPBuy.dtGProduct.GetRow(fPBuy.dtGProduct.RowCount - 1).RowIndex]["Number"] = dNewRNumber;
@@ -1054,21 +1053,21 @@ namespace ZenviTra
 						dMul = m_dNumSPerLUnit * dIA;
 						dMul = Convert.ToDecimal(dMul.ToString(myClass.GetDecimalPlacesFormatString())); //มันคูณกันแบบแปลกๆมา ปัดทศนิยมก่อน
 						
-						// With dMul = 6, serial 7 gives 7/6 = 1.166…, and 7 % 6 = 1 > 0 adds one,
-						// giving 2.166…, before the formatting below trims it.
+						// With dMul = 6, serial 7 gives 7/6 = 1.166…, and 7 % 6 = 1 > 0 gives 2;
+						// the fraction is dropped before the extra unit is added.
 						dNewRNumber = dRNumber / dMul;
 						if(dRNumber % dMul > 0)
 						{
-							dNewRNumber = dNewRNumber + 1;
+							dNewRNumber = Math.Floor(dNewRNumber) + 1;
 						}
 						// Formats to the configured decimal places, then strips the separator and
-						// all digits after it, leaving the integer part: at two places "2.17"
+						// all digits after it, leaving the integer part: at two places "2.00"
 						// loses 3 characters and becomes "2".
 						sTemp = dNewRNumber.ToString(myClass.GetDecimalPlacesFormatString());
 						// This assumes the format string yields exactly m_lDecimalPlaces digits
-						// plus one separator; with zero decimal places it would remove the last
-						// digit instead.
-						sTemp = sTemp.Remove(sTemp.Length - 1 - Convert.ToInt32(myClass.m_lDecimalPlaces));
+						// plus one separator; with zero decimal places the string is kept as is.
+						if (Convert.ToInt32(myClass.m_lDecimalPlaces) > 0)
+							sTemp = sTemp.Remove(sTemp.Length - 1 - Convert.ToInt32(myClass.m_lDecimalPlaces));
 						dNewRNumber = Convert.ToDecimal(sTemp);
 						fPBuy.ProductSetDataSet.Tables["ProductSet"].Rows[fPBuy.dtGProductSet.GetRow(fPBuy.dtGProductSet.RowCount - 1).RowIndex]["Number"] = dNewRNumber;
 						arrECRows = BuyDDataSet.Tables["BuyD"].Select("Type=1 AND Item="+iRItem.ToString()+" AND SItem="+iRSItem.ToString());
