@@ -855,8 +855,35 @@ namespace ZenviTra
 			int iItem = 1;
 			int iSItem = 1;
 			decimal dFatherNumber = 0;
-			dNumber = Convert.ToDecimal(tbNumber.Text);
+			try
+			{
+				dNumber = Convert.ToDecimal(tbNumber.Text);
+			}
+			catch
+			{
+				dNumber = 0;
+			}
 			//-----------
+			if( bCanInsert == true )
+			{
+				if( m_lPN == 0 )
+				{
+					bCanInsert = false;
+					strChkText = "ไม่พบรายการ ProductCode ที่ป้อน กรุณาป้อนใหม่อีกครั้ง !";
+					tbProductCode.Focus();
+					tbProductCode.SelectAll();
+				}
+			}
+			if( bCanInsert == true )
+			{
+				if( dNumber == 0 )
+				{
+					bCanInsert = false;
+					strChkText = "จำนวนต้องมากกว่า 0 !";
+					tbNumber.Focus();
+					tbNumber.SelectAll();
+				}
+			}
 			if( bCanInsert == true )
 			{
 				if( m_bAllowDecimal == true )
