@@ -296,6 +296,11 @@ namespace ZenviTra
                                 iStatus = 0;
                             }
                         }
+                        else
+                        {
+                            dr.Close();
+                            continue;
+                        }
                         dr.Close();
 
                         // The grand totals are summed across all bills printed in this run.
