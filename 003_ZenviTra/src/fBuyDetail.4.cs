@@ -570,6 +570,8 @@ namespace ZenviTra
 						{
 							Cursor = Cursors.WaitCursor;
 
+							try
+							{
 							// Create sql connection
 							DBACConnection.Open();
 							// Begin Transaction
@@ -606,9 +608,19 @@ namespace ZenviTra
 									DBACTransaction = null;
 								}
 							}
-							DBACConnection.Close();
+							}
+							finally
+							{
+								if(DBACTransaction != null)
+								{
+									DBACTransaction.Rollback();
+									DBACTransaction.Dispose();
+									DBACTransaction = null;
+								}
+								DBACConnection.Close();
 
-							Cursor = Cursors.Default;
+								Cursor = Cursors.Default;
+							}
 						}
 						if(bCanDelete == false)
 						{
