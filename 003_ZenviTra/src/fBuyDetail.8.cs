@@ -178,7 +178,7 @@ namespace ZenviTra
                 lbPayDetail.Text += "เช็ค=";
 
                 // BFI supplies the bank name. Because it is an outer join, a cheque with no
-                // matching bank returns NULL here, and GetString throws on NULL.
+                // matching bank returns NULL here, which is shown as an empty bank name.
                 SQLCommand.CommandText = "SELECT CPayDetail.Money AS 'PayMoney',CPayDetail.CPayNumber AS 'ID',RTRIM(BFI.Name) AS 'BankName'," +
                     "RTRIM(CPay.ChequeNumber) AS 'ChequeNumber',CPay.ChequeMoney,CPay.ChequeDate," +
                     "CPay.PayDate,CPay.CTime " +
@@ -195,7 +195,8 @@ namespace ZenviTra
                     inx = myReader.GetOrdinal("ID");
                     iID = myReader.GetInt32(inx);
                     inx = myReader.GetOrdinal("BankName");
-                    cBankName = myReader.GetString(inx).TrimEnd();
+                    if (!myReader.IsDBNull(inx)) cBankName = myReader.GetString(inx).TrimEnd();
+                    else cBankName = "";
                     inx = myReader.GetOrdinal("ChequeNumber");
                     cChequeNumber = myReader.GetString(inx).TrimEnd();
                     inx = myReader.GetOrdinal("ChequeMoney");
@@ -276,12 +277,13 @@ namespace ZenviTra
                     inx = myReader.GetOrdinal("FromAccountNumber");
                     cFromAccountNumber = myReader.GetString(inx).TrimEnd();
                     inx = myReader.GetOrdinal("FromAccountName");
-                    // Only the two account names are checked for NULL; the other text columns are
-                    // read directly and throw if NULL.
+                    // Only the two account names and the receiving bank name are checked for NULL;
+                    // the other text columns are read directly and throw if NULL.
                     if (!myReader.IsDBNull(inx)) cFromAccountName = myReader.GetString(inx).TrimEnd();
                     else cFromAccountName = "";
                     inx = myReader.GetOrdinal("ToBankName");
-                    cToBankName = myReader.GetString(inx).TrimEnd();
+                    if (!myReader.IsDBNull(inx)) cToBankName = myReader.GetString(inx).TrimEnd();
+                    else cToBankName = "";
                     inx = myReader.GetOrdinal("ToAccountNumber");
                     cToAccountNumber = myReader.GetString(inx).TrimEnd();
                     inx = myReader.GetOrdinal("ToAccountName");
