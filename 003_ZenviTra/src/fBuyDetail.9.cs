@@ -711,13 +711,12 @@ namespace ZenviTra
                             row["Number"] = (object)1;
                             row["LUnit"] = (object)Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["SUnit"]).TrimEnd(new char[0]);
                             row["NumSPerLUnit"] = (object)1;
-                            // Price and Warranty are converted without null checks. A serial whose
-                            // product has a null price or warranty, or no Product row at all,
-                            // throws here.
-                            row["Price1"] = (object)Convert.ToDecimal(dataSet.Tables["BuySN"].Rows[index]["Price1"]);
-                            row["Price2"] = (object)Convert.ToDecimal(dataSet.Tables["BuySN"].Rows[index]["Price2"]);
-                            row["Price3"] = (object)Convert.ToDecimal(dataSet.Tables["BuySN"].Rows[index]["Price3"]);
-                            row["Warranty"] = (object)Convert.ToInt32(dataSet.Tables["BuySN"].Rows[index]["Warranty"]);
+                            // A serial whose product has a null price or warranty, or no Product
+                            // row at all, gets 0 for that value.
+                            row["Price1"] = (object)(dataSet.Tables["BuySN"].Rows[index].IsNull("Price1") ? 0m : Convert.ToDecimal(dataSet.Tables["BuySN"].Rows[index]["Price1"]));
+                            row["Price2"] = (object)(dataSet.Tables["BuySN"].Rows[index].IsNull("Price2") ? 0m : Convert.ToDecimal(dataSet.Tables["BuySN"].Rows[index]["Price2"]));
+                            row["Price3"] = (object)(dataSet.Tables["BuySN"].Rows[index].IsNull("Price3") ? 0m : Convert.ToDecimal(dataSet.Tables["BuySN"].Rows[index]["Price3"]));
+                            row["Warranty"] = (object)(dataSet.Tables["BuySN"].Rows[index].IsNull("Warranty") ? 0 : Convert.ToInt32(dataSet.Tables["BuySN"].Rows[index]["Warranty"]));
                             if (!dataSet.Tables["BuySN"].Rows[index].IsNull("Comment"))
                                 row["Comment"] = (object)Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["Comment"]).TrimEnd(new char[0]);
                             else
