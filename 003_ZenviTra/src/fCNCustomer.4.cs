@@ -258,7 +258,7 @@ namespace ZenviTra
 				// The sale price is averaged over every SellStock row of this product in the sale.
 				// For example, 2 at 100 and 3 at 110 give 530 / 5 = 106.
 				myCommand.CommandText = "SELECT SUM(SellStock.Number) AS 'NumSell'," +
-					"SUM(SellStock.SellPrice*SellStock.Number)/SUM(SellStock.Number) AS 'SellPrice' " +
+					"SUM(SellStock.SellPrice*SellStock.Number)/NULLIF(SUM(SellStock.Number),0) AS 'SellPrice' " +
 					"FROM SellStock " +
 					"WHERE SellStock.BranchNumber = " + myClass.BranchNumber.ToString() + " " +
 					"AND SellStock.SellNumber = " + lSellNumber.ToString() + " " +
@@ -267,9 +267,9 @@ namespace ZenviTra
 				if(myReader.Read())
 				{
 					// 1. NumSell
-					NumSell = myReader.GetDecimal(0);
+					NumSell = myReader.IsDBNull(0) ? 0 : myReader.GetDecimal(0);
 					// 2. SellPrice
-					SellPrice = myReader.GetDecimal(1);
+					SellPrice = myReader.IsDBNull(1) ? 0 : myReader.GetDecimal(1);
 					SellPrice = Convert.ToDecimal(SellPrice.ToString(myClass.GetDecimalPlacesFormatString()));
 				}
 				myReader.Close();
