@@ -586,13 +586,19 @@ namespace ZenviTra
 					{
 						if(myClass.bCanUseProductExpire == true)
 						{
-							//For ExpireDataSet
-							for(int i = 0;i < ExpireDataSet.Tables["Expire"].Rows.Count; i++)
+							//For Expire ของใบลดหนี้ใบนี้
+							cmd.CommandText = "SELECT PN,Expire,RTRIM(LotNumber) AS 'LotNumber',Number FROM CNCustomerExpire" +
+								" WHERE BranchNumber = " + BranchNumberIn.ToString() + " AND ID = " + CNCustomerIDIn.ToString() + " ORDER BY Item";
+							da = new SqlDataAdapter();
+							da.SelectCommand = cmd;
+							da.Fill(FindDs, "Expire");
+							da.Dispose();
+							for(int i = 0;i < FindDs.Tables["Expire"].Rows.Count; i++)
 							{
-								lPN = Convert.ToInt32(ExpireDataSet.Tables["Expire"].Rows[i]["PN"]);
-								ProductDate = Convert.ToDateTime(ExpireDataSet.Tables["Expire"].Rows[i]["Expire"]);
-								strLotNumber = Convert.ToString(ExpireDataSet.Tables["Expire"].Rows[i]["LotNumber"]).TrimEnd();
-								dNumber = Convert.ToDecimal(ExpireDataSet.Tables["Expire"].Rows[i]["Number"]);
+								lPN = Convert.ToInt32(FindDs.Tables["Expire"].Rows[i]["PN"]);
+								ProductDate = Convert.ToDateTime(FindDs.Tables["Expire"].Rows[i]["Expire"]);
+								strLotNumber = Convert.ToString(FindDs.Tables["Expire"].Rows[i]["LotNumber"]).TrimEnd();
+								dNumber = Convert.ToDecimal(FindDs.Tables["Expire"].Rows[i]["Number"]);
 								//Find Expire from StockExpire
 								cmd.CommandText = "SELECT Number FROM StockExpire WHERE BranchNumber = " + BranchNumberIn.ToString() + " AND StockExpire.PN = " + lPN.ToString() + " AND StockExpire.Expire = '" + ProductDate.Month.ToString() + "-" + ProductDate.Day.ToString() + "-" + ProductDate.Year.ToString() + "'"   + " AND StockExpire.LotNumber = @LotNumber";
 								// The same command object runs every query here, so the parameters
@@ -616,7 +622,7 @@ namespace ZenviTra
 									CannotDeleteMessage = "มีการขายของที่มีวันหมดอายุวันที่ : " + ProductDate.ToLongDateString() + "\nLotNumber : " + strLotNumber + "\nที่รับคืนจากใบลดหนี้รายการนี้ไปแล้ว !";
 									// Setting i to the row count ends the loop after the first
 									// failing lot, so the message names only that lot.
-									i = ExpireDataSet.Tables["Expire"].Rows.Count;		//For Exit
+									i = FindDs.Tables["Expire"].Rows.Count;		//For Exit
 								}
 							}
 						}
