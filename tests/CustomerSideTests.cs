@@ -256,6 +256,17 @@ public class CustomerSideTests
         });
         Assert.Contains("โปรแกรมได้ทำการยกเลิกรายการ เสร็จเรียบร้อยแล้ว", messages);
         Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM CNCustomer WHERE ID = 1")));
+
+        // back in use, then Edit (answered Yes): its sale is not on file, yet the note is cancelled and fCNCustomer opens on its line
+        Scalar(myClass, "UPDATE CNCustomer SET Status = NULL WHERE ID = 1");
+        fCNCustomer fEdit = null;
+        AnsweringForms(d => { if (d is fCNCustomer c) { fEdit = c; c.Close(); } else d.DialogResult = DialogResult.Yes; }, () =>
+        {
+            Control<Button>(f, "btSearch").PerformClick();
+            Control<Button>(f, "btEdit").PerformClick();
+        });
+        Assert.Equal(1, fEdit.dtGProduct.RowCount);
+        Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM CNCustomer WHERE ID = 1")));
     }
 
     [Fact]

@@ -432,13 +432,15 @@ namespace ZenviTra
                     lSellNumber = myReader.GetInt32(iSellNumber);
                     iSellDocNumber = myReader.GetOrdinal("SellDocNumber");
                     // These Sell columns come from an outer join. If no matching Sell row exists
-                    // they are NULL, and GetInt32 and GetDateTime throw on NULL.
-                    lSellDocNumber = myReader.GetInt32(iSellDocNumber);
+                    // they are NULL, and the sale's document number and date become 0 and now.
+                    if (!myReader.IsDBNull(iSellDocNumber)) lSellDocNumber = myReader.GetInt32(iSellDocNumber);
+                    else lSellDocNumber = 0;
                     iSellBillNumber = myReader.GetOrdinal("SellBillNumber");
                     if (!myReader.IsDBNull(iSellBillNumber)) sSellBillNumber = myReader.GetString(iSellBillNumber).TrimEnd();
                     else sSellBillNumber = "";
                     iSellSellDateTime = myReader.GetOrdinal("SellDateTime");
-                    dtSellSellDateTime = myReader.GetDateTime(iSellSellDateTime);
+                    if (!myReader.IsDBNull(iSellSellDateTime)) dtSellSellDateTime = myReader.GetDateTime(iSellSellDateTime);
+                    else dtSellSellDateTime = DateTime.Now;
 
                     iCNType = myReader.GetOrdinal("CNType");
                     lCNType = myReader.GetInt32(iCNType);
