@@ -235,9 +235,17 @@ namespace ZenviTra
             // query failed.
             this.Cursor = Cursors.WaitCursor;
 
-            // If the server cannot be reached, Open throws here, outside every try block, so the
-            // error is not caught in this method.
-            thisConnection.Open();
+            // If the server cannot be reached, the error from Open is kept like any other and the
+            // guarded queries below are skipped.
+            try
+            {
+                thisConnection.Open();
+            }
+            catch (Exception error)
+            {
+                bStatus = false;
+                strError = error.Message;
+            }
 
             if (bStatus)
             {
