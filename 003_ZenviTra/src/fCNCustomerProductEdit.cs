@@ -783,7 +783,10 @@ namespace ZenviTra
                 fParent.ProductDataSet.Tables["Product"].Rows[fParent.dtGProduct.GetRow(iPosition).RowIndex]["LUnit"] = lbLUnit2.Text;
                 // The unit factor is stored with the line so the small-unit quantity can be
                 // rebuilt without a lookup.
-                fParent.ProductDataSet.Tables["Product"].Rows[fParent.dtGProduct.GetRow(iPosition).RowIndex]["NumSPerLUnit"] = myClass.GetNumSPerLUnit(System.Convert.ToInt32(lbPN2.Text), lbLUnit2.Text);
+                if (lbPN2.Text != "บริการ")
+                {
+                    fParent.ProductDataSet.Tables["Product"].Rows[fParent.dtGProduct.GetRow(iPosition).RowIndex]["NumSPerLUnit"] = myClass.GetNumSPerLUnit(System.Convert.ToInt32(lbPN2.Text), lbLUnit2.Text);
+                }
                 fParent.ProductDataSet.Tables["Product"].Rows[fParent.dtGProduct.GetRow(iPosition).RowIndex]["Price"] = System.Convert.ToDecimal(tbPrice2.Text);
                 fParent.ProductDataSet.Tables["Product"].Rows[fParent.dtGProduct.GetRow(iPosition).RowIndex]["SumPrice"] = System.Convert.ToDecimal(myClass.CutComma(lbMoney2.Text));
                 fParent.dtGProduct.AutoSizeColumns();
