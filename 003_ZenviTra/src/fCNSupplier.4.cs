@@ -947,6 +947,8 @@ namespace ZenviTra
             /// Price ธรรมดา
             if (bDummy)
             {
+                try
+                {
                 if (cbCNType.SelectedIndex == 0)
                 {
                     for (i = 0; i < dtGProduct.RowCount && bDummy; i++)
@@ -974,7 +976,7 @@ namespace ZenviTra
                                 fInNetPrice = Convert.ToDecimal(fInNetPrice.ToString(myClass.GetDecimalPlacesFormatString()));
                             }
                             /// serial
-                            drs = CNSNDataSet.Tables["CNSN"].Select("PN = " + lPN.ToString());
+                            drs = CNSNDataSet.Tables["CNSN"].Select("Item = " + lItem.ToString());
                             fNumSN = (decimal)drs.Length;
                             if (fNumSN > 0)
                             {
@@ -1139,7 +1141,7 @@ namespace ZenviTra
                                 dLeftNumber = 0;
                                 if (myClass.bCanUseProductExpire)
                                 {
-                                    DataRow[] drExpire = ExpireDataSet.Tables["Expire"].Select("PN = " + lPN.ToString());
+                                    DataRow[] drExpire = ExpireDataSet.Tables["Expire"].Select("Item = " + lItem.ToString());
                                     for (int k = 0; k < drExpire.Length && bDummy; k++)
                                     {
                                         dt = Convert.ToDateTime(drExpire[k]["Expire"]);
@@ -1312,6 +1314,12 @@ namespace ZenviTra
                             }
                         }
                     }
+                }
+                }
+                catch (Exception exp)
+                {
+                    bDummy = false;
+                    sMsg = exp.Message;
                 }
             }
             /// Detail
