@@ -495,6 +495,36 @@ public class BuyTests
         Assert.Equal(1m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
     }
 
+    [Fact]
+    public void CreditNoteWithAServiceLineOpensForEditWithTheBuysCost()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb16cne");
+        ReceiveGoods(myClass);   // buy 1: 3 pens at 10
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            // a note on buy 1 as fCNSupplier saves it: a pen, and a service line as fCNSupplierAddService adds it (type 2, PN -1)
+            OutsideLibrariesTests.InsertRow(conn, "CNSupplier", "BranchNumber", 1, "ID", 1, "DocNumber", 1, "SupplierNumber", 5, "BuyNumber", 1, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "CNSupplierD", "BranchNumber", 1, "ID", 1, "Item", 1, "PN", 7, "Number", 1m, "NumSPerLUnit", 1m, "Price", 10m);
+            OutsideLibrariesTests.InsertRow(conn, "CNSupplierD", "BranchNumber", 1, "ID", 1, "Type", 2, "Item", 2, "PN", -1, "LineText", "transport", "Number", 1m, "NumSPerLUnit", 1m, "Price", 5m);
+        }
+        string[] messages = null;
+        string strLines = null;
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            // as fCNSupplierDetail's Edit opens it
+            fCNSupplier f = new fCNSupplier { myClass = myClass, lLoginONumber = 1, m_iMode = 1, m_lReferType = 0, lCNSupplierID = 1, lBuyNumber = 1, lSupplierNumber = 5 };
+            messages = AnsweringYes(() =>
+            {
+                f.Show();
+                strLines = f.IsDisposed ? "not opened" : string.Join(";", Enumerable.Range(0, f.dtGProduct.RowCount).Select(i => Convert.ToDecimal(f.dtGProduct.GetRow(i).Cells["NumBuy"].Value).ToString("0") + "|" + Convert.ToDecimal(f.dtGProduct.GetRow(i).Cells["BuyPrice"].Value).ToString("0.00"))) + ";" + Control<Label>(f, "lbMoney").Text;
+                f.Close();
+            });
+        });
+        Assert.Equal("3|10.00;0|0.00;15.00", strLines);   // and the note's sum
+        Assert.Equal(new[] { "คุณต้องการยกเลิก การแก้ไขใบลดหนี้ ใช่หรือไม่ ?" }, messages);
+    }
+
     static fPayMoney NewPayMoney(MyClass myClass, decimal dTotal)
     {
         // as fBuy.InitPayMoneyForm sets it up for a new bill of supplier 5

@@ -348,12 +348,12 @@ namespace ZenviTra
                 {
                     // BuyPrice is a weighted average cost over all receipts of this PN on the buy
                     // document. For example, 10 at 5 and 20 at 8 give 210 / 30 = 7.
-                    cm.CommandText = "SELECT SUM(BuyStock.Number) AS 'NumBuy',SUM(BuyStock.BuyPrice*BuyStock.Number)/SUM(BuyStock.Number) AS 'BuyPrice' FROM BuyStock WHERE BuyStock.BranchNumber = " + myClass.BranchNumber.ToString() + " AND BuyStock.BuyNumber = " + this.lBuyNumber + " AND BuyStock.PN = " + lPN;
+                    cm.CommandText = "SELECT SUM(BuyStock.Number) AS 'NumBuy',SUM(BuyStock.BuyPrice*BuyStock.Number)/NULLIF(SUM(BuyStock.Number),0) AS 'BuyPrice' FROM BuyStock WHERE BuyStock.BranchNumber = " + myClass.BranchNumber.ToString() + " AND BuyStock.BuyNumber = " + this.lBuyNumber + " AND BuyStock.PN = " + lPN;
                     dr = cm.ExecuteReader();
                     if (dr.Read())
                     {
-                        dNumBuy = dr.GetDecimal(0);
-                        dCost = dr.GetDecimal(1);
+                        dNumBuy = dr.IsDBNull(0) ? 0 : dr.GetDecimal(0);
+                        dCost = dr.IsDBNull(1) ? 0 : dr.GetDecimal(1);
                         dCost = System.Convert.ToDecimal(dCost.ToString(myClass.GetDecimalPlacesFormatString()));
                     }
                     dr.Close();
