@@ -229,6 +229,15 @@ namespace ZenviTra
                         dtGProduct.Row = Convert.ToInt32(Item) - 1;
                     }
                 }
+                else if (SOfLUnit_Ratio > NumStock)
+                {
+                    IsCanWork = false;
+                    ErrorMessage = "สินค้า " + ProductName +
+                    "\nใน Stock มีเหลือ = " + NumStock.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) +
+                    "\nไม่สามารถเพิ่มรายการได้ !" +
+                    "\nเพราะถ้าหากเพิ่มจำนวนอีก 1 " + lUnit_Show +
+                    "\nจะทำให้สินค้ามีไม่พอที่จะคืนผู้จำหน่าย !";
+                }
                 else
                 {
                     // A new line starts at one unit, with price and total at zero. For serial
@@ -713,6 +722,15 @@ namespace ZenviTra
                                 dtGProduct.Row = Convert.ToInt32(Item) - 1;
                             }
                         }
+                    }
+                    else if ((tmpNumber2 * SOfLUnit_Ratio) > NumStock)
+                    {
+                        IsCanWork = false;
+                        ErrorMessage = "สินค้า " + ProductName +
+                    "\nใน Stock มีเหลือ = " + NumStock.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + " " + sUnit +
+                    "\nไม่สามารถเพิ่มรายการได้ !" +
+                    "\nเพราะถ้าหากเพิ่มจำนวนอีก " + tmpNumber2.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + " " + lUnit_Show +
+                    "\nจะทำให้สินค้ามีไม่พอที่จะคืนผู้จำหน่าย !";
                     }
                     else
                     {
