@@ -264,6 +264,11 @@ namespace ZenviTra
 							
 						
 					}
+					else if (LenNumber * NumSPerLUnit > NumStock)
+					{
+						IsAdd = false;
+						ErrorMessage = "สินค้า " + ProductName + "\nใน Stock มีเหลือ = " + NumStock.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + " " + SUnit + "\nไม่สามารถเพิ่มรายการได้ !\nเพราะถ้าหากเพิ่มจำนวน " + LenNumber.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + " " + LUnit +  "\nจะทำให้สินค้ามีไม่พอที่จะคืนผู้จำหน่าย !";
+					}
 					else
 					{
 						Number = decimal.One;
