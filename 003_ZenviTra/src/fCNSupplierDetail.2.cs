@@ -740,6 +740,7 @@ namespace ZenviTra
 
               // ทดลoงดูก่อนว่าเรามีของนี้อยู่ใน Table Stock หรือยัง
               nOldNumber = 0;
+              bool bStockRowFound = false;
               cmd.CommandText = "SELECT Number FROM Stock WHERE BranchNumber=" + BranchNumberIn.ToString() +
                                 " AND BillType=" + iBillType.ToString() +
                                 " AND BillNumber=" + iBillNumber.ToString() +
@@ -750,12 +751,13 @@ namespace ZenviTra
                 // The value read back is rounded to the configured decimal places before it is
                 // added, so the sum written matches the precision used elsewhere.
                 nOldNumber = System.Convert.ToDecimal(myDataReader.GetDecimal(0).ToString(myClass.GetDecimalPlacesFormatString()));
+                bStockRowFound = true;
               }
               myDataReader.Close();
 
-              // A zero quantity counts the same as no row, so an existing Stock row with Number 0
-              // goes to the INSERT branch rather than the UPDATE.
-              if (nOldNumber == 0)
+              // Only a missing Stock row goes to the INSERT branch; an existing row, even with
+              // Number 0, is updated.
+              if (!bStockRowFound)
               {
                 // ถ้าไม่มี row เดิมในตาราง Stock ก็ Insert เข้าไป
                 cmd.CommandText = "INSERT INTO Stock(BranchNumber,BillType,BillNumber,PN,NumberNS,NumberS,Number,BuyPrice,PercentVat,CanUseTime)" +

@@ -797,17 +797,17 @@ namespace ZenviTra
 
          dCountOld = 0;
 
-         if (theRecordset.Read())
+         bool bCountFound = theRecordset.Read();
+         if (bCountFound)
           {
            dCountOld = theRecordset.GetDecimal(0);
           }
 
          theRecordset.Close();
 
-         // A stored count of zero is treated the same as no row, so an existing row holding zero
-         // gets a second INSERT rather than an UPDATE; the new quantity is added to the stored
-         // one, so uploading the same data twice doubles the count.
-         if (dCountOld == 0)
+         // Only a missing row is inserted; an existing row, even one holding zero, has the new
+         // quantity added to the stored one, so uploading the same data twice doubles the count.
+         if (!bCountFound)
           {
            theSQLCommand.CommandText = "Insert INTO InventoryCount(BranchNumber,PN,Number) VALUES(" + BranchNumber.ToString() + "," + iPN.ToString() + "," + dCount.ToString() + ")";
            theSQLCommand.ExecuteNonQuery();
@@ -867,7 +867,7 @@ namespace ZenviTra
            theRecordset.Close();
 
            // The count never goes below zero; when it reaches zero the row is deleted instead of
-           // updated, which keeps the zero-means-absent rule used by the first loop.
+           // updated.
            dCountOld = dCountOld - 1;
 
            if (dCountOld < 0)

@@ -436,12 +436,12 @@ namespace ZenviTra
                         PercentVatIn = Convert.ToDecimal(DS07.Tables["ProduceRawMaterialStock"].Rows[iCount]["BuyPercentVat"]);
                         CanUseTimeIn = Convert.ToDateTime(DS07.Tables["ProduceRawMaterialStock"].Rows[iCount]["CanUseTime"]);
 
-                        // A Stock row that holds exactly 0 is treated like a missing row. An
-                        // insert is tried in that case.
+                        // Only a missing Stock row is inserted; a row that holds 0 is updated.
                         NumberNN = 0;
                         myCommand.CommandText = "SELECT Number FROM Stock WHERE BranchNumber=" + BranchNumberIn.ToString() + " AND BillType=" + BillTypeIn.ToString() + " AND BillNumber=" + BillNumberIn.ToString() + " AND PN=" + PNIn.ToString();
                         DR = myCommand.ExecuteReader();
-                        if (DR.Read())
+                        bool bStockFound = DR.Read();
+                        if (bStockFound)
                         {
                             // The existing quantity is rounded to the configured decimal places
                             // before it is added.
@@ -449,7 +449,7 @@ namespace ZenviTra
                         }
                         DR.Close();
 
-                        if (NumberNN == 0)
+                        if (!bStockFound)
                         {
                             // Recreates the original bill's stock row with the consumed quantity,
                             // buy price, VAT and usable date. Only the date part of the usable

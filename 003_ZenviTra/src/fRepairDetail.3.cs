@@ -399,13 +399,14 @@ namespace ZenviTra
 											" AND PN=" + lPNSwap.ToString();
 										myReader = myCommand.ExecuteReader();
 										mNumber = 0;
-										if(myReader.Read())
+										bool bStockFound = myReader.Read();
+										if(bStockFound)
 										{
 											mNumber = myReader.GetDecimal(0);
 										}
 										myReader.Close();
 										//Insert New
-										if(mNumber == decimal.Zero)
+										if(!bStockFound)
 										{
 											// NumberNS and NumberS start at 0 here. They are
 											// recalculated right after, from the serial count.
@@ -525,13 +526,14 @@ namespace ZenviTra
 								" AND PN=" + lPN.ToString();
 							myReader = myCommand.ExecuteReader();
 							mNumber = 0;
-							if(myReader.Read())
+							bool bStockFound = myReader.Read();
+							if(bStockFound)
 							{
 								mNumber = myReader.GetDecimal(0);
 							}
 							myReader.Close();
 							//Insert New
-							if(mNumber == decimal.Zero)
+							if(!bStockFound)
 							{
 								myCommand.CommandText = "INSERT INTO Stock(BranchNumber,BillType,BillNumber,PN,NumberNS,NumberS,Number,BuyPrice,PercentVat,CanUseTime) VALUES(" + 
 									myClass.BranchNumber.ToString() + "," + 

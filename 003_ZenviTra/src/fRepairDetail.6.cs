@@ -1003,13 +1003,14 @@ namespace ZenviTra
 								myCommand.CommandText = "SELECT Number FROM Stock WHERE BranchNumber=" + myClass.BranchNumber.ToString() + " AND BillType = 4 AND BillNumber=" + rid_1.ToString() + " AND PN=" + porn4_3.ToString();
 								myReader = myCommand.ExecuteReader();
 								cit = 0;
-								if(myReader.Read())
+								bool bStockFound = myReader.Read();
+								if(bStockFound)
 									cit = myReader.GetDecimal(0);
 								myReader.Close();
 	
 								// The first unit on this bill creates the Stock row. Any later
 								// unit only increments Number.
-								if(cit == 0)
+								if(!bStockFound)
 								{
 									// The supplier's receive cost is added as a pre-VAT amount.
 									// For example, a cost of 107 at 7% VAT adds 107 / 1.07 = 100
