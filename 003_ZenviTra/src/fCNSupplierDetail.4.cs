@@ -92,11 +92,11 @@ namespace ZenviTra
             //Calculate Number of Group in One Page, Print Row Header.
             if (iMaxLinePerPage != 0)
             {
-                // The page count is the ceiling of rows / iMaxLinePerPage. For example, 100 rows
-                // give 100 / 47 = 2 with remainder 6, so 3 pages. Header rows and product rows
+                // The page count is the ceiling of rows / (iMaxLinePerPage + 1). For example, 100 rows
+                // give 100 / 48 = 2 with remainder 4, so 3 pages. Header rows and product rows
                 // both count as rows.
-                lTotalPage = (long)ReportDataSet.Tables["Report"].Rows.Count / iMaxLinePerPage;
-                if ((long)ReportDataSet.Tables["Report"].Rows.Count % iMaxLinePerPage > 0)
+                lTotalPage = (long)ReportDataSet.Tables["Report"].Rows.Count / (iMaxLinePerPage + 1);
+                if ((long)ReportDataSet.Tables["Report"].Rows.Count % (iMaxLinePerPage + 1) > 0)
                 {
                     lTotalPage++;
                 }
