@@ -194,9 +194,16 @@ namespace ZenviTra
             cbApprove.SelectedIndex = 0;
 
             this.Cursor = Cursors.WaitCursor;
-            // The connection is opened outside any try block, so a failure to connect throws out
-            // of Load instead of reaching the error message below.
-            myConnection.Open();
+            // A failure to connect is caught here, so it reaches the error message below.
+            try
+            {
+                myConnection.Open();
+            }
+            catch (Exception myException)
+            {
+                bStatus = false;
+                strMessage = myException.Message;
+            }
 
             if(bStatus)
             {
