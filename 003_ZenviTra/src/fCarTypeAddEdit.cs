@@ -471,8 +471,11 @@ namespace ZenviTra
                 myConnection.Close();
                 Cursor = Cursors.Default;
 
-                DialogResult = DialogResult.OK;
-                Close();
+                if (bComplete == true)
+                {
+                    DialogResult = DialogResult.OK;
+                    Close();
+                }
             }
             else
             {
