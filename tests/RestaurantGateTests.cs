@@ -325,6 +325,34 @@ public class RestaurantGateTests
     }
 
     [Fact]
+    public void DishesMovedToAnotherTableTakeTheirServedCountWithThemOnce()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb20m");
+        myClass.BranchNumber = 1;
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 5, "Name", "ข้าวผัด", "SUnit", "จาน", "Price1", 40m, "Status", DBNull.Value, "PicName", DBNull.Value);
+            foreach (int iID in new[] { 3, 4 })
+                OutsideLibrariesTests.InsertRow(conn, "TableFood", "BranchNumber", 1, "ID", iID, "Name", "A" + iID, "MainTable", iID, "Status", DBNull.Value);
+            // fried rice 3 times at table 3, 1 served
+            OutsideLibrariesTests.InsertRow(conn, "TableFoodOrder", "BranchNumber", 1, "ID", 3, "Item", 1, "PN", 5, "Number", 3m, "LUnit", "จาน", "NumSPerLUnit", 1m, "NumServe", 1m, "OfficerNumber", 1, "LineText", DBNull.Value, "Comment", DBNull.Value);
+        }
+        // as fSellByTableFood's Change Table opens it: 2 of the 3 moved to table 4
+        fChangeTableFood c = new fChangeTableFood { myClass = myClass, lLoginONumber = 1, m_lTableFoodID = 3, m_lTargetTableFoodID = 4 };
+        StandIns.ClosingMessageBoxes(() =>
+        {
+            c.Show();
+            Control<Button>(c, "btAdd1").PerformClick();
+            Control<Button>(c, "btAdd1").PerformClick();
+            Control<Button>(c, "btOK").PerformClick();
+        });
+        // the served one went with them: table 3 keeps 1 dish, not served
+        Assert.Equal("1/0/5/0/1/0", TableOrders(myClass));
+        Assert.Equal("2.0000|1.0000", Scalar(myClass, "SELECT CAST(Number AS varchar) + '|' + CAST(NumServe AS varchar) FROM TableFoodOrder WHERE ID = 4"));
+    }
+
+    [Fact]
     public void TableBillIsSplitAndEachPartPaidTakesItsDishesOffTheTable()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtb20s");

@@ -1143,6 +1143,12 @@ namespace ZenviTra
                     {
                         lItem = Convert.ToInt32(rowTableFood[i]["Item"]);
                         dNumTransfer = Convert.ToDecimal(rowTableFood[i]["NumTransfer"]);
+                        // Never more than the line holds; the capped value is kept for NumRemain.
+                        if (dNumTransfer > Convert.ToDecimal(rowTableFood[i]["Number"]))
+                        {
+                            dNumTransfer = Convert.ToDecimal(rowTableFood[i]["Number"]);
+                            rowTableFood[i]["NumTransfer"] = dNumTransfer;
+                        }
 
                         // Each moved line gets one new Item. Its head row and all its sub-rows are
                         // written under it and keep their own SItem.
@@ -1182,6 +1188,10 @@ namespace ZenviTra
                                         rowCompare[y]["NumServe"] = (dNumServe - dNumConvertFrom);
                                         dNumServe = dNumConvertFrom;
                                     }
+                                    else
+                                    {
+                                        rowCompare[y]["NumServe"] = 0;
+                                    }
                                 }
                             }
                             else
@@ -1205,7 +1215,7 @@ namespace ZenviTra
                             else if (lType == 1 || lType == 2)
                             {
                                 myDataCommand.CommandText += ",@LineText";
-                                myDataCommand.Parameters.AddWithValue("@LineText", Convert.ToString(rowCompare[y]["Name"]));
+                                myDataCommand.Parameters.AddWithValue("@LineText", Convert.ToString(rowCompare[y][lSItem == 0 ? "Name" : "LineText"]));
                             }
                             myDataCommand.CommandText += "," + Convert.ToInt32(rowCompare[y]["PN"]) + "," + Convert.ToInt32(rowCompare[y]["PSN"]) + "," + dNumConvertFrom.ToString() + ",@LUnit," + Convert.ToDecimal(rowCompare[y]["NumSPerLUnit"]).ToString();
                             myDataCommand.Parameters.AddWithValue("@LUnit", Convert.ToString(rowCompare[y]["LUnit"]).TrimEnd());
@@ -1349,7 +1359,7 @@ namespace ZenviTra
                             else if (lType == 2)
                             {
                                 myDataCommand.CommandText += ",@LineText";
-                                myDataCommand.Parameters.AddWithValue("@LineText", Convert.ToString(TableFoodOrderDataSet.Tables["TableFoodOrder"].Rows[i]["Name"]));
+                                myDataCommand.Parameters.AddWithValue("@LineText", Convert.ToString(TableFoodOrderDataSet.Tables["TableFoodOrder"].Rows[i][lSItem == 0 ? "Name" : "LineText"]));
                             }
                             else
                             {
