@@ -262,12 +262,12 @@ namespace ZenviTra
                     // m_iEDCTimeOut is in seconds, so each poll waits up to 2000 ms.
                     port.ReadTimeout = this.m_iEDCTimeOut * 0x3e8;
                     count = port.Read(buffer, 0, buffer.Length);
-                    // The terminal may deliver the leading byte on its own. In that case the rest
-                    // is read once after a 1.5 s pause and written after it in the buffer.
-                    if ((count == 1) && (buffer[0] == 2))
+                    // The terminal may deliver only part of the reply at first. In that case the
+                    // rest is read once after a 1.5 s pause and written after it in the buffer.
+                    if ((count < buffer.Length) && (buffer[0] == 2))
                     {
                         Thread.Sleep(0x5dc);
-                        count = port.Read(buffer, 1, buffer.Length - 1);
+                        count += port.Read(buffer, count, buffer.Length - count);
                     }
                 }
                 catch (Exception exception3)
@@ -507,7 +507,13 @@ namespace ZenviTra
                             if ((iDataLength + 5) > iReadCount)
                             {
                                 Thread.Sleep(0x5dc);
-                                iReadCount += port.Read(buffer, iReadCount, buffer.Length - iReadCount);
+                                try
+                                {
+                                    iReadCount += port.Read(buffer, iReadCount, buffer.Length - iReadCount);
+                                }
+                                catch (TimeoutException)
+                                {
+                                }
                                 if ((iDataLength + 5) > iReadCount)
                                 {
                                     strError = "Error !\nReturn message is to short !\n";
@@ -867,9 +873,10 @@ namespace ZenviTra
             {
                 try
                 {
-                    // No ReadTimeout is set on this port, so this read waits until the terminal
-                    // sends something. Only the first byte received is checked for the
+                    // This read waits up to the poll timeout for the terminal to send
+                    // something. Only the first byte received is checked for the
                     // acknowledgement byte 6.
+                    port.ReadTimeout = this.m_iEDCTimeOut * 0x3e8;
                     iReadCount = port.Read(response, 0, response.Length);
                     if ((iReadCount > 0) && (response[0] != 6))
                     {
