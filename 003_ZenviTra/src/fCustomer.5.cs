@@ -191,13 +191,13 @@ namespace ZenviTra
 
         private void ctCopy_Click(object sender, System.EventArgs e)
         {
-            if (dtGCustomer.Focus())
+            if (dtGCustomer.ContainsFocus)
             {
                 tbCopy.Text = dtGCustomer.GetClipString();
                 tbCopy.SelectAll();
                 tbCopy.Copy();
             }
-            else if (dtGShippingAddress.Focus())
+            else if (dtGShippingAddress.ContainsFocus)
             {
                 tbCopy.Text = dtGShippingAddress.GetClipString();
                 tbCopy.SelectAll();
@@ -213,7 +213,7 @@ namespace ZenviTra
         {
             m_bOnSelectAllRows = true;
             
-            if (dtGCustomer.Focus())
+            if (dtGCustomer.ContainsFocus)
             {
                 dtGCustomer.SelectedItems.Clear();
                 for (int i = 0; i < dtGCustomer.RowCount; i++)
@@ -221,7 +221,7 @@ namespace ZenviTra
 				    dtGCustomer.SelectedItems.Add(i);
 			    }
             }
-            else if (dtGShippingAddress.Focus())
+            else if (dtGShippingAddress.ContainsFocus)
             {
                 dtGShippingAddress.SelectedItems.Clear();
                 for (int i = 0; i < dtGShippingAddress.RowCount; i++)
