@@ -498,12 +498,12 @@ namespace ZenviTra
                     // succeeded so commit or error handling can happen after the try block.
                     if (bAdd)
                     {
-                        myConnection.Open();
-                        myTransaction = myConnection.BeginTransaction();
-                        myCommand.Transaction = myTransaction;
-
                         try
                         {
+                            myConnection.Open();
+                            myTransaction = myConnection.BeginTransaction();
+                            myCommand.Transaction = myTransaction;
+
                             myCommand.CommandText = "UPDATE CustomerShippingAddress SET Status = 1,UONumber = " + lLoginONumber.ToString() + ",UTime = GetDate() WHERE  CustomerNumber = " + lCustomerNumber.ToString() + " AND ID = " + lShippingAddressID.ToString();
                             myCommand.ExecuteNonQuery();
                         }
@@ -589,12 +589,12 @@ namespace ZenviTra
 
                 if (bAdd)
                 {
-                    myConnection.Open();
-                    myTransaction = myConnection.BeginTransaction();
-                    myCommand.Transaction = myTransaction;
-
                     try
                     {
+                        myConnection.Open();
+                        myTransaction = myConnection.BeginTransaction();
+                        myCommand.Transaction = myTransaction;
+
                         // The old default is cleared before the new one is set. Reversing the
                         // order would let the first update clear the row just marked, leaving the
                         // customer with no default.

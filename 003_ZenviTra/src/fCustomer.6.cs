@@ -542,12 +542,12 @@ namespace ZenviTra
 
                     if (bNoError)
                     {
-                        SqlConnection.Open();
-                        SqlTransaction = SqlConnection.BeginTransaction();
-                        SqlCommand.Transaction = SqlTransaction;
-
                         try
                         {
+                            SqlConnection.Open();
+                            SqlTransaction = SqlConnection.BeginTransaction();
+                            SqlCommand.Transaction = SqlTransaction;
+
                             // Deleting a contact does not remove the row. It sets Status to 1, the
                             // same not-in-use mark the edit dialog uses, so the ID stays taken and
                             // MAX(ID) keeps counting past it.
@@ -604,10 +604,10 @@ namespace ZenviTra
 
         private void ctCopyCell_Click(object sender, EventArgs e)
         {
-            // Focus() returns whether the grid accepted focus, and it also moves focus there. The
-            // customer grid is tried first. The shipping address grid is used only when the
-            // customer grid cannot take focus.
-            if (dtGCustomer.Focus())
+            // ContainsFocus tells which grid the user is working in, without moving focus. The
+            // customer grid is checked first. The shipping address grid is used only when it
+            // holds focus instead.
+            if (dtGCustomer.ContainsFocus)
             {
                 if (dtGCustomer.RowCount > 0)
                 {
@@ -619,7 +619,7 @@ namespace ZenviTra
                     tbCopy.Copy();
                 }
             }
-            else if (dtGShippingAddress.Focus())
+            else if (dtGShippingAddress.ContainsFocus)
             {
                 if (dtGShippingAddress.RowCount > 0)
                 {
