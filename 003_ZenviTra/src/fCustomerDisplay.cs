@@ -61,6 +61,7 @@ namespace ZenviTra
             // file.
             tmTimeChange.Enabled = false;
             m_strMediaFileName = null;
+            m_iCountFile = 0;
             if (myClass.m_iSecondaryScreenOption == 0 ||
                 myClass.m_iSecondaryScreenOption == 1)
             {
@@ -213,6 +214,12 @@ namespace ZenviTra
             // The previous video is stopped and disposed before the controls are reused.
             ReleasesMedia();
             pbPicture.Visible = false;
+            Image imgOld = pbPicture.Image;
+            pbPicture.Image = null;
+            if (imgOld != null)
+            {
+                imgOld.Dispose();
+            }
             lbMedia.Visible = false;
             lbMedia.Left = lbMediaFrame.Left;
             lbMedia.Top = lbMediaFrame.Top;
@@ -235,10 +242,10 @@ namespace ZenviTra
                 double dbRatioFrame = 0;
                 try
                 {
-                    // Only FileNotFoundException is caught here.
+                    // Any failure to load the file marks the picture as failed.
                     imgTemp = Image.FromFile(MediaFileIn);
                 }
-                catch (FileNotFoundException)
+                catch (Exception)
                 {
                     blnSuccessPicture = false;
                 }
