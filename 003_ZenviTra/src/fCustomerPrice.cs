@@ -672,12 +672,13 @@ namespace ZenviTra
                         try
                         {
                             dValue = Convert.ToDecimal(e.Value);
+                            tbCustomPercent.Text = dValue.ToString("0.00");
                         }
                         catch
                         {
                             dValue = 0;
+                            tbCustomPercent.Text = Convert.ToString(e.Value).Trim();
                         }
-                        tbCustomPercent.Text = dValue.ToString("0.00");
                     }
                     tbCustomPercent.SelectionLength = tbCustomPercent.Text.Length;
                 }
