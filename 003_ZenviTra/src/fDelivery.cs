@@ -170,11 +170,11 @@ namespace ZenviTra
             }
             else
             {
-                // Return on the focused grid opens the edit dialog and is consumed; elsewhere it
-                // goes through normal key handling.
+                // Return on the focused grid opens the edit dialog and is consumed when the user
+                // holds the edit/cancel right; otherwise it goes through normal key handling.
                 if (msg.WParam.ToInt32() == (int)Keys.Return)
                 {
-                    if (dtGDelivery.Focused)
+                    if (dtGDelivery.Focused && m_bCanEditCancelDelivery)
                     {
                         EditDelivery();
                         return true;
