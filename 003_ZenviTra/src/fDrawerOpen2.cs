@@ -119,7 +119,15 @@ namespace ZenviTra
 
 			// One connection serves the balance read and the insert, and it is closed on every
 			// path below.
-			oConnection.Open();
+			try
+			{
+				oConnection.Open();
+			}
+			catch(Exception Ex)
+			{
+				bErrorFound=false;
+				sMsg=Ex.Message;
+			}
 
 			// Each check runs only while bErrorFound is still true. The first failure sets sMsg
 			// and skips all later steps.
