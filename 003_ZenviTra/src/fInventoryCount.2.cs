@@ -179,9 +179,9 @@ public partial class fInventoryCount : System.Windows.Forms.Form
         for(int intTemp2=0;intTemp2<drFindSN.Length;intTemp2++)
         {
             strSN = System.Convert.ToString(drFindSN[intTemp2]["SN"]).TrimEnd();
-            // The serial is placed inside single quotes in a DataTable filter expression, so a
-            // quote character inside a serial changes the expression and makes Select throw.
-            drFindSerial = SNDataSet.Tables["SN"].Select("PN = " + lngPN.ToString() + " AND SN = '" + strSN + "'");
+            // The serial is placed inside single quotes in a DataTable filter expression, so any
+            // quote character inside a serial is doubled before it is inserted.
+            drFindSerial = SNDataSet.Tables["SN"].Select("PN = " + lngPN.ToString() + " AND SN = '" + strSN.Replace("'", "''") + "'");
             if(drFindSerial.Length>0)
             {
                 // Only the first matching stock serial is marked; Found stays false on every
@@ -209,10 +209,11 @@ public partial class fInventoryCount : System.Windows.Forms.Form
                 else
                 {
                     // Product details are only looked up the first time a product gets an over
-                    // row. The string variables carry over from earlier iterations, so a null
-                    // ProductCode or Barcode keeps the value read for the previous product.
+                    // row. The string variables are reset first, so a null ProductCode or Barcode
+                    // stays empty rather than keeping the previous product's value.
                     myCommand.CommandText = "SELECT RTRIM(Product.ProductCode) AS 'ProductCode',RTRIM(Product.Barcode) AS 'Barcode',RTRIM(Product.Name) AS 'ProductName' FROM Product WHERE Product.PN = " + lngPN.ToString();
                     myReader = myCommand.ExecuteReader();
+                    strProductCode = ""; strBarcode = ""; strProductName = "";
                     if(myReader.Read())
                     {
                         intTemp = myReader.GetOrdinal("ProductCode");
@@ -258,10 +259,11 @@ public partial class fInventoryCount : System.Windows.Forms.Form
             }
             else
             {
-                // The same as above: strings and IDs read here persist across loop iterations, and
-                // fields that come back NULL are not reset for the new row.
+                // The same as above: strings and IDs are reset before reading, so fields that come
+                // back NULL stay empty for the new row.
                 myCommand.CommandText = "SELECT RTRIM(Product.ProductCode) AS 'ProductCode',RTRIM(Product.Barcode) AS 'Barcode',RTRIM(Product.Name) AS 'ProductName',RTRIM(Product.SUnit) AS 'SUnit',Product.GroupID,RTRIM(ProductGroup.Name) AS 'GroupName',Product.BrandID,RTRIM(Brand.Name) AS 'BrandName',CAST(Product.AllowDecimal AS BIT) AS 'AllowDecimal',RTRIM(Product.Comment) AS 'Comment' FROM Product LEFT OUTER JOIN ProductGroup ON Product.GroupID = ProductGroup.ID LEFT OUTER JOIN Brand ON Product.BrandID = Brand.ID WHERE Product.PN = " + lngPN.ToString();
                 myReader = myCommand.ExecuteReader();
+                strProductCode = ""; strBarcode = ""; strProductName = ""; strSUnit = ""; lngGroupID = 0; strGroupName = ""; lngBrandID = 0; strBrandName = ""; blnAllowDecimal = false; strComment = "";
                 if(myReader.Read())
                 {
                     intTemp = myReader.GetOrdinal("ProductCode");
