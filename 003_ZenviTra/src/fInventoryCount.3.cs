@@ -556,6 +556,8 @@ namespace ZenviTra
                     // small units with no conversion.
                     if (m_iInputPN == 0)
                     {
+                        try
+                        {
                         MyCommand.CommandText = "SELECT JoinBarcode.PN,RTRIM(Product.ProductCode) AS 'ProductCode',"
                             + "RTRIM(Product.Name) AS 'ProductName',"
                             + "RTRIM(Product.SUnit) AS 'SUnit',CAST (Product.AllowDecimal AS BIT) AS 'AllowDecimal' "
@@ -586,6 +588,12 @@ namespace ZenviTra
                         }                        
                         
                         MyDataReader.Close();
+                        }
+                        catch (Exception ex)
+                        {
+                            Complete = false;
+                            Str = ex.Message;
+                        }
                     }
                 }
 
@@ -595,6 +603,8 @@ namespace ZenviTra
                     // pack unit in brackets and converts the quantity into small units.
                     if (m_iInputPN == 0)
                     {
+                        try
+                        {
                         MyCommand.CommandText = "SELECT ProductUnit.PN,RTRIM(Product.ProductCode) AS 'ProductCode',"
                             + "RTRIM(Product.Name) AS 'ProductName',"
                             + "RTRIM(ProductUnit.LUnit) AS 'LUnit',ProductUnit.NumSPerLUnit,"
@@ -642,6 +652,12 @@ namespace ZenviTra
                         }
 
                         MyDataReader.Close();
+                        }
+                        catch (Exception ex)
+                        {
+                            Complete = false;
+                            Str = ex.Message;
+                        }
                     }
                 }
 
