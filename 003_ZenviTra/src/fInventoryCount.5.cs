@@ -787,9 +787,9 @@ namespace ZenviTra
         {
          iPN = Convert.ToInt32(CountDataSet.Tables["Count"].Rows[i]["PN"]);
 
-         // The quantity passes through Convert.ToInt32, so any fractional part is dropped or
-         // rounded away before it is added on the server.
-         dCount = (decimal)(Convert.ToInt32(CountDataSet.Tables["Count"].Rows[i]["Number"]));
+         // The quantity is read as a decimal, so any fractional part is kept when it is added on
+         // the server.
+         dCount = Convert.ToDecimal(CountDataSet.Tables["Count"].Rows[i]["Number"]);
 
          theSQLCommand.CommandText = "SELECT Number FROM InventoryCount WHERE PN = " + iPN.ToString() + " AND BranchNumber = " + BranchNumber.ToString();
 
