@@ -772,11 +772,16 @@ namespace ZenviTra
                                     {
                                         // Each sum is rounded to the configured decimal places by
                                         // a format-and-parse round trip. When no Stock rows exist,
-                                        // SUM gives null and the three values are left as they
-                                        // were.
+                                        // SUM gives null and the three values are set to 0.
                                         numStock = Convert.ToDecimal(reader.GetDecimal(0).ToString(this.myClass.GetDecimalPlacesFormatString()));
                                         numStockNS = Convert.ToDecimal(reader.GetDecimal(1).ToString(this.myClass.GetDecimalPlacesFormatString()));
                                         numStockS = Convert.ToDecimal(reader.GetDecimal(2).ToString(this.myClass.GetDecimalPlacesFormatString()));
+                                    }
+                                    else
+                                    {
+                                        numStock = 0M;
+                                        numStockNS = 0M;
+                                        numStockS = 0M;
                                     }
                                 }
                                 reader.Close();
