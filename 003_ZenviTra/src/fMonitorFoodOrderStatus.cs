@@ -76,7 +76,15 @@ namespace ZenviTra
 
 			this.Cursor = Cursors.WaitCursor;
 
-			MyConnection.Open();
+			try
+			{
+				MyConnection.Open();
+			}
+			catch (Exception ex)
+			{
+				bResult = false;
+				sSql = ex.Message;
+			}
 
 			//--------------------------------------------------------------
 			//  ดึงข้อมูล NotFinish ขึ้น dtGNotFinish
@@ -337,7 +345,15 @@ namespace ZenviTra
 
 			this.Cursor = Cursors.WaitCursor;
 
-			MyConnection.Open();
+			try
+			{
+				MyConnection.Open();
+			}
+			catch (Exception ex)
+			{
+				bResult = false;
+				sSql = ex.Message;
+			}
 
 			//--------------------------------------------------------------
 			//  ดึงข้อมูล NotFinish ขึ้น dtGNotFinish
@@ -445,10 +461,13 @@ namespace ZenviTra
 			ShowRefreshSeconds();
 
 			// Unlike Load, a failed refresh shows the error but keeps the form open and the timer
-			// running.
+			// running once the message is closed.
 			if (bResult == false)
 			{
+				bool bTimerEnabled = tmFrequency.Enabled;
+				tmFrequency.Enabled = false;
 				MessageBox.Show(sSql, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				tmFrequency.Enabled = bTimerEnabled;
 			}
 		}
 
