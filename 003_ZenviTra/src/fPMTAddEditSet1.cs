@@ -540,7 +540,7 @@ namespace ZenviTra
                 }
                 else
                 {
-                    if (tbDiscountP.Text.Length > 0)
+                    if (tbDiscountP.SelectionStart < tbDiscountP.Text.Length)
                     {
                         sNewText = tbDiscountP.Text.Remove(tbDiscountP.SelectionStart, 1);
                     }
