@@ -462,7 +462,7 @@ namespace ZenviTra
 				{
 					strTextTmp = tbDiscountP.Text.Remove(tbDiscountP.SelectionStart,tbDiscountP.SelectionLength);
 				}
-				else if(tbDiscountP.Text.Length > 0)
+				else if(tbDiscountP.SelectionStart < tbDiscountP.Text.Length)
 				{
 					strTextTmp = tbDiscountP.Text.Remove(tbDiscountP.SelectionStart,1);
 				}
