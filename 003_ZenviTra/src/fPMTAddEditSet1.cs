@@ -517,10 +517,10 @@ namespace ZenviTra
 
         private void tbNumberLeave()
         {
-            if (tbNumber.Text == "")
-                tbNumber.Text = "0";
-            else
-                tbNumber.Text = Convert.ToInt32(tbNumber.Text).ToString();
+            int iValue;
+            if (!int.TryParse(tbNumber.Text, out iValue))
+                iValue = 0;
+            tbNumber.Text = iValue.ToString();
         }
 
         private void tbDiscountP_Enter(object sender, System.EventArgs e)

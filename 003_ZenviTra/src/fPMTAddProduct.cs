@@ -297,10 +297,11 @@ namespace ZenviTra
       /// <returns>none</returns>
       private void tbNumberLeave()
       {
-         // An empty box becomes "0" so the check in OKClick can convert it. Other text is
-         // rewritten as a plain integer, so "007" becomes "7".
-         if (tbNumber.Text == "") tbNumber.Text = "0";
-         else tbNumber.Text = Convert.ToInt32(tbNumber.Text).ToString();
+         // An empty or unparsable box becomes "0" so the check in OKClick can convert it. Other
+         // text is rewritten as a plain integer, so "007" becomes "7".
+         int iValue;
+         if (!int.TryParse(tbNumber.Text, out iValue)) iValue = 0;
+         tbNumber.Text = iValue.ToString();
       }
       //----------------------------- tbDiscountM
       /// <summary>
