@@ -219,7 +219,8 @@ namespace ZenviTra
                 "RTRIM(IS_NULLABLE) AS 'IsNullable'," +
                 "CHARACTER_MAXIMUM_LENGTH AS 'CharacterMaximumLength' " +
                 "FROM INFORMATION_SCHEMA.COLUMNS " +
-                "WHERE DATA_TYPE = 'char'";
+                "WHERE DATA_TYPE = 'char' " +
+                "AND TABLE_NAME IN (SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_TYPE = 'BASE TABLE')";
                 Da = new SqlDataAdapter();
                 Da.SelectCommand = Comm;
                 Ds.Clear();
@@ -261,6 +262,7 @@ namespace ZenviTra
                     "FROM INFORMATION_SCHEMA.KEY_COLUMN_USAGE " +
                     "WHERE TABLE_NAME = @TableName " +
                     "AND COLUMN_NAME = @ColumnName " +
+                    "AND CONSTRAINT_NAME IN (SELECT CONSTRAINT_NAME FROM INFORMATION_SCHEMA.TABLE_CONSTRAINTS WHERE CONSTRAINT_TYPE = 'PRIMARY KEY' AND TABLE_NAME = @TableName) " +
                     "ORDER BY ORDINAL_POSITION ASC";
                     // The command object is reused for every query, so parameters from the
                     // previous query must be removed before adding new ones.
@@ -288,10 +290,12 @@ namespace ZenviTra
                         "ORDINAL_POSITION AS 'OrdinalPosition' " +
                         "FROM INFORMATION_SCHEMA.KEY_COLUMN_USAGE " +
                         "WHERE TABLE_NAME = @TableName " +
+                        "AND CONSTRAINT_NAME = @ConstraintName " +
                         "ORDER BY ORDINAL_POSITION ASC";
-                        // Only @TableName is added here because the parameters were cleared after
+                        // Only @TableName and @ConstraintName are added here because the parameters were cleared after
                         // the previous query.
                         Comm.Parameters.AddWithValue("@TableName", tmpTableName);
+                        Comm.Parameters.AddWithValue("@ConstraintName", tmpConstraintName);
                         Dr = Comm.ExecuteReader();
                         tmpColumnList = "";
                         while (Dr.Read())
