@@ -1222,7 +1222,7 @@ namespace ZenviTra
 			        // 0.8 = 12.7 cm.
 			        fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fLogoX;
 			        fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fLogoY;
-		            ev.Graphics.DrawImage(ImageFile, (float)(fPixelX * fStartX), (float)(fPixelY * fStartY), fPixelX * m_fLogoWidth, fPixelY * m_fLogoHeight);
+		            ev.Graphics.DrawImage(ImageFile, (float)(fPixelX * fStartX) + fLogoPositionX, (float)(fPixelY * fStartY) + fLogoPositionY, fLogoWidthFile, fLogoHeightFile);
                 }
 
 		        // ชื่อ Shop
@@ -1600,7 +1600,7 @@ namespace ZenviTra
 
 			            fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fLogoX;
 			            fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fLogoY;
-		                ev.Graphics.DrawImage(ImageFile, (float)(fPixelX * fStartX), (float)(fPixelY * fStartY), fPixelX * m_fLogoWidth, fPixelY * m_fLogoHeight);
+		                ev.Graphics.DrawImage(ImageFile, (float)(fPixelX * fStartX) + fLogoPositionX, (float)(fPixelY * fStartY) + fLogoPositionY, fLogoWidthFile, fLogoHeightFile);
                     }
 
 		            // ชื่อ Shop
