@@ -253,7 +253,6 @@ namespace ZenviTra
                 // flickering.
                 CreateParams createParams = base.CreateParams;
                 createParams.ExStyle |= 0x02000000; // WS_EX_COMPOSITED
-                createParams.ExStyle |= 0x00080000; // WS_EX_LAYERED
                 return createParams;
             }
         }
