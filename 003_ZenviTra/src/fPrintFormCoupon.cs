@@ -1870,7 +1870,10 @@ namespace ZenviTra
                 // window when it is shown modally.
                 objOut.Close();
                 MessageBox.Show("บันทึก ข้อมูลเรียบร้อยแล้ว.", "Save done message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                DialogResult = DialogResult.Yes;
+                if (FileNameIn == fParent.m_strCouponFileName)
+                {
+                    DialogResult = DialogResult.Yes;
+                }
             }
             else
             {
