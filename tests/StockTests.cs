@@ -724,6 +724,8 @@ public class StockTests
             Assert.Contains(StandIns.ClosingMessageBoxes(() => Field<Button>(f, "btOK").PerformClick()), m => m.EndsWith("สินค้ามีไม่พอผลิต."));
             SetNumber("3");
             Assert.Equal(new[] { "Flour 2", "Sugar 1" }, Enumerable.Range(0, f.dtGRawMaterial.RowCount).Select(i => f.dtGRawMaterial.GetRow(i).Cells["Name"].Value + " " + Convert.ToDecimal(f.dtGRawMaterial.GetRow(i).Cells["Number"].Value).ToString("0")).ToArray());
+            myClass.bCanUseProductExpire = true;    // the 3 loaves as one expiry lot
+            f.ExpireFinishProductDataSet.Tables["ExpireFinishProduct"].Rows.Add(1, 3m, DateTime.Today.AddDays(5), "L1");
             msgs = Answering(() => Field<Button>(f, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
             Assert.True(f.IsDisposed, string.Join("|", msgs));
 
@@ -748,6 +750,7 @@ public class StockTests
         Assert.Equal(4m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 2")));
         Assert.Equal(7m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 3")));
         Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE BranchNumber = 1 AND PN = 1")));
+        Assert.Equal(3m, Convert.ToDecimal(Scalar(myClass, "SELECT Number FROM StockExpire WHERE PN = 1 AND LotNumber = 'L1'")));
         Assert.Equal(11m, Math.Round(Convert.ToDecimal(Scalar(myClass, "SELECT BuyPrice FROM Stock WHERE PN = 1")), 2));    // 2 kg at 4, 1 kg at 3
     }
 }

@@ -651,6 +651,8 @@ namespace ZenviTra
 							}
 							if (dNumber > 0m)
 							{
+								dNumberS = Math.Min(dNumberS, dNumber);
+								dNumberNS = dNumber - dNumberS;
 								sqlCommand.CommandText = "INSERT INTO Stock" + "(BranchNumber,BillType,BillNumber,PN,NumberNS,NumberS,Number,BuyPrice,PercentVat,CanUseTime) " + "VALUES(" + myClass.BranchNumber + ",0," + lNewBuyNumber + "," + lPN + "," + dNumberNS.ToString(myClass.GetDecimalPlacesFormatString()) + "," + dNumberS.ToString(myClass.GetDecimalPlacesFormatString()) + "," + dNumber.ToString(myClass.GetDecimalPlacesFormatString()) + "," + dPrice.ToString(myClass.GetDecimalPlacesFormatString()) + ",@PercentVat," + "'" + dpDate.Value.Month + "-" + dpDate.Value.Day + "-" + dpDate.Value.Year + "')";
 								sqlCommand.Parameters.Clear();
 								sqlCommand.Parameters.AddWithValue("@PercentVat", tbPercentVat.Text);

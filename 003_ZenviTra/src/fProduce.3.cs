@@ -1406,6 +1406,14 @@ namespace ZenviTra
                             // zenvitra, under BillType 8 with this run's ID.
                             if (dRemainingNumber > 0.0M)
                             {
+                                if (dNumberS == 0.0M)
+                                {
+                                    dNumberNS = dRemainingNumber;
+                                }
+                                else
+                                {
+                                    dNumberS = Math.Min(dNumberS, dRemainingNumber);
+                                }
                                 //----- Insert to Stock -----
                                 myCommand.CommandText = "INSERT INTO Stock"
                                     + "(BranchNumber,BillType,BillNumber,PN,NumberNS,NumberS"
@@ -1516,6 +1524,25 @@ namespace ZenviTra
                                 + ",'" + dpDate.Value.Month.ToString() + "-" + dpDate.Value.Day.ToString() + "-" + dpDate.Value.Year.ToString()
                                 + "')";
                             myCommand.ExecuteNonQuery();
+                        }
+                        // Finished product lots are added to StockExpire, merged with an existing
+                        // row of the same PN, expiry and lot.
+                        if (myClass.bCanUseProductExpire)
+                        {
+                            for (int i = 0; i < dsExpireFinishProductDataSet.Tables["ExpireFinishProduct"].Rows.Count; i++)
+                            {
+                                myCommand.Parameters.Clear();
+                                myCommand.Parameters.AddWithValue("@BranchNumber", myClass.BranchNumber);
+                                myCommand.Parameters.AddWithValue("@PN", Convert.ToInt32(dsExpireFinishProductDataSet.Tables["ExpireFinishProduct"].Rows[i]["PN"]));
+                                myCommand.Parameters.AddWithValue("@Expire", Convert.ToDateTime(dsExpireFinishProductDataSet.Tables["ExpireFinishProduct"].Rows[i]["Expire"]).Date);
+                                myCommand.Parameters.AddWithValue("@LotNumber", Convert.ToString(dsExpireFinishProductDataSet.Tables["ExpireFinishProduct"].Rows[i]["LotNumber"]).TrimEnd());
+                                myCommand.Parameters.AddWithValue("@Number", Convert.ToDecimal(dsExpireFinishProductDataSet.Tables["ExpireFinishProduct"].Rows[i]["Number"]));
+                                string sExpireWhere = " WHERE BranchNumber = @BranchNumber AND PN = @PN AND Expire = @Expire AND LotNumber = @LotNumber";
+                                myCommand.CommandText = "IF EXISTS(SELECT Number FROM StockExpire" + sExpireWhere + ")"
+                                    + " UPDATE StockExpire SET Number = Number + @Number" + sExpireWhere
+                                    + " ELSE INSERT INTO StockExpire(BranchNumber,PN,Expire,LotNumber,Number) VALUES(@BranchNumber,@PN,@Expire,@LotNumber,@Number)";
+                                myCommand.ExecuteNonQuery();
+                            }
                         }
                     }
                 }
