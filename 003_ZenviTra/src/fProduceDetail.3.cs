@@ -413,9 +413,9 @@ namespace ZenviTra
                 }
                 catch (Exception EX)
                 {
-                    // If this read fails, DS07 has no table, so the loop below throws and is
-                    // caught as non-blocking as well.
-                    CanDelete = true;
+                    // If this read fails, the restore below is skipped and the cancel is
+                    // refused.
+                    CanDelete = false;
                     ErrorMessage = EX.Message;
                 }
             }
@@ -487,7 +487,7 @@ namespace ZenviTra
                 }
                 catch (Exception EX)
                 {
-                    CanDelete = true;
+                    CanDelete = false;
                     ErrorMessage = EX.Message;
                 }
 
