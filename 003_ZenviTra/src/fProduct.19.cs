@@ -265,11 +265,15 @@ namespace ZenviTra
 							
 						try
 						{
-							// Only FileNotFoundException is caught; any other load failure, such
-							// as an unreadable image file, propagates out of the print handler.
+							// A missing file or an unreadable image file leaves no picture; any
+							// other load failure propagates out of the print handler.
 							imgPicture = System.Drawing.Image.FromFile(strPicFileName);
 						}
 						catch(System.IO.FileNotFoundException)
+						{
+							imgPicture = null;
+						}
+						catch(System.OutOfMemoryException)
 						{
 							imgPicture = null;
 						}
