@@ -185,7 +185,7 @@ namespace ZenviTra
                             {
                                 sourceImage = Image.FromFile(strFile);
                             }
-                            catch (FileNotFoundException)
+                            catch (Exception)
                             {
                                 sourceImage = null;
                             }
@@ -240,6 +240,8 @@ namespace ZenviTra
                                 dopass = false;
                                 str = exception3.Message;
                             }
+                            image.Dispose();
+                            sourceImage.Dispose();
                         }
                     }
                     if (dopass)
@@ -271,7 +273,7 @@ namespace ZenviTra
                                     s = s + "-";
                                 }
                                 s = s + num8.ToString();
-                                if (strFile[0] == '\\')
+                                if ((strFile != "") && (strFile[0] == '\\'))
                                 {
                                     try
                                     {
@@ -288,7 +290,7 @@ namespace ZenviTra
                                     {
                                         sourceImage = Image.FromFile(strFile);
                                     }
-                                    catch (FileNotFoundException)
+                                    catch (Exception)
                                     {
                                         sourceImage = null;
                                     }
@@ -338,6 +340,7 @@ namespace ZenviTra
                                         dopass = false;
                                         str = exception4.Message;
                                     }
+                                    image.Dispose();
                                 }
                                 // Thumbnails are made only when a product has more than one large
                                 // picture. sourceImage here is the one loaded for this same row,
@@ -384,6 +387,11 @@ namespace ZenviTra
                                         dopass = false;
                                         str = exception5.Message;
                                     }
+                                    image.Dispose();
+                                }
+                                if (sourceImage != null)
+                                {
+                                    sourceImage.Dispose();
                                 }
                             }
                         }
@@ -432,7 +440,7 @@ namespace ZenviTra
                                     {
                                         sourceImage = Image.FromFile(strFile);
                                     }
-                                    catch (FileNotFoundException)
+                                    catch (Exception)
                                     {
                                         sourceImage = null;
                                     }
@@ -476,6 +484,8 @@ namespace ZenviTra
                                         dopass = false;
                                         str = exception6.Message;
                                     }
+                                    image.Dispose();
+                                    sourceImage.Dispose();
                                 }
                             }
                         }
