@@ -550,6 +550,17 @@ public class ProductsTests
         string strError;
         Assert.True(myClass.IsDuplicateBarcode("885002", out strError));
         Assert.StartsWith("Barcode = 885002\nDuplicate with Large Unit", strError);
+        // found by its box's barcode, it shows the stock of this branch only (5, not 5 + 7)
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", myClass.BranchNumber, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 5m, "Number", 5m, "BuyPrice", 6m, "CanUseTime", new DateTime(2000, 1, 1));
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 9, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 7m, "Number", 7m, "BuyPrice", 6m, "CanUseTime", new DateTime(2000, 1, 1));
+        }
+        f.iProductShowNumStock = 1;
+        Control<TextBox>(f, "tbBarcode").Text = "885002";
+        Assert.Empty(StandIns.ClosingMessageBoxes(() => Click(f, "btSearch")));
+        Assert.Equal(5m, f.dtGProduct.GetRow(0).Cells["NumStock"].Value);
         f.Close();
     }
     [Fact]

@@ -867,7 +867,7 @@ namespace ZenviTra
 						// parameters as the product query. Its joins therefore have to include
 						// every table that text can name: ProductGroup, Category, Brand and
 						// ProductLocation.
-						cmd.CommandText = cmd.CommandText + " AND " + strWhere;						
+						cmd.CommandText = cmd.CommandText + " AND (" + strWhere + ")";						
 					}					
 						
 					// Product.Name must be in the GROUP BY because the ORDER BY uses it. That
@@ -881,10 +881,18 @@ namespace ZenviTra
 					da.SelectCommand = cmd;
 						
 					StockDataSet.Clear();
+					try
+					{
 					da.Fill(StockDataSet,"Stock");
+					}
+					catch(Exception err)
+					{
+						bCanLoop = false;
+						strErrorMessage = err.Message;
+					}
 					da.Dispose();
 						
-					if (StockDataSet.Tables["Stock"].Rows.Count > 0)
+					if (bCanLoop && StockDataSet.Tables["Stock"].Rows.Count > 0)
 					{
 						//เพิ่ม 1/12/2006 visible progressbar
 						pbPercent.Visible = true;
@@ -970,6 +978,8 @@ namespace ZenviTra
 						// time are ordered by the higher BuyNumber. Products with no buy keep 0 in
 						// both last-price columns.
 						cmd.CommandText = "SELECT TOP 1 BuyStock.BuyPrice,BuyStock.BuyPercentVat FROM BuyStock LEFT OUTER JOIN Buy ON BuyStock.BuyNumber = Buy.BuyNumber AND BuyStock.BranchNumber = Buy.BranchNumber WHERE BuyStock.PN = " + lID.ToString() + " AND Buy.Status IS NULL  ORDER BY Buy.DateTime DESC, Buy.BuyNumber DESC ";
+						try
+						{
 						reader = cmd.ExecuteReader();
 						if (reader.Read())
 						{
@@ -984,6 +994,13 @@ namespace ZenviTra
 							ProductDataSet.Tables["Product"].Rows[j]["LastBuyPriceAV"] = decPriceAvVat;
 						}
 						reader.Close();
+						}
+						catch(Exception err)
+						{
+							bCanLoop = false;
+							strErrorMessage = err.Message;
+							break;
+						}
 
 
 
