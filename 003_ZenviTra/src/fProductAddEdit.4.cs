@@ -330,6 +330,8 @@ namespace ZenviTra
             }
             if (OK)
             {
+                try
+                {
                 // An empty product code is stored as NULL and is not checked for uniqueness.
                 if (tbProductCode.Text != "")
                 {
@@ -354,6 +356,12 @@ namespace ZenviTra
                     // another command while this reader is open.
                     myReader.Close();
                     myCommand.Parameters.Clear();
+                }
+                }
+                catch (Exception e)
+                {
+                    OK = false;
+                    ErrorMessage = e.Message;
                 }
             }
             if (OK)
@@ -534,6 +542,8 @@ namespace ZenviTra
             }
             if (OK)
             {
+                try
+                {
                 bool bRecordExist = false;
                 myCommand.Parameters.Clear();
                 // The location is kept per branch, and only the current myClass.BranchNumber is
@@ -570,10 +580,18 @@ namespace ZenviTra
                     }
                 }
                 myCommand.Parameters.Clear();
+                }
+                catch (Exception e)
+                {
+                    OK = false;
+                    ErrorMessage = e.Message;
+                }
             }
             // The alert settings are also per branch.
             if (OK)
             {
+                try
+                {
                 bool bRecordExist = false;
                 myCommand.CommandText = "SELECT Status FROM ProductAlert WHERE BranchNumber = " + myClass.BranchNumber.ToString() + " AND PN = " + lbPN.Text;
                 myReader = myCommand.ExecuteReader();
@@ -611,6 +629,12 @@ namespace ZenviTra
                             ",UTime = GetDate() WHERE BranchNumber = " + myClass.BranchNumber.ToString() + " AND PN = " + lbPN.Text;
                         myCommand.ExecuteNonQuery();
                     }
+                }
+                }
+                catch (Exception e)
+                {
+                    OK = false;
+                    ErrorMessage = e.Message;
                 }
             }
             if (OK)
