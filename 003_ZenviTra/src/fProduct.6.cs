@@ -524,6 +524,10 @@ namespace ZenviTra
                         {
                             flag = false;
                         }
+                        catch (OutOfMemoryException)
+                        {
+                            flag = false;
+                        }
                     }
                     else
                     {
@@ -532,6 +536,10 @@ namespace ZenviTra
                             image = Image.FromFile(str);
                         }
                         catch (FileNotFoundException)
+                        {
+                            flag = false;
+                        }
+                        catch (OutOfMemoryException)
                         {
                             flag = false;
                         }
@@ -563,7 +571,9 @@ namespace ZenviTra
                             this.pbPicture.Height = this.iFH;
                             this.pbPicture.Location = new Point(this.iFX + ((int) ((this.iFW - this.pbPicture.Width) / 2.0)), this.pbPicture.Location.Y);
                         }
+                        Image oldImg = this.pbPicture.Image;
                         this.pbPicture.Image = image;
+                        if (oldImg != null) { oldImg.Dispose(); }
                     }
                 }
                 else
@@ -579,7 +589,9 @@ namespace ZenviTra
         /// </summary>
         private void ClearPicture()
         {
+            Image oldImg = this.pbPicture.Image;
             this.pbPicture.Image = null;
+            if (oldImg != null) { oldImg.Dispose(); }
             this.pbPicture.Location = new Point(this.iFX, this.pbPicture.Location.Y);
             this.pbPicture.Width = this.iFW;
             this.pbPicture.Height = this.iFH;

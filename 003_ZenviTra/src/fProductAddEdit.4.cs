@@ -958,8 +958,12 @@ namespace ZenviTra
                     }
                     catch (System.IO.FileNotFoundException)
                     {
-                        // Only a missing file is caught. The picture box then keeps its previous
-                        // image and size. Other load errors propagate.
+                        // A missing or unreadable file is caught. The picture box then keeps its
+                        // previous image and size. Other load errors propagate.
+                        bButNoError = false;
+                    }
+                    catch (OutOfMemoryException)
+                    {
                         bButNoError = false;
                     }
                 }
@@ -970,6 +974,10 @@ namespace ZenviTra
                         image = Image.FromFile(lbPicName.Text);
                     }
                     catch (System.IO.FileNotFoundException)
+                    {
+                        bButNoError = false;
+                    }
+                    catch (OutOfMemoryException)
                     {
                         bButNoError = false;
                     }
@@ -1000,14 +1008,18 @@ namespace ZenviTra
                         pbPicture.Height = iFH;
                         pbPicture.Location = new Point(iFX + (int)((iFW - pbPicture.Width) / 2), pbPicture.Location.Y);
                     }
+                    Image oldImg = pbPicture.Image;
                     pbPicture.Image = image;
+                    if (oldImg != null) { oldImg.Dispose(); }
                 }
             }
             else
             {
                 // With no picture, the box is cleared and returned to the full frame size and
                 // position, so the next picture is measured from a known state.
+                Image oldBlankImg = pbPicture.Image;
                 pbPicture.Image = null;
+                if (oldBlankImg != null) { oldBlankImg.Dispose(); }
                 pbPicture.Location = new Point(iFX, pbPicture.Location.Y);
                 pbPicture.Width = iFW;
                 pbPicture.Height = iFH;

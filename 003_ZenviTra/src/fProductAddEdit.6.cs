@@ -103,7 +103,9 @@ namespace ZenviTra
         /// <summary>The small picture (for the website) named in lbPicSmall, as ShowPicture loads the picture.</summary>
         private void ShowPicSmall()
         {
+            Image oldImg = pbPicSmall.Image;
             pbPicSmall.Image = null;
+            if (oldImg != null) { oldImg.Dispose(); }
             if (lbPicSmall.Text == "") { return; }
             try
             {
@@ -111,6 +113,9 @@ namespace ZenviTra
                 pbPicSmall.SizeMode = PictureBoxSizeMode.Zoom;
             }
             catch (System.IO.FileNotFoundException)
+            {
+            }
+            catch (OutOfMemoryException)
             {
             }
         }

@@ -187,7 +187,7 @@ namespace ZenviTra
         }
         /// <summary>
         /// pbPicLarge stretches its image, so the box size alone keeps the picture's proportions.
-        /// Only FileNotFoundException is caught. On that failure the box keeps its previous image
+        /// Only FileNotFoundException and OutOfMemoryException are caught. On that failure the box keeps its previous image
         /// and size.
         /// </summary>
         private void ShowPicLarge()
@@ -211,6 +211,10 @@ namespace ZenviTra
                     {
                         bResult = false;
                     }
+                    catch (OutOfMemoryException)
+                    {
+                        bResult = false;
+                    }
                 }
                 else
                 {
@@ -219,6 +223,10 @@ namespace ZenviTra
                         Img = System.Drawing.Image.FromFile(lbPicLarge.Text);
                     }
                     catch (FileNotFoundException)
+                    {
+                        bResult = false;
+                    }
+                    catch (OutOfMemoryException)
                     {
                         bResult = false;
                     }
@@ -248,12 +256,16 @@ namespace ZenviTra
                         pbPicLarge.Location = new Point(iPicLargeFX + (int)((iPicLargeFW - pbPicLarge.Width) / 2d), pbPicLarge.Location.Y);
                     }
 
+                    System.Drawing.Image oldImg = pbPicLarge.Image;
                     pbPicLarge.Image = Img;
+                    if (oldImg != null) { oldImg.Dispose(); }
                 }
             }
             else
             { // Blank
+                System.Drawing.Image oldBlankImg = pbPicLarge.Image;
                 pbPicLarge.Image = null;
+                if (oldBlankImg != null) { oldBlankImg.Dispose(); }
                 pbPicLarge.Location = new Point(iPicLargeFX, pbPicLarge.Location.Y);
                 pbPicLarge.Width = iPicLargeFW;
                 pbPicLarge.Height = iPicLargeFH;
