@@ -234,6 +234,10 @@ namespace ZenviTra
                         {
                             mImage = null;
                         }
+                        catch (OutOfMemoryException)
+                        {
+                            mImage = null;
+                        }
                         if (mImage == null)
                         {
                             strPicName = "";
@@ -672,6 +676,10 @@ namespace ZenviTra
                                 if (fw < fx * fMax_Width)
                                 {
                                     fx1 = (fx * fMax_Width - fw) / 2;
+                                }
+                                else
+                                {
+                                    fx1 = 0f;
                                 }
 
                                 // The picture is drawn 2 units below the top of its line so it
