@@ -184,7 +184,7 @@ namespace ZenviTra
                     {
                         rowArray[i] = this.ProductRawMaterialDataSet.Tables["ProductRawMaterial"].Rows[this.dtG01.GetRow(this.dtG01.SelectedItems[i].Position).RowIndex];
                     }
-                    for (int j = 0; j < this.dtG01.SelectedItems.Count; j++)
+                    for (int j = 0; j < rowArray.Length; j++)
                     {
                         rowArray[j].Delete();
                     }

@@ -2200,7 +2200,7 @@ namespace ZenviTra
                         dRow[i] = ProductSetDetailDataSet.Tables["ProductSetDetail"].Rows[dtGProductSetDetail.GetRow(dtGProductSetDetail.SelectedItems[i].Position).RowIndex];
                     }
 
-                    for (Int32 i = 0; i < dtGProductSetDetail.SelectedItems.Count; i++)
+                    for (Int32 i = 0; i < dRow.Length; i++)
                     {
                         dRow[i].Delete();
                     }
