@@ -581,7 +581,15 @@ namespace ZenviTra
             iFRatio = ((double)iFW) / ((double)iFH);
 
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-            MyConnection.Open();
+            try
+            {
+                MyConnection.Open();
+            }
+            catch (Exception Ex)
+            {
+                bCanOpenForm = false;
+                sError = Ex.Message;
+            }
 
 
             m_bCanAddProductSet = myClass.GetAccessLevelAllow("AddProductSet");
@@ -3262,7 +3270,7 @@ namespace ZenviTra
                         {
                             oImage = System.Drawing.Image.FromFile(myClass.ZenviTraPath + sProductImageFilePath.Substring(1));
                         }
-                        catch (System.IO.FileNotFoundException)
+                        catch (Exception)
                         {
                             bNormalImage = false;
                         }
@@ -3273,7 +3281,7 @@ namespace ZenviTra
                         {
                             oImage = System.Drawing.Image.FromFile(sProductImageFilePath);
                         }
-                        catch (System.IO.FileNotFoundException)
+                        catch (Exception)
                         {
                             bNormalImage = false;
                         }
@@ -3416,7 +3424,7 @@ namespace ZenviTra
                     if (sImageFilePath != "")
                     {
                         // Relative and absolute picture paths are resolved as in ShowPicture. An
-                        // unreadable relative file skips the set.
+                        // unreadable file skips the set.
                         if (sImageFilePath[0] == '\\')
                         {
                             try
@@ -3434,7 +3442,7 @@ namespace ZenviTra
                             {
                                 oImage = System.Drawing.Image.FromFile(sImageFilePath);
                             }
-                            catch (System.IO.FileNotFoundException)
+                            catch
                             {
                                 oImage = null;
                             }
