@@ -2045,8 +2045,8 @@ namespace ZenviTra
                 }
                 else
                 {
-                    // Assigning null to a DataRow column stores DBNull.
-                    dRow["PicName"] = null;
+                    // No picture is stored as DBNull.
+                    dRow["PicName"] = DBNull.Value;
                 }
                 if (cbPrinterID.SelectedIndex > 0)
                 {
@@ -2552,8 +2552,16 @@ namespace ZenviTra
                     }
                     catch (System.IO.FileNotFoundException)
                     {
-                        // Only a missing file is caught here. The picture box then keeps whatever
-                        // image and size it had.
+                        // A missing file or folder, or a file that is not an image, is caught here.
+                        // The picture box then keeps whatever image and size it had.
+                        bload = false;
+                    }
+                    catch (System.IO.DirectoryNotFoundException)
+                    {
+                        bload = false;
+                    }
+                    catch (OutOfMemoryException)
+                    {
                         bload = false;
                     }
 
@@ -2568,6 +2576,14 @@ namespace ZenviTra
                         loadedImage = Image.FromFile(lbPicName.Text);
                     }
                     catch (System.IO.FileNotFoundException)
+                    {
+                        bload = false;
+                    }
+                    catch (System.IO.DirectoryNotFoundException)
+                    {
+                        bload = false;
+                    }
+                    catch (OutOfMemoryException)
                     {
                         bload = false;
                     }
@@ -2644,7 +2660,7 @@ namespace ZenviTra
                 {
                     cMoney = tbMDiscountP1.Text.Remove(tbMDiscountP1.SelectionStart, tbMDiscountP1.SelectionLength);
                 }
-                else if (tbMDiscountP1.Text.Length > 0)
+                else if (tbMDiscountP1.SelectionStart < tbMDiscountP1.Text.Length)
                 {
                     cMoney = tbMDiscountP1.Text.Remove(tbMDiscountP1.SelectionStart, 1);
 
@@ -2728,7 +2744,7 @@ namespace ZenviTra
                 {
                     cMoney = tbMDiscountP2.Text.Remove(tbMDiscountP2.SelectionStart, tbMDiscountP2.SelectionLength);
                 }
-                else if (tbMDiscountP2.Text.Length > 0)
+                else if (tbMDiscountP2.SelectionStart < tbMDiscountP2.Text.Length)
                 {
                     cMoney = tbMDiscountP2.Text.Remove(tbMDiscountP2.SelectionStart, 1);
 
@@ -2803,7 +2819,7 @@ namespace ZenviTra
                 {
                     cMoney = tbMDiscountP3.Text.Remove(tbMDiscountP3.SelectionStart, tbMDiscountP3.SelectionLength);
                 }
-                else if (tbMDiscountP3.Text.Length > 0)
+                else if (tbMDiscountP3.SelectionStart < tbMDiscountP3.Text.Length)
                 {
                     cMoney = tbMDiscountP3.Text.Remove(tbMDiscountP3.SelectionStart, 1);
                 }
