@@ -253,7 +253,7 @@ namespace ZenviTra
         }
         private void InsertData()
         {
-            if (tbName.Text != "")
+            if (tbName.Text.TrimEnd() != "")
             {
                 SqlConnection myConnection = new SqlConnection(myClass.ConnectionString);
                 SqlCommand myCommand = myConnection.CreateCommand();

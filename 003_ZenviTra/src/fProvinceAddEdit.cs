@@ -271,7 +271,7 @@ namespace ZenviTra
 
 		private void InsertData()
 		{
-			if(tbName.Text != "")
+			if(tbName.Text.TrimEnd(new char[]{}) != "")
 			{
 				SqlConnection Connection = new SqlConnection(myClass.ConnectionString);
 				SqlCommand Command = Connection.CreateCommand();
