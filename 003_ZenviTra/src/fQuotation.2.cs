@@ -545,15 +545,15 @@ namespace ZenviTra
                             dSumPriceForSet = dSumPriceForSet + (Convert.ToDecimal(drwa[iProductPlusVAT]["Number"]) * Convert.ToDecimal(drwa[iProductPlusVAT]["SellPrice"]));
                         }
                         // When every weight adds up to zero, the zero sell prices are replaced
-                        // with 1 and the divisor becomes the count of items. This keeps the split
-                        // below from dividing by a zero sum.
+                        // with 1 and the divisor becomes the sum of the item quantities. This keeps
+                        // the split below from dividing by a zero sum.
                         if (dSumPriceForSet == 0)
                         {
                             for (int iProductPlusVAT = 0; iProductPlusVAT < drwa.Length; iProductPlusVAT++)
                             {
                                 drwa[iProductPlusVAT]["SellPrice"] = 1;
+                                dSumPriceForSet = dSumPriceForSet + Convert.ToDecimal(drwa[iProductPlusVAT]["Number"]);
                             }
-                            dSumPriceForSet = drwa.Length;
                         }
 
                         for (int iProductPlusVAT = 0; iProductPlusVAT < drwa.Length; iProductPlusVAT++)
