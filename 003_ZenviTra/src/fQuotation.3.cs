@@ -355,6 +355,8 @@ namespace ZenviTra {
                 string strDiscountPString = "";
                 // Every row in the QuotationD table is inserted under the new QuotationID,
                 // including sub-item rows (SItem other than 0).
+                try
+                {
                 for (int i = 0; i < QuotationDDataSet.Tables["QuotationD"].Rows.Count; i++)
                 {
                     lType = Convert.ToInt32(QuotationDDataSet.Tables["QuotationD"].Rows[i]["Type"]);
@@ -413,8 +415,14 @@ namespace ZenviTra {
                 transaction.Commit();
                 transaction = null;
                 this.DialogResult = DialogResult.OK;
+                }
+                catch (Exception er)
+                {
+                    result = false;
+                    strError = er.Message;
+                }
             }
-            else
+            if (result == false)
             {
                 if (transaction != null)
                 {
