@@ -209,10 +209,12 @@ namespace ZenviTra
                         {
                             // The discount goes into both rows before the call, so they already
                             // hold the member discount when CalculateVolumePrice runs.
+                            ProductDataSet.Tables["Product"].Rows[iNum]["DiscountPString"] = DiscountPString;
                             ProductDataSet.Tables["Product"].Rows[iNum]["DiscountP"] = DiscountP;
                             drResult = QuotationDDataSet.Tables["QuotationD"].Select("Type = 0 AND Item = " + ID.ToString());
                             if (drResult.Length != 0)
                             {
+                                drResult[0]["DiscountPString"] = DiscountPString;
                                 drResult[0]["DiscountP"] = DiscountP;
                             }
                             CalculateVolumePrice(PN, LUnit, 0);
@@ -252,6 +254,7 @@ namespace ZenviTra
                             SumPrice = Convert.ToDecimal(SumPrice.ToString(myClass.GetDecimalPlacesFormatString()));
                             Price = Convert.ToDecimal(Price.ToString(myClass.GetDecimalPlacesFormatString()));
                             ProductDataSet.Tables["Product"].Rows[iNum]["PriceBD"] = PriceBD;
+                            ProductDataSet.Tables["Product"].Rows[iNum]["DiscountPString"] = DiscountPString;
                             ProductDataSet.Tables["Product"].Rows[iNum]["DiscountP"] = DiscountP;
                             ProductDataSet.Tables["Product"].Rows[iNum]["Price"] = Price;
                             ProductDataSet.Tables["Product"].Rows[iNum]["SumPrice"] = SumPrice;
@@ -259,6 +262,7 @@ namespace ZenviTra
                             if (drResult.Length != 0)
                             {
                                 drResult[0]["PriceBD"] = PriceBD;
+                                drResult[0]["DiscountPString"] = DiscountPString;
                                 drResult[0]["DiscountP"] = DiscountP;
                                 drResult[0]["Price"] = Price;
                                 drResult[0]["SumPrice"] = SumPrice;
