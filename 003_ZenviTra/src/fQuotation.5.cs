@@ -233,7 +233,7 @@ namespace ZenviTra {
             }
             CustomerContactDataSet.Tables["CustomerContact"].Rows.InsertAt(newRow, 0);
 
-            if (IncludeContactID > 0)
+            if (IncludeContactID > 0 && CustomerContactDataSet.Tables["CustomerContact"].Select("ID = " + IncludeContactID.ToString()).Length == 0)
             {
                 newRow = CustomerContactDataSet.Tables["CustomerContact"].NewRow();
                 newRow["ID"] = IncludeContactID;
