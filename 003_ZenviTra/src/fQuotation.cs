@@ -422,9 +422,9 @@ namespace ZenviTra
       {
                 _sPercent = tbDCPercent.Text;
             }
-      if( _sPercent != "" )
+      if( _sPercent != "" && _sPercent != "." )
       {
-        // Convert.ToDecimal throws if the remaining text, such as a lone ".", is not a number.
+        // A blank or lone "." remainder is skipped, as Convert.ToDecimal cannot read it as a number.
         if( Convert.ToDecimal( _sPercent ) > 99.99M )
         {
                     e.Handled = true;
@@ -503,7 +503,7 @@ namespace ZenviTra
       {
                 _sPercent = tbPercentVat.Text;
             }
-      if( _sPercent != "" )
+      if( _sPercent != "" && _sPercent != "." )
       {
         // This is the same Delete-key guard as on the discount percentage, applied to the VAT
         // rate.
