@@ -598,6 +598,7 @@ namespace ZenviTra
 
       exportDialog.Filter = "Comment Files (*.cmm)|*.cmm";
       exportDialog.InitialDirectory = sFilePath;
+      exportDialog.RestoreDirectory = true;
 
 
       if ( exportDialog.ShowDialog() == DialogResult.OK )
