@@ -1764,9 +1764,12 @@ namespace ZenviTra
         }
         else if (msg.WParam.ToInt32() == (int)Keys.F2) // F2
         {
-            // F2 opens the credit card entry even when its button is hidden. The handler itself
-            // only checks that the balance is not negative.
-            btCreditCardClick();
+            // F2 follows the same credit card right that shows the button in Load, and is
+            // consumed either way.
+            if (m_bCanReceiveCCard)
+            {
+                btCreditCardClick();
+            }
             return true;
         }
         else if (msg.WParam.ToInt32() == (int)Keys.F7) // F7
