@@ -1530,7 +1530,7 @@ namespace ZenviTra
                         // is still open, meaning any RepairStatus other than 4 with a NULL Status.
                         // The message names the branch, the claim ID and the stage for statuses 0
                         // to 3. A customer item without a serial is not checked.
-                        Command.CommandText = "SELECT TOP 1 Repair.ID,RTRIM(Branch.Name) AS 'BranchName',Repair.RepairStatus FROM Repair" +
+                        Command.CommandText = "SELECT TOP 1 Repair.ID,RTRIM(Branch.BranchName) AS 'BranchName',Repair.RepairStatus FROM Repair" +
                                 " LEFT OUTER JOIN Branch ON Branch.BranchNumber = Repair.Branch" +
                                 " WHERE Repair.PN = " + lPN.ToString() +
                                 " AND Repair.SN = @SN" +
