@@ -534,6 +534,10 @@ namespace ZenviTra
 											colnum = dr.GetOrdinal("BillNumber");
 											lBillID = dr.GetInt32(colnum);
 										}
+										else
+										{
+											blnSearch = false;
+										}
 										dr.Close();
 									}
 									else if (lBillType == cBillConsignIn) 
@@ -558,6 +562,10 @@ namespace ZenviTra
 
 											colnum = dr.GetOrdinal("BillNumber");
 											lBillID = dr.GetInt32(colnum);
+										}
+										else
+										{
+											blnSearch = false;
 										}
 										dr.Close();
 									}
@@ -611,6 +619,10 @@ namespace ZenviTra
 												colnum = dr.GetOrdinal("VoidShop");
 												strVoidShop = dr.GetString(colnum).TrimEnd();
 											}
+										}
+										else
+										{
+											blnSearch = false;
 										}
 										dr.Close();
 									}
@@ -1037,6 +1049,10 @@ namespace ZenviTra
 												colnum = dr.GetOrdinal("BillNumber");
 												lBillID = dr.GetInt32(colnum);
 											}
+											else
+											{
+												blnSearch = false;
+											}
 											dr.Close();
 										}
 										else if (lBillType == cBillConsignIn) 
@@ -1058,6 +1074,10 @@ namespace ZenviTra
 
 												colnum = dr.GetOrdinal("BillNumber");
 												lBillID = dr.GetInt32(colnum);
+											}
+											else
+											{
+												blnSearch = false;
 											}
 											dr.Close();
 										}
@@ -1104,6 +1124,10 @@ namespace ZenviTra
 													colnum = dr.GetOrdinal("VoidShop");
 													strVoidShop = dr.GetString(colnum).TrimEnd();
 												}
+											}
+											else
+											{
+												blnSearch = false;
 											}
 											dr.Close();
 										}
