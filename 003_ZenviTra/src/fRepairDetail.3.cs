@@ -347,7 +347,7 @@ namespace ZenviTra
 										myCommand.Parameters.AddWithValue("@SNSwap", sSNSwap);
 										myCommand.CommandText = "SELECT BillType " +
 											" FROM StockSerial " + 
-											" WHERE PN = " + lPN.ToString() +
+											" WHERE PN = " + lPNSwap.ToString() +
 											" AND SN = @SNSwap";
 										myReader = myCommand.ExecuteReader();
 										// A serial that already exists in StockSerial stops the
