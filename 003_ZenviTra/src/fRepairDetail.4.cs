@@ -99,9 +99,11 @@ partial class fRepairDetail
                     lPN = myReader.GetInt32(iSqlFieldNo);
                     iSqlFieldNo = myReader.GetOrdinal("ProductName");
                     // Product is LEFT JOINed, so ProductName is null when the PN has no product.
-                    // GetString then throws, because there is no IsDBNull check here, unlike
-                    // GroupName.
-                    strProductName = myReader.GetString(iSqlFieldNo).TrimEnd();
+                    // It is read only when not null, like GroupName.
+                    if (!myReader.IsDBNull(iSqlFieldNo))
+                    {
+                        strProductName = myReader.GetString(iSqlFieldNo).TrimEnd();
+                    }
                     //GroupName
                     iSqlFieldNo = myReader.GetOrdinal("GroupName");
                     if (!myReader.IsDBNull(iSqlFieldNo))
