@@ -498,7 +498,7 @@ namespace ZenviTra
 			ev.Graphics.DrawLine (BorderPen, fPrintUnitW * 1, fPrintUnitH * 1020, fPrintUnitW * 250, fPrintUnitH * 1020);
 
 			myClass.GetObjectFromLangDataSet (LangPageCustomerReturn9x11DataSet, "Sender", m_fFontLevel, out sLanguageString, out PrintFont);
-			sPrintData = "ผู้ส่งคืน";
+			sPrintData = sLanguageString;
 			printRect1 = new RectangleF(fPrintUnitW * 325, fPrintUnitH * 1025, fPrintUnitW * 250, fPrintUnitH * 25);
 			myClass.myDrawString (ev.Graphics, printRect1, sPrintData, PrintFont, sfCenter, 1);
 			ev.Graphics.DrawLine (BorderPen, fPrintUnitW * 325, fPrintUnitH * 1020, fPrintUnitW * 575, fPrintUnitH * 1020);
