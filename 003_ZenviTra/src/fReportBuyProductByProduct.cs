@@ -1237,7 +1237,11 @@ namespace ZenviTra
                 // 0 stands for all branches. The queries get a branch filter only when lBranch is
                 // above 0.
                 lBranch = 0;
-                if (cbBranchName.SelectedIndex != 0)
+                if (cbBranchName.SelectedIndex < 0)
+                {
+                    lBranch = myClass.BranchNumber;
+                }
+                else if (cbBranchName.SelectedIndex != 0)
                 {
                     // Items read "number - name", so the number is the text before the first
                     // space; for example, "12 - Main" gives "12". Setting i to Length ends the
@@ -1806,15 +1810,14 @@ namespace ZenviTra
                     iStartYear = dpStartYear.Value.Year;
                     iEndYear = dpEndYear.Value.Year;
 
-                    // Copied into the fields because InitGrid and dtG01_FormattingRow loop from
-                    // this.iStartYear to this.iEndYear to find the year columns.
-                    this.iStartYear = iStartYear;
-                    this.iEndYear = iEndYear;
-
                     // The end year must be strictly later than the start year. Equal years go to
                     // the error message below and leave the Yearly table untouched.
                     if (iEndYear > iStartYear)
                     {
+                        // Copied into the fields because InitGrid and dtG01_FormattingRow loop from
+                        // this.iStartYear to this.iEndYear to find the year columns.
+                        this.iStartYear = iStartYear;
+                        this.iEndYear = iEndYear;
                         int iNowReadYear = 0;
                         DataColumn DailyDc = null;
                         // Indexed by year minus iStartYear, so slots 0 to (iEndYear - iStartYear)

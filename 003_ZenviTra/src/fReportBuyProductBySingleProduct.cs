@@ -1043,14 +1043,14 @@ namespace ZenviTra
                 {
                     startYear = this.dpStartYear.Value.Year;
                     endYear = this.dpEndYear.Value.Year;
-                    // Stored for the grid code, which rebuilds the "year:Unit" and "year:Price"
-                    // keys from these two fields.
-                    this.iStartYear = startYear;
-                    this.iEndYear = endYear;
                     // The end year must be strictly later than the start year. A single year is
                     // rejected with the message below.
                     if (endYear > startYear)
                     {
+                        // Stored for the grid code, which rebuilds the "year:Unit" and "year:Price"
+                        // keys from these two fields.
+                        this.iStartYear = startYear;
+                        this.iEndYear = endYear;
                         int yearRead = 0;
                         // Indexed by year minus startYear, so indices 0 to endYear − startYear are
                         // used. For example, 2019 to 2021 uses 0, 1 and 2.

@@ -646,14 +646,14 @@ namespace ZenviTra
                     // num4 and num5 hold years in this branch, not the day and month they hold in
                     // the other branches.
                     num5 = this.dpEndYear.Value.Year;
-                    // Stored for InitGridProduct and dtGProduct_FormattingRow, which build and
-                    // colour one column per year in this range.
-                    this.iStartYear = num4;
-                    this.iEndYear = num5;
                     // The yearly report needs an end year strictly greater than the start year.
                     // Equal years are rejected with the message below.
                     if (num5 > num4)
                     {
+                        // Stored for InitGridProduct and dtGProduct_FormattingRow, which build and
+                        // colour one column per year in this range.
+                        this.iStartYear = num4;
+                        this.iEndYear = num5;
                         int num12 = 0;
                         // Indexed by year minus start year. For 2021 to 2023 the length is 4, and
                         // only slots 0 to 2 are used.

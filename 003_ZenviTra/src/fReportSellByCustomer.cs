@@ -714,14 +714,14 @@ namespace ZenviTra
                 {
                     startYear = this.dpStartYear.Value.Year;
                     endYear = this.dpEndYear.Value.Year;
-                    // Both years are kept in fields because InitGrid and dtG01_FormattingRow
-                    // rebuild and style the per-year columns from them.
-                    this.iStartYear = startYear;
-                    this.iEndYear = endYear;
                     // End year must be strictly greater than start year. A single-year range goes
                     // to the error message instead.
                     if (endYear > startYear)
                     {
+                        // Both years are kept in fields because InitGrid and dtG01_FormattingRow
+                        // rebuild and style the per-year columns from them.
+                        this.iStartYear = startYear;
+                        this.iEndYear = endYear;
                         int yearRead = 0;
                         // The slot is year − startYear. For 2020 to 2023 the used slots are 0 to
                         // 3, in arrays of length 5.

@@ -1444,14 +1444,13 @@ namespace ZenviTra
                 // The year range comes from both pickers. Only the year part is used.
                 iYearEnd = this.dpEndYear.Value.Year;
 
-                // The chosen range is also kept in form fields for use outside this method.
-                iStartYear = iYearBegin;
-                iEndYear = iYearEnd;
-
                 // The end year must be strictly greater than the start year. An equal or earlier
                 // end year ends with the error message below.
                 if (iYearEnd > iYearBegin)
                 {
+                    // The chosen range is also kept in form fields for use outside this method.
+                    iStartYear = iYearBegin;
+                    iEndYear = iYearEnd;
                     // Indexed by year - start year. For example, 2010 to 2012 gives size 4 and
                     // uses slots 0 to 2.
                     decimal[] dTotalUnitForDay2 = new decimal[(iYearEnd - iYearBegin + 2)];

@@ -1296,15 +1296,14 @@ namespace ZenviTra
                     i4 = dpEndYear.Value.Year;
 
 
-                    // The chosen range is kept in fields, with the assumption that other code
-                    // reads it (such as grid setup) to build columns.
-                    iStartYear = i3;
-                    iEndYear = i4;
-
                     // The end year must be later than the start year. An equal year is rejected
                     // with the message at the bottom.
                     if (i4 > i3)
                     {
+                        // The chosen range is kept in fields, with the assumption that other code
+                        // reads it (such as grid setup) to build columns.
+                        iStartYear = i3;
+                        iEndYear = i4;
                         int iYear = 0;
                         // One slot per year, indexed by year − start year. For example, 2019..2021
                         // gives 2021 − 2019 + 2 = 4 slots, with indexes 0..2 used.

@@ -1191,15 +1191,15 @@ namespace ZenviTra
 				{
 					iStartYear = dpStartYear.Value.Year;
 					iEndYear = dpEndYear.Value.Year;
-					// The range is also stored in fields of the form, presumably so the grid setup
-					// can build its year columns; that code reads this.iStartYear and
-					// this.iEndYear.
-					this.iStartYear = iStartYear;
-					this.iEndYear = iEndYear;
 					// A range needs the end year strictly after the start year; an equal or
 					// earlier end year shows the message below and runs no query.
 					if (iEndYear > iStartYear)
 					{
+						// The range is also stored in fields of the form, presumably so the grid setup
+						// can build its year columns; that code reads this.iStartYear and
+						// this.iEndYear.
+						this.iStartYear = iStartYear;
+						this.iEndYear = iEndYear;
 						// Year arrays are indexed by year minus start year. The size is range plus
 						// 2, one slot more than the years used. For 2019 to 2021 the size is 4 and
 						// slots 0 to 2 are used.

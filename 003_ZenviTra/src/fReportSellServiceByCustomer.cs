@@ -1058,11 +1058,11 @@ namespace ZenviTra
 					sYear = dpStartYear.Value.Year;
 					EndYear = dpEndYear.Value.Year;
 
-					iStartYear = sYear;
-					iEndYear = EndYear;
 
 					if (EndYear > sYear)
 					{
+						iStartYear = sYear;
+						iEndYear = EndYear;
 						int iYear = 0;
 						decimal[] iUnit = new decimal[EndYear-sYear+2];
 						decimal[] iPrice = new decimal[EndYear-sYear+2];

@@ -1156,15 +1156,15 @@ namespace ZenviTra
                 {
                     iStartYear = this.dpStartYear.Value.Year;
                     iEndYear = this.dpEndYear.Value.Year;
-                    // Stored on the form because InitGrid and dtG01_FormattingRow loop over this
-                    // range after the search has returned.
-                    this.iStartYear = iStartYear;
-                    this.iEndYear = iEndYear;
 
                     // Needs at least two distinct years. Equal start and end years fall through to
                     // the error message below.
                     if (iEndYear > iStartYear)
                     {                        
+                        // Stored on the form because InitGrid and dtG01_FormattingRow loop over this
+                        // range after the search has returned.
+                        this.iStartYear = iStartYear;
+                        this.iEndYear = iEndYear;
                         iCount = 0;
                         // Indexed by year minus iStartYear. Example: 2020 to 2022 gives length 4,
                         // with slots 0..2 used and the last slot spare.

@@ -1527,12 +1527,12 @@ namespace ZenviTra
 				{
 					iStartYear2 = dpStartYear.Value.Year;
 					iEndYear2 = dpEndYear.Value.Year;
-					iStartYear = iStartYear2;
-					iEndYear = iEndYear2;
 					// Only a range of at least two years is reported. An equal start and end year
 					// falls through to the error message below.
 					if (iEndYear2 > iStartYear2)
 					{
+						iStartYear = iStartYear2;
+						iEndYear = iEndYear2;
 						iReportType = 3;
 						System.Data.DataColumn cl = null;
 						// The Yearly table's columns depend on the chosen years. It is therefore
