@@ -220,8 +220,8 @@ namespace ZenviTra
 				iTemp = 0;
 				sTextTemp = "";
 				// The branch number is read as the text before the first space of the combo text,
-				// for example "3 Head Office" gives 3. The text must therefore begin with the
-				// number followed by a space, or the conversion below has no digits to read.
+				// for example "3 Head Office" gives 3. Text without a space, such as the empty text
+				// left when the login branch is not in the list, falls back to the login branch.
 				while(iTemp<cbBranchName.Text.Length)
 				{
 					if(cbBranchName.Text[iTemp] == ' ')
@@ -231,7 +231,7 @@ namespace ZenviTra
 					}
 					iTemp++;
 				}
-				iNumberTemp = Convert.ToInt32(sTextTemp);
+				iNumberTemp = (sTextTemp != "") ? Convert.ToInt32(sTextTemp) : (int)myClass.BranchNumber;
 				if(sCondition != "")
 					sCondition += " AND ";
 				sCondition += "Buy.BranchNumber = " + iNumberTemp.ToString() + "";

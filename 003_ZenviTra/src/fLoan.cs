@@ -984,7 +984,7 @@ namespace ZenviTra
 						i = cbBranchName.Text.Length;
 					}
 				}
-				iBranchNumber = Int32.Parse(tBranchNumber);
+				iBranchNumber = (tBranchNumber != "") ? Int32.Parse(tBranchNumber) : (int)myClass.BranchNumber;
 				if (tBranchNumberString != "")
 				{
 					tBranchNumberString = tBranchNumberString + " AND ";

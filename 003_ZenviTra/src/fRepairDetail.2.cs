@@ -147,7 +147,7 @@ namespace ZenviTra
 					}
 					i++ ;
 				}
-				lngWordWithOutSpace = System.Convert.ToInt32(strWord);
+				lngWordWithOutSpace = (strWord != "") ? System.Convert.ToInt32(strWord) : myClass.BranchNumber;
 
 				// This check comes before each criterion, so " AND " appears only between criteria
 				// and never at the start.

@@ -605,7 +605,11 @@ namespace ZenviTra
                 branchNumber = 0L;
                 // Index 0 leaves branchNumber at 0, and 0 adds no branch condition to either
                 // query.
-                if (this.cbBranchName.SelectedIndex != 0)
+                if (this.cbBranchName.SelectedIndex < 0)
+                {
+                    branchNumber = this.myClass.BranchNumber;
+                }
+                else if (this.cbBranchName.SelectedIndex != 0)
                 {
                     charIndex = 0;
                     branchText = "";

@@ -165,7 +165,11 @@ namespace ZenviTra
                 num = 0L;
                 // The first entry in the branch list carries no branch number, so num stays 0 and
                 // no branch filter is added to the queries.
-                if (this.cbBranchName.SelectedIndex != 0)
+                if (this.cbBranchName.SelectedIndex < 0)
+                {
+                    num = this.myClass.BranchNumber;
+                }
+                else if (this.cbBranchName.SelectedIndex != 0)
                 {
                     // Branch entries are built as "number - name" by GetAllBranch. The number is
                     // the text before the first space, and setting i to the length ends the loop

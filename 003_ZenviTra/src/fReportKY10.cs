@@ -457,7 +457,7 @@ namespace ZenviTra
 						i = cbBranchName.Text.Length;
 					} 
 				} 
-				lBranchNumber = Convert.ToInt32(sTemp);
+				lBranchNumber = (sTemp != "") ? Convert.ToInt32(sTemp) : Convert.ToInt64(myClass.BranchNumber);
 
 				if (sSqlCmdWhere != "")	{ sSqlCmdWhere = sSqlCmdWhere + " AND "; }
 				sSqlCmdWhere = sSqlCmdWhere + 

@@ -498,7 +498,7 @@ namespace ZenviTra
 						i = cbBranchName.Text.Length;
 					}
 				}
-				lBranchNumber = System.Convert.ToInt32(strConvertText);
+				lBranchNumber = (strConvertText != "") ? System.Convert.ToInt32(strConvertText) : Convert.ToInt64(myClass.BranchNumber);
 				if (strWhere != "") { strWhere += " AND "; }
 				strWhere += "SellExpire.BranchNumber = " + lBranchNumber;
 				m_lSearchBranchNumber = lBranchNumber;

@@ -347,7 +347,7 @@ namespace ZenviTra
 					}
 					iLength++;
 				}
-				lBranchNumber = Convert.ToInt32(sWhere);
+				lBranchNumber = (sWhere != "") ? Convert.ToInt32(sWhere) : Convert.ToInt64(myClass.BranchNumber);
 				if(sSearch != "")
 				{
 					sSearch += " AND ";

@@ -211,7 +211,11 @@ namespace ZenviTra
                 // Stays zero when the first combo entry is chosen, which stands for every branch.
                 // In that case no branch condition is added to any query.
                 branchNumber = 0L;
-                if (this.cbBranchName.SelectedIndex != 0)
+                if (this.cbBranchName.SelectedIndex < 0)
+                {
+                    branchNumber = this.myClass.BranchNumber;
+                }
+                else if (this.cbBranchName.SelectedIndex != 0)
                 {
                     // The combo text is "number - name", as built in GetAllBranch, and the part
                     // before the first space is the branch number. Example: "12 - Central" gives

@@ -222,7 +222,11 @@ namespace ZenviTra
 			if (bStatus)
 			{
 				BranchNumber=0;
-				if(cbBranchName.SelectedIndex!=0)
+				if(cbBranchName.SelectedIndex<0)
+				{
+					BranchNumber=myClass.BranchNumber;
+				}
+				else if(cbBranchName.SelectedIndex!=0)
 				{
 					StrValue="";
 					// Branch items read "number - name", so the text before the first space is the

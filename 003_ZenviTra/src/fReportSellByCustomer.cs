@@ -171,7 +171,11 @@ namespace ZenviTra
                 // which drops the branch condition from every query below. Other entries read
                 // "number - name", and the text before the first space is the branch number, so
                 // "12 - Main" gives 12.
-                if (this.cbBranchName.SelectedIndex != 0)
+                if (this.cbBranchName.SelectedIndex < 0)
+                {
+                    branch = this.myClass.BranchNumber;
+                }
+                else if (this.cbBranchName.SelectedIndex != 0)
                 {
                     for (int i = 0; i < this.cbBranchName.Text.Length; i++)
                     {

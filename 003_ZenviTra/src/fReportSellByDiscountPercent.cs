@@ -398,7 +398,11 @@ namespace ZenviTra
                 lBranchNumber = 0;
                 // Index 0 is the all-branches entry that GetAllBranch inserts first. It leaves
                 // lBranchNumber at 0, and every query below reads 0 as no branch filter.
-                if (cbBranchName.SelectedIndex != 0)
+                if (cbBranchName.SelectedIndex < 0)
+                {
+                    lBranchNumber = myClass.BranchNumber;
+                }
+                else if (cbBranchName.SelectedIndex != 0)
                 {
                     sBranchSplit = "";
                     // Branch items are built as "number - name", so the text before the first

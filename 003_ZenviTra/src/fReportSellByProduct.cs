@@ -1395,7 +1395,11 @@ namespace ZenviTra
                 // added by GetAllBranch. Every other entry has the form "number - name", and the
                 // number is the text before the first space, e.g. "12 - Central" gives 12.
                 lBranchNumber = 0;
-                if (cbBranchName.SelectedIndex != 0)
+                if (cbBranchName.SelectedIndex < 0)
+                {
+                    lBranchNumber = myClass.BranchNumber;
+                }
+                else if (cbBranchName.SelectedIndex != 0)
                 {
                     for (int i = 0; i < cbBranchName.Text.Length; i++)
                     {

@@ -160,7 +160,11 @@ namespace ZenviTra
             {
                 iBranchNumber = 0;
                 // Combo index 0 is the all-branches entry and leaves iBranchNumber at 0.
-                if (cbBranchName.SelectedIndex != 0)
+                if (cbBranchName.SelectedIndex < 0)
+                {
+                    iBranchNumber = myClass.BranchNumber;
+                }
+                else if (cbBranchName.SelectedIndex != 0)
                 {
                     // The branch number is the text before the first space. For example, "12
                     // Central" gives "12" and then 12. The text is expected to begin with digits

@@ -86,7 +86,11 @@ namespace ZenviTra
                 l1 = 0;
                 // Index 0 in the branch list means all branches. l1 stays 0 in that case, and
                 // every query below adds the branch filter only when l1 > 0.
-                if (cbBranchName.SelectedIndex != 0)
+                if (cbBranchName.SelectedIndex < 0)
+                {
+                    l1 = myClass.BranchNumber;
+                }
+                else if (cbBranchName.SelectedIndex != 0)
                 {
                     // The branch number is the text before the first space of the selected entry.
                     // For example, "3 Head Office" gives "3".

@@ -104,7 +104,11 @@ namespace ZenviTra
 				lBranchNumber = 0;
 				// Index 0 of the branch box means all branches, and lBranchNumber stays 0, which
 				// leaves out the branch filter in every query below.
-				if (cbBranchName.SelectedIndex != 0)
+				if (cbBranchName.SelectedIndex < 0)
+				{
+					lBranchNumber = myClass.BranchNumber;
+				}
+				else if (cbBranchName.SelectedIndex != 0)
 				{
 				    iSubstring = 0;
 					strBranchNumber = "";

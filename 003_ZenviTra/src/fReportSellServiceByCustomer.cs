@@ -465,7 +465,11 @@ namespace ZenviTra
 			{
 				BranchNumber = 0;
 
-				if (cbBranchName.SelectedIndex != 0)
+				if (cbBranchName.SelectedIndex < 0)
+				{
+					BranchNumber = myClass.BranchNumber;
+				}
+				else if (cbBranchName.SelectedIndex != 0)
 				{
 					for (int i = 0; i < cbBranchName.Text.Length; i++)
 					{

@@ -511,7 +511,11 @@ namespace ZenviTra
                 lBranchNumber = 0;
                 // Index 0 is the all-branches entry added first by GetAllBranch. lBranchNumber 0
                 // means no branch filter in any of the queries.
-                if (this.cbBranchName.SelectedIndex != 0)
+                if (this.cbBranchName.SelectedIndex < 0)
+                {
+                    lBranchNumber = this.myClass.BranchNumber;
+                }
+                else if (this.cbBranchName.SelectedIndex != 0)
                 {
                     iCount = 0;
                     sBranchName = "";

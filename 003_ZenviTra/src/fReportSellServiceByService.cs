@@ -550,7 +550,11 @@ namespace ZenviTra
                     TempNumber = 0;
                     // Index 0 is the all-branches entry. For any other entry the branch number is
                     // the text before the first space, so "12 - name" gives 12.
-                    if (cbBranchName.SelectedIndex != 0)
+                    if (cbBranchName.SelectedIndex < 0)
+                    {
+                        TempNumber = myClass.BranchNumber;
+                    }
+                    else if (cbBranchName.SelectedIndex != 0)
                     {
                         i = 0;
                         strTemp = "";

@@ -437,7 +437,11 @@ namespace ZenviTra
                     // used to preselect an entry in GetAllBranch.
                     lBranchNumber = 0;
                     // Index 0 is the all-branches entry that GetAllBranch inserts first.
-                    if (cbBranchName.SelectedIndex != 0)
+                    if (cbBranchName.SelectedIndex < 0)
+                    {
+                        lBranchNumber = myClass.BranchNumber;
+                    }
+                    else if (cbBranchName.SelectedIndex != 0)
                     {
 
                         // The branch number is the text before the first space of a "number -

@@ -727,7 +727,11 @@ namespace ZenviTra
                 // filter is then left out of every query.
                 lBranchNumber = 0;
 
-                if (cbBranchName.SelectedIndex != 0)
+                if (cbBranchName.SelectedIndex < 0)
+                {
+                    lBranchNumber = myClass.BranchNumber;
+                }
+                else if (cbBranchName.SelectedIndex != 0)
                 {
                     // Entries read "number - name" as GetAllBranch writes them, and the number is
                     // the text before the first space. Example: "12 - Main" gives 12. This

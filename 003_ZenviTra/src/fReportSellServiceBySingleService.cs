@@ -696,7 +696,11 @@ namespace ZenviTra
 				// Index 0 is the all-branches entry; it leaves lBranchCode at 0, which adds no
 				// branch filter. Other entries read "number - name", so the text up to the first
 				// space is the branch number. For example, "12 - ..." gives 12.
-				if (cbBranchName.SelectedIndex != 0)
+				if (cbBranchName.SelectedIndex < 0)
+				{
+					lBranchCode = myClass.BranchNumber;
+				}
+				else if (cbBranchName.SelectedIndex != 0)
 				{
 					i = 0;
 					strBranchCode = "";

@@ -259,8 +259,8 @@ namespace ZenviTra {
 
             // Branch entries are expected to start with the branch number followed by a space, for
             // example "3 Main". Only the text before the first space is converted. If the entry
-            // has no space, strBranchNumber stays empty and the conversion throws outside any try
-            // block.
+            // has no space (empty when the login branch is not in the list), strBranchNumber stays
+            // empty and the login branch is used.
             if (cbBranchName.SelectedIndex != 0) {
                 i = 0;
                 strBranchNumber = "";
@@ -270,7 +270,7 @@ namespace ZenviTra {
                         i = cbBranchName.Text.Length;
                     }
                 }
-                iBranch = System.Convert.ToInt32(strBranchNumber);
+                iBranch = (strBranchNumber != "") ? System.Convert.ToInt32(strBranchNumber) : (int)myClass.BranchNumber;
 
                 if (strSQLString != "") {
                     strSQLString = strSQLString + " AND ";

@@ -86,7 +86,7 @@ namespace ZenviTra
             {
                 // Index 0 of the branch list is the placeholder entry, so a real branch must be
                 // picked before anything is queried.
-                if (cbBranchName.SelectedIndex == 0)
+                if (cbBranchName.SelectedIndex <= 0)
                 {
                     bCanPass = false;
                     sErrorMessage = "กรุณาเลือกสาขาก่อน ก่อนที่จะค้นหา !";
