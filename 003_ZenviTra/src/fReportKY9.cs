@@ -730,10 +730,13 @@ namespace ZenviTra
 			if(iCountItem >= KY9DataSet.Tables["KY9"].Rows.Count){
 				ev.HasMorePages = false;
 				iCountLine=0;
-				iCountPage = 0;
+				iCountPage = 1;
 				iCountItem = 0;
 				// clear data table
-				KY9DataSet.Tables["KY9"].Rows.Clear();
+				if(!((PrintDocument)sender).PrintController.IsPreview)
+				{
+					KY9DataSet.Tables["KY9"].Rows.Clear();
+				}
 			}else{
 				// Only this line advances the page number, and only when more rows remain.
 				iCountPage ++;
