@@ -574,7 +574,7 @@ namespace ZenviTra
             {
                 // Index 0 is the "no branch" entry inserted by GetAllBranch. Searching with it
                 // selected is refused before any connection is opened.
-                if (cbBranchName.SelectedIndex == 0)
+                if (cbBranchName.SelectedIndex <= 0)
                 {
                     bCanSearch = false;
                     sErrorMessage = "กรุณาเลือกสาขาก่อนกดปุ่ม " + btSearch.Text.Replace("&", "") + " !";
