@@ -922,19 +922,19 @@ namespace ZenviTra
                 }
                 else if (cbReportType.SelectedIndex == 2)
                 {
-                    // These are the form fields. InitGrid and dtG01_FormattingRow read them to
-                    // build and colour the year columns, so they must match the Yearly table's
-                    // columns.
-                    iStartYear = dpStartYear.Value.Year;
-                    iEndYear = dpEndYear.Value.Year;
-
-                    this.iStartYear = iStartYear;
-                    this.iEndYear = iEndYear;
+                    // The form fields are set from these only for a valid range. InitGrid and
+                    // dtG01_FormattingRow read them to build and colour the year columns, so they
+                    // must match the Yearly table's columns.
+                    int iStartYear = dpStartYear.Value.Year;
+                    int iEndYear = dpEndYear.Value.Year;
 
                     // The yearly report requires the end year to be strictly after the start year.
                     // Choosing the same year for both ends here with the error message set below.
                     if (iEndYear > iStartYear)
                     {
+                        this.iStartYear = iStartYear;
+                        this.iEndYear = iEndYear;
+
                         myCommand.Parameters.AddWithValue("@StartYear", iStartYear);
                         myCommand.Parameters.AddWithValue("@EndYear", iEndYear);
 
