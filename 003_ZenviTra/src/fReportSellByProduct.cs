@@ -2130,13 +2130,13 @@ namespace ZenviTra
                         if (cbReportType.SelectedIndex == 2)
                         {
                             //*** Start Year
-                            iStartYear = dpStartYear.Value.Year;
-                            iEndYear = dpEndYear.Value.Year;
                             // The yearly report needs an end year strictly later than the start
                             // year. Equal years fall through to the error message, and no query
                             // runs.
-                            if (iEndYear > iStartYear)
+                            if (dpEndYear.Value.Year > dpStartYear.Value.Year)
                             {
+                                iStartYear = dpStartYear.Value.Year;
+                                iEndYear = dpEndYear.Value.Year;
                                 //*** Create TotalUnit, TotalSellPrice, TotalProfit for Chart
                                 decimal[] dTotalUnitPerYear = new decimal[iEndYear - iStartYear + 2];
                                 // Indexed by year minus start year. For 2020 to 2023 each array
