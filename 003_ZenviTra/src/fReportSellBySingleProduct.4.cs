@@ -34,8 +34,8 @@ namespace ZenviTra
 
 				if (DataType==Type.GetType("System.Int16") || DataType==Type.GetType("System.Int32") || DataType==Type.GetType("System.Int64")) {
 					MyCol.FormatString = "N0";
-					// Integer columns are set to compare as strings rather than numbers.
-					MyCol.CompareTarget = Janus.Windows.GridEX.ColumnCompareTarget.String;
+					// Integer columns are set to compare as numbers.
+					MyCol.CompareTarget = Janus.Windows.GridEX.ColumnCompareTarget.Value;
 					MyCol.TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
 				}
 				else if (DataType==Type.GetType("System.Decimal")) {
