@@ -270,6 +270,17 @@ public class OutsideLibrariesTests
             int iX = (int)chart.GraphPane.XAxis.Scale.Transform(dtSale.Day);
             int iY = (int)chart.GraphPane.YAxis.Scale.Transform(1.5);
             Assert.Equal(bar.Bar.Fill.Color.ToArgb(), bmp.GetPixel(iX, iY).ToArgb());
+            // in the monthly report a second spelling of the service and a later service count too: 3 + 2 + 1 units that month
+            using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+            {
+                conn.Open();
+                InsertRow(conn, "SellD", "BranchNumber", 1, "SellNumber", 1, "Item", 2, "Type", 2, "LineText", "REPAIR", "Number", 2m, "Price", 100m);
+                InsertRow(conn, "SellD", "BranchNumber", 1, "SellNumber", 1, "Item", 3, "Type", 2, "LineText", "Wash", "Number", 1m, "Price", 100m);
+            }
+            ((ComboBox)typeof(fReportSellServiceByService).GetField("cbReportType", Any).GetValue(f)).SelectedIndex = 1;
+            ((Button)typeof(fReportSellServiceByService).GetField("btSearch", Any).GetValue(f)).PerformClick();
+            chart.DrawToBitmap(bmp, new Rectangle(Point.Empty, chart.Size));
+            Assert.Equal(6.0, ((ZedGraph.BarItem)chart.GraphPane.CurveList[0]).Points[dtSale.Month - 1].Y);
             f.Close();
         });
     }

@@ -775,8 +775,7 @@ namespace ZenviTra
                                     while (i3 < TempDataSet.Tables["Temp"].Rows.Count & bStatus2)
                                     {
                                         // In the daily report names are compared without regard to
-                                        // case. The monthly and yearly blocks compare them
-                                        // exactly.
+                                        // case, as in the monthly and yearly blocks.
                                         if (strProduct.ToUpper() == Convert.ToString(TempDataSet.Tables["Temp"].Rows[i3]["ServiceName"])
                                             .TrimEnd().ToUpper())
                                         {
@@ -1177,9 +1176,9 @@ namespace ZenviTra
 
                                     while (i3 < TempDataSet.Tables["Temp"].Rows.Count & bStatus2)
                                     {
-                                        // Exact, case-sensitive name comparison here.
-                                        if (strProduct == Convert.ToString(TempDataSet.Tables["Temp"].Rows[i3]["ServiceName"])
-                                            .TrimEnd())
+                                        // Names are compared without regard to case here.
+                                        if (strProduct.ToUpper() == Convert.ToString(TempDataSet.Tables["Temp"].Rows[i3]["ServiceName"])
+                                            .TrimEnd().ToUpper())
                                         {
 
                                             // iCur is reused here for the month number 1 to 12,
@@ -1376,14 +1375,13 @@ namespace ZenviTra
                        iSDate = dpStartYear.Value.Year;
                        iEDate = dpEndYear.Value.Year;
 
-                       // Stored in fields because InitGrid and dtG01_FormattingRow build and read
-                       // the year columns from this range after the search has finished.
-                       iStartYear = iSDate;
-                       iEndYear = iEDate;
-                   
                        // -- Check Range Of Year --// 
                        if (iEDate > iSDate)
                        {
+                           // Stored in fields because InitGrid and dtG01_FormattingRow build and read
+                           // the year columns from this range after the search has finished.
+                           iStartYear = iSDate;
+                           iEndYear = iEDate;
                            System.Type SType = System.Type.GetType("System.String");
                            System.Type DType = System.Type.GetType("System.Decimal");
                            DataTable dtTable;
@@ -1618,8 +1616,8 @@ namespace ZenviTra
 
                                     while (i3 < TempDataSet.Tables["Temp"].Rows.Count & bStatus2)
                                     {
-                                        if (strProduct == Convert.ToString(TempDataSet.Tables["Temp"].Rows[i3]["ServiceName"])
-                                            .TrimEnd())
+                                        if (strProduct.ToUpper() == Convert.ToString(TempDataSet.Tables["Temp"].Rows[i3]["ServiceName"])
+                                            .TrimEnd().ToUpper())
                                         {
 
                                                 // YearRead always falls inside the range because the
