@@ -655,7 +655,7 @@ namespace ZenviTra
                                 {
                                     // Both sides are right-trimmed, so trailing blanks in LineText
                                     // never split one service into two rows.
-                                    if (strServiceName == Convert.ToString(TempDataSet.Tables["Temp"].Rows[iCheckTemp]["ServiceName"]).TrimEnd())
+                                    if (String.Compare(strServiceName, Convert.ToString(TempDataSet.Tables["Temp"].Rows[iCheckTemp]["ServiceName"]).TrimEnd(), true) == 0)
                                     {
 
                                         iDayNoPrint = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[iCheckTemp]["DayRead"]);
@@ -1302,7 +1302,7 @@ namespace ZenviTra
 
                                 while (iCheckTemp < TempDataSet.Tables["Temp"].Rows.Count & bWhileLoopIsAlright)
                                 {
-                                    if (strServiceName == Convert.ToString(TempDataSet.Tables["Temp"].Rows[iCheckTemp]["ServiceName"]).TrimEnd())
+                                    if (String.Compare(strServiceName, Convert.ToString(TempDataSet.Tables["Temp"].Rows[iCheckTemp]["ServiceName"]).TrimEnd(), true) == 0)
                                     {
 
                                         // MonthRead, from 1 to 12, picks the "m:Unit" and
@@ -1729,16 +1729,15 @@ namespace ZenviTra
                         iStartYear = dpStartYear.Value.Year;
                         iEndYear = dpEndYear.Value.Year;
 
-                        // The fields are set because InitGridService, InitGridOfficer and both
-                        // FormattingRow handlers loop over the year columns using the fields, not
-                        // these locals.
-                        this.iStartYear = iStartYear;
-                        this.iEndYear = iEndYear;
-
                         // The yearly report needs at least two years. With equal years, or an end
                         // before the start, the else branch reports an error and no query runs.
                         if (iEndYear > iStartYear)
                         {
+                            // The fields are set because InitGridService, InitGridOfficer and both
+                            // FormattingRow handlers loop over the year columns using the fields, not
+                            // these locals.
+                            this.iStartYear = iStartYear;
+                            this.iEndYear = iEndYear;
                             // Slots are indexed by year minus the start year. Example: 2019 to
                             // 2021 gives length 4 and uses slots 0, 1 and 2.
                             Decimal[] deciGraphTotalUnitDay = new Decimal[iEndYear - iStartYear + 2];
@@ -2014,7 +2013,7 @@ namespace ZenviTra
 
                                     while (iCheckTemp < TempDataSet.Tables["Temp"].Rows.Count & bWhileLoopIsAlright)
                                     {
-                                        if (strServiceName == Convert.ToString(TempDataSet.Tables["Temp"].Rows[iCheckTemp]["ServiceName"]).TrimEnd())
+                                        if (String.Compare(strServiceName, Convert.ToString(TempDataSet.Tables["Temp"].Rows[iCheckTemp]["ServiceName"]).TrimEnd(), true) == 0)
                                         {
 
                                             // YearRead names the "yyyy:Unit" and "yyyy:Price"
