@@ -929,7 +929,7 @@ namespace ZenviTra
                             // j, so that row starts the next name's run.
                             while (j < TempDataSet.Tables["Temp"].Rows.Count && bRun == true)
                             {
-                                if (sData == System.Convert.ToString(TempDataSet.Tables["Temp"].Rows[j]["ServiceName"]).TrimEnd())
+                                if (String.Compare(sData, System.Convert.ToString(TempDataSet.Tables["Temp"].Rows[j]["ServiceName"]).TrimEnd(), true) == 0)
                                 {
                                     z = System.Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[j]["DayRead"]);
 
@@ -1534,7 +1534,7 @@ namespace ZenviTra
                             bRun = true;
                             while (j < TempDataSet.Tables["Temp"].Rows.Count && bRun == true)
                             {
-                                if (sData == System.Convert.ToString(TempDataSet.Tables["Temp"].Rows[j]["ServiceName"]).TrimEnd())
+                                if (String.Compare(sData, System.Convert.ToString(TempDataSet.Tables["Temp"].Rows[j]["ServiceName"]).TrimEnd(), true) == 0)
                                 {
                                     // MonthRead, from 1 to 12, picks both the column name and the
                                     // array slot.
@@ -1939,17 +1939,16 @@ namespace ZenviTra
                     iStartYear = dpStartYear.Value.Year;
                     iEndYear = dpEndYear.Value.Year;
 
-                    // Copied into the fields because InitGridService and both FormattingRow
-                    // handlers read this.iStartYear and this.iEndYear to build and colour the year
-                    // columns. The locals of the same names hide those fields inside this method.
-                    this.iStartYear = iStartYear;
-                    this.iEndYear = iEndYear;
-
                     // A yearly report needs an end year later than the start year. An equal year
                     // or an earlier end year is refused with the message below, and nothing is
                     // queried.
                     if (iEndYear > iStartYear)
                     {
+                        // Copied into the fields because InitGridService and both FormattingRow
+                        // handlers read this.iStartYear and this.iEndYear to build and colour the year
+                        // columns. The locals of the same names hide those fields inside this method.
+                        this.iStartYear = iStartYear;
+                        this.iEndYear = iEndYear;
                         // Year totals are indexed by year minus iStartYear. Example: 2013 to 2015
                         // gives arrays of 4 entries, of which indexes 0 to 2 are used.
                         decimal[] dUnitTotalYearly = new decimal[iEndYear - iStartYear + 2];
@@ -2209,7 +2208,7 @@ namespace ZenviTra
                                 bRun = true;
                                 while (j < TempDataSet.Tables["Temp"].Rows.Count && bRun == true)
                                 {
-                                    if (sData == System.Convert.ToString(TempDataSet.Tables["Temp"].Rows[j]["ServiceName"]).TrimEnd())
+                                    if (String.Compare(sData, System.Convert.ToString(TempDataSet.Tables["Temp"].Rows[j]["ServiceName"]).TrimEnd(), true) == 0)
                                     {
                                         iYearRead = System.Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[j]["YearRead"]);
 
