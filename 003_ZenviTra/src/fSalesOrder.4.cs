@@ -452,6 +452,9 @@ namespace ZenviTra
                             discountP = 0M;
                             if (m_lMemberLevel > 0L)
                             {
+                                setDiscountP1 = 0M;
+                                setDiscountP2 = 0M;
+                                setDiscountP3 = 0M;
                                 command1.CommandText = "SELECT ProductSet.MDiscountP1,ProductSet.MDiscountP2,ProductSet.MDiscountP3" + " FROM ProductSet" + " WHERE PSN = " + productSetNumber.ToString();
                                 reader1 = command1.ExecuteReader();
                                 if (reader1.Read())

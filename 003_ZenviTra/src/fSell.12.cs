@@ -293,6 +293,9 @@ namespace ZenviTra
 	  					// Set Discount
 							if(m_lMemberLevel>0)
 							{
+								dSetMDiscountP1=0;
+								dSetMDiscountP2=0;
+								dSetMDiscountP3=0;
 								cmd.CommandText="SELECT ProductSet.MDiscountP1,ProductSet.MDiscountP2,ProductSet.MDiscountP3 FROM ProductSet WHERE PSN = "+lPSN.ToString();
 								rdr=cmd.ExecuteReader();
 								if(rdr.Read())
