@@ -592,7 +592,7 @@ namespace ZenviTra
                     iMaxColumnSNWidth = 1;
                 }
                 // iMaxWidth = ความยาวที่แสดงได้ (iParagraphWidth = ย่อหน้า)
-                this.iMaxSNPerLine = (Int32)((iMaxWidth * fPageWidthLevel) / (iMaxColumnSNWidth + (this.iSNGapWidth * fPageWidthLevel)));
+                this.iMaxSNPerLine = Math.Max(1, (Int32)((iMaxWidth * fPageWidthLevel) / (iMaxColumnSNWidth + (this.iSNGapWidth * fPageWidthLevel))));
                 // ข้อมูลเริ่มต้น แถวรายการสินค้า
                 for (int i = 0; i < drSOutDRow.Length; i++)
                 {
@@ -694,16 +694,7 @@ namespace ZenviTra
                                     sTempStr = "";
                                     // The serial that did not fit is not dropped. The counter
                                     // steps back so the same serial starts the next row.
-                                    // When not even one serial fits a line, each serial takes
-                                    // a row of its own.
-                                    if (this.iMaxSNPerLine > 0)
-                                    {
-                                        iFor--;
-                                    }
-                                    else
-                                    {
-                                        drWork["ProductName"] = sSN;
-                                    }
+                                    iFor--;
                                 }
                             }
                             // Emits the last, partly filled row of serials.
@@ -1300,7 +1291,7 @@ namespace ZenviTra
                     iMaxColumnSNWidth = 1;
                 }
                 // iMaxWidth = ความยาวที่แสดงได้ (iParagraphWidth = ย่อหน้า)
-                this.iMaxSNPerLine = (Int32)((iMaxWidth * fPageWidthLevel) / (iMaxColumnSNWidth + (this.iSNGapWidth * fPageWidthLevel)));
+                this.iMaxSNPerLine = Math.Max(1, (Int32)((iMaxWidth * fPageWidthLevel) / (iMaxColumnSNWidth + (this.iSNGapWidth * fPageWidthLevel))));
                 // ข้อมูลเริ่มต้น แถวรายการสินค้า
                 for (int i = 0; i < drSOutDRow.Length; i++)
                 {                
@@ -1399,16 +1390,8 @@ namespace ZenviTra
                                     iTempFor = 0;
                                     sTempStr = "";
                                     // Steps back so the serial that did not fit opens the next
-                                    // row. When not even one serial fits a line, each serial
-                                    // takes a row of its own.
-                                    if (this.iMaxSNPerLine > 0)
-                                    {
-                                        iFor--;
-                                    }
-                                    else
-                                    {
-                                        drWork["ProductName"] = sSN;
-                                    }
+                                    // row.
+                                    iFor--;
                                 }
                             }
                             if (sTempStr != "")
@@ -2105,7 +2088,7 @@ namespace ZenviTra
                     iMaxColumnSNWidth = 1;
                 }
                 // iPaperWidth = ความยาวที่แสดงได้
-                this.iMaxSNPerLine = (Int32)((iPaperWidth * fPageWidthLevel) / (iMaxColumnSNWidth + (this.iSNGapWidth * fPageWidthLevel)));
+                this.iMaxSNPerLine = Math.Max(1, (Int32)((iPaperWidth * fPageWidthLevel) / (iMaxColumnSNWidth + (this.iSNGapWidth * fPageWidthLevel))));
 
                 // ข้อมูลเริ่มต้น แถวรายการสินค้า
                 for (int i = 0; i < this.drSOutDRow.Length; i++)
@@ -2216,16 +2199,8 @@ namespace ZenviTra
                                     iTempFor = 0;
                                     sTempStr = "";
                                     // Steps back so the serial that did not fit starts the next
-                                    // row. When not even one serial fits a line, each serial
-                                    // takes a row of its own.
-                                    if (this.iMaxSNPerLine > 0)
-                                    {
-                                        iFor--;
-                                    }
-                                    else
-                                    {
-                                        drWork["ProductName"] = sSN;
-                                    }
+                                    // row.
+                                    iFor--;
                                 }
                             }
                             if (sTempStr != "")

@@ -855,14 +855,8 @@ namespace ZenviTra
 			int iItem = 1;
 			int iSItem = 1;
 			decimal dFatherNumber = 0;
-			try
-			{
-				dNumber = Convert.ToDecimal(tbNumber.Text);
-			}
-			catch
-			{
-				dNumber = 0;
-			}
+			// Text that is not a number reads as 0, which the quantity check below refuses.
+			decimal.TryParse(tbNumber.Text, out dNumber);
 			//-----------
 			if( bCanInsert == true )
 			{
