@@ -532,9 +532,9 @@ namespace ZenviTra
 							isCanUsePMT2 = true;
 							while (isCanUsePMT2)
 							{
-								// This starts true, and any detail row that cannot be filled turns
-								// it false.
-								isCanUsePMT = true;
+								// This starts true when the promotion has detail rows, and any
+								// detail row that cannot be filled turns it false.
+								isCanUsePMT = (PMTDRows.Length > 0);
 								AmountLineDecimal = 0;
 								DiscountSumTemp1 = 0;
 								DiscountSumTemp2 = 0;
@@ -711,7 +711,7 @@ namespace ZenviTra
 							isCanUsePMT2 = true;
 							while (isCanUsePMT2)
 							{
-								isCanUsePMT = true;
+								isCanUsePMT = (PMTDRows.Length > 0);
 								AmountLineDecimal = 0;
 								DiscountSumTemp1 = 0;
 								DiscountSumTemp2 = 0;
@@ -873,7 +873,7 @@ namespace ZenviTra
 							isCanUsePMT2 = true;
 							while (isCanUsePMT2)
 							{
-								isCanUsePMT = true;
+								isCanUsePMT = (PMTDRows.Length > 0);
 								AmountLineDecimal = 0;
 								DiscountSumTemp1 = 0;
 								DiscountSumTemp2 = 0;
