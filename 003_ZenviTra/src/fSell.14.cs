@@ -52,7 +52,7 @@ namespace ZenviTra
             decimal dAdjustMoney = 0M;
             cnDB.Open();
             // Customer is LEFT JOINed, so CustomerName can come back null. The read of
-            // CustomerName below does not check for null.
+            // CustomerName below treats null as an empty name.
             cmdDB.CommandText = "SELECT Sell.CustomerNumber,RTRIM(Customer.Name) AS 'CustomerName',Sell.OfficerNumber,RTRIM(Sell.BillNumber) AS 'BillNumber',Sell.DateTime,Sell.PercentVat,Sell.Credit,Sell.VatType,Sell.QuotationID,RTRIM(Sell.PONumber) AS 'PONumber',RTRIM(Sell.RepairJobBillNumber) AS 'RepairJobBillNumber',Sell.DCCoupon,Sell.DCPercent,Sell.DCCash,Sell.DiscountMoney,Sell.ChargePercent,Sell.ChargeMoney,Sell.AdjustMoney,Sell.CONumber,Sell.DeliveryID,Sell.ShippingAddressID,RTRIM(Sell.TermOfPayment) AS 'TermOfPayment',RTRIM(Sell.Incoterms) AS 'Incoterms',RTRIM(Sell.ModeOfShipment) AS 'ModeOfShipment',RTRIM(Sell.PortOfLoading) AS 'PortOfLoading',RTRIM(Sell.PortOfDischarge) AS 'PortOfDischarge',RTRIM(Sell.CountryOfOrigin) AS 'CountryOfOrigin',RTRIM(Sell.Comment) AS 'Comment',RTRIM(Sell.HDDSN) AS 'HDDSN' FROM Sell LEFT OUTER JOIN Customer ON Sell.CustomerNumber = Customer.CustomerNumber WHERE Sell.BranchNumber=" + this.myClass.BranchNumber.ToString() + " AND Sell.SellNumber=" + this.lSellNumber.ToString();
             drDB = cmdDB.ExecuteReader();
             if (drDB.HasRows)
@@ -66,7 +66,7 @@ namespace ZenviTra
                     // type must stay int or GetInt32 will throw.
                     lCustomerNumber = drDB.GetInt32(iIndex);
                     iIndex = drDB.GetOrdinal("CustomerName");
-                    sCustomerName = drDB.GetString(iIndex).TrimEnd(new char[0]);
+                    sCustomerName = drDB.IsDBNull(iIndex) ? "" : drDB.GetString(iIndex).TrimEnd(new char[0]);
                     iIndex = drDB.GetOrdinal("OfficerNumber");
                     lOfficerNumber = drDB.GetInt32(iIndex);
                     iIndex = drDB.GetOrdinal("BillNumber");

@@ -325,7 +325,7 @@ namespace ZenviTra
                             }
 
                             iTemp = Reader.GetOrdinal("CustomerName");
-                            strCustomerName = Reader.GetString(iTemp).TrimEnd();
+                            strCustomerName = Reader.IsDBNull(iTemp) ? "" : Reader.GetString(iTemp).TrimEnd();
 
                             iTemp = Reader.GetOrdinal("CustomerTel");
                             if (!Reader.IsDBNull(iTemp))
