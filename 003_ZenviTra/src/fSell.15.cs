@@ -24,14 +24,14 @@ namespace ZenviTra
         /// ErrorMessage set when the product allows decimal quantities, the serial is already on
         /// the bill, stock is short, or a merge target is missing. On every path it reads the
         /// serial from tbAutoInput.Text and the connection string from myClass. The connection is
-        /// opened here and closed only at the end of the method.
+        /// opened here and closed at the end of the method, also when an exception leaves it.
         /// </summary>
         private bool AddSNToPreSellD(Int64 PNIn, Int64 ProductColorIDIn, String ProductColorNameIn, out String ErrorMessage)
         {
             String m_ConnectionString = myClass.ConnectionString;
             System.Data.SqlClient.SqlConnection myConnection = new System.Data.SqlClient.SqlConnection(m_ConnectionString);
             System.Data.SqlClient.SqlCommand mySqlCommand = myConnection.CreateCommand();
-            System.Data.SqlClient.SqlDataReader myDataReader;
+            System.Data.SqlClient.SqlDataReader myDataReader = null;
 
             DateTime DateTimeNowLocal = DateTime.Now;
 
@@ -100,6 +100,8 @@ namespace ZenviTra
             CustomerNumberForQuery = lCustomerNumber;
 
             myConnection.Open();
+            try
+            {
 
             PN = (Int64)PNIn;
             ErrorMessage = "";
@@ -907,7 +909,15 @@ namespace ZenviTra
                 }
             }
 
-            myConnection.Close();
+            }
+            finally
+            {
+                if (myDataReader != null)
+                {
+                    myDataReader.Close();
+                }
+                myConnection.Close();
+            }
 
             return bProcessOK;
         }
