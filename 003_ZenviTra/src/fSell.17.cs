@@ -545,6 +545,10 @@ namespace ZenviTra
                             {
                                NumDiffStock = GetNumSell(PN);
                                LastAmount = DNumber * DNumberS;
+                               if (DSumPrice != Decimal.Zero && bFoundEmbededBarcode && DPrice > Decimal.Zero)
+                               {
+                                  LastAmount = (DSumPrice / DPrice) * DNumberS;
+                               }
                                LastAmount = Convert.ToDecimal(
                                   LastAmount.ToString(myClass.GetDecimalPlacesFormatString()));
                                // The check includes quantities already on this bill for the same
@@ -731,9 +735,8 @@ namespace ZenviTra
                                      DiscountCash=Convert.ToDecimal(dDiscountCash.ToString(myClass.GetDecimalPlacesFormatString()));
                                      Discount=dDiscountPercent;
                                      SDiscountPString=sDiscountPString;
-                                     // DSumPrice is not worked out again after the last-sale price
-                                     // is applied, so the stored line total still comes from the
-                                     // price calculated before it.
+                                     // DSumPrice is worked out again after the last-sale price is
+                                     // applied, so the stored line total comes from that price.
                                      DPriceTotal=DPrice * ((100 - Discount) / 100) - DiscountCash;
 
                                      if (iCalculateAccurateSumPriceLine==0)
@@ -745,6 +748,10 @@ namespace ZenviTra
                                      SumDiscount = DPriceTotal * DNumber;
                                      SumDiscount= Convert.ToDecimal(
                                           SumDiscount.ToString(myClass.GetDecimalPlacesFormatString()));
+
+                                     DSumPrice = DNumber * DPriceTotal;
+                                     DSumPrice = Convert.ToDecimal(
+                                          DSumPrice.ToString(myClass.GetDecimalPlacesFormatString()));
                                         
                                      DPriceTotal = Convert.ToDecimal(
                                           DPriceTotal.ToString(myClass.GetDecimalPlacesFormatString()));
