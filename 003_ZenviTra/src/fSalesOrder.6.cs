@@ -1492,7 +1492,7 @@ namespace ZenviTra
 													{
 														if (SODPrice > SODPriceDecimal)
 														{
-															PMTDDiscountDecimal = SODPriceDecimal * (SODQty - DiscountLine);
+															PMTDDiscountDecimal = 0;
 														}
 														else
 														{
@@ -1513,7 +1513,7 @@ namespace ZenviTra
 													{
 														if (SODPrice > SODPriceDecimal)
 														{
-															PMTDDiscountDecimal = SODPriceDecimal * SODNumRemain;
+															PMTDDiscountDecimal = 0;
 														}
 														else
 														{
@@ -2238,7 +2238,7 @@ namespace ZenviTra
 														{
 															if (SODPrice > SODPriceDecimal)
 															{
-																PMTDDiscountDecimal = SODPriceDecimal * (SODQty - DiscountLine);
+																PMTDDiscountDecimal = 0;
 															}
 															else
 															{
@@ -2253,7 +2253,7 @@ namespace ZenviTra
 														{
 															if (SODPrice > SODPriceDecimal)
 															{
-																PMTDDiscountDecimal = SODPriceDecimal * SODNumRemain;
+																PMTDDiscountDecimal = 0;
 															}
 															else
 															{

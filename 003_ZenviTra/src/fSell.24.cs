@@ -553,9 +553,9 @@ namespace ZenviTra
 
                             while (bHasAnyPMTD == true)
                             {
-                                // bHasItem starts true and is cleared by any PMTD row that comes
-                                // up short.
-                                bHasItem = true;
+                                // bHasItem starts true when there is any PMTD row and is cleared
+                                // by any PMTD row that comes up short.
+                                bHasItem = rowsSellPMTD.Length > 0;
                                 // The totals cover every PMTD row of the bundle, so they are reset
                                 // once per pass and not once per row.
                                 decPMT_Total = 0;
@@ -1291,7 +1291,7 @@ namespace ZenviTra
                                                         {
                                                             if (decPMTD_Price > decSellD_Price)
                                                             {
-                                                                decLineDiscount = decSellD_Price * (decPMTD_Number - decPMT_TotalNumberItem);
+                                                                decLineDiscount = 0;
                                                             }
                                                             else
                                                             {
@@ -1337,7 +1337,7 @@ namespace ZenviTra
                                                         {
                                                             if (decPMTD_Price > decSellD_Price)
                                                             {
-                                                                decLineDiscount = decSellD_Price * decSellD_QtyRemainTemp;
+                                                                decLineDiscount = 0;
                                                             }
                                                             else
                                                             {
@@ -1778,7 +1778,7 @@ namespace ZenviTra
                                                         {
                                                             if (decPMTD_Price > decSellD_Price)
                                                             {
-                                                                decLineDiscount = decSellD_Price * (decPMTD_Number - decPMT_TotalNumberItem);
+                                                                decLineDiscount = 0;
                                                             }
                                                             else
                                                             {
@@ -1821,7 +1821,7 @@ namespace ZenviTra
                                                         {
                                                             if (decPMTD_Price > decSellD_Price)
                                                             {
-                                                                decLineDiscount = decSellD_Price * decSellD_QtyRemainTemp;
+                                                                decLineDiscount = 0;
                                                             }
                                                             else
                                                             {
