@@ -459,8 +459,7 @@ namespace ZenviTra
             sqlCommand.Parameters.AddWithValue("@SellNumber", lSellNumber);
 
             // The LEFT OUTER JOIN starts from SellPMT, so a bill row whose PMTID has no PMT row
-            // still comes back, with null PMT columns. The copy loop below converts those columns
-            // with Convert.ToInt32 and Convert.ToDateTime, which throw on DBNull.
+            // still comes back, with null PMT columns. The copy loop below skips such rows.
             sqlCommand.CommandText = "SELECT PMT.ID,PMT.Type,SellPMT.Priority,RTRIM(PMT.Name) AS 'PMTName',PMT.SDate,PMT.EDate,PMT.Price,PMT.DiscountP,PMT.DiscountM,RTRIM(PMT.Comment) AS 'Comment',CAST ('' AS char(300)) AS 'Detail' FROM SellPMT LEFT OUTER JOIN PMT ON PMT.ID = SellPMT.PMTID WHERE SellPMT.BranchNumber = @BranchNumber AND SellPMT.SellNumber = @SellNumber ORDER BY SellPMT.Priority DESC, PMT.ID ASC";
             sqlAdapter = new SqlDataAdapter();
             sqlAdapter.SelectCommand = sqlCommand;
@@ -486,6 +485,10 @@ namespace ZenviTra
             for (int i = 0; i < PMTDataSet.Tables["PMT"].Rows.Count; i++)
             {
                 DataRow PMTRow = PMTDataSet.Tables["PMT"].Rows[i];
+                if (PMTRow["ID"] == DBNull.Value)
+                {
+                    continue;
+                }
 
                 PMTNewRow = PMTCanUseDataSet.Tables["PMT"].NewRow();
                 PMTNewRow["ID"] = Convert.ToInt32(PMTRow["ID"]);
@@ -541,6 +544,10 @@ namespace ZenviTra
             for (int i = 0; i < CPointDataSet.Tables["CPoint"].Rows.Count; i++)
             {
                 DataRow CPointRow = CPointDataSet.Tables["CPoint"].Rows[i];
+                if (CPointRow["ID"] == DBNull.Value)
+                {
+                    continue;
+                }
 
                 CPointNewRow = CPointCanUseDataSet.Tables["CPoint"].NewRow();
                 CPointNewRow["ID"] = Convert.ToInt32(CPointRow["ID"]);
