@@ -460,10 +460,9 @@ namespace ZenviTra
                                 // กำหนดให้ จำนวนคงเหลือ เท่าตอนต้น
                                 for (int iS = 0; iS < SellDRows.Length; iS++)
                                 {
+                                    // Subtracts what was used from the total remaining.
+                                    dCPDNumTotalRemain = dCPDNumTotalRemain - (System.Convert.ToDecimal(SellDRows[iS]["CPNumRemain"]) - System.Convert.ToDecimal(SellDRows[iS]["CPNumRemainTemp"]));
                                     SellDRows[iS]["CPNumRemain"] = System.Convert.ToDecimal(SellDRows[iS]["CPNumRemainTemp"]);
-                                    // Subtracts what is left, not what was used, from the total
-                                    // remaining.
-                                    dCPDNumTotalRemain = dCPDNumTotalRemain - System.Convert.ToDecimal(SellDRows[iS]["CPNumRemainTemp"]);
                                 }
 
                                 m_dPointReceiveFromCPoint = m_dPointReceiveFromCPoint + dCPointPoint;
