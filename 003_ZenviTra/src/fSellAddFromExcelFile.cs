@@ -1563,13 +1563,16 @@ namespace ZenviTra
                                 // Stock is read only when negative stock is not allowed or stock
                                 // is shown on the sale lines. The SUMs return a single row. When
                                 // no stock rows match, the sums are NULL and the three stock
-                                // values are not assigned here.
+                                // values stay 0.
                                 if ((myClass.bCanUseStockNegative == false) || (iSellShowNumStock == 1))
                                 {
                                     // The cut-off is the end of the sale date chosen on the parent
                                     // form, written as month-day-year. Only stock usable on or
                                     // before that day is counted for this branch and PN.
                                     sqlCommandPos.CommandText = "SELECT SUM(Number),SUM(NumberNS),SUM(NumberS) FROM Stock WHERE BranchNumber=" + myClass.BranchNumber.ToString() + " AND PN=" + lFoundPNInDatabase.ToString() + " AND CanUseTime<='" + fParent.dpDate.Value.Month.ToString() + "-" + fParent.dpDate.Value.Day.ToString() + "-" + fParent.dpDate.Value.Year.ToString() + " 23:59:59.99'";
+                                    dNumStock = 0;
+                                    dNumStockNS = 0;
+                                    dNumStockS = 0;
                                     sqlReaderPos = sqlCommandPos.ExecuteReader();
                                     while (sqlReaderPos.Read())
                                     {
