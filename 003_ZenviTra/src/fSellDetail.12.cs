@@ -1552,6 +1552,7 @@ namespace ZenviTra
                                         {
                                             if (lReturnFinish == 1)
                                             {
+                                                bCanContinue = false;
                                                 sMessage = "ไม่สามารถทำรายการได้\nเนื่องใบลดหนี้ ID : " + lRun.ToString() + "\nเลขที่ใบกำกับใบลดหนี้ : " + sBillNumberRef +
                                                     "\nวันที่เอกสารใบลดหนี้ : " + dDateTime.ToLongDateString() + "\nได้ถูกใช้หักหนี้ไปหมดแล้ว !";
                                             }
@@ -1559,6 +1560,7 @@ namespace ZenviTra
                                             {
                                                 if (dRemainMoney < dCreditNotePrice)
                                                 {
+                                                    bCanContinue = false;
                                                     sMessage = "ไม่สามารถทำรายการได้\nเนื่องใบลดหนี้ ID : " + lRun.ToString() +
                                                         "\nเลขที่ใบกำกับใบลดหนี้ : " + sBillNumberRef +
                                                         "\nวันที่เอกสารใบลดหนี้ : " + dDateTime.ToLongDateString() +
@@ -1922,6 +1924,8 @@ namespace ZenviTra
                                                 " WHERE " +
                                                 " MCard.MCardID = " + lMCardID.ToString();
                                             myCommand.ExecuteNonQuery();
+
+                                            lMCardStatementID += 1;
                                         }
                                     }
                                 }
