@@ -435,7 +435,7 @@ namespace ZenviTra
                 if (Reader.Read())
                 {
                     FieldIndex = Reader.GetOrdinal("Name");
-                    TempString = Reader.GetString(FieldIndex).TrimEnd();
+                    TempString = Reader.IsDBNull(FieldIndex) ? "" : Reader.GetString(FieldIndex).TrimEnd();
                     if (TempString != "")
                     {
                         CustomerName = TempString;
