@@ -802,13 +802,13 @@ namespace ZenviTra
 		private void tbSellNumberLeave()
 		{
 			// An empty field becomes "0", and other text is normalised through Int32, so "007"
-			// becomes "7". A value past the Int32 range throws here.
+			// becomes "7". A value past the Int32 range becomes "0".
 			if(tbSellNumber.Text == "")
 			{
 				tbSellNumber.Text = "0";
 			}
 			else
-				tbSellNumber.Text = (Convert.ToInt32(tbSellNumber.Text)).ToString();
+				tbSellNumber.Text = int.TryParse(tbSellNumber.Text, out int iValue) ? iValue.ToString() : "0";
 		}
 	}
 }

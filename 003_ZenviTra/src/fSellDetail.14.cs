@@ -552,8 +552,8 @@ namespace ZenviTra
 
 		/// <summary>
 		/// An empty field becomes "0". Anything else is parsed and written back without leading
-		/// zeros, for example "007" becomes "7". Pasted text skips the KeyPress filter, so
-		/// non-digits or values beyond Int32 range throw here.
+		/// zeros, for example "007" becomes "7". Pasted non-digits, or a value beyond Int32 range,
+		/// become "0".
 		/// </summary>
 		private void tbDocNumberLeave()
 		{
@@ -562,7 +562,7 @@ namespace ZenviTra
 				tbDocNumber.Text = "0";
 			}
 			else
-				tbDocNumber.Text = System.Convert.ToInt32(tbDocNumber.Text).ToString();
+				tbDocNumber.Text = int.TryParse(tbDocNumber.Text, out int iValue) ? iValue.ToString() : "0";
 		}
 
     private void tbBillNumber_Enter(object sender, System.EventArgs e)

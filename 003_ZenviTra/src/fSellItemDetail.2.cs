@@ -462,14 +462,14 @@ namespace ZenviTra
         /// </summary>
         private void tbSellNumberLeave()
         {
-            // Only an exactly empty string becomes "0". Any other text goes through
-            // Convert.ToInt32, so leading zeros are dropped ("007" becomes "7"). Text that is not
-            // an integer, or is too large for Int32, throws from this method, and that includes
-            // calls from MakeTrueValue.
-            if (tbSellNumber.Text == "")
+            // An empty string becomes "0". Any other text is parsed as Int32, so leading zeros
+            // are dropped ("007" becomes "7"). Text that is not an integer, or is too large for
+            // Int32, also becomes "0", and that includes calls from MakeTrueValue.
+            int sellNumber;
+            if (tbSellNumber.Text == "" || !int.TryParse(tbSellNumber.Text, out sellNumber))
             {
                 tbSellNumber.Text = "0";
-            }else tbSellNumber.Text = Convert.ToInt32(tbSellNumber.Text).ToString();
+            }else tbSellNumber.Text = sellNumber.ToString();
         }
 
         /// <summary>
@@ -556,11 +556,12 @@ namespace ZenviTra
         {
             // Same rule as tbSellNumberLeave: empty becomes "0", otherwise the text is parsed as
             // Int32 and written back. For example, "0042" becomes "42". Input that cannot be
-            // parsed, or that overflows, throws.
-            if (tbDocNumber.Text == "")
+            // parsed, or that overflows, becomes "0".
+            int docNumber;
+            if (tbDocNumber.Text == "" || !int.TryParse(tbDocNumber.Text, out docNumber))
             {
                 tbDocNumber.Text = "0";
-            }else tbDocNumber.Text = Convert.ToInt32(tbDocNumber.Text).ToString();
+            }else tbDocNumber.Text = docNumber.ToString();
         }
 
         private void tbBillNumber_Enter(object sender, System.EventArgs e)
