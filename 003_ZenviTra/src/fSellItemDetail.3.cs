@@ -919,12 +919,12 @@ namespace ZenviTra
 							decSumProfitAV = decSumSellPriceBV - decSumBuyPriceBV;
 							// This is the average unit value over the grouped quantity. For
 							// example, SumSellPriceBV 300 over SumNumber 3 gives SellPriceBV 100.
-							decSellPriceBV = decSumSellPriceBV/decSumNumber;
-							decBuyPriceBV = decSumBuyPriceBV/decSumNumber;
-							decSellPriceAV = decSumSellPriceAV/decSumNumber;
-							decBuyPriceAV = decSumBuyPriceAV/decSumNumber;
-							decProfitBV = decSumProfitBV/decSumNumber;
-							decProfitAV = decSumProfitAV/decSumNumber;
+							decSellPriceBV = decSumNumber != 0 ? decSumSellPriceBV/decSumNumber : 0;
+							decBuyPriceBV = decSumNumber != 0 ? decSumBuyPriceBV/decSumNumber : 0;
+							decSellPriceAV = decSumNumber != 0 ? decSumSellPriceAV/decSumNumber : 0;
+							decBuyPriceAV = decSumNumber != 0 ? decSumBuyPriceAV/decSumNumber : 0;
+							decProfitBV = decSumNumber != 0 ? decSumProfitBV/decSumNumber : 0;
+							decProfitAV = decSumNumber != 0 ? decSumProfitAV/decSumNumber : 0;
 
 							SellItemDataSet.Tables["SellItem"].Rows[iCount]["SumProfitBV"] = decSumProfitBV;
 							SellItemDataSet.Tables["SellItem"].Rows[iCount]["SumProfitAV"] = decSumProfitAV;
