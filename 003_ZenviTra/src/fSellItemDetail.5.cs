@@ -374,6 +374,8 @@ namespace ZenviTra
 			PrintReport();
 		}
 
+		private bool m_bColumnNameWidthReduced = false;
+
 		private void PrintReport()
 		{
 			// Printing needs at least one row in the grid; otherwise the user gets a warning and
@@ -402,10 +404,13 @@ namespace ZenviTra
 					{
 						// Runs before the settings file is read, so the name width reduced here is
 						// overwritten if the file has a "Name" line. The width also lives in a
-						// field, so each print that reaches this point subtracts the colour and
-						// size widths again. Example: name 300, colour 50, size 40 gives 210 for
-						// this print.
-						m_iColumnNameWidth = m_iColumnNameWidth - (m_iColumnProductColorWidth + m_iColumnProductSizeWidth);
+						// field, so the colour and size widths are subtracted only on the first
+						// print. Example: name 300, colour 50, size 40 gives 210.
+						if(!m_bColumnNameWidthReduced)
+						{
+							m_iColumnNameWidth = m_iColumnNameWidth - (m_iColumnProductColorWidth + m_iColumnProductSizeWidth);
+							m_bColumnNameWidthReduced = true;
+						}
 						// A negative result is raised to 1, not 0, so the name column keeps a
 						// nonzero width.
 						if(m_iColumnNameWidth < 0)

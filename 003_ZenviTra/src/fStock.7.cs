@@ -444,6 +444,8 @@ namespace ZenviTra {
         }
 
         #region "Software printing."
+        private bool m_bColumnNameWidthReduced = false;
+
         /// <summary>
         /// Prints the rows currently in the grid. The steps are: pick options in a dialog,
         /// optionally load serial numbers, then print or preview. Nothing happens if the grid is
@@ -465,9 +467,13 @@ namespace ZenviTra {
                     System.Drawing.Printing.PrintDocument pDoc = new System.Drawing.Printing.PrintDocument();
                     // Readjust print width.
                     if (myClass.bCanUseProductColorAndSize) {
-                        // The name column gives up the width of the colour and size columns. It is
-                        // clamped to 1 so a printed column never gets a negative width.
-                        m_iColumnNameWidth -= (m_iColumnProductColorWidth + m_iColumnProductSizeWidth);
+                        // The name column gives up the width of the colour and size columns, once
+                        // (the width lives in a field that later prints reuse). It is clamped to 1
+                        // so a printed column never gets a negative width.
+                        if (!m_bColumnNameWidthReduced) {
+                            m_iColumnNameWidth -= (m_iColumnProductColorWidth + m_iColumnProductSizeWidth);
+                            m_bColumnNameWidthReduced = true;
+                        }
                         if (m_iColumnNameWidth < 0) {
                             m_iColumnNameWidth = 1;
                         }
