@@ -167,9 +167,8 @@ namespace ZenviTra
 			tbPODocNumberLeave();
 		}
 		/// <summary>
-		/// An empty field becomes "0", and any other text is normalised through Convert.ToInt32, so
-		/// "007" becomes "7". Text that CheckNumber let through but that does not parse as an Int32
-		/// throws here.
+		/// An empty field becomes "0", and any other text is normalised through Int32, so "007"
+		/// becomes "7". Text that does not parse as an Int32 becomes "0".
 		/// </summary>
 		private void tbPODocNumberLeave()
 		{
@@ -178,7 +177,7 @@ namespace ZenviTra
 				tbPODocNumber.Text = "0";
 			}
 			else 
-				tbPODocNumber.Text = Convert.ToInt32(tbPODocNumber.Text).ToString();
+				tbPODocNumber.Text = int.TryParse(tbPODocNumber.Text, out int iValue) ? iValue.ToString() : "0";
 		}
 
 		private void tbPOBillNumber_Enter(object sender, System.EventArgs e)

@@ -109,7 +109,7 @@ namespace ZenviTra
 
 		/// <summary>
 		/// An empty buy number becomes "0"; otherwise the text is re-parsed to strip leading zeros,
-		/// e.g. "007" becomes "7".
+		/// e.g. "007" becomes "7", and text that is not an Int32 becomes "0".
 		/// </summary>
 		private void tbBuyNumber_Leave(object sender, System.EventArgs e)
 		{
@@ -118,7 +118,7 @@ namespace ZenviTra
 				tbBuyNumber.Text = "0";
 			}
 			else
-				tbBuyNumber.Text = Convert.ToInt32(tbBuyNumber.Text).ToString();
+				tbBuyNumber.Text = int.TryParse(tbBuyNumber.Text, out int iValue) ? iValue.ToString() : "0";
 		}
 		/// <summary>
 		/// Trims trailing spaces from the search fields and normalises the buy number the same way
@@ -141,7 +141,7 @@ namespace ZenviTra
 				tbBuyNumber.Text = "0";
 			}
 			else
-				tbBuyNumber.Text = Convert.ToInt32(tbBuyNumber.Text).ToString();
+				tbBuyNumber.Text = int.TryParse(tbBuyNumber.Text, out int iValue) ? iValue.ToString() : "0";
 			
 			// Start Date & End Date Adjust
 			if(dpStartDate.Focused==true)

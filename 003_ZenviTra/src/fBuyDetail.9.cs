@@ -580,11 +580,11 @@ namespace ZenviTra
         private void tbDocNumberLeave()
         {
             // An empty field becomes "0", and other text is normalised through Convert.ToInt32.
-            // Example: "007" becomes "7". A value too large for Int32 throws here.
+            // Example: "007" becomes "7". A value too large for Int32 becomes "0".
             if (this.tbDocNumber.Text == "")
                 this.tbDocNumber.Text = "0";
             else
-                this.tbDocNumber.Text = Convert.ToInt32(this.tbDocNumber.Text).ToString();
+                this.tbDocNumber.Text = int.TryParse(this.tbDocNumber.Text, out int iValue) ? iValue.ToString() : "0";
         }
 
         private void tbBillNumber_Enter(object sender, EventArgs e)

@@ -654,14 +654,15 @@ namespace ZenviTra
 
 		/// <summary>
 		/// An empty box becomes "0". Otherwise the text is round-tripped through Int32, so "007"
-		/// becomes "7". Text beyond the Int32 range makes Convert.ToInt32 throw OverflowException.
+		/// becomes "7". Text that is not a number within the Int32 range becomes "0".
 		/// </summary>
 		private void tbBuyIDLeave()
 		{
+			int iValue;
 			if (tbBuyID.Text == "")
 				tbBuyID.Text = "0";
 			else
-				tbBuyID.Text = Convert.ToInt32(tbBuyID.Text).ToString();
+				tbBuyID.Text = Int32.TryParse(tbBuyID.Text, out iValue) ? iValue.ToString() : "0";
 		}
 
 		private void tbBuyDocNumber_Enter(object sender, System.EventArgs e)
@@ -687,10 +688,11 @@ namespace ZenviTra
 
 		private void tbBuyDocNumberLeave()
 		{
+			int iValue;
 			if (tbBuyDocNumber.Text == "")
 				tbBuyDocNumber.Text = "0";
 			else
-				tbBuyDocNumber.Text = Convert.ToInt32(tbBuyDocNumber.Text).ToString();
+				tbBuyDocNumber.Text = Int32.TryParse(tbBuyDocNumber.Text, out iValue) ? iValue.ToString() : "0";
 		}
 
 		private void tbBuyBillNumber_Enter(object sender, System.EventArgs e)
