@@ -348,6 +348,11 @@ namespace ZenviTra
 			dtGSellItem.RootTable.Columns["Price5"].CellStyle = StyleColGreen5;
 		}
 
+		private decimal CellToDecimal(object value)
+		{
+			return (value is DBNull) ? 0 : Convert.ToDecimal(value);
+		}
+
 		/// <summary>
 		/// Runs for each row as the grid draws it. Group headers and total rows are skipped,
 		/// because only record rows are sure to carry the cells read below.
@@ -379,30 +384,30 @@ namespace ZenviTra
 				decimal Price4;
 				decimal Price5;
 					
-				// Convert.ToDecimal turns DBNull into zero, so an empty amount cell is greyed just
+				// CellToDecimal turns DBNull into zero, so an empty amount cell is greyed just
 				// like a real zero.
-				SumNumber = Convert.ToDecimal(e.Row.Cells["SumNumber"].Value);
-				SumProfitBV = Convert.ToDecimal(e.Row.Cells["SumProfitBV"].Value);
-				SumProfitAV = Convert.ToDecimal(e.Row.Cells["SumProfitAV"].Value);
+				SumNumber = CellToDecimal(e.Row.Cells["SumNumber"].Value);
+				SumProfitBV = CellToDecimal(e.Row.Cells["SumProfitBV"].Value);
+				SumProfitAV = CellToDecimal(e.Row.Cells["SumProfitAV"].Value);
 
-				SellPriceBV = Convert.ToDecimal(e.Row.Cells["SellPriceBV"].Value);
-				BuyPriceBV = Convert.ToDecimal(e.Row.Cells["BuyPriceBV"].Value);
-				ProfitAV = Convert.ToDecimal(e.Row.Cells["ProfitAV"].Value);
+				SellPriceBV = CellToDecimal(e.Row.Cells["SellPriceBV"].Value);
+				BuyPriceBV = CellToDecimal(e.Row.Cells["BuyPriceBV"].Value);
+				ProfitAV = CellToDecimal(e.Row.Cells["ProfitAV"].Value);
 
-				SellPriceAV = Convert.ToDecimal(e.Row.Cells["SellPriceAV"].Value);
-				BuyPriceAV = Convert.ToDecimal(e.Row.Cells["BuyPriceAV"].Value);
-				ProfitBV = Convert.ToDecimal(e.Row.Cells["ProfitBV"].Value);
+				SellPriceAV = CellToDecimal(e.Row.Cells["SellPriceAV"].Value);
+				BuyPriceAV = CellToDecimal(e.Row.Cells["BuyPriceAV"].Value);
+				ProfitBV = CellToDecimal(e.Row.Cells["ProfitBV"].Value);
 
-				SumSellPriceBV = Convert.ToDecimal(e.Row.Cells["SumSellPriceBV"].Value);
-				SumBuyPriceBV = Convert.ToDecimal(e.Row.Cells["SumBuyPriceBV"].Value);
-				SumSellPriceAV = Convert.ToDecimal(e.Row.Cells["SumSellPriceAV"].Value);
-				SumBuyPriceAV = Convert.ToDecimal(e.Row.Cells["SumBuyPriceAV"].Value);
+				SumSellPriceBV = CellToDecimal(e.Row.Cells["SumSellPriceBV"].Value);
+				SumBuyPriceBV = CellToDecimal(e.Row.Cells["SumBuyPriceBV"].Value);
+				SumSellPriceAV = CellToDecimal(e.Row.Cells["SumSellPriceAV"].Value);
+				SumBuyPriceAV = CellToDecimal(e.Row.Cells["SumBuyPriceAV"].Value);
 			
-				Price1 = Convert.ToDecimal(e.Row.Cells["Price1"].Value);
-				Price2 = Convert.ToDecimal(e.Row.Cells["Price2"].Value);
-				Price3 = Convert.ToDecimal(e.Row.Cells["Price3"].Value);
-				Price4 = Convert.ToDecimal(e.Row.Cells["Price4"].Value);
-				Price5 = Convert.ToDecimal(e.Row.Cells["Price5"].Value);
+				Price1 = CellToDecimal(e.Row.Cells["Price1"].Value);
+				Price2 = CellToDecimal(e.Row.Cells["Price2"].Value);
+				Price3 = CellToDecimal(e.Row.Cells["Price3"].Value);
+				Price4 = CellToDecimal(e.Row.Cells["Price4"].Value);
+				Price5 = CellToDecimal(e.Row.Cells["Price5"].Value);
 
 				// SumNumber //
 				if (SumNumber == 0)
