@@ -1908,6 +1908,11 @@ namespace ZenviTra
 
         private void tbNumber2_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            // Delete arrives through KeyDown, not KeyPress, so it is blocked here on fixed-value lines.
+            if (e.KeyValue == (int)Keys.Delete && m_bFixValue)
+            {
+                e.Handled = true;
+            }
             // An arrow key leaves the field only when the whole text is selected. When the caret
             // merely reaches the edge, a flag is set so that KeyUp selects all, and the next press
             // then moves focus.
@@ -2040,8 +2045,9 @@ namespace ZenviTra
 
         private void btLUnit2_Click(object sender, System.EventArgs e)
         {
-            // Fixed-value lines never change unit.
-            if (!m_bFixValue)
+            // Fixed-value lines never change unit, nor does a dialog whose unit button is disabled
+            // (modes 5 and 7), since F2 in the fields comes here too.
+            if (!m_bFixValue && btLUnit2.Enabled)
             {
                 // Set lines pick from a free unit list, and the chosen name is added to the unit
                 // names. Service lines cannot change unit. Ordinary products need the unit-change
@@ -2889,6 +2895,11 @@ namespace ZenviTra
 
         private void tbPriceBD2_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            // Delete arrives through KeyDown, not KeyPress, so it is blocked here on fixed-value lines.
+            if (e.KeyValue == (int)Keys.Delete && m_bFixValue)
+            {
+                e.Handled = true;
+            }
             if (e.KeyValue == 39)//Right Key
             // ถ้าเคอร์เซอร์ อยู่ท้ายข้อความ หรือ ถ้าเลือกไฮไลต์ (SelectAll) ทุกตัวอักษร
             {
@@ -3079,6 +3090,11 @@ namespace ZenviTra
 
         private void tbDiscountP2_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            // Delete arrives through KeyDown, not KeyPress, so it is blocked here on fixed-value lines.
+            if (e.KeyValue == (int)Keys.Delete && m_bFixValue)
+            {
+                e.Handled = true;
+            }
             if (e.KeyValue == 39)//Right Key
             // ถ้าเคอร์เซอร์ อยู่ท้ายข้อความ หรือ ถ้าเลือกไฮไลต์ (SelectAll) ทุกตัวอักษร
             {
@@ -3263,6 +3279,11 @@ namespace ZenviTra
 
         private void tbDiscountCash2_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            // Delete arrives through KeyDown, not KeyPress, so it is blocked here on fixed-value lines.
+            if (e.KeyValue == (int)Keys.Delete && m_bFixValue)
+            {
+                e.Handled = true;
+            }
             if (e.KeyValue == 39)//Right Key
             // ถ้าเคอร์เซอร์ อยู่ท้ายข้อความ หรือ ถ้าเลือกไฮไลต์ (SelectAll) ทุกตัวอักษร
             {
@@ -3420,7 +3441,7 @@ namespace ZenviTra
 
         /// <summary>
         /// A non-null, non-zero FixValue marks the line as fixed. The numeric fields turn grey, and
-        /// their KeyPress handlers swallow input.
+        /// their KeyPress handlers swallow input (their KeyDown handlers swallow Delete).
         /// </summary>
         void CheckFixValue()
         {
