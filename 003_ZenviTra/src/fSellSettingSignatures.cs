@@ -198,7 +198,7 @@ namespace ZenviTra
             {
                 bmpTemp = Image.FromFile(PicNameIn);
             }
-            catch (System.IO.FileNotFoundException)
+            catch (Exception)
             {
                 bFileExist = false;
             }
