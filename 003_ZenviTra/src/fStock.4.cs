@@ -622,10 +622,16 @@ namespace ZenviTra
 											strInvoice = "";
 										}
 										// When there is no SOut or Branch match, these columns
-										// come back as DBNull and Convert.ToInt32 throws here. The
-										// outer catch then shows the message and the detail grid
-										// is not rebound.
-										lBranchNumberFrom = System.Convert.ToInt32(tDataSetSOut.Tables["SOut"].Rows[l]["BranchNumberFrom"]);
+										// come back as DBNull, and the branch number is then set
+										// to 0.
+										if (tDataSetSOut.Tables["SOut"].Rows[l]["BranchNumberFrom"] != System.DBNull.Value)
+										{
+											lBranchNumberFrom = System.Convert.ToInt32(tDataSetSOut.Tables["SOut"].Rows[l]["BranchNumberFrom"]);
+										}
+										else
+										{
+											lBranchNumberFrom = 0;
+										}
 										strBranchNameFrom = System.Convert.ToString(tDataSetSOut.Tables["SOut"].Rows[l]["BranchNameFrom"]).TrimEnd();
 										
 										this.MoreDetailDataSet.Tables["MoreDetail"].Rows[i]["Invoice"] = strInvoice;
