@@ -872,7 +872,7 @@ namespace ZenviTra
                                 sGroupPriceDiscount = dDiscountP.ToString(myClass.GetDecimalPlacesFormatString());
                             }
 
-                            if (myClass.GetVolumePrice(dBarcodeNum, dPrice1, dPrice2, dPrice3, dPrice4, dPrice5, dNumPrice2, dNumPrice3, dNumPrice4, dNumPrice5, out dPriceBD1) == true)
+                            if (myClass.GetVolumePrice(dNum, dPrice1, dPrice2, dPrice3, dPrice4, dPrice5, dNumPrice2, dNumPrice3, dNumPrice4, dNumPrice5, out dPriceBD1) == true)
                             {
                                 if (dPriceBD1 < dPrice)
                                 {
