@@ -154,7 +154,7 @@ namespace ZenviTra
 				if(bAddAccept)
 				{ 
 					lCurrentItem=Convert.ToInt32(this.fPSell.dtGProduct.GetRow(this.fPSell.dtGProduct.Row).Cells["Item"].Value);
-					dNumSet=(decimal)(Convert.ToInt32(this.fPSell.dtGProduct.GetRow(this.fPSell.dtGProduct.Row).Cells["Number"].Value));
+					dNumSet=Convert.ToDecimal(this.fPSell.dtGProduct.GetRow(this.fPSell.dtGProduct.Row).Cells["Number"].Value);
 
 					// Sub-item numbers are per bundle item. The next one is one past the highest
 					// existing SItem for this Item, or 1 when the bundle has no parts yet.
