@@ -17,10 +17,9 @@ namespace ZenviTra
             if (dtGProduct.RowCount > 0)
             {
                 decimal dNumAdjust = 0;
-                // Convert.ToInt32 rounds to the nearest whole number, with halves going to the
-                // even side. A NumAdjust of 0.4 becomes 0 and gets the not-adjusted layout, while
-                // 0.6 becomes 1.
-                dNumAdjust = (decimal)Convert.ToInt32(dtGProduct.GetRow(dtGProduct.Row).Cells["NumAdjust"].Value);
+                // Convert.ToDecimal keeps any fraction, so a NumAdjust of 0.4 counts as an
+                // adjustment and only an exact 0 gets the not-adjusted layout.
+                dNumAdjust = Convert.ToDecimal(dtGProduct.GetRow(dtGProduct.Row).Cells["NumAdjust"].Value);
                 if (dNumAdjust == 0)
                 {
                     btAddSerial.Enabled = false;
@@ -464,7 +463,7 @@ namespace ZenviTra
         {
             if (myClass.bCanUseSerial == true)
             {
-                if (dtGSN.RowCount > 0)
+                if (dtGSN.RowCount > 0 && dtGSN.SelectedItems.Count > 0)
                 {
                     DataRow[] foundRows = null;
                     Int64 iPN = 0;
@@ -513,7 +512,7 @@ namespace ZenviTra
             {
                 if (myClass.bCanUseProductExpire == true)
                 {
-                    if (dtGExpire.RowCount > 0)
+                    if (dtGExpire.RowCount > 0 && dtGExpire.SelectedItems.Count > 0)
                     {
                         DataRow[] foundRows = null;
                         Int64 iPN = 0;
