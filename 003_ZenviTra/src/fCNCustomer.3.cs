@@ -1121,6 +1121,8 @@ namespace ZenviTra
 								
 									if(totalnum>0)
 									{
+										dSerialNumber=Math.Min(dSerialNumber,totalnum);
+										dNumber=totalnum-dSerialNumber;
 										comm.CommandText="INSERT INTO Stock"+
 											"(BranchNumber,BillType,BillNumber,PN,NumberNS,NumberS,Number,BuyPrice,PercentVat,CanUseTime) "+
 											" VALUES("+

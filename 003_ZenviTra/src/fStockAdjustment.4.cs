@@ -1312,8 +1312,10 @@ namespace ZenviTra
 									}
 								}
 								// Units left after every negative sale is settled become a new
-								// stock bill, with NumberS = 0 because this path records no
-								// serialised units.
+								// stock bill; the serials added for this product count toward
+								// NumberS, up to the units left, and the rest toward NumberNS.
+								dSN = SNDataSet.Tables[ "SN" ].Select( "Type = 1 AND PN = " + lPN.ToString() ).Length;
+								dSN = Math.Min( dSN, dNumAdjustCount );
 								if ( dNumAdjustCount > 0 )	//บันทึกใน stock negative 
 								{
 									myCommand.CommandText = "INSERT INTO Stock (BranchNumber,BillType,BillNumber,PN,NumberNS,NumberS,Number,BuyPrice,PercentVat,CanUseTime) " + 
@@ -1321,8 +1323,8 @@ namespace ZenviTra
 										"6" + "," +
 										lID.ToString() + "," +
 										lPN.ToString() + "," +
-										dNumAdjustCount.ToString( myClass.GetDecimalPlacesFormatString() ) + "," +
-										"0" + "," +
+										( dNumAdjustCount - dSN ).ToString( myClass.GetDecimalPlacesFormatString() ) + "," +
+										dSN.ToString( myClass.GetDecimalPlacesFormatString() ) + "," +
 										dNumAdjustCount.ToString( myClass.GetDecimalPlacesFormatString() ) + "," +
 										dBuyPrice.ToString( myClass.GetDecimalPlacesFormatString() ) + "," +
 										"0" + "," +
