@@ -1542,7 +1542,7 @@ namespace ZenviTra
                         }
                     }
 
-                    // The two swap-in sets are both removed from stock and both write to the same
+                    // The two swap-in sets are both removed from stock and both add into the same
                     // NumRepairSwapIn columns.
                     if (nPointerRepairSwapIn1 < aRepairSwapIn1DataSet1.Tables["RepairSwapIn"].Rows.Count)
                     {
@@ -1596,9 +1596,9 @@ namespace ZenviTra
                                 ReportDataSet.Tables["Report"].Rows[Index]["SumCostBV1"] = Convert.ToDecimal(ReportDataSet.Tables["Report"].Rows[Index]["SumCostBV1"]) - cCostPerBVTemp1;
                                 ReportDataSet.Tables["Report"].Rows[Index]["SumCostAV1"] = Convert.ToDecimal(ReportDataSet.Tables["Report"].Rows[Index]["SumCostAV1"]) - cCostPerAVTemp1;
 
-                                ReportDataSet.Tables["Report"].Rows[Index]["NumRepairSwapIn"] = nNumberTemp1;
-                                ReportDataSet.Tables["Report"].Rows[Index]["CostRepairSwapInBV"] = cCostPerBVTemp1;
-                                ReportDataSet.Tables["Report"].Rows[Index]["CostRepairSwapInAV"] = cCostPerAVTemp1;
+                                ReportDataSet.Tables["Report"].Rows[Index]["NumRepairSwapIn"] = Convert.ToDecimal(ReportDataSet.Tables["Report"].Rows[Index]["NumRepairSwapIn"]) + nNumberTemp1;
+                                ReportDataSet.Tables["Report"].Rows[Index]["CostRepairSwapInBV"] = Convert.ToDecimal(ReportDataSet.Tables["Report"].Rows[Index]["CostRepairSwapInBV"]) + cCostPerBVTemp1;
+                                ReportDataSet.Tables["Report"].Rows[Index]["CostRepairSwapInAV"] = Convert.ToDecimal(ReportDataSet.Tables["Report"].Rows[Index]["CostRepairSwapInAV"]) + cCostPerAVTemp1;
 
                                 nPointerRepairSwapIn2++;
 
@@ -2229,6 +2229,13 @@ namespace ZenviTra
 
                         // Only positive in-period quantities count as movement. The cost of a kind
                         // is read only when its quantity is positive.
+                        cMovementCostBuyBV = cMovementCostBuyAV = cMovementCostSellBV = cMovementCostSellAV = 0;
+                        cMovementCostStockInBV = cMovementCostStockInAV = cMovementCostStockOutBV = cMovementCostStockOutAV = 0;
+                        cMovementCostCNSupplierBV = cMovementCostCNSupplierAV = cMovementCostCNCustomerBV = cMovementCostCNCustomerAV = 0;
+                        cMovementCostStockAdjustInBV = cMovementCostStockAdjustInAV = cMovementCostStockAdjustOutBV = cMovementCostStockAdjustOutAV = 0;
+                        cMovementCostProduceFinishProductStockBV = cMovementCostProduceFinishProductStockAV = cMovementCostProduceRawMaterialStockBV = cMovementCostProduceRawMaterialStockAV = 0;
+                        cMovementCostRepairStartBV = cMovementCostRepairStartAV = cMovementCostRepairReturnBV = cMovementCostRepairReturnAV = 0;
+                        cMovementCostRepairSwapInBV = cMovementCostRepairSwapInAV = cMovementCostRepairSwapOutBV = cMovementCostRepairSwapOutAV = 0;
                         cMovementNumberBuy = Convert.ToDecimal(ReportDataSet.Tables["Report"].Rows[Index]["NumBuy"]);
                         if (cMovementNumberBuy > 0)
                         {
