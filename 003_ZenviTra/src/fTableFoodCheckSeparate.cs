@@ -537,6 +537,10 @@ namespace ZenviTra
                 if (decNumSell < decNumber)
                 {
                     decNumSell++;
+                    if (decNumSell > decNumber)
+                    {
+                        decNumSell = decNumber;
+                    }
                     // Grid row RowIndex is used as the DataTable row position. This holds while
                     // the grid is unsorted and ungrouped (AutomaticSort is off, GroupByBox
                     // hidden). Sorting or grouping the grid would write to the wrong dish.
