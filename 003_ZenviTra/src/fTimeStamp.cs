@@ -36,8 +36,8 @@ namespace ZenviTra
         public long lLoginONumber = 0;
 
         /// <summary>
-        /// Holds the server time that is shown on screen; the timer moves it on locally. It also
-        /// decides which WorkCalendar day counts as today and yesterday. It starts as the local
+        /// Holds the server time that is shown on screen; the timer moves it on locally. It does
+        /// not decide which WorkCalendar day counts as today and yesterday. It starts as the local
         /// time and is replaced by the server time on load and after each stamp.
         /// </summary>
         private DateTime m_dtServerDateTime = System.DateTime.Now;
@@ -542,9 +542,9 @@ namespace ZenviTra
                     sqlComm.CommandText += "WorkCalendar.ClockOut ";
 
                     sqlComm.CommandText += "FROM WorkCalendar ";
-                    // Today's row is chosen by midnight of the on-screen server date. The literal
+                    // Today's row is chosen by midnight of the stamp date. The literal
                     // is written month first, so the server must read it with an mdy date format.
-                    sqlComm.CommandText += "WHERE WorkCalendar.OfficerNumber = " + lOfficerNumber + " AND WorkCalendar.WorkDate = '" + m_dtServerDateTime.Month + "-" + m_dtServerDateTime.Day + "-" + m_dtServerDateTime.Year + " 00:00:00.00'";
+                    sqlComm.CommandText += "WHERE WorkCalendar.OfficerNumber = " + lOfficerNumber + " AND WorkCalendar.WorkDate = '" + dtServerDateTime.Month + "-" + dtServerDateTime.Day + "-" + dtServerDateTime.Year + " 00:00:00.00'";
 
                     sqlReader = sqlComm.ExecuteReader();
                     if (sqlReader.HasRows)
@@ -777,8 +777,8 @@ namespace ZenviTra
                             sqlComm.CommandText += "WorkCalendar.ClockOut ";
 
                             sqlComm.CommandText += "FROM WorkCalendar ";
-                            // Yesterday means the on-screen server date minus one day.
-                            sqlComm.CommandText += "WHERE WorkCalendar.OfficerNumber = " + lOfficerNumber + " AND WorkCalendar.WorkDate = '" + m_dtServerDateTime.AddDays(-1).Month + "-" + m_dtServerDateTime.AddDays(-1).Day + "-" + m_dtServerDateTime.AddDays(-1).Year + " 00:00:00.00'";
+                            // Yesterday means the stamp date minus one day.
+                            sqlComm.CommandText += "WHERE WorkCalendar.OfficerNumber = " + lOfficerNumber + " AND WorkCalendar.WorkDate = '" + dtServerDateTime.AddDays(-1).Month + "-" + dtServerDateTime.AddDays(-1).Day + "-" + dtServerDateTime.AddDays(-1).Year + " 00:00:00.00'";
 
                             sqlReader = sqlComm.ExecuteReader();
                             if (sqlReader.Read())
