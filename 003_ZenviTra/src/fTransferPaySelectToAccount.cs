@@ -188,9 +188,9 @@ namespace ZenviTra
 				+" AND TransferPay.Status IS NULL"
 				+" ORDER BY BFIName ASC, AccountNumber ASC";
 			SearchCommand.Parameters.AddWithValue("@SupplierNumber", this.lSupplierNumber);
-			SearchConnection.Open();
 			try
 			{			
+				SearchConnection.Open();
 				System.Data.SqlClient.SqlDataAdapter SearchDataAdapter = new SqlDataAdapter();
 				SearchDataAdapter.SelectCommand = SearchCommand;
 				// Without this, each search would add its rows to those already loaded.
@@ -215,8 +215,13 @@ namespace ZenviTra
 			{
 				MessageBox.Show(err.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
-			SearchConnection.Close();
-			this.Cursor = System.Windows.Forms.Cursors.Default;
+			finally
+			{
+				SearchConnection.Close();
+				SearchCommand.Dispose();
+				SearchConnection.Dispose();
+				this.Cursor = System.Windows.Forms.Cursors.Default;
+			}
 		}
 
 		#region Buttons
