@@ -230,8 +230,8 @@ namespace ZenviTra
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData) 
 		{
 			// The raw key code in WParam is tested. ESC closes the form from any control, while
-			// ENTER opens the single-day editor only when the grid has focus and otherwise passes
-			// through.
+			// ENTER opens the single-day editor only when the grid has focus and the officer may
+			// manage the calendar (as btEdit), and otherwise passes through.
 			if (msg.WParam.ToInt32() == 27) //ESC
 			{
 				this.Close();
@@ -239,7 +239,7 @@ namespace ZenviTra
 			}
 			else if (msg.WParam.ToInt32() == 13) //ENTER
 			{
-				if (dtGWorkCalendar.Focused == true) 
+				if (dtGWorkCalendar.Focused == true && this.m_bCanManageWorkCalendar) 
 				{
 					btEditClick();
 					return true;
