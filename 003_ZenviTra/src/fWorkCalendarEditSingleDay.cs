@@ -399,6 +399,7 @@ namespace ZenviTra
             {
                 SQLTrans.Commit();
                 SQLTrans = null;
+                SQLCon.Dispose();
 
                 // The edited row is taken to be the parent grid's current row. Its RowIndex is
                 // used directly as the index into the WorkCalendar table, so the grid's current
@@ -480,6 +481,7 @@ namespace ZenviTra
                     SQLTrans.Dispose();
                     SQLTrans = null;
                 }
+                SQLCon.Dispose();
 
                 if (sMessage != "")
                 {
