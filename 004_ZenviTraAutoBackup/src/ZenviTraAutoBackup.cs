@@ -260,9 +260,17 @@ namespace ZenviTraAutoBackup
                 // minute, each padded to a fixed width so names sort in time order. Two runs in
                 // the same minute share a folder.
                 strBackupPath = m_strBackupDirectory + "\\AutoBackup" + dtNow.Year.ToString("#0000") + dtNow.Month.ToString("#00") + dtNow.Day.ToString("#00") + dtNow.Hour.ToString("#00") + dtNow.Minute.ToString("#00");
-                if (!Directory.Exists(strBackupPath))
+                try
                 {
-                    Directory.CreateDirectory(strBackupPath);
+                    if (!Directory.Exists(strBackupPath))
+                    {
+                        Directory.CreateDirectory(strBackupPath);
+                    }
+                }
+                catch (Exception Ex)
+                {
+                    bGoNext = false;
+                    strErrorMessage = "[Error] " + Ex.Message;
                 }
             }
             if (bGoNext == true)
