@@ -878,6 +878,10 @@ namespace ZenviTraUpdate
                             client.DownloadFileAsync(new Uri(myClass.m_strAddressForSolnoLio + "/" + m_strFileNameArray[m_iCountFileArray].Trim()), m_strFileNameArray[m_iCountFileArray].Trim() + ".tmp");
                         }
                     }
+                    else
+                    {
+                        bNotExecute = false;
+                    }
                 }
             }
             catch
@@ -914,8 +918,11 @@ namespace ZenviTraUpdate
         {
             double dBytesIn = System.Convert.ToDouble(e.BytesReceived.ToString());
             double dTotalBytes = System.Convert.ToDouble(e.TotalBytesToReceive.ToString());
-            double dPercentage = (dBytesIn / dTotalBytes) * 100;
-            pbPercent1.Value = System.Convert.ToInt32(Math.Truncate(dPercentage).ToString());
+            if (dTotalBytes > 0)
+            {
+                double dPercentage = (dBytesIn / dTotalBytes) * 100;
+                pbPercent1.Value = System.Convert.ToInt32(Math.Truncate(dPercentage).ToString());
+            }
         }
 
         /// <summary>
@@ -933,6 +940,12 @@ namespace ZenviTraUpdate
             bool bReturn = true;
             string strErrorLocalMessage = "";
             long lID = 0;
+            if (e.Error != null || e.Cancelled)
+            {
+                bReturn = false;
+                strErrorLocalMessage = "Cannot download update file !";
+                m_iCountFileArray = m_strFileNameArray.Length;
+            }
             string strHDDModel = "";
             string strHDDInterface = "";
             string strHDDSerial = "";
