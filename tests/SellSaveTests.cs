@@ -144,4 +144,42 @@ public class SellSaveTests
         Assert.Equal("- " + strYear + "0000001", Scalar(myClass, "SELECT COALESCE(CAST(CompanyID AS varchar(9)), '-') + ' ' + BillNumber FROM Sell WHERE SellNumber = 3"));
         Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT NextNumber FROM BillNumberRun WHERE BillType = 1 AND BranchNumber = 1")));
     }
+
+    [Fact]
+    public void PromotionsWithoutDetailOrWithASpecialPriceAboveThePriceGiveNoDiscount()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtsellpmt");
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 7, "Name", "Pen", "Barcode", "P7", "SUnit", "ชิ้น", "Price1", 10m, "VatStatus", 1, "AllowDecimal", 0, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 8, "Name", "Cup", "Barcode", "P8", "SUnit", "ชิ้น", "Price1", 20m, "VatStatus", 1, "AllowDecimal", 0, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 7, "NumberNS", 5m, "Number", 5m, "BuyPrice", 6m, "CanUseTime", new DateTime(2000, 1, 1));
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 8, "NumberNS", 5m, "Number", 5m, "BuyPrice", 12m, "CanUseTime", new DateTime(2000, 1, 1));
+            // a bundle price (type 3) whose detail is empty, and buy a pen, get a cup at 30 (type 7) while a cup sells at 20
+            OutsideLibrariesTests.InsertRow(conn, "PMT", "ID", 1, "Type", 3, "Name", "Bundle", "Price", 5m, "Priority", 2, "SDate", DateTime.Now.AddDays(-1), "EDate", DateTime.Now.AddDays(1), "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "PMT", "ID", 2, "Type", 7, "Name", "Pen and cup", "Priority", 1, "SDate", DateTime.Now.AddDays(-1), "EDate", DateTime.Now.AddDays(1), "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "PMTBranch", "ID", 1, "BranchNumber", 1);
+            OutsideLibrariesTests.InsertRow(conn, "PMTBranch", "ID", 2, "BranchNumber", 1);
+            OutsideLibrariesTests.InsertRow(conn, "PMTD", "ID", 2, "Part", 1, "Item", 1, "PN", 7, "Number", 1m);
+            OutsideLibrariesTests.InsertRow(conn, "PMTD", "ID", 2, "Part", 2, "Item", 1, "PN", 8, "Number", 1m, "Price", 30m);
+        }
+        List<string> messages = null;
+        OutsideLibrariesTests.RunWithin(120, () => messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            fMain fM = MainMenuTests.StartedMain(myClass);
+            MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "SellSellTSMI").PerformClick();
+            fSell f = fM.MdiChildren.OfType<fSell>().Single();
+            Set(f, "iSellSaveConfirm", 0);
+            Set(f, "iSellPrintAsk", 2);
+            Set(f, "iSellShowSaveFinish", 0);
+            Call(f, "AddPNToPreSellD", 7L, 1m, null);
+            Call(f, "AddPNToPreSellD", 8L, 1m, null);
+            Call(f, "SaveSellBill");
+        }));
+        Assert.Empty(messages);
+        // the cup keeps its price of 20: nothing off, nothing given away
+        Assert.Equal("0.0000|30.0000", Scalar(myClass, "SELECT CAST(DCPMT AS varchar) + '|' + CAST(TotalPrice AS varchar) FROM Sell WHERE SellNumber = 1"));
+    }
 }
