@@ -79,6 +79,50 @@ public class SellSaveTests
     }
 
     [Fact]
+    public void ScaleBarcodeAtTheCustomersLastSalePriceIsSavedAtThatPrice()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtselllastprice");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "Somchai", "Credit", 30, "PriceType", 1, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 6, "ProductCode", "SB06", "Barcode", "0006", "Name", "Pork", "SUnit", "kg", "Price1", 10m, "AllowDecimal", 1, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 6, "NumberNS", 10m, "Number", 10m, "BuyPrice", 5m, "CanUseTime", new DateTime(2000, 1, 1));
+            // Somchai's last sale of pork, at 8 a kg
+            OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "SellNumber", 1, "CustomerNumber", 5, "DateTime", new DateTime(2026, 1, 5), "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "SellD", "BranchNumber", 1, "SellNumber", 1, "Item", 1, "PN", 6, "Number", 1m, "LUnit", "kg", "NumSPerLUnit", 1m, "PriceBD", 8m, "DiscountPString", "0.00", "Price", 8m, "SumPrice", 8m);
+            // the set-up's scale rule 2 (flag 22, item code in digits 3-6, kg in digits 8-12), switched on
+            new SqlCommand("UPDATE EmbeddedBarcode SET UseEmbeddedBarcode = 1 WHERE ID = 2", conn).ExecuteNonQuery();
+        }
+        var messages = StandIns.ClosingMessageBoxes(() =>
+        {
+            fMain fM = MainMenuTests.StartedMain(myClass);
+            myClass.bCanUseBarcodeProduct = true;    // the barcode add-on, as the ALPA check leaves it when the add-on is bought
+            MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "SellSellTSMI").PerformClick();
+            fSell f = fM.MdiChildren.OfType<fSell>().Single();
+            Set(f, "iSellSaveConfirm", 0);
+            Set(f, "iSellPrintAsk", 2);
+            Set(f, "iSellShowSaveFinish", 0);
+            Set(f, "iSellUseLastSellPrice", 1);    // SELL061: a customer pays what he paid last
+            using (RepairDetailTests.Answering(new Dictionary<Type, Action<Form>> { { typeof(fCustomer), c =>
+            {
+                var g = ((fCustomer)c).dtGCustomer;
+                ((Button)c.Controls.Find("btSearch", true)[0]).PerformClick();
+                for (int i = 0; i < g.RowCount; i++) if (Convert.ToString(g.GetRow(i).Cells["Name"].Value) == "Somchai") g.Row = i;
+                ((Button)c.Controls.Find("btOK", true)[0]).PerformClick();
+            } } }))
+                ((Button)f.Controls.Find("btCustomer", true)[0]).PerformClick();
+            // 2.000 kg of pork off the scale
+            f.tbAutoInput.Text = "2200060020000";
+            Call(f, "tbAutoInput_KeyPress", f.tbAutoInput, new KeyPressEventArgs('\r'));
+            Call(f, "SaveSellBill");
+        });
+        Assert.Empty(messages);
+        Assert.Equal("2.0000|8.0000|16.0000", Scalar(myClass, "SELECT CAST(Number AS varchar) + '|' + CAST(Price AS varchar) + '|' + CAST(SumPrice AS varchar) FROM SellD WHERE SellNumber = 2"));
+        Assert.Equal(16m, Convert.ToDecimal(Scalar(myClass, "SELECT TotalPrice FROM Sell WHERE SellNumber = 2")));
+    }
+
+    [Fact]
     public void SaleUnderACompanyIsSavedWithTheCompanyAndTheNumberOfItsOwnRun()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtsellcompany");
