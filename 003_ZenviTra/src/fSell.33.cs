@@ -1043,7 +1043,7 @@ namespace ZenviTra
 			DateTime dt = System.DateTime.Now;
 
 			// bOk chains the table-food steps: a failed open skips loading, and a line that fails
-			// with a message stops the loop over the remaining dishes.
+			// with a message stops the loop over the remaining dishes and shows that message.
 			bool bOk = true;
 			string ErrorMessage = "";
 
@@ -1109,6 +1109,11 @@ namespace ZenviTra
 			}
 
 			SQLConn.Close();
+
+			if(!bOk)
+			{
+				MessageBox.Show(ErrorMessage,"Error message",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
+			}
 
 			// Totals are recalculated once after the whole table is loaded instead of once per
 			// dish, and only when at least one line exists.
