@@ -341,6 +341,52 @@ public class CustomerSideTests
     }
 
     [Fact]
+    public void TwoCreditBillsPaidFromOneMoneyCardGetAStatementLineEach()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb15mcard2");
+        myClass.LoadOfficerAccessLevel(1);
+        myClass.LoadOfficerLimitSearchDataSet(1);
+        myClass.GetBranchProperty(myClass.BranchNumber, myClass.DefaultPropertyDataSet);
+        // the money-card add-on, as the ALPA check leaves it when the add-on is bought
+        myClass.bCanUseMCard = true;
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            // two unpaid credit bills of 700 and 300, and card 3 topped up with 1,000
+            OutsideLibrariesTests.InsertRow(conn, "Customer", "CustomerNumber", 5, "Name", "ACME", "Status", DBNull.Value);
+            for (int i = 1; i <= 2; i++)
+                OutsideLibrariesTests.InsertRow(conn, "Sell", "BranchNumber", 1, "ClientNumber", (int)myClass.m_lClientNumber, "SellNumber", i, "DocNumber", i, "CustomerNumber", 5, "Credit", 30,
+                    "TotalPrice", i == 1 ? 700m : 300m, "PaidMoney", 0m, "Paid", 0, "DateTime", DateTime.Now, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "MCard", "MCardID", 3, "CardCode", "C-003", "Balance", 1000m, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "MCardStatement", "MCardID", 3, "ID", 1, "Type", 5, "MoneyIn", 1000m, "Balance", 1000m, "Status", DBNull.Value);
+        }
+        // Sell > Sell View, both bills picked, Receive: all 1,000 from card 3
+        fSellDetail f = new fSellDetail { myClass = myClass, lLoginONumber = 1 };
+        List<string> messages = new List<string>();
+        AnsweringForms(d =>
+        {
+            if (d is fReceiveMoney) Control<Button>(d, "btMCard").PerformClick();
+            else if (d is fMCardReceive mr) { mr.tbMCardID.Text = "3"; mr.tbMoney.Text = "1000"; Control<Button>(mr, "btOK").PerformClick(); }
+            else if (d.GetType().Name == "MessageBoxForm") { messages.Add((string)d.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)); d.Close(); }
+        }, () =>
+        {
+            f.Show();
+            Control<Button>(f, "btSearch").PerformClick();
+            Assert.Equal(2, f.dtGSell.RowCount);
+            f.dtGSell.SelectedItems.Clear();
+            f.dtGSell.SelectedItems.Add(0);
+            f.dtGSell.SelectedItems.Add(1);
+            Control<Button>(f, "btReceive").PerformClick();
+        });
+        Assert.Equal(new[] { "โปรแกรมได้ทำการบันทึกรายการเสร็จเรียบร้อยแล้ว" }, messages);
+        Assert.Equal(2, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM Sell WHERE Paid = 1")));
+        // a statement line for each bill: 700 out leaves 300 (ID 2), 300 out leaves 0 (ID 3)
+        Assert.Equal(3, Convert.ToInt32(Scalar(myClass, "SELECT COUNT(*) FROM MCardStatement WHERE MCardID = 3")));
+        Assert.Equal(0m, Scalar(myClass, "SELECT Balance FROM MCardStatement WHERE MCardID = 3 AND ID = 3 AND SellNumber = 2"));
+        Assert.Equal(0m, Scalar(myClass, "SELECT Balance FROM MCard WHERE MCardID = 3"));
+    }
+
+    [Fact]
     public void CreditBillPaidByChequeFromTheSalesListIsListedAmongTheChequesReceived()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtc15cheque");
