@@ -592,6 +592,37 @@ public class StockTests
     }
 
     [Fact]
+    public void StockAdjustmentWithNegativeStockCountsItsSerialsInNumberS()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb17mng");
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 1, "Name", "Phone", "ProductCode", "P1", "Barcode", "885005", "SUnit", "pc", "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "Stock", "BranchNumber", 1, "BillType", 0, "BillNumber", 1, "PN", 1, "NumberNS", 4m, "Number", 4m, "BuyPrice", 5m, "PercentVat", 7m, "CanUseTime", DateTime.Now.AddDays(-2));
+        }
+        OutsideLibrariesTests.RunWithin(120, () =>
+        {
+            fMain fM = MainMenuTests.StartedMain(myClass);    // Stock > Stock Adjustment, with the serial and negative-stock add-ons
+            myClass.bCanUseSerial = true;
+            myClass.bCanUseStockNegative = true;
+            Assert.Empty(StandIns.ClosingMessageBoxes(() => MainMenuTests.Leaves(fM.menuStrip1.Items).First(m => m.Name == "StockStockAdjustmentTSMI").PerformClick()));
+            fStockAdjustment f = fM.MdiChildren.OfType<fStockAdjustment>().Single();
+            AdjustLine(f, "P1", "5");    // one more found, with its serial
+            Assert.Empty(Answering(() => Field<Button>(f, "btAddSerial").PerformClick(), ("fStockAdjustmentAddSNIn", d => d.BeginInvoke(new Action(() =>
+            {
+                Field<TextBox>(d, "tbSN").Text = "sn01";
+                Field<Button>(d, "btOK").PerformClick();
+                d.Close();
+            })))));
+            var msgs = Answering(() => Field<Button>(f, "btOK").PerformClick(), ("fWarningMessage", d => d.DialogResult = DialogResult.OK));
+            Assert.Contains("โปรแกรมได้ทำการบันทักรายการปรับสินค้าในคลังสินค้า เรียบร้อยแล้ว.", msgs);
+            fM.Close();
+        });
+        Assert.Equal("0.0000 1.0000 1.0000", Scalar(myClass, "SELECT CAST(NumberNS AS varchar) + ' ' + CAST(NumberS AS varchar) + ' ' + CAST(Number AS varchar) FROM Stock WHERE BillType = 6 AND PN = 1"));
+    }
+
+    [Fact]
     public void StockAdjustmentTakesExpiryLotsInAndTheExpiryViewShowsThem()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtb17mex");
