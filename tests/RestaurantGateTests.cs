@@ -353,6 +353,29 @@ public class RestaurantGateTests
     }
 
     [Fact]
+    public void AddOneOnAHalfPortionInTheSplitBillTakesTheHalfOnly()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb20h");
+        myClass.BranchNumber = 1;
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 5, "Name", "ข้าวผัด", "SUnit", "จาน", "Price1", 40m, "Status", DBNull.Value, "PicName", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "TableFood", "BranchNumber", 1, "ID", 3, "Name", "A3", "MainTable", 3, "Status", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "TableFoodOrder", "BranchNumber", 1, "ID", 3, "Item", 1, "PN", 5, "Number", 0.5m, "LUnit", "จาน", "NumSPerLUnit", 1m, "OfficerNumber", 1, "LineText", DBNull.Value, "Comment", DBNull.Value);
+        }
+        // as fSellByTableFood's Check Separate opens it; the amount chosen is what fSell bills
+        fTableFoodCheckSeparate d = new fTableFoodCheckSeparate { myClass = myClass, lLoginONumber = 1, m_lTableFoodID = 3, m_strTableFoodName = "A3" };
+        StandIns.ClosingMessageBoxes(() =>
+        {
+            d.Show();
+            Control<Button>(d, "btAdd1").PerformClick();
+        });
+        Assert.Equal(0.5m, Convert.ToDecimal(d.ProductDataSet.Tables["Product"].Rows[0]["NumSell"]));
+        d.Close();
+    }
+
+    [Fact]
     public void TableBillIsSplitAndEachPartPaidTakesItsDishesOffTheTable()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtb20s");
