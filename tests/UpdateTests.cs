@@ -128,4 +128,38 @@ public class UpdateTests
             Environment.CurrentDirectory = strCwd;
         }
     }
+
+    [Fact]
+    public void AnEmptyLineInTheFileListIsPassedOverAndTheNextFileDownloaded()
+    {
+        StandIns.StartWeb();
+        Directory.CreateDirectory(UpdateDir);
+        File.WriteAllText(Path.Combine(UpdateDir, "FenvoNixAutoBackup.exe"), "FenvoNixAutoBackup 5.281.002");
+        string strCwd = Environment.CurrentDirectory;
+        SynchronizationContext old = SynchronizationContext.Current;
+        Environment.CurrentDirectory = InNewFolder();
+        var messages = new List<string>();
+        Hold hold = new Hold();
+        try
+        {
+            using (Update f = Create())
+            using (Watch(messages, f))
+            {
+                Call(f, "ZenviTraUpdate_Load", f, EventArgs.Empty);
+                // a list with an empty line between its files, as the completion handler leaves it after the first file
+                typeof(Update).GetField("m_strFileNameArray", Any).SetValue(f, "DataTransmission.exe\n\nFenvoNixAutoBackup.exe".Split('\n'));
+                typeof(Update).GetField("m_iCountFileArray", Any).SetValue(f, 1);
+                SynchronizationContext.SetSynchronizationContext(hold);
+                Call(f, "DownloadNextFile");
+                Assert.True(hold.Done.Wait(30000));
+                Assert.Null(hold.Error);
+            }
+            Assert.Equal("FenvoNixAutoBackup 5.281.002", File.ReadAllText("FenvoNixAutoBackup.exe.tmp"));
+        }
+        finally
+        {
+            SynchronizationContext.SetSynchronizationContext(old);
+            Environment.CurrentDirectory = strCwd;
+        }
+    }
 }
