@@ -812,7 +812,7 @@ namespace ZenviTra
             return (o == null || o == DBNull.Value) ? 0 : Convert.ToInt32(o);
         }
 
-        private static decimal DecOf(object o)
+        internal static decimal DecOf(object o)
         {
             return (o == null || o == DBNull.Value) ? 0m : Convert.ToDecimal(o);
         }

@@ -348,11 +348,6 @@ namespace ZenviTra
 			dtGSellItem.RootTable.Columns["Price5"].CellStyle = StyleColGreen5;
 		}
 
-		private decimal CellToDecimal(object value)
-		{
-			return (value is DBNull) ? 0 : Convert.ToDecimal(value);
-		}
-
 		/// <summary>
 		/// Runs for each row as the grid draws it. Group headers and total rows are skipped,
 		/// because only record rows are sure to carry the cells read below.
@@ -384,30 +379,30 @@ namespace ZenviTra
 				decimal Price4;
 				decimal Price5;
 					
-				// CellToDecimal turns DBNull into zero, so an empty amount cell is greyed just
+				// fSell.DecOf turns DBNull into zero, so an empty amount cell is greyed just
 				// like a real zero.
-				SumNumber = CellToDecimal(e.Row.Cells["SumNumber"].Value);
-				SumProfitBV = CellToDecimal(e.Row.Cells["SumProfitBV"].Value);
-				SumProfitAV = CellToDecimal(e.Row.Cells["SumProfitAV"].Value);
+				SumNumber = fSell.DecOf(e.Row.Cells["SumNumber"].Value);
+				SumProfitBV = fSell.DecOf(e.Row.Cells["SumProfitBV"].Value);
+				SumProfitAV = fSell.DecOf(e.Row.Cells["SumProfitAV"].Value);
 
-				SellPriceBV = CellToDecimal(e.Row.Cells["SellPriceBV"].Value);
-				BuyPriceBV = CellToDecimal(e.Row.Cells["BuyPriceBV"].Value);
-				ProfitAV = CellToDecimal(e.Row.Cells["ProfitAV"].Value);
+				SellPriceBV = fSell.DecOf(e.Row.Cells["SellPriceBV"].Value);
+				BuyPriceBV = fSell.DecOf(e.Row.Cells["BuyPriceBV"].Value);
+				ProfitAV = fSell.DecOf(e.Row.Cells["ProfitAV"].Value);
 
-				SellPriceAV = CellToDecimal(e.Row.Cells["SellPriceAV"].Value);
-				BuyPriceAV = CellToDecimal(e.Row.Cells["BuyPriceAV"].Value);
-				ProfitBV = CellToDecimal(e.Row.Cells["ProfitBV"].Value);
+				SellPriceAV = fSell.DecOf(e.Row.Cells["SellPriceAV"].Value);
+				BuyPriceAV = fSell.DecOf(e.Row.Cells["BuyPriceAV"].Value);
+				ProfitBV = fSell.DecOf(e.Row.Cells["ProfitBV"].Value);
 
-				SumSellPriceBV = CellToDecimal(e.Row.Cells["SumSellPriceBV"].Value);
-				SumBuyPriceBV = CellToDecimal(e.Row.Cells["SumBuyPriceBV"].Value);
-				SumSellPriceAV = CellToDecimal(e.Row.Cells["SumSellPriceAV"].Value);
-				SumBuyPriceAV = CellToDecimal(e.Row.Cells["SumBuyPriceAV"].Value);
+				SumSellPriceBV = fSell.DecOf(e.Row.Cells["SumSellPriceBV"].Value);
+				SumBuyPriceBV = fSell.DecOf(e.Row.Cells["SumBuyPriceBV"].Value);
+				SumSellPriceAV = fSell.DecOf(e.Row.Cells["SumSellPriceAV"].Value);
+				SumBuyPriceAV = fSell.DecOf(e.Row.Cells["SumBuyPriceAV"].Value);
 			
-				Price1 = CellToDecimal(e.Row.Cells["Price1"].Value);
-				Price2 = CellToDecimal(e.Row.Cells["Price2"].Value);
-				Price3 = CellToDecimal(e.Row.Cells["Price3"].Value);
-				Price4 = CellToDecimal(e.Row.Cells["Price4"].Value);
-				Price5 = CellToDecimal(e.Row.Cells["Price5"].Value);
+				Price1 = fSell.DecOf(e.Row.Cells["Price1"].Value);
+				Price2 = fSell.DecOf(e.Row.Cells["Price2"].Value);
+				Price3 = fSell.DecOf(e.Row.Cells["Price3"].Value);
+				Price4 = fSell.DecOf(e.Row.Cells["Price4"].Value);
+				Price5 = fSell.DecOf(e.Row.Cells["Price5"].Value);
 
 				// SumNumber //
 				if (SumNumber == 0)

@@ -2572,9 +2572,9 @@ namespace ZenviTra
             {
                 // BillType codes 0 to 8 are shown as text. Any other code keeps its number.
                 lBillType = Convert.ToInt32(e.Row.Cells["BillType"].Value);
-                dCost = e.Row.Cells["BuyPriceBV"].Value != DBNull.Value ? Convert.ToDecimal(e.Row.Cells["BuyPriceBV"].Value) : 0;
-                dPercentVat = e.Row.Cells["PercentVAT"].Value != DBNull.Value ? Convert.ToDecimal(e.Row.Cells["PercentVAT"].Value) : 0;
-                dPriceAmount = e.Row.Cells["BuyPriceAV"].Value != DBNull.Value ? Convert.ToDecimal(e.Row.Cells["BuyPriceAV"].Value) : 0;
+                dCost = fSell.DecOf(e.Row.Cells["BuyPriceBV"].Value);
+                dPercentVat = fSell.DecOf(e.Row.Cells["PercentVAT"].Value);
+                dPriceAmount = fSell.DecOf(e.Row.Cells["BuyPriceAV"].Value);
 
                 if (lBillType == 0)
                 {
