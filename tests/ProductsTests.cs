@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
 
-/// <summary>003 products and pricing (issue 18): services, labels, product master, on a store database on the SQL stand-in.</summary>
+/// <summary>003 products and pricing: services, labels, product master, on a store database on the SQL stand-in.</summary>
 public class ProductsTests
 {
     static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
