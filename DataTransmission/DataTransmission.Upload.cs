@@ -413,7 +413,7 @@ namespace DataTransmission
 			DataSet dtSellCoupon	= new DataSet();
 			DataSet dtDrawerDetail	= new DataSet();
 			DataSet dtDrawerCurrency = new DataSet();
-			DataSet dorriVioCardDetail	= new DataSet();
+			DataSet dtCCardDetail	= new DataSet();
 			
 			DataSet dtDrawer	= new DataSet();
 			
@@ -619,8 +619,8 @@ namespace DataTransmission
 				long lRepairJobID = 0;
 				bool bDeleteClientSell = true;
 				long lEditCount = 0, lPrevEditCount = 0;
-				DateTime dorriVioCardUTime = DateTime.Now;
-				DateTime dorriVioCardCTime = DateTime.Now;
+				DateTime dtCCardUTime = DateTime.Now;
+				DateTime dtCCardCTime = DateTime.Now;
 				decimal gPointReceive = 0, dDCCoupon = 0;
 				bool bCCardExist = false;
 				long lCustomerPointID = 0;
@@ -992,8 +992,8 @@ namespace DataTransmission
 							
 							DataAdapter = new SqlDataAdapter();
 							DataAdapter.SelectCommand = SqlCmdClient;
-							dorriVioCardDetail.Clear();
-							DataAdapter.Fill(dorriVioCardDetail, "CCardDetail");
+							dtCCardDetail.Clear();
+							DataAdapter.Fill(dtCCardDetail, "CCardDetail");
 							DataAdapter.Dispose();
 						}
 						catch(Exception Ex)
@@ -1320,7 +1320,7 @@ namespace DataTransmission
 
 
 												// Update CCard
-												if(dorriVioCardDetail.Tables["CCardDetail"].Rows.Count > 0)
+												if(dtCCardDetail.Tables["CCardDetail"].Rows.Count > 0)
 												{
 													iCreditCardNumber = 0;
 
@@ -1342,18 +1342,18 @@ namespace DataTransmission
 												// CCardDetail row for the server sale has the same
 												// UTime. Only rows without such a match get new card
 												// numbers, counting up from the branch's highest.
-												for(iCCardRow=0;iCCardRow < dorriVioCardDetail.Tables["CCardDetail"].Rows.Count && bIsError == true;iCCardRow++)
+												for(iCCardRow=0;iCCardRow < dtCCardDetail.Tables["CCardDetail"].Rows.Count && bIsError == true;iCCardRow++)
 												{
 				
 													// Set Time
-													dorriVioCardCTime = Convert.ToDateTime(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CTime"]);
-													dorriVioCardUTime = Convert.ToDateTime(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["UTime"]);				
+													dtCCardCTime = Convert.ToDateTime(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CTime"]);
+													dtCCardUTime = Convert.ToDateTime(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["UTime"]);				
 	
 													// Check CCardDetail
 													SqlCmdServer.CommandText = "SELECT CCardDetail.CCardNumber FROM CCardDetail WHERE CCardDetail.BranchNumber = " + lBranchNumber.ToString() + 
 																				" AND CCardDetail.SellNumber = " + lSellNumber2.ToString() +
 																				" AND UTime = '" + 
-																				dorriVioCardUTime.Month + "-" + dorriVioCardUTime.Day + "-" + dorriVioCardUTime.Year + " " + dorriVioCardUTime.Hour + ":" + dorriVioCardUTime.Minute + ":" + dorriVioCardUTime.Second + "." + dorriVioCardUTime.Millisecond
+																				dtCCardUTime.Month + "-" + dtCCardUTime.Day + "-" + dtCCardUTime.Year + " " + dtCCardUTime.Hour + ":" + dtCCardUTime.Minute + ":" + dtCCardUTime.Second + "." + dtCCardUTime.Millisecond
 																				+ "'";
 													reader = SqlCmdServer.ExecuteReader();
 													bCCardExist = false;
@@ -1370,18 +1370,18 @@ namespace DataTransmission
 																			+ " VALUES(" 
 																			+ lBranchNumber.ToString() + "," 
 																			+ iCreditCardNumber.ToString() + ","
-																			+ Convert.ToInt32(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["BFINumber"]).ToString() + ","
-																			+ Convert.ToInt32(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CustomerNumber"]).ToString() + ","
-																			+ Convert.ToDecimal(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CCardMoney"]).ToString() + ",N'"
-																			+ Convert.ToString(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CCardID"]).TrimEnd().Replace("'", "''") + "',"
-																			+ Convert.ToDecimal(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["PullMoney"]).ToString() + ","
-																			+ Convert.ToDecimal(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["PCharge"]).ToString() + ","
-																			+ Convert.ToDecimal(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["VCharge"]).ToString() + ",N'"
-																			+ Convert.ToString(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["Expire"]).TrimEnd().Replace("'", "''") + "',GetDate(),"
+																			+ Convert.ToInt32(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["BFINumber"]).ToString() + ","
+																			+ Convert.ToInt32(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CustomerNumber"]).ToString() + ","
+																			+ Convert.ToDecimal(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CCardMoney"]).ToString() + ",N'"
+																			+ Convert.ToString(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CCardID"]).TrimEnd().Replace("'", "''") + "',"
+																			+ Convert.ToDecimal(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["PullMoney"]).ToString() + ","
+																			+ Convert.ToDecimal(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["PCharge"]).ToString() + ","
+																			+ Convert.ToDecimal(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["VCharge"]).ToString() + ",N'"
+																			+ Convert.ToString(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["Expire"]).TrimEnd().Replace("'", "''") + "',GetDate(),"
 																			+ lCONumber.ToString() + ","
 																			+ lCONumber.ToString() + ",'"
-																			+ dorriVioCardCTime.Month + "-" + dorriVioCardCTime.Day + "-" + dorriVioCardCTime.Year + " " + dorriVioCardCTime.Hour + ":" + dorriVioCardCTime.Minute + ":" + dorriVioCardCTime.Second + "." + dorriVioCardCTime.Millisecond + "','"
-																			+ dorriVioCardUTime.Month + "-" + dorriVioCardUTime.Day + "-" + dorriVioCardUTime.Year + " " + dorriVioCardUTime.Hour + ":" + dorriVioCardUTime.Minute + ":" + dorriVioCardUTime.Second + "." + dorriVioCardUTime.Millisecond
+																			+ dtCCardCTime.Month + "-" + dtCCardCTime.Day + "-" + dtCCardCTime.Year + " " + dtCCardCTime.Hour + ":" + dtCCardCTime.Minute + ":" + dtCCardCTime.Second + "." + dtCCardCTime.Millisecond + "','"
+																			+ dtCCardUTime.Month + "-" + dtCCardUTime.Day + "-" + dtCCardUTime.Year + " " + dtCCardUTime.Hour + ":" + dtCCardUTime.Minute + ":" + dtCCardUTime.Second + "." + dtCCardUTime.Millisecond
 																			+ "'"
 																			+ ")";
 														
@@ -1393,11 +1393,11 @@ namespace DataTransmission
 																			+ lBranchNumber.ToString() + "," 
 																			+ iCreditCardNumber.ToString() + ","
 																			+ lSellNumber2.ToString() + ","
-																			+ Convert.ToDecimal(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CCardDetailMoney"]).ToString() + ","
+																			+ Convert.ToDecimal(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CCardDetailMoney"]).ToString() + ","
 																			+ lCONumber.ToString() + ","
 																			+ lCONumber.ToString() + ",'"
-																			+ dorriVioCardCTime.Month + "-" + dorriVioCardCTime.Day + "-" + dorriVioCardCTime.Year + " " + dorriVioCardCTime.Hour + ":" + dorriVioCardCTime.Minute + ":" + dorriVioCardCTime.Second + "." + dorriVioCardCTime.Millisecond + "','"
-																			+ dorriVioCardUTime.Month + "-" + dorriVioCardUTime.Day + "-" + dorriVioCardUTime.Year + " " + dorriVioCardUTime.Hour + ":" + dorriVioCardUTime.Minute + ":" + dorriVioCardUTime.Second + "." + dorriVioCardUTime.Millisecond
+																			+ dtCCardCTime.Month + "-" + dtCCardCTime.Day + "-" + dtCCardCTime.Year + " " + dtCCardCTime.Hour + ":" + dtCCardCTime.Minute + ":" + dtCCardCTime.Second + "." + dtCCardCTime.Millisecond + "','"
+																			+ dtCCardUTime.Month + "-" + dtCCardUTime.Day + "-" + dtCCardUTime.Year + " " + dtCCardUTime.Hour + ":" + dtCCardUTime.Minute + ":" + dtCCardUTime.Second + "." + dtCCardUTime.Millisecond
 																			+ "'"
 																			+ ")";
 														
@@ -2363,7 +2363,7 @@ namespace DataTransmission
 						{
 							if(lIsEdit == 0)
 							{
-								if(dorriVioCardDetail.Tables["CCardDetail"].Rows.Count > 0)
+								if(dtCCardDetail.Tables["CCardDetail"].Rows.Count > 0)
 								{
 									try
 									{
@@ -2395,12 +2395,12 @@ namespace DataTransmission
 								// Insert Credit Card
 								if(bIsError == true)
 								{
-									for(iCCardRow=0;iCCardRow < dorriVioCardDetail.Tables["CCardDetail"].Rows.Count && bIsError == true;iCCardRow++)
+									for(iCCardRow=0;iCCardRow < dtCCardDetail.Tables["CCardDetail"].Rows.Count && bIsError == true;iCCardRow++)
 									{
 				
 										// Set Time
-										dorriVioCardCTime = Convert.ToDateTime(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CTime"]);
-										dorriVioCardUTime = Convert.ToDateTime(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["UTime"]);
+										dtCCardCTime = Convert.ToDateTime(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CTime"]);
+										dtCCardUTime = Convert.ToDateTime(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["UTime"]);
 
 										// Insert Into CCard
 										try
@@ -2409,18 +2409,18 @@ namespace DataTransmission
 												+ " VALUES(" 
 												+ lBranchNumber.ToString() + "," 
 												+ iCreditCardNumber.ToString() + ","
-												+ Convert.ToInt32(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["BFINumber"]).ToString() + ","
-												+ Convert.ToInt32(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CustomerNumber"]).ToString() + ","
-												+ Convert.ToDecimal(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CCardMoney"]).ToString() + ",N'"
-												+ Convert.ToString(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CCardID"]).TrimEnd().Replace("'", "''") + "',"
-												+ Convert.ToDecimal(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["PullMoney"]).ToString() + ","
-												+ Convert.ToDecimal(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["PCharge"]).ToString() + ","
-												+ Convert.ToDecimal(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["VCharge"]).ToString() + ",N'"
-												+ Convert.ToString(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["Expire"]).TrimEnd().Replace("'", "''") + "',GetDate(),"
+												+ Convert.ToInt32(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["BFINumber"]).ToString() + ","
+												+ Convert.ToInt32(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CustomerNumber"]).ToString() + ","
+												+ Convert.ToDecimal(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CCardMoney"]).ToString() + ",N'"
+												+ Convert.ToString(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CCardID"]).TrimEnd().Replace("'", "''") + "',"
+												+ Convert.ToDecimal(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["PullMoney"]).ToString() + ","
+												+ Convert.ToDecimal(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["PCharge"]).ToString() + ","
+												+ Convert.ToDecimal(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["VCharge"]).ToString() + ",N'"
+												+ Convert.ToString(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["Expire"]).TrimEnd().Replace("'", "''") + "',GetDate(),"
 												+ lCONumber.ToString() + ","
 												+ lCONumber.ToString() + ",'"
-												+ dorriVioCardCTime.Month + "-" + dorriVioCardCTime.Day + "-" + dorriVioCardCTime.Year + " " + dorriVioCardCTime.Hour + ":" + dorriVioCardCTime.Minute + ":" + dorriVioCardCTime.Second + "." + dorriVioCardCTime.Millisecond + "','"
-												+ dorriVioCardUTime.Month + "-" + dorriVioCardUTime.Day + "-" + dorriVioCardUTime.Year + " " + dorriVioCardUTime.Hour + ":" + dorriVioCardUTime.Minute + ":" + dorriVioCardUTime.Second + "." + dorriVioCardUTime.Millisecond
+												+ dtCCardCTime.Month + "-" + dtCCardCTime.Day + "-" + dtCCardCTime.Year + " " + dtCCardCTime.Hour + ":" + dtCCardCTime.Minute + ":" + dtCCardCTime.Second + "." + dtCCardCTime.Millisecond + "','"
+												+ dtCCardUTime.Month + "-" + dtCCardUTime.Day + "-" + dtCCardUTime.Year + " " + dtCCardUTime.Hour + ":" + dtCCardUTime.Minute + ":" + dtCCardUTime.Second + "." + dtCCardUTime.Millisecond
 												+ "'"
 												+ ")";
 										
@@ -2443,11 +2443,11 @@ namespace DataTransmission
 													+ lBranchNumber.ToString() + "," 
 													+ iCreditCardNumber.ToString() + ","
 													+ lNewSellNumber.ToString() + ","
-													+ Convert.ToDecimal(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CCardDetailMoney"]).ToString() + ","
+													+ Convert.ToDecimal(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CCardDetailMoney"]).ToString() + ","
 													+ lCONumber.ToString() + ","
 													+ lCONumber.ToString() + ",'"
-													+ dorriVioCardCTime.Month + "-" + dorriVioCardCTime.Day + "-" + dorriVioCardCTime.Year + " " + dorriVioCardCTime.Hour + ":" + dorriVioCardCTime.Minute + ":" + dorriVioCardCTime.Second + "." + dorriVioCardCTime.Millisecond + "','"
-													+ dorriVioCardUTime.Month + "-" + dorriVioCardUTime.Day + "-" + dorriVioCardUTime.Year + " " + dorriVioCardUTime.Hour + ":" + dorriVioCardUTime.Minute + ":" + dorriVioCardUTime.Second + "." + dorriVioCardUTime.Millisecond
+													+ dtCCardCTime.Month + "-" + dtCCardCTime.Day + "-" + dtCCardCTime.Year + " " + dtCCardCTime.Hour + ":" + dtCCardCTime.Minute + ":" + dtCCardCTime.Second + "." + dtCCardCTime.Millisecond + "','"
+													+ dtCCardUTime.Month + "-" + dtCCardUTime.Day + "-" + dtCCardUTime.Year + " " + dtCCardUTime.Hour + ":" + dtCCardUTime.Minute + ":" + dtCCardUTime.Second + "." + dtCCardUTime.Millisecond
 													+ "'"
 													+ ")";
 										
@@ -2678,9 +2678,9 @@ namespace DataTransmission
 
 						if(bIsError == true)
 						{
-							for(iCCardRow=0;iCCardRow < dorriVioCardDetail.Tables["CCardDetail"].Rows.Count && bIsError == true;iCCardRow++)
+							for(iCCardRow=0;iCCardRow < dtCCardDetail.Tables["CCardDetail"].Rows.Count && bIsError == true;iCCardRow++)
 							{
-								lCCardNumber = Convert.ToInt32(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CCardNumber"]);
+								lCCardNumber = Convert.ToInt32(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CCardNumber"]);
 
 								try
 								{
@@ -3022,8 +3022,8 @@ namespace DataTransmission
 
 					DataAdapter = new SqlDataAdapter();
 					DataAdapter.SelectCommand = SqlCmdClient;
-					dorriVioCardDetail.Clear();
-					DataAdapter.Fill(dorriVioCardDetail, "CCardDetail");
+					dtCCardDetail.Clear();
+					DataAdapter.Fill(dtCCardDetail, "CCardDetail");
 					DataAdapter.Dispose();
 				}
 				catch(Exception Ex)
@@ -3060,14 +3060,14 @@ namespace DataTransmission
 				}
 
 				lLastPercent = 0;
-				for(iCCardRow=0;iCCardRow < dorriVioCardDetail.Tables["CCardDetail"].Rows.Count && bIsError == true;iCCardRow++)
+				for(iCCardRow=0;iCCardRow < dtCCardDetail.Tables["CCardDetail"].Rows.Count && bIsError == true;iCCardRow++)
 				{
 					System.Windows.Forms.Application.DoEvents();
 
 					// SetValue
-					lCCardNumber = Convert.ToInt32(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CCardNumber"]);
-					lBranchNumber = Convert.ToInt32(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["BranchNumber"]);
-					lSellNumber = Convert.ToInt32(dorriVioCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["SellNumber"]);
+					lCCardNumber = Convert.ToInt32(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["CCardNumber"]);
+					lBranchNumber = Convert.ToInt32(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["BranchNumber"]);
+					lSellNumber = Convert.ToInt32(dtCCardDetail.Tables["CCardDetail"].Rows[iCCardRow]["SellNumber"]);
 
 					// Delete CCardDetail
 					try
@@ -3128,7 +3128,7 @@ namespace DataTransmission
 					}
 
 
-					lPercent = ((iCCardRow+1)*100)/dorriVioCardDetail.Tables["CCardDetail"].Rows.Count;
+					lPercent = ((iCCardRow+1)*100)/dtCCardDetail.Tables["CCardDetail"].Rows.Count;
 					if(lLastPercent != lPercent)
 					{
 						lLastPercent = lPercent;
@@ -3298,7 +3298,7 @@ namespace DataTransmission
 						lLastPercent = lPercent;
 
 						lbDetail.ForeColor = m_cDetailNormalColor;
-						lbDetail.Text = "--- Upload RepairJob ---\n\nBranchNumber = " + lBranchNumber.ToString() + "\nBillNumber = " + sBillNumber.ToString();
+						lbDetail.Text = "--- Upload RepairJob ---\n\nBranchNumber = " + lBranchNumber.ToString() + "\nBillNumber = " + sBillNumber;
 						lbDetail.Refresh();
 
 						lbRepairJob.BackColor = m_cPercentBackColor;
@@ -3570,7 +3570,7 @@ namespace DataTransmission
 				long lID = 0;
 				string sLineText = "";
 				DateTime dtSellStartTime = DateTime.Now;
-				DateTime dorriVioTime = DateTime.Now;
+				DateTime dtDeleteItemCTime = DateTime.Now;
 				long lNewID = 0;
 				int iDeleteItemRow;
 
@@ -3593,7 +3593,7 @@ namespace DataTransmission
 						sLineText = Convert.ToString(dtSellDeleteItem.Tables["SellDeleteItem"].Rows[iDeleteItemRow]["LineText"]).TrimEnd();
 					}
 
-					dorriVioTime = Convert.ToDateTime(dtSellDeleteItem.Tables["SellDeleteItem"].Rows[iDeleteItemRow]["CTime"]);
+					dtDeleteItemCTime = Convert.ToDateTime(dtSellDeleteItem.Tables["SellDeleteItem"].Rows[iDeleteItemRow]["CTime"]);
 
 					// Begin Trans Server
 					if(bIsError == true)
@@ -3676,7 +3676,7 @@ namespace DataTransmission
 								+ Convert.ToDecimal(dtSellDeleteItem.Tables["SellDeleteItem"].Rows[iDeleteItemRow]["Price"]).ToString() + ","
 								+ Convert.ToDecimal(dtSellDeleteItem.Tables["SellDeleteItem"].Rows[iDeleteItemRow]["SumPrice"]).ToString() + ","
 								+ Convert.ToInt32(dtSellDeleteItem.Tables["SellDeleteItem"].Rows[iDeleteItemRow]["OfficerNumber"]).ToString() + ",'"
-								+ dorriVioTime.Month + "-" + dorriVioTime.Day + "-" + dorriVioTime.Year + " " + dorriVioTime.Hour + ":" + dorriVioTime.Minute + ":" + dorriVioTime.Second + "." + dorriVioTime.Millisecond
+								+ dtDeleteItemCTime.Month + "-" + dtDeleteItemCTime.Day + "-" + dtDeleteItemCTime.Year + " " + dtDeleteItemCTime.Hour + ":" + dtDeleteItemCTime.Minute + ":" + dtDeleteItemCTime.Second + "." + dtDeleteItemCTime.Millisecond
 								+ "')";
 
 							SqlCmdServer.ExecuteNonQuery();
@@ -4035,13 +4035,13 @@ namespace DataTransmission
 			dtDrawer.Clear();
 			dtDrawer.Dispose();
 
-			if(dorriVioCardDetail.Tables["CCardDetail"] != null)
+			if(dtCCardDetail.Tables["CCardDetail"] != null)
 			{
-				dorriVioCardDetail.Tables["CCardDetail"].Clear();
-				dorriVioCardDetail.Tables["CCardDetail"].Dispose();
+				dtCCardDetail.Tables["CCardDetail"].Clear();
+				dtCCardDetail.Tables["CCardDetail"].Dispose();
 			}
-			dorriVioCardDetail.Clear();
-			dorriVioCardDetail.Dispose();
+			dtCCardDetail.Clear();
+			dtCCardDetail.Dispose();
 
 			// Enable Button
 			btUpload.Enabled = true;
