@@ -184,12 +184,12 @@ namespace DataTransmission
         private void DataTransmission_Load(object sender, EventArgs e)
         {
             bool bRunable = true;
-            Process[] anbProcess = null;
+            Process[] pProcess = null;
 
             // Counts processes that share this executable's name. A second copy finds more than
             // one and closes itself.
-            anbProcess = Process.GetProcessesByName("DataTransmission");
-            if (anbProcess.Length > 1)
+            pProcess = Process.GetProcessesByName("DataTransmission");
+            if (pProcess.Length > 1)
             {
                 MessageBox.Show("โปรแกรม Data Transmission ได้ run อยุ่แล้ว\nไม่สามารถ run process ซ้อนกันได้ !", "Warnning Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 bRunable = false;
@@ -739,7 +739,7 @@ namespace DataTransmission
                 char[] chInAra1 = new char[10];
                 char[] chInAra2;
 
-                int lLenghtOfLogInData;
+                int iFieldLength;
                 int i;
                 int j;
 
@@ -747,10 +747,10 @@ namespace DataTransmission
                 // back.
                 chInAra1 = r.ReadChars(10);
 
-                lLenghtOfLogInData = r.ReadInt32();
-                chInAra2 = r.ReadChars(lLenghtOfLogInData);
+                iFieldLength = r.ReadInt32();
+                chInAra2 = r.ReadChars(iFieldLength);
                 j = 0;
-                for (i = 0; i < lLenghtOfLogInData; i++)
+                for (i = 0; i < iFieldLength; i++)
                 {
                     // This takes away the same key[j] that the writer added at this position. The
                     // cycle must wrap at 10, as it does in the writer.
@@ -763,10 +763,10 @@ namespace DataTransmission
                     }
                 }
 
-                lLenghtOfLogInData = r.ReadInt32();
-                chInAra2 = r.ReadChars(lLenghtOfLogInData);
+                iFieldLength = r.ReadInt32();
+                chInAra2 = r.ReadChars(iFieldLength);
                 j = 0;
-                for (i = 0; i < lLenghtOfLogInData; i++)
+                for (i = 0; i < iFieldLength; i++)
                 {
                     chInAra2[i] = (char)(chInAra2[i] - chInAra1[j]);
                     strDatabaseServer = strDatabaseServer + chInAra2[i].ToString();
@@ -777,10 +777,10 @@ namespace DataTransmission
                     }
                 }
 
-                lLenghtOfLogInData = r.ReadInt32();
-                chInAra2 = r.ReadChars(lLenghtOfLogInData);
+                iFieldLength = r.ReadInt32();
+                chInAra2 = r.ReadChars(iFieldLength);
                 j = 0;
-                for (i = 0; i < lLenghtOfLogInData; i++)
+                for (i = 0; i < iFieldLength; i++)
                 {
                     chInAra2[i] = (char)(chInAra2[i] - chInAra1[j]);
                     strDataSourceClient = strDataSourceClient + chInAra2[i].ToString();
@@ -791,10 +791,10 @@ namespace DataTransmission
                     }
                 }
 
-                lLenghtOfLogInData = r.ReadInt32();
-                chInAra2 = r.ReadChars(lLenghtOfLogInData);
+                iFieldLength = r.ReadInt32();
+                chInAra2 = r.ReadChars(iFieldLength);
                 j = 0;
-                for (i = 0; i < lLenghtOfLogInData; i++)
+                for (i = 0; i < iFieldLength; i++)
                 {
                     chInAra2[i] = (char)(chInAra2[i] - chInAra1[j]);
                     strDatabaseClient = strDatabaseClient + chInAra2[i].ToString();
@@ -805,10 +805,10 @@ namespace DataTransmission
                     }
                 }
 
-                lLenghtOfLogInData = r.ReadInt32();
-                chInAra2 = r.ReadChars(lLenghtOfLogInData);
+                iFieldLength = r.ReadInt32();
+                chInAra2 = r.ReadChars(iFieldLength);
                 j = 0;
-                for (i = 0; i < lLenghtOfLogInData; i++)
+                for (i = 0; i < iFieldLength; i++)
                 {
                     chInAra2[i] = (char)(chInAra2[i] - chInAra1[j]);
                     strDownloadTime = strDownloadTime + chInAra2[i].ToString();
@@ -819,10 +819,10 @@ namespace DataTransmission
                     }
                 }
 
-                lLenghtOfLogInData = r.ReadInt32();
-                chInAra2 = r.ReadChars(lLenghtOfLogInData);
+                iFieldLength = r.ReadInt32();
+                chInAra2 = r.ReadChars(iFieldLength);
                 j = 0;
-                for (i = 0; i < lLenghtOfLogInData; i++)
+                for (i = 0; i < iFieldLength; i++)
                 {
                     chInAra2[i] = (char)(chInAra2[i] - chInAra1[j]);
                     strUploadTime = strUploadTime + chInAra2[i].ToString();
