@@ -237,7 +237,7 @@ namespace DataTransmission
                     {
                         // COUNT(*) always returns one non-null row, so this always runs and the
                         // null check never applies.
-                        dTotalSerial = (decimal)(myReaderSell.GetInt32(0));
+                        dTotalSerial = myReaderSell.GetInt32(0);
                     }
                 }
                 myReaderSell.Close();

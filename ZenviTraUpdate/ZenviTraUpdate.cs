@@ -916,12 +916,12 @@ namespace ZenviTraUpdate
 
         private void Client_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
-            double dBytesIn = System.Convert.ToDouble(e.BytesReceived.ToString());
-            double dTotalBytes = System.Convert.ToDouble(e.TotalBytesToReceive.ToString());
+            double dBytesIn = System.Convert.ToDouble(e.BytesReceived);
+            double dTotalBytes = System.Convert.ToDouble(e.TotalBytesToReceive);
             if (dTotalBytes > 0)
             {
                 double dPercentage = (dBytesIn / dTotalBytes) * 100;
-                pbPercent1.Value = System.Convert.ToInt32(Math.Truncate(dPercentage).ToString());
+                pbPercent1.Value = System.Convert.ToInt32(Math.Truncate(dPercentage));
             }
         }
 
