@@ -303,8 +303,8 @@ namespace EmergencyDDNS
                     String strPassword = "";
                     Int64 lNumberOfConnection = 1;
                     String strRemoveTRL = "";
-                    Int32 nInt = 0;
-                    Int32 nDupInt = 0;
+                    Int32 nNumberOfRows = 0;
+                    Int32 nRow = 0;
                     Int64 lTime = 0;
                     byte btByte = 0;
                     long lLength = 0;
@@ -326,18 +326,18 @@ namespace EmergencyDDNS
                     if (lLength == 0)
                     {
                         file.Seek(0, SeekOrigin.Begin);
-                        nInt = binReader.ReadInt32();
-                        nDupInt = binReader.ReadInt32();
+                        nNumberOfRows = binReader.ReadInt32();
+                        nRow = binReader.ReadInt32();
 
-                        for (int i = 0; i < nInt; i++)
+                        for (int i = 0; i < nNumberOfRows; i++)
                         {
                             lIDCounter = binReader.ReadInt32();       // IDCounter
                             strHost = binReader.ReadString();
                             strDatabaseName = binReader.ReadString(); // DatabaseName
                             lTime = binReader.ReadInt32();
-                            // Divides by nInt + nDupInt; both zero cannot reach here because the
-                            // loop body never runs when nInt is 0.
-                            lTime = (Int64)(lTime / (nInt + nDupInt));
+                            // Divides by nNumberOfRows + nRow; both zero cannot reach here because the
+                            // loop body never runs when nNumberOfRows is 0.
+                            lTime = lTime / (nNumberOfRows + nRow);
                             strRemoveTRL = binReader.ReadString();    // RemoveTRL
                             // The PC counts as the server if any entry's host names "(local)", not
                             // only the last one read.
@@ -349,10 +349,10 @@ namespace EmergencyDDNS
                     }
                     else if (lLength == 1)
                     {
-                        nInt = binReader.ReadInt32();
-                        nDupInt = binReader.ReadInt32();
+                        nNumberOfRows = binReader.ReadInt32();
+                        nRow = binReader.ReadInt32();
 
-                        for (int i = 0; i < nInt; i++)
+                        for (int i = 0; i < nNumberOfRows; i++)
                         {
                             lIDCounter = binReader.ReadInt32();     // IDCounter
                             strHost = binReader.ReadString();
@@ -537,7 +537,7 @@ namespace EmergencyDDNS
             Boolean								bResult = true;
             String								strErrorMessage = "";
             String								strWANIP = "";
-            Boolean								bBackupStatus = false;
+            Boolean								bIsEmergency = false;
 
             this.Cursor = Cursors.WaitCursor;
 
@@ -568,7 +568,7 @@ namespace EmergencyDDNS
                         {
                             if (sqlDataReader.GetInt32(0) == 1)
                             {
-                                bBackupStatus = true;
+                                bIsEmergency = true;
                             }
                         }
                     }
@@ -583,7 +583,7 @@ namespace EmergencyDDNS
 
             if (bResult == true)
             {
-                if (bBackupStatus == false)
+                if (bIsEmergency == false)
                 {
                     bResult = false;
                     strErrorMessage = "ไม่สามารถใช้งาน Server FenvoNix Dynamic DNS ได้\nเนื่องจากยังไม่ใช่กรณีฉุกเฉิน !!\n\nทาง FenvoNix จะเปิดระบบ FenvoNix Emergency Dynamic DNS ฉุกเฉินให้กับลูกค้าใช้งาน ในกรณีที่ Server Dynamic DNS ฟรีที่ทาง FenvoNix สมัครให้ลูกค้าใช้งาน มีปัญหาเท่านั้น\nซึ่งในสถานการ์ณปกติ จะไม่สามารถใช้ FenvoNix Emergency Dynamic DNS ได้";
