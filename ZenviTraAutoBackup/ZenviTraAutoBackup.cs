@@ -167,17 +167,17 @@ namespace ZenviTraAutoBackup
         /// </summary>
         private void ChangeGridFormat()
         {
-            Type strType;
+            Type aDataType;
 
             foreach (DataColumn Column in LogDataSet.Tables["Log"].Columns)
             {
-                strType = Column.DataType;
-                if ((strType == System.Type.GetType("System.Int16")) || (strType == System.Type.GetType("System.Int32")) || (strType == System.Type.GetType("System.Int64")))
+                aDataType = Column.DataType;
+                if ((aDataType == System.Type.GetType("System.Int16")) || (aDataType == System.Type.GetType("System.Int32")) || (aDataType == System.Type.GetType("System.Int64")))
                 {
                     dtG01.RootTable.Columns[Column.ColumnName].FormatString = "N0";
                     dtG01.RootTable.Columns[Column.ColumnName].TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
                 }
-                else if (strType == System.Type.GetType("System.DateTime"))
+                else if (aDataType == System.Type.GetType("System.DateTime"))
                 {
                     dtG01.RootTable.Columns[Column.ColumnName].FormatString = "dd/MM/yyyy (HH:mm:ss)";
                     dtG01.RootTable.Columns[Column.ColumnName].TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
@@ -193,17 +193,17 @@ namespace ZenviTraAutoBackup
 
         private void ChangeGridFormatdtG02()
         {
-            Type strType;
+            Type aDataType;
 
             foreach (DataColumn Column in UpdateDDNSLogDataSet.Tables["Log"].Columns)
             {
-                strType = Column.DataType;
-                if ((strType == System.Type.GetType("System.Int16")) || (strType == System.Type.GetType("System.Int32")) || (strType == System.Type.GetType("System.Int64")))
+                aDataType = Column.DataType;
+                if ((aDataType == System.Type.GetType("System.Int16")) || (aDataType == System.Type.GetType("System.Int32")) || (aDataType == System.Type.GetType("System.Int64")))
                 {
                     dtG02.RootTable.Columns[Column.ColumnName].FormatString = "N0";
                     dtG02.RootTable.Columns[Column.ColumnName].TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
                 }
-                else if (strType == System.Type.GetType("System.DateTime"))
+                else if (aDataType == System.Type.GetType("System.DateTime"))
                 {
                     dtG02.RootTable.Columns[Column.ColumnName].FormatString = "dd/MM/yyyy (HH:mm:ss)";
                     dtG02.RootTable.Columns[Column.ColumnName].TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
@@ -315,8 +315,8 @@ namespace ZenviTraAutoBackup
         {
             // This connects with SQL Server authentication using the fixed account fields, not
             // Windows authentication.
-            String SPath = "Data Source=" + DataSourceIn + ";uid=" + m_strUserID + ";pwd=" + m_strPassword;
-            SqlConnection Conn = new SqlConnection(SPath);
+            String strConnect = "Data Source=" + DataSourceIn + ";uid=" + m_strUserID + ";pwd=" + m_strPassword;
+            SqlConnection Conn = new SqlConnection(strConnect);
             SqlCommand Comm = Conn.CreateCommand();
             SqlDataReader Read = null;
             Boolean bGoNext = true;
@@ -619,10 +619,10 @@ namespace ZenviTraAutoBackup
             dtTime = m_dtLastBackupTime.AddDays(m_iNumDaysForBackup);
             lbNextBackup.Text = dtTime.ToLongDateString() + " (" + dtTime.ToString("HH:mm:ss") + ")";
 
-            TimeSpan TimeWeekToBackup;
-            TimeWeekToBackup = dtTime.Subtract(DateTime.Now);
-            lbNextBackupTime.Text = TimeWeekToBackup.Days.ToString() + " Days " + TimeWeekToBackup.Hours.ToString() + " Hous " + TimeWeekToBackup.Minutes.ToString() + " Min " + TimeWeekToBackup.Seconds.ToString() + " Second";
-            if (TimeWeekToBackup.TotalSeconds <= 0)
+            TimeSpan TimeLeft;
+            TimeLeft = dtTime.Subtract(DateTime.Now);
+            lbNextBackupTime.Text = TimeLeft.Days.ToString() + " Days " + TimeLeft.Hours.ToString() + " Hous " + TimeLeft.Minutes.ToString() + " Min " + TimeLeft.Seconds.ToString() + " Second";
+            if (TimeLeft.TotalSeconds <= 0)
             {
                 m_bBackupNow = true;
             }
@@ -632,9 +632,9 @@ namespace ZenviTraAutoBackup
             dtTime = m_dtLastUpdateDDNSTime.AddMinutes(m_iNumMinForUpdateDDNS);
             lbNextUpdateDDNS.Text = dtTime.ToLongDateString() + " (" + dtTime.ToString("HH:mm:ss") + ")";
 
-            TimeWeekToBackup = dtTime.Subtract(DateTime.Now);
-            lbNextUpdateDDNSTime.Text = TimeWeekToBackup.Hours.ToString() + " Hous " + TimeWeekToBackup.Minutes.ToString() + " Min " + TimeWeekToBackup.Seconds.ToString() + " Second";
-            if (TimeWeekToBackup.TotalSeconds <= 0)
+            TimeLeft = dtTime.Subtract(DateTime.Now);
+            lbNextUpdateDDNSTime.Text = TimeLeft.Hours.ToString() + " Hous " + TimeLeft.Minutes.ToString() + " Min " + TimeLeft.Seconds.ToString() + " Second";
+            if (TimeLeft.TotalSeconds <= 0)
             {
                 m_bUpdateDDNSNow = true;
             }
@@ -747,7 +747,7 @@ namespace ZenviTraAutoBackup
                 RegistryKey Reg = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
                 if (Reg.GetValue("ZenlaTro") == null)
                 {
-                    Reg.SetValue("ZenlaTro", Application.ExecutablePath.ToString());
+                    Reg.SetValue("ZenlaTro", Application.ExecutablePath);
                 }
             }
             catch
@@ -815,17 +815,17 @@ namespace ZenviTraAutoBackup
                 int iNumSetting = 0;
                 int iPositionNumber = 0;
                 DataRow NewDataSourceRow = null;
-                long lStratPosition = 0;
+                long lIDCounter = 0;
 
-                byte bTest = 0;
+                byte btFirstByte = 0;
                 long lFormatCode = 0;
-                String strTest = "";
+                String strRemoveTRL = "";
 
                 DataRow[] DataSourceRow = null;
                 // A leading zero byte marks a file whose Int32 format code follows it. Any other
                 // first byte means format 0, which has no code and is re-read from offset 0 below.
-                bTest = BinaryConnectionDataSetFile.ReadByte();
-                if (bTest != 0)
+                btFirstByte = BinaryConnectionDataSetFile.ReadByte();
+                if (btFirstByte != 0)
                 {
                     lFormatCode = 0;
                 }
@@ -852,7 +852,7 @@ namespace ZenviTraAutoBackup
                     // the second are never reached.
                     for (int a = 0; a < iNumSetting; a++)
                     {
-                        lStratPosition = BinaryConnectionDataSetFile.ReadInt32();
+                        lIDCounter = BinaryConnectionDataSetFile.ReadInt32();
                         strDataSource = BinaryConnectionDataSetFile.ReadString();
                         strServer = BinaryConnectionDataSetFile.ReadString();
                         lConnectTime = BinaryConnectionDataSetFile.ReadInt32();
@@ -885,14 +885,14 @@ namespace ZenviTraAutoBackup
                     // usually ends in the catch below.
                     for (int a = 0; a < iNumSetting; a++)
                     {
-                        lStratPosition = BinaryConnectionDataSetFile.ReadInt32();
+                        lIDCounter = BinaryConnectionDataSetFile.ReadInt32();
                         strDataSource = BinaryConnectionDataSetFile.ReadString();
                         strServer = BinaryConnectionDataSetFile.ReadString();
                         strUserName = BinaryConnectionDataSetFile.ReadString();
                         strPassword = BinaryConnectionDataSetFile.ReadString();
                         lConnectTime = BinaryConnectionDataSetFile.ReadInt32();
                         lConnectTime = BinaryConnectionDataSetFile.ReadInt32();
-                        strTest = BinaryConnectionDataSetFile.ReadString();
+                        strRemoveTRL = BinaryConnectionDataSetFile.ReadString();
                         if (strDataSource.Contains("(local)"))
                         {
                             DataSourceRow = ConnectionDataSet.Tables["Connection"].Select("DataSource = '" + strDataSource + "'");
