@@ -8,11 +8,10 @@ namespace DataTransmission
 	public partial class DataTransmission : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// The download job (the first commit calls it from tmDownload_Tick and btDownload_Click but
-		/// holds no body; written in the style of UploadClick). For each master table that a progress
-		/// label names, the server's rows replace the client's copy, in one client transaction per
-		/// table. The label MainData stands for MainStatus and BranchProperty for DefaultProperty, the
-		/// tables that hold those data in the store schema.
+		/// The download job, called from tmDownload_Tick and btDownload_Click. For each master table
+		/// that a progress label names, the server's rows replace the client's copy, in one client
+		/// transaction per table. The label MainData stands for MainStatus and BranchProperty for
+		/// DefaultProperty, the tables that hold those data in the store schema.
 		/// </summary>
 		private void DownloadClick()
 		{
