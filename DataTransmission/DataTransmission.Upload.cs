@@ -583,12 +583,12 @@ namespace DataTransmission
 			// Work With Table Sell
 			if(bIsError == true)
 			{
-				DataRow[] bgMySellD = null;
-				DataRow[] bgMyPMT = null;
-				DataRow[] bgMyCPoint = null;
-				DataRow[] bgMyCoupon = null;
-				DataRow[] bgMySellTemp = null;
-				DataRow[] bgMyCurrency = null;
+				DataRow[] aSellDRows = null;
+				DataRow[] aPMTRows = null;
+				DataRow[] aCPointRows = null;
+				DataRow[] aCouponRows = null;
+				DataRow[] aSellTempRows = null;
+				DataRow[] aCurrencyRows = null;
 
 				int iSellRow, iDrawerRow, iCurrencyRow, iCCardRow, iStockRow, iStockExpireRow, iExpireRow, iItemRow;
 
@@ -831,11 +831,11 @@ namespace DataTransmission
 
 					// The filters are built from numbers only, so no quoting is needed. SellPMT
 					// and SellCPoint rows are taken in descending priority.
-					bgMySellD = dtSellD.Tables["SellD"].Select("BranchNumber = " + lBranchNumber.ToString() + " AND SellNumber = " + lSellNumber.ToString(), "Item ASC");
-					bgMySellTemp = dtSellTemp.Tables["SellTemp"].Select("BranchNumber = " + lBranchNumber.ToString() + " AND SellNumber = " + lSellNumber.ToString(), "PN ASC");
-					bgMyPMT = dtSellPMT.Tables["SellPMT"].Select("BranchNumber = " + lBranchNumber.ToString() + " AND SellNumber = " + lSellNumber.ToString(), "Priority DESC");
-					bgMyCPoint = dtSellCPoint.Tables["SellCPoint"].Select("BranchNumber = " + lBranchNumber.ToString() + " AND SellNumber = " + lSellNumber.ToString(), "Priority DESC");
-					bgMyCoupon = dtSellCoupon.Tables["SellCoupon"].Select("BranchNumber = " + lBranchNumber.ToString() + " AND SellNumber = " + lSellNumber.ToString(), "CouponID ASC");
+					aSellDRows = dtSellD.Tables["SellD"].Select("BranchNumber = " + lBranchNumber.ToString() + " AND SellNumber = " + lSellNumber.ToString(), "Item ASC");
+					aSellTempRows = dtSellTemp.Tables["SellTemp"].Select("BranchNumber = " + lBranchNumber.ToString() + " AND SellNumber = " + lSellNumber.ToString(), "PN ASC");
+					aPMTRows = dtSellPMT.Tables["SellPMT"].Select("BranchNumber = " + lBranchNumber.ToString() + " AND SellNumber = " + lSellNumber.ToString(), "Priority DESC");
+					aCPointRows = dtSellCPoint.Tables["SellCPoint"].Select("BranchNumber = " + lBranchNumber.ToString() + " AND SellNumber = " + lSellNumber.ToString(), "Priority DESC");
+					aCouponRows = dtSellCoupon.Tables["SellCoupon"].Select("BranchNumber = " + lBranchNumber.ToString() + " AND SellNumber = " + lSellNumber.ToString(), "CouponID ASC");
 
 					// Begin Trans Server
 					if(bIsError == true)
@@ -1277,13 +1277,13 @@ namespace DataTransmission
 
 															if(bIsError == true)
 															{
-																bgMyCurrency = dtDrawerCurrency.Tables["DrawerCurrency"].Select("DrawerNumber = " + lDrawerRowCount.ToString());
-																for(iCurrencyRow=0;iCurrencyRow<bgMyCurrency.Length && bIsError == true;iCurrencyRow++)
+																aCurrencyRows = dtDrawerCurrency.Tables["DrawerCurrency"].Select("DrawerNumber = " + lDrawerRowCount.ToString());
+																for(iCurrencyRow=0;iCurrencyRow<aCurrencyRows.Length && bIsError == true;iCurrencyRow++)
 																{
-																	lCurrencyID = Convert.ToInt32(bgMyCurrency[iCurrencyRow]["CurrencyID"]);
-																	dExchangeRate = Convert.ToDecimal(bgMyCurrency[iCurrencyRow]["ExchangeRate"]);
-																	dForeignMoney = Convert.ToDecimal(bgMyCurrency[iCurrencyRow]["ForeignMoney"]);
-																	dSystemMoney = Convert.ToDecimal(bgMyCurrency[iCurrencyRow]["SystemMoney"]);	
+																	lCurrencyID = Convert.ToInt32(aCurrencyRows[iCurrencyRow]["CurrencyID"]);
+																	dExchangeRate = Convert.ToDecimal(aCurrencyRows[iCurrencyRow]["ExchangeRate"]);
+																	dForeignMoney = Convert.ToDecimal(aCurrencyRows[iCurrencyRow]["ForeignMoney"]);
+																	dSystemMoney = Convert.ToDecimal(aCurrencyRows[iCurrencyRow]["SystemMoney"]);	
 															
 																	// Insert Into DrawerCurrency
 																	try
@@ -1688,12 +1688,12 @@ namespace DataTransmission
 							if(lIsEdit == 0)
 							{
 							
-								for(iStockRow=0;iStockRow<bgMySellTemp.Length && bIsError == true;iStockRow++)
+								for(iStockRow=0;iStockRow<aSellTempRows.Length && bIsError == true;iStockRow++)
 								{
-									lPN = Convert.ToInt32(bgMySellTemp[iStockRow]["PN"]);
-									dNumber = Convert.ToDecimal(bgMySellTemp[iStockRow]["Number"]);
-									dSellPrice = Convert.ToDecimal(bgMySellTemp[iStockRow]["SellPrice"]);
-									dSellPercentVat = Convert.ToDecimal(bgMySellTemp[iStockRow]["SellPercentVat"]);
+									lPN = Convert.ToInt32(aSellTempRows[iStockRow]["PN"]);
+									dNumber = Convert.ToDecimal(aSellTempRows[iStockRow]["Number"]);
+									dSellPrice = Convert.ToDecimal(aSellTempRows[iStockRow]["SellPrice"]);
+									dSellPercentVat = Convert.ToDecimal(aSellTempRows[iStockRow]["SellPercentVat"]);
 
 									// Check Product Expire Date
 									if(bIsClientSNUse == true)
@@ -1996,28 +1996,28 @@ namespace DataTransmission
 						if(bIsError == true)
 						{
 							iItemRow = 0;
-							while(iItemRow < bgMySellD.Length && bIsError == true)
+							while(iItemRow < aSellDRows.Length && bIsError == true)
 							{
 								try
 								{
-									sType = Convert.ToInt32(bgMySellD[iItemRow]["Type"]);
+									sType = Convert.ToInt32(aSellDRows[iItemRow]["Type"]);
 
-									dNumber = Convert.ToDecimal(bgMySellD[iItemRow]["Number"]);
-									dSellPrice = Convert.ToDecimal(bgMySellD[iItemRow]["Price"]);
+									dNumber = Convert.ToDecimal(aSellDRows[iItemRow]["Number"]);
+									dSellPrice = Convert.ToDecimal(aSellDRows[iItemRow]["Price"]);
 									// A DataRow never returns null for a column; a DB null comes
 									// back as DBNull, and Convert.ToString turns it into an empty
 									// string, which is then written as NULL.
-									if(bgMySellD[iItemRow]["LineText"] != null)
+									if(aSellDRows[iItemRow]["LineText"] != null)
 									{
-										sLineText = Convert.ToString(bgMySellD[iItemRow]["LineText"]).TrimEnd();
+										sLineText = Convert.ToString(aSellDRows[iItemRow]["LineText"]).TrimEnd();
 									}
 									else
 									{
 										sLineText = "";
 									}
-									if(bgMySellD[iItemRow]["Comment"] != null)
+									if(aSellDRows[iItemRow]["Comment"] != null)
 									{
-										sSellDComment = Convert.ToString(bgMySellD[iItemRow]["Comment"]).TrimEnd();
+										sSellDComment = Convert.ToString(aSellDRows[iItemRow]["Comment"]).TrimEnd();
 									}
 									else
 									{
@@ -2028,8 +2028,8 @@ namespace DataTransmission
 										lBranchNumber.ToString() + "," + 
 										lNewSellNumber.ToString() + "," + 
 										sType.ToString() + "," + 
-										Convert.ToInt32(bgMySellD[iItemRow]["Item"]).ToString() + "," + 
-										Convert.ToInt32(bgMySellD[iItemRow]["SItem"]).ToString() + ",";
+										Convert.ToInt32(aSellDRows[iItemRow]["Item"]).ToString() + "," + 
+										Convert.ToInt32(aSellDRows[iItemRow]["SItem"]).ToString() + ",";
 
 									if(sLineText != "")
 									{
@@ -2041,26 +2041,26 @@ namespace DataTransmission
 									}
 
 									SqlCmdServer.CommandText = SqlCmdServer.CommandText +
-										Convert.ToInt32(bgMySellD[iItemRow]["PN"]).ToString() + "," +
+										Convert.ToInt32(aSellDRows[iItemRow]["PN"]).ToString() + "," +
 										dNumber.ToString() + ",N'" +
-										Convert.ToString(bgMySellD[iItemRow]["LUnit"]).TrimEnd().Replace("'", "''") + "'," +
-										Convert.ToDecimal(bgMySellD[iItemRow]["NumSPerLUnit"]).ToString() + "," +
-										Convert.ToDecimal(bgMySellD[iItemRow]["PriceBD"]).ToString() + "," +
-										Convert.ToDecimal(bgMySellD[iItemRow]["DiscountCash"]).ToString() + ",N'" +
-										Convert.ToString(bgMySellD[iItemRow]["DiscountPString"]).TrimEnd().Replace("'", "''") + "'," +
-										Convert.ToDecimal(bgMySellD[iItemRow]["DiscountP"]).ToString() + "," +
+										Convert.ToString(aSellDRows[iItemRow]["LUnit"]).TrimEnd().Replace("'", "''") + "'," +
+										Convert.ToDecimal(aSellDRows[iItemRow]["NumSPerLUnit"]).ToString() + "," +
+										Convert.ToDecimal(aSellDRows[iItemRow]["PriceBD"]).ToString() + "," +
+										Convert.ToDecimal(aSellDRows[iItemRow]["DiscountCash"]).ToString() + ",N'" +
+										Convert.ToString(aSellDRows[iItemRow]["DiscountPString"]).TrimEnd().Replace("'", "''") + "'," +
+										Convert.ToDecimal(aSellDRows[iItemRow]["DiscountP"]).ToString() + "," +
 										dSellPrice.ToString() + "," +
-										Convert.ToDecimal(bgMySellD[iItemRow]["SumPrice"]).ToString() + "," +
-										Convert.ToInt32(bgMySellD[iItemRow]["VatStatus"]).ToString() + ",";
+										Convert.ToDecimal(aSellDRows[iItemRow]["SumPrice"]).ToString() + "," +
+										Convert.ToInt32(aSellDRows[iItemRow]["VatStatus"]).ToString() + ",";
 
 
-									if(bgMySellD[iItemRow].IsNull("FixValue"))
+									if(aSellDRows[iItemRow].IsNull("FixValue"))
 									{
 										SqlCmdServer.CommandText = SqlCmdServer.CommandText + "NULL,";
 									}
 									else
 									{
-										SqlCmdServer.CommandText = SqlCmdServer.CommandText + Convert.ToInt32(bgMySellD[iItemRow]["FixValue"]).ToString() + ",";
+										SqlCmdServer.CommandText = SqlCmdServer.CommandText + Convert.ToInt32(aSellDRows[iItemRow]["FixValue"]).ToString() + ",";
 									}
 								
 									if(sSellDComment != "")
@@ -2107,19 +2107,19 @@ namespace DataTransmission
 						if(bIsError == true)
 						{
 							iItemRow = 0;
-							while(iItemRow < bgMyPMT.Length && bIsError == true)
+							while(iItemRow < aPMTRows.Length && bIsError == true)
 							{
 								try
 								{
 									SqlCmdServer.CommandText = "INSERT INTO SellPMT(BranchNumber,SellNumber,PMTID,Priority,PMTCount,InputPrice,Discount,PMTPrice) VALUES(" +
 										lBranchNumber.ToString() + "," + 
 										lNewSellNumber.ToString() + "," + 
-										Convert.ToInt32(bgMyPMT[iItemRow]["PMTID"]).ToString() + "," + 
-										Convert.ToInt32(bgMyPMT[iItemRow]["Priority"]).ToString() + "," + 
-										Convert.ToInt32(bgMyPMT[iItemRow]["PMTCount"]).ToString() + "," + 
-										Convert.ToDecimal(bgMyPMT[iItemRow]["InputPrice"]).ToString() + "," + 
-										Convert.ToDecimal(bgMyPMT[iItemRow]["Discount"]).ToString() + "," + 
-										Convert.ToDecimal(bgMyPMT[iItemRow]["PMTPrice"]).ToString() + ")";
+										Convert.ToInt32(aPMTRows[iItemRow]["PMTID"]).ToString() + "," + 
+										Convert.ToInt32(aPMTRows[iItemRow]["Priority"]).ToString() + "," + 
+										Convert.ToInt32(aPMTRows[iItemRow]["PMTCount"]).ToString() + "," + 
+										Convert.ToDecimal(aPMTRows[iItemRow]["InputPrice"]).ToString() + "," + 
+										Convert.ToDecimal(aPMTRows[iItemRow]["Discount"]).ToString() + "," + 
+										Convert.ToDecimal(aPMTRows[iItemRow]["PMTPrice"]).ToString() + ")";
 									SqlCmdServer.ExecuteNonQuery();
 								}
 								catch(Exception Ex)
@@ -2135,18 +2135,18 @@ namespace DataTransmission
 						if(bIsError == true)
 						{
 							iItemRow = 0;
-							while(iItemRow < bgMyCPoint.Length && bIsError == true)
+							while(iItemRow < aCPointRows.Length && bIsError == true)
 							{
 								try
 								{
 									SqlCmdServer.CommandText = "INSERT INTO SellCPoint(BranchNumber,SellNumber,CPointID,Priority,CPointCount,InputPrice,PointReceive) VALUES(" +
 										lBranchNumber.ToString() + "," +  
 										lNewSellNumber.ToString() + "," +
-										Convert.ToInt32(bgMyCPoint[iItemRow]["CPointID"]).ToString() + "," + 
-										Convert.ToInt32(bgMyCPoint[iItemRow]["Priority"]).ToString() + "," + 
-										Convert.ToInt32(bgMyCPoint[iItemRow]["CPointCount"]).ToString() + "," + 
-										Convert.ToDecimal(bgMyCPoint[iItemRow]["InputPrice"]).ToString() + "," + 
-										Convert.ToDecimal(bgMyCPoint[iItemRow]["PointReceive"]).ToString() + ")";
+										Convert.ToInt32(aCPointRows[iItemRow]["CPointID"]).ToString() + "," + 
+										Convert.ToInt32(aCPointRows[iItemRow]["Priority"]).ToString() + "," + 
+										Convert.ToInt32(aCPointRows[iItemRow]["CPointCount"]).ToString() + "," + 
+										Convert.ToDecimal(aCPointRows[iItemRow]["InputPrice"]).ToString() + "," + 
+										Convert.ToDecimal(aCPointRows[iItemRow]["PointReceive"]).ToString() + ")";
 									SqlCmdServer.ExecuteNonQuery();
 							
 								}
@@ -2163,15 +2163,15 @@ namespace DataTransmission
 						if(bIsError == true)
 						{
 							iItemRow = 0;
-							while(iItemRow < bgMyCoupon.Length && bIsError == true)
+							while(iItemRow < aCouponRows.Length && bIsError == true)
 							{
 								try
 								{
 									SqlCmdServer.CommandText = "INSERT INTO SellCoupon(BranchNumber,SellNumber,CouponID,NumUse) VALUES(" +
 										lBranchNumber.ToString() + "," + 
 										lNewSellNumber.ToString() + "," + 
-										Convert.ToInt32(bgMyCoupon[iItemRow]["CouponID"]).ToString() + "," + 
-										Convert.ToInt32(bgMyCoupon[iItemRow]["NumUse"]).ToString() + ")";
+										Convert.ToInt32(aCouponRows[iItemRow]["CouponID"]).ToString() + "," + 
+										Convert.ToInt32(aCouponRows[iItemRow]["NumUse"]).ToString() + ")";
 									SqlCmdServer.ExecuteNonQuery();
 								}
 								catch(Exception Ex)
@@ -2317,13 +2317,13 @@ namespace DataTransmission
 
 										if(bIsError == true)
 										{
-											bgMyCurrency = dtDrawerCurrency.Tables["DrawerCurrency"].Select("DrawerNumber = " + lDrawerRowCount.ToString());
-											for(iCurrencyRow=0;iCurrencyRow<bgMyCurrency.Length && bIsError == true;iCurrencyRow++)
+											aCurrencyRows = dtDrawerCurrency.Tables["DrawerCurrency"].Select("DrawerNumber = " + lDrawerRowCount.ToString());
+											for(iCurrencyRow=0;iCurrencyRow<aCurrencyRows.Length && bIsError == true;iCurrencyRow++)
 											{
-												lCurrencyID = Convert.ToInt32(bgMyCurrency[iCurrencyRow]["CurrencyID"]);
-												dExchangeRate = Convert.ToDecimal(bgMyCurrency[iCurrencyRow]["ExchangeRate"]);
-												dForeignMoney = Convert.ToDecimal(bgMyCurrency[iCurrencyRow]["ForeignMoney"]);
-												dSystemMoney = Convert.ToDecimal(bgMyCurrency[iCurrencyRow]["SystemMoney"]);	
+												lCurrencyID = Convert.ToInt32(aCurrencyRows[iCurrencyRow]["CurrencyID"]);
+												dExchangeRate = Convert.ToDecimal(aCurrencyRows[iCurrencyRow]["ExchangeRate"]);
+												dForeignMoney = Convert.ToDecimal(aCurrencyRows[iCurrencyRow]["ForeignMoney"]);
+												dSystemMoney = Convert.ToDecimal(aCurrencyRows[iCurrencyRow]["SystemMoney"]);	
 																								
 												// Insert Into DrawerCurrency
 												try
