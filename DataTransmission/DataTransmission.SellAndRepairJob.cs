@@ -198,7 +198,7 @@ namespace DataTransmission
 
                 if (myReaderSell.Read())
                 {
-                    dStockNumber = Convert.ToDecimal(myReaderSell.GetDecimal(0).ToString());
+                    dStockNumber = myReaderSell.GetDecimal(0);
                     bFound = true;
                 }
                 myReaderSell.Close();
@@ -214,7 +214,7 @@ namespace DataTransmission
                 }
                 else
                 {
-                    // Example: 3 sold and 2 still in stock gives a zenvitra count of 5.
+                    // Example: 3 sold and 2 still in stock gives a total count of 5.
                     dSellNumber = dSellNumber + dStockNumber;
                     myCommandIn.CommandText = "UPDATE Stock SET Number=" + dSellNumber + " WHERE BranchNumber=" + BranchNumberIn + " AND BillType=" + lBillType + " AND BillNumber=" + lBillNumber + " AND PN=" + lPN;
                     myCommandIn.ExecuteNonQuery();
@@ -222,7 +222,7 @@ namespace DataTransmission
 
 
 
-                // dTotalNumber keeps the item's zenvitra count, which is the sold quantity on an
+                // dTotalNumber keeps the item's total count, which is the sold quantity on an
                 // insert or the sum on an update.
                 dTotalNumber = dSellNumber;
 
@@ -369,7 +369,7 @@ namespace DataTransmission
 
             long lRepairJobIDInClient = 0;
             long lRepairJobBranchNumber = 0;
-            long dJobStatusValue = 0;
+            long lJobStatusValue = 0;
             string sRepairJobBillNumber = "";
             long lCustumerNumberFromServer = 0;
             string sCustomerName = "";
@@ -405,7 +405,7 @@ namespace DataTransmission
 
             lRepairJobIDInClient = Convert.ToInt32(RepairJobRowIn["ID"]);
             lRepairJobBranchNumber = Convert.ToInt32(RepairJobRowIn["BranchNumber"]);
-            dJobStatusValue = Convert.ToInt32(RepairJobRowIn["JobStatus"]);
+            lJobStatusValue = Convert.ToInt32(RepairJobRowIn["JobStatus"]);
             sRepairJobBillNumber = Convert.ToString(RepairJobRowIn["BillNumber"]).TrimEnd();
             lCustumerNumberFromServer = Convert.ToInt32(RepairJobRowIn["CustomerNumber"]);
             sCustomerName = Convert.ToString(RepairJobRowIn["CustomerName"]).TrimEnd();
@@ -581,7 +581,7 @@ namespace DataTransmission
                 // The column list is built in a fixed order. Each conditional piece below must add
                 // exactly one value followed by a comma, keeping the values lined up with the
                 // columns.
-                myCommandServerIn.CommandText = "INSERT INTO RepairJob(ID,BranchNumber,JobStatus,BillNumber,CustomerNumber,CustomerName,CustomerTel,CustomerMobile,ProductDetail,GroupName,BrandName,Model,SN,Accessory,Symptom,FixDetail,OfficerNumber,DateStart,DateFinishEstimate,DateFinish,DateReturn,CostRepair,Comment,Status,CONumber,UONumber,CTime,UTime)" + " Values(" + lMaxRepairJobIDInServer + "," + lRepairJobBranchNumber + "," + dJobStatusValue + ",N'" + QuoteSqlText(sRepairJobBillNumber) + "'," + lCustumerNumberFromServer + ",N'" + QuoteSqlText(sCustomerName) + "',";
+                myCommandServerIn.CommandText = "INSERT INTO RepairJob(ID,BranchNumber,JobStatus,BillNumber,CustomerNumber,CustomerName,CustomerTel,CustomerMobile,ProductDetail,GroupName,BrandName,Model,SN,Accessory,Symptom,FixDetail,OfficerNumber,DateStart,DateFinishEstimate,DateFinish,DateReturn,CostRepair,Comment,Status,CONumber,UONumber,CTime,UTime)" + " Values(" + lMaxRepairJobIDInServer + "," + lRepairJobBranchNumber + "," + lJobStatusValue + ",N'" + QuoteSqlText(sRepairJobBillNumber) + "'," + lCustumerNumberFromServer + ",N'" + QuoteSqlText(sCustomerName) + "',";
 
                 // Empty text fields are sent as NULL rather than as empty strings.
                 if (sCustomerTel != "")
@@ -717,7 +717,7 @@ namespace DataTransmission
                 if (dtUTime > ntRepairJobUTimeInServer)
                 {
                     //!!! DateStart field cannot be updated.
-                    myCommandServerIn.CommandText = "UPDATE RepairJob SET JobStatus = " + dJobStatusValue + ",CustomerNumber = " + lCustumerNumberFromServer + ",CustomerName = N'" + QuoteSqlText(sCustomerName) + "',";
+                    myCommandServerIn.CommandText = "UPDATE RepairJob SET JobStatus = " + lJobStatusValue + ",CustomerNumber = " + lCustumerNumberFromServer + ",CustomerName = N'" + QuoteSqlText(sCustomerName) + "',";
 
                     if (sCustomerTel != "")
                     {
@@ -844,7 +844,7 @@ namespace DataTransmission
 
 
             //-- Remove RepairJobs from Client's DB if the RepairJobs were completed (JobStatus = 2) on Client or canceled (Status = 1) on Server.
-            if ((dJobStatusValue == 2 || lStatus == 1))
+            if ((lJobStatusValue == 2 || lStatus == 1))
             {
                 //Incase of RepairJobs were added into Client's DB
                 if (lRepairJobIDInServer == 0)
