@@ -6,7 +6,7 @@ namespace ZenviTra
 {
     public partial class fPatchProgram : Form
     {
-        // The steps that the chain in fPatchProgram.2.cs calls and fPatchProgram.3.cs lacks. Only
+        // The steps that the chain in fPatchProgram.PatchChain.cs calls and fPatchProgram.Steps5040To5100.cs lacks. Only
         // Patch2500 and Patch5223 are written out: the program reads their change from those
         // versions on. What the other steps changed nothing in the program shows, so each returns
         // false and the chain stops there with its own message ("ไม่สามารถ Patch Database เป็น
