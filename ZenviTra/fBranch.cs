@@ -88,18 +88,18 @@ namespace ZenviTra
                     SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
                     SqlCommand command = connection.CreateCommand();
                     SqlTransaction transaction = null;
-                    bool flag = true;
-                    long num = 0L;
-                    DataRow[] rowArray = null;
+                    bool bComplete = true;
+                    long lBranchNumber = 0L;
+                    DataRow[] foundRows = null;
                     string error = "";
                     base.Cursor = Cursors.WaitCursor;
-                    num = Convert.ToInt32(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["BranchNumber"].Value);
-                    if (flag && (num == 1L))
+                    lBranchNumber = Convert.ToInt32(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["BranchNumber"].Value);
+                    if (bComplete && (lBranchNumber == 1L))
                     {
-                        flag = false;
+                        bComplete = false;
                         error = "สาขา 1 เป็นสาขาที่โปรแกรมได้สร้างขึ้น\nไม่สามารถลบออกได้ !";
                     }
-                    if (flag)
+                    if (bComplete)
                     {
                         try
                         {
@@ -109,37 +109,37 @@ namespace ZenviTra
                         }
                         catch (Exception ex)
                         {
-                            flag = false;
+                            bComplete = false;
                             error = ex.Message;
                         }
                     }
-                    if (flag)
+                    if (bComplete)
                     {
                         try
                         {
-                            command.CommandText = "DELETE FROM BillNumberRun  WHERE BranchNumber = " + num;
+                            command.CommandText = "DELETE FROM BillNumberRun  WHERE BranchNumber = " + lBranchNumber;
                             command.ExecuteNonQuery();
-                            command.CommandText = "DELETE FROM Branch  WHERE BranchNumber = " + num;
+                            command.CommandText = "DELETE FROM Branch  WHERE BranchNumber = " + lBranchNumber;
                             command.ExecuteNonQuery();
                         }
-                        catch (Exception exception2)
+                        catch (Exception ex)
                         {
-                            flag = false;
-                            error = exception2.Message;
+                            bComplete = false;
+                            error = ex.Message;
                         }
                     }
-                    if (flag)
+                    if (bComplete)
                     {
                         transaction.Commit();
                         transaction = null;
-                        rowArray = this.BranchDataSet.Tables["Branch"].Select("BranchNumber = " + num);
-                        rowArray[0].Delete();
+                        foundRows = this.BranchDataSet.Tables["Branch"].Select("BranchNumber = " + lBranchNumber);
+                        foundRows[0].Delete();
                         this.BranchDataSet.Tables["Branch"].AcceptChanges();
                         this.lbNumberItems.Text = this.dtGBranch.RowCount + " รายการ";
                     }
                     connection.Close();
                     base.Cursor = Cursors.Default;
-                    if (flag)
+                    if (bComplete)
                     {
                         MessageBox.Show("โปรแกรมได้ทำการ ลบข้อมูลสาขาเสร็จเรียบร้อยแล้ว.", "Delete message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
@@ -172,7 +172,7 @@ namespace ZenviTra
                 myClass = this.myClass,
                 lLoginONumber = this.lLoginONumber,
                 m_lBranchNumber = Convert.ToInt32(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["BranchNumber"].Value),
-                m_strBranchName = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["BranchName"].Value).TrimEnd(new char[0])
+                m_strBranchName = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["BranchName"].Value).TrimEnd()
             };
             client.ShowDialog();
         }
@@ -196,22 +196,22 @@ namespace ZenviTra
         {
             SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
             SqlCommand command = connection.CreateCommand();
-            string str = "";
+            string strWhere = "";
             base.Cursor = Cursors.WaitCursor;
-            str = "";
+            strWhere = "";
             if (this.tbBranchName.Text != "")
             {
-                if (str != "")
+                if (strWhere != "")
                 {
-                    str = str + " AND ";
+                    strWhere = strWhere + " AND ";
                 }
-                str = str + "BranchName LIKE N'%' + @BranchName + N'%'";
+                strWhere = strWhere + "BranchName LIKE N'%' + @BranchName + N'%'";
                 command.Parameters.AddWithValue("@BranchName", this.tbBranchName.Text);
             }
             command.CommandText = @"SELECT Branch.BranchNumber,RTRIM(Branch.BranchCode) AS 'BranchCode',RTRIM(Branch.Name) AS 'Name',RTRIM(Branch.BranchName) AS 'BranchName',RTRIM(Branch.RDBranchName) AS 'RDBranchName',Branch.DiscountP,Branch.ChargePercent,Branch.NumClient,RTRIM(Branch.Tel) AS 'Tel',RTRIM(Branch.Fax) AS 'Fax',RTRIM(Branch.TaxCode) AS 'TaxCode',RTRIM(Branch.Address) AS 'Address',RTRIM(Branch.CountryOfOrigin) AS 'CountryOfOrigin',RTRIM(Branch.Website) AS 'Website',RTRIM(COff.Name) AS 'COName',Branch.Status,Branch.CTime,RTRIM(UOff.Name) AS 'UOName',Branch.UTime FROM Branch LEFT OUTER JOIN Officer COff ON Branch.CONumber = COff.OfficerNumber LEFT OUTER JOIN Officer UOff ON Branch.UONumber = UOff.OfficerNumber ";
-            if (str != "")
+            if (strWhere != "")
             {
-                command.CommandText = command.CommandText + " WHERE " + str;
+                command.CommandText = command.CommandText + " WHERE " + strWhere;
             }
             command.CommandText = command.CommandText + " ORDER BY Branch.BranchNumber ASC";
             connection.Open();
@@ -250,7 +250,7 @@ namespace ZenviTra
                     lLoginONumber = this.lLoginONumber,
                     myClass = this.myClass,
                     lbBranchNumber = { Text = Convert.ToInt32(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["BranchNumber"].Value).ToString() },
-                    lbBranchName = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["BranchName"].Value).TrimEnd(new char[0]) }
+                    lbBranchName = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["BranchName"].Value).TrimEnd() }
                 };
                 if (property.ShowDialog() == DialogResult.Yes)
                 {
@@ -394,19 +394,19 @@ namespace ZenviTra
                         lLoginONumber = this.lLoginONumber,
                         myClass = this.myClass,
                         lbBranchNumber = { Text = Convert.ToInt32(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["BranchNumber"].Value).ToString() },
-                        tbName = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["Name"].Value).TrimEnd(new char[0]) },
-                        tbBranchCode = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["BranchCode"].Value).TrimEnd(new char[0]) },
-                        tbBranchName = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["BranchName"].Value).TrimEnd(new char[0]) },
-                        tbRDBranchName = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["RDBranchName"].Value).TrimEnd(new char[0]) },
-                        tbAddress = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["Address"].Value).TrimEnd(new char[0]) },
-                        tbTel = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["Tel"].Value).TrimEnd(new char[0]) },
-                        tbFax = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["Fax"].Value).TrimEnd(new char[0]) },
-                        tbTaxCode = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["TaxCode"].Value).TrimEnd(new char[0]) },
-                        tbCountryOfOrigin = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["CountryOfOrigin"].Value).TrimEnd(new char[0]) },
+                        tbName = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["Name"].Value).TrimEnd() },
+                        tbBranchCode = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["BranchCode"].Value).TrimEnd() },
+                        tbBranchName = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["BranchName"].Value).TrimEnd() },
+                        tbRDBranchName = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["RDBranchName"].Value).TrimEnd() },
+                        tbAddress = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["Address"].Value).TrimEnd() },
+                        tbTel = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["Tel"].Value).TrimEnd() },
+                        tbFax = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["Fax"].Value).TrimEnd() },
+                        tbTaxCode = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["TaxCode"].Value).TrimEnd() },
+                        tbCountryOfOrigin = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["CountryOfOrigin"].Value).TrimEnd() },
                         tbDiscountP = { Text = Convert.ToDecimal(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["DiscountP"].Value).ToString("#0.00") },
                         tbChargePercent = { Text = Convert.ToDecimal(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["ChargePercent"].Value).ToString("#0.00") },
                         tbNumClient = { Text = Convert.ToInt32(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["NumClient"].Value).ToString() },
-                        tbWebsite = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["Website"].Value).TrimEnd(new char[0]) },
+                        tbWebsite = { Text = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["Website"].Value).TrimEnd() },
                         m_bCanEditMoreThan10NumClient = this.m_bCanAddEditDeleteBranch,
                         m_bCanEditWebsite = this.m_bCanAddEditDeleteBranch,
                         iMode = 1
@@ -428,7 +428,7 @@ namespace ZenviTra
         {
             SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
             SqlCommand command = connection.CreateCommand();
-            bool flag = true;
+            bool bComplete = true;
             string error = "";
             base.Cursor = Cursors.WaitCursor;
             connection.Open();
@@ -478,7 +478,7 @@ namespace ZenviTra
                 this.btDelete.Enabled = false;
                 this.btDelete.Visible = false;
             }
-            if (flag)
+            if (bComplete)
             {
                 command.CommandText = "SELECT TOP 1 Branch.BranchNumber,RTRIM(Branch.BranchCode) AS 'BranchCode',RTRIM(Branch.Name) AS 'Name',RTRIM(Branch.BranchName) AS 'BranchName',RTRIM(Branch.RDBranchName) AS 'RDBranchName',Branch.DiscountP,Branch.ChargePercent,Branch.NumClient,RTRIM(Branch.Tel) AS 'Tel',RTRIM(Branch.Fax) AS 'Fax',RTRIM(Branch.TaxCode) AS 'TaxCode',RTRIM(Branch.Address) AS 'Address',RTRIM(Branch.CountryOfOrigin) AS 'CountryOfOrigin',RTRIM(Branch.Website) AS 'Website',Branch.Status,RTRIM(COff.Name) AS 'COName',Branch.CTime,RTRIM(UOff.Name) AS 'UOName',Branch.UTime FROM Branch LEFT OUTER JOIN Officer COff ON Branch.CONumber = COff.OfficerNumber LEFT OUTER JOIN Officer UOff ON Branch.UONumber = UOff.OfficerNumber ";
                 try
@@ -502,7 +502,7 @@ namespace ZenviTra
                 }
                 catch (Exception exception)
                 {
-                    flag = false;
+                    bComplete = false;
                     error = exception.Message;
                 }
             }
@@ -857,14 +857,14 @@ namespace ZenviTra
         {
             if (this.dtGBranch.SelectedItems.Count > 0)
             {
-                long num = 0L;
-                string str = "";
-                long num2 = 0L;
+                long lBranchNumber = 0L;
+                string strBranchName = "";
+                long lNumClient = 0L;
                 for (int i = 0; i < this.dtGBranch.SelectedItems.Count; i++)
                 {
-                    num = Convert.ToInt32(this.dtGBranch.GetRow(this.dtGBranch.SelectedItems[i].Position).Cells["BranchNumber"].Value);
-                    str = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.SelectedItems[i].Position).Cells["BranchName"].Value).TrimEnd(new char[0]);
-                    num2 = Convert.ToInt32(this.dtGBranch.GetRow(this.dtGBranch.SelectedItems[i].Position).Cells["NumClient"].Value);
+                    lBranchNumber = Convert.ToInt32(this.dtGBranch.GetRow(this.dtGBranch.SelectedItems[i].Position).Cells["BranchNumber"].Value);
+                    strBranchName = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.SelectedItems[i].Position).Cells["BranchName"].Value).TrimEnd();
+                    lNumClient = Convert.ToInt32(this.dtGBranch.GetRow(this.dtGBranch.SelectedItems[i].Position).Cells["NumClient"].Value);
                     DataRow row = null;
                     row = this.fPLogIn.ConnectionDataSet.Tables["Connection"].NewRow();
                     row["Item"] = this.fPLogIn.dtGConnection.RowCount + 1;
@@ -872,9 +872,9 @@ namespace ZenviTra
                     row["DatabaseName"] = this.myClass.m_strDatabaseName;
                     row["DataSourceOffLine"] = this.myClass.m_strDataSourceOfflineOriginal;
                     row["DatabaseNameOffLine"] = this.myClass.m_strDatabaseNameOffline;
-                    row["BranchNumber"] = num.ToString();
+                    row["BranchNumber"] = lBranchNumber.ToString();
                     row["ClientNumber"] = "1";
-                    row["Comment"] = str;
+                    row["Comment"] = strBranchName;
                     this.fPLogIn.ConnectionDataSet.Tables["Connection"].Rows.Add(row);
                     this.fPLogIn.dtGConnection.AutoSizeColumns();
                     this.fPLogIn.lbNumberItems.Text = this.fPLogIn.dtGConnection.RowCount + " รายการ";
@@ -893,7 +893,7 @@ namespace ZenviTra
             if (this.dtGBranch.SelectedItems.Count == 1)
             {
                 this.m_lSelectBranchNumber = Convert.ToInt32(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["BranchNumber"].Value);
-                this.m_strSelectBranchName = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["Name"].Value).TrimEnd(new char[0]);
+                this.m_strSelectBranchName = Convert.ToString(this.dtGBranch.GetRow(this.dtGBranch.Row).Cells["Name"].Value).TrimEnd();
                 base.DialogResult = DialogResult.OK;
                 base.Close();
             }
