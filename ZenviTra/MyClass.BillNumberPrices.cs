@@ -789,7 +789,7 @@ namespace ZenviTra
         /// </summary>
         public void LoadUnitToComboBox(System.Windows.Forms.ComboBox cbIn)
         {
-            int i1 = 0;
+            int iItemIndex = 0;
             bool _Have = false;
             System.Data.SqlClient.SqlConnection myConnection1 = new System.Data.SqlClient.SqlConnection(ConnectionString);
             System.Data.SqlClient.SqlCommand myCommand1 = myConnection1.CreateCommand();
@@ -805,8 +805,8 @@ namespace ZenviTra
                 _Have = true;
                 if (!myReader.IsDBNull(0))
                 {
-                    cbIn.Items.Insert(i1, myReader.GetString(0).TrimEnd());
-                    i1++;
+                    cbIn.Items.Insert(iItemIndex, myReader.GetString(0).TrimEnd());
+                    iItemIndex++;
                 }
             }
             myReader.Close();
@@ -826,7 +826,7 @@ namespace ZenviTra
         /// </summary>
         public void LoadProductUnitToComboBox(System.Windows.Forms.ComboBox cbIn, int PNIn)
         {
-            int i1 = 0;
+            int iItemIndex = 0;
             System.Data.SqlClient.SqlConnection myConnection1 = new System.Data.SqlClient.SqlConnection(ConnectionString);
             System.Data.SqlClient.SqlCommand myCommand1 = myConnection1.CreateCommand();
 
@@ -837,8 +837,8 @@ namespace ZenviTra
             System.Data.SqlClient.SqlDataReader myReader = myCommand1.ExecuteReader();
             while (myReader.Read())
             {
-                cbIn.Items.Insert(i1, myReader.GetString(0).TrimEnd());
-                i1++;
+                cbIn.Items.Insert(iItemIndex, myReader.GetString(0).TrimEnd());
+                iItemIndex++;
             }
             myReader.Close();
 
@@ -850,8 +850,8 @@ namespace ZenviTra
                 // FindString matches items that start with the text, ignoring case. A unit whose
                 // name is the start of an existing item counts as already present and is not
                 // added.
-                int i2 = cbIn.FindString(_UnitName);
-                if (i2 == -1)
+                int iFoundIndex = cbIn.FindString(_UnitName);
+                if (iFoundIndex == -1)
                 {
                     cbIn.Items.Insert(0, myReader.GetString(0).TrimEnd());
                 }
@@ -873,7 +873,7 @@ namespace ZenviTra
             myCommand1.Parameters.AddWithValue("@UnitName", UnitNameIn ?? "");
             try
             {
-                int _Result = myCommand1.ExecuteNonQuery();
+                myCommand1.ExecuteNonQuery();
             }
             catch (Exception)
             {

@@ -30,7 +30,7 @@ namespace ZenviTra
                     ordinal = reader.GetOrdinal("PN");
                     productNumber = reader.GetInt32(ordinal);
                     ordinal = reader.GetOrdinal("Name");
-                    productName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    productName = reader.GetString(ordinal).TrimEnd();
                     isUnique = false;
                     ErrorMessage = "Barcode = " + BarcodeIn + "\nDuplicate with Product ID = " + productNumber.ToString() + "\nProduct Name = " + productName;
                 }
@@ -45,7 +45,7 @@ namespace ZenviTra
                     ordinal = reader.GetOrdinal("PN");
                     productNumber = reader.GetInt32(ordinal);
                     ordinal = reader.GetOrdinal("Name");
-                    productName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    productName = reader.GetString(ordinal).TrimEnd();
                     isUnique = false;
                     ErrorMessage = "Barcode = " + BarcodeIn + "\nDuplicate with Join Barcode of Product ID = " + productNumber.ToString() + "\nProduct Name = " + productName;
                 }
@@ -60,9 +60,9 @@ namespace ZenviTra
                     ordinal = reader.GetOrdinal("PN");
                     productNumber = reader.GetInt32(ordinal);
                     ordinal = reader.GetOrdinal("Name");
-                    productName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    productName = reader.GetString(ordinal).TrimEnd();
                     ordinal = reader.GetOrdinal("LUnit");
-                    largeUnit = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    largeUnit = reader.GetString(ordinal).TrimEnd();
                     isUnique = false;
                     ErrorMessage = "Barcode = " + BarcodeIn + "\nDuplicate with Large Unit = " + largeUnit + "\nOf Product ID = " + productNumber.ToString() + "\nProduct Name = " + productName;
                 }
@@ -77,7 +77,7 @@ namespace ZenviTra
                     ordinal = reader.GetOrdinal("PSN");
                     productSetNumber = reader.GetInt32(ordinal);
                     ordinal = reader.GetOrdinal("ProductSetName");
-                    productSetName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    productSetName = reader.GetString(ordinal).TrimEnd();
                     isUnique = false;
                     ErrorMessage = "Barcode = " + BarcodeIn + "\nDuplicate with Product Set ID = " + productSetNumber.ToString() + "\nProduct Set Name = " + productSetName;
                 }
@@ -109,7 +109,7 @@ namespace ZenviTra
                     ordinal = reader.GetOrdinal("PN");
                     productNumber = reader.GetInt32(ordinal);
                     ordinal = reader.GetOrdinal("Name");
-                    productName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    productName = reader.GetString(ordinal).TrimEnd();
                     isUnique = false;
                     ErrorMessage = "ProductCode = " + ProductCodeIn + "\nDuplicate with Product ID = " + productNumber.ToString() + "\nProduct Name = " + productName;
                 }
@@ -160,7 +160,7 @@ namespace ZenviTra
                 reader = command.ExecuteReader();
                 while (reader.Read())
                 {
-                    unitName = reader.GetString(0).TrimEnd(new char[0]);
+                    unitName = reader.GetString(0).TrimEnd();
                 }
                 reader.Close();
                 connection.Close();
@@ -181,7 +181,7 @@ namespace ZenviTra
                 reader = command.ExecuteReader();
                 while (reader.Read())
                 {
-                    productName = reader.GetString(0).TrimEnd(new char[0]);
+                    productName = reader.GetString(0).TrimEnd();
                 }
                 reader.Close();
                 connection.Close();
@@ -290,7 +290,7 @@ namespace ZenviTra
                         ordinal = reader.GetOrdinal("DiscountCash");
                         DiscountCash = reader.GetDecimal(ordinal);
                         ordinal = reader.GetOrdinal("DiscountPString");
-                        DiscountPString = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        DiscountPString = reader.GetString(ordinal).TrimEnd();
                         ordinal = reader.GetOrdinal("DiscountP");
                         DiscountP = reader.GetDecimal(ordinal);
                         ordinal = reader.GetOrdinal("Price");
@@ -773,7 +773,7 @@ namespace ZenviTra
             {
                 Graphics graphics = null;
                 Font font = null;
-                string text = "";
+                string line2Text = "";
                 decimal lineTotal = 0M;
                 try
                 {
@@ -783,25 +783,25 @@ namespace ZenviTra
                     this.m_fCustomerDisplayForm.lbLine1.Text = Line1;
                     if (Line2 != "")
                     {
-                        text = Line2;
+                        line2Text = Line2;
                     }
                     else if (Number > 0M)
                     {
                         if (this.IsInteger(Number))
                         {
-                            text = Number.ToString("#0");
+                            line2Text = Number.ToString("#0");
                         }
                         else
                         {
-                            text = Number.ToString(this.GetDecimalPlacesFormatStringWithComma());
+                            line2Text = Number.ToString(this.GetDecimalPlacesFormatStringWithComma());
                         }
-                        text = text + " x " + PricePerUnit.ToString("#,##0.00");
+                        line2Text = line2Text + " x " + PricePerUnit.ToString("#,##0.00");
                         lineTotal = Number * PricePerUnit;
-                        text = text + " = " + lineTotal.ToString("#,##0.00");
+                        line2Text = line2Text + " = " + lineTotal.ToString("#,##0.00");
                     }
-                    font = this.GetFitFontSize(graphics, this.m_fCustomerDisplayForm.lbLine2.Width * 0.9f, this.m_fCustomerDisplayForm.lbLine2.Height, text, this.m_fCustomerDisplayForm.lbLine2.Font, this.m_fCustomerDisplayForm.m_fMaxFontSizeLine);
+                    font = this.GetFitFontSize(graphics, this.m_fCustomerDisplayForm.lbLine2.Width * 0.9f, this.m_fCustomerDisplayForm.lbLine2.Height, line2Text, this.m_fCustomerDisplayForm.lbLine2.Font, this.m_fCustomerDisplayForm.m_fMaxFontSizeLine);
                     this.m_fCustomerDisplayForm.lbLine2.Font = font;
-                    this.m_fCustomerDisplayForm.lbLine2.Text = text;
+                    this.m_fCustomerDisplayForm.lbLine2.Text = line2Text;
                     font = this.GetFitFontSize(graphics, this.m_fCustomerDisplayForm.lbTotalPrice.Width * 0.9f, this.m_fCustomerDisplayForm.lbTotalPrice.Height, TotalPrice.ToString("#,##0.00"), this.m_fCustomerDisplayForm.lbTotalPrice.Font, this.m_fCustomerDisplayForm.m_fMaxFontSizeTotalPrice);
                     this.m_fCustomerDisplayForm.lbTotalPrice.Font = font;
                     this.m_fCustomerDisplayForm.lbTotalPrice.Text = TotalPrice.ToString("#,##0.00");
