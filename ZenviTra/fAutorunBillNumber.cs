@@ -130,7 +130,7 @@ namespace ZenviTra
 					this.HideGridColumn();
 					this.ChangeColumnCaption();
 					this.dtG01.AutoSizeColumns();
-					this.lbNumberItems.Text = ((int) this.BillNumberRunDataSet.Tables["BillNumberRun"].Rows.Count).ToString() + " รายการ";
+					this.lbNumberItems.Text = this.BillNumberRunDataSet.Tables["BillNumberRun"].Rows.Count.ToString() + " รายการ";
 				}
 				catch (Exception ex01)
 				{
@@ -158,7 +158,7 @@ namespace ZenviTra
 						this.HideGridColumnCompany();
 						this.ChangeColumnCaptionCompany();
 						this.dtGCompany.AutoSizeColumns();
-						this.lbNumberItemsCompany.Text = ((int) this.BillNumberRunCompanyDataSet.Tables["BillNumberRunCompany"].Rows.Count).ToString() + " รายการ";
+						this.lbNumberItemsCompany.Text = this.BillNumberRunCompanyDataSet.Tables["BillNumberRunCompany"].Rows.Count.ToString() + " รายการ";
 					}
 					catch (Exception ex01)
 					{
@@ -445,7 +445,7 @@ namespace ZenviTra
 				this.HideGridColumn();
 				this.ChangeColumnCaption();
 				this.dtG01.AutoSizeColumns();
-				this.lbNumberItems.Text = ((int) this.BillNumberRunDataSet.Tables["BillNumberRun"].Rows.Count).ToString() + " รายการ";
+				this.lbNumberItems.Text = this.BillNumberRunDataSet.Tables["BillNumberRun"].Rows.Count.ToString() + " รายการ";
 			}
 			catch (Exception ex01)
 			{
@@ -874,7 +874,7 @@ namespace ZenviTra
 				this.HideGridColumnCompany();
 				this.ChangeColumnCaptionCompany();
 				this.dtGCompany.AutoSizeColumns();
-				this.lbNumberItemsCompany.Text = ((int) this.BillNumberRunCompanyDataSet.Tables["BillNumberRunCompany"].Rows.Count).ToString() + " รายการ";
+				this.lbNumberItemsCompany.Text = this.BillNumberRunCompanyDataSet.Tables["BillNumberRunCompany"].Rows.Count.ToString() + " รายการ";
 			}
 			catch (Exception ex01)
 			{

@@ -871,7 +871,7 @@ namespace ZenviTra
                         // Only the first clashing branch's name is shown in the message.
                         if (DtR.Read())
                         {
-                            strBranchName = ((string)DtR.GetString(0)).TrimEnd();
+                            strBranchName = DtR.GetString(0).TrimEnd();
                         }
 
                         bSuccess = false;
@@ -897,7 +897,7 @@ namespace ZenviTra
                         strBranchName = "";
                         if (DtR.Read())
                         {
-                            strBranchName = ((string)DtR.GetString(0)).TrimEnd();
+                            strBranchName = DtR.GetString(0).TrimEnd();
                         }
 
                         bSuccess = false;
@@ -1222,7 +1222,7 @@ namespace ZenviTra
                         strBranchName = "";
                         if (DtR.Read())
                         {
-                            strBranchName = ((string)DtR.GetString(0)).TrimEnd();
+                            strBranchName = DtR.GetString(0).TrimEnd();
                         }
 
                         bSuccess = false;
@@ -1246,7 +1246,7 @@ namespace ZenviTra
                         strBranchName = "";
                         if (DtR.Read())
                         {
-                            strBranchName = ((string)DtR.GetString(0)).TrimEnd();
+                            strBranchName = DtR.GetString(0).TrimEnd();
                         }
 
                         bSuccess = false;
