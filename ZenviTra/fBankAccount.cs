@@ -345,7 +345,7 @@ namespace ZenviTra
             {
                 e.Handled = true;
             }
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 tbAccountName.Focus();
             }
@@ -360,21 +360,21 @@ namespace ZenviTra
             {
                 e.Handled = true;
             }
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbBFI.Focus();
             }
         }
         private void cbBFI_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbAccountType.Focus();
             }
         }
         private void cbStatus_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 tbAccountNumber.Focus();
             }
@@ -711,7 +711,7 @@ namespace ZenviTra
 
         private void cbAccountType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbStatus.Focus();
             }

@@ -234,7 +234,7 @@ namespace ZenviTra
 		/// </summary>
 		private void cbStatus_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if(e.KeyChar == (char)13)
+			if(e.KeyChar == (char)Keys.Enter)
 			{
 				tbName.Focus();
 				tbName.SelectAll();

@@ -253,7 +253,7 @@ namespace ZenviTra
                 e.Handled = true;
             }
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Return)
             {
                 cbStatus.Focus();
             }
@@ -261,7 +261,7 @@ namespace ZenviTra
 
         private void cbStatus_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Return)
             {
                 tbName.Focus();
             }

@@ -272,7 +272,7 @@ namespace ZenviTra
 
 			// Enter still moves focus after a rejected character, so Enter cycles between the name
 			// box and the status box.
-			if(e.KeyChar == (char)13) 
+			if(e.KeyChar == (char)Keys.Enter) 
 			{
 				this.cbStatus.Focus() ;
 			}
@@ -282,7 +282,7 @@ namespace ZenviTra
 		#region  cbStatus_KeyPress 
 		private void cbStatus_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if(e.KeyChar == (char)13) 
+			if(e.KeyChar == (char)Keys.Enter) 
 			{
 				this.tbName.Focus() ;
 			}	
