@@ -343,7 +343,7 @@ namespace ZenviTra
 		/// </summary>
 		private void GetAllBranch()
 		{
-			var drSp01 = default(SqlDataReader);
+			SqlDataReader drSp01 = null;
 			int i = 0;
 			SqlConnection cnSp01 = new SqlConnection(this.myClass.ConnectionString);
 			SqlCommand cmSp01 = cnSp01.CreateCommand();
