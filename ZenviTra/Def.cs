@@ -24,11 +24,11 @@ namespace ZenviTra
         /// <summary>fProduct.iMode: 9 picks products into a sale bill (fProduct.OKClick, fProductPocket).</summary>
         public enum fProductStatus { ProSellX = 9 }
 
-        /// <summary>fStock.iMode: 1 picks stock rows into SellD (fStock.4.cs).</summary>
+        /// <summary>fStock.iMode: 1 picks stock rows into SellD (fStock.MoreDetail.cs).</summary>
         public enum fStockStatus { Sell = 1 }
 
         /// <summary>
-        /// fSell.iMode. Modes 0-7 are the ones the form's titles name (fSell.3.cs); no caller in
+        /// fSell.iMode. Modes 0-7 are the ones the form's titles name (fSell.DefaultFormLang.cs); no caller in
         /// this tree opens fSell to restore a bill or to process an offline e-commerce order, so
         /// these two take the next free values.
         /// </summary>
