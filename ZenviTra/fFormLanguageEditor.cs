@@ -133,54 +133,54 @@ namespace ZenviTra
         /// </summary>
         private void InitCategoryDataSet()
         {
-            DataTable dtTemp01 = new DataTable("FontName");
-            CategoryDataSet.Tables.Add(dtTemp01);
+            DataTable dtFontName = new DataTable("FontName");
+            CategoryDataSet.Tables.Add(dtFontName);
             DataColumn dtCol;
             dtCol = new DataColumn();
             dtCol.DataType = System.Type.GetType("System.String");
             dtCol.ColumnName = "ID";
-            dtTemp01.Columns.Add(dtCol);
+            dtFontName.Columns.Add(dtCol);
             dtCol = new DataColumn();
             dtCol.DataType = System.Type.GetType("System.String");
             dtCol.ColumnName = "Name";
-            dtTemp01.Columns.Add(dtCol);
+            dtFontName.Columns.Add(dtCol);
             foreach (FontFamily oneFont in FontFamily.Families)
             {
                 // The family name serves as both ID and display text, so the stored FontName is
                 // the plain family name.
-                dtTemp01.Rows.Add(new object[] { oneFont.Name, oneFont.Name });
+                dtFontName.Rows.Add(new object[] { oneFont.Name, oneFont.Name });
             }
 
-            DataTable dtTemp02 = new DataTable("FontStyleValue");
-            CategoryDataSet.Tables.Add(dtTemp02);
+            DataTable dtFontStyleValue = new DataTable("FontStyleValue");
+            CategoryDataSet.Tables.Add(dtFontStyleValue);
             dtCol = new DataColumn();
             dtCol.DataType = System.Type.GetType("System.Int32");
             dtCol.ColumnName = "ID";
-            dtTemp02.Columns.Add(dtCol);
+            dtFontStyleValue.Columns.Add(dtCol);
             dtCol = new DataColumn();
             dtCol.DataType = System.Type.GetType("System.String");
             dtCol.ColumnName = "Name";
-            dtTemp02.Columns.Add(dtCol);
+            dtFontStyleValue.Columns.Add(dtCol);
             // Style IDs run from 1 to 4, while effect IDs below start at 0.
-            dtTemp02.Rows.Add(new object[] { 1, "Regular" });
-            dtTemp02.Rows.Add(new object[] { 2, "Italic" });
-            dtTemp02.Rows.Add(new object[] { 3, "Bold" });
-            dtTemp02.Rows.Add(new object[] { 4, "Bold Italic" });
+            dtFontStyleValue.Rows.Add(new object[] { 1, "Regular" });
+            dtFontStyleValue.Rows.Add(new object[] { 2, "Italic" });
+            dtFontStyleValue.Rows.Add(new object[] { 3, "Bold" });
+            dtFontStyleValue.Rows.Add(new object[] { 4, "Bold Italic" });
 
-            DataTable dtTemp03 = new DataTable("FontEffectValue");
-            CategoryDataSet.Tables.Add(dtTemp03);
+            DataTable dtFontEffectValue = new DataTable("FontEffectValue");
+            CategoryDataSet.Tables.Add(dtFontEffectValue);
             dtCol = new DataColumn();
             dtCol.DataType = System.Type.GetType("System.Int32");
             dtCol.ColumnName = "ID";
-            dtTemp03.Columns.Add(dtCol);
+            dtFontEffectValue.Columns.Add(dtCol);
             dtCol = new DataColumn();
             dtCol.DataType = System.Type.GetType("System.String");
             dtCol.ColumnName = "Name";
-            dtTemp03.Columns.Add(dtCol);
-            dtTemp03.Rows.Add(new object[] { 0, "NoEffect" });
-            dtTemp03.Rows.Add(new object[] { 1, "Strikeout" });
-            dtTemp03.Rows.Add(new object[] { 2, "Underline" });
-            dtTemp03.Rows.Add(new object[] { 3, "Strikeout and Underline" });
+            dtFontEffectValue.Columns.Add(dtCol);
+            dtFontEffectValue.Rows.Add(new object[] { 0, "NoEffect" });
+            dtFontEffectValue.Rows.Add(new object[] { 1, "Strikeout" });
+            dtFontEffectValue.Rows.Add(new object[] { 2, "Underline" });
+            dtFontEffectValue.Rows.Add(new object[] { 3, "Strikeout and Underline" });
         }
         private void ChangeGridFormat()
         {
