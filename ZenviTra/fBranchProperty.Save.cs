@@ -345,7 +345,7 @@ namespace ZenviTra
         /// </summary>
         private bool AddOrEditBranchProperty(long BranchNumberIn, String IDIn, long IntValueIn, decimal MoneyValueIn, String StringValueIn)
         {
-            bool iReturn = false;
+            bool bFailed = false;
             bool bIsHaveInDB = true;
             // Each call opens and closes its own connection, so a full save opens one connection
             // per setting.
@@ -431,13 +431,13 @@ namespace ZenviTra
             }
             catch
             {
-                iReturn = true;
+                bFailed = true;
                 m_bBranchPropertyWriteError = true;
             }
             // This runs on both success and failure, because the catch does not return early.
             PanicConnection.Close();
 
-            return iReturn;
+            return bFailed;
         }
 
         /// <summary>
