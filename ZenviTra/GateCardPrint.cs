@@ -36,19 +36,19 @@ namespace ZenviTra {
 
         public void Print() {
             System.Drawing.Printing.PrinterSettings ps = new System.Drawing.Printing.PrinterSettings();
-            bool fOK = true;
+            bool bOK = true;
             String strErrMsg = "";
 
-            if (fOK) {
+            if (bOK) {
                 // An empty printer name means Windows has no default printer. The run stops before
                 // any data is read.
                 if (ps.PrinterName == "") {
-                    fOK = false;
+                    bOK = false;
                     strErrMsg = "ไม่สามารถพิมพ์บัตรผ่านประตูได้\n" +
                                 "เนื่องจากยังไม่ได้กำหนด Default Printer ของ Windows !";
                 }
             }
-            if (fOK) {
+            if (bOK) {
                 // Order matters. The table is reset, the built-in defaults are filled in, and then
                 // the language file can override them. Entries missing from the file keep the
                 // defaults.
@@ -80,7 +80,7 @@ namespace ZenviTra {
                         pd.Print();
                     }
                     catch (Exception err) {
-                        fOK = false;
+                        bOK = false;
                         strErrMsg = err.Message;
                         // Setting the loop index to the row count stops the loop after this card,
                         // so the first print failure ends the run and only its message is shown.
@@ -94,7 +94,7 @@ namespace ZenviTra {
                 }
             }
 
-            if (!fOK) {
+            if (!bOK) {
                 MessageBox.Show(strErrMsg, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
