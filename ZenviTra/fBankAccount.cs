@@ -87,14 +87,14 @@ namespace ZenviTra
         {
             SqlConnection n_sqlConnection = new SqlConnection(myClass.ConnectionString);
             SqlCommand n_sqlCommand = n_sqlConnection.CreateCommand();
-            bool M = true;
+            bool bOK = true;
             string tMessage = "";
 
             //==== AccountType
             cbAccountType.Items.Add("ไม่ระบุประเภทบัญชี");
-            for (int E = 0; E < myClass.m_strBankAccountType.Length; E++)
+            for (int i = 0; i < myClass.m_strBankAccountType.Length; i++)
             {
-                cbAccountType.Items.Add(myClass.m_strBankAccountType[E]);
+                cbAccountType.Items.Add(myClass.m_strBankAccountType[i]);
             }
             // Combo index 0 is the "unspecified" entry added above, so index = m_iAccountType + 1;
             // for example -1 gives 0 and 1 gives 2. m_strBankAccountType must hold at least
@@ -148,10 +148,10 @@ namespace ZenviTra
                 btDelete.Visible = false;
             }
 
-            // M chains the loading steps: each runs only if the previous one succeeded. On failure
+            // bOK chains the loading steps: each runs only if the previous one succeeded. On failure
             // the message is shown and the form closes after the connection and cursor are
             // restored.
-            if (M == true)
+            if (bOK == true)
             {
                 try
                 {
@@ -176,11 +176,11 @@ namespace ZenviTra
                 }
                 catch (Exception e3)
                 {
-                    M = false;
+                    bOK = false;
                     tMessage = e3.Message;
                 }
             }
-            if (M == true)
+            if (bOK == true)
             {
                 // TOP 1 followed by Rows.Clear only loads the column schema, so the grid can be
                 // built and formatted while still empty. The column list must match SearchClick's
@@ -217,7 +217,7 @@ namespace ZenviTra
                 }
                 catch (Exception e4)
                 {
-                    M = false;
+                    bOK = false;
                     tMessage = e4.Message;
                 }
             }
@@ -241,7 +241,7 @@ namespace ZenviTra
                 this.WindowState = FormWindowState.Maximized;
             }
 
-            if (M == false)
+            if (bOK == false)
             {
                 System.Windows.Forms.MessageBox.Show(tMessage, "Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 this.Close();
@@ -592,14 +592,14 @@ namespace ZenviTra
         /// </summary>
         private void btDelete_Click(object sender, System.EventArgs e)
         {
-            bool C = false;
+            bool bAnyRetired = false;
             if (dtGBankAccount.SelectedItems.Count > 0)
             {
                 if (System.Windows.Forms.MessageBox.Show("คุณต้องการยกเลิกรายการ บัญชีธนาคาร ที่ได้เลือกไว้ ใช่หรือไม่?", "Comfirm message", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
                 {
                     SqlConnection n_sqlConnection = new SqlConnection(myClass.ConnectionString);
                     SqlCommand n_sqlCommand = n_sqlConnection.CreateCommand();
-                    long L = 0;
+                    long lID = 0;
                     string tBFIName = "";
                     string tAccountNumber = "";
                     string tAccountName = "";
@@ -607,23 +607,23 @@ namespace ZenviTra
                     n_sqlConnection.Open();
                     // Each selected row gets its own UPDATE. A failure shows a message for that
                     // account and the loop goes on to the rest.
-                    for (int J = (dtGBankAccount.SelectedItems.Count - 1); J >= 0; J--)
+                    for (int i = (dtGBankAccount.SelectedItems.Count - 1); i >= 0; i--)
                     {
-                        L = System.Convert.ToInt32(dtGBankAccount.GetRow(dtGBankAccount.SelectedItems[J].Position).Cells["ID"].Value);
-                        tBFIName = System.Convert.ToString(dtGBankAccount.GetRow(dtGBankAccount.SelectedItems[J].Position).Cells["BFIName"].Value).TrimEnd();
-                        tAccountNumber = System.Convert.ToString(dtGBankAccount.GetRow(dtGBankAccount.SelectedItems[J].Position).Cells["AccountNumber"].Value).TrimEnd();
-                        tAccountName = System.Convert.ToString(dtGBankAccount.GetRow(dtGBankAccount.SelectedItems[J].Position).Cells["AccountName"].Value).TrimEnd();
-                        n_sqlCommand.CommandText = "UPDATE BankAccount SET Status = 1,UONumber = " + lLoginONumber + ",UTime = GetDate() WHERE ID = " + L;
-                        bool B = true;
+                        lID = System.Convert.ToInt32(dtGBankAccount.GetRow(dtGBankAccount.SelectedItems[i].Position).Cells["ID"].Value);
+                        tBFIName = System.Convert.ToString(dtGBankAccount.GetRow(dtGBankAccount.SelectedItems[i].Position).Cells["BFIName"].Value).TrimEnd();
+                        tAccountNumber = System.Convert.ToString(dtGBankAccount.GetRow(dtGBankAccount.SelectedItems[i].Position).Cells["AccountNumber"].Value).TrimEnd();
+                        tAccountName = System.Convert.ToString(dtGBankAccount.GetRow(dtGBankAccount.SelectedItems[i].Position).Cells["AccountName"].Value).TrimEnd();
+                        n_sqlCommand.CommandText = "UPDATE BankAccount SET Status = 1,UONumber = " + lLoginONumber + ",UTime = GetDate() WHERE ID = " + lID;
+                        bool bOK = true;
                         try
                         {
-                            int N = n_sqlCommand.ExecuteNonQuery();
+                            n_sqlCommand.ExecuteNonQuery();
                         }
                         catch (Exception)
                         {
-                            B = false;
+                            bOK = false;
                         }
-                        if (B == false)
+                        if (bOK == false)
                         {
                             System.Windows.Forms.MessageBox.Show("ไม่สามารถยกเลิกรายการ บัญชีสถาบันการเงิน : " + tBFIName + "\nเลขที่บัญชี : " + tAccountNumber + "\nชื่อบัญชี : " + tAccountName + "\n เป็นบัญชีธนาคารที่ไม่ได้ใช้แล้ว!", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                         }
@@ -631,17 +631,17 @@ namespace ZenviTra
                         {
                             // The local row is updated to match the database without running the
                             // query again. UOName shows the login number until the next search.
-                            BankAccountDataSet.Tables["BankAccount"].Rows[dtGBankAccount.GetRow(dtGBankAccount.SelectedItems[J].Position).RowIndex]["Status"] = 1;
-                            BankAccountDataSet.Tables["BankAccount"].Rows[dtGBankAccount.GetRow(dtGBankAccount.SelectedItems[J].Position).RowIndex]["UOName"] = lLoginONumber.ToString();
-                            BankAccountDataSet.Tables["BankAccount"].Rows[dtGBankAccount.GetRow(dtGBankAccount.SelectedItems[J].Position).RowIndex]["UTime"] = System.DateTime.Now;
-                            // C makes the completion message appear only if at least one row was
+                            BankAccountDataSet.Tables["BankAccount"].Rows[dtGBankAccount.GetRow(dtGBankAccount.SelectedItems[i].Position).RowIndex]["Status"] = 1;
+                            BankAccountDataSet.Tables["BankAccount"].Rows[dtGBankAccount.GetRow(dtGBankAccount.SelectedItems[i].Position).RowIndex]["UOName"] = lLoginONumber.ToString();
+                            BankAccountDataSet.Tables["BankAccount"].Rows[dtGBankAccount.GetRow(dtGBankAccount.SelectedItems[i].Position).RowIndex]["UTime"] = System.DateTime.Now;
+                            // bAnyRetired makes the completion message appear only if at least one row was
                             // retired.
-                            C = true;
+                            bAnyRetired = true;
                         }
                     }
                     n_sqlConnection.Close();
                     this.Cursor = System.Windows.Forms.Cursors.Default;
-                    if (C == true)
+                    if (bAnyRetired == true)
                     {
                         dtGBankAccount.AutoSizeColumns();
                         System.Windows.Forms.MessageBox.Show("โปรแกรมได้ทำการ ยกเลิก บัญชีธนาคาร เสร็จเรียบร้อยแล้ว.", "Delete message", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
@@ -729,9 +729,9 @@ namespace ZenviTra
         {
             // Clears the selection first, then adds every row index from 0 to RowCount - 1.
             dtGBankAccount.SelectedItems.Clear();
-            for (int J = 0; J < dtGBankAccount.RowCount; J++)
+            for (int i = 0; i < dtGBankAccount.RowCount; i++)
             {
-                dtGBankAccount.SelectedItems.Add(J);
+                dtGBankAccount.SelectedItems.Add(i);
             }
         }
 

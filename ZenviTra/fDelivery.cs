@@ -411,7 +411,7 @@ namespace ZenviTra
                         CompleteStatus = true;
                         try
                         {
-                            int iIndex = Sqlcomm.ExecuteNonQuery();
+                            Sqlcomm.ExecuteNonQuery();
                         }
                         catch (Exception)
                         {
