@@ -405,15 +405,15 @@ namespace ZenviTra
             SqlCommand sqlCommand = sqlConnection.CreateCommand();
             // Zone 0 is the "all zones" row added at load; any value above 0 adds the ZoneID
             // filter to all three queries.
-            long num = System.Convert.ToInt32(this.cbTableFoodZone.SelectedValue);
+            long lZoneID = System.Convert.ToInt32(this.cbTableFoodZone.SelectedValue);
             this.Cursor = Cursors.WaitCursor;
             sqlConnection.Open();
             // TableStatus starts at 1 (free) on every row and is raised below by the two order
             // queries.
             sqlCommand.CommandText = "SELECT TableFood.ID,RTRIM(TableFood.Name) AS 'TableFoodName',TableFood.ZoneID,RTRIM(TableFoodZone.Name) AS 'ZoneName',TableFood.MainTable,TableFood.StartTime,TableFood.ExpireTime,CAST (1 AS int) AS 'TableStatus' FROM TableFood LEFT OUTER JOIN TableFoodZone ON TableFood.ZoneID = TableFoodZone.ID WHERE TableFood.BranchNumber = " + System.Convert.ToString(this.myClass.BranchNumber) + " AND TableFood.Status IS NULL ";
-            if (num > 0L)
+            if (lZoneID > 0L)
             {
-                sqlCommand.CommandText = sqlCommand.CommandText + " AND TableFood.ZoneID = " + System.Convert.ToString(num);
+                sqlCommand.CommandText = sqlCommand.CommandText + " AND TableFood.ZoneID = " + System.Convert.ToString(lZoneID);
             }
             sqlCommand.CommandText += "ORDER BY TableFood.ID ASC";
             SqlDataAdapter sqlDataAdapter = new SqlDataAdapter();
@@ -423,65 +423,65 @@ namespace ZenviTra
             sqlDataAdapter.Dispose();
             // Tables with at least one order row with SItem 0 are marked 3 (served) first.
             sqlCommand.CommandText = "SELECT DISTINCT TableFoodOrder.ID FROM TableFoodOrder LEFT OUTER JOIN TableFood ON TableFoodOrder.ID = TableFood.ID WHERE TableFoodOrder.SItem = 0  AND TableFoodOrder.BranchNumber = " + System.Convert.ToString(this.myClass.BranchNumber) + " AND TableFood.Status IS NULL ";
-            if (num > 0L)
+            if (lZoneID > 0L)
             {
-                sqlCommand.CommandText = sqlCommand.CommandText + " AND TableFood.ZoneID = " + System.Convert.ToString(num);
+                sqlCommand.CommandText = sqlCommand.CommandText + " AND TableFood.ZoneID = " + System.Convert.ToString(lZoneID);
             }
             sqlCommand.CommandText += " ORDER BY TableFoodOrder.ID ASC";
             sqlDataAdapter = new SqlDataAdapter();
             sqlDataAdapter.SelectCommand = sqlCommand;
-            DataSet dataSet = new DataSet();
-            dataSet.Clear();
-            sqlDataAdapter.Fill(dataSet, "HaveOrderTable");
+            DataSet HaveOrderTableDataSet = new DataSet();
+            HaveOrderTableDataSet.Clear();
+            sqlDataAdapter.Fill(HaveOrderTableDataSet, "HaveOrderTable");
             sqlDataAdapter.Dispose();
             // Tables with an SItem 0 row where Number differs from NumServe are busy. This set
             // uses SItem rather than Type, so the grid colour can differ from what GetTableStatus
             // reports for the same table.
             sqlCommand.CommandText = "SELECT DISTINCT TableFoodOrder.ID FROM TableFoodOrder LEFT OUTER JOIN TableFood ON TableFoodOrder.ID = TableFood.ID WHERE TableFoodOrder.Number != TableFoodOrder.NumServe  AND TableFoodOrder.SItem = 0  AND TableFoodOrder.BranchNumber = " + System.Convert.ToString(this.myClass.BranchNumber) + " AND TableFood.Status IS NULL ";
-            if (num > 0L)
+            if (lZoneID > 0L)
             {
-                sqlCommand.CommandText = sqlCommand.CommandText + " AND TableFood.ZoneID = " + System.Convert.ToString(num);
+                sqlCommand.CommandText = sqlCommand.CommandText + " AND TableFood.ZoneID = " + System.Convert.ToString(lZoneID);
             }
             sqlCommand.CommandText += " ORDER BY TableFoodOrder.ID ASC";
             sqlDataAdapter = new SqlDataAdapter();
             sqlDataAdapter.SelectCommand = sqlCommand;
-            DataSet dataSet2 = new DataSet();
-            dataSet2.Clear();
-            sqlDataAdapter.Fill(dataSet2, "BusyTable");
+            DataSet BusyTableDataSet = new DataSet();
+            BusyTableDataSet.Clear();
+            sqlDataAdapter.Fill(BusyTableDataSet, "BusyTable");
             sqlDataAdapter.Dispose();
             sqlConnection.Close();
             this.Cursor = Cursors.Default;
-            int num2 = 0;
-            int num3 = 0;
-            int num4 = 0;
+            int iHaveOrderRow = 0;
+            int iBusyRow = 0;
+            int iRow = 0;
             // The two order lists are walked in step with the table list, and each pointer
             // advances only on a match. All three lists must therefore stay ordered by ID
             // ascending. An order ID with no row in the table list keeps its pointer from moving
             // on to later IDs.
-            while (num4 < this.TableFoodDataSet.Tables["TableFood"].Rows.Count)
+            while (iRow < this.TableFoodDataSet.Tables["TableFood"].Rows.Count)
             {
-                long num5 = System.Convert.ToInt32(this.TableFoodDataSet.Tables["TableFood"].Rows[num4]["ID"]);
-                if (num2 < dataSet.Tables["HaveOrderTable"].Rows.Count && num5 == System.Convert.ToInt32(dataSet.Tables["HaveOrderTable"].Rows[num2]["ID"]))
+                long lTableFoodID = System.Convert.ToInt32(this.TableFoodDataSet.Tables["TableFood"].Rows[iRow]["ID"]);
+                if (iHaveOrderRow < HaveOrderTableDataSet.Tables["HaveOrderTable"].Rows.Count && lTableFoodID == System.Convert.ToInt32(HaveOrderTableDataSet.Tables["HaveOrderTable"].Rows[iHaveOrderRow]["ID"]))
                 {
-                    this.TableFoodDataSet.Tables["TableFood"].Rows[num4]["TableStatus"] = 3;
-                    num2++;
+                    this.TableFoodDataSet.Tables["TableFood"].Rows[iRow]["TableStatus"] = 3;
+                    iHaveOrderRow++;
                 }
                 // The busy check comes after the have-order check, so 2 overrides 3. Example:
                 // table 5 with one fully served row is 3; with a row of Number 2 and NumServe 1 it
                 // becomes 2.
-                if (num3 < dataSet2.Tables["BusyTable"].Rows.Count && num5 == System.Convert.ToInt32(dataSet2.Tables["BusyTable"].Rows[num3]["ID"]))
+                if (iBusyRow < BusyTableDataSet.Tables["BusyTable"].Rows.Count && lTableFoodID == System.Convert.ToInt32(BusyTableDataSet.Tables["BusyTable"].Rows[iBusyRow]["ID"]))
                 {
-                    this.TableFoodDataSet.Tables["TableFood"].Rows[num4]["TableStatus"] = 2;
-                    num3++;
+                    this.TableFoodDataSet.Tables["TableFood"].Rows[iRow]["TableStatus"] = 2;
+                    iBusyRow++;
                 }
-                num4++;
+                iRow++;
             }
             // Member rows are dropped here, so the grid and TableFoodDataSet hold only main
             // tables. Members are listed by RefreshConnectTable.
-            DataRow[] array = this.TableFoodDataSet.Tables["TableFood"].Select("ID <> MainTable", "ID ASC");
-            for (int i = 0; i < array.Length; i++)
+            DataRow[] drMemberTables = this.TableFoodDataSet.Tables["TableFood"].Select("ID <> MainTable", "ID ASC");
+            for (int i = 0; i < drMemberTables.Length; i++)
             {
-                array[i].Delete();
+                drMemberTables[i].Delete();
             }
             // AcceptChanges removes the deleted rows for good, so later Select calls and lookups
             // by ID see only main tables.
@@ -521,33 +521,33 @@ namespace ZenviTra
             }
             if (this.m_drTableFoodRow.Length != 0)
             {
-                int num = 0;
+                int iRow = 0;
 
-                int num5 = 0;
-                long num6 = 0L;
+                int iItem = 0;
+                long lTableFoodID = 0L;
 
-                int num10 = 0;
-                int num11 = 0;
-                int num12 = 0;
-                int num13 = 0;
-                int num14 = 0;
-                long num15 = 0L;
+                int iPageCount = 0;
+                int iListWidth = 0;
+                int iListHeight = 0;
+                int iColumns = 0;
+                int iRows = 0;
+                long lTableStatus = 0L;
 
-                string text3 = "";
-                string text = "";
-                string text2 = "";
+                string strTileText = "";
+                string strZoneName = "";
+                string strTableName = "";
 
-                bool flag = false;
-                DateTime t = DateTime.Now;
-                DateTime t2 = DateTime.Now;
-                num11 = this.lvTableFood.Width;
-                num12 = this.lvTableFood.Height;
+                bool bBuffet = false;
+                DateTime dtStartTime = DateTime.Now;
+                DateTime dtExpireTime = DateTime.Now;
+                iListWidth = this.lvTableFood.Width;
+                iListHeight = this.lvTableFood.Height;
                 // Each tile needs the image size plus 45 px across and 44 px down. Example: a 705
                 // x 455 list with 70 px images fits 705/115 = 6 columns and 455/114 = 3 rows, so
                 // 18 tables per page.
-                num13 = num11 / (this.m_iImageSizeWidth + 45);
-                num14 = num12 / (this.m_iImageSizeHeight + 44);
-                this.m_iNumPerPage = num13 * num14;
+                iColumns = iListWidth / (this.m_iImageSizeWidth + 45);
+                iRows = iListHeight / (this.m_iImageSizeHeight + 44);
+                this.m_iNumPerPage = iColumns * iRows;
                 // A list smaller than one tile would give 0 per page, so at least 1 is kept to
                 // avoid dividing by zero below.
                 if (this.m_iNumPerPage == 0)
@@ -556,17 +556,17 @@ namespace ZenviTra
                 }
                 // Page count is rounded up. Example: 40 tables at 18 per page gives 2 full pages
                 // plus 4 left over, so 3 pages, shown as "1/3" to "3/3".
-                num10 = this.m_drTableFoodRow.Length / this.m_iNumPerPage;
+                iPageCount = this.m_drTableFoodRow.Length / this.m_iNumPerPage;
                 if (this.m_drTableFoodRow.Length % this.m_iNumPerPage > 0)
                 {
-                    num10++;
+                    iPageCount++;
                 }
                 this.cbTableFoodPage.Items.Clear();
-                for (int i = 1; i <= num10; i++)
+                for (int i = 1; i <= iPageCount; i++)
                 {
-                    this.cbTableFoodPage.Items.Insert(i - 1, System.Convert.ToString(i) + "/" + System.Convert.ToString(num10));
+                    this.cbTableFoodPage.Items.Insert(i - 1, System.Convert.ToString(i) + "/" + System.Convert.ToString(iPageCount));
                 }
-                if (num10 == 0)
+                if (iPageCount == 0)
                 {
                     this.cbTableFoodPage.Items.Insert(0, "1/1");
                     this.btTableFoodPre.Enabled = false;
@@ -575,11 +575,11 @@ namespace ZenviTra
                 }
                 // A page number beyond the new count goes back to page 1. This happens after a
                 // filter, zone or size change shrinks the list, or after Next steps past the end.
-                if (this.m_iThisPage > num10)
+                if (this.m_iThisPage > iPageCount)
                 {
                     this.m_iThisPage = 1;
                 }
-                if (this.m_iThisPage <= num10)
+                if (this.m_iThisPage <= iPageCount)
                 {
                     ImageList imageList = new ImageList();
                     // 32-bit depth keeps the table images' transparency.
@@ -588,72 +588,72 @@ namespace ZenviTra
                     this.lvTableFood.LargeImageList = imageList;
                     // Index of the first row on this page. Example: page 2 at 18 per page starts
                     // at row 18.
-                    num = (this.m_iThisPage - 1) * this.m_iNumPerPage;
-                    num5 = 0;
-                    while (num < this.m_drTableFoodRow.Length && num5 < this.m_iNumPerPage)
+                    iRow = (this.m_iThisPage - 1) * this.m_iNumPerPage;
+                    iItem = 0;
+                    while (iRow < this.m_drTableFoodRow.Length && iItem < this.m_iNumPerPage)
                     {
-                        num6 = System.Convert.ToInt32(this.m_drTableFoodRow[num]["ID"]);
+                        lTableFoodID = System.Convert.ToInt32(this.m_drTableFoodRow[iRow]["ID"]);
 
-                        text2 = System.Convert.ToString(this.m_drTableFoodRow[num]["TableFoodName"]).TrimEnd(new char[0]);
-                        if (!this.m_drTableFoodRow[num].IsNull("StartTime"))
+                        strTableName = System.Convert.ToString(this.m_drTableFoodRow[iRow]["TableFoodName"]).TrimEnd(new char[0]);
+                        if (!this.m_drTableFoodRow[iRow].IsNull("StartTime"))
                         {
-                            flag = true;
-                            t = System.Convert.ToDateTime(this.m_drTableFoodRow[num]["StartTime"]);
-                            t2 = System.Convert.ToDateTime(this.m_drTableFoodRow[num]["ExpireTime"]);
+                            bBuffet = true;
+                            dtStartTime = System.Convert.ToDateTime(this.m_drTableFoodRow[iRow]["StartTime"]);
+                            dtExpireTime = System.Convert.ToDateTime(this.m_drTableFoodRow[iRow]["ExpireTime"]);
                         }
                         else
                         {
-                            flag = false;
+                            bBuffet = false;
                         }
-                        if (!this.m_drTableFoodRow[num].IsNull("ZoneName"))
+                        if (!this.m_drTableFoodRow[iRow].IsNull("ZoneName"))
                         {
-                            text = System.Convert.ToString(this.m_drTableFoodRow[num]["ZoneName"]).TrimEnd(new char[0]);
-                        }
-                        else
-                        {
-                            text = "";
-                        }
-                        num15 = System.Convert.ToInt32(this.m_drTableFoodRow[num]["TableStatus"]);
-                        if (text2 != "")
-                        {
-                            text3 = text2;
+                            strZoneName = System.Convert.ToString(this.m_drTableFoodRow[iRow]["ZoneName"]).TrimEnd(new char[0]);
                         }
                         else
                         {
-                            text3 = Convert.ToString(num6);
+                            strZoneName = "";
+                        }
+                        lTableStatus = System.Convert.ToInt32(this.m_drTableFoodRow[iRow]["TableStatus"]);
+                        if (strTableName != "")
+                        {
+                            strTileText = strTableName;
+                        }
+                        else
+                        {
+                            strTileText = Convert.ToString(lTableFoodID);
                         }
                         // For a buffet table the expiry time replaces the zone line on the tile.
-                        if (flag)
+                        if (bBuffet)
                         {
-                            text3 = text3 + "\nExpire " + t2.ToShortTimeString();
+                            strTileText = strTileText + "\nExpire " + dtExpireTime.ToShortTimeString();
                         }
-                        else if (text != "")
+                        else if (strZoneName != "")
                         {
-                            text3 = text3 + "\n[Zone " + text + "]";
+                            strTileText = strTileText + "\n[Zone " + strZoneName + "]";
                         }
-                        ListViewItem listViewItem = new ListViewItem(text3);
+                        ListViewItem listViewItem = new ListViewItem(strTileText);
                         // SubItems layout: [0] tile text, [1] table ID, [2] zone name, [3] raw
                         // table name. TableFoodClick reads [1] and [3], so the order must not
                         // change.
-                        listViewItem.SubItems.Add(System.Convert.ToString(num6));
-                        listViewItem.SubItems.Add(text);
-                        listViewItem.SubItems.Add(text2);
+                        listViewItem.SubItems.Add(System.Convert.ToString(lTableFoodID));
+                        listViewItem.SubItems.Add(strZoneName);
+                        listViewItem.SubItems.Add(strTableName);
                         // Each item's image index equals its position on the page, so exactly one
                         // image must be added per item in the same order. TableStatus here is
                         // always 1, 2 or 3, which keeps the two in step.
-                        listViewItem.ImageIndex = num5;
-                        if (flag)
+                        listViewItem.ImageIndex = iItem;
+                        if (bBuffet)
                         {
                             // Minutes left come from ExpireTime minus the screen's clock. Example
                             // with a 10 minute warning and expiry 12:30: at 12:22, 8 minutes are
                             // left (yellow); at 12:30 or later, 0 or less (red); at 12:05, 25
                             // minutes (pale green).
-                            TimeSpan timeSpan2 = t2 - this.m_dtServerDateTime;
-                            if (timeSpan2.TotalMinutes > 0.0 && timeSpan2.TotalMinutes <= System.Convert.ToDouble(this.m_lRestaurantBuffetWarningTime))
+                            TimeSpan tsTimeLeft = dtExpireTime - this.m_dtServerDateTime;
+                            if (tsTimeLeft.TotalMinutes > 0.0 && tsTimeLeft.TotalMinutes <= System.Convert.ToDouble(this.m_lRestaurantBuffetWarningTime))
                             {
                                 listViewItem.BackColor = Color.Yellow;
                             }
-                            else if (timeSpan2.TotalMinutes <= 0.0)
+                            else if (tsTimeLeft.TotalMinutes <= 0.0)
                             {
                                 listViewItem.BackColor = Color.Red;
                                 listViewItem.ForeColor = Color.White;
@@ -663,21 +663,21 @@ namespace ZenviTra
                                 listViewItem.BackColor = Color.PaleGreen;
                             }
                         }
-                        this.lvTableFood.Items.Insert(num5, listViewItem);
-                        if (num15 == 1L)
+                        this.lvTableFood.Items.Insert(iItem, listViewItem);
+                        if (lTableStatus == 1L)
                         {
                             imageList.Images.Add(this.m_imgFreeTable);
                         }
-                        else if (num15 == 2L)
+                        else if (lTableStatus == 2L)
                         {
                             imageList.Images.Add(this.m_imgBusyTable);
                         }
-                        else if (num15 == 3L)
+                        else if (lTableStatus == 3L)
                         {
                             imageList.Images.Add(this.m_imgCanCheckTable);
                         }
-                        num++;
-                        num5++;
+                        iRow++;
+                        iItem++;
                     }
                     // Setting SelectedIndex raises cbTableFoodPage_SelectedIndexChanged. The index
                     // now matches m_iThisPage, so that handler does not redraw a second time.
@@ -690,7 +690,7 @@ namespace ZenviTra
                     {
                         this.btTableFoodPre.Enabled = true;
                     }
-                    if (this.m_iThisPage == num10)
+                    if (this.m_iThisPage == iPageCount)
                     {
                         this.btTableFoodNext.Enabled = false;
                     }
@@ -798,11 +798,11 @@ namespace ZenviTra
 
         private void btTableFoodNext_Click(object sender, EventArgs e)
         {
-            int num = 0;
+            int iPageLimit = 0;
             // Stepping past the last page is caught by ShowTableFood, which sends m_iThisPage back
             // to 1.
-            num = this.cbTableFoodPage.Items.Count + 1;
-            if (this.m_iThisPage < num)
+            iPageLimit = this.cbTableFoodPage.Items.Count + 1;
+            if (this.m_iThisPage < iPageLimit)
             {
                 this.m_iThisPage++;
                 this.ShowTableFood();
@@ -878,18 +878,18 @@ namespace ZenviTra
             {
                 // Codes below 100 are valid table states. 101 and 102 drop the selection after the
                 // message.
-                long num = this.GetTableStatus(this.m_lTableFoodSelectID);
-                if (num < 100L)
+                long tableStatus = this.GetTableStatus(this.m_lTableFoodSelectID);
+                if (tableStatus < 100L)
                 {
-                    if (num == 1L)
+                    if (tableStatus == 1L)
                     {
                         this.pbTable.Image = this.m_imgFreeTable;
                     }
-                    else if (num == 2L)
+                    else if (tableStatus == 2L)
                     {
                         this.pbTable.Image = this.m_imgBusyTable;
                     }
-                    else if (num == 3L)
+                    else if (tableStatus == 3L)
                     {
                         this.pbTable.Image = this.m_imgCanCheckTable;
                     }
@@ -897,23 +897,23 @@ namespace ZenviTra
                     // The name and zone come from the cached grid data, which holds every main
                     // table in the current zone whatever the view filter. A name that is blank
                     // falls back to the ID.
-                    DataRow[] array = this.TableFoodDataSet.Tables["TableFood"].Select("ID = " + System.Convert.ToString(this.m_lTableFoodSelectID));
-                    string text = "";
-                    if (array.Length != 0)
+                    DataRow[] drTable = this.TableFoodDataSet.Tables["TableFood"].Select("ID = " + System.Convert.ToString(this.m_lTableFoodSelectID));
+                    string strTableName = "";
+                    if (drTable.Length != 0)
                     {
-                        text = System.Convert.ToString(array[0]["TableFoodName"]).TrimEnd(new char[0]);
-                        if (!array[0].IsNull("ZoneName"))
+                        strTableName = System.Convert.ToString(drTable[0]["TableFoodName"]).TrimEnd(new char[0]);
+                        if (!drTable[0].IsNull("ZoneName"))
                         {
-                            this.lbZoneName.Text = System.Convert.ToString(array[0]["ZoneName"]).TrimEnd(new char[0]);
+                            this.lbZoneName.Text = System.Convert.ToString(drTable[0]["ZoneName"]).TrimEnd(new char[0]);
                         }
                         else
                         {
                             this.lbZoneName.Text = "";
                         }
                     }
-                    if (text != "")
+                    if (strTableName != "")
                     {
-                        this.lbTableNumber.Text = text;
+                        this.lbTableNumber.Text = strTableName;
                     }
                     else
                     {
@@ -936,20 +936,20 @@ namespace ZenviTra
                 }
                 else
                 {
-                    string text2 = "";
-                    if (num == 101L)
+                    string strMessage = "";
+                    if (tableStatus == 101L)
                     {
                         this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                         this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "GetCurrentTableFoodSelectDataError1", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                        text2 = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                        strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
                     }
-                    else if (num == 102L)
+                    else if (tableStatus == 102L)
                     {
                         this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                         this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "GetCurrentTableFoodSelectDataError2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                        text2 = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                        strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
                     }
-                    MessageBox.Show(text2, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(strMessage, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     // ClearSelectTable reloads the grid, so a table cancelled or joined elsewhere
                     // disappears at once.
                     this.ClearSelectTable();
@@ -1009,15 +1009,15 @@ namespace ZenviTra
             SqlConnection sqlConnection = new SqlConnection(this.myClass.ConnectionString);
             SqlCommand sqlCommand = sqlConnection.CreateCommand();
             SqlDataReader sqlDataReader = null;
-            bool flag = true;
-            string text = "";
-            long num = -1L;
-            long num2 = 0L;
+            bool bComplete = true;
+            string strErrorMessage = "";
+            long lStatus = -1L;
+            long lMainTable = 0L;
             this.Cursor = Cursors.WaitCursor;
 
-            // Each stage runs only while no error has occurred and no code has been decided (num
+            // Each stage runs only while no error has occurred and no code has been decided (lStatus
             // still -1). The first code found therefore stops all later queries.
-            if (flag && num == -1L)
+            if (bComplete && lStatus == -1L)
             {
                 try
                 {
@@ -1025,11 +1025,11 @@ namespace ZenviTra
                 }
                 catch (Exception ex)
                 {
-                    flag = false;
-                    text = ex.Message;
+                    bComplete = false;
+                    strErrorMessage = ex.Message;
                 }
             }
-            if (flag && num == -1L)
+            if (bComplete && lStatus == -1L)
             {
                 try
                 {
@@ -1039,27 +1039,27 @@ namespace ZenviTra
                     // missing tables both report 101.
                     if (!sqlDataReader.HasRows)
                     {
-                        num = 101L;
+                        lStatus = 101L;
                     }
                     else if (sqlDataReader.Read())
                     {
-                        num2 = (long)sqlDataReader.GetInt32(0);
+                        lMainTable = (long)sqlDataReader.GetInt32(0);
                     }
                     sqlDataReader.Close();
                 }
                 catch (Exception ex2)
                 {
-                    flag = false;
-                    text = ex2.Message;
+                    bComplete = false;
+                    strErrorMessage = ex2.Message;
                 }
             }
-            // num2 is the table's MainTable. Any value other than its own ID marks the table as a
+            // lMainTable is the table's MainTable. Any value other than its own ID marks the table as a
             // joined member.
-            if (flag && num == -1L && TableFoodIDIn != num2)
+            if (bComplete && lStatus == -1L && TableFoodIDIn != lMainTable)
             {
-                num = 102L;
+                lStatus = 102L;
             }
-            if (flag && num == -1L)
+            if (bComplete && lStatus == -1L)
             {
                 try
                 {
@@ -1067,17 +1067,17 @@ namespace ZenviTra
                     sqlDataReader = sqlCommand.ExecuteReader();
                     if (!sqlDataReader.HasRows)
                     {
-                        num = 1L;
+                        lStatus = 1L;
                     }
                     sqlDataReader.Close();
                 }
                 catch (Exception ex3)
                 {
-                    flag = false;
-                    text = ex3.Message;
+                    bComplete = false;
+                    strErrorMessage = ex3.Message;
                 }
             }
-            if (flag && num == -1L)
+            if (bComplete && lStatus == -1L)
             {
                 try
                 {
@@ -1088,30 +1088,30 @@ namespace ZenviTra
                     sqlDataReader = sqlCommand.ExecuteReader();
                     if (sqlDataReader.HasRows)
                     {
-                        num = 2L;
+                        lStatus = 2L;
                     }
                     else
                     {
-                        num = 3L;
+                        lStatus = 3L;
                     }
                     sqlDataReader.Close();
                 }
                 catch (Exception ex4)
                 {
-                    flag = false;
-                    text = ex4.Message;
+                    bComplete = false;
+                    strErrorMessage = ex4.Message;
                 }
             }
             sqlConnection.Close();
             this.Cursor = Cursors.Default;
             // On a database failure the message is shown and the whole screen closes. The caller
             // still receives the code as it stood, usually -1.
-            if (!flag)
+            if (!bComplete)
             {
-                MessageBox.Show(text, "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strErrorMessage, "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.Close();
             }
-            return num;
+            return lStatus;
         }
 
         /// <summary>
@@ -1123,11 +1123,11 @@ namespace ZenviTra
             SqlConnection sqlConnection = new SqlConnection(this.myClass.ConnectionString);
             SqlCommand sqlCommand = sqlConnection.CreateCommand();
             SqlDataReader sqlDataReader = null;
-            bool flag = true;
-            string text = "";
+            bool bComplete = true;
+            string strErrorMessage = "";
             long result = 0L;
             this.Cursor = Cursors.WaitCursor;
-            if (flag)
+            if (bComplete)
             {
                 try
                 {
@@ -1135,11 +1135,11 @@ namespace ZenviTra
                 }
                 catch (Exception ex)
                 {
-                    flag = false;
-                    text = ex.Message;
+                    bComplete = false;
+                    strErrorMessage = ex.Message;
                 }
             }
-            if (flag)
+            if (bComplete)
             {
                 try
                 {
@@ -1154,15 +1154,15 @@ namespace ZenviTra
                 }
                 catch (Exception ex2)
                 {
-                    flag = false;
-                    text = ex2.Message;
+                    bComplete = false;
+                    strErrorMessage = ex2.Message;
                 }
             }
             sqlConnection.Close();
             this.Cursor = Cursors.Default;
-            if (!flag)
+            if (!bComplete)
             {
-                MessageBox.Show(text, "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strErrorMessage, "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.Close();
             }
             return result;
@@ -1173,8 +1173,8 @@ namespace ZenviTra
             SqlConnection sqlConnection = new SqlConnection(this.myClass.ConnectionString);
             SqlCommand sqlCommand = sqlConnection.CreateCommand();
 
-            bool flag = true;
-            string text = "";
+            bool bComplete = true;
+            string strErrorMessage = "";
             this.Cursor = Cursors.WaitCursor;
             this.ConnectTableDataSet.Clear();
             this.cbConnectTablePage.Items.Clear();
@@ -1184,7 +1184,7 @@ namespace ZenviTra
             // The count label is reset to 0 before querying, so a failed load never leaves the
             // previous group's count on screen.
             this.lbNumsConnectTable.Text = this.m_strFormLangObjectText + " 0 " + this.m_strFormLangObjectText2;
-            if (flag)
+            if (bComplete)
             {
                 try
                 {
@@ -1192,11 +1192,11 @@ namespace ZenviTra
                 }
                 catch (Exception ex)
                 {
-                    flag = false;
-                    text = ex.Message;
+                    bComplete = false;
+                    strErrorMessage = ex.Message;
                 }
             }
-            if (flag)
+            if (bComplete)
             {
                 try
                 {
@@ -1214,21 +1214,21 @@ namespace ZenviTra
                 }
                 catch (Exception ex2)
                 {
-                    flag = false;
-                    text = ex2.Message;
+                    bComplete = false;
+                    strErrorMessage = ex2.Message;
                 }
             }
             sqlConnection.Close();
             this.Cursor = Cursors.Default;
-            if (flag)
+            if (bComplete)
             {
                 this.ShowConnectTable(1);
             }
             // A load failure closes the whole screen after the message, the same as
             // GetTableStatus.
-            if (!flag)
+            if (!bComplete)
             {
-                MessageBox.Show(text, "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strErrorMessage, "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.Close();
             }
         }
@@ -1237,42 +1237,42 @@ namespace ZenviTra
         {
             if (this.ConnectTableDataSet.Tables["ConnectTable"] != null)
             {
-                int num = 0;
-                int num2 = 0;
-                long num3 = 0L;
-                int num4 = 0;
-                int num5 = 0;
-                int num6 = 0;
-                int num7 = 0;
-                int num8 = 0;
-                int num9 = 60;
-                int num10 = 60;
-                long num11 = 0L;
-                string text = "";
-                string text2 = "";
-                num5 = this.lvConnectTable.Width;
-                num6 = this.lvConnectTable.Height;
+                int iRow = 0;
+                int iItem = 0;
+                long lTableFoodID = 0L;
+                int iPageCount = 0;
+                int iListWidth = 0;
+                int iListHeight = 0;
+                int iColumns = 0;
+                int iRows = 0;
+                int iImageWidth = 60;
+                int iImageHeight = 60;
+                long lMainTable = 0L;
+                string strTableName = "";
+                string strTileText = "";
+                iListWidth = this.lvConnectTable.Width;
+                iListHeight = this.lvConnectTable.Height;
                 // Connect tiles use a fixed 60 px image, plus the same 45 / 44 px margins.
                 // Example: the designed 342 x 90 list fits 342/105 = 3 columns but 90/104 = 0
                 // rows, so it falls back to 1 table per page until the list grows.
-                num7 = num5 / (num9 + 45);
-                num8 = num6 / (num10 + 44);
-                this.m_iNumConnectTablePerPage = num7 * num8;
+                iColumns = iListWidth / (iImageWidth + 45);
+                iRows = iListHeight / (iImageHeight + 44);
+                this.m_iNumConnectTablePerPage = iColumns * iRows;
                 this.cbConnectTablePage.Items.Clear();
                 if (this.m_iNumConnectTablePerPage == 0)
                 {
                     this.m_iNumConnectTablePerPage = 1;
                 }
-                num4 = this.ConnectTableDataSet.Tables["ConnectTable"].Rows.Count / this.m_iNumConnectTablePerPage;
+                iPageCount = this.ConnectTableDataSet.Tables["ConnectTable"].Rows.Count / this.m_iNumConnectTablePerPage;
                 if (this.ConnectTableDataSet.Tables["ConnectTable"].Rows.Count % this.m_iNumConnectTablePerPage > 0)
                 {
-                    num4++;
+                    iPageCount++;
                 }
-                for (int i = 1; i <= num4; i++)
+                for (int i = 1; i <= iPageCount; i++)
                 {
-                    this.cbConnectTablePage.Items.Insert(i - 1, Convert.ToString(i) + "/" + System.Convert.ToString(num4));
+                    this.cbConnectTablePage.Items.Insert(i - 1, Convert.ToString(i) + "/" + System.Convert.ToString(iPageCount));
                 }
-                if (num4 == 0)
+                if (iPageCount == 0)
                 {
                     this.lvConnectTable.Items.Clear();
                     if (this.lvConnectTable.LargeImageList != null)
@@ -1287,47 +1287,47 @@ namespace ZenviTra
                 }
                 // With no rows the page count is 0, so this block is skipped and the list stays as
                 // cleared above.
-                if (PageIn <= num4)
+                if (PageIn <= iPageCount)
                 {
                     ImageList imageList = new ImageList();
                     imageList.ColorDepth = ColorDepth.Depth32Bit;
-                    imageList.ImageSize = new Size(num9, num10);
+                    imageList.ImageSize = new Size(iImageWidth, iImageHeight);
                     this.lvConnectTable.Items.Clear();
-                    num = (PageIn - 1) * this.m_iNumConnectTablePerPage;
-                    num2 = 0;
-                    while (num < this.ConnectTableDataSet.Tables["ConnectTable"].Rows.Count && num2 < this.m_iNumConnectTablePerPage)
+                    iRow = (PageIn - 1) * this.m_iNumConnectTablePerPage;
+                    iItem = 0;
+                    while (iRow < this.ConnectTableDataSet.Tables["ConnectTable"].Rows.Count && iItem < this.m_iNumConnectTablePerPage)
                     {
-                        num3 = System.Convert.ToInt32(this.ConnectTableDataSet.Tables["ConnectTable"].Rows[num]["ID"]);
-                        text = System.Convert.ToString(this.ConnectTableDataSet.Tables["ConnectTable"].Rows[num]["TableFoodName"]).TrimEnd(new char[0]);
-                        num11 = System.Convert.ToInt32(this.ConnectTableDataSet.Tables["ConnectTable"].Rows[num]["MainTable"]);
-                        if (text != "")
+                        lTableFoodID = System.Convert.ToInt32(this.ConnectTableDataSet.Tables["ConnectTable"].Rows[iRow]["ID"]);
+                        strTableName = System.Convert.ToString(this.ConnectTableDataSet.Tables["ConnectTable"].Rows[iRow]["TableFoodName"]).TrimEnd(new char[0]);
+                        lMainTable = System.Convert.ToInt32(this.ConnectTableDataSet.Tables["ConnectTable"].Rows[iRow]["MainTable"]);
+                        if (strTableName != "")
                         {
-                            text2 = text;
+                            strTileText = strTableName;
                         }
                         else
                         {
-                            text2 = Convert.ToString(num3);
+                            strTileText = Convert.ToString(lTableFoodID);
                         }
                         // The group's main table appears in its own connect list, because its
                         // MainTable equals its ID; it is labelled with the main-table text.
-                        if (num3 == num11)
+                        if (lTableFoodID == lMainTable)
                         {
                             this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tMainTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
-                            text2 = text2 + " (" + this.m_strFormLangObjectText + ")";
+                            strTileText = strTileText + " (" + this.m_strFormLangObjectText + ")";
                         }
-                        ListViewItem listViewItem = new ListViewItem(text2);
+                        ListViewItem listViewItem = new ListViewItem(strTileText);
                         // SubItems layout: [1] table ID, [2] MainTable, [3] raw name.
                         // btSplitTable_Click and btSetMainTable_Click read [1] and [3].
-                        listViewItem.SubItems.Add(System.Convert.ToString(num3));
-                        listViewItem.SubItems.Add(System.Convert.ToString(num11));
-                        listViewItem.SubItems.Add(text);
-                        listViewItem.ImageIndex = num2;
-                        this.lvConnectTable.Items.Insert(num2, listViewItem);
+                        listViewItem.SubItems.Add(System.Convert.ToString(lTableFoodID));
+                        listViewItem.SubItems.Add(System.Convert.ToString(lMainTable));
+                        listViewItem.SubItems.Add(strTableName);
+                        listViewItem.ImageIndex = iItem;
+                        this.lvConnectTable.Items.Insert(iItem, listViewItem);
                         // Every connect tile uses the free-table image whatever its state, so
                         // image index and position stay equal.
                         imageList.Images.Add(this.m_imgFreeTable);
-                        num++;
-                        num2++;
+                        iRow++;
+                        iItem++;
                     }
                     if (this.lvConnectTable.LargeImageList != null)
                     {
@@ -1344,7 +1344,7 @@ namespace ZenviTra
                     {
                         this.btConnectTablePre.Enabled = true;
                     }
-                    if (PageIn == num4)
+                    if (PageIn == iPageCount)
                     {
                         this.btConnectTableNext.Enabled = false;
                     }
@@ -1391,44 +1391,44 @@ namespace ZenviTra
 
         private void OrderClick()
         {
-            bool flag = true;
-            string text = "";
+            bool bGo = true;
+            string strMessage = "";
             long tableStatus = 0L;
-            bool flag2 = false;
-            // Shared pattern for the action buttons: flag means the action may go on; flag2 means
+            bool bRefresh = false;
+            // Shared pattern for the action buttons: bGo means the action may go on; bRefresh means
             // the grid and panel must be reloaded afterwards. A cancelled or joined table clears
             // the selection before that reload, so the panel falls back to empty.
-            if (flag && this.m_lTableFoodSelectID == 0L)
+            if (bGo && this.m_lTableFoodSelectID == 0L)
             {
-                flag = false;
+                bGo = false;
                 this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "OrderClickError1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
-                text = this.m_strFormLangObjectText;
+                strMessage = this.m_strFormLangObjectText;
             }
-            if (flag)
+            if (bGo)
             {
                 tableStatus = this.GetTableStatus(this.m_lTableFoodSelectID);
                 if (tableStatus == 101L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "OrderClickError2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
                     this.m_lTableFoodSelectID = 0L;
                     this.m_strTableFoodSelectName = "";
-                    flag2 = true;
+                    bRefresh = true;
                 }
                 else if (tableStatus == 102L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "OrderClickError3", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
                     this.m_lTableFoodSelectID = 0L;
                     this.m_strTableFoodSelectName = "";
-                    flag2 = true;
+                    bRefresh = true;
                 }
             }
-            if (flag)
+            if (bGo)
             {
                 fFoodOrder fFoodOrder = new fFoodOrder();
                 // Mode 0 opens the order dialog for new or extra items. Free tables (status 1) are
@@ -1443,15 +1443,15 @@ namespace ZenviTra
                 fFoodOrder.lbZoneName.Text = this.lbZoneName.Text;
                 if (fFoodOrder.ShowDialog() == DialogResult.OK)
                 {
-                    flag2 = true;
+                    bRefresh = true;
                 }
             }
             else
             {
-                MessageBox.Show(text, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strMessage, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             // The reload runs after an error as well, so the grid shows the state that caused it.
-            if (flag2)
+            if (bRefresh)
             {
                 this.RefreshTableFood();
                 this.ShowTableFood();
@@ -1516,48 +1516,48 @@ namespace ZenviTra
 
         private void btViewOrderClick()
         {
-            bool flag = true;
-            string text = "";
+            bool bGo = true;
+            string strMessage = "";
             long tableStatus = 0L;
-            bool flag2 = false;
-            if (flag && this.m_lTableFoodSelectID == 0L)
+            bool bRefresh = false;
+            if (bGo && this.m_lTableFoodSelectID == 0L)
             {
-                flag = false;
+                bGo = false;
                 this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btViewOrderClickError1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
-                text = this.m_strFormLangObjectText;
+                strMessage = this.m_strFormLangObjectText;
             }
-            if (flag)
+            if (bGo)
             {
                 tableStatus = this.GetTableStatus(this.m_lTableFoodSelectID);
                 if (tableStatus == 101L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btViewOrderClickError2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
                     this.m_lTableFoodSelectID = 0L;
                     this.m_strTableFoodSelectName = "";
-                    flag2 = true;
+                    bRefresh = true;
                 }
                 else if (tableStatus == 102L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btViewOrderClickError3", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
                     this.m_lTableFoodSelectID = 0L;
                     this.m_strTableFoodSelectName = "";
-                    flag2 = true;
+                    bRefresh = true;
                 }
                 else if (tableStatus == 1L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btViewOrderClickError4", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " !";
-                    flag2 = true;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " !";
+                    bRefresh = true;
                 }
             }
-            if (flag)
+            if (bGo)
             {
                 fFoodOrder fFoodOrder = new fFoodOrder();
                 // Mode 1 opens the same dialog for viewing or cancelling existing items.
@@ -1571,14 +1571,14 @@ namespace ZenviTra
                 fFoodOrder.lbZoneName.Text = this.lbZoneName.Text;
                 if (fFoodOrder.ShowDialog() == DialogResult.OK)
                 {
-                    flag2 = true;
+                    bRefresh = true;
                 }
             }
             else
             {
-                MessageBox.Show(text, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strMessage, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            if (flag2)
+            if (bRefresh)
             {
                 this.RefreshTableFood();
                 this.ShowTableFood();
@@ -1593,54 +1593,54 @@ namespace ZenviTra
 
         private void btChangeTableClick()
         {
-            bool flag = true;
-            string text = "";
+            bool bGo = true;
+            string strMessage = "";
             long tableStatus = 0L;
-            bool flag2 = false;
-            long num = 0L;
-            string text2 = "";
-            string text3 = "";
-            if (flag && this.m_lTableFoodSelectID == 0L)
+            bool bRefresh = false;
+            long lTargetTableFoodID = 0L;
+            string strTargetTableFoodName = "";
+            string strTargetTableFoodZoneName = "";
+            if (bGo && this.m_lTableFoodSelectID == 0L)
             {
-                flag = false;
+                bGo = false;
                 this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btViewOrderClickError1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
-                text = this.m_strFormLangObjectText;
+                strMessage = this.m_strFormLangObjectText;
             }
-            if (flag)
+            if (bGo)
             {
                 tableStatus = this.GetTableStatus(this.m_lTableFoodSelectID);
                 // Moving needs orders on the source table. Any non-cancelled main table may be the
                 // target, whether free, busy or served.
                 if (tableStatus == 1L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btChangeTableClickError2_1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btChangeTableClickError2_2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
-                    flag2 = true;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    bRefresh = true;
                 }
                 else if (tableStatus == 101L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btChangeTableClickError3", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
                     this.m_lTableFoodSelectID = 0L;
                     this.m_strTableFoodSelectName = "";
-                    flag2 = true;
+                    bRefresh = true;
                 }
                 else if (tableStatus == 102L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btChangeTableClickError4", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
                     this.m_lTableFoodSelectID = 0L;
                     this.m_strTableFoodSelectName = "";
-                    flag2 = true;
+                    bRefresh = true;
                 }
             }
-            if (flag)
+            if (bGo)
             {
                 fTableFoodSelect fTableFoodSelect = new fTableFoodSelect();
                 fTableFoodSelect.m_iViewStatus = 0;
@@ -1661,37 +1661,37 @@ namespace ZenviTra
                 fTableFoodSelect.lbDetail.Text = this.m_strFormLangObjectText;
                 if (fTableFoodSelect.ShowDialog() == DialogResult.OK)
                 {
-                    num = fTableFoodSelect.m_lTableFoodSelectID;
-                    text2 = fTableFoodSelect.m_strTableFoodSelectName;
-                    text3 = fTableFoodSelect.m_strTableFoodSelectZoneName;
+                    lTargetTableFoodID = fTableFoodSelect.m_lTableFoodSelectID;
+                    strTargetTableFoodName = fTableFoodSelect.m_strTableFoodSelectName;
+                    strTargetTableFoodZoneName = fTableFoodSelect.m_strTableFoodSelectZoneName;
                     // The target is checked live after the picker closes, because the picker's
                     // list can be stale.
-                    tableStatus = this.GetTableStatus(num);
+                    tableStatus = this.GetTableStatus(lTargetTableFoodID);
                     if (tableStatus == 101L)
                     {
-                        flag = false;
+                        bGo = false;
                         this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btChangeTableClickError5_1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                         this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btChangeTableClickError5_2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                        text = this.m_strFormLangObjectText + " " + text2 + " " + this.m_strFormLangObjectText2;
+                        strMessage = this.m_strFormLangObjectText + " " + strTargetTableFoodName + " " + this.m_strFormLangObjectText2;
                     }
                     else if (tableStatus == 102L)
                     {
-                        flag = false;
+                        bGo = false;
                         this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btChangeTableClickError6_1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                         this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btChangeTableClickError6_2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                        text = this.m_strFormLangObjectText + " " + text2 + " " + this.m_strFormLangObjectText2;
+                        strMessage = this.m_strFormLangObjectText + " " + strTargetTableFoodName + " " + this.m_strFormLangObjectText2;
                     }
                     // A reload is requested whenever a target was picked, even if the target was
                     // refused.
-                    flag2 = true;
+                    bRefresh = true;
                 }
                 else
                 {
-                    // Cancelling the picker leaves text empty, so no error box is shown.
-                    flag = false;
+                    // Cancelling the picker leaves strMessage empty, so no error box is shown.
+                    bGo = false;
                 }
             }
-            if (flag)
+            if (bGo)
             {
                 fChangeTableFood fChangeTableFood = new fChangeTableFood();
                 fChangeTableFood.myClass = this.myClass;
@@ -1699,17 +1699,17 @@ namespace ZenviTra
                 fChangeTableFood.m_lTableFoodID = this.m_lTableFoodSelectID;
                 fChangeTableFood.m_strTableFoodName = this.m_strTableFoodSelectName;
                 fChangeTableFood.m_strTableFoodZoneName = this.lbZoneName.Text;
-                fChangeTableFood.m_lTargetTableFoodID = num;
-                fChangeTableFood.m_strTargetTableFoodName = text2;
-                fChangeTableFood.m_strTargetTableFoodZoneName = text3;
+                fChangeTableFood.m_lTargetTableFoodID = lTargetTableFoodID;
+                fChangeTableFood.m_strTargetTableFoodName = strTargetTableFoodName;
+                fChangeTableFood.m_strTargetTableFoodZoneName = strTargetTableFoodZoneName;
                 fChangeTableFood.ShowDialog();
             }
             // The empty-text check keeps a cancelled picker silent.
-            if (!flag && text != "")
+            if (!bGo && strMessage != "")
             {
-                MessageBox.Show(text, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strMessage, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            if (flag2)
+            if (bRefresh)
             {
                 this.RefreshTableFood();
                 this.ShowTableFood();
@@ -1719,51 +1719,51 @@ namespace ZenviTra
 
         private void btCheck_Click(object sender, EventArgs e)
         {
-            bool flag = true;
-            string text = "";
+            bool bGo = true;
+            string strMessage = "";
             long tableStatus = 0L;
-            bool flag2 = false;
-            if (flag && this.m_lTableFoodSelectID == 0L)
+            bool bRefresh = false;
+            if (bGo && this.m_lTableFoodSelectID == 0L)
             {
-                flag = false;
+                bGo = false;
                 this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btCheck_ClickError1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
-                text = this.m_strFormLangObjectText;
+                strMessage = this.m_strFormLangObjectText;
             }
-            if (flag)
+            if (bGo)
             {
                 tableStatus = this.GetTableStatus(this.m_lTableFoodSelectID);
                 // Billing is refused only for tables without orders; busy tables with unserved
                 // items can still be billed.
                 if (tableStatus == 1L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btCheck_ClickError2_1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btCheck_ClickError2_2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
-                    flag2 = true;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    bRefresh = true;
                 }
                 else if (tableStatus == 101L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btCheck_ClickError3", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
                     this.m_lTableFoodSelectID = 0L;
                     this.m_strTableFoodSelectName = "";
-                    flag2 = true;
+                    bRefresh = true;
                 }
                 else if (tableStatus == 102L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btCheck_ClickError4", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
                     this.m_lTableFoodSelectID = 0L;
                     this.m_strTableFoodSelectName = "";
-                    flag2 = true;
+                    bRefresh = true;
                 }
             }
-            if (flag)
+            if (bGo)
             {
                 fSell fSell = new fSell();
                 // Mode 5 opens the sale dialog for this table's bill.
@@ -1783,13 +1783,13 @@ namespace ZenviTra
                     this.m_strTableFoodSelectName = "";
                 }
                 // The grid is reloaded after the sale dialog whether it was confirmed or not.
-                flag2 = true;
+                bRefresh = true;
             }
             else
             {
-                MessageBox.Show(text, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strMessage, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            if (flag2)
+            if (bRefresh)
             {
                 this.RefreshTableFood();
                 this.ShowTableFood();
@@ -1804,57 +1804,57 @@ namespace ZenviTra
 
         private void btServeClick()
         {
-            bool flag = true;
-            string text = "";
+            bool bGo = true;
+            string strMessage = "";
             long tableStatus = 0L;
-            bool flag2 = false;
-            if (flag && this.m_lTableFoodSelectID == 0L)
+            bool bRefresh = false;
+            if (bGo && this.m_lTableFoodSelectID == 0L)
             {
-                flag = false;
+                bGo = false;
                 this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btServeClickError1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
-                text = this.m_strFormLangObjectText;
+                strMessage = this.m_strFormLangObjectText;
             }
-            if (flag)
+            if (bGo)
             {
                 tableStatus = this.GetTableStatus(this.m_lTableFoodSelectID);
                 if (tableStatus == 1L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btServeClickError2_1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btServeClickError2_2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
-                    flag2 = true;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    bRefresh = true;
                 }
                 else if (tableStatus == 3L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btServeClickError3", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
-                    flag2 = true;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    bRefresh = true;
                 }
                 else if (tableStatus == 101L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btServeClickError4", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
                     this.m_lTableFoodSelectID = 0L;
                     this.m_strTableFoodSelectName = "";
-                    flag2 = true;
+                    bRefresh = true;
                 }
                 else if (tableStatus == 102L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btServeClickError5", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
                     this.m_lTableFoodSelectID = 0L;
                     this.m_strTableFoodSelectName = "";
-                    flag2 = true;
+                    bRefresh = true;
                 }
             }
-            if (flag)
+            if (bGo)
             {
                 fServe fServe = new fServe();
                 fServe.myClass = this.myClass;
@@ -1864,14 +1864,14 @@ namespace ZenviTra
                 fServe.lbZoneName.Text = this.lbZoneName.Text;
                 if (fServe.ShowDialog() == DialogResult.OK)
                 {
-                    flag2 = true;
+                    bRefresh = true;
                 }
             }
-            if (!flag)
+            if (!bGo)
             {
-                MessageBox.Show(text, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strMessage, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            if (flag2)
+            if (bRefresh)
             {
                 this.RefreshTableFood();
                 this.ShowTableFood();
@@ -1886,44 +1886,44 @@ namespace ZenviTra
 
         private void btJoinTableClick()
         {
-            bool flag = true;
-            string text = "";
+            bool bGo = true;
+            string strMessage = "";
             long tableStatus = 0L;
-            bool flag2 = false;
-            long num = 0L;
-            long num2 = 0L;
-            string text2 = "";
-            if (flag && this.m_lTableFoodSelectID == 0L)
+            bool bRefresh = false;
+            long lTargetTableFoodID = 0L;
+            long lGroupCount = 0L;
+            string strTargetTableFoodName = "";
+            if (bGo && this.m_lTableFoodSelectID == 0L)
             {
-                flag = false;
+                bGo = false;
                 this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btJoinTableClickError1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
-                text = this.m_strFormLangObjectText;
+                strMessage = this.m_strFormLangObjectText;
             }
-            if (flag)
+            if (bGo)
             {
                 tableStatus = this.GetTableStatus(this.m_lTableFoodSelectID);
                 if (tableStatus == 101L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btJoinTableClickError2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
                     this.m_lTableFoodSelectID = 0L;
                     this.m_strTableFoodSelectName = "";
-                    flag2 = true;
+                    bRefresh = true;
                 }
                 else if (tableStatus == 102L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btJoinTableClickError3", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
                     this.m_lTableFoodSelectID = 0L;
                     this.m_strTableFoodSelectName = "";
-                    flag2 = true;
+                    bRefresh = true;
                 }
             }
-            if (flag)
+            if (bGo)
             {
                 fTableFoodSelect fTableFoodSelect = new fTableFoodSelect();
                 fTableFoodSelect.m_iViewStatus = 0;
@@ -1943,36 +1943,36 @@ namespace ZenviTra
                 fTableFoodSelect.lbDetail.Text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + "\n" + this.m_strFormLangObjectText2 + " " + this.m_strTableFoodSelectName;
                 if (fTableFoodSelect.ShowDialog() == DialogResult.OK)
                 {
-                    // The selected table is the one that absorbs the other. The picked table (num)
+                    // The selected table is the one that absorbs the other. The picked table (lTargetTableFoodID)
                     // loses its orders, checks and buffet timer to it.
-                    num = fTableFoodSelect.m_lTableFoodSelectID;
-                    text2 = fTableFoodSelect.m_strTableFoodSelectName;
-                    tableStatus = this.GetTableStatus(num);
+                    lTargetTableFoodID = fTableFoodSelect.m_lTableFoodSelectID;
+                    strTargetTableFoodName = fTableFoodSelect.m_strTableFoodSelectName;
+                    tableStatus = this.GetTableStatus(lTargetTableFoodID);
                     if (tableStatus == 101L)
                     {
-                        flag = false;
+                        bGo = false;
                         this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btJoinTableClickError4_1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                         this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btJoinTableClickError4_2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                        text = this.m_strFormLangObjectText + " " + text2 + " " + this.m_strFormLangObjectText2;
+                        strMessage = this.m_strFormLangObjectText + " " + strTargetTableFoodName + " " + this.m_strFormLangObjectText2;
                     }
                     else if (tableStatus == 102L)
                     {
-                        flag = false;
+                        bGo = false;
                         this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btJoinTableClickError5_1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                         this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btJoinTableClickError5_2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
                         this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btJoinTableClickError5_3", out this.m_strFormLangObjectText3, out this.m_fFormLangFont);
-                        text = this.m_strFormLangObjectText + " " + text2 + " " + this.m_strFormLangObjectText2 + " " + text2 + " " + this.m_strFormLangObjectText3;
+                        strMessage = this.m_strFormLangObjectText + " " + strTargetTableFoodName + " " + this.m_strFormLangObjectText2 + " " + strTargetTableFoodName + " " + this.m_strFormLangObjectText3;
                     }
-                    if (flag)
+                    if (bGo)
                     {
                         SqlConnection sqlConnection = new SqlConnection(this.myClass.ConnectionString);
                         SqlCommand sqlCommand = sqlConnection.CreateCommand();
                         SqlTransaction sqlTransaction = null;
                         SqlDataReader sqlDataReader = null;
 
-                        long num5 = 0L;
+                        long lTargetMaxItem = 0L;
                         this.Cursor = Cursors.WaitCursor;
-                        if (flag)
+                        if (bGo)
                         {
                             try
                             {
@@ -1980,44 +1980,44 @@ namespace ZenviTra
                             }
                             catch (Exception ex)
                             {
-                                flag = false;
-                                text = ex.Message;
+                                bGo = false;
+                                strMessage = ex.Message;
                             }
                         }
-                        if (flag)
+                        if (bGo)
                         {
                             try
                             {
                                 // This group-size check runs on the open connection before
                                 // BeginTransaction, so it is not part of the join transaction.
-                                sqlCommand.CommandText = "SELECT Count(*) FROM TableFood WHERE TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFood.MainTable = " + num.ToString();
+                                sqlCommand.CommandText = "SELECT Count(*) FROM TableFood WHERE TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFood.MainTable = " + lTargetTableFoodID.ToString();
                                 sqlDataReader = sqlCommand.ExecuteReader();
-                                num2 = 0L;
+                                lGroupCount = 0L;
                                 if (sqlDataReader.HasRows && sqlDataReader.Read())
                                 {
-                                    num2 = (long)sqlDataReader.GetInt32(0);
+                                    lGroupCount = (long)sqlDataReader.GetInt32(0);
                                 }
                                 sqlDataReader.Close();
                                 // The count includes the target itself, because a table that
                                 // passed the 102 check is its own main. Example: target 7 heading
                                 // tables 7 and 8 gives 2 and is refused; a standalone table 7
                                 // gives 1.
-                                if (num2 > 1L)
+                                if (lGroupCount > 1L)
                                 {
-                                    flag = false;
+                                    bGo = false;
                                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btJoinTableClickError6_1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btJoinTableClickError6_2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
                                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btJoinTableClickError6_3", out this.m_strFormLangObjectText3, out this.m_fFormLangFont);
-                                    text = this.m_strFormLangObjectText + " " + text2 + " " + this.m_strFormLangObjectText2 + " " + text2 + " " + this.m_strFormLangObjectText3;
+                                    strMessage = this.m_strFormLangObjectText + " " + strTargetTableFoodName + " " + this.m_strFormLangObjectText2 + " " + strTargetTableFoodName + " " + this.m_strFormLangObjectText3;
                                 }
                             }
                             catch (Exception ex2)
                             {
-                                flag = false;
-                                text = ex2.Message;
+                                bGo = false;
+                                strMessage = ex2.Message;
                             }
                         }
-                        if (flag)
+                        if (bGo)
                         {
                             try
                             {
@@ -2026,11 +2026,11 @@ namespace ZenviTra
                             }
                             catch (Exception ex3)
                             {
-                                flag = false;
-                                text = ex3.Message;
+                                bGo = false;
+                                strMessage = ex3.Message;
                             }
                         }
-                        if (flag)
+                        if (bGo)
                         {
                             try
                             {
@@ -2039,33 +2039,33 @@ namespace ZenviTra
                             }
                             catch (Exception ex4)
                             {
-                                flag = false;
-                                text = ex4.Message;
+                                bGo = false;
+                                strMessage = ex4.Message;
                             }
                         }
-                        if (flag)
+                        if (bGo)
                         {
                             try
                             {
-                                sqlCommand.CommandText = "SELECT MAX(Item) AS 'MaxItem' FROM TableFoodOrder WHERE TableFoodOrder.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFoodOrder.ID = " + num.ToString();
+                                sqlCommand.CommandText = "SELECT MAX(Item) AS 'MaxItem' FROM TableFoodOrder WHERE TableFoodOrder.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFoodOrder.ID = " + lTargetTableFoodID.ToString();
                                 sqlDataReader = sqlCommand.ExecuteReader();
-                                num5 = 0L;
+                                lTargetMaxItem = 0L;
                                 if (sqlDataReader.Read() && !sqlDataReader.IsDBNull(0))
                                 {
-                                    num5 = (long)sqlDataReader.GetInt32(0);
+                                    lTargetMaxItem = (long)sqlDataReader.GetInt32(0);
                                 }
                                 sqlDataReader.Close();
-                                // num5 is the target's highest Item. It is 0 when the target has
+                                // lTargetMaxItem is the target's highest Item. It is 0 when the target has
                                 // no order rows or MAX gives NULL, and the shift-and-move step
                                 // runs only when it is above zero.
-                                if (num5 > 0L)
+                                if (lTargetMaxItem > 0L)
                                 {
                                     sqlCommand.CommandText = "SELECT MAX(Item) AS 'MaxItem' FROM TableFoodOrder WHERE TableFoodOrder.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFoodOrder.ID = " + this.m_lTableFoodSelectID.ToString();
                                     sqlDataReader = sqlCommand.ExecuteReader();
-                                    long num6 = 0L;
+                                    long lSelectMaxItem = 0L;
                                     if (sqlDataReader.Read() && !sqlDataReader.IsDBNull(0))
                                     {
-                                        num6 = (long)sqlDataReader.GetInt32(0);
+                                        lSelectMaxItem = (long)sqlDataReader.GetInt32(0);
                                     }
                                     sqlDataReader.Close();
                                     // The target's rows are shifted above the selected table's
@@ -2074,39 +2074,39 @@ namespace ZenviTra
                                     // selected table holds items 1 to 4 (max 4) and the target
                                     // holds 1 to 3; the target's rows become items 5, 6 and 7 of
                                     // the selected table.
-                                    sqlCommand.CommandText = "UPDATE TableFoodOrder SET Item = Item + " + num6.ToString() + ",ID = " + this.m_lTableFoodSelectID.ToString() + "WHERE TableFoodOrder.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFoodOrder.ID = " + num.ToString();
+                                    sqlCommand.CommandText = "UPDATE TableFoodOrder SET Item = Item + " + lSelectMaxItem.ToString() + ",ID = " + this.m_lTableFoodSelectID.ToString() + "WHERE TableFoodOrder.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFoodOrder.ID = " + lTargetTableFoodID.ToString();
                                     sqlCommand.ExecuteNonQuery();
                                 }
                                 // Once the rows have moved, none still carries the target ID. This
                                 // delete therefore matters only when the move was skipped, and it
                                 // removes whatever rows the target still has.
-                                sqlCommand.CommandText = "DELETE FROM TableFoodOrder WHERE TableFoodOrder.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFoodOrder.ID = " + num.ToString();
+                                sqlCommand.CommandText = "DELETE FROM TableFoodOrder WHERE TableFoodOrder.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFoodOrder.ID = " + lTargetTableFoodID.ToString();
                                 sqlCommand.ExecuteNonQuery();
                                 // Pointing the target at the selected table makes GetTableStatus
                                 // return 102 for it. RefreshTableFood then drops it from the main
                                 // grid and it shows in the connect list instead.
-                                sqlCommand.CommandText = "UPDATE TableFood SET MainTable = " + this.m_lTableFoodSelectID.ToString() + "WHERE TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFood.ID = " + num.ToString();
+                                sqlCommand.CommandText = "UPDATE TableFood SET MainTable = " + this.m_lTableFoodSelectID.ToString() + "WHERE TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFood.ID = " + lTargetTableFoodID.ToString();
                                 sqlCommand.ExecuteNonQuery();
                                 // The target's check records are deleted, not merged; only its
                                 // order rows are carried into the group.
-                                sqlCommand.CommandText = "DELETE FROM TableFoodCheckD WHERE BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND ID = " + num.ToString();
+                                sqlCommand.CommandText = "DELETE FROM TableFoodCheckD WHERE BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND ID = " + lTargetTableFoodID.ToString();
                                 sqlCommand.ExecuteNonQuery();
-                                sqlCommand.CommandText = "DELETE FROM TableFoodCheck WHERE BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND ID = " + num.ToString();
+                                sqlCommand.CommandText = "DELETE FROM TableFoodCheck WHERE BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND ID = " + lTargetTableFoodID.ToString();
                                 sqlCommand.ExecuteNonQuery();
                                 // A joined table keeps no buffet timer of its own. The selected
                                 // main table's StartTime and ExpireTime are left untouched.
-                                sqlCommand.CommandText = "UPDATE TableFood SET StartTime = NULL,ExpireTime = NULL WHERE TableFood.ID = " + num.ToString() + " AND TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString();
+                                sqlCommand.CommandText = "UPDATE TableFood SET StartTime = NULL,ExpireTime = NULL WHERE TableFood.ID = " + lTargetTableFoodID.ToString() + " AND TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString();
                                 sqlCommand.ExecuteNonQuery();
                             }
                             catch (Exception ex5)
                             {
-                                flag = false;
-                                text = ex5.Message;
+                                bGo = false;
+                                strMessage = ex5.Message;
                             }
                         }
                         // Commit only when every join step succeeded. Disposing an uncommitted
                         // SqlTransaction rolls all of its steps back together.
-                        if (flag)
+                        if (bGo)
                         {
                             sqlTransaction.Commit();
                             sqlTransaction = null;
@@ -2119,14 +2119,14 @@ namespace ZenviTra
                         sqlConnection.Close();
                         this.Cursor = Cursors.Default;
                     }
-                    flag2 = true;
+                    bRefresh = true;
                 }
             }
-            if (!flag)
+            if (!bGo)
             {
-                MessageBox.Show(text, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strMessage, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            if (flag2)
+            if (bRefresh)
             {
                 this.RefreshTableFood();
                 this.ShowTableFood();
@@ -2136,40 +2136,40 @@ namespace ZenviTra
 
         private void btSplitTable_Click(object sender, EventArgs e)
         {
-            bool flag = true;
-            string text = "";
-            long num = 0L;
-            bool flag2 = false;
-            long num2 = 0L;
-            if (flag && this.lvConnectTable.SelectedItems.Count != 1)
+            bool bGo = true;
+            string strMessage = "";
+            long tableStatus = 0L;
+            bool bRefresh = false;
+            long lSplitTableFoodID = 0L;
+            if (bGo && this.lvConnectTable.SelectedItems.Count != 1)
             {
-                flag = false;
+                bGo = false;
                 this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btSplitTable_ClickError1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
-                text = this.m_strFormLangObjectText;
+                strMessage = this.m_strFormLangObjectText;
             }
-            if (flag)
+            if (bGo)
             {
-                num2 = System.Convert.ToInt32(this.lvConnectTable.SelectedItems[0].SubItems[1].Text);
-                num = this.GetTableStatus(num2);
+                lSplitTableFoodID = System.Convert.ToInt32(this.lvConnectTable.SelectedItems[0].SubItems[1].Text);
+                tableStatus = this.GetTableStatus(lSplitTableFoodID);
                 // Only a member of a group (status 102) can be split off. The main table and
                 // cancelled tables are refused.
-                if (num != 102L)
+                if (tableStatus != 102L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btSplitTable_ClickError2_1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btSplitTable_ClickError2_2", out this.m_strFormLangObjectText3, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + "\n" + this.m_strFormLangObjectText2 + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText3;
-                    flag2 = true;
+                    strMessage = this.m_strFormLangObjectText + "\n" + this.m_strFormLangObjectText2 + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText3;
+                    bRefresh = true;
                 }
             }
-            if (flag)
+            if (bGo)
             {
                 SqlConnection sqlConnection = new SqlConnection(this.myClass.ConnectionString);
                 SqlCommand sqlCommand = sqlConnection.CreateCommand();
                 SqlTransaction sqlTransaction = null;
                 this.Cursor = Cursors.WaitCursor;
-                if (flag)
+                if (bGo)
                 {
                     try
                     {
@@ -2179,30 +2179,30 @@ namespace ZenviTra
                     }
                     catch (Exception ex)
                     {
-                        flag = false;
-                        text = ex.Message;
+                        bGo = false;
+                        strMessage = ex.Message;
                     }
                 }
-                if (flag)
+                if (bGo)
                 {
                     try
                     {
                         // Setting MainTable back to its own ID is the whole split. Order rows
                         // merged into the group earlier stay with the current main table.
-                        sqlCommand.CommandText = "UPDATE TableFood SET MainTable = " + num2.ToString() + "WHERE TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFood.ID = " + num2.ToString();
+                        sqlCommand.CommandText = "UPDATE TableFood SET MainTable = " + lSplitTableFoodID.ToString() + "WHERE TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFood.ID = " + lSplitTableFoodID.ToString();
                         sqlCommand.ExecuteNonQuery();
                     }
                     catch (Exception ex2)
                     {
-                        flag = false;
-                        text = ex2.Message;
+                        bGo = false;
+                        strMessage = ex2.Message;
                     }
                 }
-                if (flag)
+                if (bGo)
                 {
                     sqlTransaction.Commit();
                     sqlTransaction = null;
-                    flag2 = true;
+                    bRefresh = true;
                 }
                 else if (sqlTransaction != null)
                 {
@@ -2212,11 +2212,11 @@ namespace ZenviTra
                 sqlConnection.Close();
                 this.Cursor = Cursors.Default;
             }
-            if (!flag)
+            if (!bGo)
             {
-                MessageBox.Show(text, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strMessage, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            if (flag2)
+            if (bRefresh)
             {
                 this.RefreshTableFood();
                 this.ShowTableFood();
@@ -2226,66 +2226,66 @@ namespace ZenviTra
 
         private void btSetMainTable_Click(object sender, EventArgs e)
         {
-            bool flag = true;
-            string text = "";
-            long num = 0L;
-            bool flag2 = false;
-            long num2 = 0L;
-            string text2 = "";
-            long num3 = 0L;
-            if (flag && this.lvConnectTable.SelectedItems.Count != 1)
+            bool bGo = true;
+            string strMessage = "";
+            long tableStatus = 0L;
+            bool bRefresh = false;
+            long lNewMainTableID = 0L;
+            string strNewMainTableName = "";
+            long lHasBuffetTime = 0L;
+            if (bGo && this.lvConnectTable.SelectedItems.Count != 1)
             {
-                flag = false;
+                bGo = false;
                 this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btSetMainTable_ClickError1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
-                text = this.m_strFormLangObjectText;
+                strMessage = this.m_strFormLangObjectText;
             }
-            if (flag)
+            if (bGo)
             {
-                num2 = System.Convert.ToInt32(this.lvConnectTable.SelectedItems[0].SubItems[1].Text);
-                text2 = System.Convert.ToString(this.lvConnectTable.SelectedItems[0].SubItems[3].Text).TrimEnd(new char[0]);
-                if (text2 == "")
+                lNewMainTableID = System.Convert.ToInt32(this.lvConnectTable.SelectedItems[0].SubItems[1].Text);
+                strNewMainTableName = System.Convert.ToString(this.lvConnectTable.SelectedItems[0].SubItems[3].Text).TrimEnd(new char[0]);
+                if (strNewMainTableName == "")
                 {
-                    text2 = num2.ToString();
+                    strNewMainTableName = lNewMainTableID.ToString();
                 }
-                num = this.GetTableStatus(num2);
-                if (num == 101L)
+                tableStatus = this.GetTableStatus(lNewMainTableID);
+                if (tableStatus == 101L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btSetMainTable_ClickError2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + text2 + " " + this.m_strFormLangObjectText2;
-                    flag2 = true;
+                    strMessage = this.m_strFormLangObjectText + " " + strNewMainTableName + " " + this.m_strFormLangObjectText2;
+                    bRefresh = true;
                 }
-                else if (num != 102L)
+                else if (tableStatus != 102L)
                 {
-                    flag = false;
+                    bGo = false;
                     // A status other than 102 means the picked table is a main. If it is the
                     // current selection it is already the main and nothing reloads; otherwise it
                     // heads another group.
-                    if (this.m_lTableFoodSelectID == num2)
+                    if (this.m_lTableFoodSelectID == lNewMainTableID)
                     {
                         this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                         this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btSetMainTable_ClickError3", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                        text = this.m_strFormLangObjectText + " " + text2 + " " + this.m_strFormLangObjectText2;
+                        strMessage = this.m_strFormLangObjectText + " " + strNewMainTableName + " " + this.m_strFormLangObjectText2;
                     }
                     else
                     {
                         this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btSetMainTable_ClickError4_1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                         this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btSetMainTable_ClickError4_2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
                         this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btSetMainTable_ClickError4_3", out this.m_strFormLangObjectText3, out this.m_fFormLangFont);
-                        text = this.m_strFormLangObjectText + " " + text2 + " " + this.m_strFormLangObjectText2 + " " + text2 + " " + this.m_strFormLangObjectText3;
-                        flag2 = true;
+                        strMessage = this.m_strFormLangObjectText + " " + strNewMainTableName + " " + this.m_strFormLangObjectText2 + " " + strNewMainTableName + " " + this.m_strFormLangObjectText3;
+                        bRefresh = true;
                     }
                 }
             }
-            if (flag)
+            if (bGo)
             {
                 SqlConnection sqlConnection = new SqlConnection(this.myClass.ConnectionString);
                 SqlCommand sqlCommand = sqlConnection.CreateCommand();
                 SqlTransaction sqlTransaction = null;
                 SqlDataReader sqlDataReader = null;
                 this.Cursor = Cursors.WaitCursor;
-                if (flag)
+                if (bGo)
                 {
                     try
                     {
@@ -2293,37 +2293,37 @@ namespace ZenviTra
                     }
                     catch (Exception ex)
                     {
-                        flag = false;
-                        text = ex.Message;
+                        bGo = false;
+                        strMessage = ex.Message;
                     }
                 }
-                if (flag)
+                if (bGo)
                 {
                     try
                     {
-                        sqlCommand.CommandText = "SELECT TableFood.MainTable FROM TableFood WHERE TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFood.ID = " + num2.ToString();
+                        sqlCommand.CommandText = "SELECT TableFood.MainTable FROM TableFood WHERE TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFood.ID = " + lNewMainTableID.ToString();
                         sqlDataReader = sqlCommand.ExecuteReader();
                         // This re-read on the live row catches a member that has been moved to a
                         // different group since the connect list was loaded. The new main is
                         // refused in that case.
                         if (sqlDataReader.Read() && sqlDataReader.GetInt32(0) != this.m_lTableFoodSelectID)
                         {
-                            flag = false;
+                            bGo = false;
                             this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btSetMainTable_ClickError5_1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                             this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btSetMainTable_ClickError5_2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
                             this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btSetMainTable_ClickError5_3", out this.m_strFormLangObjectText3, out this.m_fFormLangFont);
-                            text = this.m_strFormLangObjectText + " " + text2 + " " + this.m_strFormLangObjectText2 + " " + text2 + " " + this.m_strFormLangObjectText3;
-                            flag2 = true;
+                            strMessage = this.m_strFormLangObjectText + " " + strNewMainTableName + " " + this.m_strFormLangObjectText2 + " " + strNewMainTableName + " " + this.m_strFormLangObjectText3;
+                            bRefresh = true;
                         }
                         sqlDataReader.Close();
                     }
                     catch (Exception ex2)
                     {
-                        flag = false;
-                        text = ex2.Message;
+                        bGo = false;
+                        strMessage = ex2.Message;
                     }
                 }
-                if (flag)
+                if (bGo)
                 {
                     try
                     {
@@ -2332,50 +2332,50 @@ namespace ZenviTra
                     }
                     catch (Exception ex3)
                     {
-                        flag = false;
-                        text = ex3.Message;
+                        bGo = false;
+                        strMessage = ex3.Message;
                     }
                 }
-                if (flag)
+                if (bGo)
                 {
                     try
                     {
-                        // Any rows still under num2's ID are dropped first, so that after the
-                        // rename num2 holds exactly the old main's orders.
-                        sqlCommand.CommandText = "DELETE FROM TableFoodOrder  WHERE TableFoodOrder.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFoodOrder.ID = " + num2.ToString();
+                        // Any rows still under lNewMainTableID's ID are dropped first, so that after the
+                        // rename lNewMainTableID holds exactly the old main's orders.
+                        sqlCommand.CommandText = "DELETE FROM TableFoodOrder  WHERE TableFoodOrder.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFoodOrder.ID = " + lNewMainTableID.ToString();
                         sqlCommand.ExecuteNonQuery();
-                        // All of the old main's order rows take num2's ID, so the group's orders
+                        // All of the old main's order rows take lNewMainTableID's ID, so the group's orders
                         // now sit only under the new main.
-                        sqlCommand.CommandText = "UPDATE TableFoodOrder SET ID = " + num2.ToString() + " WHERE TableFoodOrder.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFoodOrder.ID = " + this.m_lTableFoodSelectID.ToString();
+                        sqlCommand.CommandText = "UPDATE TableFoodOrder SET ID = " + lNewMainTableID.ToString() + " WHERE TableFoodOrder.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFoodOrder.ID = " + this.m_lTableFoodSelectID.ToString();
                         sqlCommand.ExecuteNonQuery();
                         // Every row whose MainTable is the old main is repointed. That includes
-                        // the old main itself (its MainTable equals its own ID) and num2, which
+                        // the old main itself (its MainTable equals its own ID) and lNewMainTableID, which
                         // ends with MainTable equal to its own ID and so passes the main-table
                         // check.
-                        sqlCommand.CommandText = "UPDATE TableFood SET MainTable = " + num2.ToString() + " WHERE TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFood.MainTable = " + this.m_lTableFoodSelectID.ToString();
+                        sqlCommand.CommandText = "UPDATE TableFood SET MainTable = " + lNewMainTableID.ToString() + " WHERE TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFood.MainTable = " + this.m_lTableFoodSelectID.ToString();
                         sqlCommand.ExecuteNonQuery();
-                        // Check records follow the same order as order rows: num2's own are
-                        // removed, then the old main's are renamed to num2.
-                        sqlCommand.CommandText = "DELETE FROM TableFoodCheckD  WHERE BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND ID = " + num2.ToString();
+                        // Check records follow the same order as order rows: lNewMainTableID's own are
+                        // removed, then the old main's are renamed to lNewMainTableID.
+                        sqlCommand.CommandText = "DELETE FROM TableFoodCheckD  WHERE BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND ID = " + lNewMainTableID.ToString();
                         sqlCommand.ExecuteNonQuery();
-                        sqlCommand.CommandText = "DELETE FROM TableFoodCheck  WHERE BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND ID = " + num2.ToString();
+                        sqlCommand.CommandText = "DELETE FROM TableFoodCheck  WHERE BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND ID = " + lNewMainTableID.ToString();
                         sqlCommand.ExecuteNonQuery();
-                        sqlCommand.CommandText = "UPDATE TableFoodCheckD SET ID = " + num2.ToString() + " WHERE TableFoodCheckD.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFoodCheckD.ID = " + this.m_lTableFoodSelectID.ToString();
+                        sqlCommand.CommandText = "UPDATE TableFoodCheckD SET ID = " + lNewMainTableID.ToString() + " WHERE TableFoodCheckD.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFoodCheckD.ID = " + this.m_lTableFoodSelectID.ToString();
                         sqlCommand.ExecuteNonQuery();
-                        sqlCommand.CommandText = "UPDATE TableFoodCheck SET ID = " + num2.ToString() + " WHERE TableFoodCheck.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFoodCheck.ID = " + this.m_lTableFoodSelectID.ToString();
+                        sqlCommand.CommandText = "UPDATE TableFoodCheck SET ID = " + lNewMainTableID.ToString() + " WHERE TableFoodCheck.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFoodCheck.ID = " + this.m_lTableFoodSelectID.ToString();
                         sqlCommand.ExecuteNonQuery();
                         // The buffet timer moves with the main table. It is read from the old
-                        // main, cleared there, and written to num2 only when StartTime was set.
+                        // main, cleared there, and written to lNewMainTableID only when StartTime was set.
                         sqlCommand.CommandText = "SELECT TableFood.StartTime,TableFood.ExpireTime FROM TableFood  WHERE TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFood.ID = " + this.m_lTableFoodSelectID.ToString();
                         sqlDataReader = sqlCommand.ExecuteReader();
-                        num3 = 0L;
-                        DateTime d = DateTime.Now;
-                        DateTime d2 = DateTime.Now;
+                        lHasBuffetTime = 0L;
+                        DateTime dtStartTime = DateTime.Now;
+                        DateTime dtExpireTime = DateTime.Now;
                         if (sqlDataReader.Read() && !sqlDataReader.IsDBNull(0))
                         {
-                            num3 = 1L;
-                            d = sqlDataReader.GetDateTime(0);
-                            d2 = sqlDataReader.GetDateTime(1);
+                            lHasBuffetTime = 1L;
+                            dtStartTime = sqlDataReader.GetDateTime(0);
+                            dtExpireTime = sqlDataReader.GetDateTime(1);
                         }
                         sqlDataReader.Close();
                         sqlCommand.CommandText = "UPDATE TableFood SET StartTime = NULL,ExpireTime = NULL WHERE TableFood.ID = " + this.m_lTableFoodSelectID.ToString() + " AND TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString();
@@ -2383,27 +2383,27 @@ namespace ZenviTra
                         // The date literal is built month-day-year, so the server session must
                         // read date strings month first for the copied times to land on the right
                         // day.
-                        if (num3 == 1L)
+                        if (lHasBuffetTime == 1L)
                         {
-                            sqlCommand.CommandText = "UPDATE TableFood SET StartTime = '" + d.Month.ToString() + "-" + d.Day.ToString() + "-" + d.Year.ToString() + " " + d.Hour.ToString() + ":" + d.Minute.ToString() + ":" + d.Second.ToString() + "." + d.Millisecond.ToString() + "',ExpireTime = '" + d2.Month.ToString() + "-" + d2.Day.ToString() + "-" + d2.Year.ToString() + " " + d2.Hour.ToString() + ":" + d2.Minute.ToString() + ":" + d2.Second.ToString() + "." + d2.Millisecond.ToString() + "' WHERE TableFood.ID = " + num2.ToString() + " AND TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString();
+                            sqlCommand.CommandText = "UPDATE TableFood SET StartTime = '" + dtStartTime.Month.ToString() + "-" + dtStartTime.Day.ToString() + "-" + dtStartTime.Year.ToString() + " " + dtStartTime.Hour.ToString() + ":" + dtStartTime.Minute.ToString() + ":" + dtStartTime.Second.ToString() + "." + dtStartTime.Millisecond.ToString() + "',ExpireTime = '" + dtExpireTime.Month.ToString() + "-" + dtExpireTime.Day.ToString() + "-" + dtExpireTime.Year.ToString() + " " + dtExpireTime.Hour.ToString() + ":" + dtExpireTime.Minute.ToString() + ":" + dtExpireTime.Second.ToString() + "." + dtExpireTime.Millisecond.ToString() + "' WHERE TableFood.ID = " + lNewMainTableID.ToString() + " AND TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString();
                             sqlCommand.ExecuteNonQuery();
                         }
                     }
                     catch (Exception ex4)
                     {
-                        flag = false;
-                        text = ex4.Message;
+                        bGo = false;
+                        strMessage = ex4.Message;
                     }
                 }
-                if (flag)
+                if (bGo)
                 {
                     sqlTransaction.Commit();
                     sqlTransaction = null;
                     // The selection follows the new main, so the side panel and the connect list
                     // keep showing the same group.
-                    this.m_lTableFoodSelectID = num2;
-                    this.m_strTableFoodSelectName = text2;
-                    flag2 = true;
+                    this.m_lTableFoodSelectID = lNewMainTableID;
+                    this.m_strTableFoodSelectName = strNewMainTableName;
+                    bRefresh = true;
                 }
                 else if (sqlTransaction != null)
                 {
@@ -2413,11 +2413,11 @@ namespace ZenviTra
                 sqlConnection.Close();
                 this.Cursor = Cursors.Default;
             }
-            if (!flag)
+            if (!bGo)
             {
-                MessageBox.Show(text, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strMessage, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            if (flag2)
+            if (bRefresh)
             {
                 this.RefreshTableFood();
                 this.ShowTableFood();
@@ -2448,100 +2448,100 @@ namespace ZenviTra
 
         private void btBuffetClick()
         {
-            bool flag = true;
-            string text = "";
+            bool bGo = true;
+            string strMessage = "";
             long tableStatus = 0L;
-            bool flag2 = false;
-            long num2 = 0L;
-            if (flag && this.m_lTableFoodSelectID == 0L)
+            bool bRefresh = false;
+            long lBuffetStatus = 0L;
+            if (bGo && this.m_lTableFoodSelectID == 0L)
             {
-                flag = false;
+                bGo = false;
                 this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btBuffetClickError1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
-                text = this.m_strFormLangObjectText;
+                strMessage = this.m_strFormLangObjectText;
             }
-            if (flag)
+            if (bGo)
             {
                 tableStatus = this.GetTableStatus(this.m_lTableFoodSelectID);
                 if (tableStatus == 101L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btBuffetClickError2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
                     this.m_lTableFoodSelectID = 0L;
                     this.m_strTableFoodSelectName = "";
-                    flag2 = true;
+                    bRefresh = true;
                 }
                 else if (tableStatus == 102L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btBuffetClickError3", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
                     this.m_lTableFoodSelectID = 0L;
                     this.m_strTableFoodSelectName = "";
-                    flag2 = true;
+                    bRefresh = true;
                 }
             }
-            if (flag)
+            if (bGo)
             {
                 // Whether a buffet is running is first taken from the cached grid row. If the row
-                // is missing, num2 stays 0 and the start path is taken.
-                DataRow[] array = this.TableFoodDataSet.Tables["TableFood"].Select("ID = " + this.m_lTableFoodSelectID.ToString());
-                if (array.Length != 0)
+                // is missing, lBuffetStatus stays 0 and the start path is taken.
+                DataRow[] drTable = this.TableFoodDataSet.Tables["TableFood"].Select("ID = " + this.m_lTableFoodSelectID.ToString());
+                if (drTable.Length != 0)
                 {
-                    if (array[0].IsNull("StartTime"))
+                    if (drTable[0].IsNull("StartTime"))
                     {
-                        num2 = 0L;
+                        lBuffetStatus = 0L;
                     }
                     else
                     {
-                        num2 = 1L;
+                        lBuffetStatus = 1L;
                     }
                 }
-                if (num2 == 1L)
+                if (lBuffetStatus == 1L)
                 {
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btBuffetQuestion1_1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btBuffetQuestion1_2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
                     // Cancelling a buffet asks for confirmation, with No as the default button.
-                    // Answering No leaves text empty, so no error follows.
+                    // Answering No leaves strMessage empty, so no error follows.
                     if (MessageBox.Show(this.m_strFormLangObjectText + " " + this.lbTableNumber.Text + " " + this.m_strFormLangObjectText2, "Comfirm message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                     {
-                        flag = false;
+                        bGo = false;
                     }
                 }
             }
-            if (flag)
+            if (bGo)
             {
                 // The cached state is checked against the database. If another terminal already
                 // started or cancelled the buffet, the request is refused instead of being applied
                 // twice.
                 long tableBuffetStatus = this.GetTableBuffetStatus(this.m_lTableFoodSelectID);
-                if (num2 == 0L && tableBuffetStatus == 1L)
+                if (lBuffetStatus == 0L && tableBuffetStatus == 1L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btBuffetClickError4", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
-                    flag2 = true;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    bRefresh = true;
                 }
-                else if (num2 == 1L && tableBuffetStatus == 0L)
+                else if (lBuffetStatus == 1L && tableBuffetStatus == 0L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btBuffetClickError5", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
-                    flag2 = true;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    bRefresh = true;
                 }
             }
-            if (flag)
+            if (bGo)
             {
                 SqlConnection sqlConnection = new SqlConnection(this.myClass.ConnectionString);
                 SqlCommand sqlCommand = sqlConnection.CreateCommand();
                 DateTime t = DateTime.Now;
                 DateTime t2 = DateTime.Now;
                 this.Cursor = Cursors.WaitCursor;
-                if (flag)
+                if (bGo)
                 {
                     try
                     {
@@ -2549,45 +2549,45 @@ namespace ZenviTra
                     }
                     catch (Exception ex)
                     {
-                        flag = false;
-                        text = ex.Message;
+                        bGo = false;
+                        strMessage = ex.Message;
                     }
                 }
-                if (flag)
+                if (bGo)
                 {
                     try
                     {
-                        if (num2 == 0L)
+                        if (lBuffetStatus == 0L)
                         {
                             // Both times use the database server's clock. Example with a 60 minute
                             // buffet: started at 18:00, ExpireTime is 19:00.
                             sqlCommand.CommandText = "UPDATE TableFood SET StartTime = GETDATE(),ExpireTime = DATEADD(MINUTE," + this.m_lRestaurantBuffetTime.ToString() + ",GETDATE()) WHERE TableFood.ID = " + this.m_lTableFoodSelectID.ToString() + " AND TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString();
                             sqlCommand.ExecuteNonQuery();
                         }
-                        else if (num2 == 1L)
+                        else if (lBuffetStatus == 1L)
                         {
                             // Cancelling clears both columns. Tiles and GetTableBuffetStatus treat
                             // a NULL StartTime as no buffet.
                             sqlCommand.CommandText = "UPDATE TableFood SET StartTime = NULL,ExpireTime = NULL WHERE TableFood.ID = " + this.m_lTableFoodSelectID.ToString() + " AND TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString();
                             sqlCommand.ExecuteNonQuery();
                         }
-                        flag2 = true;
+                        bRefresh = true;
                     }
                     catch (Exception ex2)
                     {
-                        flag = false;
-                        text = ex2.Message;
+                        bGo = false;
+                        strMessage = ex2.Message;
                     }
                 }
                 sqlConnection.Close();
                 this.Cursor = Cursors.Default;
             }
-            // Errors with empty text (a declined confirmation) are not shown.
-            if (!flag && text != "")
+            // Errors with an empty strMessage (a declined confirmation) are not shown.
+            if (!bGo && strMessage != "")
             {
-                MessageBox.Show(text, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strMessage, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            if (flag2)
+            if (bRefresh)
             {
                 this.RefreshTableFood();
                 this.ShowTableFood();
@@ -2602,51 +2602,51 @@ namespace ZenviTra
 
         private void btCheckSeparateClick()
         {
-            bool flag = true;
-            string text = "";
+            bool bGo = true;
+            string strMessage = "";
             long tableStatus = 0L;
-            bool flag2 = false;
-            if (flag && this.m_lTableFoodSelectID == 0L)
+            bool bRefresh = false;
+            if (bGo && this.m_lTableFoodSelectID == 0L)
             {
-                flag = false;
+                bGo = false;
                 // The message keys are shared with the view and move buttons; their texts fit this
                 // action too.
                 this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btViewOrderClickError1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
-                text = this.m_strFormLangObjectText;
+                strMessage = this.m_strFormLangObjectText;
             }
-            if (flag)
+            if (bGo)
             {
                 tableStatus = this.GetTableStatus(this.m_lTableFoodSelectID);
                 if (tableStatus == 1L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btChangeTableClickError2_1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btChangeTableClickError2_2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
-                    flag2 = true;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    bRefresh = true;
                 }
                 else if (tableStatus == 101L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btChangeTableClickError3", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
                     this.m_lTableFoodSelectID = 0L;
                     this.m_strTableFoodSelectName = "";
-                    flag2 = true;
+                    bRefresh = true;
                 }
                 else if (tableStatus == 102L)
                 {
-                    flag = false;
+                    bGo = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "btChangeTableClickError4", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-                    text = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
+                    strMessage = this.m_strFormLangObjectText + " " + this.m_strTableFoodSelectName + " " + this.m_strFormLangObjectText2;
                     this.m_lTableFoodSelectID = 0L;
                     this.m_strTableFoodSelectName = "";
-                    flag2 = true;
+                    bRefresh = true;
                 }
             }
-            if (flag)
+            if (bGo)
             {
                 fTableFoodCheckSeparate fTableFoodCheckSeparate = new fTableFoodCheckSeparate();
                 fTableFoodCheckSeparate.fPMain = this.fPMain;
@@ -2658,13 +2658,13 @@ namespace ZenviTra
                 // The split-payment dialog's result is ignored; the grid always reloads after it
                 // closes.
                 fTableFoodCheckSeparate.ShowDialog();
-                flag2 = true;
+                bRefresh = true;
             }
-            if (!flag && text != "")
+            if (!bGo && strMessage != "")
             {
-                MessageBox.Show(text, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strMessage, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            if (flag2)
+            if (bRefresh)
             {
                 this.RefreshTableFood();
                 this.ShowTableFood();
