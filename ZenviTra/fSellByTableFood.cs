@@ -1043,7 +1043,7 @@ namespace ZenviTra
                     }
                     else if (sqlDataReader.Read())
                     {
-                        lMainTable = (long)sqlDataReader.GetInt32(0);
+                        lMainTable = sqlDataReader.GetInt32(0);
                     }
                     sqlDataReader.Close();
                 }
@@ -1995,7 +1995,7 @@ namespace ZenviTra
                                 lGroupCount = 0L;
                                 if (sqlDataReader.HasRows && sqlDataReader.Read())
                                 {
-                                    lGroupCount = (long)sqlDataReader.GetInt32(0);
+                                    lGroupCount = sqlDataReader.GetInt32(0);
                                 }
                                 sqlDataReader.Close();
                                 // The count includes the target itself, because a table that
@@ -2052,7 +2052,7 @@ namespace ZenviTra
                                 lTargetMaxItem = 0L;
                                 if (sqlDataReader.Read() && !sqlDataReader.IsDBNull(0))
                                 {
-                                    lTargetMaxItem = (long)sqlDataReader.GetInt32(0);
+                                    lTargetMaxItem = sqlDataReader.GetInt32(0);
                                 }
                                 sqlDataReader.Close();
                                 // lTargetMaxItem is the target's highest Item. It is 0 when the target has
@@ -2065,7 +2065,7 @@ namespace ZenviTra
                                     long lSelectMaxItem = 0L;
                                     if (sqlDataReader.Read() && !sqlDataReader.IsDBNull(0))
                                     {
-                                        lSelectMaxItem = (long)sqlDataReader.GetInt32(0);
+                                        lSelectMaxItem = sqlDataReader.GetInt32(0);
                                     }
                                     sqlDataReader.Close();
                                     // The target's rows are shifted above the selected table's
