@@ -49,115 +49,115 @@ namespace ZenviTra
         /// </summary>
         private void btOKClick()
         {
-            bool flag = true;
-            string str = "";
-            decimal num = 0M;
-            decimal num2 = 0M;
-            decimal num3 = 0M;
-            long item = 0L;
-            long sitem = 0L;
-            long pn = 0L;
-            bool flag2 = false;
-            decimal num6 = 0M;
+            bool bOK = true;
+            string strMessage = "";
+            decimal dNumber = 0M;
+            decimal dNumExpireInLine = 0M;
+            decimal dNumExpireInBill = 0M;
+            long lItem = 0L;
+            long lSItem = 0L;
+            long lPN = 0L;
+            bool bAllowDecimal = false;
+            decimal dNumOpen = 0M;
             DataRow row = null;
-            decimal num7 = 0M;
+            decimal dNumAllowed = 0M;
             // Normalise the text first so the conversion below cannot throw. Unparsable text
             // becomes 0 and then fails the "must be above zero" check.
             this.MakeTrueValue();
-            num = Convert.ToDecimal(this.tbNumber.Text);
-            if (flag && (num <= decimal.Zero))
+            dNumber = Convert.ToDecimal(this.tbNumber.Text);
+            if (bOK && (dNumber <= decimal.Zero))
             {
-                flag = false;
-                str = "กรุณาป้อนจำนวนก่อนกดปุ่ม OK !";
+                bOK = false;
+                strMessage = "กรุณาป้อนจำนวนก่อนกดปุ่ม OK !";
             }
-            if (flag && (num > this.m_dNumStockExpire))
+            if (bOK && (dNumber > this.m_dNumStockExpire))
             {
-                flag = false;
-                str = "จำนวนที่ป้อนต้องไม่เกินจำนวนใน Stock\nในที่นี้คือต้องไม่เกิน " + this.m_dNumStockExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
+                bOK = false;
+                strMessage = "จำนวนที่ป้อนต้องไม่เกินจำนวนใน Stock\nในที่นี้คือต้องไม่เกิน " + this.m_dNumStockExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
             }
-            if (flag)
+            if (bOK)
             {
-                item = Convert.ToInt32(this.fPSell.dtGProduct.GetRow(this.fPSell.dtGProduct.Row).Cells["Item"].Value);
+                lItem = Convert.ToInt32(this.fPSell.dtGProduct.GetRow(this.fPSell.dtGProduct.Row).Cells["Item"].Value);
                 // An empty set name means the line is a plain product, so SItem is 0. Otherwise
                 // Item comes from the product grid, and SItem, PN and AllowDecimal come from the
                 // set grid.
                 if (this.fPSell.lbSetName.Text == "")
                 {
-                    sitem = 0L;
-                    pn = Convert.ToInt32(this.fPSell.dtGProduct.GetRow(this.fPSell.dtGProduct.Row).Cells["PN"].Value);
-                    flag2 = Convert.ToBoolean(this.fPSell.dtGProduct.GetRow(this.fPSell.dtGProduct.Row).Cells["AllowDecimal"].Value);
+                    lSItem = 0L;
+                    lPN = Convert.ToInt32(this.fPSell.dtGProduct.GetRow(this.fPSell.dtGProduct.Row).Cells["PN"].Value);
+                    bAllowDecimal = Convert.ToBoolean(this.fPSell.dtGProduct.GetRow(this.fPSell.dtGProduct.Row).Cells["AllowDecimal"].Value);
                 }
                 else
                 {
-                    sitem = Convert.ToInt32(this.fPSell.dtGProductSet.GetRow(this.fPSell.dtGProductSet.Row).Cells["SItem"].Value);
-                    pn = Convert.ToInt32(this.fPSell.dtGProductSet.GetRow(this.fPSell.dtGProductSet.Row).Cells["PN"].Value);
-                    flag2 = Convert.ToBoolean(this.fPSell.dtGProductSet.GetRow(this.fPSell.dtGProductSet.Row).Cells["AllowDecimal"].Value);
+                    lSItem = Convert.ToInt32(this.fPSell.dtGProductSet.GetRow(this.fPSell.dtGProductSet.Row).Cells["SItem"].Value);
+                    lPN = Convert.ToInt32(this.fPSell.dtGProductSet.GetRow(this.fPSell.dtGProductSet.Row).Cells["PN"].Value);
+                    bAllowDecimal = Convert.ToBoolean(this.fPSell.dtGProductSet.GetRow(this.fPSell.dtGProductSet.Row).Cells["AllowDecimal"].Value);
                 }
-                num2 = this.fPSell.GetNumExpireInRowFromSellDDataSet(item, sitem);
+                dNumExpireInLine = this.fPSell.GetNumExpireInRowFromSellDDataSet(lItem, lSItem);
                 // This is what is still open on this sale line. For example, a line quantity of 10
                 // with 4 already entered leaves at most 6.
-                num6 = this.m_dMaxExpire - num2;
-                if (num > num6)
+                dNumOpen = this.m_dMaxExpire - dNumExpireInLine;
+                if (dNumber > dNumOpen)
                 {
-                    flag = false;
-                    str = "จำนวนวันหมดอายุที่ป้อน = " + num.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่ป้อนไปแล้ว = " + num2.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนขายในบรรทัดนี้ = " + this.m_dMaxExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนที่ป้อน บวก จำนวนที่ป้อนไปแล้ว ต้องไม่เกิน จำนวนขาย !";
+                    bOK = false;
+                    strMessage = "จำนวนวันหมดอายุที่ป้อน = " + dNumber.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่ป้อนไปแล้ว = " + dNumExpireInLine.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนขายในบรรทัดนี้ = " + this.m_dMaxExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนที่ป้อน บวก จำนวนที่ป้อนไปแล้ว ต้องไม่เกิน จำนวนขาย !";
                 }
             }
-            if (flag && !flag2)
+            if (bOK && !bAllowDecimal)
             {
                 // This runs only for products whose AllowDecimal is false. Focus goes back to the
                 // box so the clerk can retype.
-                if (!this.myClass.IsInteger(num))
+                if (!this.myClass.IsInteger(dNumber))
                 {
-                    flag = false;
-                    str = "สินค้า " + this.lbProductName.Text + " ไม่อนุญาตให้ใช้จำนวนทศนิยม\nกรุณาป้อนจำนวนที่เป็นจำนวนเต็มเท่านั้น";
+                    bOK = false;
+                    strMessage = "สินค้า " + this.lbProductName.Text + " ไม่อนุญาตให้ใช้จำนวนทศนิยม\nกรุณาป้อนจำนวนที่เป็นจำนวนเต็มเท่านั้น";
                     this.tbNumber.Focus();
                     this.tbNumber.SelectAll();
                 }
             }
-            if (flag)
+            if (bOK)
             {
                 // This is bill-wide: it sums every entry for the same PN, expiry date and lot,
                 // across all lines. For example, with stock 20 and 15 already on the bill, an
                 // entry of 8 fails and the message allows at most 5.
-                num3 = this.fPSell.GetNumExpireByPNAndExpireFromSellDDataSet(pn, this.m_dtExpire, this.lbLotNumber.Text);
-                if ((num3 + num) > this.m_dNumStockExpire)
+                dNumExpireInBill = this.fPSell.GetNumExpireByPNAndExpireFromSellDDataSet(lPN, this.m_dtExpire, this.lbLotNumber.Text);
+                if ((dNumExpireInBill + dNumber) > this.m_dNumStockExpire)
                 {
-                    num7 = this.m_dNumStockExpire - num3;
-                    flag = false;
-                    str = "จำนวนวันหมดอายุที่ป้อน = " + num.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่ป้อนไปแล้วในบิล = " + num3.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่เหลือใน Stock = " + this.m_dNumStockExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนที่ป้อน บวก จำนวนที่ป้อนไปแล้วในบิล ต้องไม่เกิน จำนวนที่มีอยู่ใน Stock !\nในที่นี้คือต้องไม่เกิน " + num7.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
+                    dNumAllowed = this.m_dNumStockExpire - dNumExpireInBill;
+                    bOK = false;
+                    strMessage = "จำนวนวันหมดอายุที่ป้อน = " + dNumber.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่ป้อนไปแล้วในบิล = " + dNumExpireInBill.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่เหลือใน Stock = " + this.m_dNumStockExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนที่ป้อน บวก จำนวนที่ป้อนไปแล้วในบิล ต้องไม่เกิน จำนวนที่มีอยู่ใน Stock !\nในที่นี้คือต้องไม่เกิน " + dNumAllowed.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
                 }
             }
-            if (flag)
+            if (bOK)
             {
                 // The same entry goes into both the Expire table and the table used for display.
                 // Both must stay in step.
                 row = this.ExpireDataSet.Tables["Expire"].NewRow();
-                row["Item"] = item;
-                row["SItem"] = sitem;
-                row["PN"] = pn;
+                row["Item"] = lItem;
+                row["SItem"] = lSItem;
+                row["PN"] = lPN;
                 row["Expire"] = this.m_dtExpire;
                 row["LotNumber"] = this.lbLotNumber.Text;
-                row["Number"] = num;
+                row["Number"] = dNumber;
                 this.ExpireDataSet.Tables["Expire"].Rows.Add(row);
                 row = this.ExpireShowDataSet.Tables["Expire"].NewRow();
-                row["Item"] = item;
-                row["SItem"] = sitem;
-                row["PN"] = pn;
+                row["Item"] = lItem;
+                row["SItem"] = lSItem;
+                row["PN"] = lPN;
                 row["Expire"] = this.m_dtExpire;
                 row["LotNumber"] = this.lbLotNumber.Text;
-                row["Number"] = num;
+                row["Number"] = dNumber;
                 this.ExpireShowDataSet.Tables["Expire"].Rows.Add(row);
                 this.fPSell.dtGExpire.AutoSizeColumns();
                 // Read the line total again after the rows are added so the sale screen's counter
                 // is refreshed.
-                num2 = this.fPSell.GetNumExpireInRowFromSellDDataSet(item, sitem);
-                this.fPSell.lbNumberItems3.Text = num2.ToString(this.myClass.GetDecimalPlacesFormatString());
+                dNumExpireInLine = this.fPSell.GetNumExpireInRowFromSellDDataSet(lItem, lSItem);
+                this.fPSell.lbNumberItems3.Text = dNumExpireInLine.ToString(this.myClass.GetDecimalPlacesFormatString());
                 this.DialogResult = DialogResult.OK;
             }
-            if (!flag)
+            if (!bOK)
             {
-                MessageBox.Show(str, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(strMessage, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -172,30 +172,30 @@ namespace ZenviTra
 
         private void fSellAddNumExpire_Load(object sender, System.EventArgs e)
         {
-            long num = 0L;
-            long num2 = 0L;
-            decimal num3 = 0M;
+            long lItem = 0L;
+            long lSItem = 0L;
+            decimal dNumOpen = 0M;
             this.lbExpireDate.Text = this.m_dtExpire.ToLongDateString();
             this.lbNumStockExpire.Text = "( Stock = " + this.m_dNumStockExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + " )";
-            num = Convert.ToInt32(this.fPSell.dtGProduct.GetRow(this.fPSell.dtGProduct.Row).Cells["Item"].Value);
+            lItem = Convert.ToInt32(this.fPSell.dtGProduct.GetRow(this.fPSell.dtGProduct.Row).Cells["Item"].Value);
             if (this.fPSell.lbSetName.Text == "")
             {
-                num2 = 0L;
+                lSItem = 0L;
             }
             else
             {
-                num2 = Convert.ToInt32(this.fPSell.dtGProductSet.GetRow(this.fPSell.dtGProductSet.Row).Cells["SItem"].Value);
+                lSItem = Convert.ToInt32(this.fPSell.dtGProductSet.GetRow(this.fPSell.dtGProductSet.Row).Cells["SItem"].Value);
             }
             // The default amount is the smaller of the lot's stock and what is still open on the
             // line. For example, with stock 12 and 5 open, 5 is shown.
-            num3 = this.m_dMaxExpire - this.fPSell.GetNumExpireInRowFromSellDDataSet(num, num2);
-            if (this.m_dNumStockExpire <= num3)
+            dNumOpen = this.m_dMaxExpire - this.fPSell.GetNumExpireInRowFromSellDDataSet(lItem, lSItem);
+            if (this.m_dNumStockExpire <= dNumOpen)
             {
                 this.tbNumber.Text = this.m_dNumStockExpire.ToString(this.myClass.GetDecimalPlacesFormatString());
             }
             else
             {
-                this.tbNumber.Text = num3.ToString(this.myClass.GetDecimalPlacesFormatString());
+                this.tbNumber.Text = dNumOpen.ToString(this.myClass.GetDecimalPlacesFormatString());
             }
         }
 
