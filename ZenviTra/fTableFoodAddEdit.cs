@@ -128,8 +128,8 @@ namespace ZenviTra
         /// </summary>
         private void InsertData()
         {
-            bool flag = true;
-            string text = "";
+            bool bComplete = true;
+            string strErrorMessage = "";
             SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
             SqlCommand command = connection.CreateCommand();
             SqlTransaction transaction = null;
@@ -138,7 +138,7 @@ namespace ZenviTra
             DateTime time = this.myClass.GetServerDateTime();
             this.MakeTrueValue();
             this.Cursor = Cursors.WaitCursor;
-            if (flag)
+            if (bComplete)
             {
                 try
                 {
@@ -146,11 +146,11 @@ namespace ZenviTra
                 }
                 catch (Exception exception)
                 {
-                    flag = false;
-                    text = exception.Message;
+                    bComplete = false;
+                    strErrorMessage = exception.Message;
                 }
             }
-            if (flag)
+            if (bComplete)
             {
                 try
                 {
@@ -160,18 +160,18 @@ namespace ZenviTra
                     reader = command.ExecuteReader();
                     if (reader.HasRows)
                     {
-                        flag = false;
-                        text = "ไม่สามารถเพิ่มโต๊ะได้เนื่องจาก\nTable ID " + this.lbID.Text + " ซ้ำกับที่เคยมีอยู่แล้ว!";
+                        bComplete = false;
+                        strErrorMessage = "ไม่สามารถเพิ่มโต๊ะได้เนื่องจาก\nTable ID " + this.lbID.Text + " ซ้ำกับที่เคยมีอยู่แล้ว!";
                     }
                     reader.Close();
                 }
                 catch (Exception exception2)
                 {
-                    flag = false;
-                    text = exception2.Message;
+                    bComplete = false;
+                    strErrorMessage = exception2.Message;
                 }
             }
-            if (flag)
+            if (bComplete)
             {
                 try
                 {
@@ -185,8 +185,8 @@ namespace ZenviTra
                         reader = command.ExecuteReader();
                         if (reader.HasRows)
                         {
-                            flag = false;
-                            text = "ไม่สามารถเพิ่มโต๊ะได้เนื่องจาก\nโต๊ะชื่อ : " + this.tbName.Text + "\nซ้ำกับที่เคยมีอยู่แล้ว !";
+                            bComplete = false;
+                            strErrorMessage = "ไม่สามารถเพิ่มโต๊ะได้เนื่องจาก\nโต๊ะชื่อ : " + this.tbName.Text + "\nซ้ำกับที่เคยมีอยู่แล้ว !";
                             this.tbName.Focus();
                         }
                         reader.Close();
@@ -194,11 +194,11 @@ namespace ZenviTra
                 }
                 catch (Exception exception3)
                 {
-                    flag = false;
-                    text = exception3.Message;
+                    bComplete = false;
+                    strErrorMessage = exception3.Message;
                 }
             }
-            if (flag)
+            if (bComplete)
             {
                 try
                 {
@@ -207,11 +207,11 @@ namespace ZenviTra
                 }
                 catch (Exception exception4)
                 {
-                    flag = false;
-                    text = exception4.Message;
+                    bComplete = false;
+                    strErrorMessage = exception4.Message;
                 }
             }
-            if (flag)
+            if (bComplete)
             {
                 try
                 {
@@ -223,11 +223,11 @@ namespace ZenviTra
                 }
                 catch (Exception exception5)
                 {
-                    flag = false;
-                    text = exception5.Message;
+                    bComplete = false;
+                    strErrorMessage = exception5.Message;
                 }
             }
-            if (flag)
+            if (bComplete)
             {
                 transaction.Commit();
                 transaction = null;
@@ -271,16 +271,16 @@ namespace ZenviTra
             }
             connection.Close();
             this.Cursor = Cursors.Default;
-            if (!flag)
+            if (!bComplete)
             {
-                MessageBox.Show(text, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strErrorMessage, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
         private void EditData()
         {
-            bool flag = true;
-            string text = "";
+            bool bComplete = true;
+            string strErrorMessage = "";
             SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
             SqlCommand command = connection.CreateCommand();
             SqlTransaction transaction = null;
@@ -289,7 +289,7 @@ namespace ZenviTra
             DataRow row = null;
             this.MakeTrueValue();
             this.Cursor = Cursors.WaitCursor;
-            if (flag)
+            if (bComplete)
             {
                 try
                 {
@@ -299,11 +299,11 @@ namespace ZenviTra
                 }
                 catch (Exception exception)
                 {
-                    flag = false;
-                    text = exception.Message;
+                    bComplete = false;
+                    strErrorMessage = exception.Message;
                 }
             }
-            if (flag)
+            if (bComplete)
             {
                 try
                 {
@@ -324,8 +324,8 @@ namespace ZenviTra
                         reader = command.ExecuteReader();
                         if (reader.HasRows)
                         {
-                            flag = false;
-                            text = "ไม่สามารถบันทึกรายการแก้ไขได้ เนื่องจาก\nโต๊ะชื่อ : " + this.tbName.Text + "\nซ้ำกับที่เคยมีอยู่แล้ว !";
+                            bComplete = false;
+                            strErrorMessage = "ไม่สามารถบันทึกรายการแก้ไขได้ เนื่องจาก\nโต๊ะชื่อ : " + this.tbName.Text + "\nซ้ำกับที่เคยมีอยู่แล้ว !";
                             this.tbName.Focus();
                         }
                         reader.Close();
@@ -333,11 +333,11 @@ namespace ZenviTra
                 }
                 catch (Exception exception2)
                 {
-                    flag = false;
-                    text = exception2.Message;
+                    bComplete = false;
+                    strErrorMessage = exception2.Message;
                 }
             }
-            if (flag)
+            if (bComplete)
             {
                 try
                 {
@@ -362,11 +362,11 @@ namespace ZenviTra
                 }
                 catch (Exception exception4)
                 {
-                    flag = false;
-                    text = exception4.Message;
+                    bComplete = false;
+                    strErrorMessage = exception4.Message;
                 }
             }
-            if (flag)
+            if (bComplete)
             {
                 transaction.Commit();
                 transaction = null;
@@ -404,9 +404,9 @@ namespace ZenviTra
             }
             connection.Close();
             this.Cursor = Cursors.Default;
-            if (!flag)
+            if (!bComplete)
             {
-                MessageBox.Show(text, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strErrorMessage, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             base.DialogResult = DialogResult.OK;
             base.Close();
@@ -414,14 +414,14 @@ namespace ZenviTra
 
         private void fTableFoodAddEdit_Load(object sender, EventArgs e)
         {
-            string text = "";
-            bool flag = true;
+            string strErrorMessage = "";
+            bool bComplete = true;
             SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
             SqlCommand command = connection.CreateCommand();
             this.Cursor = Cursors.WaitCursor;
             this.strLoginOName = this.myClass.GetOfficerName(this.lLoginONumber);
             this.lbBranchName.Text = this.myClass.GetThisBranchName();
-            if (flag)
+            if (bComplete)
             {
                 try
                 {
@@ -429,11 +429,11 @@ namespace ZenviTra
                 }
                 catch (Exception exception)
                 {
-                    flag = false;
-                    text = exception.Message;
+                    bComplete = false;
+                    strErrorMessage = exception.Message;
                 }
             }
-            if (flag)
+            if (bComplete)
             {
                 DataRow row;
                 try
@@ -458,8 +458,8 @@ namespace ZenviTra
                 }
                 catch (Exception exception2)
                 {
-                    flag = false;
-                    text = exception2.Message;
+                    bComplete = false;
+                    strErrorMessage = exception2.Message;
                 }
             }
             connection.Close();
@@ -493,7 +493,7 @@ namespace ZenviTra
         /// </summary>
         private int GetThisID()
         {
-            int num2 = 1;
+            int iNextID = 1;
             SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
             SqlCommand command = connection.CreateCommand();
             connection.Open();
@@ -503,12 +503,12 @@ namespace ZenviTra
             {
                 if (!reader.IsDBNull(0))
                 {
-                    num2 = 1 + reader.GetInt32(0);
+                    iNextID = 1 + reader.GetInt32(0);
                 }
             }
             reader.Close();
             connection.Close();
-            return num2;
+            return iNextID;
         }
 
         private void InitializeComponent()
