@@ -151,10 +151,10 @@ namespace ZenviTra
 
         private void fSellPrintReportSelect_Load(object sender, EventArgs e)
         {
-            int num = 0;
-            long num2 = 0L;
-            decimal num3;
-            string @default;
+            int iPrinterIndex = 0;
+            long lValue = 0L;
+            decimal dValue;
+            string strValue;
             this.rbPaper1.Enabled = true;
             this.rbPaper2.Enabled = false;
             // The form has just loaded, so rbPaper3 goes from unchecked to checked. This fires
@@ -174,33 +174,33 @@ namespace ZenviTra
             }
             // When a key is missing, the field keeps its initializer. Only the whole-number output
             // is used.
-            if (this.myClass.GetDefaultProperty("SELL041", out num2, out num3, out @default))
+            if (this.myClass.GetDefaultProperty("SELL041", out lValue, out dValue, out strValue))
             {
-                this.iSellReportDefaultPrintPaper = (int) num2;
+                this.iSellReportDefaultPrintPaper = (int) lValue;
             }
-            if (this.myClass.GetDefaultProperty("SELL042", out num2, out num3, out @default))
+            if (this.myClass.GetDefaultProperty("SELL042", out lValue, out dValue, out strValue))
             {
-                this.iSellReportPrintOnlySelectItem = (int) num2;
+                this.iSellReportPrintOnlySelectItem = (int) lValue;
             }
-            if (this.myClass.GetDefaultProperty("SELL043", out num2, out num3, out @default))
+            if (this.myClass.GetDefaultProperty("SELL043", out lValue, out dValue, out strValue))
             {
-                this.iSellReportPrintSerialNumber = (int) num2;
+                this.iSellReportPrintSerialNumber = (int) lValue;
             }
-            if (this.myClass.GetDefaultProperty("SELL044", out num2, out num3, out @default))
+            if (this.myClass.GetDefaultProperty("SELL044", out lValue, out dValue, out strValue))
             {
-                this.iSellReportPrintProfit = (int) num2;
+                this.iSellReportPrintProfit = (int) lValue;
             }
-            if (this.myClass.GetDefaultProperty("SELL056", out num2, out num3, out @default))
+            if (this.myClass.GetDefaultProperty("SELL056", out lValue, out dValue, out strValue))
             {
-                this.iSellReportPrintType = (int) num2;
+                this.iSellReportPrintType = (int) lValue;
             }
-            if (this.myClass.GetDefaultProperty("SELL062", out num2, out num3, out @default))
+            if (this.myClass.GetDefaultProperty("SELL062", out lValue, out dValue, out strValue))
             {
-                this.iSellReportPrintSumTotalPriceByOfficer = (int) num2;
+                this.iSellReportPrintSumTotalPriceByOfficer = (int) lValue;
             }
-            if (this.myClass.GetDefaultProperty("SELL069", out num2, out num3, out @default))
+            if (this.myClass.GetDefaultProperty("SELL069", out lValue, out dValue, out strValue))
             {
-                this.iSellReportPrintProfitType = (int) num2;
+                this.iSellReportPrintProfitType = (int) lValue;
             }
             // Saved values 1 and 2 both map to rbPaper3 because rbPaper2 is disabled. Any other
             // value keeps the rbPaper3 choice made above. iPaperSize uses 1 = 3-inch, 2 = 9 x 5.5
@@ -258,19 +258,19 @@ namespace ZenviTra
             this.cbPrintType.SelectedIndex = this.iSellReportPrintType;
             this.cbPrintProfitType.SelectedIndex = this.iSellReportPrintProfitType;
             PrinterSettings settings = new PrinterSettings();
-            num = 0;
-            // num stays equal to the item's index because items are added in the same order. With
+            iPrinterIndex = 0;
+            // iPrinterIndex stays equal to the item's index because items are added in the same order. With
             // no installed printers, nothing is selected and SelectedIndex stays -1. The same
             // PrinterSettings is reused, and IsDefaultPrinter tests whichever name was set last.
-            foreach (string str2 in PrinterSettings.InstalledPrinters)
+            foreach (string strPrinterName in PrinterSettings.InstalledPrinters)
             {
-                this.cbPrinter.Items.Add(str2);
-                settings.PrinterName = str2;
+                this.cbPrinter.Items.Add(strPrinterName);
+                settings.PrinterName = strPrinterName;
                 if (settings.IsDefaultPrinter)
                 {
-                    this.cbPrinter.SelectedIndex = num;
+                    this.cbPrinter.SelectedIndex = iPrinterIndex;
                 }
-                num++;
+                iPrinterIndex++;
             }
             if (this.myClass.m_bShowPrintPreviewBeforePrint)
             {
