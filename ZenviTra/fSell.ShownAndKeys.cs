@@ -154,20 +154,20 @@ namespace ZenviTra
 				{
 					// The loop counts open forms named "fSell", this one included, and stops once
 					// a second one is found. Mode 1 is exempt from the single-window limit.
-					int num = 0;
+					int iSellFormCount = 0;
 					FormCollection openForms = Application.OpenForms;
 					for (int i = 0; i < openForms.Count; i++)
 					{
 						if (openForms[i].Name == "fSell")
 						{
-							num++;
+							iSellFormCount++;
 						}
-						if (num > 1)
+						if (iSellFormCount > 1)
 						{
 							break;
 						}
 					}
-					if (num > 1)
+					if (iSellFormCount > 1)
 					{
 						MessageBox.Show("ขออภัย คุณไม่มีสิทธิ์เปิดหน้าขายได้มากกว่า 1 หน้า!", "Error message",
 							MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
