@@ -2538,8 +2538,6 @@ namespace ZenviTra
             {
                 SqlConnection sqlConnection = new SqlConnection(this.myClass.ConnectionString);
                 SqlCommand sqlCommand = sqlConnection.CreateCommand();
-                DateTime t = DateTime.Now;
-                DateTime t2 = DateTime.Now;
                 this.Cursor = Cursors.WaitCursor;
                 if (bGo)
                 {
