@@ -619,23 +619,23 @@ namespace ZenviTra
                         // A price-type index outside 0 to 4 leaves SellPrice at 0.
                         if (cbPriceType.SelectedIndex == 0)
                         {
-                            SellPrice = (decimal)Price1;
+                            SellPrice = Price1;
                         }
                         else if (cbPriceType.SelectedIndex == 1)
                         {
-                            SellPrice = (decimal)Price2;
+                            SellPrice = Price2;
                         }
                         else if (cbPriceType.SelectedIndex == 2)
                         {
-                            SellPrice = (decimal)Price3;
+                            SellPrice = Price3;
                         }
                         else if (cbPriceType.SelectedIndex == 3)
                         {
-                            SellPrice = (decimal)Price4;
+                            SellPrice = Price4;
                         }
                         else if (cbPriceType.SelectedIndex == 4)
                         {
-                            SellPrice = (decimal)Price5;
+                            SellPrice = Price5;
                         }
 
                         // The volume price for a quantity of 1 is applied only if it is lower than

@@ -142,7 +142,7 @@ namespace ZenviTra
                 // Number is read again as a decimal because the earlier Convert.ToInt32 would
                 // round a fractional count and hide it.
                 Num2 = Convert.ToDecimal(dtGProduct.GetRow(dtGProduct.Row).Cells["Number"].Value);
-                if (myClass.IsInteger((decimal)Num2) == false)
+                if (myClass.IsInteger(Num2) == false)
                 {
                     OKAdd = false;
                     ErrorMessage = "สินค้า PN = " + PN.ToString() + "\nชื่อ = " + ProductName + "\nมีสถานะ ไม่อนุญาติให้ใช้จำนวนทศนิยม\nแต่จำนวนชุดที่ต้องการขาย = " + Num2.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "\nซึ่งเป็นจำนวนทศนิยม\nจึงไม่สามารถเพิ่มสินค้านี้ลงไปในชุดได้ !";

@@ -49,7 +49,7 @@ namespace ZenviTra
             decimal NumPrice5 = 0;
             // -1 marks "no customer-specific price". It is reset to -1 for every line before
             // GetProductData may overwrite it, so a non-product line keeps -1.
-            decimal CustomerPrice = (long)-1;
+            decimal CustomerPrice = -1;
 
             decimal Unit1 = 0;
             decimal StockQty = 0;
@@ -225,7 +225,7 @@ namespace ZenviTra
                 }
 
                 DtRow = ProductDataSet.Tables["Product"].NewRow();
-                DtRow["Type"] = (long)lProductType;
+                DtRow["Type"] = lProductType;
                 DtRow["Item"] = Convert.ToInt32(selectRow[i]["Item"]);
                 // Type 1 is a set line and gets PN 0. Type 2 is a service line and gets PN -1. The
                 // grid formatter relies on these PN values to label the rows and grey out their
@@ -305,7 +305,7 @@ namespace ZenviTra
                 }
 
                 dQuantity = (decimal)Convert.ToDecimal(selectRow[i]["Number"]);
-                DtRow["Number"] = (decimal)dQuantity;
+                DtRow["Number"] = dQuantity;
                 DtRow["LUnit"] = (string)Convert.ToString(selectRow[i]["LUnit"]).TrimEnd();
                 DtRow["NumSPerLUnit"] = (decimal)Convert.ToDecimal(selectRow[i]["NumSPerLUnit"]);
                 DtRow["PriceBD"] = (decimal)Convert.ToDecimal(selectRow[i]["PriceBD"]);
@@ -362,7 +362,7 @@ namespace ZenviTra
                         myDataReader.Close();
                         myCommand.Parameters.Clear();
                         //-------
-                        DtRow["SellPrice"] = (decimal)dPriceBV;
+                        DtRow["SellPrice"] = dPriceBV;
                     }
                 }
                 else
@@ -380,23 +380,23 @@ namespace ZenviTra
                 }
                 else
                 {
-                    DtRow["AllowDecimal"] = (bool)false;
+                    DtRow["AllowDecimal"] = false;
                 }
                 #region Minimum Stock
                 if (lProductType == 0)
                 {
-                    DtRow["LastBuyPriceBV"] = (decimal)dLastBuyPriceBV;
-                    DtRow["LastBuyPriceAV"] = (decimal)dLastBuyPriceAV;
+                    DtRow["LastBuyPriceBV"] = dLastBuyPriceBV;
+                    DtRow["LastBuyPriceAV"] = dLastBuyPriceAV;
                     //----------
-                    DtRow["ActiveMin"] = (bool)activeMin;
-                    DtRow["MinNumber"] = (long)CheckMinStcok;
+                    DtRow["ActiveMin"] = activeMin;
+                    DtRow["MinNumber"] = CheckMinStcok;
                     //----------
-                    selectRow[i]["ActiveMin"] = (bool)activeMin;
-                    selectRow[i]["MinNumber"] = (long)CheckMinStcok;
+                    selectRow[i]["ActiveMin"] = activeMin;
+                    selectRow[i]["MinNumber"] = CheckMinStcok;
                 }
                 else
                 {
-                    DtRow["ActiveMin"] = (bool)false;
+                    DtRow["ActiveMin"] = false;
                     DtRow["MinNumber"] = (long)0;
                 }
                 #endregion
@@ -413,13 +413,13 @@ namespace ZenviTra
                     //------
                     if (lProductType == 1)
                     {
-                        selectRow[i]["CanCollectPoint"] = (bool)true;
-                        DtRow["CanCollectPoint"] = (bool)true;
+                        selectRow[i]["CanCollectPoint"] = true;
+                        DtRow["CanCollectPoint"] = true;
                     }
                     else if (lProductType == 2)
                     {
-                        selectRow[i]["CanCollectPoint"] = (bool)false;
-                        DtRow["CanCollectPoint"] = (bool)false;
+                        selectRow[i]["CanCollectPoint"] = false;
+                        DtRow["CanCollectPoint"] = false;
                     }
                     //------
                 }
@@ -481,18 +481,18 @@ namespace ZenviTra
                          , out CustomerPrice
                          , out lVolumeID);
                 }
-                DtRow["Price1"] = (decimal)Price1;
-                DtRow["Price2"] = (decimal)Price2;
-                DtRow["Price3"] = (decimal)Price3;
-                DtRow["Price4"] = (decimal)Price4;
-                DtRow["Price5"] = (decimal)Price5;
-                DtRow["MinPrice"] = (decimal)MinPrice;
-                DtRow["NumPrice2"] = (decimal)NumPrice2;
-                DtRow["NumPrice3"] = (decimal)NumPrice3;
-                DtRow["NumPrice4"] = (decimal)NumPrice4;
-                DtRow["NumPrice5"] = (decimal)NumPrice5;
-                DtRow["VolumeID"] = (long)lVolumeID;
-                DtRow["CustomerPrice"] = (decimal)CustomerPrice;
+                DtRow["Price1"] = Price1;
+                DtRow["Price2"] = Price2;
+                DtRow["Price3"] = Price3;
+                DtRow["Price4"] = Price4;
+                DtRow["Price5"] = Price5;
+                DtRow["MinPrice"] = MinPrice;
+                DtRow["NumPrice2"] = NumPrice2;
+                DtRow["NumPrice3"] = NumPrice3;
+                DtRow["NumPrice4"] = NumPrice4;
+                DtRow["NumPrice5"] = NumPrice5;
+                DtRow["VolumeID"] = lVolumeID;
+                DtRow["CustomerPrice"] = CustomerPrice;
 
                 #endregion
                 
@@ -525,8 +525,8 @@ namespace ZenviTra
                     {
                         activeMin = true;
 
-                        selectRow[i]["ActiveMin"] = (bool)activeMin;
-                        selectRow[i]["MinNumber"] = (long)CheckMinStcok;
+                        selectRow[i]["ActiveMin"] = activeMin;
+                        selectRow[i]["MinNumber"] = CheckMinStcok;
                     }
                 }
             }
