@@ -363,21 +363,21 @@ namespace ZenviTra
 				{
 					// Text that is empty after trimming removes the note. AcceptChanges drops the
 					// deleted row at once, so a later Select for this Item does not see it.
-					if((System.Convert.ToString(tbAddText.Text)).TrimEnd() == "")
+					if(tbAddText.Text.TrimEnd() == "")
 					{
 						MyRow[0].Delete();
 						SellAddTextDataSet.Tables["SellAddText"].AcceptChanges();
 					}
 					else
-						MyRow[0]["AddText"] = (System.Convert.ToString(tbAddText.Text)).TrimEnd();
+						MyRow[0]["AddText"] = tbAddText.Text.TrimEnd();
 				}
 				else
 				{
-					if((System.Convert.ToString(tbAddText.Text)).TrimEnd() != "")
+					if(tbAddText.Text.TrimEnd() != "")
 					{
 						NewRow = SellAddTextDataSet.Tables["SellAddText"].NewRow();
 						NewRow["Item"] = Item;
-						NewRow["AddText"] = (System.Convert.ToString(tbAddText.Text)).TrimEnd();
+						NewRow["AddText"] = tbAddText.Text.TrimEnd();
 
 						SellAddTextDataSet.Tables["SellAddText"].Rows.Add(NewRow);
 					}

@@ -306,11 +306,11 @@ namespace ZenviTra
 
                 dQuantity = (decimal)Convert.ToDecimal(selectRow[i]["Number"]);
                 DtRow["Number"] = dQuantity;
-                DtRow["LUnit"] = (string)Convert.ToString(selectRow[i]["LUnit"]).TrimEnd();
+                DtRow["LUnit"] = Convert.ToString(selectRow[i]["LUnit"]).TrimEnd();
                 DtRow["NumSPerLUnit"] = (decimal)Convert.ToDecimal(selectRow[i]["NumSPerLUnit"]);
                 DtRow["PriceBD"] = (decimal)Convert.ToDecimal(selectRow[i]["PriceBD"]);
                 DtRow["DiscountCash"] = (decimal)Convert.ToDecimal(selectRow[i]["DiscountCash"]);
-                DtRow["DiscountPString"] = (string)Convert.ToString(selectRow[i]["DiscountPString"]).TrimEnd();
+                DtRow["DiscountPString"] = Convert.ToString(selectRow[i]["DiscountPString"]).TrimEnd();
                 DtRow["DiscountP"] = (decimal)Convert.ToDecimal(selectRow[i]["DiscountP"]);
                 DtRow["Price"] = (decimal)Convert.ToDecimal(selectRow[i]["Price"]);
                 // SumPrice is rounded through the decimal-places format string, so the grid shows
@@ -318,7 +318,7 @@ namespace ZenviTra
                 DtRow["SumPrice"] = (decimal)Convert.ToDecimal(Convert.ToDecimal(selectRow[i]["SumPrice"]).ToString(myClass.GetDecimalPlacesFormatString()));
                 if (selectRow[i]["Comment"] != System.DBNull.Value)
                 {
-                    DtRow["Comment"] = (string)Convert.ToString(selectRow[i]["Comment"]).TrimEnd();
+                    DtRow["Comment"] = Convert.ToString(selectRow[i]["Comment"]).TrimEnd();
                 }
                 else
                 {
@@ -443,7 +443,7 @@ namespace ZenviTra
                 //-----
                 if (selectRow[i]["PicName"] != System.DBNull.Value)
                 {
-                    DtRow["PicName"] = (string)Convert.ToString(selectRow[i]["PicName"]).TrimEnd();
+                    DtRow["PicName"] = Convert.ToString(selectRow[i]["PicName"]).TrimEnd();
                 }
                 #region Get Product Price
                 Price1 = 0;
