@@ -308,7 +308,7 @@ namespace ZenviTra
         {
             float scaleX;
             float scaleY;
-            string text = "";
+            string drawText = "";
             Pen pen = new Pen( Color.Black, 1f);
             long y = 0L;
             StringFormat formatNear = new StringFormat();
@@ -337,29 +337,29 @@ namespace ZenviTra
             // Only the font of each language entry is used for drawing values. Except for "Table"
             // and "TakeHome", the entry's own text is never drawn.
             this.myClass.GetObjectFromLangDataSet(this.LangPageFoodOrderDataSet, "Table", 0f, out langText, out langFont);
-            text = langText + " " + this.lbTableNumber.Text;
+            drawText = langText + " " + this.lbTableNumber.Text;
             if (this.lbZoneName.Text != "")
             {
-                text = text + " [" + this.lbZoneName.Text + "]";
+                drawText = drawText + " [" + this.lbZoneName.Text + "]";
             }
             // The table box is 50 high so that it sits beside both the date and time rows on the
             // right.
             rect = new  RectangleF(scaleX * 1f, scaleY * y, scaleX * 180f, scaleY * 50f);
-            this.myClass.myDrawString(ev.Graphics, rect, text, langFont, formatNear, 1);
+            this.myClass.myDrawString(ev.Graphics, rect, drawText, langFont, formatNear, 1);
             this.myClass.GetObjectFromLangDataSet(this.LangPageFoodOrderDataSet, "Time", 0f, out langText, out langFont);
-            text = this.m_dtServerDateTime.ToString("dd/MM/yyyy");
+            drawText = this.m_dtServerDateTime.ToString("dd/MM/yyyy");
             rect = new  RectangleF(scaleX * 180f, scaleY * y, scaleX * 120f, scaleY * 25f);
-            this.myClass.myDrawString(ev.Graphics, rect, text, langFont, formatFar, 1);
+            this.myClass.myDrawString(ev.Graphics, rect, drawText, langFont, formatFar, 1);
             y += 25L;
             this.myClass.GetObjectFromLangDataSet(this.LangPageFoodOrderDataSet, "Time", 0f, out langText, out langFont);
-            text = this.m_dtServerDateTime.ToString("HH:mm:ss");
+            drawText = this.m_dtServerDateTime.ToString("HH:mm:ss");
             rect = new  RectangleF(scaleX * 180f, scaleY * y, scaleX * 120f, scaleY * 25f);
-            this.myClass.myDrawString(ev.Graphics, rect, text, langFont, formatFar, 1);
+            this.myClass.myDrawString(ev.Graphics, rect, drawText, langFont, formatFar, 1);
             y += 25L;
             this.myClass.GetObjectFromLangDataSet(this.LangPageFoodOrderDataSet, "OfficerName", 0f, out langText, out langFont);
-            text = this.m_strLoginOName;
+            drawText = this.m_strLoginOName;
             rect = new  RectangleF(scaleX * 180f, scaleY * y, scaleX * 120f, scaleY * 25f);
-            this.myClass.myDrawString(ev.Graphics, rect, text, langFont, formatFar, 1);
+            this.myClass.myDrawString(ev.Graphics, rect, drawText, langFont, formatFar, 1);
             // The net advance of the header is 45. The take-away line on the left therefore starts
             // beside the staff name on the right.
             y -= 25L;
@@ -367,17 +367,17 @@ namespace ZenviTra
             if (this.m_bPrintTakeHome)
             {
                 this.myClass.GetObjectFromLangDataSet(this.LangPageFoodOrderDataSet, "TakeHome", 0f, out langText, out langFont);
-                text = langText;
+                drawText = langText;
                 rect = new  RectangleF(scaleX * 1f, scaleY * y, scaleX * 180f, scaleY * 30f);
-                this.myClass.myDrawString(ev.Graphics, rect, text, langFont, formatNear, 1);
+                this.myClass.myDrawString(ev.Graphics, rect, drawText, langFont, formatNear, 1);
             }
             // y advances even when there is no take-away mark, so the dish name always starts at y
             // = 75.
             y += 30L;
             this.myClass.GetObjectFromLangDataSet(this.LangPageFoodOrderDataSet, "ProductName", 0f, out langText, out langFont);
-            text = this.m_strPrintProductName;
+            drawText = this.m_strPrintProductName;
             rect = new  RectangleF(scaleX * 1f, scaleY * y, scaleX * 230f, scaleY * 60f);
-            lineCount = this.myClass.myDrawString(ev.Graphics, rect, text, langFont, formatNear, 2);
+            lineCount = this.myClass.myDrawString(ev.Graphics, rect, drawText, langFont, formatNear, 2);
             // A two-line name pushes the quantity and note down by 30 so they sit below its second
             // line.
             if (lineCount == 2)
@@ -386,30 +386,30 @@ namespace ZenviTra
             }
             this.myClass.GetObjectFromLangDataSet(this.LangPageFoodOrderDataSet, "Unit", 0f, out langText, out langFont);
             // m_strPrintNumber is "1" in mode 0 and the row's truncated quantity in mode 1.
-            text = this.m_strPrintNumber + " " + this.m_strPrintLUnit;
+            drawText = this.m_strPrintNumber + " " + this.m_strPrintLUnit;
             rect = new  RectangleF(scaleX * 230f, scaleY * y, scaleX * 70f, scaleY * 30f);
-            this.myClass.myDrawString(ev.Graphics, rect, text, langFont, formatFar, 1);
+            this.myClass.myDrawString(ev.Graphics, rect, drawText, langFont, formatFar, 1);
             y += 30L;
-            text = "";
+            drawText = "";
             // The note is drawn in brackets. Without a note, a "." is drawn if the name fit on one
             // line, and nothing is drawn if it took two.
             if (this.m_strPrintComment != "")
             {
-                text = "(" + this.m_strPrintComment + ")";
+                drawText = "(" + this.m_strPrintComment + ")";
             }
             else if (lineCount == 2)
             {
-                text = "";
+                drawText = "";
             }
             else
             {
-                text = ".";
+                drawText = ".";
             }
-            if (text != "")
+            if (drawText != "")
             {
                 this.myClass.GetObjectFromLangDataSet(this.LangPageFoodOrderDataSet, "Comment", 0f, out langText, out langFont);
                 rect = new  RectangleF(scaleX * 1f, scaleY * y, scaleX * 230f, scaleY * 30f);
-                this.myClass.myDrawString(ev.Graphics, rect, text, langFont, formatCenter, 1);
+                this.myClass.myDrawString(ev.Graphics, rect, drawText, langFont, formatCenter, 1);
             }
             // Each slip is exactly one page.
             ev.HasMorePages = false;
@@ -423,7 +423,7 @@ namespace ZenviTra
         {
             float scaleX;
             float scaleY;
-            string text = "";
+            string drawText = "";
             Pen pen = new Pen( Color.Black, 1f);
             long y = 0L;
             StringFormat formatNear = new StringFormat();
@@ -450,27 +450,27 @@ namespace ZenviTra
             scaleX = ev.Graphics.VisibleClipBounds.Width / (this.myClass.fPaperSmallWidth + 1f);
             scaleY = ev.Graphics.VisibleClipBounds.Height / ev.PageSettings.PaperSize.Height;
             this.myClass.GetObjectFromLangDataSet(this.LangPageFoodOrderDataSet, "Table", 0f, out langText, out langFont);
-            text = langText + " " + this.lbTableNumber.Text;
+            drawText = langText + " " + this.lbTableNumber.Text;
             if (this.lbZoneName.Text != "")
             {
-                text = text + " [" + this.lbZoneName.Text + "]";
+                drawText = drawText + " [" + this.lbZoneName.Text + "]";
             }
             rect = new  RectangleF(scaleX * 1f, scaleY * y, scaleX * 180f, scaleY * 50f);
-            this.myClass.myDrawString(ev.Graphics, rect, text, langFont, formatNear, 1);
+            this.myClass.myDrawString(ev.Graphics, rect, drawText, langFont, formatNear, 1);
             this.myClass.GetObjectFromLangDataSet(this.LangPageFoodOrderDataSet, "Time", 0f, out langText, out langFont);
-            text = this.m_dtServerDateTime.ToString("dd/MM/yyyy");
+            drawText = this.m_dtServerDateTime.ToString("dd/MM/yyyy");
             rect = new  RectangleF(scaleX * 180f, scaleY * y, scaleX * 120f, scaleY * 25f);
-            this.myClass.myDrawString(ev.Graphics, rect, text, langFont, formatFar, 1);
+            this.myClass.myDrawString(ev.Graphics, rect, drawText, langFont, formatFar, 1);
             y += 20L;
             this.myClass.GetObjectFromLangDataSet(this.LangPageFoodOrderDataSet, "Time", 0f, out langText, out langFont);
-            text = this.m_dtServerDateTime.ToString("HH:mm:ss");
+            drawText = this.m_dtServerDateTime.ToString("HH:mm:ss");
             rect = new  RectangleF(scaleX * 180f, scaleY * y, scaleX * 120f, scaleY * 25f);
-            this.myClass.myDrawString(ev.Graphics, rect, text, langFont, formatFar, 1);
+            this.myClass.myDrawString(ev.Graphics, rect, drawText, langFont, formatFar, 1);
             y += 20L;
             this.myClass.GetObjectFromLangDataSet(this.LangPageFoodOrderDataSet, "OfficerName", 0f, out langText, out langFont);
-            text = this.m_strLoginOName;
+            drawText = this.m_strLoginOName;
             rect = new  RectangleF(scaleX * 180f, scaleY * y, scaleX * 120f, scaleY * 25f);
-            this.myClass.myDrawString(ev.Graphics, rect, text, langFont, formatFar, 1);
+            this.myClass.myDrawString(ev.Graphics, rect, drawText, langFont, formatFar, 1);
             y += 25L;
             for (int i = 0; i < this.PrintOrderDataSet.Tables["PrintOrder"].Rows.Count; i++)
             {
@@ -480,9 +480,9 @@ namespace ZenviTra
                 number = Convert.ToDecimal(this.PrintOrderDataSet.Tables["PrintOrder"].Rows[i]["Number"]);
                 unit = Convert.ToString(this.PrintOrderDataSet.Tables["PrintOrder"].Rows[i]["LUnit"]).TrimEnd(new char[0]);
                 this.myClass.GetObjectFromLangDataSet(this.LangPageFoodOrderDataSet, "ProductName", 0f, out langText, out langFont);
-                text = productName;
+                drawText = productName;
                 rect = new  RectangleF(scaleX * 1f, scaleY * y, scaleX * 230f, scaleY * 60f);
-                lineCount = this.myClass.myDrawString(ev.Graphics, rect, text, langFont, formatNear, 2);
+                lineCount = this.myClass.myDrawString(ev.Graphics, rect, drawText, langFont, formatNear, 2);
                 // Each item takes 30 per name line plus 30 for its take-away and note line when
                 // that line is present.
                 if (lineCount == 2)
@@ -491,31 +491,31 @@ namespace ZenviTra
                 }
                 this.myClass.GetObjectFromLangDataSet(this.LangPageFoodOrderDataSet, "Unit", 0f, out langText, out langFont);
                 // The quantities were truncated when copied, so "#0" prints them as whole numbers.
-                text = number.ToString("#0") + " " + unit;
+                drawText = number.ToString("#0") + " " + unit;
                 rect = new  RectangleF(scaleX * 230f, scaleY * y, scaleX * 70f, scaleY * 30f);
-                this.myClass.myDrawString(ev.Graphics, rect, text, langFont, formatFar, 1);
+                this.myClass.myDrawString(ev.Graphics, rect, drawText, langFont, formatFar, 1);
                 y += 30L;
-                text = "";
+                drawText = "";
                 // Take-away and note are joined on one line, for example "[TakeAway] - (no
                 // onion)". Either part can appear alone.
                 if (takeHome)
                 {
                     this.myClass.GetObjectFromLangDataSet(this.LangPageFoodOrderDataSet, "TakeHome", 0f, out langText, out langFont);
-                    text = text + "[" + langText + "]";
+                    drawText = drawText + "[" + langText + "]";
                 }
                 if (comment != "")
                 {
-                    if (text != "")
+                    if (drawText != "")
                     {
-                        text = text + " - ";
+                        drawText = drawText + " - ";
                     }
-                    text = text + "(" + comment + ")";
+                    drawText = drawText + "(" + comment + ")";
                 }
-                if (text != "")
+                if (drawText != "")
                 {
                     this.myClass.GetObjectFromLangDataSet(this.LangPageFoodOrderDataSet, "Comment", 0f, out langText, out langFont);
                     rect = new  RectangleF(scaleX * 1f, scaleY * y, scaleX * 300f, scaleY * 30f);
-                    this.myClass.myDrawString(ev.Graphics, rect, text, langFont, formatNear, 1);
+                    this.myClass.myDrawString(ev.Graphics, rect, drawText, langFont, formatNear, 1);
                     y += 30L;
                 }
             }
@@ -524,10 +524,10 @@ namespace ZenviTra
             if (y < 135L)
             {
                 y = 105L;
-                text = ".";
+                drawText = ".";
                 this.myClass.GetObjectFromLangDataSet(this.LangPageFoodOrderDataSet, "Comment", 0f, out langText, out langFont);
                 rect = new  RectangleF(scaleX * 1f, scaleY * y, scaleX * 300f, scaleY * 30f);
-                this.myClass.myDrawString(ev.Graphics, rect, text, langFont, formatCenter, 1);
+                this.myClass.myDrawString(ev.Graphics, rect, drawText, langFont, formatCenter, 1);
             }
             ev.HasMorePages = false;
         }

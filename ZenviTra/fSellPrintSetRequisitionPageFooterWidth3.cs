@@ -247,7 +247,7 @@ namespace ZenviTra
         private void ReadFromFile()
         {
             StreamReader strReader = null;
-            string ss = "";
+            string strLine = "";
             bool Success = false;
 
             try
@@ -261,50 +261,50 @@ namespace ZenviTra
                 // leaves the later boxes empty, and any lines after the eighth are ignored.
                 if (!strReader.EndOfStream)
                 {
-                    ss = strReader.ReadLine();
-                    tbLine1.Text = ss.TrimEnd();
+                    strLine = strReader.ReadLine();
+                    tbLine1.Text = strLine.TrimEnd();
                 }
 
                 if (!strReader.EndOfStream)
                 {
-                    ss = strReader.ReadLine();
-                    tbLine2.Text = ss.TrimEnd();
+                    strLine = strReader.ReadLine();
+                    tbLine2.Text = strLine.TrimEnd();
                 }
 
                 if (!strReader.EndOfStream)
                 {
-                    ss = strReader.ReadLine();
-                    tbLine3.Text = ss.TrimEnd();
+                    strLine = strReader.ReadLine();
+                    tbLine3.Text = strLine.TrimEnd();
                 }
 
                 if (!strReader.EndOfStream)
                 {
-                    ss = strReader.ReadLine();
-                    tbLine4.Text = ss.TrimEnd();
+                    strLine = strReader.ReadLine();
+                    tbLine4.Text = strLine.TrimEnd();
                 }
 
                 if (!strReader.EndOfStream)
                 {
-                    ss = strReader.ReadLine();
-                    tbLine5.Text = ss.TrimEnd();
+                    strLine = strReader.ReadLine();
+                    tbLine5.Text = strLine.TrimEnd();
                 }
 
                 if (!strReader.EndOfStream)
                 {
-                    ss = strReader.ReadLine();
-                    tbLine6.Text = ss.TrimEnd();
+                    strLine = strReader.ReadLine();
+                    tbLine6.Text = strLine.TrimEnd();
                 }
 
                 if (!strReader.EndOfStream)
                 {
-                    ss = strReader.ReadLine();
-                    tbLine7.Text = ss.TrimEnd();
+                    strLine = strReader.ReadLine();
+                    tbLine7.Text = strLine.TrimEnd();
                 }
 
                 if (!strReader.EndOfStream)
                 {
-                    ss = strReader.ReadLine();
-                    tbLine8.Text = ss.TrimEnd();
+                    strLine = strReader.ReadLine();
+                    tbLine8.Text = strLine.TrimEnd();
                 }
 
                 Success = true; // ถ้าไม่เกิด error ใดๆ จะเซ็ตตัวแปรนี้
