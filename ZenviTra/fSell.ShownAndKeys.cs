@@ -261,7 +261,7 @@ namespace ZenviTra
 					this.iSellPrintAsk = iSellPrintAsk;
 					return true;
 				}
-				if (msg.WParam.ToInt32() == 120)
+				if (msg.WParam.ToInt32() == (int)Keys.F9)
 				{
 					SaveSellBill();
 					return true;

@@ -457,7 +457,7 @@ namespace ZenviTra
 
         private void tbSN_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 dtG01.Focus();
             }

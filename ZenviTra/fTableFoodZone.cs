@@ -240,14 +240,14 @@ namespace ZenviTra
             {
                 e.Handled = true;
             }
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbStatus.Focus();
             }
         }
         private void cbStatus_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 tbName.Focus();
             }
