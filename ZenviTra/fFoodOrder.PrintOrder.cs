@@ -168,9 +168,9 @@ namespace ZenviTra
                             {
                                 document2.Print();
                             }
-                            catch (Exception exception2)
+                            catch (Exception exception)
                             {
-                                MessageBox.Show(exception2.Message, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox.Show(exception.Message, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 // Ends the row loop after this row, as in mode 0.
                                 rowIndex = this.dtGProduct.RowCount;
                             }
@@ -281,9 +281,9 @@ namespace ZenviTra
                             {
                                 document3.Print();
                             }
-                            catch (Exception exception3)
+                            catch (Exception exception)
                             {
-                                MessageBox.Show(exception3.Message, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox.Show(exception.Message, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 // Setting i to the maximum, followed by the loop's i += 1, stops
                                 // any further printers after an error.
                                 i = this.myClass.m_iMaxPrinterID;

@@ -1047,10 +1047,10 @@ namespace ZenviTra
                     }
                     sqlDataReader.Close();
                 }
-                catch (Exception ex2)
+                catch (Exception ex)
                 {
                     bComplete = false;
-                    strErrorMessage = ex2.Message;
+                    strErrorMessage = ex.Message;
                 }
             }
             // lMainTable is the table's MainTable. Any value other than its own ID marks the table as a
@@ -1071,10 +1071,10 @@ namespace ZenviTra
                     }
                     sqlDataReader.Close();
                 }
-                catch (Exception ex3)
+                catch (Exception ex)
                 {
                     bComplete = false;
-                    strErrorMessage = ex3.Message;
+                    strErrorMessage = ex.Message;
                 }
             }
             if (bComplete && lStatus == -1L)
@@ -1096,10 +1096,10 @@ namespace ZenviTra
                     }
                     sqlDataReader.Close();
                 }
-                catch (Exception ex4)
+                catch (Exception ex)
                 {
                     bComplete = false;
-                    strErrorMessage = ex4.Message;
+                    strErrorMessage = ex.Message;
                 }
             }
             sqlConnection.Close();
@@ -1152,10 +1152,10 @@ namespace ZenviTra
                     }
                     sqlDataReader.Close();
                 }
-                catch (Exception ex2)
+                catch (Exception ex)
                 {
                     bComplete = false;
-                    strErrorMessage = ex2.Message;
+                    strErrorMessage = ex.Message;
                 }
             }
             sqlConnection.Close();
@@ -1212,10 +1212,10 @@ namespace ZenviTra
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tTable", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
                     this.lbNumsConnectTable.Text = this.m_strFormLangObjectText + " " + System.Convert.ToString(this.ConnectTableDataSet.Tables["ConnectTable"].Rows.Count) + " " + this.m_strFormLangObjectText2 + " ";
                 }
-                catch (Exception ex2)
+                catch (Exception ex)
                 {
                     bComplete = false;
-                    strErrorMessage = ex2.Message;
+                    strErrorMessage = ex.Message;
                 }
             }
             sqlConnection.Close();
@@ -2011,10 +2011,10 @@ namespace ZenviTra
                                     strMessage = this.m_strFormLangObjectText + " " + strTargetTableFoodName + " " + this.m_strFormLangObjectText2 + " " + strTargetTableFoodName + " " + this.m_strFormLangObjectText3;
                                 }
                             }
-                            catch (Exception ex2)
+                            catch (Exception ex)
                             {
                                 bGo = false;
-                                strMessage = ex2.Message;
+                                strMessage = ex.Message;
                             }
                         }
                         if (bGo)
@@ -2024,10 +2024,10 @@ namespace ZenviTra
                                 sqlTransaction = sqlConnection.BeginTransaction();
                                 sqlCommand.Transaction = sqlTransaction;
                             }
-                            catch (Exception ex3)
+                            catch (Exception ex)
                             {
                                 bGo = false;
-                                strMessage = ex3.Message;
+                                strMessage = ex.Message;
                             }
                         }
                         if (bGo)
@@ -2037,10 +2037,10 @@ namespace ZenviTra
                                 sqlCommand.CommandText = "UPDATE TableFoodOrder SET Item = 1 WHERE TableFoodOrder.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFoodOrder.ID = " + this.m_lTableFoodSelectID.ToString() + " AND Item = 1";
                                 sqlCommand.ExecuteNonQuery();
                             }
-                            catch (Exception ex4)
+                            catch (Exception ex)
                             {
                                 bGo = false;
-                                strMessage = ex4.Message;
+                                strMessage = ex.Message;
                             }
                         }
                         if (bGo)
@@ -2098,10 +2098,10 @@ namespace ZenviTra
                                 sqlCommand.CommandText = "UPDATE TableFood SET StartTime = NULL,ExpireTime = NULL WHERE TableFood.ID = " + lTargetTableFoodID.ToString() + " AND TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString();
                                 sqlCommand.ExecuteNonQuery();
                             }
-                            catch (Exception ex5)
+                            catch (Exception ex)
                             {
                                 bGo = false;
-                                strMessage = ex5.Message;
+                                strMessage = ex.Message;
                             }
                         }
                         // Commit only when every join step succeeded. Disposing an uncommitted
@@ -2192,10 +2192,10 @@ namespace ZenviTra
                         sqlCommand.CommandText = "UPDATE TableFood SET MainTable = " + lSplitTableFoodID.ToString() + "WHERE TableFood.BranchNumber = " + this.myClass.BranchNumber.ToString() + " AND TableFood.ID = " + lSplitTableFoodID.ToString();
                         sqlCommand.ExecuteNonQuery();
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
                         bGo = false;
-                        strMessage = ex2.Message;
+                        strMessage = ex.Message;
                     }
                 }
                 if (bGo)
@@ -2317,10 +2317,10 @@ namespace ZenviTra
                         }
                         sqlDataReader.Close();
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
                         bGo = false;
-                        strMessage = ex2.Message;
+                        strMessage = ex.Message;
                     }
                 }
                 if (bGo)
@@ -2330,10 +2330,10 @@ namespace ZenviTra
                         sqlTransaction = sqlConnection.BeginTransaction();
                         sqlCommand.Transaction = sqlTransaction;
                     }
-                    catch (Exception ex3)
+                    catch (Exception ex)
                     {
                         bGo = false;
-                        strMessage = ex3.Message;
+                        strMessage = ex.Message;
                     }
                 }
                 if (bGo)
@@ -2389,10 +2389,10 @@ namespace ZenviTra
                             sqlCommand.ExecuteNonQuery();
                         }
                     }
-                    catch (Exception ex4)
+                    catch (Exception ex)
                     {
                         bGo = false;
-                        strMessage = ex4.Message;
+                        strMessage = ex.Message;
                     }
                 }
                 if (bGo)
@@ -2571,10 +2571,10 @@ namespace ZenviTra
                         }
                         bRefresh = true;
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
                         bGo = false;
-                        strMessage = ex2.Message;
+                        strMessage = ex.Message;
                     }
                 }
                 sqlConnection.Close();

@@ -165,10 +165,10 @@ namespace ZenviTra
                     }
                     reader.Close();
                 }
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
                     bComplete = false;
-                    strErrorMessage = exception2.Message;
+                    strErrorMessage = exception.Message;
                 }
             }
             if (bComplete)
@@ -192,10 +192,10 @@ namespace ZenviTra
                         reader.Close();
                     }
                 }
-                catch (Exception exception3)
+                catch (Exception exception)
                 {
                     bComplete = false;
-                    strErrorMessage = exception3.Message;
+                    strErrorMessage = exception.Message;
                 }
             }
             if (bComplete)
@@ -205,10 +205,10 @@ namespace ZenviTra
                     transaction = connection.BeginTransaction();
                     command.Transaction = transaction;
                 }
-                catch (Exception exception4)
+                catch (Exception exception)
                 {
                     bComplete = false;
-                    strErrorMessage = exception4.Message;
+                    strErrorMessage = exception.Message;
                 }
             }
             if (bComplete)
@@ -221,10 +221,10 @@ namespace ZenviTra
                     command.Parameters.AddWithValue("@Name", this.tbName.Text);
                     command.ExecuteNonQuery();
                 }
-                catch (Exception exception5)
+                catch (Exception exception)
                 {
                     bComplete = false;
-                    strErrorMessage = exception5.Message;
+                    strErrorMessage = exception.Message;
                 }
             }
             if (bComplete)
@@ -331,10 +331,10 @@ namespace ZenviTra
                         reader.Close();
                     }
                 }
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
                     bComplete = false;
-                    strErrorMessage = exception2.Message;
+                    strErrorMessage = exception.Message;
                 }
             }
             if (bComplete)
@@ -360,10 +360,10 @@ namespace ZenviTra
                     command.Parameters.AddWithValue("@Name", this.tbName.Text);
                     command.ExecuteNonQuery();
                 }
-                catch (Exception exception4)
+                catch (Exception exception)
                 {
                     bComplete = false;
-                    strErrorMessage = exception4.Message;
+                    strErrorMessage = exception.Message;
                 }
             }
             if (bComplete)
@@ -456,10 +456,10 @@ namespace ZenviTra
                     this.cbTableFoodZone.DataSource = this.TableFoodZoneDataSet.Tables["TableFoodZone"];
                     this.cbTableFoodZone.SelectedIndex = 0;
                 }
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
                     bComplete = false;
-                    strErrorMessage = exception2.Message;
+                    strErrorMessage = exception.Message;
                 }
             }
             connection.Close();
