@@ -92,7 +92,7 @@ namespace ZenviTra
         {
             foreach (DataColumn ccol in ProductDataSet.Tables["Product"].Columns)
             {
-                Type t1 = ccol.DataType;
+                Type tDataType = ccol.DataType;
 
                 // DiscountPString is checked first so that it is only right-aligned as text, and
                 // is not given a numeric format string.
@@ -100,20 +100,20 @@ namespace ZenviTra
                 {
                     dtGProduct.RootTable.Columns[ccol.ColumnName].TextAlignment = TextAlignment.Far;
                 }
-                else if (t1 == System.Type.GetType("System.Int16") ||
-                    t1 == System.Type.GetType("System.Int32") ||
-                    t1 == System.Type.GetType("System.Int64"))
+                else if (tDataType == System.Type.GetType("System.Int16") ||
+                    tDataType == System.Type.GetType("System.Int32") ||
+                    tDataType == System.Type.GetType("System.Int64"))
                 {
                     // Example: "N0" shows 12345 as 12,345.
                     dtGProduct.RootTable.Columns[ccol.ColumnName].FormatString = "N0";
                     dtGProduct.RootTable.Columns[ccol.ColumnName].TextAlignment = TextAlignment.Far;
                 }
-                else if (t1 == System.Type.GetType("System.Decimal"))
+                else if (tDataType == System.Type.GetType("System.Decimal"))
                 {
                     dtGProduct.RootTable.Columns[ccol.ColumnName].FormatString = myClass.GetDecimalPlacesFormatStringWithComma();
                     dtGProduct.RootTable.Columns[ccol.ColumnName].TextAlignment = TextAlignment.Far;
                 }
-                else if (t1 == System.Type.GetType("System.DateTime"))
+                else if (tDataType == System.Type.GetType("System.DateTime"))
                 {
                     // Example: 5 March 2024 at 14:07:09 shows as "05 March 2024 (14:07:09)", with
                     // the month name taken from the current culture.
@@ -250,21 +250,21 @@ namespace ZenviTra
         {
             foreach (DataColumn ccol in ProductSetDataSet.Tables["ProductSet"].Columns)
             {
-                Type t2 = ccol.DataType;
+                Type tDataType = ccol.DataType;
 
-                if (t2 == System.Type.GetType("System.Int16") ||
-                    t2 == System.Type.GetType("System.Int32") ||
-                    t2 == System.Type.GetType("System.Int64"))
+                if (tDataType == System.Type.GetType("System.Int16") ||
+                    tDataType == System.Type.GetType("System.Int32") ||
+                    tDataType == System.Type.GetType("System.Int64"))
                 {
                     dtGProductSet.RootTable.Columns[ccol.ColumnName].FormatString = "N0";
                     dtGProductSet.RootTable.Columns[ccol.ColumnName].TextAlignment = TextAlignment.Far;
                 }
-                else if (t2 == System.Type.GetType("System.Decimal"))
+                else if (tDataType == System.Type.GetType("System.Decimal"))
                 {
                     dtGProductSet.RootTable.Columns[ccol.ColumnName].FormatString = myClass.GetDecimalPlacesFormatStringWithComma();
                     dtGProductSet.RootTable.Columns[ccol.ColumnName].TextAlignment = TextAlignment.Far;
                 }
-                else if (t2 == System.Type.GetType("System.DateTime"))
+                else if (tDataType == System.Type.GetType("System.DateTime"))
                 {
                     dtGProductSet.RootTable.Columns[ccol.ColumnName].FormatString = "dd MMMM yyyy (HH:mm:ss)";
                     dtGProductSet.RootTable.Columns[ccol.ColumnName].TextAlignment = TextAlignment.Near;
@@ -331,21 +331,21 @@ namespace ZenviTra
         {
             foreach (DataColumn ccol in SNShowDataSet.Tables["SellSN"].Columns)
             {
-                Type t3 = ccol.DataType;
+                Type tDataType = ccol.DataType;
 
-                if (t3 == System.Type.GetType("System.Int16") ||
-                    t3 == System.Type.GetType("System.Int32") ||
-                    t3 == System.Type.GetType("System.Int64"))
+                if (tDataType == System.Type.GetType("System.Int16") ||
+                    tDataType == System.Type.GetType("System.Int32") ||
+                    tDataType == System.Type.GetType("System.Int64"))
                 {
                     dtGSN.RootTable.Columns[ccol.ColumnName].FormatString = "N0";
                     dtGSN.RootTable.Columns[ccol.ColumnName].TextAlignment = TextAlignment.Far;
                 }
-                else if (t3 == System.Type.GetType("System.Decimal"))
+                else if (tDataType == System.Type.GetType("System.Decimal"))
                 {
                     dtGSN.RootTable.Columns[ccol.ColumnName].FormatString = myClass.GetDecimalPlacesFormatStringWithComma();
                     dtGSN.RootTable.Columns[ccol.ColumnName].TextAlignment = TextAlignment.Far;
                 }
-                else if (t3 == System.Type.GetType("System.DateTime"))
+                else if (tDataType == System.Type.GetType("System.DateTime"))
                 {
                     dtGSN.RootTable.Columns[ccol.ColumnName].FormatString = "dd / MM / yyyy";
                     dtGSN.RootTable.Columns[ccol.ColumnName].TextAlignment = TextAlignment.Near;
@@ -388,21 +388,21 @@ namespace ZenviTra
         {
             foreach (DataColumn ccol in ExpireShowDataSet.Tables["Expire"].Columns)
             {
-                Type t3 = ccol.DataType;
+                Type tDataType = ccol.DataType;
 
-                if (t3 == System.Type.GetType("System.Int16") ||
-                    t3 == System.Type.GetType("System.Int32") ||
-                    t3 == System.Type.GetType("System.Int64"))
+                if (tDataType == System.Type.GetType("System.Int16") ||
+                    tDataType == System.Type.GetType("System.Int32") ||
+                    tDataType == System.Type.GetType("System.Int64"))
                 {
                     dtGExpire.RootTable.Columns[ccol.ColumnName].FormatString = "N0";
                     dtGExpire.RootTable.Columns[ccol.ColumnName].TextAlignment = TextAlignment.Far;
                 }
-                else if (t3 == System.Type.GetType("System.Decimal"))
+                else if (tDataType == System.Type.GetType("System.Decimal"))
                 {
                     dtGExpire.RootTable.Columns[ccol.ColumnName].FormatString = myClass.GetDecimalPlacesFormatStringWithComma();
                     dtGExpire.RootTable.Columns[ccol.ColumnName].TextAlignment = TextAlignment.Far;
                 }
-                else if (t3 == System.Type.GetType("System.DateTime"))
+                else if (tDataType == System.Type.GetType("System.DateTime"))
                 {
                     dtGExpire.RootTable.Columns[ccol.ColumnName].FormatString = "dd / MM / yyyy";
                     dtGExpire.RootTable.Columns[ccol.ColumnName].TextAlignment = TextAlignment.Near;
