@@ -35,7 +35,7 @@ namespace ZenviTra
             bool ItemCanAdd = false;
 
             ItemCanAdd = true;
-            Int32 i1 = 0;
+            Int32 iOrdinal = 0;
 
             string strProductColorName = "";
             string strProductSizeName = "";
@@ -126,33 +126,33 @@ namespace ZenviTra
             // query finds no components.
             if (dr.Read())
             {
-                i1 = dr.GetOrdinal("Barcode");
+                iOrdinal = dr.GetOrdinal("Barcode");
                 strBarcode = "";
-                if (!dr.IsDBNull(i1))
+                if (!dr.IsDBNull(iOrdinal))
                 {
-                    strBarcode = dr.GetString(i1).TrimEnd();
+                    strBarcode = dr.GetString(iOrdinal).TrimEnd();
                 }
 
-                i1 = dr.GetOrdinal("Name");
-                strItemName = dr.GetString(i1).TrimEnd();
+                iOrdinal = dr.GetOrdinal("Name");
+                strItemName = dr.GetString(iOrdinal).TrimEnd();
 
-                i1 = dr.GetOrdinal("Price1");
-                decPricePSNLevel1 = dr.GetDecimal(i1);
+                iOrdinal = dr.GetOrdinal("Price1");
+                decPricePSNLevel1 = dr.GetDecimal(iOrdinal);
 
-                i1 = dr.GetOrdinal("Price2");
-                decPricePSNLevel2 = dr.GetDecimal(i1);
+                iOrdinal = dr.GetOrdinal("Price2");
+                decPricePSNLevel2 = dr.GetDecimal(iOrdinal);
 
-                i1 = dr.GetOrdinal("Price3");
-                decPricePSNLevel3 = dr.GetDecimal(i1);
+                iOrdinal = dr.GetOrdinal("Price3");
+                decPricePSNLevel3 = dr.GetDecimal(iOrdinal);
 
-                i1 = dr.GetOrdinal("Price4");
-                decPricePSNLevel4 = dr.GetDecimal(i1);
+                iOrdinal = dr.GetOrdinal("Price4");
+                decPricePSNLevel4 = dr.GetDecimal(iOrdinal);
 
-                i1 = dr.GetOrdinal("Price5");
-                decPricePSNLevel5 = dr.GetDecimal(i1);
+                iOrdinal = dr.GetOrdinal("Price5");
+                decPricePSNLevel5 = dr.GetDecimal(iOrdinal);
 
-                i1 = dr.GetOrdinal("Unit");
-                strLUnit = dr.GetString(i1).TrimEnd();
+                iOrdinal = dr.GetOrdinal("Unit");
+                strLUnit = dr.GetString(iOrdinal).TrimEnd();
 
                 // Price level follows cbPriceType indexes 0 to 4. Any other index leaves the
                 // bundle price at 0.
@@ -177,19 +177,19 @@ namespace ZenviTra
                     decSellPriceInPSN = decPricePSNLevel5;
                 }
 
-                i1 = dr.GetOrdinal("MDiscountP1");
-                decPPDiscount1 = dr.GetDecimal(i1);
+                iOrdinal = dr.GetOrdinal("MDiscountP1");
+                decPPDiscount1 = dr.GetDecimal(iOrdinal);
 
-                i1 = dr.GetOrdinal("MDiscountP2");
-                decPPDiscount2 = dr.GetDecimal(i1);
+                iOrdinal = dr.GetOrdinal("MDiscountP2");
+                decPPDiscount2 = dr.GetDecimal(iOrdinal);
 
-                i1 = dr.GetOrdinal("MDiscountP3");
-                decPPDiscount3 = dr.GetDecimal(i1);
+                iOrdinal = dr.GetOrdinal("MDiscountP3");
+                decPPDiscount3 = dr.GetDecimal(iOrdinal);
 
-                i1 = dr.GetOrdinal("PicName");
-                if (!dr.IsDBNull(i1))
+                iOrdinal = dr.GetOrdinal("PicName");
+                if (!dr.IsDBNull(iOrdinal))
                 {
-                    strPB = dr.GetString(i1).TrimEnd();
+                    strPB = dr.GetString(iOrdinal).TrimEnd();
                 }
                 else
                 {
