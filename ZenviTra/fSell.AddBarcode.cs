@@ -663,7 +663,7 @@ namespace ZenviTra
                 }
                 // Stock is read when negative stock is forbidden or when the grid shows stock.
                 // With neither, numStock stays 0 and is stored on the line as 0.
-                if (canAdd && (!myClass.bCanUseStockNegative || (this.iSellShowNumStock == 1)))
+                if (canAdd && (!myClass.bCanUseStockNegative || (this.iSellShowNumStock == (int)Def.SellShowNumStock.Show)))
                 {
                     // Only stock usable by the end of the bill date counts. The date is written
                     // month-day-year into the SQL text. Every row read overwrites the sums, and
@@ -899,7 +899,7 @@ namespace ZenviTra
                         myClass.GetLastBuyPrice(pn, out lastBuyPriceBV, out lastBuyPriceAV);
                         // ActiveMin is set only when a reorder level exists. GetNumAlert returns
                         // -1 for none, which is stored as MinNumber 0.
-                        if (this.iSellShowNumStock == 1)
+                        if (this.iSellShowNumStock == (int)Def.SellShowNumStock.Show)
                         {
                             numAlert = myClass.GetNumAlert(pn, myClass.BranchNumber);
                             if (numAlert == decimal.MinusOne)

@@ -447,7 +447,7 @@ namespace ZenviTra {
 
                     // Stock is read when negative stock is forbidden (for the check) or when stock
                     // is shown (for the new row). Otherwise NumStock and its parts stay 0.
-                    if ((!myClass.bCanUseStockNegative) || (iSellShowNumStock == 1))
+                    if ((!myClass.bCanUseStockNegative) || (iSellShowNumStock == (int)Def.SellShowNumStock.Show))
                     {
                         // Date is written month-day-year with an end-of-day time. Stock usable any
                         // time on the chosen date is counted.
@@ -580,7 +580,7 @@ namespace ZenviTra {
                     }
                     else
                     {
-                        if (iSellShowNumStock == 1)
+                        if (iSellShowNumStock == (int)Def.SellShowNumStock.Show)
                         {
                             // A return of -1 means no minimum alert is configured. It is stored as
                             // inactive with a minimum of 0.

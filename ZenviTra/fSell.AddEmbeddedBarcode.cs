@@ -494,7 +494,7 @@ namespace ZenviTra
                             // shown on screen. Otherwise NumStock stays zero and the stock checks
                             // below are skipped.
                             if(myClass.bCanUseStockNegative==false ||
-                               iSellShowNumStock == 1)
+                               iSellShowNumStock == (int)Def.SellShowNumStock.Show)
                             {
                                myCommand.CommandText = "SELECT SUM(Number),SUM(NumberNS),SUM(NumberS) FROM Stock " +
                                   " WHERE BranchNumber=" + myClass.BranchNumber.ToString() +
@@ -771,7 +771,7 @@ namespace ZenviTra
                             myClass.GetLastBuyPrice(PN, out CostPriceBV, out CostPriceAV);
 							
 							
-                            if (iSellShowNumStock == 1)
+                            if (iSellShowNumStock == (int)Def.SellShowNumStock.Show)
                             {
                                NumAlert = myClass.GetNumAlert(PN, myClass.BranchNumber);
 												

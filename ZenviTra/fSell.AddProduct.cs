@@ -398,7 +398,7 @@ namespace ZenviTra
             {
                 // Stock is read only when negative stock is not allowed, or when stock is shown on
                 // the lines. Otherwise the three stock fields stay 0 and are saved as 0.
-                if (myClass.bCanUseStockNegative == false || iSellShowNumStock == 1)
+                if (myClass.bCanUseStockNegative == false || iSellShowNumStock == (int)Def.SellShowNumStock.Show)
                 {
                     // The date is written month-day-year with the last moment of the day, so stock
                     // becomes usable any time on the selected date. For 5 March 2024 the text is
@@ -646,7 +646,7 @@ namespace ZenviTra
                     }
                     myClass.GetLastBuyPrice(lPN, out mLastBuyPriceBV, out mLastBuyPriceAV);
 
-                    if (iSellShowNumStock == 1)
+                    if (iSellShowNumStock == (int)Def.SellShowNumStock.Show)
                     {
                         mMinNum = myClass.GetNumAlert(lPN, myClass.BranchNumber);
                         // A minimum of -1 means no stock alert is set for this branch. It is

@@ -373,7 +373,7 @@ namespace ZenviTra
                         // Stock is read when negative stock is not allowed, so that the checks
                         // below can run. It is also read when the screen shows stock, so that the
                         // new row can carry the figures.
-                        if (!myClass.bCanUseStockNegative || iSellShowNumStock == 1)
+                        if (!myClass.bCanUseStockNegative || iSellShowNumStock == (int)Def.SellShowNumStock.Show)
                         {
                             // Only stock usable by the end of the bill date counts. Lots whose
                             // CanUseTime falls later that day or after are excluded.
@@ -634,7 +634,7 @@ namespace ZenviTra
 
                             // GetNumAlert returns -1 when no minimum is set. That is stored as an
                             // inactive minimum with value 0.
-                            if (iSellShowNumStock == 1)
+                            if (iSellShowNumStock == (int)Def.SellShowNumStock.Show)
                             {
                                 decNumAlert = myClass.GetNumAlert(lPN, myClass.BranchNumber);
 

@@ -678,7 +678,7 @@ namespace ZenviTra
 
                         // Stock is read only when negative stock is not allowed or when stock is
                         // shown on the sale screen. Otherwise the three figures stay 0.
-                        if (myClass.bCanUseStockNegative == false || iSellShowNumStock == 1)
+                        if (myClass.bCanUseStockNegative == false || iSellShowNumStock == (int)Def.SellShowNumStock.Show)
                         {
                             //เลือกสต็อก
                             MyCommand2.CommandText = "SELECT "
@@ -705,7 +705,7 @@ namespace ZenviTra
                             dr.Close();
                         }
 
-                        if (iSellShowNumStock == 1)
+                        if (iSellShowNumStock == (int)Def.SellShowNumStock.Show)
                         {
                             //เลือกจำนวนขายขั้นต่ำ
                             decNumberStockM2 = myClass.GetNumAlert(l64PN,myClass.BranchNumber);
@@ -920,8 +920,8 @@ namespace ZenviTra
                     // lbTotalPrice.
                     CalculateSumMoney();
 
-                    ShowSerialNumber(1);
-                    ShowExpire(1);
+                    ShowSerialNumber((int)Def.ShowSerialNumberType.Show);
+                    ShowExpire((int)Def.ShowSerialNumberType.Show);
 
                     string strNumber;
 

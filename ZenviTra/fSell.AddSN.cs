@@ -720,7 +720,7 @@ namespace ZenviTra
 
                         // GetNumAlert returning -1 means no alert level exists, so the minimum is
                         // stored as 0 and marked inactive.
-                        if (iSellShowNumStock == 1)
+                        if (iSellShowNumStock == (int)Def.SellShowNumStock.Show)
                         {
                             MinNumber = (myClass.GetNumAlert(PN, myClass.BranchNumber));
                             if (MinNumber == -1)
@@ -852,8 +852,8 @@ namespace ZenviTra
                               lbLastInputItem.Text =
                                     "เพิ่มโดยใช้ Serial Number : " + tbAutoInput.Text + " -> " + Name + " x 1 " + LUnit;
                               
-                              ShowSerialNumber(1);
-                              ShowExpire(1);
+                              ShowSerialNumber((int)Def.ShowSerialNumberType.Show);
+                              ShowExpire((int)Def.ShowSerialNumberType.Show);
                               CalculateSumMoney();
                             
                               // After a scan, the quantity input resets to 1 and the line discount

@@ -313,7 +313,7 @@ namespace ZenviTra
                             // Minimum-stock details are looked up only when the screen is set to
                             // show stock. A result of -1 means no alert level, and it is stored as
                             // 0 with ActiveMin off.
-                            if (iSellShowNumStock == 1)
+                            if (iSellShowNumStock == (int)Def.SellShowNumStock.Show)
                             {
                                 NumAlert = myClass.GetNumAlert(PN, myClass.BranchNumber);
 

@@ -786,7 +786,7 @@ namespace ZenviTra
 
 							// Stock is read only when negative stock is forbidden or stock is
 							// shown. Otherwise the row gets zeros.
-							if( ! myClass.bCanUseStockNegative || iSellShowNumStock == 1 )
+							if( ! myClass.bCanUseStockNegative || iSellShowNumStock == (int)Def.SellShowNumStock.Show )
 							{
 								MyCommand.CommandText = "SELECT SUM(Number),SUM(NumberNS),SUM(NumberS)" +
                                                         " FROM Stock" +
@@ -811,7 +811,7 @@ namespace ZenviTra
 
 								myReader.Close();
 							}
-							if( iSellShowNumStock == 1 )
+							if( iSellShowNumStock == (int)Def.SellShowNumStock.Show )
 							{
 								// GetNumAlert returns -1 when no minimum is set. That turns the
 								// alert off and stores 0, so the grid colouring skips it.
@@ -996,9 +996,9 @@ namespace ZenviTra
 
 						CalculateSumMoney();
 
-						ShowSerialNumber(1);
+						ShowSerialNumber((int)Def.ShowSerialNumberType.Show);
 
-						ShowExpire(1);
+						ShowExpire((int)Def.ShowSerialNumberType.Show);
 
 						// After a successful add, quantity resets to 1 and line discount to 0 for
 						// the next scan.

@@ -798,8 +798,8 @@ namespace ZenviTra
                             this.CalculateSumMoney();
                             // Only the stock path can add serial and expiry lines, so only it
                             // refreshes those views.
-                            this.ShowSerialNumber(1);
-                            this.ShowExpire(1);
+                            this.ShowSerialNumber((int)Def.ShowSerialNumberType.Show);
+                            this.ShowExpire((int)Def.ShowSerialNumberType.Show);
                             dValue = 1M;
                             this.tbNumber.Text = dValue.ToString(this.myClass.GetDecimalPlacesFormatString());
                             dValue = 0M;

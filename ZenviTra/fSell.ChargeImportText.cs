@@ -215,8 +215,8 @@ namespace ZenviTra
 			{
 				CalculateSumMoney();
 				
-				ShowSerialNumber(1);
-				ShowExpire(1);
+				ShowSerialNumber((int)Def.ShowSerialNumberType.Show);
+				ShowExpire((int)Def.ShowSerialNumberType.Show);
 			}
 
 			tbAutoInput.Focus();
@@ -244,8 +244,8 @@ namespace ZenviTra
 			{
 				CalculateSumMoney();
 				
-				ShowSerialNumber(1);
-				ShowExpire(1);
+				ShowSerialNumber((int)Def.ShowSerialNumberType.Show);
+				ShowExpire((int)Def.ShowSerialNumberType.Show);
 			}
 
 			tbAutoInput.Focus();

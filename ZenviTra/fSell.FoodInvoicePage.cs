@@ -749,8 +749,8 @@ namespace ZenviTra
 					// After the reorder, the totals and every dependent display are refreshed from
 					// the renumbered tables.
 					CalculateSumMoney();
-					ShowSerialNumber(1);
-					ShowExpire(1);
+					ShowSerialNumber((int)Def.ShowSerialNumberType.Show);
+					ShowExpire((int)Def.ShowSerialNumberType.Show);
 					ShowProductSet();
 					ShowAddText();
 					this.Cursor = Cursors.Default;

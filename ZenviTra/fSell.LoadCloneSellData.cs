@@ -77,7 +77,7 @@ namespace ZenviTra
                 // The customer's own price type is applied only when no default price type is
                 // forced. The stored value is one-based and the combo box is zero-based, so stored
                 // 3 selects index 2.
-                if (iDefaultPriceType == 0)
+                if (iDefaultPriceType == (int)Def.DefaultPriceType.UseCustomer)
                 {
                     iIndex = myDataReader.GetOrdinal("PriceType");
                     iCustomerPriceType = myDataReader.GetInt32(iIndex);
@@ -286,7 +286,7 @@ namespace ZenviTra
                     #region Check Minimum Stock
                     // When the stock display is off, activeMin and CheckMinStcok are not
                     // refreshed. They keep their last values, or false and 0 if never set.
-                    if (iSellShowNumStock == 1)
+                    if (iSellShowNumStock == (int)Def.SellShowNumStock.Show)
                     {
                         CheckMinStcok = (long)myClass.GetNumAlert(lPN, myClass.BranchNumber);
                         // GetNumAlert returns -1 for "no alert set". That becomes inactive with a
@@ -507,7 +507,7 @@ namespace ZenviTra
             //----------
             lbNumberItems.Text = dtGProduct.RowCount.ToString() + " รายการ";
             //-----------
-            if (iSellShowNumStock == 1)
+            if (iSellShowNumStock == (int)Def.SellShowNumStock.Show)
             {
                 // Set members (SItem > 0) that have a real product get their min-stock flags in
                 // SellDDataSet only. Members with no alert keep the 0 from the query.
@@ -627,8 +627,8 @@ namespace ZenviTra
                 catch { }
             }
             //------
-            ShowSerialNumber(1);
-            ShowExpire(1);
+            ShowSerialNumber((int)Def.ShowSerialNumberType.Show);
+            ShowExpire((int)Def.ShowSerialNumberType.Show);
             ShowProductSet();
             ShowAddText();
             ShowPicture();

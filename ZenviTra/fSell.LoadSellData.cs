@@ -172,7 +172,7 @@ namespace ZenviTra
 
                 // PriceType is stored starting at 1, while the combo index starts at 0, so
                 // PriceType 3 selects index 2.
-                if (iDefaultPriceType == 0)
+                if (iDefaultPriceType == (int)Def.DefaultPriceType.UseCustomer)
                 {
                     iOrdinal = objSQLReader.GetOrdinal("PriceType");
                     iDataCount = objSQLReader.GetInt32(iOrdinal);
@@ -405,7 +405,7 @@ namespace ZenviTra
                     myClass.GetLastBuyPrice(lPN, out lastBuyPriceBV, out lastBuyPriceAV);
 
                     // Alert Number
-                    if (iSellShowNumStock == 1)
+                    if (iSellShowNumStock == (int)Def.SellShowNumStock.Show)
                     {
                         lAlertNumber = (long)myClass.GetNumAlert(lPN, myClass.BranchNumber);
 
@@ -626,7 +626,7 @@ namespace ZenviTra
 
             lbNumberItems.Text = dtGProduct.RowCount.ToString() + " รายการ";
 
-            if(iSellShowNumStock == 1)
+            if(iSellShowNumStock == (int)Def.SellShowNumStock.Show)
             {
                 // Sub-lines with a real product (PN > 0) get the same alert lookup as master
                 // lines; ActiveMin and MinNumber are written back only when an alert exists (the
@@ -727,7 +727,7 @@ namespace ZenviTra
                     tbDCPercent.Text = m_dBranchDiscountP.ToString(myClass.GetDecimalPlacesFormatString());
                 }
 
-                if (iDefaultPriceType == 0)
+                if (iDefaultPriceType == (int)Def.DefaultPriceType.UseCustomer)
                 {
                     iOrdinal = objSQLReader.GetOrdinal("PriceType");
                     cbPriceType.SelectedIndex = objSQLReader.GetInt32(iOrdinal) - 1;

@@ -180,8 +180,8 @@ namespace ZenviTra
             }
             else
             {
-                ShowSerialNumber(1);
-                ShowExpire(1);
+                ShowSerialNumber((int)Def.ShowSerialNumberType.Show);
+                ShowExpire((int)Def.ShowSerialNumberType.Show);
             }
             lbLastInputItem.Text = "Refresh Stock.";
         }

@@ -561,7 +561,7 @@ namespace ZenviTra
 				  lbCustomerPoint.BackColor=Color.LightCyan;
 				}
 
-				if(iDefaultPriceType==0)
+				if(iDefaultPriceType==(int)Def.DefaultPriceType.UseCustomer)
 				{
 				  // Range of Price Index 0=Price1,1=Price2,2=Price3,3=Price4,4=Price5
 				  iPriceType=Convert.ToInt32(fCustomerBarcodeDialog.m_lPriceType-1);

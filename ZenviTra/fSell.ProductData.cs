@@ -312,8 +312,8 @@ namespace ZenviTra
                         // the serial and expiry views are refreshed.
                         CalculateSumMoney();
 
-                        ShowSerialNumber(1);
-                        ShowExpire(1);
+                        ShowSerialNumber((int)Def.ShowSerialNumberType.Show);
+                        ShowExpire((int)Def.ShowSerialNumberType.Show);
                     }
                     else
                     {

@@ -15,7 +15,7 @@ namespace ZenviTra
 	  {
 		SNShowDataSet.Tables["SellSN"].Rows.Clear();
 		
-		if (ShowType == 1) // Show set serial number
+		if (ShowType == (int)Def.ShowSerialNumberType.Show) // Show set serial number
 		{
 		  if (dtGProduct.SelectedItems.Count == 1)
 		  {
@@ -372,7 +372,7 @@ namespace ZenviTra
 	          
 			  if (lbSetName.Text == "")
 			  {
-				ShowSerialNumber(1);
+				ShowSerialNumber((int)Def.ShowSerialNumberType.Show);
 			  }
 			  else
 			  {

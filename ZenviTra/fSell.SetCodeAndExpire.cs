@@ -251,7 +251,7 @@ namespace ZenviTra
                     // Stock is read when negative stock is not allowed, or when the grid shows
                     // stock counts. In every other case the three stock values stay 0 on the new
                     // row.
-                    if (!myClass.bCanUseStockNegative || iSellShowNumStock == 1)
+                    if (!myClass.bCanUseStockNegative || iSellShowNumStock == (int)Def.SellShowNumStock.Show)
                     {
                         // Counts only stock that becomes usable by the end of the selected bill
                         // date. The date literal is written month-day-year.
@@ -373,7 +373,7 @@ namespace ZenviTra
                     }
                     else
                     {
-                        if (iSellShowNumStock == 1)
+                        if (iSellShowNumStock == (int)Def.SellShowNumStock.Show)
                         {
                             // A return of -1 from GetNumAlert means no minimum alert is set for
                             // this product and branch.
@@ -719,7 +719,7 @@ namespace ZenviTra
                 DataRow MyRow = null;
 
                 ExpireShowDataSet.Tables["Expire"].Rows.Clear();
-                if (ShowType == 1)
+                if (ShowType == (int)Def.ShowSerialNumberType.Show)
                 {
                     if (dtGProduct.SelectedItems.Count == 1)
                     {

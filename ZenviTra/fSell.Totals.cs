@@ -777,10 +777,10 @@ namespace ZenviTra
 
 			// The serial number, expiry and set views are refreshed whether or not the editor
 			// opened.
-			ShowSerialNumber(1);
+			ShowSerialNumber((int)Def.ShowSerialNumberType.Show);
 
             // Expire
-            ShowExpire(1);
+            ShowExpire((int)Def.ShowSerialNumberType.Show);
 
             // Product Set
             ShowProductSet();

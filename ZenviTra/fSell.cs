@@ -370,7 +370,7 @@ namespace ZenviTra
 			// 1.
 			if(myClass.bCanUseStockNegative)
 			{
-				if(iSellShowNumStock!=1)
+				if(iSellShowNumStock!=(int)Def.SellShowNumStock.Show)
 				{
 					btRefreshStock.Enabled=false;
 					btRefreshStock.Visible=false;

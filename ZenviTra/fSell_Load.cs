@@ -361,7 +361,7 @@ namespace ZenviTra
                 iOrdinal = myReader.GetOrdinal("DiscountP");
                 m_dCustomerDiscountP = myReader.GetDecimal(iOrdinal);
 
-                if (iDefaultPriceType == 0)     // 0 หมายถึง ใช้ค่าที่ตั้งไว้ต่อ User นี้
+                if (iDefaultPriceType == (int)Def.DefaultPriceType.UseCustomer)     // 0 หมายถึง ใช้ค่าที่ตั้งไว้ต่อ User นี้
                 {
                     iOrdinal = myReader.GetOrdinal("PriceType");
                     iPriceAEType = myReader.GetInt32(iOrdinal);
@@ -604,7 +604,7 @@ namespace ZenviTra
 
                     myClass.GetLastBuyPrice(iPN, out dProductCBP, out dProductCAP);
 
-                    if (iSellShowNumStock == 1)
+                    if (iSellShowNumStock == (int)Def.SellShowNumStock.Show)
                     {
                         iMinNumber = (long)myClass.GetNumAlert(iPN, myClass.BranchNumber);
                         // A value of -1 from GetNumAlert means no alert is set, so the minimum is
@@ -786,7 +786,7 @@ namespace ZenviTra
             lbNumberItems.Text = dtGProduct.RowCount.ToString() + " รายการ";
 
             //=====================================
-            if (iSellShowNumStock == 1)
+            if (iSellShowNumStock == (int)Def.SellShowNumStock.Show)
             {
                 // Set sub-lines have no grid row, so their stock minimums are written straight
                 // into SellD.
