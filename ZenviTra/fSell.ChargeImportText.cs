@@ -253,10 +253,10 @@ namespace ZenviTra
 
 		private void ctAddText_Click(object sender, System.EventArgs e)
 		{
-			cbAddTextClick();
+			ctAddTextClick();
 		}
 
-		private void cbAddTextClick()
+		private void ctAddTextClick()
 		{
 			bool bOk = true;
 			string strErrorMessage = "";
