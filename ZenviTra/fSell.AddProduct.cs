@@ -22,9 +22,9 @@ namespace ZenviTra
             System.DateTime stToday = System.DateTime.Now;
 
             Int64 lPN = 0;
-            // n is the number of stock units per sold unit. It stays 1 in this method, so mNumAdd
-            // equals NumInput and the integer check on n below always passes.
-            Decimal n = 1;
+            // mNumSPerLUnit is the number of stock units per sold unit. It stays 1 in this method, so mNumAdd
+            // equals NumInput and the integer check on it below always passes.
+            Decimal mNumSPerLUnit = 1;
             Int32 iItem = 1;
             Decimal mNumStock = 0, mNumStockNS = 0, mNumStockS = 0, mNumberSell = 0, mNumAdd = 0, mNumberNew = 0, mPrice1 = 0, mPrice2 = 0, mPrice3 = 0, mPrice4 = 0, mPrice5 = 0;
             String mProductName = "", mUnit = "", mUnitSetStock = "";
@@ -348,10 +348,10 @@ namespace ZenviTra
             {
                 if (AllowDecimal == false)
                 {
-                    if (myClass.IsInteger(n) == false)
+                    if (myClass.IsInteger(mNumSPerLUnit) == false)
                     {
                         ok = false;
-                        ErrorMessage = "สินค้า PN = " + lPN.ToString() + "\nชื่อ = " + mProductName + "\nมีสถานะ ไม่อนุญาติให้ใช้จำนวนทศนิยม\nแต่หน่วยของ barcode ที่ป้อนคือ " + mUnit + " = " + n.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + " " + mUnitSetStock + "\nซึ่งเป็นทศนิยม จึงไม่สามารถเพิ่มรายการได้!";
+                        ErrorMessage = "สินค้า PN = " + lPN.ToString() + "\nชื่อ = " + mProductName + "\nมีสถานะ ไม่อนุญาติให้ใช้จำนวนทศนิยม\nแต่หน่วยของ barcode ที่ป้อนคือ " + mUnit + " = " + mNumSPerLUnit.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + " " + mUnitSetStock + "\nซึ่งเป็นทศนิยม จึงไม่สามารถเพิ่มรายการได้!";
                     }
                 }
             }
@@ -449,7 +449,7 @@ namespace ZenviTra
                     // this PN, plus the new amount. For example, stock 10 with 8 already on the
                     // bill refuses an add of 3.
                     mNumberSell = GetNumSell(lPN);
-                    mNumAdd = NumInput * n;
+                    mNumAdd = NumInput * mNumSPerLUnit;
                     mNumAdd = Convert.ToDecimal(mNumAdd.ToString(myClass.GetDecimalPlacesFormatString()));
                     if (mNumberSell + mNumAdd > mNumStock)
                     {
@@ -679,7 +679,7 @@ namespace ZenviTra
                     newRow["ProductSizeName"] = mProductSizeName;
                     newRow["Number"] = NumInput;
                     newRow["LUnit"] = mUnit;
-                    newRow["NumSPerLUnit"] = n;
+                    newRow["NumSPerLUnit"] = mNumSPerLUnit;
                     newRow["PriceBD"] = mPriceBD;
                     newRow["DiscountCash"] = mDiscountCash;
                     newRow["DiscountPString"] = mDiscountPString;
@@ -711,7 +711,7 @@ namespace ZenviTra
                     newRow["ProductSizeName"] = mProductSizeName;
                     newRow["Number"] = NumInput;
                     newRow["LUnit"] = mUnit;
-                    newRow["NumSPerLUnit"] = n;
+                    newRow["NumSPerLUnit"] = mNumSPerLUnit;
                     newRow["PriceBD"] = mPriceBD;
                     newRow["DiscountCash"] = mDiscountCash;
                     newRow["DiscountPString"] = mDiscountPString;
