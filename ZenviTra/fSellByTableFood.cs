@@ -210,10 +210,10 @@ namespace ZenviTra
             sqlDataAdapter.Dispose();
             // A row with ID 0 is added at the top as "all zones". RefreshTableFood skips the zone
             // filter when the selected value is 0.
-            DataRow dataRow = this.TableFoodZoneDataSet.Tables["TableFoodZone"].NewRow();
-            dataRow["ID"] = 0;
-            dataRow["Name"] = this.tAllTableFoodZone;
-            this.TableFoodZoneDataSet.Tables["TableFoodZone"].Rows.InsertAt(dataRow, 0);
+            DataRow drAllZones = this.TableFoodZoneDataSet.Tables["TableFoodZone"].NewRow();
+            drAllZones["ID"] = 0;
+            drAllZones["Name"] = this.tAllTableFoodZone;
+            this.TableFoodZoneDataSet.Tables["TableFoodZone"].Rows.InsertAt(drAllZones, 0);
             this.cbTableFoodZone.ValueMember = "ID";
             this.cbTableFoodZone.DisplayMember = "Name";
             // Binding the data source and setting SelectedIndex raise SelectedIndexChanged.
