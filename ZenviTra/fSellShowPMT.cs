@@ -654,9 +654,9 @@ namespace ZenviTra
             // Select Row
             if (e.Row.RowType == RowType.Record)
             {
-                long intData = 0;
-                intData = Convert.ToInt32(e.Row.Cells["PaidStatus"].Value);
-                if (intData == 0) //  ยังไม่ได้รับเงิน
+                long lPaidStatus = 0;
+                lPaidStatus = Convert.ToInt32(e.Row.Cells["PaidStatus"].Value);
+                if (lPaidStatus == 0) //  ยังไม่ได้รับเงิน
                 {
                     // Change Selected Row back Color
                     GridEXFormatStyle myStyle;
