@@ -108,32 +108,32 @@ namespace ZenviTra
             SqlCommand command = connection.CreateCommand();
             SqlDataAdapter adapter;
             DataRow[] rowArray = null;
-            string text = "";
-            long num = 0L;
-            bool flag = true;
-            string str2 = "";
-            int num2 = 0;
-            int num3 = 0;
-            int num4 = 0;
-            int num5 = 0;
-            long num6 = 0L;
-            string str3 = "";
-            decimal num7 = 0M;
-            decimal num8 = 0M;
-            decimal num9 = 0M;
+            string strBranch = "";
+            long lBranch = 0L;
+            bool bRet = true;
+            string strErr = "";
+            int iReportMonth = 0;
+            int iReportYear = 0;
+            int iDayOrFirstYear = 0;
+            int iMonthOrLastYear = 0;
+            long lProductNumber = 0L;
+            string strProductName = "";
+            decimal dNumber = 0M;
+            decimal dPriceBF = 0M;
+            decimal dPriceAF = 0M;
             DataRow row = null;
-            decimal num10 = 0M;
-            decimal num11 = 0M;
-            int num16 = 0;
-            decimal num17 = 0M;
-            decimal num18 = 0M;
-            decimal num19 = 0M;
-            decimal num20 = 0M;
-            bool flag2 = true;
-            string str6 = "";
-            string str7 = "";
-            string str8 = "";
-            string str9 = "";
+            decimal dTotalUnitPerRow = 0M;
+            decimal dTotalPricePerRow = 0M;
+            int iTempRow = 0;
+            decimal dBuyPrice = 0M;
+            decimal dBuyPercentVat = 0M;
+            decimal dTotalUnit = 0M;
+            decimal dTotalPrice = 0M;
+            bool bContinueQueryLoop = true;
+            string strUnitsSeries = "";
+            string strPriceSeries = "";
+            string strProductColorName = "";
+            string strProductSizeName = "";
             this.Cursor = Cursors.WaitCursor;
             // Brings a year that is still being typed into the date picker into Value before the
             // pickers are read below.
@@ -141,13 +141,13 @@ namespace ZenviTra
             connection.Open();
             // The connection is already open at this point; it is closed at the end of the method
             // whether or not the report ran.
-            if (flag && (this.lSupplierNumber == 0L))
+            if (bRet && (this.lSupplierNumber == 0L))
             {
-                flag = false;
-                str2 = "กรุณาเลือก Supplier ก่อนกดปุ่ม Search !";
+                bRet = false;
+                strErr = "กรุณาเลือก Supplier ก่อนกดปุ่ม Search !";
                 this.btSupplier.Focus();
             }
-            if (flag)
+            if (bRet)
             {
                 try
                 {
@@ -156,18 +156,18 @@ namespace ZenviTra
                 }
                 catch (System.Exception exception)
                 {
-                    flag = false;
-                    str2 = exception.Message;
+                    bRet = false;
+                    strErr = exception.Message;
                 }
             }
-            if (flag)
+            if (bRet)
             {
-                num = 0L;
-                // The first entry in the branch list carries no branch number, so num stays 0 and
+                lBranch = 0L;
+                // The first entry in the branch list carries no branch number, so lBranch stays 0 and
                 // no branch filter is added to the queries.
                 if (this.cbBranchName.SelectedIndex < 0)
                 {
-                    num = this.myClass.BranchNumber;
+                    lBranch = this.myClass.BranchNumber;
                 }
                 else if (this.cbBranchName.SelectedIndex != 0)
                 {
@@ -178,46 +178,46 @@ namespace ZenviTra
                     {
                         if (this.cbBranchName.Text[i] == ' ')
                         {
-                            text = this.cbBranchName.Text.Remove(i, this.cbBranchName.Text.Length - i);
+                            strBranch = this.cbBranchName.Text.Remove(i, this.cbBranchName.Text.Length - i);
                             i = this.cbBranchName.Text.Length;
                         }
                     }
-                    num = System.Convert.ToInt32(text);
+                    lBranch = System.Convert.ToInt32(strBranch);
                 }
                 if (this.cbReportType.SelectedIndex == 0)
                 {
                     // Sized 32 so that DAY() values 1 to 31 index the array directly. Slot 0 is
                     // never used.
-                    decimal[] numArray = new decimal[0x20];
-                    decimal[] numArray2 = new decimal[0x20];
+                    decimal[] dTotalUnitPerDayArr = new decimal[0x20];
+                    decimal[] dTotalPricePerDayArr = new decimal[0x20];
                     this.iReportType = 1;
                     this.ProductDataSet.Tables["Daily"].Rows.Clear();
                     // cbMonth holds "1" to "12", so its text converts straight to the month
                     // number.
-                    num2 = System.Convert.ToInt32(this.cbMonth.Text);
-                    num3 = this.dpStartYear.Value.Year;
+                    iReportMonth = System.Convert.ToInt32(this.cbMonth.Text);
+                    iReportYear = this.dpStartYear.Value.Year;
                     if (this.cbPriceType.SelectedIndex == 0)
                     {
-                        this.lbGridDetailProduct.Text = "Report Buy Product Buy by Single Supplier [ " + this.strSupplierName + " ] Exclude VAT (EV) Daily [ " + num2.ToString() + " / " + num3.ToString() + " ]";
+                        this.lbGridDetailProduct.Text = "Report Buy Product Buy by Single Supplier [ " + this.strSupplierName + " ] Exclude VAT (EV) Daily [ " + iReportMonth.ToString() + " / " + iReportYear.ToString() + " ]";
                     }
                     else
                     {
-                        this.lbGridDetailProduct.Text = "Report Buy Product Buy by Single Supplier [ " + this.strSupplierName + " ] Include VAT (IV) Daily [ " + num2.ToString() + " / " + num3.ToString() + " ]";
+                        this.lbGridDetailProduct.Text = "Report Buy Product Buy by Single Supplier [ " + this.strSupplierName + " ] Include VAT (IV) Daily [ " + iReportMonth.ToString() + " / " + iReportYear.ToString() + " ]";
                     }
-                    num19 = 0M;
-                    num20 = 0M;
+                    dTotalUnit = 0M;
+                    dTotalPrice = 0M;
                     for (int j = 1; j <= 0x1f; j++)
                     {
-                        numArray[j] = 0M;
-                        numArray2[j] = 0M;
+                        dTotalUnitPerDayArr[j] = 0M;
+                        dTotalPricePerDayArr[j] = 0M;
                     }
                     // Lists each distinct product bought from the chosen supplier in the chosen
                     // month and year. Only purchases whose Buy.Status is NULL count, and the Temp
                     // query below must keep the same filters so that every Temp PN appears here.
-                    command.CommandText = "SELECT DISTINCT BuyStock.PN,RTRIM(Product.Name) AS 'Name',RTRIM(ProductColor.Name) AS 'ProductColorName',RTRIM(ProductSize.Name) AS 'ProductSizeName' FROM BuyStock LEFT OUTER JOIN Product ON BuyStock.PN = Product.PN LEFT OUTER JOIN ProductColor ON Product.ColorID = ProductColor.ID LEFT OUTER JOIN ProductSize ON Product.SizeID = ProductSize.ID LEFT OUTER JOIN Buy ON BuyStock.BranchNumber = Buy.BranchNumber AND BuyStock.BuyNumber = Buy.BuyNumber WHERE  MONTH(Buy.DateTime) = " + num2.ToString() + " AND YEAR(Buy.DateTime) = " + num3.ToString() + " AND Buy.Status IS NULL  AND Buy.SupplierNumber = " + this.lSupplierNumber.ToString();
-                    if (num > 0L)
+                    command.CommandText = "SELECT DISTINCT BuyStock.PN,RTRIM(Product.Name) AS 'Name',RTRIM(ProductColor.Name) AS 'ProductColorName',RTRIM(ProductSize.Name) AS 'ProductSizeName' FROM BuyStock LEFT OUTER JOIN Product ON BuyStock.PN = Product.PN LEFT OUTER JOIN ProductColor ON Product.ColorID = ProductColor.ID LEFT OUTER JOIN ProductSize ON Product.SizeID = ProductSize.ID LEFT OUTER JOIN Buy ON BuyStock.BranchNumber = Buy.BranchNumber AND BuyStock.BuyNumber = Buy.BuyNumber WHERE  MONTH(Buy.DateTime) = " + iReportMonth.ToString() + " AND YEAR(Buy.DateTime) = " + iReportYear.ToString() + " AND Buy.Status IS NULL  AND Buy.SupplierNumber = " + this.lSupplierNumber.ToString();
+                    if (lBranch > 0L)
                     {
-                        command.CommandText = command.CommandText + " AND Buy.BranchNumber = " + num.ToString();
+                        command.CommandText = command.CommandText + " AND Buy.BranchNumber = " + lBranch.ToString();
                     }
                     command.CommandText = command.CommandText + " ORDER BY Name ASC ";
                     try
@@ -233,18 +233,18 @@ namespace ZenviTra
                     }
                     catch (System.Exception exception2)
                     {
-                        flag = false;
-                        str2 = exception2.Message;
+                        bRet = false;
+                        strErr = exception2.Message;
                     }
-                    if (flag)
+                    if (bRet)
                     {
                         // One row per purchase line, giving the day of the month, the quantity,
                         // the unit price and the VAT percent. It is ordered by PN for the merge
                         // walk below.
-                        command.CommandText = "SELECT BuyStock.PN,DAY(Buy.DateTime) AS 'DayRead',BuyStock.Number,BuyStock.BuyPrice,BuyStock.BuyPercentVat FROM BuyStock LEFT OUTER JOIN Buy ON BuyStock.BranchNumber = Buy.BranchNumber AND BuyStock.BuyNumber = Buy.BuyNumber WHERE  MONTH(Buy.DateTime) = " + num2.ToString() + " AND YEAR(Buy.DateTime) = " + num3.ToString() + " AND Buy.Status IS NULL AND Buy.SupplierNumber = " + this.lSupplierNumber.ToString();
-                        if (num > 0L)
+                        command.CommandText = "SELECT BuyStock.PN,DAY(Buy.DateTime) AS 'DayRead',BuyStock.Number,BuyStock.BuyPrice,BuyStock.BuyPercentVat FROM BuyStock LEFT OUTER JOIN Buy ON BuyStock.BranchNumber = Buy.BranchNumber AND BuyStock.BuyNumber = Buy.BuyNumber WHERE  MONTH(Buy.DateTime) = " + iReportMonth.ToString() + " AND YEAR(Buy.DateTime) = " + iReportYear.ToString() + " AND Buy.Status IS NULL AND Buy.SupplierNumber = " + this.lSupplierNumber.ToString();
+                        if (lBranch > 0L)
                         {
-                            command.CommandText = command.CommandText + " AND Buy.BranchNumber = " + num.ToString();
+                            command.CommandText = command.CommandText + " AND Buy.BranchNumber = " + lBranch.ToString();
                         }
                         command.CommandText = command.CommandText + " ORDER BY BuyStock.PN ASC ";
                         try
@@ -259,11 +259,11 @@ namespace ZenviTra
                         }
                         catch (System.Exception exception3)
                         {
-                            flag = false;
-                            str2 = exception3.Message;
+                            bRet = false;
+                            strErr = exception3.Message;
                         }
                     }
-                    if (flag)
+                    if (bRet)
                     {
                         // Re-sorting by PN here is what pairs the products with the Temp rows,
                         // which are ordered by BuyStock.PN. The ORDER BY Name in the Product query
@@ -273,113 +273,113 @@ namespace ZenviTra
                         this.pbPercent.Minimum = 0;
                         this.pbPercent.Value = 0;
                         this.pbPercent.Visible = true;
-                        num16 = 0;
+                        iTempRow = 0;
                         // The loop also ends once every Temp row has been consumed. No product is
                         // lost this way, because the Product query uses the same filters as the
                         // Temp query, so every listed PN has at least one Temp row.
-                        for (int k = 0; (k < rowArray.Length) && (num16 < this.TempDataSet.Tables["Temp"].Rows.Count); k++)
+                        for (int k = 0; (k < rowArray.Length) && (iTempRow < this.TempDataSet.Tables["Temp"].Rows.Count); k++)
                         {
                             this.pbPercent.Value = k;
-                            num6 = System.Convert.ToInt32(rowArray[k]["PN"]);
-                            str3 = System.Convert.ToString(rowArray[k]["Name"]).TrimEnd(new char[0]);
+                            lProductNumber = System.Convert.ToInt32(rowArray[k]["PN"]);
+                            strProductName = System.Convert.ToString(rowArray[k]["Name"]).TrimEnd(new char[0]);
                             if (!rowArray[k].IsNull("ProductColorName"))
                             {
-                                str8 = System.Convert.ToString(rowArray[k]["ProductColorName"]).TrimEnd(new char[0]);
+                                strProductColorName = System.Convert.ToString(rowArray[k]["ProductColorName"]).TrimEnd(new char[0]);
                             }
                             else
                             {
-                                str8 = "";
+                                strProductColorName = "";
                             }
                             if (!rowArray[k].IsNull("ProductSizeName"))
                             {
-                                str9 = System.Convert.ToString(rowArray[k]["ProductSizeName"]).TrimEnd(new char[0]);
+                                strProductSizeName = System.Convert.ToString(rowArray[k]["ProductSizeName"]).TrimEnd(new char[0]);
                             }
                             else
                             {
-                                str9 = "";
+                                strProductSizeName = "";
                             }
                             row = this.ProductDataSet.Tables["Daily"].NewRow();
-                            row["ProductID"] = num6;
-                            row["ProductName"] = str3;
-                            row["ProductColorName"] = str8;
-                            row["ProductSizeName"] = str9;
+                            row["ProductID"] = lProductNumber;
+                            row["ProductName"] = strProductName;
+                            row["ProductColorName"] = strProductColorName;
+                            row["ProductSizeName"] = strProductSizeName;
                             for (int n = 1; n <= 0x1f; n++)
                             {
                                 row[n.ToString() + ":Unit"] = 0;
                                 row[n.ToString() + ":Price"] = 0;
                             }
-                            num10 = 0M;
-                            num11 = 0M;
-                            flag2 = true;
+                            dTotalUnitPerRow = 0M;
+                            dTotalPricePerRow = 0M;
+                            bContinueQueryLoop = true;
                             // Merge walk: Temp rows are consumed while their PN equals the current
                             // product's PN, and the walk stops at the first different PN. This
                             // only lines up because both lists are sorted by PN ascending. If
                             // either sort order changes, the PNs stop matching and later products
                             // get all-zero rows.
-                            while ((num16 < this.TempDataSet.Tables["Temp"].Rows.Count) & flag2)
+                            while ((iTempRow < this.TempDataSet.Tables["Temp"].Rows.Count) & bContinueQueryLoop)
                             {
-                                if (num6 == System.Convert.ToInt32(this.TempDataSet.Tables["Temp"].Rows[num16]["PN"]))
+                                if (lProductNumber == System.Convert.ToInt32(this.TempDataSet.Tables["Temp"].Rows[iTempRow]["PN"]))
                                 {
-                                    num4 = System.Convert.ToInt32(this.TempDataSet.Tables["Temp"].Rows[num16]["DayRead"]);
-                                    num7 = System.Convert.ToDecimal(this.TempDataSet.Tables["Temp"].Rows[num16]["Number"]);
-                                    num17 = System.Convert.ToDecimal(this.TempDataSet.Tables["Temp"].Rows[num16]["BuyPrice"]);
-                                    num18 = System.Convert.ToDecimal(this.TempDataSet.Tables["Temp"].Rows[num16]["BuyPercentVat"]);
-                                    num8 = num7 * num17;
+                                    iDayOrFirstYear = System.Convert.ToInt32(this.TempDataSet.Tables["Temp"].Rows[iTempRow]["DayRead"]);
+                                    dNumber = System.Convert.ToDecimal(this.TempDataSet.Tables["Temp"].Rows[iTempRow]["Number"]);
+                                    dBuyPrice = System.Convert.ToDecimal(this.TempDataSet.Tables["Temp"].Rows[iTempRow]["BuyPrice"]);
+                                    dBuyPercentVat = System.Convert.ToDecimal(this.TempDataSet.Tables["Temp"].Rows[iTempRow]["BuyPercentVat"]);
+                                    dPriceBF = dNumber * dBuyPrice;
                                     // Each purchase line is rounded through the application's
                                     // decimal format before it is added to any total. The totals
                                     // are therefore sums of rounded line amounts. With a two-place
                                     // format, 3 × 10.555 = 31.665 becomes 31.67. This round trip
                                     // must use the format without grouping commas so that
                                     // Convert.ToDecimal can read the value back.
-                                    num8 = System.Convert.ToDecimal(num8.ToString(this.myClass.GetDecimalPlacesFormatString()));
+                                    dPriceBF = System.Convert.ToDecimal(dPriceBF.ToString(this.myClass.GetDecimalPlacesFormatString()));
                                     // Price including VAT is Number × BuyPrice × (100 +
                                     // BuyPercentVat) / 100. For example, 2 × 100 at 7 percent
                                     // gives 2 × 107 = 214. Both amounts are always computed, and
                                     // cbPriceType decides which one goes into the row, the totals
                                     // and the chart.
-                                    num9 = num7 * (num17 * ((100M + num18) / 100M));
-                                    num9 = System.Convert.ToDecimal(num9.ToString(this.myClass.GetDecimalPlacesFormatString()));
+                                    dPriceAF = dNumber * (dBuyPrice * ((100M + dBuyPercentVat) / 100M));
+                                    dPriceAF = System.Convert.ToDecimal(dPriceAF.ToString(this.myClass.GetDecimalPlacesFormatString()));
                                     // Several purchases of one product on the same day add into
                                     // the same cell. The cells were set to 0 just above, so this
                                     // addition is safe on the first hit.
-                                    row[num4.ToString() + ":Unit"] = num7 + System.Convert.ToDecimal(row[num4.ToString() + ":Unit"]);
-                                    num10 += num7;
-                                    // numArray and numArray2 collect the per-day sums across all
+                                    row[iDayOrFirstYear.ToString() + ":Unit"] = dNumber + System.Convert.ToDecimal(row[iDayOrFirstYear.ToString() + ":Unit"]);
+                                    dTotalUnitPerRow += dNumber;
+                                    // dTotalUnitPerDayArr and dTotalPricePerDayArr collect the per-day sums across all
                                     // products. They fill the total row and the chart points after
                                     // the loop.
-                                    numArray[num4] += num7;
+                                    dTotalUnitPerDayArr[iDayOrFirstYear] += dNumber;
                                     if (this.cbPriceType.SelectedIndex == 0)
                                     {
-                                        row[num4.ToString() + ":Price"] = num8 + System.Convert.ToDecimal(row[num4.ToString() + ":Price"]);
-                                        num11 += num8;
-                                        numArray2[num4] += num8;
+                                        row[iDayOrFirstYear.ToString() + ":Price"] = dPriceBF + System.Convert.ToDecimal(row[iDayOrFirstYear.ToString() + ":Price"]);
+                                        dTotalPricePerRow += dPriceBF;
+                                        dTotalPricePerDayArr[iDayOrFirstYear] += dPriceBF;
                                     }
                                     else
                                     {
-                                        row[num4.ToString() + ":Price"] = num9 + System.Convert.ToDecimal(row[num4.ToString() + ":Price"]);
-                                        num11 += num9;
-                                        numArray2[num4] += num9;
+                                        row[iDayOrFirstYear.ToString() + ":Price"] = dPriceAF + System.Convert.ToDecimal(row[iDayOrFirstYear.ToString() + ":Price"]);
+                                        dTotalPricePerRow += dPriceAF;
+                                        dTotalPricePerDayArr[iDayOrFirstYear] += dPriceAF;
                                     }
-                                    num16++;
+                                    iTempRow++;
                                 }
                                 else
                                 {
-                                    flag2 = false;
+                                    bContinueQueryLoop = false;
                                 }
                             }
                             // Per-product totals across all days. They are added into the grand
                             // totals used by the total row.
-                            row["TotalUnit"] = num10;
-                            row["TotalPrice"] = num11;
-                            num19 += num10;
-                            num20 += num11;
+                            row["TotalUnit"] = dTotalUnitPerRow;
+                            row["TotalPrice"] = dTotalPricePerRow;
+                            dTotalUnit += dTotalUnitPerRow;
+                            dTotalPrice += dTotalPricePerRow;
                             this.ProductDataSet.Tables["Daily"].Rows.Add(row);
                         }
                     }
                     // The progress bar is hidden even when a step failed.
                     this.pbPercent.Value = 0;
                     this.pbPercent.Visible = false;
-                    if (flag)
+                    if (bRet)
                     {
                         // Total row: ProductID 0 is the marker that dtGProduct_FormattingRow
                         // colours. The leading space in the name places it ahead of names that
@@ -387,51 +387,51 @@ namespace ZenviTra
                         row = this.ProductDataSet.Tables["Daily"].NewRow();
                         row["ProductID"] = 0;
                         row["ProductName"] = " Total (รวมทั้งสิ้น)";
-                        row["TotalUnit"] = num19;
-                        row["TotalPrice"] = num20;
+                        row["TotalUnit"] = dTotalUnit;
+                        row["TotalPrice"] = dTotalPrice;
                         this.ChartUnits.Titles.Clear();
-                        this.ChartUnits.Titles.Add("Report Buy Units by Single Supplier [ " + this.strSupplierName + " ]  Daily [ " + num2.ToString() + " / " + num3.ToString() + " ]");
+                        this.ChartUnits.Titles.Add("Report Buy Units by Single Supplier [ " + this.strSupplierName + " ]  Daily [ " + iReportMonth.ToString() + " / " + iReportYear.ToString() + " ]");
                         this.ChartUnits.ChartAreas["Default"].AxisX.Title = "วันที่ (Date)";
                         this.ChartUnits.ChartAreas["Default"].AxisY.Title = "จำนวนซื้อ (Buy Units)";
                         this.ChartPrice.Titles.Clear();
                         if (this.cbPriceType.SelectedIndex == 0)
                         {
-                            this.ChartPrice.Titles.Add("Report Buy Price by Single Supplier [ " + this.strSupplierName + " ]  Exclude VAT Daily [ " + num2.ToString() + " / " + num3.ToString() + " ]");
+                            this.ChartPrice.Titles.Add("Report Buy Price by Single Supplier [ " + this.strSupplierName + " ]  Exclude VAT Daily [ " + iReportMonth.ToString() + " / " + iReportYear.ToString() + " ]");
                         }
                         else
                         {
-                            this.ChartPrice.Titles.Add("Report Buy Price by Single Supplier [ " + this.strSupplierName + " ]  Include VAT Daily [ " + num2.ToString() + " / " + num3.ToString() + " ]");
+                            this.ChartPrice.Titles.Add("Report Buy Price by Single Supplier [ " + this.strSupplierName + " ]  Include VAT Daily [ " + iReportMonth.ToString() + " / " + iReportYear.ToString() + " ]");
                         }
                         this.ChartPrice.ChartAreas["Default"].AxisX.Title = "วันที่ (Date)";
                         this.ChartPrice.ChartAreas["Default"].AxisY.Title = "ราคาซื้อ (Buy Price)";
                         // The overall total is written into the series name, so the chart legend
                         // shows it.
-                        str6 = "Units (" + num19.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
-                        str7 = "Price (" + num20.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
+                        strUnitsSeries = "Units (" + dTotalUnit.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
+                        strPriceSeries = "Price (" + dTotalPrice.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
                         // Series are added by name and then looked up by that name. The earlier
                         // Series.Clear also removes the "Default" series set up in
                         // InitializeComponent.
-                        this.ChartUnits.Series.Add(str6);
-                        this.ChartPrice.Series.Add(str7);
-                        this.ChartUnits.Series[str6].Type = SeriesChartType.Column;
-                        this.ChartPrice.Series[str7].Type = SeriesChartType.Column;
+                        this.ChartUnits.Series.Add(strUnitsSeries);
+                        this.ChartPrice.Series.Add(strPriceSeries);
+                        this.ChartUnits.Series[strUnitsSeries].Type = SeriesChartType.Column;
+                        this.ChartPrice.Series[strPriceSeries].Type = SeriesChartType.Column;
                         if (this.cbShowNumber.Checked)
                         {
-                            this.ChartUnits.Series[str6].ShowLabelAsValue = true;
-                            this.ChartUnits.Series[str6].SmartLabels.Enabled = true;
-                            this.ChartPrice.Series[str7].ShowLabelAsValue = true;
-                            this.ChartPrice.Series[str7].SmartLabels.Enabled = true;
+                            this.ChartUnits.Series[strUnitsSeries].ShowLabelAsValue = true;
+                            this.ChartUnits.Series[strUnitsSeries].SmartLabels.Enabled = true;
+                            this.ChartPrice.Series[strPriceSeries].ShowLabelAsValue = true;
+                            this.ChartPrice.Series[strPriceSeries].SmartLabels.Enabled = true;
                         }
                         // The chart always gets 31 points. Days that do not exist in the month, or
                         // days with no purchases, show as zero.
                         for (int m = 1; m <= 0x1f; m++)
                         {
-                            row[m.ToString() + ":Unit"] = numArray[m];
-                            row[m.ToString() + ":Price"] = numArray2[m];
+                            row[m.ToString() + ":Unit"] = dTotalUnitPerDayArr[m];
+                            row[m.ToString() + ":Price"] = dTotalPricePerDayArr[m];
                             // Chart values are rounded the same way as the line amounts, so the
                             // bars match the grid.
-                            this.ChartUnits.Series[str6].Points.AddXY(m.ToString(), new object[] { System.Convert.ToDecimal(numArray[m].ToString(this.myClass.GetDecimalPlacesFormatString())) });
-                            this.ChartPrice.Series[str7].Points.AddXY(m.ToString(), new object[] { System.Convert.ToDecimal(numArray2[m].ToString(this.myClass.GetDecimalPlacesFormatString())) });
+                            this.ChartUnits.Series[strUnitsSeries].Points.AddXY(m.ToString(), new object[] { System.Convert.ToDecimal(dTotalUnitPerDayArr[m].ToString(this.myClass.GetDecimalPlacesFormatString())) });
+                            this.ChartPrice.Series[strPriceSeries].Points.AddXY(m.ToString(), new object[] { System.Convert.ToDecimal(dTotalPricePerDayArr[m].ToString(this.myClass.GetDecimalPlacesFormatString())) });
                         }
                         // Inserted at position 0 after the product rows were added, so the grid
                         // count shown below includes this total row.
@@ -447,30 +447,30 @@ namespace ZenviTra
                 {
                     // Sized 13 so that MONTH() values 1 to 12 index the array directly. Slot 0 is
                     // never used.
-                    decimal[] numArray3 = new decimal[13];
-                    decimal[] numArray4 = new decimal[13];
+                    decimal[] dTotalUnitPerMonthArr = new decimal[13];
+                    decimal[] dTotalPricePerMonthArr = new decimal[13];
                     this.iReportType = 2;
                     this.ProductDataSet.Tables["Monthly"].Rows.Clear();
-                    num3 = this.dpStartYear.Value.Year;
+                    iReportYear = this.dpStartYear.Value.Year;
                     if (this.cbPriceType.SelectedIndex == 0)
                     {
-                        this.lbGridDetailProduct.Text = "Report Buy Product by Single Supplier [ " + this.strSupplierName + " ]  Exclude VAT (EV) Monthly [ " + num3.ToString() + " ]";
+                        this.lbGridDetailProduct.Text = "Report Buy Product by Single Supplier [ " + this.strSupplierName + " ]  Exclude VAT (EV) Monthly [ " + iReportYear.ToString() + " ]";
                     }
                     else
                     {
-                        this.lbGridDetailProduct.Text = "Report Buy Product by Single Supplier [ " + this.strSupplierName + " ]  Include VAT (IV) Monthly [ " + num3.ToString() + " ]";
+                        this.lbGridDetailProduct.Text = "Report Buy Product by Single Supplier [ " + this.strSupplierName + " ]  Include VAT (IV) Monthly [ " + iReportYear.ToString() + " ]";
                     }
-                    num19 = 0M;
-                    num20 = 0M;
-                    for (int num23 = 1; num23 <= 12; num23++)
+                    dTotalUnit = 0M;
+                    dTotalPrice = 0M;
+                    for (int iMonthIndex = 1; iMonthIndex <= 12; iMonthIndex++)
                     {
-                        numArray3[num23] = 0M;
-                        numArray4[num23] = 0M;
+                        dTotalUnitPerMonthArr[iMonthIndex] = 0M;
+                        dTotalPricePerMonthArr[iMonthIndex] = 0M;
                     }
-                    command.CommandText = "SELECT DISTINCT BuyStock.PN,RTRIM(Product.Name) AS 'Name',RTRIM(ProductColor.Name) AS 'ProductColorName',RTRIM(ProductSize.Name) AS 'ProductSizeName' FROM BuyStock LEFT OUTER JOIN Product ON BuyStock.PN = Product.PN LEFT OUTER JOIN ProductColor ON Product.ColorID = ProductColor.ID LEFT OUTER JOIN ProductSize ON Product.SizeID = ProductSize.ID LEFT OUTER JOIN Buy ON BuyStock.BranchNumber = Buy.BranchNumber AND BuyStock.BuyNumber = Buy.BuyNumber WHERE  YEAR(Buy.DateTime) = " + num3.ToString() + " AND Buy.Status IS NULL  AND Buy.SupplierNumber = " + this.lSupplierNumber.ToString();
-                    if (num > 0L)
+                    command.CommandText = "SELECT DISTINCT BuyStock.PN,RTRIM(Product.Name) AS 'Name',RTRIM(ProductColor.Name) AS 'ProductColorName',RTRIM(ProductSize.Name) AS 'ProductSizeName' FROM BuyStock LEFT OUTER JOIN Product ON BuyStock.PN = Product.PN LEFT OUTER JOIN ProductColor ON Product.ColorID = ProductColor.ID LEFT OUTER JOIN ProductSize ON Product.SizeID = ProductSize.ID LEFT OUTER JOIN Buy ON BuyStock.BranchNumber = Buy.BranchNumber AND BuyStock.BuyNumber = Buy.BuyNumber WHERE  YEAR(Buy.DateTime) = " + iReportYear.ToString() + " AND Buy.Status IS NULL  AND Buy.SupplierNumber = " + this.lSupplierNumber.ToString();
+                    if (lBranch > 0L)
                     {
-                        command.CommandText = command.CommandText + " AND Buy.BranchNumber = " + num.ToString();
+                        command.CommandText = command.CommandText + " AND Buy.BranchNumber = " + lBranch.ToString();
                     }
                     command.CommandText = command.CommandText + " ORDER BY Name ASC ";
                     try
@@ -483,17 +483,17 @@ namespace ZenviTra
                     }
                     catch (System.Exception exception4)
                     {
-                        flag = false;
-                        str2 = exception4.Message;
+                        bRet = false;
+                        strErr = exception4.Message;
                     }
-                    if (flag)
+                    if (bRet)
                     {
                         // Same walk as the daily report, keyed by MONTH(); the values 1 to 12
                         // match the "1:Unit" to "12:Price" columns.
-                        command.CommandText = "SELECT BuyStock.PN,Month(Buy.DateTime) AS 'MonthRead',BuyStock.Number,BuyStock.BuyPrice,BuyStock.BuyPercentVat FROM BuyStock LEFT OUTER JOIN Buy ON BuyStock.BranchNumber = Buy.BranchNumber AND BuyStock.BuyNumber = Buy.BuyNumber WHERE  YEAR(Buy.DateTime) = " + num3.ToString() + " AND Buy.Status IS NULL AND Buy.SupplierNumber = " + this.lSupplierNumber.ToString();
-                        if (num > 0L)
+                        command.CommandText = "SELECT BuyStock.PN,Month(Buy.DateTime) AS 'MonthRead',BuyStock.Number,BuyStock.BuyPrice,BuyStock.BuyPercentVat FROM BuyStock LEFT OUTER JOIN Buy ON BuyStock.BranchNumber = Buy.BranchNumber AND BuyStock.BuyNumber = Buy.BuyNumber WHERE  YEAR(Buy.DateTime) = " + iReportYear.ToString() + " AND Buy.Status IS NULL AND Buy.SupplierNumber = " + this.lSupplierNumber.ToString();
+                        if (lBranch > 0L)
                         {
-                            command.CommandText = command.CommandText + " AND Buy.BranchNumber = " + num.ToString();
+                            command.CommandText = command.CommandText + " AND Buy.BranchNumber = " + lBranch.ToString();
                         }
                         command.CommandText = command.CommandText + " ORDER BY BuyStock.PN ASC ";
                         try
@@ -506,136 +506,136 @@ namespace ZenviTra
                         }
                         catch (System.Exception exception5)
                         {
-                            flag = false;
-                            str2 = exception5.Message;
+                            bRet = false;
+                            strErr = exception5.Message;
                         }
                     }
-                    if (flag)
+                    if (bRet)
                     {
                         rowArray = this.ProductDataSet.Tables["Product"].Select("", "PN ASC");
                         this.pbPercent.Maximum = rowArray.Length;
                         this.pbPercent.Minimum = 0;
                         this.pbPercent.Value = 0;
                         this.pbPercent.Visible = true;
-                        num16 = 0;
-                        for (int num24 = 0; (num24 < rowArray.Length) && (num16 < this.TempDataSet.Tables["Temp"].Rows.Count); num24++)
+                        iTempRow = 0;
+                        for (int iProduct = 0; (iProduct < rowArray.Length) && (iTempRow < this.TempDataSet.Tables["Temp"].Rows.Count); iProduct++)
                         {
-                            this.pbPercent.Value = num24;
-                            num6 = System.Convert.ToInt32(rowArray[num24]["PN"]);
-                            str3 = System.Convert.ToString(rowArray[num24]["Name"]).TrimEnd(new char[0]);
-                            if (!rowArray[num24].IsNull("ProductColorName"))
+                            this.pbPercent.Value = iProduct;
+                            lProductNumber = System.Convert.ToInt32(rowArray[iProduct]["PN"]);
+                            strProductName = System.Convert.ToString(rowArray[iProduct]["Name"]).TrimEnd(new char[0]);
+                            if (!rowArray[iProduct].IsNull("ProductColorName"))
                             {
-                                str8 = System.Convert.ToString(rowArray[num24]["ProductColorName"]).TrimEnd(new char[0]);
+                                strProductColorName = System.Convert.ToString(rowArray[iProduct]["ProductColorName"]).TrimEnd(new char[0]);
                             }
                             else
                             {
-                                str8 = "";
+                                strProductColorName = "";
                             }
-                            if (!rowArray[num24].IsNull("ProductSizeName"))
+                            if (!rowArray[iProduct].IsNull("ProductSizeName"))
                             {
-                                str9 = System.Convert.ToString(rowArray[num24]["ProductSizeName"]).TrimEnd(new char[0]);
+                                strProductSizeName = System.Convert.ToString(rowArray[iProduct]["ProductSizeName"]).TrimEnd(new char[0]);
                             }
                             else
                             {
-                                str9 = "";
+                                strProductSizeName = "";
                             }
                             row = this.ProductDataSet.Tables["Monthly"].NewRow();
-                            row["ProductID"] = num6;
-                            row["ProductName"] = str3;
-                            row["ProductColorName"] = str8;
-                            row["ProductSizeName"] = str9;
-                            for (int num25 = 1; num25 <= 12; num25++)
+                            row["ProductID"] = lProductNumber;
+                            row["ProductName"] = strProductName;
+                            row["ProductColorName"] = strProductColorName;
+                            row["ProductSizeName"] = strProductSizeName;
+                            for (int iMonthIndex = 1; iMonthIndex <= 12; iMonthIndex++)
                             {
-                                row[num25.ToString() + ":Unit"] = 0;
-                                row[num25.ToString() + ":Price"] = 0;
+                                row[iMonthIndex.ToString() + ":Unit"] = 0;
+                                row[iMonthIndex.ToString() + ":Price"] = 0;
                             }
-                            num10 = 0M;
-                            num11 = 0M;
-                            flag2 = true;
-                            while ((num16 < this.TempDataSet.Tables["Temp"].Rows.Count) & flag2)
+                            dTotalUnitPerRow = 0M;
+                            dTotalPricePerRow = 0M;
+                            bContinueQueryLoop = true;
+                            while ((iTempRow < this.TempDataSet.Tables["Temp"].Rows.Count) & bContinueQueryLoop)
                             {
-                                if (num6 == System.Convert.ToInt32(this.TempDataSet.Tables["Temp"].Rows[num16]["PN"]))
+                                if (lProductNumber == System.Convert.ToInt32(this.TempDataSet.Tables["Temp"].Rows[iTempRow]["PN"]))
                                 {
-                                    num5 = System.Convert.ToInt32(this.TempDataSet.Tables["Temp"].Rows[num16]["MonthRead"]);
-                                    num7 = System.Convert.ToDecimal(this.TempDataSet.Tables["Temp"].Rows[num16]["Number"]);
-                                    num17 = System.Convert.ToDecimal(this.TempDataSet.Tables["Temp"].Rows[num16]["BuyPrice"]);
-                                    num18 = System.Convert.ToDecimal(this.TempDataSet.Tables["Temp"].Rows[num16]["BuyPercentVat"]);
-                                    num8 = num7 * num17;
-                                    num8 = System.Convert.ToDecimal(num8.ToString(this.myClass.GetDecimalPlacesFormatString()));
-                                    num9 = num7 * (num17 * ((100M + num18) / 100M));
-                                    num9 = System.Convert.ToDecimal(num9.ToString(this.myClass.GetDecimalPlacesFormatString()));
-                                    row[num5.ToString() + ":Unit"] = num7 + System.Convert.ToDecimal(row[num5.ToString() + ":Unit"]);
-                                    num10 += num7;
-                                    numArray3[num5] += num7;
+                                    iMonthOrLastYear = System.Convert.ToInt32(this.TempDataSet.Tables["Temp"].Rows[iTempRow]["MonthRead"]);
+                                    dNumber = System.Convert.ToDecimal(this.TempDataSet.Tables["Temp"].Rows[iTempRow]["Number"]);
+                                    dBuyPrice = System.Convert.ToDecimal(this.TempDataSet.Tables["Temp"].Rows[iTempRow]["BuyPrice"]);
+                                    dBuyPercentVat = System.Convert.ToDecimal(this.TempDataSet.Tables["Temp"].Rows[iTempRow]["BuyPercentVat"]);
+                                    dPriceBF = dNumber * dBuyPrice;
+                                    dPriceBF = System.Convert.ToDecimal(dPriceBF.ToString(this.myClass.GetDecimalPlacesFormatString()));
+                                    dPriceAF = dNumber * (dBuyPrice * ((100M + dBuyPercentVat) / 100M));
+                                    dPriceAF = System.Convert.ToDecimal(dPriceAF.ToString(this.myClass.GetDecimalPlacesFormatString()));
+                                    row[iMonthOrLastYear.ToString() + ":Unit"] = dNumber + System.Convert.ToDecimal(row[iMonthOrLastYear.ToString() + ":Unit"]);
+                                    dTotalUnitPerRow += dNumber;
+                                    dTotalUnitPerMonthArr[iMonthOrLastYear] += dNumber;
                                     if (this.cbPriceType.SelectedIndex == 0)
                                     {
-                                        row[num5.ToString() + ":Price"] = num8 + System.Convert.ToDecimal(row[num5.ToString() + ":Price"]);
-                                        num11 += num8;
-                                        numArray4[num5] += num8;
+                                        row[iMonthOrLastYear.ToString() + ":Price"] = dPriceBF + System.Convert.ToDecimal(row[iMonthOrLastYear.ToString() + ":Price"]);
+                                        dTotalPricePerRow += dPriceBF;
+                                        dTotalPricePerMonthArr[iMonthOrLastYear] += dPriceBF;
                                     }
                                     else
                                     {
-                                        row[num5.ToString() + ":Price"] = num9 + System.Convert.ToDecimal(row[num5.ToString() + ":Price"]);
-                                        num11 += num9;
-                                        numArray4[num5] += num9;
+                                        row[iMonthOrLastYear.ToString() + ":Price"] = dPriceAF + System.Convert.ToDecimal(row[iMonthOrLastYear.ToString() + ":Price"]);
+                                        dTotalPricePerRow += dPriceAF;
+                                        dTotalPricePerMonthArr[iMonthOrLastYear] += dPriceAF;
                                     }
-                                    num16++;
+                                    iTempRow++;
                                 }
                                 else
                                 {
-                                    flag2 = false;
+                                    bContinueQueryLoop = false;
                                 }
                             }
-                            row["TotalUnit"] = num10;
-                            row["TotalPrice"] = num11;
-                            num19 += num10;
-                            num20 += num11;
+                            row["TotalUnit"] = dTotalUnitPerRow;
+                            row["TotalPrice"] = dTotalPricePerRow;
+                            dTotalUnit += dTotalUnitPerRow;
+                            dTotalPrice += dTotalPricePerRow;
                             this.ProductDataSet.Tables["Monthly"].Rows.Add(row);
                         }
                     }
                     this.pbPercent.Value = 0;
                     this.pbPercent.Visible = false;
-                    if (flag)
+                    if (bRet)
                     {
                         row = this.ProductDataSet.Tables["Monthly"].NewRow();
                         row["ProductID"] = 0;
                         row["ProductName"] = " Total (รวมทั้งสิ้น)";
-                        row["TotalUnit"] = num19;
-                        row["TotalPrice"] = num20;
+                        row["TotalUnit"] = dTotalUnit;
+                        row["TotalPrice"] = dTotalPrice;
                         this.ChartUnits.Titles.Clear();
-                        this.ChartUnits.Titles.Add("Report Buy Units by Single Supplier [ " + this.strSupplierName + " ]  Monthly [ " + num3.ToString() + " ]");
+                        this.ChartUnits.Titles.Add("Report Buy Units by Single Supplier [ " + this.strSupplierName + " ]  Monthly [ " + iReportYear.ToString() + " ]");
                         this.ChartUnits.ChartAreas["Default"].AxisX.Title = "วันที่ (Date)";
                         this.ChartUnits.ChartAreas["Default"].AxisY.Title = "จำนวนซื้อ (Buy Units)";
                         this.ChartPrice.Titles.Clear();
                         if (this.cbPriceType.SelectedIndex == 0)
                         {
-                            this.ChartPrice.Titles.Add("Report Buy Price by Single Supplier [ " + this.strSupplierName + " ]  Exclude VAT Monthly [ " + num3.ToString() + " ]");
+                            this.ChartPrice.Titles.Add("Report Buy Price by Single Supplier [ " + this.strSupplierName + " ]  Exclude VAT Monthly [ " + iReportYear.ToString() + " ]");
                         }
                         else
                         {
-                            this.ChartPrice.Titles.Add("Report Buy Price by Single Supplier [ " + this.strSupplierName + " ]  Include VAT Monthly [ " + num3.ToString() + " ]");
+                            this.ChartPrice.Titles.Add("Report Buy Price by Single Supplier [ " + this.strSupplierName + " ]  Include VAT Monthly [ " + iReportYear.ToString() + " ]");
                         }
                         this.ChartPrice.ChartAreas["Default"].AxisX.Title = "วันที่ (Date)";
                         this.ChartPrice.ChartAreas["Default"].AxisY.Title = "ราคาซื้อ (Buy Price)";
-                        str6 = "Units (" + num19.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
-                        str7 = "Price (" + num20.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
-                        this.ChartUnits.Series.Add(str6);
-                        this.ChartPrice.Series.Add(str7);
-                        this.ChartUnits.Series[str6].Type = SeriesChartType.Column;
-                        this.ChartPrice.Series[str7].Type = SeriesChartType.Column;
+                        strUnitsSeries = "Units (" + dTotalUnit.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
+                        strPriceSeries = "Price (" + dTotalPrice.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
+                        this.ChartUnits.Series.Add(strUnitsSeries);
+                        this.ChartPrice.Series.Add(strPriceSeries);
+                        this.ChartUnits.Series[strUnitsSeries].Type = SeriesChartType.Column;
+                        this.ChartPrice.Series[strPriceSeries].Type = SeriesChartType.Column;
                         if (this.cbShowNumber.Checked)
                         {
-                            this.ChartUnits.Series[str6].ShowLabelAsValue = true;
-                            this.ChartUnits.Series[str6].SmartLabels.Enabled = true;
-                            this.ChartPrice.Series[str7].ShowLabelAsValue = true;
-                            this.ChartPrice.Series[str7].SmartLabels.Enabled = true;
+                            this.ChartUnits.Series[strUnitsSeries].ShowLabelAsValue = true;
+                            this.ChartUnits.Series[strUnitsSeries].SmartLabels.Enabled = true;
+                            this.ChartPrice.Series[strPriceSeries].ShowLabelAsValue = true;
+                            this.ChartPrice.Series[strPriceSeries].SmartLabels.Enabled = true;
                         }
-                        for (int num26 = 1; num26 <= 12; num26++)
+                        for (int iMonthIndex = 1; iMonthIndex <= 12; iMonthIndex++)
                         {
-                            row[num26.ToString() + ":Unit"] = numArray3[num26];
-                            row[num26.ToString() + ":Price"] = numArray4[num26];
-                            this.ChartUnits.Series[str6].Points.AddXY(num26.ToString(), new object[] { System.Convert.ToDecimal(numArray3[num26].ToString(this.myClass.GetDecimalPlacesFormatString())) });
-                            this.ChartPrice.Series[str7].Points.AddXY(num26.ToString(), new object[] { System.Convert.ToDecimal(numArray4[num26].ToString(this.myClass.GetDecimalPlacesFormatString())) });
+                            row[iMonthIndex.ToString() + ":Unit"] = dTotalUnitPerMonthArr[iMonthIndex];
+                            row[iMonthIndex.ToString() + ":Price"] = dTotalPricePerMonthArr[iMonthIndex];
+                            this.ChartUnits.Series[strUnitsSeries].Points.AddXY(iMonthIndex.ToString(), new object[] { System.Convert.ToDecimal(dTotalUnitPerMonthArr[iMonthIndex].ToString(this.myClass.GetDecimalPlacesFormatString())) });
+                            this.ChartPrice.Series[strPriceSeries].Points.AddXY(iMonthIndex.ToString(), new object[] { System.Convert.ToDecimal(dTotalPricePerMonthArr[iMonthIndex].ToString(this.myClass.GetDecimalPlacesFormatString())) });
                         }
                         this.ProductDataSet.Tables["Monthly"].Rows.InsertAt(row, 0);
                         this.ChartUnits.ChartAreas["Default"].ReCalc();
@@ -646,23 +646,23 @@ namespace ZenviTra
                 }
                 else if (this.cbReportType.SelectedIndex == 2)
                 {
-                    num4 = this.dpStartYear.Value.Year;
-                    // num4 and num5 hold years in this branch, not the day and month they hold in
+                    iDayOrFirstYear = this.dpStartYear.Value.Year;
+                    // iDayOrFirstYear and iMonthOrLastYear hold years in this branch, not the day and month they hold in
                     // the other branches.
-                    num5 = this.dpEndYear.Value.Year;
+                    iMonthOrLastYear = this.dpEndYear.Value.Year;
                     // The yearly report needs an end year strictly greater than the start year.
                     // Equal years are rejected with the message below.
-                    if (num5 > num4)
+                    if (iMonthOrLastYear > iDayOrFirstYear)
                     {
                         // Stored for InitGridProduct and dtGProduct_FormattingRow, which build and
                         // colour one column per year in this range.
-                        this.iStartYear = num4;
-                        this.iEndYear = num5;
-                        int num12 = 0;
+                        this.iStartYear = iDayOrFirstYear;
+                        this.iEndYear = iMonthOrLastYear;
+                        int iNowReadYear = 0;
                         // Indexed by year minus start year. For 2021 to 2023 the length is 4, and
                         // only slots 0 to 2 are used.
-                        decimal[] numArray5 = new decimal[(num5 - num4) + 2];
-                        decimal[] numArray6 = new decimal[(num5 - num4) + 2];
+                        decimal[] dTotalUnitPerYearArr = new decimal[(iMonthOrLastYear - iDayOrFirstYear) + 2];
+                        decimal[] dTotalPricePerYearArr = new decimal[(iMonthOrLastYear - iDayOrFirstYear) + 2];
                         this.iReportType = 3;
                         if (this.ProductDataSet.Tables["Yearly"] != null)
                         {
@@ -670,19 +670,19 @@ namespace ZenviTra
                             // The first six columns, ProductID to TotalPrice, are kept. The
                             // per-year columns from the previous run are dropped and rebuilt for
                             // the new range.
-                            for (int num27 = this.ProductDataSet.Tables["Yearly"].Columns.Count - 1; num27 >= 6; num27--)
+                            for (int iColumn = this.ProductDataSet.Tables["Yearly"].Columns.Count - 1; iColumn >= 6; iColumn--)
                             {
-                                this.ProductDataSet.Tables["Yearly"].Columns.Remove(this.ProductDataSet.Tables["Yearly"].Columns[num27].ColumnName);
+                                this.ProductDataSet.Tables["Yearly"].Columns.Remove(this.ProductDataSet.Tables["Yearly"].Columns[iColumn].ColumnName);
                             }
-                            for (int num28 = num4; num28 <= num5; num28++)
+                            for (int iYear = iDayOrFirstYear; iYear <= iMonthOrLastYear; iYear++)
                             {
                                 DataColumn column = new DataColumn();
                                 column.DataType = System.Type.GetType("System.Decimal");
-                                column.ColumnName = num28.ToString() + ":Unit";
+                                column.ColumnName = iYear.ToString() + ":Unit";
                                 this.ProductDataSet.Tables["Yearly"].Columns.Add(column);
                                 column = new DataColumn();
                                 column.DataType = System.Type.GetType("System.Decimal");
-                                column.ColumnName = num28.ToString() + ":Price";
+                                column.ColumnName = iYear.ToString() + ":Price";
                                 this.ProductDataSet.Tables["Yearly"].Columns.Add(column);
                             }
                         }
@@ -717,37 +717,37 @@ namespace ZenviTra
                             column2.DataType = System.Type.GetType("System.Decimal");
                             column2.ColumnName = "TotalPrice";
                             table.Columns.Add(column2);
-                            for (int num29 = num4; num29 <= num5; num29++)
+                            for (int iYear = iDayOrFirstYear; iYear <= iMonthOrLastYear; iYear++)
                             {
                                 column2 = new DataColumn();
                                 column2.DataType = System.Type.GetType("System.Decimal");
-                                column2.ColumnName = num29.ToString() + ":Unit";
+                                column2.ColumnName = iYear.ToString() + ":Unit";
                                 table.Columns.Add(column2);
                                 column2 = new DataColumn();
                                 column2.DataType = System.Type.GetType("System.Decimal");
-                                column2.ColumnName = num29.ToString() + ":Price";
+                                column2.ColumnName = iYear.ToString() + ":Price";
                                 table.Columns.Add(column2);
                             }
                         }
                         if (this.cbPriceType.SelectedIndex == 0)
                         {
-                            this.lbGridDetailProduct.Text = "Report Buy Product by Single Supplier [ " + this.strSupplierName + " ]  Exclude VAT (EV) Yearly [ " + num4.ToString() + " - " + num5.ToString() + " ]";
+                            this.lbGridDetailProduct.Text = "Report Buy Product by Single Supplier [ " + this.strSupplierName + " ]  Exclude VAT (EV) Yearly [ " + iDayOrFirstYear.ToString() + " - " + iMonthOrLastYear.ToString() + " ]";
                         }
                         else
                         {
-                            this.lbGridDetailProduct.Text = "Report Buy Product by Single Supplier [ " + this.strSupplierName + " ]  Include VAT (EV) Yearly [ " + num4.ToString() + " - " + num5.ToString() + " ]";
+                            this.lbGridDetailProduct.Text = "Report Buy Product by Single Supplier [ " + this.strSupplierName + " ]  Include VAT (EV) Yearly [ " + iDayOrFirstYear.ToString() + " - " + iMonthOrLastYear.ToString() + " ]";
                         }
-                        num19 = 0M;
-                        num20 = 0M;
-                        for (int num30 = num4; num30 <= num5; num30++)
+                        dTotalUnit = 0M;
+                        dTotalPrice = 0M;
+                        for (int iYear = iDayOrFirstYear; iYear <= iMonthOrLastYear; iYear++)
                         {
-                            numArray5[num30 - num4] = 0M;
-                            numArray6[num30 - num4] = 0M;
+                            dTotalUnitPerYearArr[iYear - iDayOrFirstYear] = 0M;
+                            dTotalPricePerYearArr[iYear - iDayOrFirstYear] = 0M;
                         }
-                        command.CommandText = "SELECT DISTINCT BuyStock.PN,RTRIM(Product.Name) AS 'Name',RTRIM(ProductColor.Name) AS 'ProductColorName',RTRIM(ProductSize.Name) AS 'ProductSizeName' FROM BuyStock LEFT OUTER JOIN Product ON BuyStock.PN = Product.PN LEFT OUTER JOIN ProductColor ON Product.ColorID = ProductColor.ID LEFT OUTER JOIN ProductSize ON Product.SizeID = ProductSize.ID LEFT OUTER JOIN Buy ON BuyStock.BranchNumber = Buy.BranchNumber AND BuyStock.BuyNumber = Buy.BuyNumber WHERE  YEAR(Buy.DateTime) >= " + num4.ToString() + " AND YEAR(Buy.DateTime) <= " + num5.ToString() + " AND Buy.Status IS NULL  AND Buy.SupplierNumber = " + this.lSupplierNumber.ToString();
-                        if (num > 0L)
+                        command.CommandText = "SELECT DISTINCT BuyStock.PN,RTRIM(Product.Name) AS 'Name',RTRIM(ProductColor.Name) AS 'ProductColorName',RTRIM(ProductSize.Name) AS 'ProductSizeName' FROM BuyStock LEFT OUTER JOIN Product ON BuyStock.PN = Product.PN LEFT OUTER JOIN ProductColor ON Product.ColorID = ProductColor.ID LEFT OUTER JOIN ProductSize ON Product.SizeID = ProductSize.ID LEFT OUTER JOIN Buy ON BuyStock.BranchNumber = Buy.BranchNumber AND BuyStock.BuyNumber = Buy.BuyNumber WHERE  YEAR(Buy.DateTime) >= " + iDayOrFirstYear.ToString() + " AND YEAR(Buy.DateTime) <= " + iMonthOrLastYear.ToString() + " AND Buy.Status IS NULL  AND Buy.SupplierNumber = " + this.lSupplierNumber.ToString();
+                        if (lBranch > 0L)
                         {
-                            command.CommandText = command.CommandText + " AND Buy.BranchNumber = " + num.ToString();
+                            command.CommandText = command.CommandText + " AND Buy.BranchNumber = " + lBranch.ToString();
                         }
                         command.CommandText = command.CommandText + " ORDER BY Name ASC ";
                         try
@@ -760,16 +760,16 @@ namespace ZenviTra
                         }
                         catch (System.Exception exception6)
                         {
-                            flag = false;
-                            str2 = exception6.Message;
+                            bRet = false;
+                            strErr = exception6.Message;
                         }
-                        if (flag)
+                        if (bRet)
                         {
                             // Same walk as the daily report, keyed by YEAR() instead of DAY().
-                            command.CommandText = "SELECT BuyStock.PN,Year(Buy.DateTime) AS 'YearRead',BuyStock.Number,BuyStock.BuyPrice,BuyStock.BuyPercentVat FROM BuyStock LEFT OUTER JOIN Buy ON BuyStock.BranchNumber = Buy.BranchNumber AND BuyStock.BuyNumber = Buy.BuyNumber WHERE  YEAR(Buy.DateTime) >= " + num4.ToString() + " AND YEAR(Buy.DateTime) <= " + num5.ToString() + " AND Buy.Status IS NULL AND Buy.SupplierNumber = " + this.lSupplierNumber.ToString();
-                            if (num > 0L)
+                            command.CommandText = "SELECT BuyStock.PN,Year(Buy.DateTime) AS 'YearRead',BuyStock.Number,BuyStock.BuyPrice,BuyStock.BuyPercentVat FROM BuyStock LEFT OUTER JOIN Buy ON BuyStock.BranchNumber = Buy.BranchNumber AND BuyStock.BuyNumber = Buy.BuyNumber WHERE  YEAR(Buy.DateTime) >= " + iDayOrFirstYear.ToString() + " AND YEAR(Buy.DateTime) <= " + iMonthOrLastYear.ToString() + " AND Buy.Status IS NULL AND Buy.SupplierNumber = " + this.lSupplierNumber.ToString();
+                            if (lBranch > 0L)
                             {
-                                command.CommandText = command.CommandText + " AND Buy.BranchNumber = " + num.ToString();
+                                command.CommandText = command.CommandText + " AND Buy.BranchNumber = " + lBranch.ToString();
                             }
                             command.CommandText = command.CommandText + " ORDER BY BuyStock.PN ASC ";
                             try
@@ -782,139 +782,139 @@ namespace ZenviTra
                             }
                             catch (System.Exception exception7)
                             {
-                                flag = false;
-                                str2 = exception7.Message;
+                                bRet = false;
+                                strErr = exception7.Message;
                             }
                         }
-                        if (flag)
+                        if (bRet)
                         {
                             rowArray = this.ProductDataSet.Tables["Product"].Select("", "PN ASC");
                             this.pbPercent.Maximum = rowArray.Length;
                             this.pbPercent.Minimum = 0;
                             this.pbPercent.Value = 0;
                             this.pbPercent.Visible = true;
-                            num16 = 0;
-                            for (int num31 = 0; (num31 < rowArray.Length) && (num16 < this.TempDataSet.Tables["Temp"].Rows.Count); num31++)
+                            iTempRow = 0;
+                            for (int iProduct = 0; (iProduct < rowArray.Length) && (iTempRow < this.TempDataSet.Tables["Temp"].Rows.Count); iProduct++)
                             {
-                                this.pbPercent.Value = num31;
-                                num6 = System.Convert.ToInt32(rowArray[num31]["PN"]);
-                                str3 = System.Convert.ToString(rowArray[num31]["Name"]).TrimEnd(new char[0]);
-                                if (!rowArray[num31].IsNull("ProductColorName"))
+                                this.pbPercent.Value = iProduct;
+                                lProductNumber = System.Convert.ToInt32(rowArray[iProduct]["PN"]);
+                                strProductName = System.Convert.ToString(rowArray[iProduct]["Name"]).TrimEnd(new char[0]);
+                                if (!rowArray[iProduct].IsNull("ProductColorName"))
                                 {
-                                    str8 = System.Convert.ToString(rowArray[num31]["ProductColorName"]).TrimEnd(new char[0]);
+                                    strProductColorName = System.Convert.ToString(rowArray[iProduct]["ProductColorName"]).TrimEnd(new char[0]);
                                 }
                                 else
                                 {
-                                    str8 = "";
+                                    strProductColorName = "";
                                 }
-                                if (!rowArray[num31].IsNull("ProductSizeName"))
+                                if (!rowArray[iProduct].IsNull("ProductSizeName"))
                                 {
-                                    str9 = System.Convert.ToString(rowArray[num31]["ProductSizeName"]).TrimEnd(new char[0]);
+                                    strProductSizeName = System.Convert.ToString(rowArray[iProduct]["ProductSizeName"]).TrimEnd(new char[0]);
                                 }
                                 else
                                 {
-                                    str9 = "";
+                                    strProductSizeName = "";
                                 }
                                 row = this.ProductDataSet.Tables["Yearly"].NewRow();
-                                row["ProductID"] = num6;
-                                row["ProductName"] = str3;
-                                row["ProductColorName"] = str8;
-                                row["ProductSizeName"] = str9;
-                                for (int num32 = num4; num32 <= num5; num32++)
+                                row["ProductID"] = lProductNumber;
+                                row["ProductName"] = strProductName;
+                                row["ProductColorName"] = strProductColorName;
+                                row["ProductSizeName"] = strProductSizeName;
+                                for (int iYear = iDayOrFirstYear; iYear <= iMonthOrLastYear; iYear++)
                                 {
-                                    row[num32.ToString() + ":Unit"] = 0;
-                                    row[num32.ToString() + ":Price"] = 0;
+                                    row[iYear.ToString() + ":Unit"] = 0;
+                                    row[iYear.ToString() + ":Price"] = 0;
                                 }
-                                num10 = 0M;
-                                num11 = 0M;
-                                flag2 = true;
-                                while ((num16 < this.TempDataSet.Tables["Temp"].Rows.Count) & flag2)
+                                dTotalUnitPerRow = 0M;
+                                dTotalPricePerRow = 0M;
+                                bContinueQueryLoop = true;
+                                while ((iTempRow < this.TempDataSet.Tables["Temp"].Rows.Count) & bContinueQueryLoop)
                                 {
-                                    if (num6 == System.Convert.ToInt32(this.TempDataSet.Tables["Temp"].Rows[num16]["PN"]))
+                                    if (lProductNumber == System.Convert.ToInt32(this.TempDataSet.Tables["Temp"].Rows[iTempRow]["PN"]))
                                     {
-                                        num12 = System.Convert.ToInt32(this.TempDataSet.Tables["Temp"].Rows[num16]["YearRead"]);
-                                        num7 = System.Convert.ToDecimal(this.TempDataSet.Tables["Temp"].Rows[num16]["Number"]);
-                                        num17 = System.Convert.ToDecimal(this.TempDataSet.Tables["Temp"].Rows[num16]["BuyPrice"]);
-                                        num18 = System.Convert.ToDecimal(this.TempDataSet.Tables["Temp"].Rows[num16]["BuyPercentVat"]);
-                                        num8 = num7 * num17;
-                                        num8 = System.Convert.ToDecimal(num8.ToString(this.myClass.GetDecimalPlacesFormatString()));
-                                        num9 = num7 * (num17 * ((100M + num18) / 100M));
-                                        num9 = System.Convert.ToDecimal(num9.ToString(this.myClass.GetDecimalPlacesFormatString()));
-                                        row[num12.ToString() + ":Unit"] = num7 + System.Convert.ToDecimal(row[num12.ToString() + ":Unit"]);
-                                        num10 += num7;
+                                        iNowReadYear = System.Convert.ToInt32(this.TempDataSet.Tables["Temp"].Rows[iTempRow]["YearRead"]);
+                                        dNumber = System.Convert.ToDecimal(this.TempDataSet.Tables["Temp"].Rows[iTempRow]["Number"]);
+                                        dBuyPrice = System.Convert.ToDecimal(this.TempDataSet.Tables["Temp"].Rows[iTempRow]["BuyPrice"]);
+                                        dBuyPercentVat = System.Convert.ToDecimal(this.TempDataSet.Tables["Temp"].Rows[iTempRow]["BuyPercentVat"]);
+                                        dPriceBF = dNumber * dBuyPrice;
+                                        dPriceBF = System.Convert.ToDecimal(dPriceBF.ToString(this.myClass.GetDecimalPlacesFormatString()));
+                                        dPriceAF = dNumber * (dBuyPrice * ((100M + dBuyPercentVat) / 100M));
+                                        dPriceAF = System.Convert.ToDecimal(dPriceAF.ToString(this.myClass.GetDecimalPlacesFormatString()));
+                                        row[iNowReadYear.ToString() + ":Unit"] = dNumber + System.Convert.ToDecimal(row[iNowReadYear.ToString() + ":Unit"]);
+                                        dTotalUnitPerRow += dNumber;
                                         // YearRead lies between the start and end years because of
                                         // the WHERE clause, so the index stays within 0 to (end −
                                         // start).
-                                        numArray5[num12 - num4] += num7;
+                                        dTotalUnitPerYearArr[iNowReadYear - iDayOrFirstYear] += dNumber;
                                         if (this.cbPriceType.SelectedIndex == 0)
                                         {
-                                            row[num12.ToString() + ":Price"] = num8 + System.Convert.ToDecimal(row[num12.ToString() + ":Price"]);
-                                            num11 += num8;
-                                            numArray6[num12 - num4] += num8;
+                                            row[iNowReadYear.ToString() + ":Price"] = dPriceBF + System.Convert.ToDecimal(row[iNowReadYear.ToString() + ":Price"]);
+                                            dTotalPricePerRow += dPriceBF;
+                                            dTotalPricePerYearArr[iNowReadYear - iDayOrFirstYear] += dPriceBF;
                                         }
                                         else
                                         {
-                                            row[num12.ToString() + ":Price"] = num9 + System.Convert.ToDecimal(row[num12.ToString() + ":Price"]);
-                                            num11 += num9;
-                                            numArray6[num12 - num4] += num9;
+                                            row[iNowReadYear.ToString() + ":Price"] = dPriceAF + System.Convert.ToDecimal(row[iNowReadYear.ToString() + ":Price"]);
+                                            dTotalPricePerRow += dPriceAF;
+                                            dTotalPricePerYearArr[iNowReadYear - iDayOrFirstYear] += dPriceAF;
                                         }
-                                        num16++;
+                                        iTempRow++;
                                     }
                                     else
                                     {
-                                        flag2 = false;
+                                        bContinueQueryLoop = false;
                                     }
                                 }
-                                row["TotalUnit"] = num10;
-                                row["TotalPrice"] = num11;
-                                num19 += num10;
-                                num20 += num11;
+                                row["TotalUnit"] = dTotalUnitPerRow;
+                                row["TotalPrice"] = dTotalPricePerRow;
+                                dTotalUnit += dTotalUnitPerRow;
+                                dTotalPrice += dTotalPricePerRow;
                                 this.ProductDataSet.Tables["Yearly"].Rows.Add(row);
                             }
                         }
                         this.pbPercent.Value = 0;
                         this.pbPercent.Visible = false;
-                        if (flag)
+                        if (bRet)
                         {
                             row = this.ProductDataSet.Tables["Yearly"].NewRow();
                             row["ProductID"] = 0;
                             row["ProductName"] = " Total (รวมทั้งสิ้น)";
-                            row["TotalUnit"] = num19;
-                            row["TotalPrice"] = num20;
+                            row["TotalUnit"] = dTotalUnit;
+                            row["TotalPrice"] = dTotalPrice;
                             this.ChartUnits.Titles.Clear();
-                            this.ChartUnits.Titles.Add("Report Buy Units by Single Supplier [ " + this.strSupplierName + " ]  Yearly [ " + num4.ToString() + " - " + num5.ToString() + " ]");
+                            this.ChartUnits.Titles.Add("Report Buy Units by Single Supplier [ " + this.strSupplierName + " ]  Yearly [ " + iDayOrFirstYear.ToString() + " - " + iMonthOrLastYear.ToString() + " ]");
                             this.ChartUnits.ChartAreas["Default"].AxisX.Title = "วันที่ (Date)";
                             this.ChartUnits.ChartAreas["Default"].AxisY.Title = "จำนวนซื้อ (Buy Units)";
                             this.ChartPrice.Titles.Clear();
                             if (this.cbPriceType.SelectedIndex == 0)
                             {
-                                this.ChartPrice.Titles.Add("Report Buy Price by Single Supplier [ " + this.strSupplierName + " ]  Exclude VAT Yearly [ " + num4.ToString() + " - " + num5.ToString() + " ]");
+                                this.ChartPrice.Titles.Add("Report Buy Price by Single Supplier [ " + this.strSupplierName + " ]  Exclude VAT Yearly [ " + iDayOrFirstYear.ToString() + " - " + iMonthOrLastYear.ToString() + " ]");
                             }
                             else
                             {
-                                this.ChartPrice.Titles.Add("Report Buy Price by Single Supplier [ " + this.strSupplierName + " ]  Include VAT Yearly [ " + num4.ToString() + " - " + num5.ToString() + " ]");
+                                this.ChartPrice.Titles.Add("Report Buy Price by Single Supplier [ " + this.strSupplierName + " ]  Include VAT Yearly [ " + iDayOrFirstYear.ToString() + " - " + iMonthOrLastYear.ToString() + " ]");
                             }
                             this.ChartPrice.ChartAreas["Default"].AxisX.Title = "วันที่ (Date)";
                             this.ChartPrice.ChartAreas["Default"].AxisY.Title = "ราคาซื้อ (Buy Price)";
-                            str6 = "Units (" + num19.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
-                            str7 = "Price (" + num20.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
-                            this.ChartUnits.Series.Add(str6);
-                            this.ChartPrice.Series.Add(str7);
-                            this.ChartUnits.Series[str6].Type = SeriesChartType.Column;
-                            this.ChartPrice.Series[str7].Type = SeriesChartType.Column;
+                            strUnitsSeries = "Units (" + dTotalUnit.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
+                            strPriceSeries = "Price (" + dTotalPrice.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
+                            this.ChartUnits.Series.Add(strUnitsSeries);
+                            this.ChartPrice.Series.Add(strPriceSeries);
+                            this.ChartUnits.Series[strUnitsSeries].Type = SeriesChartType.Column;
+                            this.ChartPrice.Series[strPriceSeries].Type = SeriesChartType.Column;
                             if (this.cbShowNumber.Checked)
                             {
-                                this.ChartUnits.Series[str6].ShowLabelAsValue = true;
-                                this.ChartUnits.Series[str6].SmartLabels.Enabled = true;
-                                this.ChartPrice.Series[str7].ShowLabelAsValue = true;
-                                this.ChartPrice.Series[str7].SmartLabels.Enabled = true;
+                                this.ChartUnits.Series[strUnitsSeries].ShowLabelAsValue = true;
+                                this.ChartUnits.Series[strUnitsSeries].SmartLabels.Enabled = true;
+                                this.ChartPrice.Series[strPriceSeries].ShowLabelAsValue = true;
+                                this.ChartPrice.Series[strPriceSeries].SmartLabels.Enabled = true;
                             }
-                            for (int num33 = num4; num33 <= num5; num33++)
+                            for (int iYear = iDayOrFirstYear; iYear <= iMonthOrLastYear; iYear++)
                             {
-                                row[num33.ToString() + ":Unit"] = numArray5[num33 - num4];
-                                row[num33.ToString() + ":Price"] = numArray6[num33 - num4];
-                                this.ChartUnits.Series[str6].Points.AddXY(num33.ToString(), new object[] { System.Convert.ToDecimal(numArray5[num33 - num4].ToString(this.myClass.GetDecimalPlacesFormatString())) });
-                                this.ChartPrice.Series[str7].Points.AddXY(num33.ToString(), new object[] { System.Convert.ToDecimal(numArray6[num33 - num4].ToString(this.myClass.GetDecimalPlacesFormatString())) });
+                                row[iYear.ToString() + ":Unit"] = dTotalUnitPerYearArr[iYear - iDayOrFirstYear];
+                                row[iYear.ToString() + ":Price"] = dTotalPricePerYearArr[iYear - iDayOrFirstYear];
+                                this.ChartUnits.Series[strUnitsSeries].Points.AddXY(iYear.ToString(), new object[] { System.Convert.ToDecimal(dTotalUnitPerYearArr[iYear - iDayOrFirstYear].ToString(this.myClass.GetDecimalPlacesFormatString())) });
+                                this.ChartPrice.Series[strPriceSeries].Points.AddXY(iYear.ToString(), new object[] { System.Convert.ToDecimal(dTotalPricePerYearArr[iYear - iDayOrFirstYear].ToString(this.myClass.GetDecimalPlacesFormatString())) });
                             }
                             this.ProductDataSet.Tables["Yearly"].Rows.InsertAt(row, 0);
                             this.ChartUnits.ChartAreas["Default"].ReCalc();
@@ -925,18 +925,18 @@ namespace ZenviTra
                     }
                     else
                     {
-                        flag = false;
-                        str2 = "End Year ต้องมีค่ามากกว่า Start Year ถึงจะ Report ได้!";
+                        bRet = false;
+                        strErr = "End Year ต้องมีค่ามากกว่า Start Year ถึงจะ Report ได้!";
                     }
                 }
             }
-            // Errors from every step are collected in str2 and shown once, after the cursor is
+            // Errors from every step are collected in strErr and shown once, after the cursor is
             // restored.
             connection.Close();
             this.Cursor = Cursors.Default;
-            if (!flag)
+            if (!bRet)
             {
-                MessageBox.Show(str2, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strErr, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -1128,15 +1128,15 @@ namespace ZenviTra
 
         private void dtGProduct_FormattingRow(object sender, RowLoadEventArgs e)
         {
-            long num = 0L;
-            decimal num2 = 0M;
-            decimal num3 = 0M;
-            decimal num4 = 0M;
-            decimal num5 = 0M;
+            long lProductID = 0L;
+            decimal dTotalUnit = 0M;
+            decimal dTotalPrice = 0M;
+            decimal dUnit = 0M;
+            decimal dPrice = 0M;
             // ProductID 0 is the total row added by btSearch_Click. That row is drawn in red, and
             // its ID cell is faded.
-            num = System.Convert.ToInt32(e.Row.Cells["ProductID"].Value);
-            if (num == 0L)
+            lProductID = System.Convert.ToInt32(e.Row.Cells["ProductID"].Value);
+            if (lProductID == 0L)
             {
                 GridEXFormatStyle style = new GridEXFormatStyle();
                 style.ForeColor = Color.Red;
@@ -1145,10 +1145,10 @@ namespace ZenviTra
                 style2.ForeColor = this.ColorZeroFore;
                 e.Row.Cells["ProductID"].FormatStyle = style2;
             }
-            num2 = System.Convert.ToDecimal(e.Row.Cells["TotalUnit"].Value);
+            dTotalUnit = System.Convert.ToDecimal(e.Row.Cells["TotalUnit"].Value);
             // Zero values are drawn in ColorZeroFore, a very light grey, so that cells with
             // purchases stand out.
-            if (num2 == 0M)
+            if (dTotalUnit == 0M)
             {
                 GridEXFormatStyle style3 = new GridEXFormatStyle();
                 style3.ForeColor = this.ColorZeroFore;
@@ -1157,7 +1157,7 @@ namespace ZenviTra
             else
             {
                 GridEXFormatStyle style4 = new GridEXFormatStyle();
-                if (num == 0L)
+                if (lProductID == 0L)
                 {
                     style4.ForeColor = this.ColorTotalRowFore;
                 }
@@ -1167,8 +1167,8 @@ namespace ZenviTra
                 }
                 e.Row.Cells["TotalUnit"].FormatStyle = style4;
             }
-            num3 = System.Convert.ToDecimal(e.Row.Cells["TotalPrice"].Value);
-            if (num3 == 0M)
+            dTotalPrice = System.Convert.ToDecimal(e.Row.Cells["TotalPrice"].Value);
+            if (dTotalPrice == 0M)
             {
                 GridEXFormatStyle style5 = new GridEXFormatStyle();
                 style5.ForeColor = this.ColorZeroFore;
@@ -1177,7 +1177,7 @@ namespace ZenviTra
             else
             {
                 GridEXFormatStyle style6 = new GridEXFormatStyle();
-                if (num == 0L)
+                if (lProductID == 0L)
                 {
                     style6.ForeColor = this.ColorTotalRowFore;
                 }
@@ -1196,14 +1196,14 @@ namespace ZenviTra
                     if (this.iProductViewType == 1)
                     {
                         GridEXFormatStyle style7 = new GridEXFormatStyle();
-                        num4 = System.Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Unit"].Value);
-                        if (num4 == 0M)
+                        dUnit = System.Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Unit"].Value);
+                        if (dUnit == 0M)
                         {
                             style7.ForeColor = this.ColorZeroFore;
                         }
                         else
                         {
-                            if (num == 0L)
+                            if (lProductID == 0L)
                             {
                                 style7.ForeColor = this.ColorTotalRowFore;
                             }
@@ -1217,14 +1217,14 @@ namespace ZenviTra
                     else if (this.iProductViewType == 2)
                     {
                         GridEXFormatStyle style8 = new GridEXFormatStyle();
-                        num5 = System.Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Price"].Value);
-                        if (num5 == 0M)
+                        dPrice = System.Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Price"].Value);
+                        if (dPrice == 0M)
                         {
                             style8.ForeColor = this.ColorZeroFore;
                         }
                         else
                         {
-                            if (num == 0L)
+                            if (lProductID == 0L)
                             {
                                 style8.ForeColor = this.ColorTotalRowFore;
                             }
@@ -1244,14 +1244,14 @@ namespace ZenviTra
                     if (this.iProductViewType == 1)
                     {
                         GridEXFormatStyle style9 = new GridEXFormatStyle();
-                        num4 = System.Convert.ToDecimal(e.Row.Cells[j.ToString() + ":Unit"].Value);
-                        if (num4 == 0M)
+                        dUnit = System.Convert.ToDecimal(e.Row.Cells[j.ToString() + ":Unit"].Value);
+                        if (dUnit == 0M)
                         {
                             style9.ForeColor = this.ColorZeroFore;
                         }
                         else
                         {
-                            if (num == 0L)
+                            if (lProductID == 0L)
                             {
                                 style9.ForeColor = this.ColorTotalRowFore;
                             }
@@ -1265,14 +1265,14 @@ namespace ZenviTra
                     else if (this.iProductViewType == 2)
                     {
                         GridEXFormatStyle style10 = new GridEXFormatStyle();
-                        num5 = System.Convert.ToDecimal(e.Row.Cells[j.ToString() + ":Price"].Value);
-                        if (num5 == 0M)
+                        dPrice = System.Convert.ToDecimal(e.Row.Cells[j.ToString() + ":Price"].Value);
+                        if (dPrice == 0M)
                         {
                             style10.ForeColor = this.ColorZeroFore;
                         }
                         else
                         {
-                            if (num == 0L)
+                            if (lProductID == 0L)
                             {
                                 style10.ForeColor = this.ColorTotalRowFore;
                             }
@@ -1294,14 +1294,14 @@ namespace ZenviTra
                     if (this.iProductViewType == 1)
                     {
                         GridEXFormatStyle style11 = new GridEXFormatStyle();
-                        num4 = System.Convert.ToDecimal(e.Row.Cells[k.ToString() + ":Unit"].Value);
-                        if (num4 == 0M)
+                        dUnit = System.Convert.ToDecimal(e.Row.Cells[k.ToString() + ":Unit"].Value);
+                        if (dUnit == 0M)
                         {
                             style11.ForeColor = this.ColorZeroFore;
                         }
                         else
                         {
-                            if (num == 0L)
+                            if (lProductID == 0L)
                             {
                                 style11.ForeColor = this.ColorTotalRowFore;
                             }
@@ -1315,14 +1315,14 @@ namespace ZenviTra
                     else if (this.iProductViewType == 2)
                     {
                         GridEXFormatStyle style12 = new GridEXFormatStyle();
-                        num5 = System.Convert.ToDecimal(e.Row.Cells[k.ToString() + ":Price"].Value);
-                        if (num5 == 0M)
+                        dPrice = System.Convert.ToDecimal(e.Row.Cells[k.ToString() + ":Price"].Value);
+                        if (dPrice == 0M)
                         {
                             style12.ForeColor = this.ColorZeroFore;
                         }
                         else
                         {
-                            if (num == 0L)
+                            if (lProductID == 0L)
                             {
                                 style12.ForeColor = this.ColorTotalRowFore;
                             }
@@ -1343,8 +1343,8 @@ namespace ZenviTra
         /// </summary>
         private void fReportBuyProductBySingleSupplier_Load(object sender, System.EventArgs e)
         {
-            bool flag = true;
-            string text = "";
+            bool bRet = true;
+            string strErr = "";
             this.m_bCanCopyGridDataToClipboard = this.myClass.GetAccessLevelAllow("CopyGridDataToClipboard");
             this.m_bCanViewOtherBranchReport = this.myClass.GetAccessLevelAllow("ViewOtherBranchReport");
             if (!this.m_bCanCopyGridDataToClipboard)
@@ -1356,7 +1356,7 @@ namespace ZenviTra
             {
                 this.cbBranchName.Enabled = false;
             }
-            if (flag)
+            if (bRet)
             {
                 // Setting SelectedIndex raises cbReportType_SelectedIndexChanged, which shows or
                 // hides the month and year inputs.
@@ -1388,7 +1388,7 @@ namespace ZenviTra
             }
             else
             {
-                MessageBox.Show(text, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strErr, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 base.Close();
             }
         }
@@ -1399,24 +1399,24 @@ namespace ZenviTra
         /// </summary>
         private void GetAllBranch()
         {
-            int num = 0;
+            int iIndex = 0;
             SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
             SqlCommand command = connection.CreateCommand();
             connection.Open();
             command.CommandText = "SELECT BranchNumber,BranchName FROM Branch ORDER BY BranchNumber ASC";
             SqlDataReader reader = command.ExecuteReader();
-            this.cbBranchName.Items.Insert(num, "ทุกสาขา");
-            num++;
+            this.cbBranchName.Items.Insert(iIndex, "ทุกสาขา");
+            iIndex++;
             while (reader.Read())
             {
-                this.cbBranchName.Items.Insert(num, reader.GetInt32(0).ToString() + " - " + reader.GetString(1).TrimEnd(new char[0]));
+                this.cbBranchName.Items.Insert(iIndex, reader.GetInt32(0).ToString() + " - " + reader.GetString(1).TrimEnd(new char[0]));
                 // In mode 0 the user's own branch is selected. In mode 1, lBranchNumber 0 selects
                 // the first entry and any other value selects the matching branch.
                 if (this.iMode == 0)
                 {
                     if (reader.GetInt32(0) == this.myClass.BranchNumber)
                     {
-                        this.cbBranchName.SelectedIndex = num;
+                        this.cbBranchName.SelectedIndex = iIndex;
                     }
                 }
                 else if (this.lBranchNumber == 0L)
@@ -1425,9 +1425,9 @@ namespace ZenviTra
                 }
                 else if (reader.GetInt32(0) == this.lBranchNumber)
                 {
-                    this.cbBranchName.SelectedIndex = num;
+                    this.cbBranchName.SelectedIndex = iIndex;
                 }
-                num++;
+                iIndex++;
             }
             reader.Close();
             connection.Close();
