@@ -12,87 +12,85 @@ namespace ZenviTra
         /// <summary>
         /// Loads one credit note from the selected row and the database, deletes it, then reopens
         /// it in fCNSupplier in edit mode (m_iMode = 1) with the same ID and EditCount raised by
-        /// one. Every failure sets flag to false and, where useful, a message in str6 that is shown
+        /// one. Every failure sets bSubmit to false and, where useful, a message in strMessage that is shown
         /// once at the end.
         /// </summary>
         private void EditClick()
         {
-            int num = 0;
-            long num2 = 0L;
-            long num3 = 0L;
-            long num4 = 0L;
-            long num5 = 0L;
-            decimal num6 = 0M;
-            string str = "";
-            DateTime time = DateTime.Now;
-            string str2 = "";
-            long num7 = 0L;
-            long num8 = 0L;
-            string str3 = "";
-            long num9 = 0L;
-            DateTime time2 = DateTime.Now;
+            int iVatType = 0;
+            long lCNSupplierID = 0L;
+            long lBranchNumber = 0L;
+            long lSupplierNumber = 0L;
+            decimal dPercentVat = 0M;
+            string sBillNumber = "";
+            DateTime dtDate = DateTime.Now;
+            string sSupplierName = "";
+            long lDocNumber = 0L;
+            long lEditCount = 0L;
+            long lCreateONumber = 0L;
+            DateTime dtCreateTime = DateTime.Now;
             int ordinal = 0;
-            string str4 = "";
-            long num10 = 0L;
-            long num11 = 0L;
-            string str5 = "";
-            DateTime time3 = DateTime.Now;
-            long num12 = 0L;
-            decimal num13 = 0M;
-            long num14 = 0L;
-            bool flag = true;
-            string str6 = "";
+            string sComment = "";
+            long lBuyNumber = 0L;
+            long lBuyDocNumber = 0L;
+            string sReasonOrBuyBillNumber = "";
+            DateTime dtBuyDate = DateTime.Now;
+            long lCNType = 0L;
+            decimal dOldPrice = 0M;
+            long lReturnType = 0L;
+            bool bSubmit = true;
+            string strMessage = "";
             long referType = 0L;
             // Editing needs exactly one selected row; zero or several rows stop here with a
             // message.
-            if (flag && (this.dtGCNSupplier.SelectedItems.Count != 1))
+            if (bSubmit && (this.dtGCNSupplier.SelectedItems.Count != 1))
             {
-                flag = false;
-                str6 = "กรุณาเลือกรายการที่ต้องการ แก้ไข เพียง 1 รายการ ก่อนกดปุ่ม Edit (แก้ไข)";
+                bSubmit = false;
+                strMessage = "กรุณาเลือกรายการที่ต้องการ แก้ไข เพียง 1 รายการ ก่อนกดปุ่ม Edit (แก้ไข)";
             }
-            if (flag)
+            if (bSubmit)
             {
                 // Row values are read as Int32 and widened to long, so an ID or number above
                 // Int32.MaxValue would throw here.
-                num4 = Convert.ToInt32(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["BranchNumber"].Value);
-                num2 = Convert.ToInt32(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["ID"].Value);
-                num7 = Convert.ToInt32(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["DocNumber"].Value);
-                num8 = Convert.ToInt32(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["EditCount"].Value);
-                str2 = Convert.ToString(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["SupplierName"].Value).TrimEnd(new char[0]);
-                str = Convert.ToString(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["BillNumber"].Value).TrimEnd(new char[0]);
-                // CTime is the original creation time; it is passed on as m_dtCreateTime so the
+                lBranchNumber = Convert.ToInt32(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["BranchNumber"].Value);
+                lCNSupplierID = Convert.ToInt32(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["ID"].Value);
+                lDocNumber = Convert.ToInt32(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["DocNumber"].Value);
+                lEditCount = Convert.ToInt32(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["EditCount"].Value);
+                sSupplierName = Convert.ToString(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["SupplierName"].Value).TrimEnd(new char[0]);
+                sBillNumber = Convert.ToString(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["BillNumber"].Value).TrimEnd(new char[0]);
+                // CTime is the original creation dtDate; it is passed on as m_dtCreateTime so the
                 // recreated note keeps it.
-                time2 = Convert.ToDateTime(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["CTime"].Value);
+                dtCreateTime = Convert.ToDateTime(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["CTime"].Value);
                 // Notes belonging to another branch are never edited here; only rows whose
                 // BranchNumber matches the logged-in branch pass.
-                if (num4 != this.myClass.BranchNumber)
+                if (lBranchNumber != this.myClass.BranchNumber)
                 {
-                    flag = false;
-                    str6 = "ไม่สามารถแก้ไขรายการ ID = " + num2.ToString() + "\nDoc Number  = " + num7.ToString() + "\nผู้จำหน่าย = " + str2 + "\nInvoice No = " + str + " เพราะว่าเป็นใบลดหนี้ของสาขาอื่น !";
+                    bSubmit = false;
+                    strMessage = "ไม่สามารถแก้ไขรายการ ID = " + lCNSupplierID.ToString() + "\nDoc Number  = " + lDocNumber.ToString() + "\nผู้จำหน่าย = " + sSupplierName + "\nInvoice No = " + sBillNumber + " เพราะว่าเป็นใบลดหนี้ของสาขาอื่น !";
                 }
             }
             // The first delete check runs before asking the user, so a note that cannot be deleted
             // is refused without a pointless confirmation.
-            if (flag && !this.CheckCanDelete(num4, num2, out str5))
+            if (bSubmit && !this.CheckCanDelete(lBranchNumber, lCNSupplierID, out sReasonOrBuyBillNumber))
             {
-                flag = false;
-                str6 = "ไม่สามารถแก้ไขรายการ\nID = " + num2.ToString() + "\nDoc Number  = " + num7.ToString() + "\nผู้จำหน่าย = " + str2 + "\nInvoice No = " + str + "\nเนื่องจาก\n" + str5;
+                bSubmit = false;
+                strMessage = "ไม่สามารถแก้ไขรายการ\nID = " + lCNSupplierID.ToString() + "\nDoc Number  = " + lDocNumber.ToString() + "\nผู้จำหน่าย = " + sSupplierName + "\nInvoice No = " + sBillNumber + "\nเนื่องจาก\n" + sReasonOrBuyBillNumber;
             }
             // The No button is the default, so pressing Enter cancels the edit. A cancel leaves
-            // str6 empty, so no error box follows.
-            if ((flag && (MessageBox.Show("คุณต้องการแก้ไขรายการ ลดหนี้ ที่ได้เลือกไว้\n(*** การแก้ไขต้องทำการแก้ไขจนเสร็จ\nหากทำการยกเลิกรายการระหว่างการแก้ไข หรือเกิดไฟดับ\nจะทำให้รายการลดหนี้ ของบิลที่ต้องการแก้ไขหายไปด้วย ***)\nคุณต้องการแก้ไขรายการซื้อใช่หรือไม่?", "Comfirm message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)) && flag)
+            // strMessage empty, so no error box follows.
+            if ((bSubmit && (MessageBox.Show("คุณต้องการแก้ไขรายการ ลดหนี้ ที่ได้เลือกไว้\n(*** การแก้ไขต้องทำการแก้ไขจนเสร็จ\nหากทำการยกเลิกรายการระหว่างการแก้ไข หรือเกิดไฟดับ\nจะทำให้รายการลดหนี้ ของบิลที่ต้องการแก้ไขหายไปด้วย ***)\nคุณต้องการแก้ไขรายการซื้อใช่หรือไม่?", "Comfirm message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)) && bSubmit)
             {
-                flag = false;
+                bSubmit = false;
             }
             // The delete check runs again after the confirmation dialog because the user may take
             // a while to answer and the note's state can change meanwhile; the second result is
             // the one that gates the delete.
-            if (flag && !this.CheckCanDelete(num4, num2, out str5))
+            if (bSubmit && !this.CheckCanDelete(lBranchNumber, lCNSupplierID, out sReasonOrBuyBillNumber))
             {
-                flag = false;
-                str6 = "ไม่สามารถแก้ไขรายการ\nID = " + num2.ToString() + "\nDoc Number  = " + num7.ToString() + "\nผู้จำหน่าย = " + str2 + "\nInvoice No = " + str + "\nเนื่องจาก\n" + str5;
+                bSubmit = false;
+                strMessage = "ไม่สามารถแก้ไขรายการ\nID = " + lCNSupplierID.ToString() + "\nDoc Number  = " + lDocNumber.ToString() + "\nผู้จำหน่าย = " + sSupplierName + "\nInvoice No = " + sBillNumber + "\nเนื่องจาก\n" + sReasonOrBuyBillNumber;
             }
-            if (flag)
+            if (bSubmit)
             {
                 SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
                 SqlCommand command = connection.CreateCommand();
@@ -101,8 +99,8 @@ namespace ZenviTra
                 // and the form below opens with the grid values and zero defaults for everything
                 // else.
                 command.CommandText = "SELECT CNSupplier.ReferType,CNSupplier.SupplierNumber,RTRIM(CNSupplier.BillNumber) AS 'BillNumber',CNSupplier.VatType,CNSupplier.BuyNumber,Buy.DocNumber AS 'BuyDocNumber',RTRIM(Buy.BillNumber) AS 'BuyBillNumber',Buy.DateTime AS 'BuyDateTime',CNSupplier.CNType,CNSupplier.ReturnType,CNSupplier.DateTime,CNSupplier.PercentVat,CNSupplier.OldPrice,CNSupplier.CONumber,RTRIM(CNSupplier.Comment) AS 'Comment' FROM CNSupplier LEFT OUTER JOIN Buy ON CNSupplier.BuyNumber = Buy.BuyNumber  AND CNSupplier.BranchNumber = Buy.BranchNumber WHERE CNSupplier.BranchNumber=@BranchNumber AND CNSupplier.ID=@ID AND CNSupplier.Status IS NULL";
-                command.Parameters.AddWithValue("@BranchNumber", num4);
-                command.Parameters.AddWithValue("@ID", num2);
+                command.Parameters.AddWithValue("@BranchNumber", lBranchNumber);
+                command.Parameters.AddWithValue("@ID", lCNSupplierID);
                 SqlDataReader reader = command.ExecuteReader();
                 // At most one row is expected for a branch and ID pair; if more came back, the
                 // last one would win.
@@ -111,72 +109,72 @@ namespace ZenviTra
                     ordinal = reader.GetOrdinal("ReferType");
                     referType = reader.GetInt32(ordinal);
                     ordinal = reader.GetOrdinal("SupplierNumber");
-                    num5 = reader.GetInt32(ordinal);
+                    lSupplierNumber = reader.GetInt32(ordinal);
                     ordinal = reader.GetOrdinal("BillNumber");
                     if (!reader.IsDBNull(ordinal))
                     {
-                        str = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        sBillNumber = reader.GetString(ordinal).TrimEnd(new char[0]);
                     }
                     else
                     {
-                        str = "";
+                        sBillNumber = "";
                     }
                     ordinal = reader.GetOrdinal("VatType");
-                    num = reader.GetInt32(ordinal);
+                    iVatType = reader.GetInt32(ordinal);
                     ordinal = reader.GetOrdinal("DateTime");
-                    time = reader.GetDateTime(ordinal);
+                    dtDate = reader.GetDateTime(ordinal);
                     ordinal = reader.GetOrdinal("BuyNumber");
-                    num10 = reader.GetInt32(ordinal);
+                    lBuyNumber = reader.GetInt32(ordinal);
                     ordinal = reader.GetOrdinal("BuyDocNumber");
                     if (!reader.IsDBNull(ordinal))
                     {
-                        num11 = reader.GetInt32(ordinal);
+                        lBuyDocNumber = reader.GetInt32(ordinal);
                     }
                     else
                     {
                         // A note with no matching purchase row shows purchase doc number 0.
-                        num11 = 0L;
+                        lBuyDocNumber = 0L;
                     }
                     ordinal = reader.GetOrdinal("BuyBillNumber");
                     if (!reader.IsDBNull(ordinal))
                     {
-                        // str5 is reused here for the purchase bill number; it no longer holds the
+                        // sReasonOrBuyBillNumber is reused here for the purchase bill number; it no longer holds the
                         // delete-check reason at this point.
-                        str5 = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        sReasonOrBuyBillNumber = reader.GetString(ordinal).TrimEnd(new char[0]);
                     }
                     else
                     {
-                        str5 = "";
+                        sReasonOrBuyBillNumber = "";
                     }
                     ordinal = reader.GetOrdinal("BuyDateTime");
                     if (!reader.IsDBNull(ordinal))
                     {
-                        time3 = reader.GetDateTime(ordinal);
+                        dtBuyDate = reader.GetDateTime(ordinal);
                     }
                     else
                     {
                         // With no linked purchase, the purchase date falls back to the note's own
                         // date so the date picker still gets a valid value.
-                        time3 = time;
+                        dtBuyDate = dtDate;
                     }
                     ordinal = reader.GetOrdinal("CNType");
-                    num12 = reader.GetInt32(ordinal);
+                    lCNType = reader.GetInt32(ordinal);
                     ordinal = reader.GetOrdinal("ReturnType");
-                    num14 = reader.GetInt32(ordinal);
+                    lReturnType = reader.GetInt32(ordinal);
                     ordinal = reader.GetOrdinal("PercentVat");
-                    num6 = reader.GetDecimal(ordinal);
+                    dPercentVat = reader.GetDecimal(ordinal);
                     ordinal = reader.GetOrdinal("OldPrice");
-                    num13 = reader.GetDecimal(ordinal);
+                    dOldPrice = reader.GetDecimal(ordinal);
                     ordinal = reader.GetOrdinal("CONumber");
-                    num9 = reader.GetInt32(ordinal);
+                    lCreateONumber = reader.GetInt32(ordinal);
                     ordinal = reader.GetOrdinal("Comment");
                     if (!reader.IsDBNull(ordinal))
                     {
-                        str4 = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        sComment = reader.GetString(ordinal).TrimEnd(new char[0]);
                     }
                     else
                     {
-                        str4 = "";
+                        sComment = "";
                     }
                 }
                 reader.Close();
@@ -185,47 +183,47 @@ namespace ZenviTra
                 {
                     m_iMode = 1L,
                     lLoginONumber = this.lLoginONumber,
-                    m_lCreateONumber = num9,
-                    m_dtCreateTime = time2,
+                    m_lCreateONumber = lCreateONumber,
+                    m_dtCreateTime = dtCreateTime,
                     myClass = this.myClass,
-                    lbID = { Text = num2.ToString() },
-                    lOldCNSupplierID = num2,
-                    lCNSupplierID = num2,
+                    lbID = { Text = lCNSupplierID.ToString() },
+                    lOldCNSupplierID = lCNSupplierID,
+                    lCNSupplierID = lCNSupplierID,
                     m_lReferType = referType,
-                    lbDocNumber = { Text = num7.ToString() },
-                    lEditCount = num8 + 1L,
-                    tbBillNumber = { Text = str },
-                    lSupplierNumber = num5,
-                    lbSupplierName = { Text = str2 },
-                    cbCNType = { SelectedIndex = (int) num12 },
-                    cbReturnType = { SelectedIndex = (int) num14 },
-                    dpDate = { Value = time },
-                    lBuyNumber = num10,
-                    tbBuyDocNo = { Text = num11.ToString() },
-                    tbBuyBillNumber = { Text = str5 },
-                    dpBuyDate = { Value = time3 },
-                    cbVatType = { SelectedIndex = num },
-                    m_dPercentVat = num6
+                    lbDocNumber = { Text = lDocNumber.ToString() },
+                    lEditCount = lEditCount + 1L,
+                    tbBillNumber = { Text = sBillNumber },
+                    lSupplierNumber = lSupplierNumber,
+                    lbSupplierName = { Text = sSupplierName },
+                    cbCNType = { SelectedIndex = (int) lCNType },
+                    cbReturnType = { SelectedIndex = (int) lReturnType },
+                    dpDate = { Value = dtDate },
+                    lBuyNumber = lBuyNumber,
+                    tbBuyDocNo = { Text = lBuyDocNumber.ToString() },
+                    tbBuyBillNumber = { Text = sReasonOrBuyBillNumber },
+                    dpBuyDate = { Value = dtBuyDate },
+                    cbVatType = { SelectedIndex = iVatType },
+                    m_dPercentVat = dPercentVat
                 };
                 // cbHaveTax index 1 means the note carries a VAT rate greater than zero; index 0
                 // means it carries none. The rate text is filled in both branches so the box is
                 // never left blank.
-                if (num6 > 0M)
+                if (dPercentVat > 0M)
                 {
                     supplier.cbHaveTax.SelectedIndex = 1;
-                    supplier.tbPercentVat.Text = num6.ToString(this.myClass.GetDecimalPlacesFormatString());
+                    supplier.tbPercentVat.Text = dPercentVat.ToString(this.myClass.GetDecimalPlacesFormatString());
                 }
                 else
                 {
                     supplier.cbHaveTax.SelectedIndex = 0;
-                    supplier.tbPercentVat.Text = num6.ToString(this.myClass.GetDecimalPlacesFormatString());
+                    supplier.tbPercentVat.Text = dPercentVat.ToString(this.myClass.GetDecimalPlacesFormatString());
                 }
-                supplier.tbComment.Text = str4;
-                supplier.lbOldPrice.Text = num13.ToString(this.myClass.GetDecimalPlacesFormatString());
+                supplier.tbComment.Text = sComment;
+                supplier.lbOldPrice.Text = dOldPrice.ToString(this.myClass.GetDecimalPlacesFormatString());
                 // The old note is deleted before the edit form opens; if that form is cancelled or
                 // the process stops, the note is gone, which is what the confirmation text warns
                 // about. Only a successful delete opens the form.
-                if (this.DeleteCNSupplier(num4, num2))
+                if (this.DeleteCNSupplier(lBranchNumber, lCNSupplierID))
                 {
                     supplier.ShowDialog();
                     // The list is searched again after the dialog closes, so the grid reflects the
@@ -233,11 +231,11 @@ namespace ZenviTra
                     this.SearchClick();
                 }
             }
-            // An empty str6 with flag false means the user cancelled, and no message is shown in
+            // An empty strMessage with bSubmit false means the user cancelled, and no message is shown in
             // that case.
-            if (!flag && (str6 != ""))
+            if (!bSubmit && (strMessage != ""))
             {
-                MessageBox.Show(str6, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(strMessage, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -324,19 +322,19 @@ namespace ZenviTra
         {
             if (e.Row.RowType == RowType.Record)
             {
-                long num = 0L;
+                long lStatus = 0L;
                 // RowIndex is used as an index into the DataSet table, which holds only while the
                 // grid shows the table unsorted and unfiltered in its own order.
                 if (this.CNSupplierPayDDataSet.Tables["CNSupplierPayD"].Rows[e.Row.RowIndex].IsNull("Status"))
                 {
-                    num = 0L;
+                    lStatus = 0L;
                 }
                 else
                 {
-                    num = 1L;
+                    lStatus = 1L;
                     e.Row.Cells["Status"].Text = "ยกเลิก";
                 }
-                if (num == 1L)
+                if (lStatus == 1L)
                 {
                     GridEXFormatStyle style = new GridEXFormatStyle();
                     style.ForeColor = this.myClass.ColorCancelFore;
@@ -358,15 +356,15 @@ namespace ZenviTra
                 SqlCommand command = connection.CreateCommand();
                 this.Cursor = Cursors.WaitCursor;
                 connection.Open();
-                long num = Convert.ToInt32(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.Row).Cells["ID"].Value);
-                long num2 = Convert.ToInt32(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.Row).Cells["BranchNumber"].Value);
+                long lCNSupplierID = Convert.ToInt32(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.Row).Cells["ID"].Value);
+                long lBranchNumber = Convert.ToInt32(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.Row).Cells["BranchNumber"].Value);
                 this.CNSupplierPayDDataSet.Tables["CNSupplierPayD"].Rows.Clear();
                 // The Buy join also matches on BranchNumber, so a purchase number from another
                 // branch is not linked. Lines sort by purchase date, and lines without a purchase
                 // come first because NULL sorts lowest.
                 command.CommandText = "SELECT CNSupplierPayD.BuyNumber,Buy.DocNumber,RTRIM(Buy.BillNumber) AS 'BillNumber',Buy.DateTime,CNSupplierPayD.PayMoney,CNSupplierPayD.Status,RTRIM(COff.Name) AS 'COName',CNSupplierPayD.CTime,RTRIM(UOff.Name) AS 'UOName',CNSupplierPayD.UTime FROM CNSupplierPayD LEFT OUTER JOIN Buy ON Buy.BuyNumber = CNSupplierPayD.BuyNumber  AND Buy.BranchNumber = CNSupplierPayD.BranchNumber LEFT OUTER JOIN Officer COff ON CNSupplierPayD.CONumber = COff.OfficerNumber LEFT OUTER JOIN Officer UOff ON CNSupplierPayD.UONumber = UOff.OfficerNumber  WHERE CNSupplierPayD.BranchNumber = @BranchNumber AND CNSupplierPayD.ID = @ID ORDER BY Buy.DateTime ASC";
-                command.Parameters.AddWithValue("@BranchNumber", num2);
-                command.Parameters.AddWithValue("@ID", num);
+                command.Parameters.AddWithValue("@BranchNumber", lBranchNumber);
+                command.Parameters.AddWithValue("@ID", lCNSupplierID);
                 SqlDataAdapter adapter = new SqlDataAdapter {
                     SelectCommand = command
                 };
@@ -398,15 +396,15 @@ namespace ZenviTra
         /// </summary>
         private void btPrintReport_Click(object sender, EventArgs e)
         {
-            bool flag = true;
-            string str = "";
+            bool bSubmit = true;
+            string strMessage = "";
             fPrinterSelect select = new fPrinterSelect();
             if (this.dtGCNSupplier.RowCount <= 0)
             {
-                flag = false;
-                str = "กรุณาค้นหารายการที่ต้องการจะ พิมพ์รายงาน ลดหนี้, คืนสินค้า [ผู้จำหน่าย]\nก่อนกดปุ่ม Print Report";
+                bSubmit = false;
+                strMessage = "กรุณาค้นหารายการที่ต้องการจะ พิมพ์รายงาน ลดหนี้, คืนสินค้า [ผู้จำหน่าย]\nก่อนกดปุ่ม Print Report";
             }
-            if (flag)
+            if (bSubmit)
             {
                 select.myClass = this.myClass;
                 // Only the 9x11 paper size is supported here; the 9x5.5 option is shown but
@@ -416,14 +414,14 @@ namespace ZenviTra
                 select.rbPaper9x11.Enabled = true;
                 select.rbPaper9x11.Visible = true;
                 select.rbPaper9x11.Checked = true;
-                // Closing the printer dialog without OK clears str, so nothing is reported.
+                // Closing the printer dialog without OK clears strMessage, so nothing is reported.
                 if (select.ShowDialog() != DialogResult.OK)
                 {
-                    flag = false;
-                    str = "";
+                    bSubmit = false;
+                    strMessage = "";
                 }
             }
-            if (flag)
+            if (bSubmit)
             {
                 SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
                 SqlCommand command = connection.CreateCommand();
@@ -432,33 +430,33 @@ namespace ZenviTra
                 PrintDocument pd = new PrintDocument();
                 DataRow row = null;
                 int ordinal = 0;
-                long num2 = 0L;
-                long num3 = 0L;
-                DateTime time = DateTime.Now;
-                string str2 = "";
-                long num4 = 0L;
-                string str3 = "";
-                string str5 = "";
-                string str6 = "";
-                decimal num5 = 0M;
-                long num6 = 0L;
-                string str7 = "";
-                long num7 = 0L;
-                string str8 = "";
-                string str9 = "";
-                decimal num8 = 0M;
-                string str10 = "";
-                long num9 = 0L;
-                string str11 = "";
-                long num10 = 0L;
-                long num11 = 0L;
-                decimal num12 = 0M;
-                long num13 = 0L;
-                string str12 = "";
-                string str13 = "";
-                string str14 = "";
-                decimal num14 = 0M;
-                decimal num15 = 0M;
+                long lBranchNumber = 0L;
+                long lCNSupplierID = 0L;
+                DateTime dtDate = DateTime.Now;
+                string sBranchName = "";
+                long lDocNumber = 0L;
+                string sBillNumber = "";
+                string sSupplierName = "";
+                string sSupplierTel = "";
+                decimal dNoteTotalPrice = 0M;
+                long lStatus = 0L;
+                string sSupplierMobile = "";
+                long lPN = 0L;
+                string sProductCode = "";
+                string sProductName = "";
+                decimal dNumber = 0M;
+                string sBuyBillNumber = "";
+                long lBuyDocNumber = 0L;
+                string sBarcode = "";
+                long lItem = 0L;
+                long lVatType = 0L;
+                decimal dPercentVat = 0M;
+                long lCNType = 0L;
+                string sSupplierText = "";
+                string sLineText = "";
+                string sLUnit = "";
+                decimal dPrice = 0M;
+                decimal dSumPrice = 0M;
                 pd.PrinterSettings.PrinterName = select.cbPrinter.Text;
                 pd.PrintController = controller;
                 // The running total and the table are reset before each run so a second print does
@@ -477,8 +475,8 @@ namespace ZenviTra
                         // The bar goes from 0 to RowCount-1 and never reaches Maximum; it is
                         // hidden once the loop ends.
                         this.pbPercent.Value = i;
-                        num2 = Convert.ToInt32(this.dtGCNSupplier.GetRow(i).Cells["BranchNumber"].Value);
-                        num3 = Convert.ToInt32(this.dtGCNSupplier.GetRow(i).Cells["ID"].Value);
+                        lBranchNumber = Convert.ToInt32(this.dtGCNSupplier.GetRow(i).Cells["BranchNumber"].Value);
+                        lCNSupplierID = Convert.ToInt32(this.dtGCNSupplier.GetRow(i).Cells["ID"].Value);
                         // Unlike the edit query, this one has no Status filter, so cancelled notes
                         // are printed too and flagged through the Status column. The Buy join here
                         // does not match on branch.
@@ -486,136 +484,136 @@ namespace ZenviTra
                         // Parameters are cleared on each pass because the same command is reused
                         // for every note; the item query below reuses the parameters set here.
                         command.Parameters.Clear();
-                        command.Parameters.AddWithValue("@BranchNumber", num2);
-                        command.Parameters.AddWithValue("@ID", num3);
+                        command.Parameters.AddWithValue("@BranchNumber", lBranchNumber);
+                        command.Parameters.AddWithValue("@ID", lCNSupplierID);
                         reader = command.ExecuteReader();
                         // If the note is not found, the header row is built from the previous
                         // note's values, which are not reset between passes.
                         if (reader.Read())
                         {
                             ordinal = reader.GetOrdinal("DateTime");
-                            time = reader.GetDateTime(ordinal);
+                            dtDate = reader.GetDateTime(ordinal);
                             ordinal = reader.GetOrdinal("BranchName");
-                            str2 = reader.GetString(ordinal).TrimEnd(new char[0]);
+                            sBranchName = reader.GetString(ordinal).TrimEnd(new char[0]);
                             ordinal = reader.GetOrdinal("DocNumber");
-                            num4 = reader.GetInt32(ordinal);
+                            lDocNumber = reader.GetInt32(ordinal);
                             ordinal = reader.GetOrdinal("BillNumber");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                str3 = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sBillNumber = reader.GetString(ordinal).TrimEnd(new char[0]);
                             }
                             else
                             {
-                                str3 = "";
+                                sBillNumber = "";
                             }
                             ordinal = reader.GetOrdinal("BuyDocNumber");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                num9 = reader.GetInt32(ordinal);
+                                lBuyDocNumber = reader.GetInt32(ordinal);
                             }
                             else
                             {
-                                num9 = 0L;
+                                lBuyDocNumber = 0L;
                             }
                             ordinal = reader.GetOrdinal("BuyBillNumber");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                str10 = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sBuyBillNumber = reader.GetString(ordinal).TrimEnd(new char[0]);
                             }
                             else
                             {
-                                str10 = "";
+                                sBuyBillNumber = "";
                             }
                             ordinal = reader.GetOrdinal("VatType");
-                            num11 = reader.GetInt32(ordinal);
+                            lVatType = reader.GetInt32(ordinal);
                             ordinal = reader.GetOrdinal("PercentVat");
-                            num12 = reader.GetDecimal(ordinal);
+                            dPercentVat = reader.GetDecimal(ordinal);
                             ordinal = reader.GetOrdinal("SupplierName");
-                            str5 = reader.GetString(ordinal).TrimEnd(new char[0]);
+                            sSupplierName = reader.GetString(ordinal).TrimEnd(new char[0]);
                             ordinal = reader.GetOrdinal("SupplierTel");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                str6 = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sSupplierTel = reader.GetString(ordinal).TrimEnd(new char[0]);
                             }
                             else
                             {
-                                str6 = "";
+                                sSupplierTel = "";
                             }
                             ordinal = reader.GetOrdinal("SupplierMobile");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                str7 = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sSupplierMobile = reader.GetString(ordinal).TrimEnd(new char[0]);
                             }
                             else
                             {
-                                str7 = "";
+                                sSupplierMobile = "";
                             }
                             ordinal = reader.GetOrdinal("TotalPrice");
-                            num5 = reader.GetDecimal(ordinal);
+                            dNoteTotalPrice = reader.GetDecimal(ordinal);
                             ordinal = reader.GetOrdinal("CNType");
-                            num13 = reader.GetInt32(ordinal);
+                            lCNType = reader.GetInt32(ordinal);
                             ordinal = reader.GetOrdinal("Status");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                num6 = 1L;
+                                lStatus = 1L;
                             }
                             else
                             {
-                                num6 = 0L;
+                                lStatus = 0L;
                             }
                         }
                         reader.Close();
                         // The total adds every note found, cancelled ones included.
-                        this.dTotalPrice += num5;
+                        this.dTotalPrice += dNoteTotalPrice;
                         row = this.ReportDataSet.Tables["Report"].NewRow();
                         row["LineType"] = 1;
-                        row["DocDate"] = time;
-                        row["BranchName"] = str2;
-                        if (str3 != "")
+                        row["DocDate"] = dtDate;
+                        row["BranchName"] = sBranchName;
+                        if (sBillNumber != "")
                         {
-                            row["BillNumber"] = str3;
+                            row["BillNumber"] = sBillNumber;
                         }
                         else
                         {
                             // A note without its own bill number is shown by doc number, e.g.
                             // DocNo. 125.
-                            row["BillNumber"] = "DocNo. " + num4;
+                            row["BillNumber"] = "DocNo. " + lDocNumber;
                         }
-                        if (str10 != "")
+                        if (sBuyBillNumber != "")
                         {
-                            row["BuyBillNumber"] = str10;
+                            row["BuyBillNumber"] = sBuyBillNumber;
                         }
-                        else if (num9 != 0L)
+                        else if (lBuyDocNumber != 0L)
                         {
-                            row["BuyBillNumber"] = "DocNo. " + num9;
+                            row["BuyBillNumber"] = "DocNo. " + lBuyDocNumber;
                         }
                         else
                         {
                             row["BuyBillNumber"] = "ไม่อ้างอิงใบซื้อ";
                         }
-                        str12 = str5;
+                        sSupplierText = sSupplierName;
                         // Phone numbers are added in brackets only when at least one exists, e.g.
                         // "Name [ 021234 0812 ]".
-                        if ((str6 != "") || (str7 != ""))
+                        if ((sSupplierTel != "") || (sSupplierMobile != ""))
                         {
-                            str12 = str12 + " [";
+                            sSupplierText = sSupplierText + " [";
                         }
-                        if (str6 != "")
+                        if (sSupplierTel != "")
                         {
-                            str12 = str12 + " " + str6;
+                            sSupplierText = sSupplierText + " " + sSupplierTel;
                         }
-                        if (str7 != "")
+                        if (sSupplierMobile != "")
                         {
-                            str12 = str12 + " " + str7;
+                            sSupplierText = sSupplierText + " " + sSupplierMobile;
                         }
-                        if ((str6 != "") || (str7 != ""))
+                        if ((sSupplierTel != "") || (sSupplierMobile != ""))
                         {
-                            str12 = str12 + " ]";
+                            sSupplierText = sSupplierText + " ]";
                         }
-                        row["Supplier"] = str12;
-                        row["TotalPrice"] = num5;
-                        row["CNType"] = num13;
-                        row["Status"] = num6;
+                        row["Supplier"] = sSupplierText;
+                        row["TotalPrice"] = dNoteTotalPrice;
+                        row["CNType"] = lCNType;
+                        row["Status"] = lStatus;
                         this.ReportDataSet.Tables["Report"].Rows.Add(row);
                         // SumPrice is computed in SQL as Number times Price, e.g. 3 × 12.50 =
                         // 37.50.
@@ -624,80 +622,80 @@ namespace ZenviTra
                         while (reader.Read())
                         {
                             ordinal = reader.GetOrdinal("Item");
-                            num10 = reader.GetInt32(ordinal);
+                            lItem = reader.GetInt32(ordinal);
                             ordinal = reader.GetOrdinal("PN");
-                            num7 = reader.GetInt32(ordinal);
+                            lPN = reader.GetInt32(ordinal);
                             ordinal = reader.GetOrdinal("ProductCode");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                str8 = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sProductCode = reader.GetString(ordinal).TrimEnd(new char[0]);
                             }
                             else
                             {
-                                str8 = "";
+                                sProductCode = "";
                             }
                             ordinal = reader.GetOrdinal("Barcode");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                str11 = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sBarcode = reader.GetString(ordinal).TrimEnd(new char[0]);
                             }
                             else
                             {
-                                str11 = "";
+                                sBarcode = "";
                             }
                             ordinal = reader.GetOrdinal("ProductName");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                str9 = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sProductName = reader.GetString(ordinal).TrimEnd(new char[0]);
                             }
                             else
                             {
-                                str9 = "";
+                                sProductName = "";
                             }
                             ordinal = reader.GetOrdinal("LineText");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                str13 = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sLineText = reader.GetString(ordinal).TrimEnd(new char[0]);
                             }
                             else
                             {
-                                str13 = "";
+                                sLineText = "";
                             }
                             ordinal = reader.GetOrdinal("Number");
-                            num8 = reader.GetDecimal(ordinal);
+                            dNumber = reader.GetDecimal(ordinal);
                             ordinal = reader.GetOrdinal("LUnit");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                str14 = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sLUnit = reader.GetString(ordinal).TrimEnd(new char[0]);
                             }
                             else
                             {
-                                str14 = "";
+                                sLUnit = "";
                             }
                             ordinal = reader.GetOrdinal("Price");
-                            num14 = reader.GetDecimal(ordinal);
+                            dPrice = reader.GetDecimal(ordinal);
                             ordinal = reader.GetOrdinal("SumPrice");
-                            num15 = reader.GetDecimal(ordinal);
+                            dSumPrice = reader.GetDecimal(ordinal);
                             row = this.ReportDataSet.Tables["Report"].NewRow();
                             row["LineType"] = 2;
-                            row["Item"] = num10;
-                            row["PN"] = num7;
-                            row["ProductCode"] = str8;
-                            row["Barcode"] = str11;
+                            row["Item"] = lItem;
+                            row["PN"] = lPN;
+                            row["ProductCode"] = sProductCode;
+                            row["Barcode"] = sBarcode;
                             // Free line text, when present, replaces the product name on the
                             // report.
-                            if (str13 == "")
+                            if (sLineText == "")
                             {
-                                row["ProductName"] = str9;
+                                row["ProductName"] = sProductName;
                             }
                             else
                             {
-                                row["ProductName"] = str13;
+                                row["ProductName"] = sLineText;
                             }
-                            row["Number"] = num8;
-                            row["LUnit"] = str14;
-                            row["Price"] = num14;
-                            row["SumPrice"] = num15;
+                            row["Number"] = dNumber;
+                            row["LUnit"] = sLUnit;
+                            row["Price"] = dPrice;
+                            row["SumPrice"] = dSumPrice;
                             this.ReportDataSet.Tables["Report"].Rows.Add(row);
                         }
                         reader.Close();
@@ -705,8 +703,8 @@ namespace ZenviTra
                 }
                 catch (Exception exception)
                 {
-                    flag = false;
-                    str = exception.Message;
+                    bSubmit = false;
+                    strMessage = exception.Message;
                 }
                 connection.Close();
                 this.pbPercent.Value = 0;
@@ -717,7 +715,7 @@ namespace ZenviTra
                 this.iCountReportRow = 0;
                 this.iCountPage = 0;
                 this.iCountLine = 0;
-                if (flag)
+                if (bSubmit)
                 {
                     pd.PrintPage += new PrintPageEventHandler(this.PD_PrintPage9x11);
                     try
@@ -748,12 +746,12 @@ namespace ZenviTra
                 }
                 else
                 {
-                    MessageBox.Show(str, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(strMessage, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
-            else if (str != "")
+            else if (strMessage != "")
             {
-                MessageBox.Show(str, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strMessage, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
     }
