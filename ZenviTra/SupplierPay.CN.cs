@@ -130,18 +130,18 @@ namespace ZenviTra
         private void tbMoney_Leave(object sender, EventArgs e)
         {
             this.MakeTrueValue();
-            decimal num = Convert.ToDecimal(this.tbMoney.Text);
-            decimal num2 = Convert.ToDecimal(this.myClass.CutComma(this.lbTotalRemainPay.Text));
+            decimal dMoney = Convert.ToDecimal(this.tbMoney.Text);
+            decimal dTotalRemainPay = Convert.ToDecimal(this.myClass.CutComma(this.lbTotalRemainPay.Text));
             // Same limits as InsertData, checked on leaving the box so the user is warned before
             // pressing OK.
-            if (num > num2)
+            if (dMoney > dTotalRemainPay)
             {
                 MessageBox.Show("จำนวนเงินที่ใช้หักใบซื้อ ต้องไม่มากกว่า จำนวนเงินรวมยอดค้างชำระ (" + this.lbTotalRemainPay.Text + ")!", "Guide message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 // Sends focus back to the box, so the user stays on the amount until it fits.
                 this.tbMoney.Focus();
                 this.tbMoney.SelectAll();
             }
-            else if (num > this.m_dRemainMoney)
+            else if (dMoney > this.m_dRemainMoney)
             {
                 MessageBox.Show("จำนวนเงินที่ใช้หักบิลซื้อ ต้องไม่มากกว่า ยอดเงินที่เหลือจากใบลดหนี้ที่ผ่านการหักบิลซื้อบิลอื่นมาแล้ว\nในที่นี้คือ ต้องไม่มากกว่า " + this.m_dRemainMoney.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()), "Guide message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.tbMoney.Focus();
@@ -149,8 +149,8 @@ namespace ZenviTra
             }
             else
             {
-                decimal num3 = num2 - num;
-                this.lbRemainPay.Text = num3.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
+                decimal dRemainPay = dTotalRemainPay - dMoney;
+                this.lbRemainPay.Text = dRemainPay.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
             }
         }
 
@@ -161,18 +161,18 @@ namespace ZenviTra
 
         private void tbMoneyLeave()
         {
-            decimal num;
+            decimal dMoney;
             try
             {
-                num = Convert.ToDecimal(this.tbMoney.Text);
+                dMoney = Convert.ToDecimal(this.tbMoney.Text);
             }
             catch
             {
-                num = 0M;
+                dMoney = 0M;
             }
             // Uses the format without thousands separators, so tbMoney can be read back by
             // Convert.ToDecimal without CutComma.
-            this.tbMoney.Text = num.ToString(this.myClass.GetDecimalPlacesFormatString());
+            this.tbMoney.Text = dMoney.ToString(this.myClass.GetDecimalPlacesFormatString());
         }
 
         protected override void Dispose(bool disposing)
@@ -186,70 +186,70 @@ namespace ZenviTra
 
         private void InsertData()
         {
-            decimal num;
-            decimal num2;
-            decimal num3;
-            bool flag = true;
-            string text = "";
+            decimal dMoney;
+            decimal dTotalRemainPay;
+            decimal dRemainPay;
+            bool bStatus = true;
+            string strMessage = "";
             // Rewrites tbMoney as a plain decimal, with unparseable text becoming 0. The
             // Convert.ToDecimal calls below rely on this and would otherwise throw.
             this.MakeTrueValue();
             // An m_lID of 0 means no credit note has been picked yet. Edit mode has no such check.
-            if (flag && (this.m_lID == 0L))
+            if (bStatus && (this.m_lID == 0L))
             {
-                flag = false;
-                text = "กรุณาเลือกใบลดหนี้ที่ต้องการใช้หักหนี้ ก่อนกดปุ่ม OK!";
+                bStatus = false;
+                strMessage = "กรุณาเลือกใบลดหนี้ที่ต้องการใช้หักหนี้ ก่อนกดปุ่ม OK!";
                 this.btSelectCNSupplier.Focus();
             }
-            if (flag)
+            if (bStatus)
             {
-                num = Convert.ToDecimal(this.tbMoney.Text);
+                dMoney = Convert.ToDecimal(this.tbMoney.Text);
                 // The caller fills lbTotalRemainPay with a comma-formatted amount, so separators
                 // are stripped before parsing. E.g. "1,500.00" with 400 entered leaves 1,100.00.
-                num2 = Convert.ToDecimal(this.myClass.CutComma(this.lbTotalRemainPay.Text));
+                dTotalRemainPay = Convert.ToDecimal(this.myClass.CutComma(this.lbTotalRemainPay.Text));
                 // The outstanding total is checked before the note's remaining credit, so when
                 // both are exceeded the user sees the outstanding-total message.
-                if (num > num2)
+                if (dMoney > dTotalRemainPay)
                 {
-                    flag = false;
-                    text = "จำนวนเงินที่ใช้หักบิลซื้อ ต้องไม่มากกว่า จำนวนเงินรวมยอดค้างชำระ (" + this.lbTotalRemainPay.Text + ")!";
+                    bStatus = false;
+                    strMessage = "จำนวนเงินที่ใช้หักบิลซื้อ ต้องไม่มากกว่า จำนวนเงินรวมยอดค้างชำระ (" + this.lbTotalRemainPay.Text + ")!";
                     this.tbMoney.Focus();
                 }
-                else if (num > this.m_dRemainMoney)
+                else if (dMoney > this.m_dRemainMoney)
                 {
-                    flag = false;
-                    text = "จำนวนเงินที่ใช้หักบิลซื้อ ต้องไม่มากกว่า ยอดเงินที่เหลือจากใบลดหนี้ที่ผ่านการหักบิลซื้อบิลอื่นมาแล้ว\nในที่นี้คือ ต้องไม่มากกว่า " + this.m_dRemainMoney.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
+                    bStatus = false;
+                    strMessage = "จำนวนเงินที่ใช้หักบิลซื้อ ต้องไม่มากกว่า ยอดเงินที่เหลือจากใบลดหนี้ที่ผ่านการหักบิลซื้อบิลอื่นมาแล้ว\nในที่นี้คือ ต้องไม่มากกว่า " + this.m_dRemainMoney.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
                     this.tbMoney.Focus();
                 }
                 else
                 {
-                    num3 = num2 - num;
-                    this.lbRemainPay.Text = num3.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
+                    dRemainPay = dTotalRemainPay - dMoney;
+                    this.lbRemainPay.Text = dRemainPay.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
                 }
             }
-            if (flag)
+            if (bStatus)
             {
                 // A credit note may appear only once in the parent's list. Every grid row is
                 // compared with the picked ID.
                 for (int i = 0; i < this.fParent.dtGCreditNote.RowCount; i++)
                 {
-                    long num4 = Convert.ToInt32(this.fParent.dtGCreditNote.GetRow(i).Cells["ID"].Value);
-                    if (num4 == this.m_lID)
+                    long lCreditNoteID = Convert.ToInt32(this.fParent.dtGCreditNote.GetRow(i).Cells["ID"].Value);
+                    if (lCreditNoteID == this.m_lID)
                     {
-                        flag = false;
-                        text = "Credit Note ID : " + num4.ToString() + "\nซ้ำกับรายการลดหนี้ที่เพิ่งป้อนไป\nไม่สามารถนำมาป้อนซ้ำได้ !";
+                        bStatus = false;
+                        strMessage = "Credit Note ID : " + lCreditNoteID.ToString() + "\nซ้ำกับรายการลดหนี้ที่เพิ่งป้อนไป\nไม่สามารถนำมาป้อนซ้ำได้ !";
                     }
                 }
             }
             // Comes after the range checks. A blank or unparseable entry also lands here, because
             // MakeTrueValue has turned it into 0.
-            if (flag && (Convert.ToDecimal(this.tbMoney.Text) == 0M))
+            if (bStatus && (Convert.ToDecimal(this.tbMoney.Text) == 0M))
             {
-                flag = false;
-                text = "กรุณาป้อนจำนวนเงินที่ใช้หักหนี้ ก่อนกดปุ่ม OK!";
+                bStatus = false;
+                strMessage = "กรุณาป้อนจำนวนเงินที่ใช้หักหนี้ ก่อนกดปุ่ม OK!";
                 this.tbMoney.Focus();
             }
-            if (flag)
+            if (bStatus)
             {
                 DataRow row = this.fParent.CreditNoteDataSet.Tables["CreditNote"].NewRow();
                 row["MoneyPay"] = Convert.ToDecimal(this.tbMoney.Text);
@@ -270,65 +270,65 @@ namespace ZenviTra
             else
             {
                 // Only the message of the last failing check is shown, since each check overwrites
-                // text.
-                MessageBox.Show(text, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                // strMessage.
+                MessageBox.Show(strMessage, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
         private void EditData()
         {
-            decimal num;
-            decimal num2;
-            decimal num3;
-            bool flag = true;
-            string text = "";
+            decimal dMoney;
+            decimal dTotalRemainPay;
+            decimal dRemainPay;
+            bool bStatus = true;
+            string strMessage = "";
             this.MakeTrueValue();
-            if (flag)
+            if (bStatus)
             {
-                num = Convert.ToDecimal(this.tbMoney.Text);
-                num2 = Convert.ToDecimal(this.myClass.CutComma(this.lbTotalRemainPay.Text));
-                if (num > num2)
+                dMoney = Convert.ToDecimal(this.tbMoney.Text);
+                dTotalRemainPay = Convert.ToDecimal(this.myClass.CutComma(this.lbTotalRemainPay.Text));
+                if (dMoney > dTotalRemainPay)
                 {
-                    flag = false;
-                    text = "จำนวนเงินที่ใช้หักบิลซื้อ ต้องไม่มากกว่า จำนวนเงินรวมยอดค้างชำระ (" + this.lbTotalRemainPay.Text + ")!";
+                    bStatus = false;
+                    strMessage = "จำนวนเงินที่ใช้หักบิลซื้อ ต้องไม่มากกว่า จำนวนเงินรวมยอดค้างชำระ (" + this.lbTotalRemainPay.Text + ")!";
                     this.tbMoney.Focus();
                 }
-                else if (num > this.m_dRemainMoney)
+                else if (dMoney > this.m_dRemainMoney)
                 {
-                    flag = false;
-                    text = "จำนวนเงินที่ใช้หักบิลซื้อ ต้องไม่มากกว่า ยอดเงินที่เหลือจากใบลดหนี้ที่ผ่านการหักบิลซื้อบิลอื่นมาแล้ว\nในที่นี้คือ ต้องไม่มากกว่า " + this.m_dRemainMoney.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
+                    bStatus = false;
+                    strMessage = "จำนวนเงินที่ใช้หักบิลซื้อ ต้องไม่มากกว่า ยอดเงินที่เหลือจากใบลดหนี้ที่ผ่านการหักบิลซื้อบิลอื่นมาแล้ว\nในที่นี้คือ ต้องไม่มากกว่า " + this.m_dRemainMoney.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
                     this.tbMoney.Focus();
                 }
                 else
                 {
-                    num3 = num2 - num;
-                    this.lbRemainPay.Text = num3.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
+                    dRemainPay = dTotalRemainPay - dMoney;
+                    this.lbRemainPay.Text = dRemainPay.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
                 }
             }
-            if (flag)
+            if (bStatus)
             {
                 for (int i = 0; i < this.fParent.dtGCreditNote.RowCount; i++)
                 {
-                    long num4 = Convert.ToInt32(this.fParent.dtGCreditNote.GetRow(i).Cells["ID"].Value);
+                    long lCreditNoteID = Convert.ToInt32(this.fParent.dtGCreditNote.GetRow(i).Cells["ID"].Value);
                     // Skips the row being edited, so saving it again with the same note is not
                     // reported as a duplicate.
                     if (i != this.fParent.dtGCreditNote.Row)
                     {
-                        if (num4 == this.m_lID)
+                        if (lCreditNoteID == this.m_lID)
                         {
-                            flag = false;
-                            text = "Credit Note ID : " + num4.ToString() + "\nซ้ำกับรายการลดหนี้ที่เพิ่งป้อนไป\nไม่สามารถนำมาป้อนซ้ำได้ !";
+                            bStatus = false;
+                            strMessage = "Credit Note ID : " + lCreditNoteID.ToString() + "\nซ้ำกับรายการลดหนี้ที่เพิ่งป้อนไป\nไม่สามารถนำมาป้อนซ้ำได้ !";
                         }
                     }
                 }
             }
-            if (flag && (Convert.ToDecimal(this.tbMoney.Text) == 0M))
+            if (bStatus && (Convert.ToDecimal(this.tbMoney.Text) == 0M))
             {
-                flag = false;
-                text = "กรุณาป้อนจำนวนเงินที่ใช้หักหนี้ ก่อนกดปุ่ม OK!";
+                bStatus = false;
+                strMessage = "กรุณาป้อนจำนวนเงินที่ใช้หักหนี้ ก่อนกดปุ่ม OK!";
                 this.tbMoney.Focus();
             }
-            if (flag)
+            if (bStatus)
             {
                 // The grid's selected row gives, through RowIndex, the table row that is
                 // overwritten in place.
@@ -345,7 +345,7 @@ namespace ZenviTra
             }
             else
             {
-                MessageBox.Show(text, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(strMessage, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -354,9 +354,9 @@ namespace ZenviTra
             if (this.iMode == 0)
             {
                 this.Text = "Credit Note Add (เพิ่มข้อมูลการหักหนี้โดยใช้ใบลดหนี้)";
-                decimal num = 0M;
-                this.lbCNMoney.Text = num.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
-                this.tbMoney.Text = num.ToString(this.myClass.GetDecimalPlacesFormatString());
+                decimal dMoney = 0M;
+                this.lbCNMoney.Text = dMoney.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
+                this.tbMoney.Text = dMoney.ToString(this.myClass.GetDecimalPlacesFormatString());
             }
             else if (this.iMode == 1)
             {
@@ -649,21 +649,21 @@ namespace ZenviTra
         {
             if (this.m_bDoShowRemainPay)
             {
-                decimal num2;
-                decimal num3;
-                decimal num = Convert.ToDecimal(this.myClass.CutComma(this.lbTotalRemainPay.Text));
+                decimal dMoney;
+                decimal dRemainPay;
+                decimal dTotalRemainPay = Convert.ToDecimal(this.myClass.CutComma(this.lbTotalRemainPay.Text));
                 try
                 {
                     // The text can be partial while typing (e.g. "."). It then counts as 0, and
                     // lbRemainPay shows the full outstanding total.
-                    num2 = Convert.ToDecimal(this.tbMoney.Text);
+                    dMoney = Convert.ToDecimal(this.tbMoney.Text);
                 }
                 catch
                 {
-                    num2 = 0M;
+                    dMoney = 0M;
                 }
-                num3 = num - num2;
-                this.lbRemainPay.Text = num3.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
+                dRemainPay = dTotalRemainPay - dMoney;
+                this.lbRemainPay.Text = dRemainPay.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
             }
         }
     }
