@@ -42,7 +42,7 @@ public class fCNSupplierAddExpire : Form
 
     private void CNSupplierAddExpire_Load(object sender, EventArgs e)
     {
-        var str = "";
+        var strMessage = "";
         // m_lReferType 0 reads from the purchase invoice, and any other value reads from stock.
         if (this.m_lReferType == 0L)
             this.LoadBuyExpire();
@@ -53,11 +53,11 @@ public class fCNSupplierAddExpire : Form
         if (this.dtGExpire.RowCount > 0)
             return;
         if (this.m_lReferType == 0L)
-            str = "สินค้า " + this.lbProductName.Text +
+            strMessage = "สินค้า " + this.lbProductName.Text +
                   "\nไม่มีข้อมูลวันหมดอายุ ในใบซื้อที่ต้องการลดหนี้ !";
         else
-            str = "สินค้า " + this.lbProductName.Text + "\nไม่มีข้อมูลวันหมดอายุ ในคลังสินค้า !";
-        MessageBox.Show(str, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            strMessage = "สินค้า " + this.lbProductName.Text + "\nไม่มีข้อมูลวันหมดอายุ ในคลังสินค้า !";
+        MessageBox.Show(strMessage, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         this.Close();
     }
 
@@ -86,14 +86,14 @@ public class fCNSupplierAddExpire : Form
         var sqlConnection = new SqlConnection(this.myClass.ConnectionString);
         var sqlCommand = sqlConnection.CreateCommand();
         var lBuyNumber = 0L;
-        var lpn = 0L;
-        var index1 = 0;
-        var dateTime = DateTime.Now;
-        var num1 = 0M;
-        var num2 = 0M;
-        var empty = "";
+        var lPN = 0L;
+        var iOrdinal = 0;
+        var dtExpire = DateTime.Now;
+        var dCreditedNumber = 0M;
+        var dBoughtNumber = 0M;
+        var strLotNumber = "";
         lBuyNumber = this.fPCNSupplier.lBuyNumber;
-        lpn = Convert.ToInt32(this.fPCNSupplier.dtGProduct.GetRow(this.fPCNSupplier.dtGProduct.Row).Cells["PN"]
+        lPN = Convert.ToInt32(this.fPCNSupplier.dtGProduct.GetRow(this.fPCNSupplier.dtGProduct.Row).Cells["PN"]
             .Value);
         this.Cursor = Cursors.WaitCursor;
         sqlConnection.Open();
@@ -104,7 +104,7 @@ public class fCNSupplierAddExpire : Form
             " GROUP BY BuyExpire.Expire, BuyExpire.LotNumber  ORDER BY BuyExpire.Expire ASC, LotNumber ASC";
         sqlCommand.Parameters.AddWithValue("@BranchNumber", myClass.BranchNumber);
         sqlCommand.Parameters.AddWithValue("@BuyNumber", lBuyNumber);
-        sqlCommand.Parameters.AddWithValue("@PN", lpn);
+        sqlCommand.Parameters.AddWithValue("@PN", lPN);
         var selectCommand = new SqlDataAdapter();
         selectCommand.SelectCommand = sqlCommand;
         // Clears earlier results so a second load does not append to the rows already bound.
@@ -125,21 +125,21 @@ public class fCNSupplierAddExpire : Form
             var sqlDataReader = sqlCommand.ExecuteReader();
             while (sqlDataReader.Read())
             {
-                index1 = sqlDataReader.GetOrdinal("Expire");
-                dateTime = sqlDataReader.GetDateTime(index1);
-                index1 = sqlDataReader.GetOrdinal("LotNumber");
-                empty = sqlDataReader.GetString(index1).TrimEnd();
-                index1 = sqlDataReader.GetOrdinal("Number");
-                num1 = sqlDataReader.GetDecimal(index1);
+                iOrdinal = sqlDataReader.GetOrdinal("Expire");
+                dtExpire = sqlDataReader.GetDateTime(iOrdinal);
+                iOrdinal = sqlDataReader.GetOrdinal("LotNumber");
+                strLotNumber = sqlDataReader.GetString(iOrdinal).TrimEnd();
+                iOrdinal = sqlDataReader.GetOrdinal("Number");
+                dCreditedNumber = sqlDataReader.GetDecimal(iOrdinal);
                 for (var index2 = 0;
                      index2 < SelectExpireDataSet.Tables["SelectExpire"].Rows.Count;
                      ++index2)
-                    if (dateTime == Convert.ToDateTime(SelectExpireDataSet.Tables["SelectExpire"].Rows[index2]["Expire"]))
-                        if (empty == Convert.ToString(
+                    if (dtExpire == Convert.ToDateTime(SelectExpireDataSet.Tables["SelectExpire"].Rows[index2]["Expire"]))
+                        if (strLotNumber == Convert.ToString(
                                 SelectExpireDataSet.Tables["SelectExpire"].Rows[index2]["LotNumber"]).TrimEnd())
                         {
-                            num2 = Convert.ToDecimal(SelectExpireDataSet.Tables["SelectExpire"].Rows[index2]["Number"]);
-                            if (num1 == num2)
+                            dBoughtNumber = Convert.ToDecimal(SelectExpireDataSet.Tables["SelectExpire"].Rows[index2]["Number"]);
+                            if (dCreditedNumber == dBoughtNumber)
                             {
                                 SelectExpireDataSet.Tables["SelectExpire"].Rows[index2].Delete();
                                 // AcceptChanges removes the deleted row from Rows at once, so
@@ -149,7 +149,7 @@ public class fCNSupplierAddExpire : Form
                             }
                             else
                             {
-                                SelectExpireDataSet.Tables["SelectExpire"].Rows[index2]["Number"] = num2 - num1;
+                                SelectExpireDataSet.Tables["SelectExpire"].Rows[index2]["Number"] = dBoughtNumber - dCreditedNumber;
                             }
 
                             // Ends the inner loop after the first match. GROUP BY makes each
@@ -177,8 +177,8 @@ public class fCNSupplierAddExpire : Form
     {
         var sqlConnection = new SqlConnection(this.myClass.ConnectionString);
         var sqlCommand = sqlConnection.CreateCommand();
-        var lpn = 0L;
-        lpn = Convert.ToInt32(this.fPCNSupplier.dtGProduct.GetRow(this.fPCNSupplier.dtGProduct.Row)
+        var lPN = 0L;
+        lPN = Convert.ToInt32(this.fPCNSupplier.dtGProduct.GetRow(this.fPCNSupplier.dtGProduct.Row)
             .Cells["PN"].Value);
         sqlConnection.Open();
         // Stock rows are shown as stored, with no credited quantity subtracted.
@@ -187,7 +187,7 @@ public class fCNSupplierAddExpire : Form
             " AND StockExpire.PN = @PN" +
             " ORDER BY Expire ASC, LotNumber ASC";
         sqlCommand.Parameters.AddWithValue("@BranchNumber", myClass.BranchNumber);
-        sqlCommand.Parameters.AddWithValue("@PN", lpn);
+        sqlCommand.Parameters.AddWithValue("@PN", lPN);
         var selectCommand = new SqlDataAdapter();
         selectCommand.SelectCommand = sqlCommand;
         SelectExpireDataSet.Clear();
@@ -260,56 +260,56 @@ public class fCNSupplierAddExpire : Form
         {
             var sqlConnection = new SqlConnection(this.myClass.ConnectionString);
             var sqlCommand = sqlConnection.CreateCommand();
-            var flag = true;
-            var str1 = "";
-            var expire1 = DateTime.Now;
-            var expire2 = DateTime.Now;
+            var bStatus = true;
+            var strMessage = "";
+            var dtExpire = DateTime.Now;
+            var dtShowExpire = DateTime.Now;
             var fpcNsupplierAddNumExpire = new fCNSupplierAddNumExpire();
-            var s = 0M;
-            var lpn1 = 0L;
+            var dNumAvailable = 0M;
+            var lPN = 0L;
             var lBuyNumber = 0L;
-            var lpn2 = 0L;
-            var d1 = 0M;
-            var d2 = 0M;
-            var str2 = "";
-            var str3 = "";
+            var lItem = 0L;
+            var dMaxExpire = 0M;
+            var dNumExpire = 0M;
+            var strLotNumber = "";
+            var strShowLotNumber = "";
             lBuyNumber = this.fPCNSupplier.lBuyNumber;
-            expire1 = Convert.ToDateTime(dtGExpire.GetRow(dtGExpire.Row).Cells["Expire"].Value);
-            str2 = Convert.ToString(dtGExpire.GetRow(dtGExpire.Row).Cells["LotNumber"].Value).TrimEnd();
-            lpn1 = Convert.ToInt32(
+            dtExpire = Convert.ToDateTime(dtGExpire.GetRow(dtGExpire.Row).Cells["Expire"].Value);
+            strLotNumber = Convert.ToString(dtGExpire.GetRow(dtGExpire.Row).Cells["LotNumber"].Value).TrimEnd();
+            lPN = Convert.ToInt32(
                 this.fPCNSupplier.dtGProduct.GetRow(this.fPCNSupplier.dtGProduct.Row).Cells["PN"].Value);
             // Rejects an expiry and lot pair that is already in the list to be credited, and stops
             // at the first duplicate found.
-            if (flag)
+            if (bStatus)
                 for (var index = 0;
-                     index < ExpireShowDataSet.Tables["Expire"].Rows.Count & flag;
+                     index < ExpireShowDataSet.Tables["Expire"].Rows.Count & bStatus;
                      ++index)
                 {
-                    expire2 = Convert.ToDateTime(ExpireShowDataSet.Tables["Expire"].Rows[index]["Expire"]);
-                    str3 = Convert.ToString(ExpireShowDataSet.Tables["Expire"].Rows[index]["LotNumber"]).TrimEnd();
-                    if (expire1 == expire2 && str2 == str3)
+                    dtShowExpire = Convert.ToDateTime(ExpireShowDataSet.Tables["Expire"].Rows[index]["Expire"]);
+                    strShowLotNumber = Convert.ToString(ExpireShowDataSet.Tables["Expire"].Rows[index]["LotNumber"]).TrimEnd();
+                    if (dtExpire == dtShowExpire && strLotNumber == strShowLotNumber)
                     {
-                        flag = false;
-                        str1 = "ไม่สามารถเพิ่ม\nExpire = " + expire1.ToLongDateString() + "\nLot Number = " + str2 +
+                        bStatus = false;
+                        strMessage = "ไม่สามารถเพิ่ม\nExpire = " + dtExpire.ToLongDateString() + "\nLot Number = " + strLotNumber +
                                "\nเนื่องจากมีอยู่ในรายการที่จะลดหนี้อยู่แล้ว !";
                     }
                 }
 
-            if (flag)
+            if (bStatus)
             {
                 // The product row is found by its Item value here, while the queries use PN.
-                lpn2 = Convert.ToInt32(
+                lItem = Convert.ToInt32(
                     this.fPCNSupplier.dtGProduct.GetRow(this.fPCNSupplier.dtGProduct.Row).Cells["Item"].Value);
-                s = Convert.ToDecimal(dtGExpire.GetRow(dtGExpire.Row).Cells["Number"].Value);
-                d1 = this.fPCNSupplier.GetMaxExpireInRowFromProductDataSet(lpn2);
-                d2 = this.fPCNSupplier.GetNumExpireInRowFromProductDataSet(lpn2);
+                dNumAvailable = Convert.ToDecimal(dtGExpire.GetRow(dtGExpire.Row).Cells["Number"].Value);
+                dMaxExpire = this.fPCNSupplier.GetMaxExpireInRowFromProductDataSet(lItem);
+                dNumExpire = this.fPCNSupplier.GetNumExpireInRowFromProductDataSet(lItem);
                 // Caps the offered quantity at what is still unassigned for this product row. For
                 // example, 6 shown, a maximum of 5 and 3 already assigned gives 2.
-                if (s > d1 - d2)
-                    s = d1 - d2;
+                if (dNumAvailable > dMaxExpire - dNumExpire)
+                    dNumAvailable = dMaxExpire - dNumExpire;
             }
 
-            if (flag)
+            if (bStatus)
             {
                 fpcNsupplierAddNumExpire.fPCNSupplier = this.fPCNSupplier;
                 fpcNsupplierAddNumExpire.lbProductName.Text = this.lbProductName.Text;
@@ -318,29 +318,29 @@ public class fCNSupplierAddExpire : Form
                 fpcNsupplierAddNumExpire.ProductDataSet = ProductDataSet;
                 fpcNsupplierAddNumExpire.ExpireDataSet = ExpireDataSet;
                 fpcNsupplierAddNumExpire.ExpireShowDataSet = ExpireShowDataSet;
-                fpcNsupplierAddNumExpire.m_dtExpire = expire1;
-                fpcNsupplierAddNumExpire.m_dNumExpireAvailable = s;
+                fpcNsupplierAddNumExpire.m_dtExpire = dtExpire;
+                fpcNsupplierAddNumExpire.m_dNumExpireAvailable = dNumAvailable;
                 fpcNsupplierAddNumExpire.m_dMaxExpire = this.m_dMaxExpire;
-                fpcNsupplierAddNumExpire.lbLotNumber.Text = str2;
+                fpcNsupplierAddNumExpire.lbLotNumber.Text = strLotNumber;
                 fpcNsupplierAddNumExpire.m_lReferType = this.m_lReferType;
                 // Receives the uncapped grid quantity, while m_dNumExpireAvailable gets the capped
                 // value.
                 fpcNsupplierAddNumExpire.m_dNumStockExpire = Convert.ToDecimal(dtGExpire.GetRow(dtGExpire.Row).Cells["Number"].Value);
                 if (fpcNsupplierAddNumExpire.ShowDialog() == DialogResult.OK)
                 {
-                    lpn2 = 0L;
-                    lpn2 = Convert.ToInt32(
+                    lItem = 0L;
+                    lItem = Convert.ToInt32(
                         this.fPCNSupplier.dtGProduct.GetRow(this.fPCNSupplier.dtGProduct.Row).Cells["Item"].Value);
                     // Closes once the assigned total equals m_dMaxExpire. Otherwise the form stays
                     // open so another lot can be added.
-                    if (this.m_dMaxExpire == this.fPCNSupplier.GetNumExpireInRowFromProductDataSet(lpn2))
+                    if (this.m_dMaxExpire == this.fPCNSupplier.GetNumExpireInRowFromProductDataSet(lItem))
                         this.Close();
                 }
             }
 
-            if (flag)
+            if (bStatus)
                 return;
-            MessageBox.Show(str1, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(strMessage, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
         else
         {

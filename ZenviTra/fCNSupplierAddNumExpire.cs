@@ -58,77 +58,77 @@ namespace ZenviTra
         /// </summary>
         private void btOKClick()
         {
-            bool flag = true;
-            string str = "";
-            decimal num = 0M;
-            decimal num2 = 0M;
-            decimal num3 = 0M;
+            bool bStatus = true;
+            string strMessage = "";
+            decimal dNumber = 0M;
+            decimal dNumExpireInRow = 0M;
+            decimal dNumExpireInBill = 0M;
             long item = 0L;
             long pn = 0L;
-            bool flag2 = false;
-            decimal num6 = 0M;
+            bool bAllowDecimal = false;
+            decimal dNumExpireLeft = 0M;
             DataRow row = null;
-            decimal num7 = 0M;
+            decimal dNumExpireAllowed = 0M;
             // Normalise the text first so the conversion below cannot throw. Unparsable text
             // becomes 0 and then fails the "must be above zero" check.
             this.MakeTrueValue();
-            num = Convert.ToDecimal(this.tbNumber.Text);
-            if (flag && (num <= decimal.Zero))
+            dNumber = Convert.ToDecimal(this.tbNumber.Text);
+            if (bStatus && (dNumber <= decimal.Zero))
             {
-                flag = false;
-                str = "กรุณาป้อนจำนวนก่อนกดปุ่ม OK !";
+                bStatus = false;
+                strMessage = "กรุณาป้อนจำนวนก่อนกดปุ่ม OK !";
             }
-            if (flag && (num > this.m_dNumExpireAvailable))
+            if (bStatus && (dNumber > this.m_dNumExpireAvailable))
             {
-                flag = false;
-                str = "จำนวนที่ป้อนต้องไม่เกิน " + this.m_dNumExpireAvailable.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
+                bStatus = false;
+                strMessage = "จำนวนที่ป้อนต้องไม่เกิน " + this.m_dNumExpireAvailable.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
             }
-            if (flag && (num > this.m_dNumStockExpire))
+            if (bStatus && (dNumber > this.m_dNumStockExpire))
             {
-                flag = false;
-                str = "จำนวนที่ป้อนต้องไม่เกินจำนวนใน Stock\nในที่นี้คือต้องไม่เกิน " + this.m_dNumStockExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
+                bStatus = false;
+                strMessage = "จำนวนที่ป้อนต้องไม่เกินจำนวนใน Stock\nในที่นี้คือต้องไม่เกิน " + this.m_dNumStockExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
             }
-            if (flag)
+            if (bStatus)
             {
                 item = Convert.ToInt32(this.fPCNSupplier.dtGProduct.GetRow(this.fPCNSupplier.dtGProduct.Row).Cells["Item"].Value);
                 pn = Convert.ToInt32(this.fPCNSupplier.dtGProduct.GetRow(this.fPCNSupplier.dtGProduct.Row).Cells["PN"].Value);
-                flag2 = Convert.ToBoolean(this.fPCNSupplier.dtGProduct.GetRow(this.fPCNSupplier.dtGProduct.Row).Cells["AllowDecimal"].Value);
-                num2 = this.fPCNSupplier.GetNumExpireInRowFromProductDataSet(item);
+                bAllowDecimal = Convert.ToBoolean(this.fPCNSupplier.dtGProduct.GetRow(this.fPCNSupplier.dtGProduct.Row).Cells["AllowDecimal"].Value);
+                dNumExpireInRow = this.fPCNSupplier.GetNumExpireInRowFromProductDataSet(item);
                 // This is what is still open on this sale line. For example, a line quantity of 10
                 // with 4 already entered leaves at most 6.
-                num6 = this.m_dMaxExpire - num2;
-                if (num > num6)
+                dNumExpireLeft = this.m_dMaxExpire - dNumExpireInRow;
+                if (dNumber > dNumExpireLeft)
                 {
-                    flag = false;
-                    str = "จำนวนวันหมดอายุที่ป้อน = " + num.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่ป้อนไปแล้ว = " + num2.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนลดหนี้ในบรรทัดนี้ = " + this.m_dMaxExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนที่ป้อน บวก จำนวนที่ป้อนไปแล้ว ต้องไม่เกิน จำนวนลดหนี้ !";
+                    bStatus = false;
+                    strMessage = "จำนวนวันหมดอายุที่ป้อน = " + dNumber.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่ป้อนไปแล้ว = " + dNumExpireInRow.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนลดหนี้ในบรรทัดนี้ = " + this.m_dMaxExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนที่ป้อน บวก จำนวนที่ป้อนไปแล้ว ต้องไม่เกิน จำนวนลดหนี้ !";
                 }
             }
-            if (flag && !flag2)
+            if (bStatus && !bAllowDecimal)
             {
                 // This runs only for products whose AllowDecimal is false. Focus goes back to the
                 // box so the clerk can retype.
-                if (!this.myClass.IsInteger(num))
+                if (!this.myClass.IsInteger(dNumber))
                 {
-                    flag = false;
-                    str = "สินค้า " + this.lbProductName.Text + " ไม่อนุญาตให้ใช้จำนวนทศนิยม\nกรุณาป้อนจำนวนที่เป็นจำนวนเต็มเท่านั้น";
+                    bStatus = false;
+                    strMessage = "สินค้า " + this.lbProductName.Text + " ไม่อนุญาตให้ใช้จำนวนทศนิยม\nกรุณาป้อนจำนวนที่เป็นจำนวนเต็มเท่านั้น";
                     this.tbNumber.Focus();
                     this.tbNumber.SelectAll();
                 }
             }
-            if (flag)
+            if (bStatus)
             {
                 // This is bill-wide: it sums every entry for the same PN, expiry date and lot,
                 // across all lines. For example, with stock 20 and 15 already on the bill, an
                 // entry of 8 fails and the message allows at most 5.
-                num3 = this.GetNumExpireByPNAndExpire(pn, this.m_dtExpire, this.lbLotNumber.Text);
-                if ((num3 + num) > this.m_dNumStockExpire)
+                dNumExpireInBill = this.GetNumExpireByPNAndExpire(pn, this.m_dtExpire, this.lbLotNumber.Text);
+                if ((dNumExpireInBill + dNumber) > this.m_dNumStockExpire)
                 {
-                    num7 = this.m_dNumStockExpire - num3;
-                    flag = false;
-                    str = "จำนวนวันหมดอายุที่ป้อน = " + num.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่ป้อนไปแล้วในบิล = " + num3.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่เหลือใน Stock = " + this.m_dNumStockExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนที่ป้อน บวก จำนวนที่ป้อนไปแล้วในบิล ต้องไม่เกิน จำนวนที่มีอยู่ใน Stock !\nในที่นี้คือต้องไม่เกิน " + num7.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
+                    dNumExpireAllowed = this.m_dNumStockExpire - dNumExpireInBill;
+                    bStatus = false;
+                    strMessage = "จำนวนวันหมดอายุที่ป้อน = " + dNumber.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่ป้อนไปแล้วในบิล = " + dNumExpireInBill.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่เหลือใน Stock = " + this.m_dNumStockExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนที่ป้อน บวก จำนวนที่ป้อนไปแล้วในบิล ต้องไม่เกิน จำนวนที่มีอยู่ใน Stock !\nในที่นี้คือต้องไม่เกิน " + dNumExpireAllowed.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
                 }
             }
-            if (flag)
+            if (bStatus)
             {
                 // The same entry goes into both the Expire table and the table used for display.
                 // Both must stay in step.
@@ -137,24 +137,24 @@ namespace ZenviTra
                 row["PN"] = pn;
                 row["Expire"] = this.m_dtExpire;
                 row["LotNumber"] = this.lbLotNumber.Text;
-                row["Number"] = num;
+                row["Number"] = dNumber;
                 this.ExpireDataSet.Tables["Expire"].Rows.Add(row);
                 row = this.ExpireShowDataSet.Tables["Expire"].NewRow();
                 row["Item"] = item;
                 row["PN"] = pn;
                 row["Expire"] = this.m_dtExpire;
                 row["LotNumber"] = this.lbLotNumber.Text;
-                row["Number"] = num;
+                row["Number"] = dNumber;
                 this.ExpireShowDataSet.Tables["Expire"].Rows.Add(row);
                 this.fPCNSupplier.dtGExpire.AutoSizeColumns();
                 // Read the line total again after the rows are added so the sale screen's counter
                 // is refreshed.
-                num2 = this.fPCNSupplier.GetNumExpireInRowFromProductDataSet(item);
+                dNumExpireInRow = this.fPCNSupplier.GetNumExpireInRowFromProductDataSet(item);
                 this.DialogResult = DialogResult.OK;
             }
-            if (!flag)
+            if (!bStatus)
             {
-                MessageBox.Show(str, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(strMessage, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -183,23 +183,23 @@ namespace ZenviTra
 
         private void fCNSupplierAddNumExpire_Load(object sender, System.EventArgs e)
         {
-            long num = 0L;
-            decimal num3 = 0M;
+            long lItem = 0L;
+            decimal dNumExpireLeft = 0M;
             this.lbExpireDate.Text = this.m_dtExpire.ToLongDateString();
             this.lbNumStockExpire.Text = "( Stock = " + this.m_dNumStockExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + " )";
-            num = Convert.ToInt32(this.fPCNSupplier.dtGProduct.GetRow(this.fPCNSupplier.dtGProduct.Row).Cells["Item"].Value);
-            num3 = this.m_dMaxExpire - this.fPCNSupplier.GetNumExpireInRowFromProductDataSet(num);
-            if (this.m_dNumExpireAvailable < num3)
+            lItem = Convert.ToInt32(this.fPCNSupplier.dtGProduct.GetRow(this.fPCNSupplier.dtGProduct.Row).Cells["Item"].Value);
+            dNumExpireLeft = this.m_dMaxExpire - this.fPCNSupplier.GetNumExpireInRowFromProductDataSet(lItem);
+            if (this.m_dNumExpireAvailable < dNumExpireLeft)
             {
-                num3 = this.m_dNumExpireAvailable;
+                dNumExpireLeft = this.m_dNumExpireAvailable;
             }
-            if (this.m_dNumStockExpire <= num3)
+            if (this.m_dNumStockExpire <= dNumExpireLeft)
             {
                 this.tbNumber.Text = this.m_dNumStockExpire.ToString(this.myClass.GetDecimalPlacesFormatString());
             }
             else
             {
-                this.tbNumber.Text = num3.ToString(this.myClass.GetDecimalPlacesFormatString());
+                this.tbNumber.Text = dNumExpireLeft.ToString(this.myClass.GetDecimalPlacesFormatString());
             }
         }
 
