@@ -18,13 +18,13 @@ namespace ZenviTra
                     SqlCommand sqlCommand = sqlConnection.CreateCommand();
                     long branchNumber = 0;
                     long buyNumber = 0;
-                    bool flag = true;
+                    bool succeeded = true;
                     string message = "";
                     DataSet dataSet = new DataSet();
                     // Reads the bill from the grid's current row, not from SelectedItems. The
                     // check above only makes sure that exactly one row is selected.
-                    branchNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.Row).Cells["BranchNumber"].Value);
-                    buyNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.Row).Cells["BuyNumber"].Value);
+                    branchNumber = Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.Row).Cells["BranchNumber"].Value);
+                    buyNumber = Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.Row).Cells["BuyNumber"].Value);
                     fPrintBarcode fPrintBarcode = new fPrintBarcode();
                     fPrintBarcode.myClass = this.myClass;
                     fPrintBarcode.lLoginONumber = this.lLoginONumber;
@@ -43,7 +43,7 @@ namespace ZenviTra
                     string lUnit = "";
                     long item = 0;
                     long sItem = 0;
-                    DataRow[] dataRows = (DataRow[])null;
+                    DataRow[] dataRows = null;
                     int ordinal = 0;
                     long warranty = 0;
                     bool canPrint = true;
@@ -61,53 +61,53 @@ namespace ZenviTra
                     }
                     catch (Exception ex)
                     {
-                        flag = false;
+                        succeeded = false;
                         message = ex.Message;
                     }
                     // The label rows are built only if the detail query succeeded. On failure, the
                     // print form is never shown.
-                    if (flag)
+                    if (succeeded)
                     {
-                        for (int index1 = 0; index1 < dataSet.Tables["BuyD"].Rows.Count; ++index1)
+                        for (int rowIndex = 0; rowIndex < dataSet.Tables["BuyD"].Rows.Count; ++rowIndex)
                         {
                             canPrint = true;
                             // A new row is made on every pass, but it is only added in the
                             // non-merge branch. Otherwise it is dropped.
                             DataRow row = fPrintBarcode.BarcodeDataSet.Tables["Barcode"].NewRow();
-                            long type = (long)Convert.ToInt32(dataSet.Tables["BuyD"].Rows[index1]["Type"]);
-                            item = (long)Convert.ToInt32(dataSet.Tables["BuyD"].Rows[index1]["Item"]);
-                            sItem = (long)Convert.ToInt32(dataSet.Tables["BuyD"].Rows[index1]["SItem"]);
-                            pn = (long)Convert.ToInt32(dataSet.Tables["BuyD"].Rows[index1]["PN"]);
-                            productCode = Convert.ToString(dataSet.Tables["BuyD"].Rows[index1]["ProductCode"]).TrimEnd(new char[0]);
-                            barcode = Convert.ToString(dataSet.Tables["BuyD"].Rows[index1]["Barcode"]).TrimEnd(new char[0]);
-                            name = Convert.ToString(dataSet.Tables["BuyD"].Rows[index1]["Name"]).TrimEnd(new char[0]);
-                            string colorName = Convert.ToString(dataSet.Tables["BuyD"].Rows[index1]["ProductColorName"]).TrimEnd(new char[0]);
-                            string sizeName = Convert.ToString(dataSet.Tables["BuyD"].Rows[index1]["ProductSizeName"]).TrimEnd(new char[0]);
+                            long type = Convert.ToInt32(dataSet.Tables["BuyD"].Rows[rowIndex]["Type"]);
+                            item = Convert.ToInt32(dataSet.Tables["BuyD"].Rows[rowIndex]["Item"]);
+                            sItem = Convert.ToInt32(dataSet.Tables["BuyD"].Rows[rowIndex]["SItem"]);
+                            pn = Convert.ToInt32(dataSet.Tables["BuyD"].Rows[rowIndex]["PN"]);
+                            productCode = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["ProductCode"]).TrimEnd(new char[0]);
+                            barcode = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["Barcode"]).TrimEnd(new char[0]);
+                            name = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["Name"]).TrimEnd(new char[0]);
+                            string colorName = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["ProductColorName"]).TrimEnd(new char[0]);
+                            string sizeName = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["ProductSizeName"]).TrimEnd(new char[0]);
                             // The value is cast to long before it is stored as decimal, so any
                             // fractional quantity is dropped here. Example: 3.7 becomes 3.
-                            number = (long)Convert.ToDecimal(dataSet.Tables["BuyD"].Rows[index1]["Number"]);
-                            sUnit = Convert.ToString(dataSet.Tables["BuyD"].Rows[index1]["SUnit"]).TrimEnd(new char[0]);
-                            lUnit = Convert.ToString(dataSet.Tables["BuyD"].Rows[index1]["LUnit"]).TrimEnd(new char[0]);
+                            number = (long)Convert.ToDecimal(dataSet.Tables["BuyD"].Rows[rowIndex]["Number"]);
+                            sUnit = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["SUnit"]).TrimEnd(new char[0]);
+                            lUnit = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["LUnit"]).TrimEnd(new char[0]);
                             // Reset on every row. Otherwise a bigger-unit ratio from the previous
                             // product would carry over to a row sold in the small unit.
                             numSPerLUnit = 1;
                             // Price1..Price3 and Warranty are only overwritten when not null. A
                             // null value keeps whatever the previous row set, not zero.
-                            if (dataSet.Tables["BuyD"].Rows[index1]["Price1"] != DBNull.Value)
-                                price1 = Convert.ToDecimal(dataSet.Tables["BuyD"].Rows[index1]["Price1"]);
-                            if (dataSet.Tables["BuyD"].Rows[index1]["Price2"] != DBNull.Value)
-                                price2 = Convert.ToDecimal(dataSet.Tables["BuyD"].Rows[index1]["Price2"]);
-                            if (dataSet.Tables["BuyD"].Rows[index1]["Price3"] != DBNull.Value)
-                                price3 = Convert.ToDecimal(dataSet.Tables["BuyD"].Rows[index1]["Price3"]);
-                            if (dataSet.Tables["BuyD"].Rows[index1]["Warranty"] != DBNull.Value)
-                                warranty = Convert.ToInt32(dataSet.Tables["BuyD"].Rows[index1]["Warranty"]);
-                            if (!dataSet.Tables["BuyD"].Rows[index1].IsNull("Comment"))
-                                comment = Convert.ToString(dataSet.Tables["BuyD"].Rows[index1]["Comment"]).TrimEnd(new char[0]);
+                            if (dataSet.Tables["BuyD"].Rows[rowIndex]["Price1"] != DBNull.Value)
+                                price1 = Convert.ToDecimal(dataSet.Tables["BuyD"].Rows[rowIndex]["Price1"]);
+                            if (dataSet.Tables["BuyD"].Rows[rowIndex]["Price2"] != DBNull.Value)
+                                price2 = Convert.ToDecimal(dataSet.Tables["BuyD"].Rows[rowIndex]["Price2"]);
+                            if (dataSet.Tables["BuyD"].Rows[rowIndex]["Price3"] != DBNull.Value)
+                                price3 = Convert.ToDecimal(dataSet.Tables["BuyD"].Rows[rowIndex]["Price3"]);
+                            if (dataSet.Tables["BuyD"].Rows[rowIndex]["Warranty"] != DBNull.Value)
+                                warranty = Convert.ToInt32(dataSet.Tables["BuyD"].Rows[rowIndex]["Warranty"]);
+                            if (!dataSet.Tables["BuyD"].Rows[rowIndex].IsNull("Comment"))
+                                comment = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["Comment"]).TrimEnd(new char[0]);
                             else
                                 comment = "";
                             string location;
-                            if (!dataSet.Tables["BuyD"].Rows[index1].IsNull("Location"))
-                                location = Convert.ToString(dataSet.Tables["BuyD"].Rows[index1]["Location"]).TrimEnd(new char[0]);
+                            if (!dataSet.Tables["BuyD"].Rows[rowIndex].IsNull("Location"))
+                                location = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["Location"]).TrimEnd(new char[0]);
                             else
                                 location = "";
                             // For a set row (Type 1), only its component rows (SItem != 0) become
@@ -182,26 +182,26 @@ namespace ZenviTra
                                     {
                                         decimal oldNumber = Convert.ToDecimal(dataRows[0]["Number"]);
                                         number += oldNumber;
-                                        dataRows[0]["Number"] = (object)number;
+                                        dataRows[0]["Number"] = number;
                                     }
                                     else
                                     {
-                                        row["PN"] = (object)pn;
-                                        row["ProductCode"] = (object)productCode;
-                                        row["Barcode"] = (object)barcode;
-                                        row["Name"] = (object)name;
-                                        row["ProductColorName"] = (object)colorName;
-                                        row["ProductSizeName"] = (object)sizeName;
-                                        row["SN"] = (object)"";
-                                        row["Number"] = (object)(long)number;
-                                        row["LUnit"] = (object)lUnit;
-                                        row["NumSPerLUnit"] = (object)numSPerLUnit;
-                                        row["Price1"] = (object)price1;
-                                        row["Price2"] = (object)price2;
-                                        row["Price3"] = (object)price3;
-                                        row["Warranty"] = (object)warranty;
-                                        row["Comment"] = (object)comment;
-                                        row["Location"] = (object)location;
+                                        row["PN"] = pn;
+                                        row["ProductCode"] = productCode;
+                                        row["Barcode"] = barcode;
+                                        row["Name"] = name;
+                                        row["ProductColorName"] = colorName;
+                                        row["ProductSizeName"] = sizeName;
+                                        row["SN"] = "";
+                                        row["Number"] = (long)number;
+                                        row["LUnit"] = lUnit;
+                                        row["NumSPerLUnit"] = numSPerLUnit;
+                                        row["Price1"] = price1;
+                                        row["Price2"] = price2;
+                                        row["Price3"] = price3;
+                                        row["Warranty"] = warranty;
+                                        row["Comment"] = comment;
+                                        row["Location"] = location;
                                         fPrintBarcode.BarcodeDataSet.Tables["Barcode"].Rows.Add(row);
                                     }
                                 }
@@ -213,7 +213,7 @@ namespace ZenviTra
                     // reset.
                     sqlConnection.Close();
                     this.Cursor = Cursors.Default;
-                    if (flag)
+                    if (succeeded)
                     {
                         // Mode 1 marks product labels; mode 2 is used for serial-number labels.
                         // The print form reads its grid after the rows are added, so the count and
@@ -267,7 +267,7 @@ namespace ZenviTra
         /// </summary>
         private bool CheckCanEditPrice(long BranchNumberIn, long BuyNumberIn, out string ErrorMessage)
         {
-            bool flag = true;
+            bool canEdit = true;
             SqlConnection sqlConnection = new SqlConnection(this.myClass.ConnectionString);
             SqlCommand sqlCommand = sqlConnection.CreateCommand();
             long approve = 0;
@@ -277,7 +277,7 @@ namespace ZenviTra
             // straight to the caller. Only the credit-note check below turns errors into
             // ErrorMessage.
             sqlConnection.Open();
-            if (flag)
+            if (canEdit)
             {
                 sqlCommand.CommandText = "SELECT Buy.Approve FROM Buy WHERE Buy.BranchNumber=@BranchNumber AND Buy.BuyNumber=@BuyNumber AND Buy.Status IS NULL";
                 sqlCommand.Parameters.AddWithValue("@BranchNumber", BranchNumberIn);
@@ -288,21 +288,21 @@ namespace ZenviTra
                 if (sqlDataReader.HasRows)
                 {
                     if (sqlDataReader.Read() && !sqlDataReader.IsDBNull(0))
-                        approve = (long)sqlDataReader.GetInt32(0);
+                        approve = sqlDataReader.GetInt32(0);
                 }
                 else
                 {
-                    flag = false;
+                    canEdit = false;
                     ErrorMessage = "บิลนี้ได้ถูกยกเลิกไปแล้ว!";
                 }
                 sqlDataReader.Close();
             }
-            if (flag && approve == 1)
+            if (canEdit && approve == 1)
             {
-                flag = false;
+                canEdit = false;
                 ErrorMessage = "เนื่องจากได้มีการ Approve ไปแล้ว !";
             }
-            if (flag)
+            if (canEdit)
             {
                 try
                 {
@@ -312,20 +312,20 @@ namespace ZenviTra
                     SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
                     if (sqlDataReader.HasRows)
                     {
-                        flag = false;
+                        canEdit = false;
                         ErrorMessage = "มีการลดหนี้จากบิลซื้อใบนี้ไปแล้ว !";
                     }
                     sqlDataReader.Close();
                 }
                 catch (Exception ex)
                 {
-                    flag = false;
+                    canEdit = false;
                     ErrorMessage = ex.Message;
                 }
             }
             sqlConnection.Close();
             this.Cursor = Cursors.Default;
-            return flag;
+            return canEdit;
         }
 
         private void btEdit_Click(object sender, EventArgs e)
@@ -344,13 +344,13 @@ namespace ZenviTra
             long branchNumber = 0;
             long docNumber = 0;
             string message = "";
-            bool flag = this.CheckSelectedOwnBranchBill("กรุณาเลือกรายการที่ต้องการ แก้ไข เพียง 1 รายการ ก่อนกดปุ่ม Edit", out branchNumber, out buyNumber, out docNumber, out _, out _, out message);
-            if (flag && !this.CheckCanDelete(branchNumber, buyNumber, out message))
+            bool canEdit = this.CheckSelectedOwnBranchBill("กรุณาเลือกรายการที่ต้องการ แก้ไข เพียง 1 รายการ ก่อนกดปุ่ม Edit", out branchNumber, out buyNumber, out docNumber, out _, out _, out message);
+            if (canEdit && !this.CheckCanDelete(branchNumber, buyNumber, out message))
             {
-                flag = false;
+                canEdit = false;
                 message = "ไม่สามารถแก้ไขรายการ\n" + message;
             }
-            if (flag)
+            if (canEdit)
             {
                 fBuy fBuy = new fBuy();
                 fBuy.lMode = 1L;
@@ -373,7 +373,7 @@ namespace ZenviTra
                 sqlConnection.Close();
                 this.ShowBuyAndReload(fBuy);
             }
-            if (!flag && message != "")
+            if (!canEdit && message != "")
                 MessageBox.Show(message, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
@@ -386,28 +386,28 @@ namespace ZenviTra
             supplierName = billNumber = "";
             branchNumber = buyNumber = docNumber = 0;
             message = "";
-            bool flag = true;
-            if (flag && this.dtGBuy.SelectedItems.Count != 1)
+            bool canEdit = true;
+            if (canEdit && this.dtGBuy.SelectedItems.Count != 1)
             {
-                flag = false;
+                canEdit = false;
                 message = strSelectOneMessage;
             }
-            if (flag)
+            if (canEdit)
             {
                 // Uses the selected item's position here, while the print handlers use the grid's
                 // current row.
-                branchNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BranchNumber"].Value);
-                buyNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BuyNumber"].Value);
-                docNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["DocNumber"].Value);
+                branchNumber = Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BranchNumber"].Value);
+                buyNumber = Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BuyNumber"].Value);
+                docNumber = Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["DocNumber"].Value);
                 supplierName = Convert.ToString(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["SupplierName"].Value).TrimEnd(new char[0]);
                 billNumber = Convert.ToString(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BillNumber"].Value).TrimEnd(new char[0]);
-                if ((long)branchNumber != this.myClass.BranchNumber)
+                if (branchNumber != this.myClass.BranchNumber)
                 {
-                    flag = false;
+                    canEdit = false;
                     message = "ไม่สามารถแก้ไขรายการ Buy ID=" + buyNumber.ToString() + "\nDoc Number = " + docNumber.ToString() + "\nผู้ขาย=" + supplierName + "\nบิลเลขที่=" + billNumber + "\nเพราะว่าเป็นบิลซื้อของสาขาอื่น !";
                 }
             }
-            return flag;
+            return canEdit;
         }
 
         /// <summary>Opens fBuy as set up by Edit or Edit Price; the list is searched again only when fBuy reports a save.</summary>
@@ -441,15 +441,15 @@ namespace ZenviTra
             string billNumber = "";
             long docNumber = 0;
             string message = "";
-            bool flag = this.CheckSelectedOwnBranchBill("กรุณาเลือกรายการที่ต้องการ แก้ไขราคา เพียง 1 รายการ ก่อนกดปุ่ม Edit Price", out branchNumber, out buyNumber, out docNumber, out supplierName, out billNumber, out message);
+            bool canEditPrice = this.CheckSelectedOwnBranchBill("กรุณาเลือกรายการที่ต้องการ แก้ไขราคา เพียง 1 รายการ ก่อนกดปุ่ม Edit Price", out branchNumber, out buyNumber, out docNumber, out supplierName, out billNumber, out message);
             // On failure the reason from CheckCanEditPrice is wrapped into a message that also
             // names the bill.
-            if (flag && !this.CheckCanEditPrice(branchNumber, buyNumber, out message))
+            if (canEditPrice && !this.CheckCanEditPrice(branchNumber, buyNumber, out message))
             {
-                flag = false;
+                canEditPrice = false;
                 message = "ไม่สามารถแก้ไขราคาของรายการ\nBuy ID = " + buyNumber.ToString() + "\nDoc Number = " + docNumber.ToString() + "\nผู้ขาย = " + supplierName + "\nบิลเลขที่ =" + billNumber + "\nเนื่องจาก " + message;
             }
-            if (flag)
+            if (canEditPrice)
             {
                 fBuy fBuy = new fBuy();
                 // Mode 3 opens fBuy on the existing bill given by m_lOldBuyNumber.
@@ -459,8 +459,8 @@ namespace ZenviTra
                 // prices.
                 this.ShowBuyAndReload(fBuy);
             }
-            // An empty message means nothing is shown, even when flag is false.
-            if (!flag && message != "")
+            // An empty message means nothing is shown, even when canEditPrice is false.
+            if (!canEditPrice && message != "")
                 MessageBox.Show(message, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
@@ -498,12 +498,12 @@ namespace ZenviTra
                     for (int index = 0; index < expireRows.Length; ++index)
                     {
                         DataRow row = this.ExpireShowDataSet.Tables["Expire"].NewRow();
-                        row["Item"] = (object)Convert.ToInt32(expireRows[index]["Item"]);
-                        row["SItem"] = (object)Convert.ToInt32(expireRows[index]["SItem"]);
-                        row["PN"] = (object)Convert.ToInt32(expireRows[index]["PN"]);
-                        row["Expire"] = (object)Convert.ToDateTime(expireRows[index]["Expire"]);
-                        row["LotNumber"] = (object)Convert.ToString(expireRows[index]["LotNumber"]).TrimEnd(new char[0]);
-                        row["Number"] = (object)Convert.ToDecimal(expireRows[index]["Number"]);
+                        row["Item"] = Convert.ToInt32(expireRows[index]["Item"]);
+                        row["SItem"] = Convert.ToInt32(expireRows[index]["SItem"]);
+                        row["PN"] = Convert.ToInt32(expireRows[index]["PN"]);
+                        row["Expire"] = Convert.ToDateTime(expireRows[index]["Expire"]);
+                        row["LotNumber"] = Convert.ToString(expireRows[index]["LotNumber"]).TrimEnd(new char[0]);
+                        row["Number"] = Convert.ToDecimal(expireRows[index]["Number"]);
                         this.ExpireShowDataSet.Tables["Expire"].Rows.Add(row);
                     }
                     this.dtGExpire.AutoSizeColumns();
@@ -530,12 +530,12 @@ namespace ZenviTra
                 for (int index = 0; index < expireRows.Length; ++index)
                 {
                     DataRow row = this.ExpireShowDataSet.Tables["Expire"].NewRow();
-                    row["Item"] = (object)Convert.ToInt32(expireRows[index]["Item"]);
-                    row["SItem"] = (object)Convert.ToInt32(expireRows[index]["SItem"]);
-                    row["PN"] = (object)Convert.ToInt32(expireRows[index]["PN"]);
-                    row["Expire"] = (object)Convert.ToDateTime(expireRows[index]["Expire"]);
-                    row["LotNumber"] = (object)Convert.ToString(expireRows[index]["LotNumber"]).TrimEnd(new char[0]);
-                    row["Number"] = (object)Convert.ToDecimal(expireRows[index]["Number"]);
+                    row["Item"] = Convert.ToInt32(expireRows[index]["Item"]);
+                    row["SItem"] = Convert.ToInt32(expireRows[index]["SItem"]);
+                    row["PN"] = Convert.ToInt32(expireRows[index]["PN"]);
+                    row["Expire"] = Convert.ToDateTime(expireRows[index]["Expire"]);
+                    row["LotNumber"] = Convert.ToString(expireRows[index]["LotNumber"]).TrimEnd(new char[0]);
+                    row["Number"] = Convert.ToDecimal(expireRows[index]["Number"]);
                     this.ExpireShowDataSet.Tables["Expire"].Rows.Add(row);
                 }
                 this.dtGExpire.AutoSizeColumns();
@@ -668,11 +668,11 @@ namespace ZenviTra
                     SqlCommand sqlCommand = sqlConnection.CreateCommand();
                     long branchNumber = 0;
                     long buyNumber = 0;
-                    bool flag = true;
+                    bool succeeded = true;
                     string message = "";
                     DataSet dataSet = new DataSet();
-                    branchNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.Row).Cells["BranchNumber"].Value);
-                    buyNumber = (long)Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.Row).Cells["BuyNumber"].Value);
+                    branchNumber = Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.Row).Cells["BranchNumber"].Value);
+                    buyNumber = Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.Row).Cells["BuyNumber"].Value);
                     this.Cursor = Cursors.WaitCursor;
                     try
                     {
@@ -688,14 +688,14 @@ namespace ZenviTra
                     }
                     catch (Exception ex)
                     {
-                        flag = false;
+                        succeeded = false;
                         message = ex.Message;
                     }
                     // The connection is closed before the rows are built, because all the data is
                     // already in dataSet.
                     sqlConnection.Close();
                     this.Cursor = Cursors.Default;
-                    if (flag)
+                    if (succeeded)
                     {
                         fPrintBarcode fPrintBarcode = new fPrintBarcode();
                         fPrintBarcode.myClass = this.myClass;
@@ -703,28 +703,28 @@ namespace ZenviTra
                         for (int index = 0; index < dataSet.Tables["BuySN"].Rows.Count; ++index)
                         {
                             DataRow row = fPrintBarcode.BarcodeDataSet.Tables["Barcode"].NewRow();
-                            row["PN"] = (object)Convert.ToInt32(dataSet.Tables["BuySN"].Rows[index]["PN"]);
-                            row["ProductCode"] = (object)Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["ProductCode"]).TrimEnd(new char[0]);
-                            row["Barcode"] = (object)Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["Barcode"]).TrimEnd(new char[0]);
-                            row["Name"] = (object)Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["Name"]).TrimEnd(new char[0]);
-                            row["SN"] = (object)Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["SN"]).TrimEnd(new char[0]);
-                            row["Number"] = (object)1;
-                            row["LUnit"] = (object)Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["SUnit"]).TrimEnd(new char[0]);
-                            row["NumSPerLUnit"] = (object)1;
+                            row["PN"] = Convert.ToInt32(dataSet.Tables["BuySN"].Rows[index]["PN"]);
+                            row["ProductCode"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["ProductCode"]).TrimEnd(new char[0]);
+                            row["Barcode"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["Barcode"]).TrimEnd(new char[0]);
+                            row["Name"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["Name"]).TrimEnd(new char[0]);
+                            row["SN"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["SN"]).TrimEnd(new char[0]);
+                            row["Number"] = 1;
+                            row["LUnit"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["SUnit"]).TrimEnd(new char[0]);
+                            row["NumSPerLUnit"] = 1;
                             // A serial whose product has a null price or warranty, or no Product
                             // row at all, gets 0 for that value.
-                            row["Price1"] = (object)(dataSet.Tables["BuySN"].Rows[index].IsNull("Price1") ? 0m : Convert.ToDecimal(dataSet.Tables["BuySN"].Rows[index]["Price1"]));
-                            row["Price2"] = (object)(dataSet.Tables["BuySN"].Rows[index].IsNull("Price2") ? 0m : Convert.ToDecimal(dataSet.Tables["BuySN"].Rows[index]["Price2"]));
-                            row["Price3"] = (object)(dataSet.Tables["BuySN"].Rows[index].IsNull("Price3") ? 0m : Convert.ToDecimal(dataSet.Tables["BuySN"].Rows[index]["Price3"]));
-                            row["Warranty"] = (object)(dataSet.Tables["BuySN"].Rows[index].IsNull("Warranty") ? 0 : Convert.ToInt32(dataSet.Tables["BuySN"].Rows[index]["Warranty"]));
+                            row["Price1"] = (dataSet.Tables["BuySN"].Rows[index].IsNull("Price1") ? 0m : Convert.ToDecimal(dataSet.Tables["BuySN"].Rows[index]["Price1"]));
+                            row["Price2"] = (dataSet.Tables["BuySN"].Rows[index].IsNull("Price2") ? 0m : Convert.ToDecimal(dataSet.Tables["BuySN"].Rows[index]["Price2"]));
+                            row["Price3"] = (dataSet.Tables["BuySN"].Rows[index].IsNull("Price3") ? 0m : Convert.ToDecimal(dataSet.Tables["BuySN"].Rows[index]["Price3"]));
+                            row["Warranty"] = (dataSet.Tables["BuySN"].Rows[index].IsNull("Warranty") ? 0 : Convert.ToInt32(dataSet.Tables["BuySN"].Rows[index]["Warranty"]));
                             if (!dataSet.Tables["BuySN"].Rows[index].IsNull("Comment"))
-                                row["Comment"] = (object)Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["Comment"]).TrimEnd(new char[0]);
+                                row["Comment"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["Comment"]).TrimEnd(new char[0]);
                             else
-                                row["Comment"] = (object)"";
+                                row["Comment"] = "";
                             if (!dataSet.Tables["BuySN"].Rows[index].IsNull("Location"))
-                                row["Location"] = (object)Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["Location"]).TrimEnd(new char[0]);
+                                row["Location"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["Location"]).TrimEnd(new char[0]);
                             else
-                                row["Location"] = (object)"";
+                                row["Location"] = "";
                             fPrintBarcode.BarcodeDataSet.Tables["Barcode"].Rows.Add(row);
                         }
                         fPrintBarcode.m_iMode = 2;
