@@ -21,38 +21,38 @@ namespace ZenviTra
 				f.lLoginONumber = lLoginONumber;
 				if(f.ShowDialog()==DialogResult.OK)
 				{
-					BuyPrint obj = new BuyPrint();
-					obj.myClass = myClass;
-					obj.iPrintType = f.iPrintType;
-					obj.iPaperSize = f.iPaperSize;
-					obj.iPrintSetType = f.cbPrintSetType.SelectedIndex;
-					obj.bPrintSerialNumber = f.bPrintSerialNumber;
+					BuyPrint buyPrint = new BuyPrint();
+					buyPrint.myClass = myClass;
+					buyPrint.iPrintType = f.iPrintType;
+					buyPrint.iPaperSize = f.iPaperSize;
+					buyPrint.iPrintSetType = f.cbPrintSetType.SelectedIndex;
+					buyPrint.bPrintSerialNumber = f.bPrintSerialNumber;
 
 					// Counters and totals are reset before each print so a reused BuyPrint does
 					// not carry values from an earlier run.
-					obj.iCountBuy = 0;
-					obj.iCountLine = 0;
-					obj.iCountPage = 0;
-					obj.iCountItem = 0;
-					obj.dTotalUnit = 0;
-					obj.bHaveProductSet = false;
+					buyPrint.iCountBuy = 0;
+					buyPrint.iCountLine = 0;
+					buyPrint.iCountPage = 0;
+					buyPrint.iCountItem = 0;
+					buyPrint.dTotalUnit = 0;
+					buyPrint.bHaveProductSet = false;
 
 					// Both arrays are filled by the same index, so entry i of the branch array and
 					// entry i of the buy array together identify one selected purchase.
-					obj.lBranchNumberArray = new long[dtGBuy.SelectedItems.Count];			
-					obj.lBuyNumberArray = new long[dtGBuy.SelectedItems.Count];
+					buyPrint.lBranchNumberArray = new long[dtGBuy.SelectedItems.Count];			
+					buyPrint.lBuyNumberArray = new long[dtGBuy.SelectedItems.Count];
 					for(int i=0;i<dtGBuy.SelectedItems.Count;i++) 
 					{
 						// Each selected item is mapped back to its grid row by Position to read
 						// the key cells; the values are narrowed through Convert.ToInt32 before
 						// being stored as long.
-						obj.lBranchNumberArray[i] = Convert.ToInt32(dtGBuy.GetRow(dtGBuy.SelectedItems[i].Position).Cells["BranchNumber"].Value);
-						obj.lBuyNumberArray[i] = Convert.ToInt32(dtGBuy.GetRow(dtGBuy.SelectedItems[i].Position).Cells["BuyNumber"].Value);
+						buyPrint.lBranchNumberArray[i] = Convert.ToInt32(dtGBuy.GetRow(dtGBuy.SelectedItems[i].Position).Cells["BranchNumber"].Value);
+						buyPrint.lBuyNumberArray[i] = Convert.ToInt32(dtGBuy.GetRow(dtGBuy.SelectedItems[i].Position).Cells["BuyNumber"].Value);
 					}
 
-					obj.m_strPrinterName = f.cbPrinter.Text;
-					obj.m_bPrintPreview = f.cbPrintPreview.Checked;
-					obj.Print();
+					buyPrint.m_strPrinterName = f.cbPrinter.Text;
+					buyPrint.m_bPrintPreview = f.cbPrintPreview.Checked;
+					buyPrint.Print();
 				}
 			}
 			else

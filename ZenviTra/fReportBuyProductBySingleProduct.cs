@@ -143,8 +143,8 @@ namespace ZenviTra
         /// </summary>
         private void fReportBuyProductBySingleProduct_Load(object sender, EventArgs e)
         {
-            bool flag = true;
-            string str = "";
+            bool success = true;
+            string errorMessage = "";
             // Without the copy right the context menu keeps Select All Rows but loses Copy to
             // Clipboard.
             this.m_bCanCopyGridDataToClipboard = this.myClass.GetAccessLevelAllow("CopyGridDataToClipboard");
@@ -159,7 +159,7 @@ namespace ZenviTra
             {
                 this.cbBranchName.Enabled = false;
             }
-            if (flag)
+            if (success)
             {
                 // Setting this index raises cbReportType_SelectedIndexChanged, which shows or
                 // hides the month and year inputs.
@@ -196,7 +196,7 @@ namespace ZenviTra
             }
             else
             {
-                MessageBox.Show(str, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(errorMessage, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.Close();
             }
         }
