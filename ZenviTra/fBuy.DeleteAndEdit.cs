@@ -493,7 +493,7 @@ namespace ZenviTra
 
 		private void tbPercentVat_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			string str;
+			string sNewText;
 			decimal dValue;
 			// Key value 46 is the Delete key. The text is worked out as it would look after the
 			// delete, and the key is blocked if the result would go over 99.99.
@@ -501,20 +501,20 @@ namespace ZenviTra
 			{
 				if(tbPercentVat.SelectionLength > 0)
 				{
-					str = tbPercentVat.Text.Remove(tbPercentVat.SelectionStart, tbPercentVat.SelectionLength);
+					sNewText = tbPercentVat.Text.Remove(tbPercentVat.SelectionStart, tbPercentVat.SelectionLength);
 				}
 				else if(tbPercentVat.SelectionStart < tbPercentVat.Text.Length)
 				{
-					str = tbPercentVat.Text.Remove(tbPercentVat.SelectionStart, 1);
+					sNewText = tbPercentVat.Text.Remove(tbPercentVat.SelectionStart, 1);
 				}
 				else
 				{
-					str = tbPercentVat.Text;
+					sNewText = tbPercentVat.Text;
 				}
 
-				if(str != "")
+				if(sNewText != "")
 				{
-					if(decimal.TryParse(str, out dValue) && dValue > 99.99m)
+					if(decimal.TryParse(sNewText, out dValue) && dValue > 99.99m)
 					{
 						e.Handled = true;
 					}

@@ -15,32 +15,31 @@ namespace ZenviTra
 	{
 		private void GetBuyData()
 		{
-			SqlConnection d = new SqlConnection(myClass.ConnectionString);
-			SqlCommand c = d.CreateCommand();
-			SqlDataReader r;
-			DateTime n = System.DateTime.Now;
-			SqlDataAdapter a2, a3, a4;
+			SqlConnection myConnection = new SqlConnection(myClass.ConnectionString);
+			SqlCommand myCommand = myConnection.CreateCommand();
+			SqlDataReader myReader;
+			SqlDataAdapter daBuyD, daBuySN, daExpire;
 
-			DataRow[] j;
+			DataRow[] dRowLines;
 			long lType = 0;
 			decimal dNumber = 0;
 
 			decimal decvalue4 = 0;
 
-			DataRow newrow1 = null;
+			DataRow newRow = null;
 			int iOrdinal = 0;
 			long lCurrencyID = 0;
 			string sCurrencyName = "";
 			decimal dCurrencyRate = 0;
 
 			this.Cursor = Cursors.WaitCursor;
-			d.Open();
+			myConnection.Open();
 
 			lbBuyNumber.Text = m_lOldBuyNumber.ToString();
 			
 			// Both joins are LEFT OUTER, so a bill whose supplier or currency row is gone still
 			// returns one row, with Name or CurrencyName as NULL.
-			c.CommandText = "SELECT Buy.SupplierNumber,"+    
+			myCommand.CommandText = "SELECT Buy.SupplierNumber,"+    
 				"RTRIM(Supplier.Name) AS 'Name',"+
 				"RTRIM(Buy.BillNumber) AS 'BillNumber',"+
 				"Buy.DateTime,"+
@@ -59,33 +58,33 @@ namespace ZenviTra
 				" LEFT OUTER JOIN Currency ON Currency.ID = Buy.CurrencyID "+
 				" WHERE Buy.BranchNumber = "+myClass.BranchNumber.ToString()+" AND Buy.BuyNumber = "+m_lOldBuyNumber.ToString();
 			
-			r = c.ExecuteReader();
+			myReader = myCommand.ExecuteReader();
 
 			// Only one header row is expected for a branch and bill number. If none comes back,
 			// the header controls keep their current values and the line loading below still runs.
-			if(r.Read())
+			if(myReader.Read())
 			{
-				iOrdinal = r.GetOrdinal("SupplierNumber");
-				lSupplierNumber = r.GetInt32(iOrdinal);
+				iOrdinal = myReader.GetOrdinal("SupplierNumber");
+				lSupplierNumber = myReader.GetInt32(iOrdinal);
 				m_lOldSupplierNumber = lSupplierNumber;
-				iOrdinal = r.GetOrdinal("Name");
-				lbSupplierName.Text = r.IsDBNull(iOrdinal) ? "" : r.GetString(iOrdinal).TrimEnd();
-				iOrdinal = r.GetOrdinal("BillNumber");
-				if(!r.IsDBNull(iOrdinal))
+				iOrdinal = myReader.GetOrdinal("Name");
+				lbSupplierName.Text = myReader.IsDBNull(iOrdinal) ? "" : myReader.GetString(iOrdinal).TrimEnd();
+				iOrdinal = myReader.GetOrdinal("BillNumber");
+				if(!myReader.IsDBNull(iOrdinal))
 				{
-					tbBillNumber.Text = r.GetString(iOrdinal).TrimEnd();
+					tbBillNumber.Text = myReader.GetString(iOrdinal).TrimEnd();
 				}
-				iOrdinal = r.GetOrdinal("DateTime");
-				dpDate.Value = r.GetDateTime(iOrdinal);
+				iOrdinal = myReader.GetOrdinal("DateTime");
+				dpDate.Value = myReader.GetDateTime(iOrdinal);
 
-				iOrdinal = r.GetOrdinal("PercentVat");
+				iOrdinal = myReader.GetOrdinal("PercentVat");
 				// A stored VAT of zero means the bill has no tax. The form still keeps the default
 				// rate in m_dPercentVat, so switching tax on later has a rate to use, while the
 				// box shows 0.
-				if(r.GetDecimal(iOrdinal) > 0)
+				if(myReader.GetDecimal(iOrdinal) > 0)
 				{
 					cbHaveTax.SelectedIndex = 1;
-					m_dPercentVat = r.GetDecimal(iOrdinal);
+					m_dPercentVat = myReader.GetDecimal(iOrdinal);
 					tbPercentVat.Text = m_dPercentVat.ToString(myClass.GetDecimalPlacesFormatString());
 				}
 				else
@@ -96,12 +95,12 @@ namespace ZenviTra
 					tbPercentVat.Text = decvalue4.ToString(myClass.GetDecimalPlacesFormatString());//01-05-2014
 				}
 
-				iOrdinal = r.GetOrdinal("Credit");
-				tbCredit.Text = r.GetInt32(iOrdinal).ToString();
-				iOrdinal = r.GetOrdinal("VatType");
+				iOrdinal = myReader.GetOrdinal("Credit");
+				tbCredit.Text = myReader.GetInt32(iOrdinal).ToString();
+				iOrdinal = myReader.GetOrdinal("VatType");
 				// Any nonzero VatType selects the second entry, so only the values 0 and not-0 are
 				// told apart.
-				if(r.GetInt32(iOrdinal) == 0)
+				if(myReader.GetInt32(iOrdinal) == 0)
 				{
 					cbVatType.SelectedIndex = 0;
 				}
@@ -110,67 +109,67 @@ namespace ZenviTra
 					cbVatType.SelectedIndex = 1;
 				}
 
-				iOrdinal = r.GetOrdinal("BuyOrderNumber");
-				if(!r.IsDBNull(iOrdinal))
+				iOrdinal = myReader.GetOrdinal("BuyOrderNumber");
+				if(!myReader.IsDBNull(iOrdinal))
 				{
-					lbPOID.Text = r.GetInt32(iOrdinal).ToString();
+					lbPOID.Text = myReader.GetInt32(iOrdinal).ToString();
 				}
 				else
 				{
 					lbPOID.Text = "0";
 				}
 
-				iOrdinal = r.GetOrdinal("DCPercent");
-				tbDCPercent.Text = r.GetDecimal(iOrdinal).ToString(myClass.GetDecimalPlacesFormatString()); 
-				iOrdinal = r.GetOrdinal("DCCash");
-				tbDCCash.Text = r.GetDecimal(iOrdinal).ToString(myClass.GetDecimalPlacesFormatString());
+				iOrdinal = myReader.GetOrdinal("DCPercent");
+				tbDCPercent.Text = myReader.GetDecimal(iOrdinal).ToString(myClass.GetDecimalPlacesFormatString()); 
+				iOrdinal = myReader.GetOrdinal("DCCash");
+				tbDCCash.Text = myReader.GetDecimal(iOrdinal).ToString(myClass.GetDecimalPlacesFormatString());
 
-				iOrdinal = r.GetOrdinal("HiddenCostType");
+				iOrdinal = myReader.GetOrdinal("HiddenCostType");
 				// HiddenCostType is used directly as a list index, so the stored value must be a
 				// valid position in cbHiddenCost.
-				cbHiddenCost.SelectedIndex = r.GetInt32(iOrdinal);
-				iOrdinal = r.GetOrdinal("HiddenCost");
-				tbHiddenCost.Text = r.GetDecimal(iOrdinal).ToString(myClass.GetDecimalPlacesFormatString());
-                iOrdinal = r.GetOrdinal("HiddenDiscount");
-                tbHiddenDiscount.Text = r.GetDecimal(iOrdinal).ToString(myClass.GetDecimalPlacesFormatString());
+				cbHiddenCost.SelectedIndex = myReader.GetInt32(iOrdinal);
+				iOrdinal = myReader.GetOrdinal("HiddenCost");
+				tbHiddenCost.Text = myReader.GetDecimal(iOrdinal).ToString(myClass.GetDecimalPlacesFormatString());
+                iOrdinal = myReader.GetOrdinal("HiddenDiscount");
+                tbHiddenDiscount.Text = myReader.GetDecimal(iOrdinal).ToString(myClass.GetDecimalPlacesFormatString());
 
-				iOrdinal = r.GetOrdinal("CurrencyID");
-				lCurrencyID = r.GetInt32(iOrdinal);
+				iOrdinal = myReader.GetOrdinal("CurrencyID");
+				lCurrencyID = myReader.GetInt32(iOrdinal);
 
-				iOrdinal = r.GetOrdinal("ExchangeRate");
-				dCurrencyRate = r.GetDecimal(iOrdinal);
+				iOrdinal = myReader.GetOrdinal("ExchangeRate");
+				dCurrencyRate = myReader.GetDecimal(iOrdinal);
 
-				iOrdinal = r.GetOrdinal("DateTimeTax");
-				dpDateTimeTax.Value = r.GetDateTime(iOrdinal);
+				iOrdinal = myReader.GetOrdinal("DateTimeTax");
+				dpDateTimeTax.Value = myReader.GetDateTime(iOrdinal);
 				
 // Check currency
 				cbCurrency.SelectedValue = (int)lCurrencyID;
 				if (cbCurrency.SelectedValue == null)
 				{
-					iOrdinal = r.GetOrdinal("CurrencyName");
-					sCurrencyName = r.IsDBNull(iOrdinal) ? "" : r.GetString(iOrdinal).TrimEnd();
-					newrow1 = CurrencyDataSet.Tables["Currency"].NewRow();
-					newrow1["ID"] = lCurrencyID;
-					newrow1["Name"] = sCurrencyName;
-					newrow1["ExchangeRate"] = dCurrencyRate;
-					CurrencyDataSet.Tables["Currency"].Rows.Add(newrow1);
+					iOrdinal = myReader.GetOrdinal("CurrencyName");
+					sCurrencyName = myReader.IsDBNull(iOrdinal) ? "" : myReader.GetString(iOrdinal).TrimEnd();
+					newRow = CurrencyDataSet.Tables["Currency"].NewRow();
+					newRow["ID"] = lCurrencyID;
+					newRow["Name"] = sCurrencyName;
+					newRow["ExchangeRate"] = dCurrencyRate;
+					CurrencyDataSet.Tables["Currency"].Rows.Add(newRow);
 
 					cbCurrency.SelectedValue = (int)lCurrencyID;
 				}
 				// The rate shown is the one saved with the bill, not the currency's current rate.
 				tbExchangeRate.Text = dCurrencyRate.ToString(myClass.m_strExchangeRateFormatString);
 
-				iOrdinal = r.GetOrdinal("Comment");
-				if(!r.IsDBNull(iOrdinal))
+				iOrdinal = myReader.GetOrdinal("Comment");
+				if(!myReader.IsDBNull(iOrdinal))
 				{
-					tbComment.Text = r.GetString(iOrdinal).TrimEnd();
+					tbComment.Text = myReader.GetString(iOrdinal).TrimEnd();
 				}				
 			}
-			r.Close();
+			myReader.Close();
 
 			// The line query is also the source the add-product form receives as BuyDDataSet, so
 			// its column names must match what that form reads.
-			c.CommandText = "SELECT BuyD.Type,BuyD.Item,BuyD.SItem,"+
+			myCommand.CommandText = "SELECT BuyD.Type,BuyD.Item,BuyD.SItem,"+
 				"RTRIM(BuyD.LineText) AS 'LineText',"+
 				"BuyD.PN,"+
 				"RTRIM(Product.ProductCode) AS 'ProductCode',"+
@@ -194,117 +193,117 @@ namespace ZenviTra
 				" LEFT OUTER JOIN ProductColor ON Product.ColorID = ProductColor.ID"+
 				" LEFT OUTER JOIN ProductSize ON Product.SizeID = ProductSize.ID"+
 				" WHERE BuyD.BranchNumber="+myClass.BranchNumber.ToString()+" AND BuyD.BuyNumber="+m_lOldBuyNumber.ToString();
-			a2 = new SqlDataAdapter();
-			a2.SelectCommand = c;
+			daBuyD = new SqlDataAdapter();
+			daBuyD.SelectCommand = myCommand;
 			// Each dataset is cleared before Fill, so reloading a bill replaces the rows instead
 			// of appending to them.
 			BuyDDataSet.Clear();
-			a2.Fill(BuyDDataSet,"BuyD");
-			a2.Dispose();
+			daBuyD.Fill(BuyDDataSet,"BuyD");
+			daBuyD.Dispose();
 
-			c.CommandText = "SELECT BuySN.Item,BuySN.SItem,BuySN.PN,"+
+			myCommand.CommandText = "SELECT BuySN.Item,BuySN.SItem,BuySN.PN,"+
 				"RTRIM(BuySN.SN) AS 'SN',"+
 				"BuySN.ProductColorID,"+
 				"RTRIM(ProductColor.Name) AS 'ProductColorName' "+
 				"FROM BuySN "+
 				"LEFT OUTER JOIN ProductColor ON BuySN.ProductColorID = ProductColor.ID "+
 				"WHERE BuySN.BranchNumber="+myClass.BranchNumber.ToString()+" AND BuySN.BuyNumber="+m_lOldBuyNumber.ToString()+" ORDER BY BuySN.Item ASC, BuySN.SItem ASC, BuySN.SN ASC";
-			a3 = new SqlDataAdapter();
-			a3.SelectCommand = c;
+			daBuySN = new SqlDataAdapter();
+			daBuySN.SelectCommand = myCommand;
 			BuySNDataSet.Clear();
-			a3.Fill(BuySNDataSet,"BuySN");
-			a3.Dispose();
+			daBuySN.Fill(BuySNDataSet,"BuySN");
+			daBuySN.Dispose();
 
-			c.CommandText = "SELECT BuyExpire.Item,BuyExpire.SItem,BuyExpire.PN,BuyExpire.Expire,RTRIM(BuyExpire.LotNumber) AS 'LotNumber',BuyExpire.Number "+			
+			myCommand.CommandText = "SELECT BuyExpire.Item,BuyExpire.SItem,BuyExpire.PN,BuyExpire.Expire,RTRIM(BuyExpire.LotNumber) AS 'LotNumber',BuyExpire.Number "+			
 				"FROM BuyExpire " +
 				"WHERE BuyExpire.BranchNumber = " + myClass.BranchNumber.ToString() + " AND BuyExpire.BuyNumber = " + m_lOldBuyNumber.ToString();
-			a4 = new SqlDataAdapter();
-			a4.SelectCommand = c;
+			daExpire = new SqlDataAdapter();
+			daExpire.SelectCommand = myCommand;
 			ExpireDataSet.Clear();
-			a4.Fill(ExpireDataSet, "Expire");
-			a4.Dispose();
+			daExpire.Fill(ExpireDataSet, "Expire");
+			daExpire.Dispose();
 
 			// Only rows with SItem = 0 go into the main grid, in Item order. Rows with a nonzero
 			// SItem stay in BuyDDataSet and are shown through ShowProductSet.
-			j = BuyDDataSet.Tables["BuyD"].Select("SItem = 0","Item ASC");
-			for(int i=0;i<j.Length;i++)
+			dRowLines = BuyDDataSet.Tables["BuyD"].Select("SItem = 0","Item ASC");
+			for(int i=0;i<dRowLines.Length;i++)
 			{
-				newrow1 = ProductDataSet.Tables["Product"].NewRow();
+				newRow = ProductDataSet.Tables["Product"].NewRow();
 				
-				lType = Convert.ToInt32(j[i]["Type"]);
-				newrow1["Type"] = lType;
-				newrow1["Item"] = Convert.ToInt32(j[i]["Item"]);
-				newrow1["PN"] = Convert.ToInt32(j[i]["PN"]);
-				newrow1["ProductCode"] = Convert.ToString(j[i]["ProductCode"]).TrimEnd();
-				newrow1["Barcode"] = Convert.ToString(j[i]["Barcode"]).TrimEnd();
+				lType = Convert.ToInt32(dRowLines[i]["Type"]);
+				newRow["Type"] = lType;
+				newRow["Item"] = Convert.ToInt32(dRowLines[i]["Item"]);
+				newRow["PN"] = Convert.ToInt32(dRowLines[i]["PN"]);
+				newRow["ProductCode"] = Convert.ToString(dRowLines[i]["ProductCode"]).TrimEnd();
+				newRow["Barcode"] = Convert.ToString(dRowLines[i]["Barcode"]).TrimEnd();
 				// Type 0 takes its name, color and size from Product, with NULL from the outer
 				// join treated as empty. Types 1 and 2 use the line's own LineText. Any other type
 				// leaves these columns unset.
 				if(lType == 0)
 				{
-					if(!j[i].IsNull("Name"))
+					if(!dRowLines[i].IsNull("Name"))
 					{
-						newrow1["Name"] = Convert.ToString(j[i]["Name"]).TrimEnd();
+						newRow["Name"] = Convert.ToString(dRowLines[i]["Name"]).TrimEnd();
 					}
 					else
 					{
-						newrow1["Name"] = "";
+						newRow["Name"] = "";
 					}
-					if(!j[i].IsNull("ProductColorName"))
+					if(!dRowLines[i].IsNull("ProductColorName"))
 					{
-						newrow1["ProductColorName"] = Convert.ToString(j[i]["ProductColorName"]).TrimEnd();
-					}
-					else
-					{
-						newrow1["ProductColorName"] = "";
-					}
-					if(!j[i].IsNull("ProductSizeName"))
-					{
-						newrow1["ProductSizeName"] = Convert.ToString(j[i]["ProductSizeName"]).TrimEnd();
+						newRow["ProductColorName"] = Convert.ToString(dRowLines[i]["ProductColorName"]).TrimEnd();
 					}
 					else
 					{
-						newrow1["ProductSizeName"] = "";
+						newRow["ProductColorName"] = "";
+					}
+					if(!dRowLines[i].IsNull("ProductSizeName"))
+					{
+						newRow["ProductSizeName"] = Convert.ToString(dRowLines[i]["ProductSizeName"]).TrimEnd();
+					}
+					else
+					{
+						newRow["ProductSizeName"] = "";
 					}
 				}
 				else if(lType == 1 || lType == 2)
 				{
-					newrow1["Name"] = Convert.ToString(j[i]["LineText"]).TrimEnd();
-					newrow1["ProductColorName"] = "";
-					newrow1["ProductSizeName"] = "";
+					newRow["Name"] = Convert.ToString(dRowLines[i]["LineText"]).TrimEnd();
+					newRow["ProductColorName"] = "";
+					newRow["ProductSizeName"] = "";
 				}
 
-				dNumber = Convert.ToDecimal(j[i]["Number"]);
-				newrow1["Number"] = dNumber;
-				newrow1["LUnit"] = Convert.ToString(j[i]["LUnit"]).TrimEnd();
-				decvalue4 = Convert.ToDecimal(j[i]["NumSPerLUnit"].ToString());
-				newrow1["NumSPerLUnit"] = decvalue4;
-				newrow1["PriceBD"] = Convert.ToDecimal(j[i]["PriceBD"].ToString());
+				dNumber = Convert.ToDecimal(dRowLines[i]["Number"]);
+				newRow["Number"] = dNumber;
+				newRow["LUnit"] = Convert.ToString(dRowLines[i]["LUnit"]).TrimEnd();
+				decvalue4 = Convert.ToDecimal(dRowLines[i]["NumSPerLUnit"].ToString());
+				newRow["NumSPerLUnit"] = decvalue4;
+				newRow["PriceBD"] = Convert.ToDecimal(dRowLines[i]["PriceBD"].ToString());
 
-                newrow1["DiscountCash"] = Convert.ToDecimal(j[i]["DiscountCash"].ToString());
+                newRow["DiscountCash"] = Convert.ToDecimal(dRowLines[i]["DiscountCash"].ToString());
 
-                newrow1["DiscountPString"] = Convert.ToString(j[i]["DiscountPString"]).TrimEnd();
+                newRow["DiscountPString"] = Convert.ToString(dRowLines[i]["DiscountPString"]).TrimEnd();
 
-				newrow1["DiscountP"] = Convert.ToDecimal(j[i]["DiscountP"].ToString());
-				newrow1["Price"] = Convert.ToDecimal(j[i]["Price"].ToString());
+				newRow["DiscountP"] = Convert.ToDecimal(dRowLines[i]["DiscountP"].ToString());
+				newRow["Price"] = Convert.ToDecimal(dRowLines[i]["Price"].ToString());
 				// SumPrice is rounded by formatting it with the app's decimal-places format and
 				// parsing it back. With two places, 12.345 becomes 12.35 (away from zero) or
 				// 12.34, depending on the format's rounding.
-				newrow1["SumPrice"] = Convert.ToDecimal(Convert.ToDecimal(j[i]["SumPrice"].ToString()).ToString(myClass.GetDecimalPlacesFormatString()));
+				newRow["SumPrice"] = Convert.ToDecimal(Convert.ToDecimal(dRowLines[i]["SumPrice"].ToString()).ToString(myClass.GetDecimalPlacesFormatString()));
 				// SellPrice and AllowDecimal are NULL when the product row is missing. The source
 				// row is patched first so the string conversions below do not fail on an empty
 				// value.
-				if(j[i].IsNull("SellPrice"))
+				if(dRowLines[i].IsNull("SellPrice"))
 				{
-					j[i]["SellPrice"] = 0;
+					dRowLines[i]["SellPrice"] = 0;
 				}
-				newrow1["SellPrice"] = Convert.ToDecimal(j[i]["SellPrice"].ToString());
-				if(j[i].IsNull("AllowDecimal"))
+				newRow["SellPrice"] = Convert.ToDecimal(dRowLines[i]["SellPrice"].ToString());
+				if(dRowLines[i].IsNull("AllowDecimal"))
 				{
-					j[i]["AllowDecimal"] = false;
+					dRowLines[i]["AllowDecimal"] = false;
 				}
-				newrow1["AllowDecimal"] = Convert.ToBoolean(j[i]["AllowDecimal"]);
-				ProductDataSet.Tables["Product"].Rows.Add(newrow1);
+				newRow["AllowDecimal"] = Convert.ToBoolean(dRowLines[i]["AllowDecimal"]);
+				ProductDataSet.Tables["Product"].Rows.Add(newRow);
 
 				// The label text is updated inside the loop from the grid's row count, so its
 				// final value reflects the last row added.
@@ -312,7 +311,7 @@ namespace ZenviTra
 			}
 			
 			dtGProduct.AutoSizeColumns();
-			d.Close();
+			myConnection.Close();
 			this.Cursor = Cursors.Default;
 			// Totals are recalculated only after every line is in the grid and the connection is
 			// closed.
