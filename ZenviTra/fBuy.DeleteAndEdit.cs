@@ -224,7 +224,7 @@ namespace ZenviTra
       
 		private void btDelete_Click(object sender, System.EventArgs e)
 		{
-			bool b = true;
+			bool bDelete = true;
 			if(dtGProduct.SelectedItems.Count > 0)
 			{
 				if(MessageBox.Show("คุณต้องการลบรายการ สินค้า ที่ได้เลือกไว้ ใช่หรือไม่?", "Comfirm message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
@@ -235,11 +235,11 @@ namespace ZenviTra
 					{
 						if(MessageBox.Show("***** คุณกำลังลบรายการ สินค้าชุด จะทำให้รายการสินค้าที่อยู่ในชุดหายไปด้วย *****\n\nคุณต้องการลบรายการสินค้าชุด ใช่หรือไม่ ?", "Comfirm message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
 						{
-							b = false;
+							bDelete = false;
 						}
 					}
 
-					if(b)
+					if(bDelete)
 					{
 						int[] iItemArray = new int[dtGProduct.SelectedItems.Count];
 						for(int i=0; i<dtGProduct.SelectedItems.Count; ++i)
