@@ -801,7 +801,7 @@ namespace ZenviTra
 
         private void cbCNType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 tbComment.Focus();
             }
@@ -824,7 +824,7 @@ namespace ZenviTra
                 e.Handled = true;
             }
 
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (this.cbReturnType.Enabled == true)
                 {
@@ -859,7 +859,7 @@ namespace ZenviTra
 
         private void dpDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbCNType.Focus();
             }
@@ -881,7 +881,7 @@ namespace ZenviTra
                 e.Handled = true;
             }
 
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (tbBuyBillNumber.Enabled == true)
                 {
@@ -939,7 +939,7 @@ namespace ZenviTra
                 e.Handled = true;
             }
 
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (this.dpBuyDate.Enabled == true)
                 {
@@ -962,7 +962,7 @@ namespace ZenviTra
 
         private void dpBuyDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (this.cbHaveTax.Enabled == true)
                 {
@@ -981,7 +981,7 @@ namespace ZenviTra
 
         private void cbHaveTax_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (this.cbVatType.Enabled == true)
                 {
@@ -996,7 +996,7 @@ namespace ZenviTra
 
         private void cbVatType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 tbBillNumber.Focus();
             }

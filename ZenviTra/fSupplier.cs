@@ -297,7 +297,7 @@ namespace ZenviTra
             {
                 e.Handled = true;
             }
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btSearchClick();
                 if (iMode != 0 && dtGSupplier.RowCount > 0)
