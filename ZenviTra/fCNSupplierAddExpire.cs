@@ -131,17 +131,17 @@ public class fCNSupplierAddExpire : Form
                 strLotNumber = sqlDataReader.GetString(iOrdinal).TrimEnd();
                 iOrdinal = sqlDataReader.GetOrdinal("Number");
                 dCreditedNumber = sqlDataReader.GetDecimal(iOrdinal);
-                for (var index2 = 0;
-                     index2 < SelectExpireDataSet.Tables["SelectExpire"].Rows.Count;
-                     ++index2)
-                    if (dtExpire == Convert.ToDateTime(SelectExpireDataSet.Tables["SelectExpire"].Rows[index2]["Expire"]))
+                for (var rowIndex = 0;
+                     rowIndex < SelectExpireDataSet.Tables["SelectExpire"].Rows.Count;
+                     ++rowIndex)
+                    if (dtExpire == Convert.ToDateTime(SelectExpireDataSet.Tables["SelectExpire"].Rows[rowIndex]["Expire"]))
                         if (strLotNumber == Convert.ToString(
-                                SelectExpireDataSet.Tables["SelectExpire"].Rows[index2]["LotNumber"]).TrimEnd())
+                                SelectExpireDataSet.Tables["SelectExpire"].Rows[rowIndex]["LotNumber"]).TrimEnd())
                         {
-                            dBoughtNumber = Convert.ToDecimal(SelectExpireDataSet.Tables["SelectExpire"].Rows[index2]["Number"]);
+                            dBoughtNumber = Convert.ToDecimal(SelectExpireDataSet.Tables["SelectExpire"].Rows[rowIndex]["Number"]);
                             if (dCreditedNumber == dBoughtNumber)
                             {
-                                SelectExpireDataSet.Tables["SelectExpire"].Rows[index2].Delete();
+                                SelectExpireDataSet.Tables["SelectExpire"].Rows[rowIndex].Delete();
                                 // AcceptChanges removes the deleted row from Rows at once, so
                                 // Rows.Count and the item count label stop including it and later
                                 // loop passes never read a deleted row.
@@ -149,12 +149,12 @@ public class fCNSupplierAddExpire : Form
                             }
                             else
                             {
-                                SelectExpireDataSet.Tables["SelectExpire"].Rows[index2]["Number"] = dBoughtNumber - dCreditedNumber;
+                                SelectExpireDataSet.Tables["SelectExpire"].Rows[rowIndex]["Number"] = dBoughtNumber - dCreditedNumber;
                             }
 
                             // Ends the inner loop after the first match. GROUP BY makes each
                             // expiry and lot pair occur once in the invoice rows.
-                            index2 = SelectExpireDataSet.Tables["SelectExpire"].Rows.Count;
+                            rowIndex = SelectExpireDataSet.Tables["SelectExpire"].Rows.Count;
                         }
             }
 
