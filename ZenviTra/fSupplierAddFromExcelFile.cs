@@ -878,14 +878,14 @@ namespace ZenviTra
             string sTaxCode = "";
             string sCredit = "";
 
-            string sValue1 = "";
-            string sValue2 = "";
-            string sValue3 = "";
-            string sValue4 = "";
-            string sValue5 = "";
-            string sValue6 = "";
-            string sValue7 = "";
-            string sValue8 = "";
+            string sSupplierCodeValue = "";
+            string sNameValue = "";
+            string sContactNameValue = "";
+            string sAddressValue = "";
+            string sTelValue = "";
+            string sMobileValue = "";
+            string sFaxValue = "";
+            string sTaxCodeValue = "";
 
             long lCredit = 0;
             //-------------
@@ -1075,89 +1075,89 @@ namespace ZenviTra
                         System.Windows.Forms.Application.DoEvents();
 
                         //--------------
-                        sValue1 = "";
+                        sSupplierCodeValue = "";
                         if (sSupplierCode != "")
                         {
-                            sValue1 = Convert.ToString(SheetDataSet.Tables["Sheet"].Rows[i][sSupplierCode]).TrimEnd();
+                            sSupplierCodeValue = Convert.ToString(SheetDataSet.Tables["Sheet"].Rows[i][sSupplierCode]).TrimEnd();
                         }
                         // Values are trimmed at the end only and cut to fixed maximum lengths
                         // before the checks and the insert. The limits are code 50, name 150,
                         // contact 100, address 300, tel, mobile and fax 50, and tax code 20.
                         // Example: a 160-character name keeps its first 150 characters, and the
                         // duplicate check compares that cut value.
-                        if (sValue1.Length > 50)
+                        if (sSupplierCodeValue.Length > 50)
                         {
-                            sValue1 = sValue1.Substring(0, 50);
+                            sSupplierCodeValue = sSupplierCodeValue.Substring(0, 50);
                         }
 
-                        sValue2 = "";
+                        sNameValue = "";
                         if (sName != "")
                         {
-                            sValue2 = Convert.ToString(SheetDataSet.Tables["Sheet"].Rows[i][sName]).TrimEnd();
+                            sNameValue = Convert.ToString(SheetDataSet.Tables["Sheet"].Rows[i][sName]).TrimEnd();
                         }
-                        if (sValue2.Length > 150)
+                        if (sNameValue.Length > 150)
                         {
-                            sValue2 = sValue2.Substring(0, 150);
+                            sNameValue = sNameValue.Substring(0, 150);
                         }
 
-                        sValue3 = "";
+                        sContactNameValue = "";
                         if (sContactName != "")
                         {
-                            sValue3 = Convert.ToString(SheetDataSet.Tables["Sheet"].Rows[i][sContactName]).TrimEnd();
+                            sContactNameValue = Convert.ToString(SheetDataSet.Tables["Sheet"].Rows[i][sContactName]).TrimEnd();
                         }
-                        if (sValue3.Length > 100)
+                        if (sContactNameValue.Length > 100)
                         {
-                            sValue3 = sValue3.Substring(0, 100);
+                            sContactNameValue = sContactNameValue.Substring(0, 100);
                         }
 
-                        sValue4 = "";
+                        sAddressValue = "";
                         if (sAddress != "")
                         {
-                            sValue4 = Convert.ToString(SheetDataSet.Tables["Sheet"].Rows[i][sAddress]).TrimEnd();
+                            sAddressValue = Convert.ToString(SheetDataSet.Tables["Sheet"].Rows[i][sAddress]).TrimEnd();
                         }
-                        if (sValue4.Length > 300)
+                        if (sAddressValue.Length > 300)
                         {
-                            sValue4 = sValue4.Substring(0, 300);
+                            sAddressValue = sAddressValue.Substring(0, 300);
                         }
 
-                        sValue5 = "";
+                        sTelValue = "";
                         if (sTel != "")
                         {
-                            sValue5 = Convert.ToString(SheetDataSet.Tables["Sheet"].Rows[i][sTel]).TrimEnd();
+                            sTelValue = Convert.ToString(SheetDataSet.Tables["Sheet"].Rows[i][sTel]).TrimEnd();
                         }
-                        if (sValue5.Length > 50)
+                        if (sTelValue.Length > 50)
                         {
-                            sValue5 = sValue5.Substring(0, 50);
+                            sTelValue = sTelValue.Substring(0, 50);
                         }
 
-                        sValue6 = "";
+                        sMobileValue = "";
                         if (sMobile != "")
                         {
-                            sValue6 = Convert.ToString(SheetDataSet.Tables["Sheet"].Rows[i][sMobile]).TrimEnd();
+                            sMobileValue = Convert.ToString(SheetDataSet.Tables["Sheet"].Rows[i][sMobile]).TrimEnd();
                         }
-                        if (sValue6.Length > 50)
+                        if (sMobileValue.Length > 50)
                         {
-                            sValue6 = sValue6.Substring(0, 50);
+                            sMobileValue = sMobileValue.Substring(0, 50);
                         }
 
-                        sValue7 = "";
+                        sFaxValue = "";
                         if (sFax != "")
                         {
-                            sValue7 = Convert.ToString(SheetDataSet.Tables["Sheet"].Rows[i][sFax]).TrimEnd();
+                            sFaxValue = Convert.ToString(SheetDataSet.Tables["Sheet"].Rows[i][sFax]).TrimEnd();
                         }
-                        if (sValue7.Length > 50)
+                        if (sFaxValue.Length > 50)
                         {
-                            sValue7 = sValue7.Substring(0, 50);
+                            sFaxValue = sFaxValue.Substring(0, 50);
                         }
 
-                        sValue8 = "";
+                        sTaxCodeValue = "";
                         if (sTaxCode != "")
                         {
-                            sValue8 = Convert.ToString(SheetDataSet.Tables["Sheet"].Rows[i][sTaxCode]).TrimEnd();
+                            sTaxCodeValue = Convert.ToString(SheetDataSet.Tables["Sheet"].Rows[i][sTaxCode]).TrimEnd();
                         }
-                        if (sValue8.Length > 20)
+                        if (sTaxCodeValue.Length > 20)
                         {
-                            sValue8 = sValue8.Substring(0, 20);
+                            sTaxCodeValue = sTaxCodeValue.Substring(0, 20);
                         }
 
                         // Reset for every row so an unmapped credit column always gives 0.
@@ -1180,7 +1180,7 @@ namespace ZenviTra
                         //-----------------------
                         //
                         //set title
-                        this.Text = "กำลังเพิ่ม Supplier Name = " + sValue2;
+                        this.Text = "กำลังเพิ่ม Supplier Name = " + sNameValue;
 
                         // Reset for every row. sReason is read only when bSuccess is false, and
                         // each failing branch sets it first.
@@ -1193,7 +1193,7 @@ namespace ZenviTra
                         if (bSuccess == true)
                         {
                             // A row with an empty name fails even when the name column is mapped.
-                            if (sValue2 == "")
+                            if (sNameValue == "")
                             {
                                 bSuccess = false;
                                 sReason = "ไม่มีชื่อผู้จำหน่าย";
@@ -1212,7 +1212,7 @@ namespace ZenviTra
                                 // this import. Two sheet rows with the same name therefore reject
                                 // the second.
                                 theCommand.Parameters.Clear();
-                                theCommand.Parameters.AddWithValue("@Name", sValue2);
+                                theCommand.Parameters.AddWithValue("@Name", sNameValue);
                                 theCommand.CommandText = "SELECT Supplier.Name FROM Supplier WHERE Supplier.Name = @Name";
                                 theDataReader = theCommand.ExecuteReader();
                                 if (theDataReader.HasRows == true)
@@ -1228,10 +1228,10 @@ namespace ZenviTra
                         }
                         if (bSuccess == true)
                         {
-                            if (sValue1 != "")
+                            if (sSupplierCodeValue != "")
                             {
                                 theCommand.Parameters.Clear();
-                                theCommand.Parameters.AddWithValue("@SupplierCode", sValue1);
+                                theCommand.Parameters.AddWithValue("@SupplierCode", sSupplierCodeValue);
                                 theCommand.CommandText = "SELECT Supplier.Name FROM Supplier WHERE Supplier.SupplierCode = @SupplierCode";
                                 theDataReader = theCommand.ExecuteReader();
                                 if (theDataReader.HasRows == true)
@@ -1305,72 +1305,72 @@ namespace ZenviTra
                                 "UTime) Values(" +
                                 lSupplierNumber.ToString() + "," +
                                 "";  //lSupplierNumber
-                            if (sValue1 != "")
+                            if (sSupplierCodeValue != "")
                             {
                                 theCommand.CommandText = theCommand.CommandText + "@SupplierCode,";
-                                theCommand.Parameters.AddWithValue("@SupplierCode", sValue1);
+                                theCommand.Parameters.AddWithValue("@SupplierCode", sSupplierCodeValue);
                             }
                             else
                             {
                                 theCommand.CommandText = theCommand.CommandText + "NULL,";
                             }
                             theCommand.CommandText = theCommand.CommandText + "@Name,";
-                            theCommand.Parameters.AddWithValue("@Name", sValue2);
+                            theCommand.Parameters.AddWithValue("@Name", sNameValue);
 
-                            if (sValue3 != "")
+                            if (sContactNameValue != "")
                             {
                                 theCommand.CommandText = theCommand.CommandText + "@ContactName,";
-                                theCommand.Parameters.AddWithValue("@ContactName", sValue3);
+                                theCommand.Parameters.AddWithValue("@ContactName", sContactNameValue);
                             }
                             else
                             {
                                 theCommand.CommandText = theCommand.CommandText + "NULL,";
                             }
 
-                            if (sValue4 != "")
+                            if (sAddressValue != "")
                             {
                                 theCommand.CommandText = theCommand.CommandText + "@Address,";
-                                theCommand.Parameters.AddWithValue("@Address", sValue4);
+                                theCommand.Parameters.AddWithValue("@Address", sAddressValue);
                             }
                             else
                             {
                                 theCommand.CommandText = theCommand.CommandText + "NULL,";
                             }
 
-                            if (sValue5 != "")
+                            if (sTelValue != "")
                             {
                                 theCommand.CommandText = theCommand.CommandText + "@Tel,";
-                                theCommand.Parameters.AddWithValue("@Tel", sValue5);
+                                theCommand.Parameters.AddWithValue("@Tel", sTelValue);
                             }
                             else
                             {
                                 theCommand.CommandText = theCommand.CommandText + "NULL,";
                             }
 
-                            if (sValue6 != "")
+                            if (sMobileValue != "")
                             {
                                 theCommand.CommandText = theCommand.CommandText + "@Mobile,";
-                                theCommand.Parameters.AddWithValue("@Mobile", sValue6);
+                                theCommand.Parameters.AddWithValue("@Mobile", sMobileValue);
                             }
                             else
                             {
                                 theCommand.CommandText = theCommand.CommandText + "NULL,";
                             }
 
-                            if (sValue7 != "")
+                            if (sFaxValue != "")
                             {
                                 theCommand.CommandText = theCommand.CommandText + "@Fax,";
-                                theCommand.Parameters.AddWithValue("@Fax", sValue7);
+                                theCommand.Parameters.AddWithValue("@Fax", sFaxValue);
                             }
                             else
                             {
                                 theCommand.CommandText = theCommand.CommandText + "NULL,";
                             }
 
-                            if (sValue8 != "")
+                            if (sTaxCodeValue != "")
                             {
                                 theCommand.CommandText = theCommand.CommandText + "@TaxCode,";
-                                theCommand.Parameters.AddWithValue("@TaxCode", sValue8);
+                                theCommand.Parameters.AddWithValue("@TaxCode", sTaxCodeValue);
                             }
                             else
                             {
