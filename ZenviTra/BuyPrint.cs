@@ -1083,11 +1083,11 @@ namespace ZenviTra
                         int iColumnStart;
                         if (iMaxSNPerLine != 0)
                         {
-                            iColumnStart = (int)(iColXStart + ((iColWidth / iMaxSNPerLine) * i));
+                            iColumnStart = iColXStart + ((iColWidth / iMaxSNPerLine) * i);
                         }
                         else
                         {
-                            iColumnStart = (int)(iColXStart);
+                            iColumnStart = iColXStart;
                         }
                         RectangleF SNColumnRect = new RectangleF(myX_Size * iColumnStart, myY_Size * myLongParagraphWidth, myX_Size * iColWidth, myY_Size * 20);
                         myClass.myDrawString(ev.Graphics, SNColumnRect, strS, myFont, sfLeft, 1);

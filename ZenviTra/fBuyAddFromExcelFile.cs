@@ -173,7 +173,7 @@ namespace ZenviTra
                 // defaults file stores.
                 for (int i = 0; i < (SheetDataSet.Tables["Sheet"].Columns.Count - 2); i++)
                 {
-                    ComboBoxIn.Items.Add("Column " + ((Int32)(i + 1)).ToString());
+                    ComboBoxIn.Items.Add("Column " + (i + 1).ToString());
                 }
             }
 

@@ -228,7 +228,7 @@ namespace ZenviTra
 					myRow = myDataSet.Tables["BuyStock"].Select("PN = " + lPN.ToString());
 					if (myRow.Length != 0)
 					{
-						myRow[0]["NumAvailable"] = (decimal) (dTemp + Convert.ToDecimal(myRow[0]["NumAvailable"]));
+						myRow[0]["NumAvailable"] = dTemp + Convert.ToDecimal(myRow[0]["NumAvailable"]);
 
 					}
 				}
@@ -269,7 +269,7 @@ namespace ZenviTra
 							myRow = myDataSet.Tables["BuyStock"].Select("PN = " + lPN.ToString());
 							if (myRow.Length != 0)
 							{
-								myRow[0]["NumAvailable"] = (decimal) (dTemp + Convert.ToDecimal(myRow[0]["NumAvailable"]));
+								myRow[0]["NumAvailable"] = dTemp + Convert.ToDecimal(myRow[0]["NumAvailable"]);
 							}
 						}
 					}
@@ -620,7 +620,7 @@ namespace ZenviTra
 								myRow = myDataSet.Tables["BuyStock"].Select("PN = " + lPN.ToString());
 								if (myRow.Length != 0)
 								{
-									myRow[0]["NumAvailable"] = (decimal) (dTemp + Convert.ToDecimal(myRow[0]["NumAvailable"]));
+									myRow[0]["NumAvailable"] = dTemp + Convert.ToDecimal(myRow[0]["NumAvailable"]);
 								}
 							}
 
@@ -654,7 +654,7 @@ namespace ZenviTra
 								myRow = myDataSet.Tables["BuyStock"].Select("PN = " + lPN.ToString());
 								if (myRow.Length != 0)
 								{
-									myRow[0]["NumAvailable"] = (decimal) (dTemp + Convert.ToDecimal(myRow[0]["NumAvailable"]));
+									myRow[0]["NumAvailable"] = dTemp + Convert.ToDecimal(myRow[0]["NumAvailable"]);
 								}
 
 								// delete data
