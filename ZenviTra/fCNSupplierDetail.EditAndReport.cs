@@ -58,7 +58,7 @@ namespace ZenviTra
                 lEditCount = Convert.ToInt32(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["EditCount"].Value);
                 sSupplierName = Convert.ToString(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["SupplierName"].Value).TrimEnd(new char[0]);
                 sBillNumber = Convert.ToString(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["BillNumber"].Value).TrimEnd(new char[0]);
-                // CTime is the original creation dtDate; it is passed on as m_dtCreateTime so the
+                // CTime is the original creation time; it is passed on as m_dtCreateTime so the
                 // recreated note keeps it.
                 dtCreateTime = Convert.ToDateTime(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["CTime"].Value);
                 // Notes belonging to another branch are never edited here; only rows whose
