@@ -16,7 +16,7 @@ namespace ZenviTra
 		/// rejection returns false with a message, and a successful add returns false with an empty
 		/// message, so callers must check both the result and the message.
 		/// </summary>
-		private bool AddProductCodeToPreSellD(out string ErrorMessage)
+		private bool AddProductCodeToProductDataSet(out string ErrorMessage)
 		{
 			System.Data.SqlClient.SqlConnection MyConnection = new SqlConnection(myClass.ConnectionString); 
 			System.Data.SqlClient.SqlCommand MyCommand = MyConnection.CreateCommand();

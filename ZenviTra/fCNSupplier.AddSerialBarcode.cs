@@ -330,7 +330,7 @@ namespace ZenviTra
         /// table matches, so the caller can try the input another way. Any match returns false:
         /// ErrorMessage is empty if the add succeeded, or holds the refusal message.
         /// </summary>
-        private bool AddBarcodeToPreSellD(out string ErrorMessage)
+        private bool AddBarcodeToProductDataSet(out string ErrorMessage)
         {
             SqlConnection c1 = new SqlConnection(myClass.ConnectionString);
             SqlCommand Comm1 = c1.CreateCommand();

@@ -832,14 +832,14 @@ namespace ZenviTra
             {
                 if (bContinue)
                 {
-                    bContinue = AddBarcodeToPreSellD(out strMessage);
+                    bContinue = AddBarcodeToProductDataSet(out strMessage);
                 }
             }
 
             if (bContinue)
             {
                 //Search And Add ProductCode
-                bContinue = AddProductCodeToPreSellD(out strMessage);
+                bContinue = AddProductCodeToProductDataSet(out strMessage);
             }
 
             if (bContinue)
