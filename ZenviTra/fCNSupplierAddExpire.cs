@@ -264,7 +264,7 @@ public class fCNSupplierAddExpire : Form
             var strMessage = "";
             var dtExpire = DateTime.Now;
             var dtShowExpire = DateTime.Now;
-            var fpcNsupplierAddNumExpire = new fCNSupplierAddNumExpire();
+            var fCNSupplierAddNumExpireDialog = new fCNSupplierAddNumExpire();
             var dNumAvailable = 0M;
             var lPN = 0L;
             var lBuyNumber = 0L;
@@ -311,22 +311,22 @@ public class fCNSupplierAddExpire : Form
 
             if (bStatus)
             {
-                fpcNsupplierAddNumExpire.fPCNSupplier = this.fPCNSupplier;
-                fpcNsupplierAddNumExpire.lbProductName.Text = this.lbProductName.Text;
-                fpcNsupplierAddNumExpire.myClass = this.myClass;
-                fpcNsupplierAddNumExpire.lLoginONumber = this.lLoginONumber;
-                fpcNsupplierAddNumExpire.ProductDataSet = ProductDataSet;
-                fpcNsupplierAddNumExpire.ExpireDataSet = ExpireDataSet;
-                fpcNsupplierAddNumExpire.ExpireShowDataSet = ExpireShowDataSet;
-                fpcNsupplierAddNumExpire.m_dtExpire = dtExpire;
-                fpcNsupplierAddNumExpire.m_dNumExpireAvailable = dNumAvailable;
-                fpcNsupplierAddNumExpire.m_dMaxExpire = this.m_dMaxExpire;
-                fpcNsupplierAddNumExpire.lbLotNumber.Text = strLotNumber;
-                fpcNsupplierAddNumExpire.m_lReferType = this.m_lReferType;
+                fCNSupplierAddNumExpireDialog.fPCNSupplier = this.fPCNSupplier;
+                fCNSupplierAddNumExpireDialog.lbProductName.Text = this.lbProductName.Text;
+                fCNSupplierAddNumExpireDialog.myClass = this.myClass;
+                fCNSupplierAddNumExpireDialog.lLoginONumber = this.lLoginONumber;
+                fCNSupplierAddNumExpireDialog.ProductDataSet = ProductDataSet;
+                fCNSupplierAddNumExpireDialog.ExpireDataSet = ExpireDataSet;
+                fCNSupplierAddNumExpireDialog.ExpireShowDataSet = ExpireShowDataSet;
+                fCNSupplierAddNumExpireDialog.m_dtExpire = dtExpire;
+                fCNSupplierAddNumExpireDialog.m_dNumExpireAvailable = dNumAvailable;
+                fCNSupplierAddNumExpireDialog.m_dMaxExpire = this.m_dMaxExpire;
+                fCNSupplierAddNumExpireDialog.lbLotNumber.Text = strLotNumber;
+                fCNSupplierAddNumExpireDialog.m_lReferType = this.m_lReferType;
                 // Receives the uncapped grid quantity, while m_dNumExpireAvailable gets the capped
                 // value.
-                fpcNsupplierAddNumExpire.m_dNumStockExpire = Convert.ToDecimal(dtGExpire.GetRow(dtGExpire.Row).Cells["Number"].Value);
-                if (fpcNsupplierAddNumExpire.ShowDialog() == DialogResult.OK)
+                fCNSupplierAddNumExpireDialog.m_dNumStockExpire = Convert.ToDecimal(dtGExpire.GetRow(dtGExpire.Row).Cells["Number"].Value);
+                if (fCNSupplierAddNumExpireDialog.ShowDialog() == DialogResult.OK)
                 {
                     lItem = 0L;
                     lItem = Convert.ToInt32(
