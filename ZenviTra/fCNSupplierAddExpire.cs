@@ -105,12 +105,12 @@ public class fCNSupplierAddExpire : Form
         sqlCommand.Parameters.AddWithValue("@BranchNumber", myClass.BranchNumber);
         sqlCommand.Parameters.AddWithValue("@BuyNumber", lBuyNumber);
         sqlCommand.Parameters.AddWithValue("@PN", lPN);
-        var selectCommand = new SqlDataAdapter();
-        selectCommand.SelectCommand = sqlCommand;
+        var dataAdapter = new SqlDataAdapter();
+        dataAdapter.SelectCommand = sqlCommand;
         // Clears earlier results so a second load does not append to the rows already bound.
         SelectExpireDataSet.Clear();
-        selectCommand.Fill(SelectExpireDataSet, "SelectExpire");
-        selectCommand.Dispose();
+        dataAdapter.Fill(SelectExpireDataSet, "SelectExpire");
+        dataAdapter.Dispose();
         if (SelectExpireDataSet.Tables["SelectExpire"].Rows.Count > 0)
         {
             // Takes the quantities already credited against this purchase invoice, counting only
@@ -188,11 +188,11 @@ public class fCNSupplierAddExpire : Form
             " ORDER BY Expire ASC, LotNumber ASC";
         sqlCommand.Parameters.AddWithValue("@BranchNumber", myClass.BranchNumber);
         sqlCommand.Parameters.AddWithValue("@PN", lPN);
-        var selectCommand = new SqlDataAdapter();
-        selectCommand.SelectCommand = sqlCommand;
+        var dataAdapter = new SqlDataAdapter();
+        dataAdapter.SelectCommand = sqlCommand;
         SelectExpireDataSet.Clear();
-        selectCommand.Fill(SelectExpireDataSet, "SelectExpire");
-        selectCommand.Dispose();
+        dataAdapter.Fill(SelectExpireDataSet, "SelectExpire");
+        dataAdapter.Dispose();
         dtGExpire.SetDataBinding(SelectExpireDataSet, "SelectExpire");
         dtGExpire.RetrieveStructure();
         this.ChangeGridFormatExpire();
