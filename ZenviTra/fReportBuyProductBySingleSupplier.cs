@@ -1990,7 +1990,7 @@ namespace ZenviTra
         /// </summary>
         private void InitGridProduct()
         {
-            string str = "";
+            string strColumnName = "";
             GridEXFormatStyle style = new GridEXFormatStyle();
             GridEXFormatStyle style2 = new GridEXFormatStyle();
             style.BackColor = Color.PaleTurquoise;
@@ -2003,48 +2003,48 @@ namespace ZenviTra
             this.dtGProduct.RootTable = table;
             GridEXColumn column = null;
             column = new GridEXColumn();
-            str = "ProductID";
-            column.Caption = str;
-            column.DataMember = str;
-            column.Key = str;
+            strColumnName = "ProductID";
+            column.Caption = strColumnName;
+            column.DataMember = strColumnName;
+            column.Key = strColumnName;
             column.EditType = EditType.NoEdit;
             this.dtGProduct.RootTable.Columns.Add(column);
             column = new GridEXColumn();
-            str = "ProductName";
-            column.Caption = str;
-            column.DataMember = str;
-            column.Key = str;
+            strColumnName = "ProductName";
+            column.Caption = strColumnName;
+            column.DataMember = strColumnName;
+            column.Key = strColumnName;
             column.EditType = EditType.NoEdit;
             this.dtGProduct.RootTable.Columns.Add(column);
             column = new GridEXColumn();
-            str = "ProductColorName";
-            column.Caption = str;
-            column.DataMember = str;
-            column.Key = str;
+            strColumnName = "ProductColorName";
+            column.Caption = strColumnName;
+            column.DataMember = strColumnName;
+            column.Key = strColumnName;
             column.EditType = EditType.NoEdit;
             this.dtGProduct.RootTable.Columns.Add(column);
             column = new GridEXColumn();
-            str = "ProductSizeName";
-            column.Caption = str;
-            column.DataMember = str;
-            column.Key = str;
+            strColumnName = "ProductSizeName";
+            column.Caption = strColumnName;
+            column.DataMember = strColumnName;
+            column.Key = strColumnName;
             column.EditType = EditType.NoEdit;
             this.dtGProduct.RootTable.Columns.Add(column);
             column = new GridEXColumn();
-            str = "TotalUnit";
-            column.Caption = str;
-            column.DataMember = str;
-            column.Key = str;
+            strColumnName = "TotalUnit";
+            column.Caption = strColumnName;
+            column.DataMember = strColumnName;
+            column.Key = strColumnName;
             column.EditType = EditType.NoEdit;
             column.HeaderAlignment = TextAlignment.Far;
             column.TextAlignment = TextAlignment.Far;
             column.CellStyle = style;
             this.dtGProduct.RootTable.Columns.Add(column);
             column = new GridEXColumn();
-            str = "TotalPrice";
-            column.Caption = str;
-            column.DataMember = str;
-            column.Key = str;
+            strColumnName = "TotalPrice";
+            column.Caption = strColumnName;
+            column.DataMember = strColumnName;
+            column.Key = strColumnName;
             column.EditType = EditType.NoEdit;
             column.HeaderAlignment = TextAlignment.Far;
             column.TextAlignment = TextAlignment.Far;
@@ -2057,8 +2057,8 @@ namespace ZenviTra
                     if (this.iProductViewType == 1)
                     {
                         column = new GridEXColumn();
-                        str = i.ToString();
-                        column.Caption = str;
+                        strColumnName = i.ToString();
+                        column.Caption = strColumnName;
                         column.DataMember = i.ToString() + ":Unit";
                         column.Key = i.ToString() + ":Unit";
                         column.EditType = EditType.NoEdit;
@@ -2069,8 +2069,8 @@ namespace ZenviTra
                     else if (this.iProductViewType == 2)
                     {
                         column = new GridEXColumn();
-                        str = i.ToString();
-                        column.Caption = str;
+                        strColumnName = i.ToString();
+                        column.Caption = strColumnName;
                         column.DataMember = i.ToString() + ":Price";
                         column.Key = i.ToString() + ":Price";
                         column.EditType = EditType.NoEdit;
@@ -2093,8 +2093,8 @@ namespace ZenviTra
                     if (this.iProductViewType == 1)
                     {
                         column = new GridEXColumn();
-                        str = j.ToString();
-                        column.Caption = str;
+                        strColumnName = j.ToString();
+                        column.Caption = strColumnName;
                         column.DataMember = j.ToString() + ":Unit";
                         column.Key = j.ToString() + ":Unit";
                         column.EditType = EditType.NoEdit;
@@ -2105,8 +2105,8 @@ namespace ZenviTra
                     else if (this.iProductViewType == 2)
                     {
                         column = new GridEXColumn();
-                        str = j.ToString();
-                        column.Caption = str;
+                        strColumnName = j.ToString();
+                        column.Caption = strColumnName;
                         column.DataMember = j.ToString() + ":Price";
                         column.Key = j.ToString() + ":Price";
                         column.EditType = EditType.NoEdit;
@@ -2127,8 +2127,8 @@ namespace ZenviTra
                     if (this.iProductViewType == 1)
                     {
                         column = new GridEXColumn();
-                        str = k.ToString();
-                        column.Caption = str;
+                        strColumnName = k.ToString();
+                        column.Caption = strColumnName;
                         column.DataMember = k.ToString() + ":Unit";
                         column.Key = k.ToString() + ":Unit";
                         column.EditType = EditType.NoEdit;
@@ -2139,8 +2139,8 @@ namespace ZenviTra
                     else if (this.iProductViewType == 2)
                     {
                         column = new GridEXColumn();
-                        str = k.ToString();
-                        column.Caption = str;
+                        strColumnName = k.ToString();
+                        column.Caption = strColumnName;
                         column.DataMember = k.ToString() + ":Price";
                         column.Key = k.ToString() + ":Price";
                         column.EditType = EditType.NoEdit;
