@@ -66,7 +66,7 @@ namespace ZenviTra
             // Item ties every BuyD row of this bundle to the selected product row. The selected
             // row must exist, or GetRow fails.
             iProductRow = System.Convert.ToInt32(dtGProduct.GetRow(dtGProduct.Row).Cells["Item"].Value);
-            dSetProductNumber = (System.Decimal)System.Convert.ToInt32(dtGProduct.GetRow(dtGProduct.Row).Cells["Number"].Value);
+            dSetProductNumber = System.Convert.ToInt32(dtGProduct.GetRow(dtGProduct.Row).Cells["Number"].Value);
 
             // New bundle lines are numbered one past the highest SItem already stored for this
             // Item. For example, existing SItems 1, 2 and 4 give 5. A bundle with no rows starts
@@ -444,7 +444,7 @@ namespace ZenviTra
             RConn1.Open();
 
             iProductRow = System.Convert.ToInt32(dtGProduct.GetRow(dtGProduct.Row).Cells["Item"].Value);
-            dSetProductNumber = (System.Decimal)System.Convert.ToInt32(dtGProduct.GetRow(dtGProduct.Row).Cells["Number"].Value);
+            dSetProductNumber = System.Convert.ToInt32(dtGProduct.GetRow(dtGProduct.Row).Cells["Number"].Value);
 
             // The next SItem is one past the highest SItem already stored for the selected Item.
             // An empty bundle starts at 1.
