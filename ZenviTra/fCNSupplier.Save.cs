@@ -215,7 +215,7 @@ namespace ZenviTra
                         else
                         {                            
                             drs = CNSNDataSet.Tables["CNSN"].Select("Item = " + lItem.ToString());
-                            fNumSN = (decimal)drs.Length;
+                            fNumSN = drs.Length;
                             if (fNumSN > 0)
                             {
                                 if (fNeedToCut < fNumSN)
@@ -328,7 +328,7 @@ namespace ZenviTra
                             else
                             {                                
                                 drs = CNSNDataSet.Tables["CNSN"].Select("Item = " + lItem.ToString());
-                                fNumSN = (decimal)drs.Length;
+                                fNumSN = drs.Length;
                                 if (fNumSN > 0)
                                 {
                                     if (fNeedToCut < fNumSN)
