@@ -11,7 +11,7 @@ namespace ZenviTra
     /// product group, hot-product flag and gate). iMode 0 is the list of Data > Service, where a
     /// service is added, edited and cancelled in the boxes above the grid. iMode 1 to 4 is the
     /// picker that fBuy (1), fSell (2), fQuotation (3) and fSalesOrder (4) open: OK adds the
-    /// selected services as lines (Type 2, PN -1) to the caller's document (fService.2.cs).
+    /// selected services as lines (Type 2, PN -1) to the caller's document (fService.Picker.cs).
     /// </summary>
     public partial class fService : Form
     {
@@ -425,7 +425,7 @@ namespace ZenviTra
             this.Close();
         }
 
-        /// <summary>Written in fService.2.cs, which builds once the documents that open the picker do.</summary>
+        /// <summary>Written in fService.Picker.cs, which builds once the documents that open the picker do.</summary>
         partial void AddServiceToParent(Janus.Windows.GridEX.GridEXRow rowService, decimal dNumber);
 
         private void btClose_Click(object sender, EventArgs e)
