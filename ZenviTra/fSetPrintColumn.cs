@@ -462,31 +462,31 @@ namespace ZenviTra
 
 		private void SetValue(string NameIn, bool ShowIn, long WidthIn)
 		{
-			DataRow[] array = null;
+			DataRow[] foundRows = null;
 			// Single quotes are doubled so the name can sit inside the Select filter expression.
 			// Only the first matching row is changed, and an unknown name changes nothing.
-			array = ColumnDataSet.Tables["Column"].Select("Name = '" + (NameIn ?? "").Replace("'", "''") + "'");
-			if (array.Length != 0)
+			foundRows = ColumnDataSet.Tables["Column"].Select("Name = '" + (NameIn ?? "").Replace("'", "''") + "'");
+			if (foundRows.Length != 0)
 			{
-				array[0]["Show"] = ShowIn;
-				array[0]["Width"] = WidthIn;
+				foundRows[0]["Show"] = ShowIn;
+				foundRows[0]["Width"] = WidthIn;
 				ColumnDataSet.Tables["Column"].AcceptChanges();
 			}
 		}
 
 		private void CalculateTotalWidth()
 		{
-			bool flag = true;
-			long num = 0L;
+			bool bShow = true;
+			long lWidth = 0L;
 			m_lTotalWidth = 0L;
 			for (int i = 0; i < ColumnDataSet.Tables["Column"].Rows.Count; i++)
 			{
 				// Hidden columns keep their width but add nothing to the total.
-				flag = Convert.ToBoolean(ColumnDataSet.Tables["Column"].Rows[i]["Show"]);
-				num = Convert.ToInt32(ColumnDataSet.Tables["Column"].Rows[i]["Width"]);
-				if (flag)
+				bShow = Convert.ToBoolean(ColumnDataSet.Tables["Column"].Rows[i]["Show"]);
+				lWidth = Convert.ToInt32(ColumnDataSet.Tables["Column"].Rows[i]["Width"]);
+				if (bShow)
 				{
-					m_lTotalWidth += num;
+					m_lTotalWidth += lWidth;
 				}
 			}
 			lbTotalWidth.Text = m_lTotalWidth + " หน่วย";
@@ -495,52 +495,52 @@ namespace ZenviTra
 		private void DrawColumn()
 		{
 			Pen pen = new Pen(Color.Black);
-			float num = 0f;
-			float num2 = 0f;
-			int num3 = 0;
-			int num4 = 0;
+			float fScale = 0f;
+			float fLeft = 0f;
+			int iWidth = 0;
+			int iHeight = 0;
 			StringFormat stringFormat = new StringFormat();
-			bool flag = true;
-			string text = "";
-			string text2 = "";
-			long num5 = 0L;
-			string text3 = "";
-			text3 = Convert.ToString(dtGColumn.GetRow(dtGColumn.Row).Cells["Name"].Value).TrimEnd(new char[0]);
+			bool bShow = true;
+			string strName = "";
+			string strCaption = "";
+			long lWidth = 0L;
+			string strSelectedName = "";
+			strSelectedName = Convert.ToString(dtGColumn.GetRow(dtGColumn.Row).Cells["Name"].Value).TrimEnd(new char[0]);
 			Graphics graphics = CreateGraphics();
 			graphics.Clear(SystemColors.Control);
 			// The preview maps 901 width units across lbMode's width. At 857 px the scale is about
 			// 0.951, so a 900-unit layout spans about 856 px. The height is the space above lbMode
 			// less 5 px, which is 79 px with Top at 84. Captions fill the upper half.
-			num3 = lbMode.Right - lbMode.Left;
-			num4 = lbMode.Top - 5;
-			num = (float)num3 / 901f;
-			graphics.FillRectangle(new SolidBrush(Color.White), lbMode.Left - 1, 0, num3, num4 + 1);
-			graphics.DrawRectangle(new Pen(Color.Black), lbMode.Left - 1, 0, num3, num4 + 1);
-			num2 = lbMode.Left;
+			iWidth = lbMode.Right - lbMode.Left;
+			iHeight = lbMode.Top - 5;
+			fScale = iWidth / 901f;
+			graphics.FillRectangle(new SolidBrush(Color.White), lbMode.Left - 1, 0, iWidth, iHeight + 1);
+			graphics.DrawRectangle(new Pen(Color.Black), lbMode.Left - 1, 0, iWidth, iHeight + 1);
+			fLeft = lbMode.Left;
 			for (int i = 0; i < ColumnDataSet.Tables["Column"].Rows.Count; i++)
 			{
-				flag = Convert.ToBoolean(ColumnDataSet.Tables["Column"].Rows[i]["Show"]);
-				text = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Name"]).TrimEnd(new char[0]);
-				text2 = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Caption"]).TrimEnd(new char[0]);
-				num5 = Convert.ToInt32(ColumnDataSet.Tables["Column"].Rows[i]["Width"]);
-				if (!flag)
+				bShow = Convert.ToBoolean(ColumnDataSet.Tables["Column"].Rows[i]["Show"]);
+				strName = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Name"]).TrimEnd(new char[0]);
+				strCaption = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Caption"]).TrimEnd(new char[0]);
+				lWidth = Convert.ToInt32(ColumnDataSet.Tables["Column"].Rows[i]["Width"]);
+				if (!bShow)
 				{
 					continue;
 				}
-				graphics.DrawRectangle(pen, num * num2, 1f, num * (float)num5, num4);
+				graphics.DrawRectangle(pen, fScale * fLeft, 1f, fScale * lWidth, iHeight);
 				// The column selected in the grid is filled cyan.
-				if (text == text3)
+				if (strName == strSelectedName)
 				{
-					graphics.FillRectangle(new SolidBrush(Color.Cyan), num * num2, 1f, num * (float)num5, num4 / 2);
+					graphics.FillRectangle(new SolidBrush(Color.Cyan), fScale * fLeft, 1f, fScale * lWidth, iHeight / 2);
 				}
 				else
 				{
-					graphics.FillRectangle(new SolidBrush(Color.White), num * num2, 1f, num * (float)num5, num4 / 2);
+					graphics.FillRectangle(new SolidBrush(Color.White), fScale * fLeft, 1f, fScale * lWidth, iHeight / 2);
 				}
-				graphics.DrawRectangle(pen, num * num2, 1f, num * (float)num5, num4 / 2);
+				graphics.DrawRectangle(pen, fScale * fLeft, 1f, fScale * lWidth, iHeight / 2);
 				stringFormat.Alignment = StringAlignment.Center;
-				graphics.DrawString(text2, new Font("AngsanaUPC", 12f), Brushes.Black, new RectangleF(num * num2, 1f, num * (float)num5, num4 / 2), stringFormat);
-				num2 += num5;
+				graphics.DrawString(strCaption, new Font("AngsanaUPC", 12f), Brushes.Black, new RectangleF(fScale * fLeft, 1f, fScale * lWidth, iHeight / 2), stringFormat);
+				fLeft += lWidth;
 			}
 			graphics.Dispose();
 		}
@@ -575,22 +575,22 @@ namespace ZenviTra
 		private void bSave_Click(object sender, EventArgs e)
 		{
 			StreamWriter streamWriter = null;
-			bool flag = false;
-			string text = "";
-			string value = "";
-			bool flag2 = true;
-			string value2 = "";
-			string value3 = "";
-			long num = 0L;
-			bool flag3 = true;
+			bool bWritten = false;
+			string strErrorMessage = "";
+			string strLine = "";
+			bool bShow = true;
+			string strName = "";
+			string strCaption = "";
+			long lWidth = 0L;
+			bool bSuccess = true;
 			// The 900-unit limit is checked against m_lTotalWidth, which counts only shown
 			// columns. Hidden columns are saved with their widths whatever their size.
-			if (flag3 && m_lTotalWidth > 900)
+			if (bSuccess && m_lTotalWidth > 900)
 			{
-				flag3 = false;
-				text = "ความกว้างของทุกหัวข้อรวมกัน จะต้องไม่เกิน 900 หน่วย\nกรุณาปรับขนาดหัวข้อใหม่อีกครั้ง !";
+				bSuccess = false;
+				strErrorMessage = "ความกว้างของทุกหัวข้อรวมกัน จะต้องไม่เกิน 900 หน่วย\nกรุณาปรับขนาดหัวข้อใหม่อีกครั้ง !";
 			}
-			if (flag3)
+			if (bSuccess)
 			{
 				try
 				{
@@ -598,41 +598,41 @@ namespace ZenviTra
 					streamWriter = new StreamWriter(File.Create(m_strFileName), Encoding.Unicode);
 					for (int i = 0; i < ColumnDataSet.Tables["Column"].Rows.Count; i++)
 					{
-						flag2 = Convert.ToBoolean(ColumnDataSet.Tables["Column"].Rows[i]["Show"]);
-						value2 = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Name"]).TrimEnd(new char[0]);
-						value3 = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Caption"]).TrimEnd(new char[0]);
-						num = Convert.ToInt32(ColumnDataSet.Tables["Column"].Rows[i]["Width"]);
-						value = "";
-						if (flag2)
+						bShow = Convert.ToBoolean(ColumnDataSet.Tables["Column"].Rows[i]["Show"]);
+						strName = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Name"]).TrimEnd(new char[0]);
+						strCaption = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Caption"]).TrimEnd(new char[0]);
+						lWidth = Convert.ToInt32(ColumnDataSet.Tables["Column"].Rows[i]["Width"]);
+						strLine = "";
+						if (bShow)
 						{
-							value += "Show";
+							strLine += "Show";
 						}
 						else
 						{
-							value += "Hide";
+							strLine += "Hide";
 						}
-						value += "^";
-						value += value2;
-						value += "^";
-						value += value3;
-						value += "^";
-						value += num;
-						streamWriter.WriteLine(value);
+						strLine += "^";
+						strLine += strName;
+						strLine += "^";
+						strLine += strCaption;
+						strLine += "^";
+						strLine += lWidth;
+						streamWriter.WriteLine(strLine);
 					}
-					flag = true;
+					bWritten = true;
 				}
 				catch (Exception ex)
 				{
-					flag3 = false;
-					text = ex.Message;
+					bSuccess = false;
+					strErrorMessage = ex.Message;
 				}
 			}
-			// flag is set only after every row has been written.
-			if (flag)
+			// bWritten is set only after every row has been written.
+			if (bWritten)
 			{
 				streamWriter.Close();
 			}
-			if (flag3)
+			if (bSuccess)
 			{
 				MessageBox.Show("บันทึก ข้อมูลเรียบร้อยแล้ว.", "Save done message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// When the form is shown with ShowDialog, setting DialogResult closes it and
@@ -641,7 +641,7 @@ namespace ZenviTra
 			}
 			else
 			{
-				MessageBox.Show(text, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(strErrorMessage, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 		}
 
@@ -655,8 +655,8 @@ namespace ZenviTra
 		private void ReadColumnDatFile()
 		{
 			StreamReader streamReader = null;
-			string text = "";
-			string[] array = null;
+			string strLine = "";
+			string[] strFields = null;
 			bool showIn = true;
 			try
 			{
@@ -667,15 +667,15 @@ namespace ZenviTra
 				streamReader.BaseStream.Seek(0L, SeekOrigin.Begin);
 				while (!streamReader.EndOfStream)
 				{
-					text = streamReader.ReadLine();
-					array = text.Split('^');
-					for (int i = 0; i < array.Length; i++)
+					strLine = streamReader.ReadLine();
+					strFields = strLine.Split('^');
+					for (int i = 0; i < strFields.Length; i++)
 					{
-						array[i] = array[i].Trim();
+						strFields[i] = strFields[i].Trim();
 					}
-					if (array.Length == 4)
+					if (strFields.Length == 4)
 					{
-						if (array[0] == "Show")
+						if (strFields[0] == "Show")
 						{
 							showIn = true;
 						}
@@ -683,7 +683,7 @@ namespace ZenviTra
 						{
 							showIn = false;
 						}
-						SetValue(array[1], showIn, Convert.ToInt32(array[3]));
+						SetValue(strFields[1], showIn, Convert.ToInt32(strFields[3]));
 					}
 				}
 			}
@@ -707,32 +707,32 @@ namespace ZenviTra
 
 		private void dtGColumn_CellUpdated(object sender, ColumnActionEventArgs e)
 		{
-			int num = 0;
+			int iRowIndex = 0;
 			DataRow dataRow = null;
-			bool flag = true;
-			string text = "";
-			long num2 = 0L;
-			flag = Convert.ToBoolean(dtGColumn.GetRow(dtGColumn.Row).Cells["Show"].Value);
-			text = Convert.ToString(dtGColumn.GetRow(dtGColumn.Row).Cells["Name"].Value).TrimEnd(new char[0]);
-			num2 = Convert.ToInt32(dtGColumn.GetRow(dtGColumn.Row).Cells["Width"].Value);
+			bool bShow = true;
+			string strName = "";
+			long lWidth = 0L;
+			bShow = Convert.ToBoolean(dtGColumn.GetRow(dtGColumn.Row).Cells["Show"].Value);
+			strName = Convert.ToString(dtGColumn.GetRow(dtGColumn.Row).Cells["Name"].Value).TrimEnd(new char[0]);
+			lWidth = Convert.ToInt32(dtGColumn.GetRow(dtGColumn.Row).Cells["Width"].Value);
 			// The grid row's RowIndex is used directly as the DataTable row index. This holds only
 			// while the grid shows rows in table order; AutomaticSort is off in
 			// InitializeComponent.
-			num = dtGColumn.GetRow(dtGColumn.Row).RowIndex;
-			dataRow = ColumnDataSet.Tables["Column"].Rows[num];
+			iRowIndex = dtGColumn.GetRow(dtGColumn.Row).RowIndex;
+			dataRow = ColumnDataSet.Tables["Column"].Rows[iRowIndex];
 			// Negative widths are stored as 0, and no upper bound is applied here.
-			if (num2 < 0)
+			if (lWidth < 0)
 			{
-				num2 = 0L;
+				lWidth = 0L;
 			}
 			// Name is forced to show in every mode, even where dtGColumn_FormattingRow leaves its
 			// Show cell editable. SumPrice is forced to show wherever it exists.
-			if (text == "Name" || text == "SumPrice")
+			if (strName == "Name" || strName == "SumPrice")
 			{
-				flag = true;
+				bShow = true;
 			}
-			dataRow["Show"] = flag;
-			dataRow["Width"] = num2;
+			dataRow["Show"] = bShow;
+			dataRow["Width"] = lWidth;
 			ColumnDataSet.Tables["Column"].AcceptChanges();
 			// In modes 0, 1, 3 and 4, SumPrice takes whatever the other shown columns leave of
 			// 900. If they total 810, SumPrice becomes 90, and narrowing Name by 50 then makes it
@@ -740,26 +740,26 @@ namespace ZenviTra
 			// 900, so saving is refused until something is narrowed.
 			if (m_iMode == 0 || m_iMode == 1 || m_iMode == 3 || m_iMode == 4)
 			{
-				long num3 = 0L;
-				long num4 = 0L;
-				DataRow[] array = null;
+				long lOtherWidth = 0L;
+				long lSumPriceWidth = 0L;
+				DataRow[] foundRows = null;
 				for (int i = 0; i < ColumnDataSet.Tables["Column"].Rows.Count; i++)
 				{
-					flag = Convert.ToBoolean(ColumnDataSet.Tables["Column"].Rows[i]["Show"]);
-					text = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Name"]).TrimEnd(new char[0]);
-					num2 = Convert.ToInt32(ColumnDataSet.Tables["Column"].Rows[i]["Width"]);
-					if (flag && !(text == "SumPrice"))
+					bShow = Convert.ToBoolean(ColumnDataSet.Tables["Column"].Rows[i]["Show"]);
+					strName = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Name"]).TrimEnd(new char[0]);
+					lWidth = Convert.ToInt32(ColumnDataSet.Tables["Column"].Rows[i]["Width"]);
+					if (bShow && !(strName == "SumPrice"))
 					{
-						num3 += num2;
+						lOtherWidth += lWidth;
 					}
 				}
-				if (num3 < 900)
+				if (lOtherWidth < 900)
 				{
-					num4 = 900 - num3;
-					array = ColumnDataSet.Tables["Column"].Select("Name = 'SumPrice'");
-					if (array.Length != 0)
+					lSumPriceWidth = 900 - lOtherWidth;
+					foundRows = ColumnDataSet.Tables["Column"].Select("Name = 'SumPrice'");
+					if (foundRows.Length != 0)
 					{
-						array[0]["Width"] = num4;
+						foundRows[0]["Width"] = lSumPriceWidth;
 					}
 				}
 			}
@@ -775,13 +775,13 @@ namespace ZenviTra
 			{
 				return;
 			}
-			string value = "";
-			value = Convert.ToString(e.Row.Cells["Name"].Value).TrimEnd(new char[0]);
+			string strName = "";
+			strName = Convert.ToString(e.Row.Cells["Name"].Value).TrimEnd(new char[0]);
 			// Locks the Show cell of Name and SumPrice in modes 0, 1, 3 and 4, and of Name in mode
 			// 2. This matches the forced show in dtGColumn_CellUpdated.
 			if (m_iMode == 0 || m_iMode == 1 || m_iMode == 3 || m_iMode == 4)
 			{
-				if (value == "Name" || value == "SumPrice")
+				if (strName == "Name" || strName == "SumPrice")
 				{
 					GridEXFormatStyle gridEXFormatStyle = new GridEXFormatStyle();
 					gridEXFormatStyle.BackColor = Color.Lavender;
@@ -789,7 +789,7 @@ namespace ZenviTra
 					e.Row.Cells["Show"].EditType = EditType.NoEdit;
 				}
 			}
-			else if (m_iMode == 2 && value == "Name")
+			else if (m_iMode == 2 && strName == "Name")
 			{
 				GridEXFormatStyle gridEXFormatStyle2 = new GridEXFormatStyle();
 				gridEXFormatStyle2.BackColor = Color.Lavender;
