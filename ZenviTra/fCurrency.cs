@@ -154,8 +154,7 @@ namespace ZenviTra
 			}
 			if (msg.WParam.ToInt32() == 13)
 			{
-				bool flag = this.dtGCurrency.Focused;
-				if (flag)
+				if (this.dtGCurrency.Focused)
 				{
 					return true;
 				}
@@ -168,8 +167,7 @@ namespace ZenviTra
 			foreach (DataColumn dataColumn in this.CurrencyDataSet.Tables["Currency"].Columns)
 			{
 				Type dataType = dataColumn.DataType;
-				bool flag = dataType == typeof(short) || dataType == typeof(int);
-				if (flag || dataType == typeof(long))
+				if (dataType == typeof(short) || dataType == typeof(int) || dataType == typeof(long))
 				{
 					// Integer columns get thousands grouping with no decimals and are
 					// right-aligned. For example, 1234 shows as "1,234".
@@ -178,11 +176,9 @@ namespace ZenviTra
 				}
 				else
 				{
-					flag = (dataType == typeof(decimal));
-					if (flag)
+					if (dataType == typeof(decimal))
 					{
-						bool flag2 = dataColumn.ColumnName == "ExchangeRate" || dataColumn.ColumnName == "ExchangeRateSell";
-						if (flag2)
+						if (dataColumn.ColumnName == "ExchangeRate" || dataColumn.ColumnName == "ExchangeRateSell")
 						{
 							// Both rate columns use the shared exchange-rate format, the same one
 							// EditCurrency uses to fill the edit form, so the grid and the form
@@ -197,8 +193,7 @@ namespace ZenviTra
 					}
 					else
 					{
-						flag = (dataType == typeof(DateTime));
-						if (flag)
+						if (dataType == typeof(DateTime))
 						{
 							this.dtGCurrency.RootTable.Columns[dataColumn.ColumnName].FormatString = "dd MMMM yyyy HH:mm:ss";
 							this.dtGCurrency.RootTable.Columns[dataColumn.ColumnName].TextAlignment = TextAlignment.Center;
@@ -228,8 +223,7 @@ namespace ZenviTra
 
 		private void cbStatus_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			bool flag = e.KeyChar == '\r';
-			if (flag)
+			if (e.KeyChar == '\r')
 			{
 				this.tbName.Focus();
 				this.tbName.SelectAll();
@@ -246,52 +240,43 @@ namespace ZenviTra
 			SqlConnection sqlConnection = new SqlConnection(myClass.ConnectionString);
 			SqlCommand sqlCommand = sqlConnection.CreateCommand();
 			base.Cursor = Cursors.WaitCursor;
-			string text = "";
-			text = "";
-			bool flag = this.tbName.Text != "";
-			if (flag)
+			string strWhere = "";
+			if (this.tbName.Text != "")
 			{
-				bool flag2 = text != "";
-				if (flag2)
+				if (strWhere != "")
 				{
-					text += " AND ";
+					strWhere += " AND ";
 				}
-				text = text + "Currency.Name LIKE @Name";
+				strWhere = strWhere + "Currency.Name LIKE @Name";
 				// The name is matched as a substring. For example, "US" matches any name
 				// containing "US". Any % or _ the user types also acts as a LIKE wildcard.
 				sqlCommand.Parameters.AddWithValue("@Name", "%" + this.tbName.Text + "%");
 			}
 			// Index 0 adds no status condition, index 1 keeps rows whose Status is NULL, and index
 			// 2 keeps rows whose Status is 1.
-			bool flag3 = this.cbStatus.SelectedIndex == 1;
-			if (flag3)
+			if (this.cbStatus.SelectedIndex == 1)
 			{
-				bool flag2 = text != "";
-				if (flag2)
+				if (strWhere != "")
 				{
-					text += " AND ";
+					strWhere += " AND ";
 				}
-				text += "Currency.Status IS NULL";
+				strWhere += "Currency.Status IS NULL";
 			}
 			else
 			{
-				flag3 = (this.cbStatus.SelectedIndex == 2);
-				if (flag3)
+				if (this.cbStatus.SelectedIndex == 2)
 				{
-					bool flag2 = text != "";
-					if (flag2)
+					if (strWhere != "")
 					{
-						text += " AND ";
+						strWhere += " AND ";
 					}
-					text += "Currency.Status = 1";
+					strWhere += "Currency.Status = 1";
 				}
 			}
 			sqlCommand.CommandText = "SELECT Currency.ID,RTRIM(Currency.Name) AS 'Name',Currency.ExchangeRate,Currency.ExchangeRateSell,Currency.Status,Currency.CTime AS 'Create Time',Currency.CONumber,RTRIM(Off1.Name) AS 'Create Officer',Currency.UTime AS 'Update Time',Currency.UONumber,RTRIM(Off2.Name) AS 'Update Officer' FROM Currency LEFT OUTER JOIN Officer Off1 ON Currency.CONumber = Off1.OfficerNumber LEFT OUTER JOIN Officer Off2 ON Currency.UONumber = Off2.OfficerNumber ";
-			bool flag4 = (text != "");
-			if (flag4)
+			if (strWhere != "")
 			{
-				SqlCommand sqlCommand2 = sqlCommand;
-				sqlCommand2.CommandText = sqlCommand2.CommandText + " WHERE " + text;
+				sqlCommand.CommandText = sqlCommand.CommandText + " WHERE " + strWhere;
 			}
 			sqlCommand.CommandText += " ORDER BY ID ASC";
 			sqlConnection.Open();
@@ -338,13 +323,11 @@ namespace ZenviTra
 		{
 			// This repeats the access check because a row double-click reaches here even when the
 			// Edit button is hidden.
-			bool mBCanEditCancelCurrency = this.m_bCanEditCancelCurrency;
-			if (mBCanEditCancelCurrency)
+			if (this.m_bCanEditCancelCurrency)
 			{
 				// Exactly one row must be selected. Zero rows or several rows give the guide
 				// message instead of opening the form.
-				bool flag = this.dtGCurrency.SelectedItems.Count == 1;
-				if (flag)
+				if (this.dtGCurrency.SelectedItems.Count == 1)
 				{
 					SqlConnection sqlConnection = new SqlConnection(myClass.ConnectionString);
 					SqlCommand sqlCommand = sqlConnection.CreateCommand();
@@ -356,8 +339,7 @@ namespace ZenviTra
 					// Status follows one rule on this screen: NULL means the currency is in use,
 					// and any non-null value means it is no longer used. A non-null Status opens
 					// the edit form with its status box ticked.
-					bool flag2 = !this.CurrencyDataSet.Tables["Currency"].Rows[this.dtGCurrency.GetRow(this.dtGCurrency.Row).RowIndex].IsNull("Status");
-					if (flag2)
+					if (!this.CurrencyDataSet.Tables["Currency"].Rows[this.dtGCurrency.GetRow(this.dtGCurrency.Row).RowIndex].IsNull("Status"))
 					{
 						fCurrencyAddEdit.cbStatus.Checked = true;
 					}
@@ -370,8 +352,7 @@ namespace ZenviTra
 				else
 				{
 					MessageBox.Show("กรุณาเลือกรายการ ที่ต้องการแก้ไขเพียง 1 รายการ ก่อนกดปุ่ม Edit", "Guide message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-					bool flag3 = this.dtGCurrency.RowCount > 0;
-					if (flag3)
+					if (this.dtGCurrency.RowCount > 0)
 					{
 						this.dtGCurrency.Focus();
 					}
@@ -381,21 +362,19 @@ namespace ZenviTra
 
 		private void dtGCurrency_FormattingRow(object sender, RowLoadEventArgs e)
 		{
-			long num = 0L;
+			long lStatus = 0L;
 			// This looks up the DataTable row by the grid's RowIndex, so it relies on grid rows
 			// lining up with table rows by position.
-			bool flag = this.CurrencyDataSet.Tables["Currency"].Rows[e.Row.RowIndex].IsNull("Status");
-			if (flag)
+			if (this.CurrencyDataSet.Tables["Currency"].Rows[e.Row.RowIndex].IsNull("Status"))
 			{
-				num = 0L;
+				lStatus = 0L;
 			}
 			else
 			{
-				num = 1L;
+				lStatus = 1L;
 				e.Row.Cells["Status"].Text = "ไม่ใช้แล้ว";
 			}
-			bool flag2 = num == 1L;
-			if (flag2)
+			if (lStatus == 1L)
 			{
 				GridEXFormatStyle gridEXFormatStyle = new GridEXFormatStyle();
 				gridEXFormatStyle.ForeColor = myClass.ColorCancelFore;
@@ -411,53 +390,49 @@ namespace ZenviTra
 
 		private void CancelCurrency()
 		{
-			bool flag = this.dtGCurrency.SelectedItems.Count > 0;
-			if (flag)
+			if (this.dtGCurrency.SelectedItems.Count > 0)
 			{
-				bool flag2 = MessageBox.Show("คุณต้องการ ยกเลิกรายการเงินตรา ที่ได้เลือกไว้\nเป็นเงินตราที่ไม่ใช้แล้ว ใช่หรือไม่?", "Comfirm message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes;
-				if (flag2)
+				if (MessageBox.Show("คุณต้องการ ยกเลิกรายการเงินตรา ที่ได้เลือกไว้\nเป็นเงินตราที่ไม่ใช้แล้ว ใช่หรือไม่?", "Comfirm message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 				{
 					SqlConnection sqlConnection = new SqlConnection(myClass.ConnectionString);
 					SqlCommand sqlCommand = sqlConnection.CreateCommand();
-					long num = 0L;
-					string text = "";
-					bool flag3 = true;
-					int num2 = 0;
-					string text2 = "";
+					long lID = 0L;
+					string strName = "";
+					bool bSuccess = true;
+					int iIndex = 0;
+					string strErrorMessage = "";
 					DataRow dataRow = null;
-					bool flag4 = false;
+					bool bUpdated = false;
 					base.Cursor = Cursors.WaitCursor;
 					sqlConnection.Open();
-					num2 = 0;
+					iIndex = 0;
 					// The loop stops at the first failed UPDATE. Rows already changed stay
 					// changed, both in the database and in the local table, and the error text is
 					// shown once after the loop.
-					while (num2 < this.dtGCurrency.SelectedItems.Count && flag3)
+					while (iIndex < this.dtGCurrency.SelectedItems.Count && bSuccess)
 					{
-						num = Convert.ToInt32(this.dtGCurrency.GetRow(this.dtGCurrency.SelectedItems[num2].Position).Cells["ID"].Value);
-						text = Convert.ToString(this.dtGCurrency.GetRow(this.dtGCurrency.SelectedItems[num2].Position).Cells["Name"].Value).TrimEnd(new char[0]);
+						lID = Convert.ToInt32(this.dtGCurrency.GetRow(this.dtGCurrency.SelectedItems[iIndex].Position).Cells["ID"].Value);
+						strName = Convert.ToString(this.dtGCurrency.GetRow(this.dtGCurrency.SelectedItems[iIndex].Position).Cells["Name"].Value).TrimEnd(new char[0]);
 						// IDs of 1 or less are never cancelled. Each such selected row shows its
 						// own message and is skipped, and the loop moves on to the next row.
-						bool flag5 = num > 1L;
-						if (flag5)
+						if (lID > 1L)
 						{
 							try
 							{
-								sqlCommand.CommandText = "UPDATE Currency SET Status = 1,UONumber = " + this.lLoginONumber + ",UTime = GetDate() WHERE ID = " + num;
+								sqlCommand.CommandText = "UPDATE Currency SET Status = 1,UONumber = " + this.lLoginONumber + ",UTime = GetDate() WHERE ID = " + lID;
 								sqlCommand.ExecuteNonQuery();
 							}
 							catch (Exception ex)
 							{
-								flag3 = false;
-								text2 = ex.Message;
+								bSuccess = false;
+								strErrorMessage = ex.Message;
 							}
-							bool flag6 = flag3;
-							if (flag6)
+							if (bSuccess)
 							{
-								flag4 = true;
+								bUpdated = true;
 								// The local row is updated by hand so the grid shows the change
 								// without running the query again.
-								dataRow = this.CurrencyDataSet.Tables["Currency"].Rows[this.dtGCurrency.GetRow(this.dtGCurrency.SelectedItems[num2].Position).RowIndex];
+								dataRow = this.CurrencyDataSet.Tables["Currency"].Rows[this.dtGCurrency.GetRow(this.dtGCurrency.SelectedItems[iIndex].Position).RowIndex];
 								dataRow["Status"] = 1;
 								dataRow["UONumber"] = this.lLoginONumber;
 								dataRow["Update Officer"] = this.lLoginONumber.ToString();
@@ -468,26 +443,24 @@ namespace ZenviTra
 						{
 							MessageBox.Show("ไม่สามารถยกเลิกเงินตรา ID = 1 ได้ !\nเนื่องจากเป็นเงินตราของระบบที่ใช้อยู่", "Guide message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						}
-						num2++;
+						iIndex++;
 					}
 					this.dtGCurrency.AutoSizeColumns();
 					sqlConnection.Close();
 					base.Cursor = Cursors.Default;
-					bool flag7 = flag3;
 					// The success message appears only if no UPDATE failed and at least one row
 					// was actually updated. A selection made only of ID 1 gives no success
 					// message.
-					if (flag7)
+					if (bSuccess)
 					{
-						flag7 = flag4;
-						if (flag7)
+						if (bUpdated)
 						{
 							MessageBox.Show("โปรแกรมได้ทำการ ยกเลิกข้อมูล เสร็จเรียบร้อยแล้ว.", "Cancel message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						}
 					}
 					else
 					{
-						MessageBox.Show(text2, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show(strErrorMessage, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
 				}
 			}
@@ -521,8 +494,7 @@ namespace ZenviTra
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
