@@ -16,64 +16,64 @@ namespace ZenviTra
         /// </summary>
         private void btSetGroupBill_Click(object sender, EventArgs e)
         {
-            bool flag = true;
-            string str = "";
-            long num = 0;
-            long num2 = 0;
-            int yy = 0;
-            if (flag)
+            bool bSuccess = true;
+            string strErrorMessage = "";
+            long lBranchNumber = 0;
+            long lCustomerNumber = 0;
+            int iYear = 0;
+            if (bSuccess)
             {
                 if (this.dtG01.RowCount == 0)
                 {
-                    flag = false;
-                    str = "กรุณาเลือกรายการที่ต้องการก่อนกดปุ่ม Set Group Bill !";
+                    bSuccess = false;
+                    strErrorMessage = "กรุณาเลือกรายการที่ต้องการก่อนกดปุ่ม Set Group Bill !";
                 }
             }
-            if (flag)
+            if (bSuccess)
             {
-                num = Convert.ToInt32(this.dtG01.SelectedItems[0].GetRow().Cells["Branch"].Value);
-                num2 = Convert.ToInt32(this.dtG01.SelectedItems[0].GetRow().Cells["CustomerNumber"].Value);
-                yy = Convert.ToDateTime(this.dtG01.SelectedItems[0].GetRow().Cells["DateStart"].Value).Year;
-                int num3 = this.dtG01.SelectedItems.Count - 1;
+                lBranchNumber = Convert.ToInt32(this.dtG01.SelectedItems[0].GetRow().Cells["Branch"].Value);
+                lCustomerNumber = Convert.ToInt32(this.dtG01.SelectedItems[0].GetRow().Cells["CustomerNumber"].Value);
+                iYear = Convert.ToDateTime(this.dtG01.SelectedItems[0].GetRow().Cells["DateStart"].Value).Year;
+                int iLastIndex = this.dtG01.SelectedItems.Count - 1;
                 // Each later selection is compared against the first one, at index 0.
-                for (int i = 1; i <= num3; i++)
+                for (int i = 1; i <= iLastIndex; i++)
                 {
-                    // This check ignores flag, so a branch mismatch on a later row replaces any
+                    // This check ignores bSuccess, so a branch mismatch on a later row replaces any
                     // earlier message.
-                    if (num != Convert.ToInt32(this.dtG01.SelectedItems[i].GetRow().Cells["Branch"].Value))
+                    if (lBranchNumber != Convert.ToInt32(this.dtG01.SelectedItems[i].GetRow().Cells["Branch"].Value))
                     {
-                        flag = false;
-                        str = "กรุณาเลือกรายการที่เป็นสาขาเดียวกัน ก่อนกดปุ่ม Set Group Bill !";
+                        bSuccess = false;
+                        strErrorMessage = "กรุณาเลือกรายการที่เป็นสาขาเดียวกัน ก่อนกดปุ่ม Set Group Bill !";
                     }
-                    if (flag && num2 != Convert.ToInt32(this.dtG01.SelectedItems[i].GetRow().Cells["CustomerNumber"].Value))
+                    if (bSuccess && lCustomerNumber != Convert.ToInt32(this.dtG01.SelectedItems[i].GetRow().Cells["CustomerNumber"].Value))
                     {
-                        flag = false;
-                        str = "กรุณาเลือกรายการที่เป็นลูกค้ารายเดียวกัน ก่อนกดปุ่ม Set Group Bill !";
+                        bSuccess = false;
+                        strErrorMessage = "กรุณาเลือกรายการที่เป็นลูกค้ารายเดียวกัน ก่อนกดปุ่ม Set Group Bill !";
                     }
                     // Only the year is compared, so jobs received on 31 December and 1 January of
                     // the next year are rejected.
-                    if (flag && yy != Convert.ToDateTime(this.dtG01.SelectedItems[i].GetRow().Cells["DateStart"].Value).Year)
+                    if (bSuccess && iYear != Convert.ToDateTime(this.dtG01.SelectedItems[i].GetRow().Cells["DateStart"].Value).Year)
                     {
-                        flag = false;
-                        str = "กรุณาเลือกรายการที่ วันที่รับซ่อมอยู่ภายในปีเดียวกัน ก่อนกดปุ่ม Set Group Bill !";
+                        bSuccess = false;
+                        strErrorMessage = "กรุณาเลือกรายการที่ วันที่รับซ่อมอยู่ภายในปีเดียวกัน ก่อนกดปุ่ม Set Group Bill !";
                     }
                 }
-                if (flag)
+                if (bSuccess)
                 {
                     fRepairSetGroupBill repairSetGroupBill = new fRepairSetGroupBill();
                     string strGroupBillNumber = "";
                     repairSetGroupBill.FPRepairDatail = this;
                     repairSetGroupBill.myClass = this.myClass;
                     repairSetGroupBill.lLoginONumber = this.lLoginONumber;
-                    repairSetGroupBill.m_lBranchNumber = num;
-                    repairSetGroupBill.m_lCustomerNumber = num2;
-                    repairSetGroupBill.m_lYear = yy;
+                    repairSetGroupBill.m_lBranchNumber = lBranchNumber;
+                    repairSetGroupBill.m_lCustomerNumber = lCustomerNumber;
+                    repairSetGroupBill.m_lYear = iYear;
                     // The group bill number is written only when the dialog returns OK.
                     if (repairSetGroupBill.ShowDialog() == DialogResult.OK)
                     {
                         strGroupBillNumber = repairSetGroupBill.tbGroupBillNumber.Text;
-                        int num4 = this.dtG01.SelectedItems.Count - 1;
-                        for (int i = 0; i <= num4; i++)
+                        int iLastRow = this.dtG01.SelectedItems.Count - 1;
+                        for (int i = 0; i <= iLastRow; i++)
                         {
                             // Relies on the grid's row index matching the row's position in the
                             // Repair table.
@@ -82,9 +82,9 @@ namespace ZenviTra
                     }
                 }
             }
-            if (!flag)
+            if (!bSuccess)
             {
-                MessageBox.Show(str, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(strErrorMessage, "Error !", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
