@@ -71,7 +71,7 @@ namespace ZenviTra
                 SqlCommand command = connection.CreateCommand();
                 SqlTransaction transaction = null;
                 System.Data.DataRow row = null;
-                bool flag = true;
+                bool bSuccess = true;
                 // Server time is used so the grid row shows the same clock that GetDate() writes
                 // into the table.
                 DateTime now = this.myClass.GetServerDateTime();
@@ -103,10 +103,10 @@ namespace ZenviTra
                 }
                 catch (Exception exception)
                 {
-                    flag = false;
+                    bSuccess = false;
                     message = exception.Message;
                 }
-                if (flag)
+                if (bSuccess)
                 {
                     transaction.Commit();
                     transaction = null;
@@ -175,7 +175,7 @@ namespace ZenviTra
         {
             // If the table has no rows, MAX(ID) returns NULL and the first ID is 1. For example, a
             // maximum of 7 gives 8.
-            int num = 1;
+            int iID = 1;
             // This uses its own connection, so the read is outside any insert transaction.
             SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
             SqlCommand command = connection.CreateCommand();
@@ -186,12 +186,12 @@ namespace ZenviTra
             {
                 if (!reader.IsDBNull(0))
                 {
-                    num = 1 + reader.GetInt32(0);
+                    iID = 1 + reader.GetInt32(0);
                 }
             }
             reader.Close();
             connection.Close();
-            return num;
+            return iID;
         }
 
         private void InitializeComponent()
@@ -315,7 +315,7 @@ namespace ZenviTra
                 DateTime now = DateTime.Now;
                 System.Data.DataRow row = null;
                 string message = "";
-                bool flag = true;
+                bool bSuccess = true;
                 DateTime time2 = this.myClass.GetServerDateTime();
                 base.Cursor = Cursors.WaitCursor;
                 connection.Open();
@@ -348,10 +348,10 @@ namespace ZenviTra
                 }
                 catch (Exception exception)
                 {
-                    flag = false;
+                    bSuccess = false;
                     message = exception.Message;
                 }
-                if (flag)
+                if (bSuccess)
                 {
                     // The grid row is added only after the commit succeeds, so the list never
                     // shows an unsaved category.

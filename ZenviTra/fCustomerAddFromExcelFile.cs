@@ -729,18 +729,18 @@ namespace ZenviTra
         /// </summary>
         private void InsertTextInCell(DataRow row, string column, string insertText, int insertType)
         {
-            string text = Convert.ToString(row[column]).Trim();
-            if (text != "")
+            string strCell = Convert.ToString(row[column]).Trim();
+            if (strCell != "")
             {
                 if (insertType == 0)
                 {
-                    text = insertText + " " + text;
+                    strCell = insertText + " " + strCell;
                 }
                 else
                 {
-                    text = text + " " + insertText;
+                    strCell = strCell + " " + insertText;
                 }
-                row[column] = CollapseSpaces(text);
+                row[column] = CollapseSpaces(strCell);
             }
         }
 
@@ -789,9 +789,9 @@ namespace ZenviTra
         /// </summary>
         private void ReplaceTextInCell(DataRow row, string column, string oldText, string newText)
         {
-            string text = Convert.ToString(row[column]).Trim();
-            text = text.Replace(oldText, newText);
-            row[column] = CollapseSpaces(text);
+            string strCell = Convert.ToString(row[column]).Trim();
+            strCell = strCell.Replace(oldText, newText);
+            row[column] = CollapseSpaces(strCell);
         }
 
         private void btDeleteTextFromColumn_Click(object sender, EventArgs e)
@@ -882,16 +882,16 @@ namespace ZenviTra
         /// </summary>
         private static string GetCellText(DataRow row, string columnName, int maxLength)
         {
-            string text = "";
+            string strValue = "";
             if (columnName != "")
             {
-                text = Convert.ToString(row[columnName]).TrimEnd();
+                strValue = Convert.ToString(row[columnName]).TrimEnd();
             }
-            if (text.Length > maxLength)
+            if (strValue.Length > maxLength)
             {
-                text = text.Substring(0, maxLength);
+                strValue = strValue.Substring(0, maxLength);
             }
-            return text;
+            return strValue;
         }
 
         /// <summary>

@@ -321,7 +321,7 @@ namespace ZenviTra
         /// </summary>
         private int GetThisID()
         {
-            int num = 1;
+            int iID = 1;
             SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
             SqlCommand command = connection.CreateCommand();
             connection.Open();
@@ -331,12 +331,12 @@ namespace ZenviTra
             {
                 if (!reader.IsDBNull(0))
                 {
-                    num = 1 + reader.GetInt32(0);
+                    iID = 1 + reader.GetInt32(0);
                 }
             }
             reader.Close();
             connection.Close();
-            return num;
+            return iID;
         }
 
         private void InitializeComponent()
@@ -552,26 +552,26 @@ namespace ZenviTra
         /// </summary>
         private void ShowPMTDetail()
         {
-            decimal num2;
-            decimal d = num2 = new decimal();
+            decimal dAddMoney;
+            decimal dTopUpMoney = dAddMoney = new decimal();
             try
             {
-                d = Convert.ToDecimal(this.tbTopUpMoney.Text);
+                dTopUpMoney = Convert.ToDecimal(this.tbTopUpMoney.Text);
             }
             catch
             {
-                d = new decimal();
+                dTopUpMoney = new decimal();
             }
             try
             {
-                num2 = Convert.ToDecimal(this.tbAddMoney.Text);
+                dAddMoney = Convert.ToDecimal(this.tbAddMoney.Text);
             }
             catch
             {
-                num2 = new decimal();
+                dAddMoney = new decimal();
             }
-            decimal num = d + num2;
-            this.lbPMTDetail.Text = string.Concat(new object[] { "เติมทุกๆ ", d.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()), " ได้รับเพิ่มอีก ", num2.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()), " รวมเป็น ", num.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) });
+            decimal dTotalMoney = dTopUpMoney + dAddMoney;
+            this.lbPMTDetail.Text = string.Concat(new object[] { "เติมทุกๆ ", dTopUpMoney.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()), " ได้รับเพิ่มอีก ", dAddMoney.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()), " รวมเป็น ", dTotalMoney.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) });
         }
 
         private void tbAddMoney_Enter(object sender, EventArgs e)

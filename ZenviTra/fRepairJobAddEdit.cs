@@ -232,7 +232,7 @@ namespace ZenviTra
             long lBranchNumber = (this.iMode == 0) ? this.myClass.BranchNumber : Convert.ToInt32(this.fParent.dtG01.GetRow(this.fParent.dtG01.Row).Cells["BranchNumber"].Value);
             long lID = Convert.ToInt32(this.lbID.Text);
             string strBillNumber = this.tbBillNumber.Text.Trim();
-            bool flag = true;
+            bool bSuccess = true;
             base.Cursor = Cursors.WaitCursor;
             connection.Open();
             transaction = connection.BeginTransaction();
@@ -318,7 +318,7 @@ namespace ZenviTra
             }
             catch (Exception exception)
             {
-                flag = false;
+                bSuccess = false;
                 message = exception.Message;
                 if (transaction != null)
                 {
@@ -327,7 +327,7 @@ namespace ZenviTra
             }
             connection.Close();
             base.Cursor = Cursors.Default;
-            if (!flag)
+            if (!bSuccess)
             {
                 MessageBox.Show(message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;

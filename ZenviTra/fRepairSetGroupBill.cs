@@ -51,7 +51,7 @@ namespace ZenviTra
         private void btOK_Click(object sender, EventArgs e)
         {
             string strGroupBillNumber = this.tbGroupBillNumber.Text.TrimEnd(new char[0]);
-            bool flag = true;
+            bool bSuccess = true;
             string message = "";
             if (strGroupBillNumber == "")
             {
@@ -74,10 +74,10 @@ namespace ZenviTra
                 command.Parameters.AddWithValue("@CustomerNumber", this.m_lCustomerNumber);
                 if (Convert.ToInt32(command.ExecuteScalar()) > 0)
                 {
-                    flag = false;
+                    bSuccess = false;
                     message = "Group Bill Number นี้ถูกใช้กับลูกค้ารายอื่นแล้ว !";
                 }
-                if (flag)
+                if (bSuccess)
                 {
                     transaction = connection.BeginTransaction();
                     command.Transaction = transaction;
@@ -98,7 +98,7 @@ namespace ZenviTra
             }
             catch (Exception exception)
             {
-                flag = false;
+                bSuccess = false;
                 message = exception.Message;
                 if (transaction != null)
                 {
@@ -108,7 +108,7 @@ namespace ZenviTra
             }
             connection.Close();
             base.Cursor = Cursors.Default;
-            if (flag)
+            if (bSuccess)
             {
                 base.DialogResult = DialogResult.OK;
                 base.Close();

@@ -75,8 +75,7 @@ namespace ZenviTra
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            int num = msg.WParam.ToInt32();
-            if (num == 0x1b)
+            if (msg.WParam.ToInt32() == 0x1b)
             {
                 this.Close();
                 return true;
