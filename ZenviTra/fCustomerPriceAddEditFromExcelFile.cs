@@ -791,13 +791,13 @@ namespace ZenviTra
                                 localCommand.CommandText = "SELECT Product.PN,RTRIM(Product.SUnit) AS 'SUnit' FROM Product WHERE Product.Barcode = @Barcode";
                                 localCommand.Parameters.Clear();
                                 localCommand.Parameters.AddWithValue("@Barcode", strSource);
-                                SqlDataReader reader2 = localCommand.ExecuteReader();
-                                if (reader2.Read())
+                                SqlDataReader reader = localCommand.ExecuteReader();
+                                if (reader.Read())
                                 {
-                                    lProductNumber = reader2.GetInt32(0);
-                                    lStrUnitFound = reader2.GetString(1).TrimEnd(new char[0]);
+                                    lProductNumber = reader.GetInt32(0);
+                                    lStrUnitFound = reader.GetString(1).TrimEnd(new char[0]);
                                 }
-                                reader2.Close();
+                                reader.Close();
                             }
                         }
                         if (lProductNumber == 0L)
@@ -1099,10 +1099,10 @@ namespace ZenviTra
                     this.pbPercent.Value = 0;
                     this.pbPercent.Visible = false;
                 }
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
                     bOK = false;
-                    strMessage = exception2.Message;
+                    strMessage = exception.Message;
                 }
             }
             connection.Close();

@@ -16,24 +16,24 @@ namespace ZenviTra
         /// </summary>
         private void InitialDataSet()
         {
-            DataTable table1 = new DataTable("PackingList");
-            table1.Columns.Add("ID", typeof(int));
-            table1.Columns.Add("PN", typeof(int));
-            table1.Columns.Add("ProductName", typeof(string));
-            table1.Columns.Add("SN", typeof(string));
-            table1.Columns.Add("VoidSupplier", typeof(string));
-            table1.Columns.Add("Symtom", typeof(string));
-            PackingListDataSet.Tables.Add(table1);
+            DataTable packingListTable = new DataTable("PackingList");
+            packingListTable.Columns.Add("ID", typeof(int));
+            packingListTable.Columns.Add("PN", typeof(int));
+            packingListTable.Columns.Add("ProductName", typeof(string));
+            packingListTable.Columns.Add("SN", typeof(string));
+            packingListTable.Columns.Add("VoidSupplier", typeof(string));
+            packingListTable.Columns.Add("Symtom", typeof(string));
+            PackingListDataSet.Tables.Add(packingListTable);
 
-            DataTable table2 = new DataTable("ReceiveList");
-            table2.Columns.Add("ID", typeof(int));
-            table2.Columns.Add("PN", typeof(int));
-            table2.Columns.Add("ProductName", typeof(string));
-            table2.Columns.Add("SN", typeof(string));
-            table2.Columns.Add("VoidShop", typeof(string));
-            table2.Columns.Add("Symtom", typeof(string));
-            table2.Columns.Add("Comment", typeof(string));
-            ReceiveListDataSet.Tables.Add(table2);
+            DataTable receiveListTable = new DataTable("ReceiveList");
+            receiveListTable.Columns.Add("ID", typeof(int));
+            receiveListTable.Columns.Add("PN", typeof(int));
+            receiveListTable.Columns.Add("ProductName", typeof(string));
+            receiveListTable.Columns.Add("SN", typeof(string));
+            receiveListTable.Columns.Add("VoidShop", typeof(string));
+            receiveListTable.Columns.Add("Symtom", typeof(string));
+            receiveListTable.Columns.Add("Comment", typeof(string));
+            ReceiveListDataSet.Tables.Add(receiveListTable);
         }
 
         /// <summary>

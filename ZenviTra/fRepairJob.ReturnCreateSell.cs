@@ -220,10 +220,10 @@ namespace ZenviTra
                     }
                     reader.Close();
                 }
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
                     isOk = false;
-                    errorMessage = exception2.Message;
+                    errorMessage = exception.Message;
                 }
             }
             // The connection is closed on every path, including when Open failed. Closing a
@@ -446,10 +446,10 @@ namespace ZenviTra
                         }
                         reader.Close();
                     }
-                    catch (Exception exception2)
+                    catch (Exception exception)
                     {
                         isOk = false;
-                        errorMessage = exception2.Message;
+                        errorMessage = exception.Message;
                     }
                 }
                 conn.Close();
@@ -595,10 +595,10 @@ namespace ZenviTra
                     }
                     reader.Close();
                 }
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
                     isOk = false;
-                    errorMessage = exception2.Message;
+                    errorMessage = exception.Message;
                 }
             }
             conn.Close();

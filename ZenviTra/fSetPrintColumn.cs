@@ -791,9 +791,9 @@ namespace ZenviTra
 			}
 			else if (m_iMode == 2 && strName == "Name")
 			{
-				GridEXFormatStyle gridEXFormatStyle2 = new GridEXFormatStyle();
-				gridEXFormatStyle2.BackColor = Color.Lavender;
-				e.Row.Cells["Show"].FormatStyle = gridEXFormatStyle2;
+				GridEXFormatStyle gridEXFormatStyle = new GridEXFormatStyle();
+				gridEXFormatStyle.BackColor = Color.Lavender;
+				e.Row.Cells["Show"].FormatStyle = gridEXFormatStyle;
 				e.Row.Cells["Show"].EditType = EditType.NoEdit;
 			}
 		}
