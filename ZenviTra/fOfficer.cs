@@ -1159,7 +1159,7 @@ namespace ZenviTra
 
         private void lvOfficer_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                     // Enter behaves as in ProcessCmdKey: edit in management mode, otherwise pick
                     // and then return focus to the name box.
@@ -1190,7 +1190,7 @@ namespace ZenviTra
             // Enter selects the officer.
             if (iMode > 0)
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     if (dtGOfficer.RowCount > 0) {
                         dtGOfficer.Focus();

@@ -126,7 +126,7 @@ namespace ZenviTra
 
         private void tbName_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btSearchClick();
                 e.Handled = true;
