@@ -62,7 +62,7 @@ namespace ZenviTra
                 {
                     fRepairSetGroupBill repairSetGroupBill = new fRepairSetGroupBill();
                     string strGroupBillNumber = "";
-                    repairSetGroupBill.FPRepairDatail = this;
+                    repairSetGroupBill.fPRepairDetail = this;
                     repairSetGroupBill.myClass = this.myClass;
                     repairSetGroupBill.lLoginONumber = this.lLoginONumber;
                     repairSetGroupBill.m_lBranchNumber = lBranchNumber;

@@ -15,7 +15,7 @@ namespace ZenviTra
     {
         public MyClass myClass;
         public long lLoginONumber = 0;
-        public fRepairDetail FPRepairDatail;
+        public fRepairDetail fPRepairDetail;
         public long m_lBranchNumber = 0;
         public long m_lCustomerNumber = 0;
         public long m_lYear = 0;
@@ -87,9 +87,9 @@ namespace ZenviTra
                     command.Parameters.AddWithValue("@UONumber", this.lLoginONumber);
                     command.Parameters.AddWithValue("@Branch", this.m_lBranchNumber);
                     command.Parameters.Add("@ID", System.Data.SqlDbType.Int);
-                    for (int i = 0; i < this.FPRepairDatail.dtG01.SelectedItems.Count; i++)
+                    for (int i = 0; i < this.fPRepairDetail.dtG01.SelectedItems.Count; i++)
                     {
-                        command.Parameters["@ID"].Value = Convert.ToInt32(this.FPRepairDatail.dtG01.SelectedItems[i].GetRow().Cells["ID"].Value);
+                        command.Parameters["@ID"].Value = Convert.ToInt32(this.fPRepairDetail.dtG01.SelectedItems[i].GetRow().Cells["ID"].Value);
                         command.ExecuteNonQuery();
                     }
                     transaction.Commit();
