@@ -2047,7 +2047,7 @@ namespace ZenviTra
                 curValue = (float)Convert.ToDecimal(dtGPage.GetRow().Cells["Value"].Value);
                 // The grid row index is used as the table row index. This holds because
                 // AutomaticSort is off and rows are never reordered.
-                iRowIndex = (int)dtGPage.GetRow().RowIndex;
+                iRowIndex = dtGPage.GetRow().RowIndex;
                 row = PaperDataSet.Tables["Paper"].Rows[iRowIndex];
 
                 if (curValue < 0)
@@ -2191,7 +2191,7 @@ namespace ZenviTra
                 fFontsSize = (float)Convert.ToDecimal(dtGLabel.GetRow().Cells["FontsSize"].Value);
                 fAlignment = (float)Convert.ToDecimal(dtGLabel.GetRow().Cells["Alignment"].Value);
 
-                iRowIndex = (int)dtGLabel.GetRow().RowIndex;
+                iRowIndex = dtGLabel.GetRow().RowIndex;
                 row = LabelDataSet.Tables["Label"].Rows[iRowIndex];
 
                 // Position and size are each capped at the label size on their own. PosX 9 with
@@ -2337,7 +2337,7 @@ namespace ZenviTra
             decimal curValue = 0;
             decimal fAdjust = (decimal)m_fLabelHeight / 100 * 5;
 
-            iRowIndex = (int)dtGLabel.GetRow().RowIndex;
+            iRowIndex = dtGLabel.GetRow().RowIndex;
             curValue = Convert.ToDecimal(LabelDataSet.Tables["Label"].Rows[iRowIndex]["Width"]);
 
             curValue = curValue - fAdjust;
