@@ -508,7 +508,7 @@ namespace ZenviTra
         private void ExportToFile()
         {
             StreamWriter s = null;
-            bool b = false;
+            bool bWritten = false;
             string sTemp = "";
             string stemperror = "";
             string posName = "";
@@ -614,7 +614,7 @@ namespace ZenviTra
                         s.WriteLine(record);
                     }
                     // Set only after every row has been written.
-                    b = true;
+                    bWritten = true;
                 }
                 catch (Exception exception)
                 {
@@ -622,7 +622,7 @@ namespace ZenviTra
                 }
                 // The success message appears only when all rows were written. Otherwise the
                 // exception text is shown.
-                if (b)
+                if (bWritten)
                 {
                     s.Close();
                     MessageBox.Show("Export ไปยังไฟล์ " + currentDirectory + @"\" + sTemp + "\nเรียบร้อยแล้ว.", "Export done message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -3485,7 +3485,7 @@ namespace ZenviTra
             {
                 StreamReader s = null;
                 string stemp = "";
-                bool b = false;
+                bool bRead = false;
                 string[] Item = new string[50];
                 string posName = "";
                 string posX = "";
@@ -3548,12 +3548,12 @@ namespace ZenviTra
                         }
                     }
                     // Reached only when every line was read and applied.
-                    b = true;
+                    bRead = true;
                 }
                 catch
                 {
                 }
-                if (b)
+                if (bRead)
                 {
                     s.Close();
                 }

@@ -2400,18 +2400,18 @@ namespace ZenviTra
 
     private void btCashClick()
     {
-        decimal temp = 0;
+        decimal dTotalRemainPay = 0;
         // Cash replaces the earlier cash entry instead of adding to it, so the cash dialog is
         // offered the remaining balance plus the cash already taken. For example, a remaining 300
         // with 200 already in cash gives 500. If that sum is zero or less, there is nothing for
         // cash to cover.
-        temp = Convert.ToDecimal(myClass.CutComma(lbRemainPay.Text)) + Convert.ToDecimal(myClass.CutComma(lbCash.Text));
-        if (temp > 0)
+        dTotalRemainPay = Convert.ToDecimal(myClass.CutComma(lbRemainPay.Text)) + Convert.ToDecimal(myClass.CutComma(lbCash.Text));
+        if (dTotalRemainPay > 0)
         {
             fReceiveCash f = new fReceiveCash();
             decimal RemainPay = 0;
 
-            f.lbTotalRemainPay.Text = temp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+            f.lbTotalRemainPay.Text = dTotalRemainPay.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
             f.iSellAutoReceiveCash = iSellAutoReceiveCash;
 
             f.myClass = myClass;
@@ -2601,10 +2601,10 @@ namespace ZenviTra
 
     private void btLoan_Click(object sender, System.EventArgs e)
     {
-        decimal temp = Convert.ToDecimal(myClass.CutComma(lbRemainPay.Text));
+        decimal dRemainPay = Convert.ToDecimal(myClass.CutComma(lbRemainPay.Text));
         // Loans can be added while the balance is zero or above. A negative balance, meaning
         // overpaid, blocks new entries of this kind.
-        if (temp >= 0)
+        if (dRemainPay >= 0)
         {
             fLoanAddEdit f = new fLoanAddEdit();
 
@@ -2668,10 +2668,10 @@ namespace ZenviTra
 
     private void btCreditCardClick()
     {
-        decimal temp = Convert.ToDecimal(myClass.CutComma(lbRemainPay.Text));
+        decimal dRemainPay = Convert.ToDecimal(myClass.CutComma(lbRemainPay.Text));
         // Credit card entries follow the same rule: allowed at zero or above, and blocked once the
         // balance is negative.
-        if (temp >= 0)
+        if (dRemainPay >= 0)
         {
             fCreditCardAddEdit f = new fCreditCardAddEdit();
 
@@ -2760,8 +2760,8 @@ namespace ZenviTra
 
     private void btCheque_Click(object sender, System.EventArgs e)
     {
-        decimal temp = Convert.ToDecimal(myClass.CutComma(lbRemainPay.Text));
-        if (temp >= 0)
+        decimal dRemainPay = Convert.ToDecimal(myClass.CutComma(lbRemainPay.Text));
+        if (dRemainPay >= 0)
         {
             int i = 0;
             decimal iCash = 0;
@@ -2922,8 +2922,8 @@ namespace ZenviTra
 
     private void btTransfer_Click(object sender, System.EventArgs e)
     {
-        decimal temp = Convert.ToDecimal(myClass.CutComma(lbRemainPay.Text));
-        if (temp >= 0)
+        decimal dRemainPay = Convert.ToDecimal(myClass.CutComma(lbRemainPay.Text));
+        if (dRemainPay >= 0)
         {
             int i = 0;
             decimal iCash = 0;
@@ -3333,8 +3333,8 @@ namespace ZenviTra
 
     private void btCreditNote_Click(object sender, System.EventArgs e)
     {
-        decimal temp = Convert.ToDecimal(myClass.CutComma(lbRemainPay.Text));
-        if (temp >= 0)
+        decimal dRemainPay = Convert.ToDecimal(myClass.CutComma(lbRemainPay.Text));
+        if (dRemainPay >= 0)
         {
             int i = 0;
             decimal iCash = 0;
@@ -3528,9 +3528,9 @@ namespace ZenviTra
 
     private void btMCardClick()
     {
-        decimal temp = Convert.ToDecimal(myClass.CutComma(lbRemainPay.Text));
+        decimal dRemainPay = Convert.ToDecimal(myClass.CutComma(lbRemainPay.Text));
         // Money card entries are allowed at a zero or positive balance.
-        if (temp >= 0)
+        if (dRemainPay >= 0)
         {
             int i = 0;
             fMCardReceive f = new fMCardReceive();
@@ -3624,12 +3624,12 @@ namespace ZenviTra
 
     private void btAdvanceCNClick()
     {
-        decimal temp = 0;
+        decimal dTotalRemainPay = 0;
         // The advance deposit amount is a single value that is replaced on each use, not
         // accumulated. The dialog therefore gets the balance plus the advance already applied, and
         // zero is accepted here, unlike cash.
-        temp = Convert.ToDecimal(myClass.CutComma(lbRemainPay.Text)) + Convert.ToDecimal(myClass.CutComma(lbAdvanceCN.Text));
-        if (temp >= 0)
+        dTotalRemainPay = Convert.ToDecimal(myClass.CutComma(lbRemainPay.Text)) + Convert.ToDecimal(myClass.CutComma(lbAdvanceCN.Text));
+        if (dTotalRemainPay >= 0)
         {
             fACNCustomerReceive f = new fACNCustomerReceive();
             decimal MoneyReceive = 0;
@@ -3640,8 +3640,8 @@ namespace ZenviTra
             f.lCustomerNumber = lCustomerNumber;
             f.strCustomerName = lbCustomerName.Text;
 
-            f.lbTotalRemainPay.Text = temp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-            f.lbRemainPay.Text = temp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+            f.lbTotalRemainPay.Text = dTotalRemainPay.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+            f.lbRemainPay.Text = dTotalRemainPay.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
 
             if (f.ShowDialog() == DialogResult.OK)
             {
