@@ -17,7 +17,7 @@ namespace ZenviTra
             SqlDataReader rsData1;
             Boolean bComplete = true;
             String strError = "";
-            int n1;
+            int iOrd;
             long lCustomerNumber = 0;
             long lOfficerNumber = 0;
             String strCustomerName = "";
@@ -167,81 +167,81 @@ namespace ZenviTra
                     {
                         if (rsData1.Read())
                         {
-                            n1 = rsData1.GetOrdinal("DocNumber");
-                            lOldDocNumber = rsData1.GetInt32(n1);
+                            iOrd = rsData1.GetOrdinal("DocNumber");
+                            lOldDocNumber = rsData1.GetInt32(iOrd);
 
-                            n1 = rsData1.GetOrdinal("EditCount");
-                            lEditCount = rsData1.GetInt32(n1);
+                            iOrd = rsData1.GetOrdinal("EditCount");
+                            lEditCount = rsData1.GetInt32(iOrd);
 
-                            n1 = rsData1.GetOrdinal("CustomerNumber");
-                            lCustomerNumber = rsData1.GetInt32(n1);
+                            iOrd = rsData1.GetOrdinal("CustomerNumber");
+                            lCustomerNumber = rsData1.GetInt32(iOrd);
 
-                            n1 = rsData1.GetOrdinal("CustomerName");
+                            iOrd = rsData1.GetOrdinal("CustomerName");
                             // CustomerName comes from a LEFT OUTER JOIN, so it is null when no
                             // customer matches. GetString then throws, and the catch below turns
                             // that into the error message.
-                            strCustomerName = (rsData1.GetString(n1)).TrimEnd();
+                            strCustomerName = (rsData1.GetString(iOrd)).TrimEnd();
 
-                            n1 = rsData1.GetOrdinal("OfficerNumber");
-                            lOfficerNumber = rsData1.GetInt32(n1);
+                            iOrd = rsData1.GetOrdinal("OfficerNumber");
+                            lOfficerNumber = rsData1.GetInt32(iOrd);
 
-                            n1 = rsData1.GetOrdinal("BillNumber");
-                            if (!rsData1.IsDBNull(n1)) { strBillNumber = (rsData1.GetString(n1)).TrimEnd(); }
+                            iOrd = rsData1.GetOrdinal("BillNumber");
+                            if (!rsData1.IsDBNull(iOrd)) { strBillNumber = (rsData1.GetString(iOrd)).TrimEnd(); }
                             else { strBillNumber = ""; }
 
-                            n1 = rsData1.GetOrdinal("PONumber");
-                            if (!rsData1.IsDBNull(n1)) { strPONumber = (rsData1.GetString(n1)).TrimEnd(); }
+                            iOrd = rsData1.GetOrdinal("PONumber");
+                            if (!rsData1.IsDBNull(iOrd)) { strPONumber = (rsData1.GetString(iOrd)).TrimEnd(); }
                             else { strPONumber = ""; }
 
-                            n1 = rsData1.GetOrdinal("RepairJobBillNumber");
-                            if (!rsData1.IsDBNull(n1)) { strRepairJobBillNumber = (rsData1.GetString(n1)).TrimEnd(); }
+                            iOrd = rsData1.GetOrdinal("RepairJobBillNumber");
+                            if (!rsData1.IsDBNull(iOrd)) { strRepairJobBillNumber = (rsData1.GetString(iOrd)).TrimEnd(); }
                             else { strRepairJobBillNumber = ""; }
 
-                            n1 = rsData1.GetOrdinal("DateTime");
-                            dDate = rsData1.GetDateTime(n1);
+                            iOrd = rsData1.GetOrdinal("DateTime");
+                            dDate = rsData1.GetDateTime(iOrd);
 
-                            n1 = rsData1.GetOrdinal("PercentVat");
-                            percentVat = rsData1.GetDecimal(n1);
+                            iOrd = rsData1.GetOrdinal("PercentVat");
+                            percentVat = rsData1.GetDecimal(iOrd);
 
-                            n1 = rsData1.GetOrdinal("Credit");
-                            iCredit = rsData1.GetInt32(n1);
+                            iOrd = rsData1.GetOrdinal("Credit");
+                            iCredit = rsData1.GetInt32(iOrd);
 
-                            n1 = rsData1.GetOrdinal("VatType");
-                            iVatType = rsData1.GetInt32(n1);
+                            iOrd = rsData1.GetOrdinal("VatType");
+                            iVatType = rsData1.GetInt32(iOrd);
 
-                            n1 = rsData1.GetOrdinal("QuotationID");
-                            if (!rsData1.IsDBNull(n1)) { lQuotationID = rsData1.GetInt32(n1); }
+                            iOrd = rsData1.GetOrdinal("QuotationID");
+                            if (!rsData1.IsDBNull(iOrd)) { lQuotationID = rsData1.GetInt32(iOrd); }
 
-                            n1 = rsData1.GetOrdinal("DCPercent");
-                            percentDC = rsData1.GetDecimal(n1);
+                            iOrd = rsData1.GetOrdinal("DCPercent");
+                            percentDC = rsData1.GetDecimal(iOrd);
 
-                            n1 = rsData1.GetOrdinal("DCCash");
-                            cashDC = rsData1.GetDecimal(n1);
+                            iOrd = rsData1.GetOrdinal("DCCash");
+                            cashDC = rsData1.GetDecimal(iOrd);
 
-                            n1 = rsData1.GetOrdinal("SellTotalPrice");
-                            dSellTotalPrice = rsData1.GetDecimal(n1);
+                            iOrd = rsData1.GetOrdinal("SellTotalPrice");
+                            dSellTotalPrice = rsData1.GetDecimal(iOrd);
 
-                            n1 = rsData1.GetOrdinal("SellPaid");
+                            iOrd = rsData1.GetOrdinal("SellPaid");
                             // Paid is read as an integer, unlike the decimal total price.
-                            lSellPaid = rsData1.GetInt32(n1);
+                            lSellPaid = rsData1.GetInt32(iOrd);
 
-                            n1 = rsData1.GetOrdinal("CONumber");
-                            lCreateONumber = rsData1.GetInt32(n1);
+                            iOrd = rsData1.GetOrdinal("CONumber");
+                            lCreateONumber = rsData1.GetInt32(iOrd);
 
-                            n1 = rsData1.GetOrdinal("DeliveryID");
-                            if (!rsData1.IsDBNull(n1)) lDeliveryID = rsData1.GetInt32(n1);
+                            iOrd = rsData1.GetOrdinal("DeliveryID");
+                            if (!rsData1.IsDBNull(iOrd)) lDeliveryID = rsData1.GetInt32(iOrd);
                             else lDeliveryID = 0;
 
-                            n1 = rsData1.GetOrdinal("ShippingAddressID");
-                            if (!rsData1.IsDBNull(n1)) lShippingAddressID = rsData1.GetInt32(n1);
+                            iOrd = rsData1.GetOrdinal("ShippingAddressID");
+                            if (!rsData1.IsDBNull(iOrd)) lShippingAddressID = rsData1.GetInt32(iOrd);
                             else lShippingAddressID = 0;
 
-                            n1 = rsData1.GetOrdinal("Comment");
-                            if (!rsData1.IsDBNull(n1)) { strComment = (rsData1.GetString(n1)).TrimEnd(); }
+                            iOrd = rsData1.GetOrdinal("Comment");
+                            if (!rsData1.IsDBNull(iOrd)) { strComment = (rsData1.GetString(iOrd)).TrimEnd(); }
                             else { strComment = ""; }
 
-                            n1 = rsData1.GetOrdinal("CTime");
-                            dtCreateTime = rsData1.GetDateTime(n1);
+                            iOrd = rsData1.GetOrdinal("CTime");
+                            dtCreateTime = rsData1.GetDateTime(iOrd);
 
                         }
                     }
@@ -387,34 +387,34 @@ namespace ZenviTra
                             rsData1 = cmd1.ExecuteReader();
                             if (rsData1.Read())
                             {
-                                n1 = rsData1.GetOrdinal("SellID");
-                                if (!rsData1.IsDBNull(n1))
+                                iOrd = rsData1.GetOrdinal("SellID");
+                                if (!rsData1.IsDBNull(iOrd))
                                 {
-                                    lSellDocNumber = rsData1.GetInt32(n1);
+                                    lSellDocNumber = rsData1.GetInt32(iOrd);
                                 }
 
-                                n1 = rsData1.GetOrdinal("SellDocNo");
-                                if (!rsData1.IsDBNull(n1))
+                                iOrd = rsData1.GetOrdinal("SellDocNo");
+                                if (!rsData1.IsDBNull(iOrd))
                                 {
-                                    lOldDocNumber = rsData1.GetInt32(n1);
+                                    lOldDocNumber = rsData1.GetInt32(iOrd);
                                 }
 
-                                n1 = rsData1.GetOrdinal("SellInvoice");
-                                if (!rsData1.IsDBNull(n1))
+                                iOrd = rsData1.GetOrdinal("SellInvoice");
+                                if (!rsData1.IsDBNull(iOrd))
                                 {
-                                    strBillNumber = rsData1.GetString(n1).TrimEnd();
+                                    strBillNumber = rsData1.GetString(iOrd).TrimEnd();
                                 }
 
-                                n1 = rsData1.GetOrdinal("SellTotalPrice");
-                                if (!rsData1.IsDBNull(n1))
+                                iOrd = rsData1.GetOrdinal("SellTotalPrice");
+                                if (!rsData1.IsDBNull(iOrd))
                                 {
-                                    dSellTotalPrice = rsData1.GetDecimal(n1);
+                                    dSellTotalPrice = rsData1.GetDecimal(iOrd);
                                 }
 
-                                n1 = rsData1.GetOrdinal("SellPaid");
-                                if (!rsData1.IsDBNull(n1))
+                                iOrd = rsData1.GetOrdinal("SellPaid");
+                                if (!rsData1.IsDBNull(iOrd))
                                 {
-                                    lSellPaid = rsData1.GetInt32(n1);
+                                    lSellPaid = rsData1.GetInt32(iOrd);
                                 }
                             }
                             rsData1.Close();
@@ -482,7 +482,7 @@ namespace ZenviTra
             SqlDataReader rsData1;
             Boolean bComplete = true;
             String strError = "";
-            int n1;
+            int iOrd;
             long lSellDocNumber = 0;
             long lBranchNumber = 0;
             String strBillNumber = "";
@@ -616,24 +616,24 @@ namespace ZenviTra
                     {
                         if (rsData1.Read())
                         {
-                            n1 = rsData1.GetOrdinal("DocNumber");
-                            lDocNumber = rsData1.GetInt32(n1);
+                            iOrd = rsData1.GetOrdinal("DocNumber");
+                            lDocNumber = rsData1.GetInt32(iOrd);
 
-                            n1 = rsData1.GetOrdinal("BillNumber");
-                            if (!rsData1.IsDBNull(n1))
+                            iOrd = rsData1.GetOrdinal("BillNumber");
+                            if (!rsData1.IsDBNull(iOrd))
                             {
-                                strBillNumber = rsData1.GetString(n1).TrimEnd();
+                                strBillNumber = rsData1.GetString(iOrd).TrimEnd();
                             }
                             else
                             {
                                 strBillNumber = "";
                             }
 
-                            n1 = rsData1.GetOrdinal("SellTotalPrice");
-                            dSellTotalPrice = rsData1.GetDecimal(n1);
+                            iOrd = rsData1.GetOrdinal("SellTotalPrice");
+                            dSellTotalPrice = rsData1.GetDecimal(iOrd);
 
-                            n1 = rsData1.GetOrdinal("SellPaid");
-                            lSellPaid = rsData1.GetInt32(n1);
+                            iOrd = rsData1.GetOrdinal("SellPaid");
+                            lSellPaid = rsData1.GetInt32(iOrd);
                         }
                     }
                     rsData1.Close();
@@ -700,7 +700,7 @@ namespace ZenviTra
             SqlDataReader rsData1;
             Boolean bComplete = true;
             String strError = "";
-            int n1;
+            int iOrd;
             DateTime dtSellDateTime = DateTime.Now;
             DateTime dtDateTimeNow = DateTime.Now;
             long lSellDocNumber = 0;
@@ -788,8 +788,8 @@ namespace ZenviTra
                     {
                         if (rsData1.Read())
                         {
-                            n1 = rsData1.GetOrdinal("DateTime");
-                            dtSellDateTime = rsData1.GetDateTime(n1);
+                            iOrd = rsData1.GetOrdinal("DateTime");
+                            dtSellDateTime = rsData1.GetDateTime(iOrd);
                         }
                     }
                     else
@@ -871,34 +871,34 @@ namespace ZenviTra
                         rsData1 = cmd1.ExecuteReader();
                         if (rsData1.Read())
                         {
-                            n1 = rsData1.GetOrdinal("SellID");
-                            if (!rsData1.IsDBNull(n1))
+                            iOrd = rsData1.GetOrdinal("SellID");
+                            if (!rsData1.IsDBNull(iOrd))
                             {
-                                lSellDocNumber = rsData1.GetInt32(n1);
+                                lSellDocNumber = rsData1.GetInt32(iOrd);
                             }
 
-                            n1 = rsData1.GetOrdinal("SellDocNo");
-                            if (!rsData1.IsDBNull(n1))
+                            iOrd = rsData1.GetOrdinal("SellDocNo");
+                            if (!rsData1.IsDBNull(iOrd))
                             {
-                                lDocNumber = rsData1.GetInt32(n1);
+                                lDocNumber = rsData1.GetInt32(iOrd);
                             }
 
-                            n1 = rsData1.GetOrdinal("SellInvoice");
-                            if (!rsData1.IsDBNull(n1))
+                            iOrd = rsData1.GetOrdinal("SellInvoice");
+                            if (!rsData1.IsDBNull(iOrd))
                             {
-                                strBillNumber = rsData1.GetString(n1).TrimEnd();
+                                strBillNumber = rsData1.GetString(iOrd).TrimEnd();
                             }
 
-                            n1 = rsData1.GetOrdinal("SellTotalPrice");
-                            if (!rsData1.IsDBNull(n1))
+                            iOrd = rsData1.GetOrdinal("SellTotalPrice");
+                            if (!rsData1.IsDBNull(iOrd))
                             {
-                                dSellTotalPrice = rsData1.GetDecimal(n1);
+                                dSellTotalPrice = rsData1.GetDecimal(iOrd);
                             }
 
-                            n1 = rsData1.GetOrdinal("SellPaid");
-                            if (!rsData1.IsDBNull(n1))
+                            iOrd = rsData1.GetOrdinal("SellPaid");
+                            if (!rsData1.IsDBNull(iOrd))
                             {
-                                lSellPaid = rsData1.GetInt32(n1);
+                                lSellPaid = rsData1.GetInt32(iOrd);
                             }
                         }
                         rsData1.Close();

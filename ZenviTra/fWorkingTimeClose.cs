@@ -82,7 +82,7 @@ namespace ZenviTra
 			SqlConnection			myConnection = new SqlConnection(myClass.ConnectionString);
 			SqlCommand				myCommand = myConnection.CreateCommand();
 			SqlDataReader			myReader;
-			bool					tn = true;
+			bool					bSuccess = true;
 			string					strError = "";
 			long					lOldID = 1;
 			decimal					dEndCash = 0;
@@ -111,7 +111,7 @@ namespace ZenviTra
 			tbDrawerCash.Text = tbSendCash.Text;
 			
 			this.Cursor = Cursors.WaitCursor;
-			if (tn == true)
+			if (bSuccess == true)
 			{
 				try
 				{
@@ -119,12 +119,12 @@ namespace ZenviTra
 				}
 				catch (Exception er)
 				{
-					tn = false;
+					bSuccess = false;
 					strError = er.Message;
 				}
 			}
 			
-			if (tn == true)
+			if (bSuccess == true)
 			{
 				try
 				{
@@ -146,21 +146,21 @@ namespace ZenviTra
 				}
 				catch (Exception er)
 				{
-					tn = false;
+					bSuccess = false;
 					strError = er.Message;
 				}
 			}
-			if (tn == true)
+			if (bSuccess == true)
 			{
 				// lOldID starts at 1, so a branch and client with no WorkingTime row are treated
 				// like a closed shift and the form refuses to open.
 				if (lOldID == 1)
 				{
-					tn = false;
+					bSuccess = false;
 					strError = "ไม่สามารถปิดกะได้ เนื่องจากยังไม่ได้ทำการเปิดกะ !";
 				}
 			}
-			if (tn == true)
+			if (bSuccess == true)
 			{
 				try
 				{
@@ -193,7 +193,7 @@ namespace ZenviTra
 				}
 				catch (Exception er)
 				{
-					tn = false;
+					bSuccess = false;
 					strError = er.Message;
 				}
 			}
@@ -202,7 +202,7 @@ namespace ZenviTra
 			
 			this.Cursor = Cursors.Default;
 
-			if (tn == false)
+			if (bSuccess == false)
 			{
 				// lOldID is still 1 when the connection or the shift query failed, so those errors
 				// also show with the warning icon.
@@ -343,7 +343,7 @@ namespace ZenviTra
 			decimal					dOldCash = 0;
 			decimal					dToDayCash = 0;
 			string					strError = "";
-			bool					tn = true;
+			bool					bSuccess = true;
 			long					iDrawerNumber = 0;
 			long						lOldID = 0;
 			long						lCashDrawerOldID = 0;
@@ -376,7 +376,7 @@ namespace ZenviTra
 			if (MessageBox.Show(strMessages, "Question message", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.OK)
 			{
 				this.Cursor = Cursors.WaitCursor;
-				if (tn == true)
+				if (bSuccess == true)
 				{
 					try
 					{
@@ -386,12 +386,12 @@ namespace ZenviTra
 					}
 					catch (Exception er)
 					{
-						tn = false;
+						bSuccess = false;
 						strError = er.Message;
 					}
 				}
 			
-				if (tn == true)
+				if (bSuccess == true)
 				{
 					try
 					{
@@ -418,29 +418,29 @@ namespace ZenviTra
 					}
 					catch (Exception er)
 					{
-						tn = false;
+						bSuccess = false;
 						strError = er.Message;
 					}
 				}
-				if (tn == true)
+				if (bSuccess == true)
 				{
 					// Finish = 1 means the latest shift is already closed, so there is nothing
 					// open to close.
 					if (lOldID == 1)
 					{
-						tn = false;
+						bSuccess = false;
 						strError = "ไม่สามารถปิดกะได้ เนื่องจากยังไม่ได้ทำการเปิดกะ !";
 					}
 				}
-				if (tn == true)
+				if (bSuccess == true)
 				{
 					if (lCashDrawerOldID == 0)
 					{
-						tn = false;
+						bSuccess = false;
 						strError = "ไม่สามารถปิดกะได้  เนื่องจากยังไม่เคยทำการเปิดกะ !";
 					}
 				}
-				if (tn == true)
+				if (bSuccess == true)
 				{
 					try
 					{
@@ -468,11 +468,11 @@ namespace ZenviTra
 					}
 					catch (Exception er)
 					{
-						tn = false;
+						bSuccess = false;
 						strError = er.Message;
 					}
 				}
-				if (tn == true)
+				if (bSuccess == true)
 				{
 					dSendCash = Convert.ToDecimal(tbSendCash.Text);
 					dEndCash = Convert.ToDecimal(tbDrawerCash.Text);
@@ -724,14 +724,14 @@ namespace ZenviTra
 					}
 					catch (Exception er)
 					{
-						tn = false;
+						bSuccess = false;
 						strError = er.Message;
 					}
 				}
 
 				// Every insert and the WorkingTime update share one transaction, so a failure at
 				// any step leaves no partial close.
-				if (tn == true)
+				if (bSuccess == true)
 				{
 					mytran.Commit();
 					mytran = null;
@@ -749,7 +749,7 @@ namespace ZenviTra
 				
 				this.Cursor = Cursors.Default;
 
-				if (tn == true)
+				if (bSuccess == true)
 				{
 					// Printing runs after the commit. A printer error is only shown as a warning
 					// and does not undo the close.
@@ -965,7 +965,7 @@ namespace ZenviTra
 			SqlTransaction		myTran = null;
 			SqlDataReader		myReader;
 			string				strError = "";
-			bool				tn = true;
+			bool				bSuccess = true;
 			decimal				dOldCash = 0;
 			
 			//-------- Do it ---------
@@ -1003,10 +1003,10 @@ namespace ZenviTra
 			}
 			catch (Exception er)
 			{
-				tn = false;
+				bSuccess = false;
 				strError = er.Message;
 			}
-			if (tn == true)
+			if (bSuccess == true)
 			{
 				myTran.Commit();
 				myTran = null;
@@ -1026,7 +1026,7 @@ namespace ZenviTra
 			
 			this.Cursor = Cursors.Default;
 			
-			if (tn == false)
+			if (bSuccess == false)
 			{
 				MessageBox.Show(strError, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
