@@ -316,7 +316,7 @@ namespace ZenviTra
                 System.Data.DataRow row = null;
                 string message = "";
                 bool bSuccess = true;
-                DateTime time2 = this.myClass.GetServerDateTime();
+                DateTime dtServerDateTime = this.myClass.GetServerDateTime();
                 base.Cursor = Cursors.WaitCursor;
                 connection.Open();
                 transaction = connection.BeginTransaction();
@@ -364,8 +364,8 @@ namespace ZenviTra
                     row["Create Officer"] = this.strLoginOName;
                     row["UONumber"] = this.lLoginONumber;
                     row["Update Officer"] = this.strLoginOName;
-                    row["Create Time"] = time2;
-                    row["Update Time"] = time2;
+                    row["Create Time"] = dtServerDateTime;
+                    row["Update Time"] = dtServerDateTime;
                     this.fParent.CategoryDataSet.Tables["Category"].Rows.Add(row);
                     this.fParent.dtGCategory.AutoSizeColumns();
                     // The row count label changes only here, because editing never changes the

@@ -421,7 +421,7 @@ namespace ZenviTra
                 // Convert.ToDecimal throws on text that is not a number, and nothing in this
                 // handler catches it.
                 mMoneyIn = Convert.ToDecimal(fMCardMoneyAddRemove.tbMoney.Text);
-                strComment = Convert.ToString(fMCardMoneyAddRemove.tbComment.Text);
+                strComment = fMCardMoneyAddRemove.tbComment.Text;
 
                 AddMoney(1, mMoneyIn, strComment);
             }
@@ -639,7 +639,7 @@ namespace ZenviTra
 
 
                 mMoneyOut = Convert.ToDecimal(fMCardMoneyAddRemove.tbMoney.Text);
-                strComment = Convert.ToString(fMCardMoneyAddRemove.tbComment.Text);
+                strComment = fMCardMoneyAddRemove.tbComment.Text;
 
                 AddMoney(2, mMoneyOut, strComment);
             }

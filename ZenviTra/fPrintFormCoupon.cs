@@ -2928,7 +2928,7 @@ namespace ZenviTra
         {
             SaveFileDialog dlg = new SaveFileDialog();
             string FileNameSave = "";
-            DateTime C1 = DateTime.Now;
+            DateTime timeNow = DateTime.Now;
 
             if (!Directory.Exists(myClass.ZenviTraPath + "PrintFormCoupon"))
             {
@@ -2937,8 +2937,8 @@ namespace ZenviTra
 
             dlg.Filter = "Image Files (*.dat)|*.dat";
             dlg.InitialDirectory = myClass.ZenviTraPath + "PrintFormCoupon";
-            dlg.FileName = C1.Year.ToString("#0000") + "-" + C1.Month.ToString("#00") + "-" + C1.Day.ToString("#00") + "_"
-                           + C1.Hour.ToString("#00") + "-" + C1.Minute.ToString("#00")
+            dlg.FileName = timeNow.Year.ToString("#0000") + "-" + timeNow.Month.ToString("#00") + "-" + timeNow.Day.ToString("#00") + "_"
+                           + timeNow.Hour.ToString("#00") + "-" + timeNow.Minute.ToString("#00")
                            + " PrintFormCoupon";
             if (dlg.ShowDialog() == DialogResult.OK)
             {
