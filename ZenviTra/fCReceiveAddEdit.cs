@@ -205,16 +205,16 @@ namespace ZenviTra {
 		private void tbMoneyLeave() {
 			// Text that does not parse, such as an empty box, becomes 0 and is rewritten in the
 			// display format. This lets later Convert.ToDecimal calls succeed.
-			decimal d;
-			d = 0;
+			decimal dMoney;
+			dMoney = 0;
 			
 			try {
-				d = Convert.ToDecimal(tbMoney.Text);
+				dMoney = Convert.ToDecimal(tbMoney.Text);
 			}
 			catch {
-				d = 0;
+				dMoney = 0;
 			}
-			tbMoney.Text = d.ToString(myClass.GetDecimalPlacesFormatString());
+			tbMoney.Text = dMoney.ToString(myClass.GetDecimalPlacesFormatString());
 		}
 		
 		private void tbChequeNumber_Enter(object sender, System.EventArgs e) {

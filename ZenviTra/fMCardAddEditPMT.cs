@@ -617,16 +617,16 @@ namespace ZenviTra
         /// </summary>
         private void tbAddMoneyLeave()
         {
-            decimal d = new decimal();
+            decimal dAddMoney = new decimal();
             try
             {
-                d = Convert.ToDecimal(this.tbAddMoney.Text);
+                dAddMoney = Convert.ToDecimal(this.tbAddMoney.Text);
             }
             catch
             {
-                d = new decimal();
+                dAddMoney = new decimal();
             }
-            this.tbAddMoney.Text = d.ToString(this.myClass.GetDecimalPlacesFormatString());
+            this.tbAddMoney.Text = dAddMoney.ToString(this.myClass.GetDecimalPlacesFormatString());
         }
 
         private void tbTopUpMoney_Enter(object sender, EventArgs e)
@@ -659,16 +659,16 @@ namespace ZenviTra
 
         private void tbTopUpMoneyLeave()
         {
-            decimal d = new decimal();
+            decimal dTopUpMoney = new decimal();
             try
             {
-                d = Convert.ToDecimal(this.tbTopUpMoney.Text);
+                dTopUpMoney = Convert.ToDecimal(this.tbTopUpMoney.Text);
             }
             catch
             {
-                d = new decimal();
+                dTopUpMoney = new decimal();
             }
-            this.tbTopUpMoney.Text = d.ToString(this.myClass.GetDecimalPlacesFormatString());
+            this.tbTopUpMoney.Text = dTopUpMoney.ToString(this.myClass.GetDecimalPlacesFormatString());
         }
     }
 }
