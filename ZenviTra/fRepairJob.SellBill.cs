@@ -10,7 +10,7 @@ namespace ZenviTra
 {
 	public partial class fRepairJob : System.Windows.Forms.Form
 	{
-        private void btEditSell_Click(object sender, EventArgs e1)
+        private void btEditSell_Click(object sender, EventArgs e)
         {
             SqlConnection cnn1 = new SqlConnection(myClass.ConnectionString);
             SqlCommand cmd1 = cnn1.CreateCommand();
@@ -475,7 +475,7 @@ namespace ZenviTra
         /// checks match btEditSell_Click, except the offline-bill check tests the grid's bill
         /// number.
         /// </summary>
-        private void btDeleteSell_Click(object sender, EventArgs e1)
+        private void btDeleteSell_Click(object sender, EventArgs e)
         {
             SqlConnection cnn1 = new SqlConnection(myClass.ConnectionString);
             SqlCommand cmd1 = cnn1.CreateCommand();
@@ -693,7 +693,7 @@ namespace ZenviTra
         /// Opens the sale detail form for the job's sale, so payments can be recorded. Afterwards
         /// it reloads the sale totals into the job row. There is no confirmation step here.
         /// </summary>
-        private void btReceiveSell_Click(object sender, EventArgs e1)
+        private void btReceiveSell_Click(object sender, EventArgs e)
         {
             SqlConnection cnn1 = new SqlConnection(myClass.ConnectionString);
             SqlCommand cmd1 = cnn1.CreateCommand();
@@ -936,7 +936,7 @@ namespace ZenviTra
         /// Prints the job list on the 9x11 paper size. The 9x55 option is shown but cannot be
         /// chosen.
         /// </summary>
-        private void btPrintReport_Click(object sender, EventArgs e1)
+        private void btPrintReport_Click(object sender, EventArgs e)
         {
             Boolean bComplete = true;
             String strError = "";
