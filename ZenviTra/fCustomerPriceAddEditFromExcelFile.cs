@@ -807,13 +807,13 @@ namespace ZenviTra
                                 localCommand.CommandText = "SELECT JoinBarcode.PN,RTRIM(Product.SUnit) AS 'SUnit' FROM JoinBarcode LEFT OUTER JOIN Product ON JoinBarcode.PN = Product.PN WHERE JoinBarcode.Barcode = @Barcode";
                                 localCommand.Parameters.Clear();
                                 localCommand.Parameters.AddWithValue("@Barcode", strSource);
-                                SqlDataReader reader3 = localCommand.ExecuteReader();
-                                if (reader3.Read())
+                                SqlDataReader reader = localCommand.ExecuteReader();
+                                if (reader.Read())
                                 {
-                                    lProductNumber = reader3.GetInt32(0);
-                                    lStrUnitFound = reader3.GetString(1).TrimEnd(new char[0]);
+                                    lProductNumber = reader.GetInt32(0);
+                                    lStrUnitFound = reader.GetString(1).TrimEnd(new char[0]);
                                 }
-                                reader3.Close();
+                                reader.Close();
                             }
                         }
                         if (lProductNumber == 0L)
@@ -823,13 +823,13 @@ namespace ZenviTra
                                 localCommand.CommandText = "SELECT ProductUnit.PN,RTRIM(ProductUnit.LUnit) AS 'LUnit' FROM ProductUnit WHERE ProductUnit.Barcode = @Barcode";
                                 localCommand.Parameters.Clear();
                                 localCommand.Parameters.AddWithValue("@Barcode", strSource);
-                                SqlDataReader reader4 = localCommand.ExecuteReader();
-                                if (reader4.Read())
+                                SqlDataReader reader = localCommand.ExecuteReader();
+                                if (reader.Read())
                                 {
-                                    lProductNumber = reader4.GetInt32(0);
-                                    lStrUnitFound = reader4.GetString(1).TrimEnd(new char[0]);
+                                    lProductNumber = reader.GetInt32(0);
+                                    lStrUnitFound = reader.GetString(1).TrimEnd(new char[0]);
                                 }
-                                reader4.Close();
+                                reader.Close();
                             }
                         }
                         if (lProductNumber == 0L)
@@ -839,13 +839,13 @@ namespace ZenviTra
                                 localCommand.CommandText = "SELECT Product.PN,RTRIM(Product.SUnit) AS 'SUnit' FROM Product WHERE Product.ProductCode = @ProductCode";
                                 localCommand.Parameters.Clear();
                                 localCommand.Parameters.AddWithValue("@ProductCode", lStrProductCode);
-                                SqlDataReader reader5 = localCommand.ExecuteReader();
-                                if (reader5.Read())
+                                SqlDataReader reader = localCommand.ExecuteReader();
+                                if (reader.Read())
                                 {
-                                    lProductNumber = reader5.GetInt32(0);
-                                    lStrUnitFound = reader5.GetString(1).TrimEnd(new char[0]);
+                                    lProductNumber = reader.GetInt32(0);
+                                    lStrUnitFound = reader.GetString(1).TrimEnd(new char[0]);
                                 }
-                                reader5.Close();
+                                reader.Close();
                             }
                         }
                         if (lProductNumber == 0L)
@@ -855,13 +855,13 @@ namespace ZenviTra
                                 localCommand.CommandText = "SELECT TOP 1 Product.PN,RTRIM(Product.SUnit) AS 'SUnit' FROM Product WHERE Product.Name = @Name ORDER BY Product.PN ASC";
                                 localCommand.Parameters.Clear();
                                 localCommand.Parameters.AddWithValue("@Name", lStrProductName);
-                                SqlDataReader reader6 = localCommand.ExecuteReader();
-                                if (reader6.Read())
+                                SqlDataReader reader = localCommand.ExecuteReader();
+                                if (reader.Read())
                                 {
-                                    lProductNumber = reader6.GetInt32(0);
-                                    lStrUnitFound = reader6.GetString(1).TrimEnd(new char[0]);
+                                    lProductNumber = reader.GetInt32(0);
+                                    lStrUnitFound = reader.GetString(1).TrimEnd(new char[0]);
                                 }
-                                reader6.Close();
+                                reader.Close();
                             }
                         }
                         // Row validation: a price below 0, a discount below 0, or a discount of
@@ -903,8 +903,8 @@ namespace ZenviTra
                                         localCommand.CommandText = "SELECT ProductUnit.PN FROM ProductUnit WHERE ProductUnit.PN = " + lProductNumber.ToString() + " AND ProductUnit.LUnit = @LUnit";
                                         localCommand.Parameters.Clear();
                                         localCommand.Parameters.AddWithValue("@LUnit", lStrUnit);
-                                        SqlDataReader reader7 = localCommand.ExecuteReader();
-                                        if (reader7.HasRows)
+                                        SqlDataReader reader = localCommand.ExecuteReader();
+                                        if (reader.HasRows)
                                         {
                                             lStrUnitFound = lStrUnit;
                                         }
@@ -915,7 +915,7 @@ namespace ZenviTra
                                             this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "OKClickError7", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
                                             lStrReason = this.m_strFormLangObjectText + " \"" + lStrUnit + "\" " + this.m_strFormLangObjectText2 + " " + lProductNumber.ToString();
                                         }
-                                        reader7.Close();
+                                        reader.Close();
                                     }
                                 }
                             }
@@ -969,89 +969,89 @@ namespace ZenviTra
                                     // Colour or size names that are null, including those with no
                                     // matching join row, become empty strings.
                                     localCommand.CommandText = "SELECT RTRIM(Product.Name) AS 'ProductName',RTRIM(ProductColor.Name) AS 'ProductColorName',RTRIM(ProductSize.Name) AS 'ProductSizeName' FROM Product LEFT OUTER JOIN ProductColor ON Product.ColorID = ProductColor.ID LEFT OUTER JOIN ProductSize ON Product.SizeID = ProductSize.ID WHERE Product.PN = " + lProductNumber.ToString();
-                                    SqlDataReader reader8 = localCommand.ExecuteReader();
-                                    if (reader8.Read())
+                                    SqlDataReader productReader = localCommand.ExecuteReader();
+                                    if (productReader.Read())
                                     {
-                                        ordinal = reader8.GetOrdinal("ProductName");
-                                        if (!reader8.IsDBNull(ordinal))
+                                        ordinal = productReader.GetOrdinal("ProductName");
+                                        if (!productReader.IsDBNull(ordinal))
                                         {
-                                            lStrDBProductName = reader8.GetString(ordinal).TrimEnd(new char[0]);
+                                            lStrDBProductName = productReader.GetString(ordinal).TrimEnd(new char[0]);
                                         }
                                         else
                                         {
                                             lStrDBProductName = "";
                                         }
-                                        ordinal = reader8.GetOrdinal("ProductColorName");
-                                        if (!reader8.IsDBNull(ordinal))
+                                        ordinal = productReader.GetOrdinal("ProductColorName");
+                                        if (!productReader.IsDBNull(ordinal))
                                         {
-                                            lStrProductColorName = reader8.GetString(ordinal).TrimEnd(new char[0]);
+                                            lStrProductColorName = productReader.GetString(ordinal).TrimEnd(new char[0]);
                                         }
                                         else
                                         {
                                             lStrProductColorName = "";
                                         }
-                                        ordinal = reader8.GetOrdinal("ProductSizeName");
-                                        if (!reader8.IsDBNull(ordinal))
+                                        ordinal = productReader.GetOrdinal("ProductSizeName");
+                                        if (!productReader.IsDBNull(ordinal))
                                         {
-                                            lStrProductSizeName = reader8.GetString(ordinal).TrimEnd(new char[0]);
+                                            lStrProductSizeName = productReader.GetString(ordinal).TrimEnd(new char[0]);
                                         }
                                         else
                                         {
                                             lStrProductSizeName = "";
                                         }
                                     }
-                                    reader8.Close();
+                                    productReader.Close();
                                     // If the database already holds an active price (Status IS
                                     // NULL) for this customer and product, its creator, updater
                                     // and their times go onto the new row. They are set only when
                                     // a creator name was found; otherwise those columns are left
                                     // unset.
                                     localCommand.CommandText = "SELECT RTRIM(COff.Name) AS 'COName',CustomerPrice.CTime,RTRIM(UOff.Name) AS 'UOName',CustomerPrice.UTime FROM CustomerPrice LEFT OUTER JOIN Officer COff ON CustomerPrice.CONumber = COff.OfficerNumber LEFT OUTER JOIN Officer UOff ON CustomerPrice.UONumber = UOff.OfficerNumber WHERE CustomerPrice.CustomerNumber = " + this.m_lCustomerNumber.ToString() + " AND CustomerPrice.Status IS NULL AND CustomerPrice.PN = " + lProductNumber.ToString();
-                                    SqlDataReader reader9 = localCommand.ExecuteReader();
+                                    SqlDataReader auditReader = localCommand.ExecuteReader();
                                     lStrCOName = "";
                                     tmpCTime = DateTime.Now;
                                     lStrUOName = "";
                                     tmpUTime = DateTime.Now;
-                                    if (reader9.Read())
+                                    if (auditReader.Read())
                                     {
-                                        ordinal = reader9.GetOrdinal("COName");
-                                        if (!reader9.IsDBNull(ordinal))
+                                        ordinal = auditReader.GetOrdinal("COName");
+                                        if (!auditReader.IsDBNull(ordinal))
                                         {
-                                            lStrCOName = reader9.GetString(ordinal).TrimEnd(new char[0]);
+                                            lStrCOName = auditReader.GetString(ordinal).TrimEnd(new char[0]);
                                         }
                                         else
                                         {
                                             lStrCOName = "";
                                         }
-                                        ordinal = reader9.GetOrdinal("CTime");
-                                        if (!reader9.IsDBNull(ordinal))
+                                        ordinal = auditReader.GetOrdinal("CTime");
+                                        if (!auditReader.IsDBNull(ordinal))
                                         {
-                                            tmpCTime = reader9.GetDateTime(ordinal);
+                                            tmpCTime = auditReader.GetDateTime(ordinal);
                                         }
                                         else
                                         {
                                             tmpCTime = DateTime.Now;
                                         }
-                                        ordinal = reader9.GetOrdinal("UOName");
-                                        if (!reader9.IsDBNull(ordinal))
+                                        ordinal = auditReader.GetOrdinal("UOName");
+                                        if (!auditReader.IsDBNull(ordinal))
                                         {
-                                            lStrUOName = reader9.GetString(ordinal).TrimEnd(new char[0]);
+                                            lStrUOName = auditReader.GetString(ordinal).TrimEnd(new char[0]);
                                         }
                                         else
                                         {
                                             lStrUOName = "";
                                         }
-                                        ordinal = reader9.GetOrdinal("UTime");
-                                        if (!reader9.IsDBNull(ordinal))
+                                        ordinal = auditReader.GetOrdinal("UTime");
+                                        if (!auditReader.IsDBNull(ordinal))
                                         {
-                                            tmpUTime = reader9.GetDateTime(ordinal);
+                                            tmpUTime = auditReader.GetDateTime(ordinal);
                                         }
                                         else
                                         {
                                             tmpUTime = DateTime.Now;
                                         }
                                     }
-                                    reader9.Close();
+                                    auditReader.Close();
                                     row = this.fParent.CustomerPriceDataSet.Tables["CustomerPrice"].NewRow();
                                     row["PN"] = lProductNumber;
                                     row["ProductName"] = lStrDBProductName;
