@@ -690,29 +690,29 @@ namespace ZenviTra
 			// CostReceive
 			if( System.Convert.ToDecimal(e.Row.Cells["CostReceive"].Value) == 0 )
 			{
-				GridEXFormatStyle style18 = new GridEXFormatStyle() ;
-				style18.ForeColor = ColorZeroFore ;
-				e.Row.Cells["CostReceive"].FormatStyle = style18 ;
+				GridEXFormatStyle style = new GridEXFormatStyle() ;
+				style.ForeColor = ColorZeroFore ;
+				e.Row.Cells["CostReceive"].FormatStyle = style ;
 			}
 			else
 			{
-				GridEXFormatStyle style19 = new GridEXFormatStyle() ;
-				style19.ForeColor = Color.Black ;
-				e.Row.Cells["CostReceive"].FormatStyle = style19 ;
+				GridEXFormatStyle style = new GridEXFormatStyle() ;
+				style.ForeColor = Color.Black ;
+				e.Row.Cells["CostReceive"].FormatStyle = style ;
 			}
 
 			// MoneyReceive
 			if( System.Convert.ToDecimal(e.Row.Cells["MoneyReceive"].Value) == 0 )
 			{
-				GridEXFormatStyle style20 = new GridEXFormatStyle() ;
-				style20.ForeColor = ColorZeroFore ;
-				e.Row.Cells["MoneyReceive"].FormatStyle = style20 ;
+				GridEXFormatStyle style = new GridEXFormatStyle() ;
+				style.ForeColor = ColorZeroFore ;
+				e.Row.Cells["MoneyReceive"].FormatStyle = style ;
 			}
 			else
 			{
-				GridEXFormatStyle style21 = new GridEXFormatStyle() ;
-				style21.ForeColor = Color.Black ;
-				e.Row.Cells["MoneyReceive"].FormatStyle = style21 ;
+				GridEXFormatStyle style = new GridEXFormatStyle() ;
+				style.ForeColor = Color.Black ;
+				e.Row.Cells["MoneyReceive"].FormatStyle = style ;
 			}
 
 			// ProductSwapBuyPriceAV
@@ -727,57 +727,57 @@ namespace ZenviTra
 			// CostSwap
 			if( System.Convert.ToDecimal(e.Row.Cells["CostSwap"].Value) == 0 )
 			{
-				GridEXFormatStyle style22 = new GridEXFormatStyle() ;
-				style22.ForeColor = ColorZeroFore ;
-				e.Row.Cells["CostSwap"].FormatStyle = style22 ;
+				GridEXFormatStyle style = new GridEXFormatStyle() ;
+				style.ForeColor = ColorZeroFore ;
+				e.Row.Cells["CostSwap"].FormatStyle = style ;
 			}
 			else
 			{
-				GridEXFormatStyle style23 = new GridEXFormatStyle() ;
-				style23.ForeColor = Color.Black ;
-				e.Row.Cells["CostSwap"].FormatStyle = style23 ;
+				GridEXFormatStyle style = new GridEXFormatStyle() ;
+				style.ForeColor = Color.Black ;
+				e.Row.Cells["CostSwap"].FormatStyle = style ;
 			}
 
 			// MoneySwap
 			if( System.Convert.ToDecimal(e.Row.Cells["MoneySwap"].Value) == 0 )
 			{
-				GridEXFormatStyle style24 = new GridEXFormatStyle() ;
-				style24.ForeColor = ColorZeroFore ;
-				e.Row.Cells["MoneySwap"].FormatStyle = style24 ;
+				GridEXFormatStyle style = new GridEXFormatStyle() ;
+				style.ForeColor = ColorZeroFore ;
+				e.Row.Cells["MoneySwap"].FormatStyle = style ;
 			}
 			else
 			{
-				GridEXFormatStyle style25 = new GridEXFormatStyle() ;
-				style25.ForeColor = Color.Black ;
-				e.Row.Cells["MoneySwap"].FormatStyle = style25 ;
+				GridEXFormatStyle style = new GridEXFormatStyle() ;
+				style.ForeColor = Color.Black ;
+				e.Row.Cells["MoneySwap"].FormatStyle = style ;
 			}
 
 			// CostReturn
 			if( System.Convert.ToDecimal(e.Row.Cells["CostReturn"].Value) == 0 )
 			{
-				GridEXFormatStyle style26 = new GridEXFormatStyle() ;
-				style26.ForeColor = ColorZeroFore ;
-				e.Row.Cells["CostReturn"].FormatStyle = style26 ;
+				GridEXFormatStyle style = new GridEXFormatStyle() ;
+				style.ForeColor = ColorZeroFore ;
+				e.Row.Cells["CostReturn"].FormatStyle = style ;
 			}
 			else
 			{
-				GridEXFormatStyle style27 = new GridEXFormatStyle() ;
-				style27.ForeColor = Color.Black ;
-				e.Row.Cells["CostReturn"].FormatStyle = style27 ;
+				GridEXFormatStyle style = new GridEXFormatStyle() ;
+				style.ForeColor = Color.Black ;
+				e.Row.Cells["CostReturn"].FormatStyle = style ;
 			}
 
 			// MoneyReturn
 			if( System.Convert.ToDecimal(e.Row.Cells["MoneyReturn"].Value) == 0 )
 			{
-				GridEXFormatStyle style28 = new GridEXFormatStyle() ;
-				style28.ForeColor = ColorZeroFore ;
-				e.Row.Cells["MoneyReturn"].FormatStyle = style28 ;
+				GridEXFormatStyle style = new GridEXFormatStyle() ;
+				style.ForeColor = ColorZeroFore ;
+				e.Row.Cells["MoneyReturn"].FormatStyle = style ;
 			}
 			else
 			{
-				GridEXFormatStyle style29 = new GridEXFormatStyle() ;
-				style29.ForeColor = Color.Black ;
-				e.Row.Cells["MoneyReturn"].FormatStyle = style29 ;
+				GridEXFormatStyle style = new GridEXFormatStyle() ;
+				style.ForeColor = Color.Black ;
+				e.Row.Cells["MoneyReturn"].FormatStyle = style ;
 			}
 
 			// RepairStatus
@@ -833,38 +833,38 @@ namespace ZenviTra
 			// default row style.
 			if( lngStatus == 1L )
 			{
-				GridEXFormatStyle style30 = new GridEXFormatStyle() ;
-				style30.ForeColor = myClass.ColorCancelFore ;
-				style30.BackColor = myClass.ColorCancelBack ;
-				e.Row.RowStyle= style30 ;
+				GridEXFormatStyle style = new GridEXFormatStyle() ;
+				style.ForeColor = myClass.ColorCancelFore ;
+				style.BackColor = myClass.ColorCancelBack ;
+				e.Row.RowStyle= style ;
 			}
 			else if( lngRepairStatus == 0L )
 			{
-				GridEXFormatStyle style17 = new GridEXFormatStyle() ;
-				style17.ForeColor = ColorRepairStatus0Fore ;
-				style17.BackColor = ColorRepairStatus0Back ;
-				e.Row.RowStyle= style17 ;
+				GridEXFormatStyle style = new GridEXFormatStyle() ;
+				style.ForeColor = ColorRepairStatus0Fore ;
+				style.BackColor = ColorRepairStatus0Back ;
+				e.Row.RowStyle= style ;
 			}
 			else if( lngRepairStatus == 1L )
 			{
-				GridEXFormatStyle style17 = new GridEXFormatStyle() ;
-				style17.ForeColor = ColorRepairStatus1Fore ;
-				style17.BackColor = ColorRepairStatus1Back ;
-				e.Row.RowStyle= style17 ;
+				GridEXFormatStyle style = new GridEXFormatStyle() ;
+				style.ForeColor = ColorRepairStatus1Fore ;
+				style.BackColor = ColorRepairStatus1Back ;
+				e.Row.RowStyle= style ;
 			}
 			else if( lngRepairStatus == 2L )
 			{
-				GridEXFormatStyle style17 = new GridEXFormatStyle() ;
-				style17.ForeColor = ColorRepairStatus2Fore ;
-				style17.BackColor = ColorRepairStatus2Back ;
-				e.Row.RowStyle= style17 ;
+				GridEXFormatStyle style = new GridEXFormatStyle() ;
+				style.ForeColor = ColorRepairStatus2Fore ;
+				style.BackColor = ColorRepairStatus2Back ;
+				e.Row.RowStyle= style ;
 			}
 			else if( lngRepairStatus == 3L )
 			{
-				GridEXFormatStyle style17 = new GridEXFormatStyle() ;
-				style17.ForeColor = ColorRepairStatus2Fore ;
-				style17.BackColor = ColorRepairStatus2Back ;
-				e.Row.RowStyle= style17 ;
+				GridEXFormatStyle style = new GridEXFormatStyle() ;
+				style.ForeColor = ColorRepairStatus2Fore ;
+				style.BackColor = ColorRepairStatus2Back ;
+				e.Row.RowStyle= style ;
 			}
 		}
 	}
