@@ -694,7 +694,7 @@ namespace ZenviTra
                     myCommand.Parameters.AddWithValue("@SNSwap", strSNSwap);
                     myCommand.Parameters.AddWithValue("@SNReturn", strSNReturn);
                     // The comment is read straight from the dialog again. It holds the same text
-                    // as strComment_1.
+                    // as strComment.
                     myCommand.Parameters.AddWithValue("@Comment", fRepairReceiveReturn_1.tbComment.Text);
 					myCommand.ExecuteNonQuery();
 				}
