@@ -1099,8 +1099,8 @@ namespace ZenviTra
             Font Detail1Fonts = null;
             Font Detail2Fonts = null;
             long lNumber = 0;
-            int i02 = 0;
-            int i03 = 0;
+            int iColumn = 0;
+            int iRow = 0;
 
             StringFormat sfLeftCenter = new StringFormat();
             float barcodePixelX = 0;
@@ -1151,11 +1151,11 @@ namespace ZenviTra
 		        lNumber = Convert.ToInt32(tbStartAt.Text) - 1;
 		        while (lNumber > 0)
 		        {
-			        i02 = i02 + 1;
-			        if (i02 >= m_iMaxNumLabelWidthPerPage)
+			        iColumn = iColumn + 1;
+			        if (iColumn >= m_iMaxNumLabelWidthPerPage)
 			        {
-				        i02 = 0;
-				        i03 = i03 + 1;
+				        iColumn = 0;
+				        iRow = iRow + 1;
 			        }
 			        lNumber = lNumber - 1;
 		        }
@@ -1184,7 +1184,7 @@ namespace ZenviTra
 	        // Finishes the copies of a row that ran past the bottom of the previous sheet, using
 	        // the row text still held in the fields. When a job starts after one that ran to its
 	        // end, m_lNumber is 0, so nothing is drawn here on the first page.
-	        while (m_lNumber > 0 && i03 < m_iMaxNumLabelHeightPerPage)
+	        while (m_lNumber > 0 && iRow < m_iMaxNumLabelHeightPerPage)
 	        {
                 // รูป Logo
 		        
@@ -1220,16 +1220,16 @@ namespace ZenviTra
 			        // and the field offset is added on top. With the defaults, the logo in column
 			        // 1, row 2 sits at x = 0.29 + 10.2 + 0.1 = 10.59 cm and y = 0.4 + 2 × 5.75 +
 			        // 0.8 = 12.7 cm.
-			        fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fLogoX;
-			        fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fLogoY;
+			        fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth) + m_fLogoX;
+			        fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight) + m_fLogoY;
 		            ev.Graphics.DrawImage(ImageFile, (float)(fPixelX * fStartX) + fLogoPositionX, (float)(fPixelY * fStartY) + fLogoPositionY, fLogoWidthFile, fLogoHeightFile);
                 }
 
 		        // ชื่อ Shop
 		        if (m_bShowCompanyName)
 		        {
-                    fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fCompanyNameX;
-                    fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fCompanyNameY;
+                    fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth) + m_fCompanyNameX;
+                    fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight) + m_fCompanyNameY;
 
 			        // The alignment values are floats read from the settings file, so a value such
 			        // as 0.5 falls through to far. Text is always top-aligned in its box.
@@ -1253,8 +1253,8 @@ namespace ZenviTra
 		        // Text1
 		        if (m_bShowText1)
 		        {
-                    fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fText1X;
-                    fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fText1Y;
+                    fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth) + m_fText1X;
+                    fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight) + m_fText1Y;
 
 			        if (m_fText1Alignment == 0)
 			        {
@@ -1276,8 +1276,8 @@ namespace ZenviTra
 		        // DiscountM
 		        if (m_bShowDiscountM)
 		        {
-                    fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fDiscountMX;
-                    fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fDiscountMY;
+                    fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth) + m_fDiscountMX;
+                    fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight) + m_fDiscountMY;
 
 			        if (m_fDiscountMAlignment == 0)
 			        {
@@ -1299,8 +1299,8 @@ namespace ZenviTra
 		        // DiscountMSuffix
 		        if (m_bShowDiscountMSuffix)
 		        {
-                    fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fDiscountMSuffixX;
-                    fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fDiscountMSuffixY;
+                    fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth) + m_fDiscountMSuffixX;
+                    fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight) + m_fDiscountMSuffixY;
 
 			        if (m_fDiscountMSuffixAlignment == 0)
 			        {
@@ -1322,8 +1322,8 @@ namespace ZenviTra
 		        // m_bShowEDate
 		        if (m_bShowEDate)
 		        {
-                    fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fEDateX;
-                    fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fEDateY;
+                    fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth) + m_fEDateX;
+                    fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight) + m_fEDateY;
 
 			        if (m_fEDateAlignment == 0)
 			        {
@@ -1345,8 +1345,8 @@ namespace ZenviTra
 		        // m_bShowDetail1
 		        if (m_bShowDetail1)
 		        {
-                    fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fDetail1X;
-                    fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fDetail1Y;
+                    fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth) + m_fDetail1X;
+                    fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight) + m_fDetail1Y;
 
 			        if (m_fDetail1Alignment == 0)
 			        {
@@ -1370,8 +1370,8 @@ namespace ZenviTra
 		        // m_bShowDetail2
 		        if (m_bShowDetail2)
 		        {
-                    fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fDetail2X;
-                    fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fDetail2Y;
+                    fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth) + m_fDetail2X;
+                    fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight) + m_fDetail2Y;
 
 			        if (m_fDetail2Alignment == 0)
 			        {
@@ -1405,8 +1405,8 @@ namespace ZenviTra
 				        float fBarcodeWidthPerOne = 0;
                         float fBarcodeWidthHalf = 0;
 
-                        fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fBarcodeX;
-                        fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fBarcodeY;
+                        fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth) + m_fBarcodeX;
+                        fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight) + m_fBarcodeY;
 
                         strBarcode = m_strBarcode;
 
@@ -1522,24 +1522,24 @@ namespace ZenviTra
 		        // Border
 		        if (m_bShowBorder)
 		        {
-                    fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth);
-                    fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight);
+                    fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth);
+                    fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight);
 			        // Moving the corner in by one unit and shrinking the size by one keeps the
 			        // right and bottom lines on the label edge. The left and top lines sit one
 			        // unit inside it.
 			        ev.Graphics.DrawRectangle(pen01, (float)(fPixelX * fStartX) + 1, (float)(fPixelY * fStartY) + 1, fPixelX * m_fLabelWidth - 1, fPixelY * m_fLabelHeight - 1);
 		        }
 
-		        i02 = i02 + 1;
-		        if (i02 >= m_iMaxNumLabelWidthPerPage)
+		        iColumn = iColumn + 1;
+		        if (iColumn >= m_iMaxNumLabelWidthPerPage)
 		        {
-			        i02 = 0;
-			        i03 = i03 + 1;
+			        iColumn = 0;
+			        iRow = iRow + 1;
 		        }
 		        m_lNumber = m_lNumber - 1;
 	        }
 
-	        while (m_iCountRowLabel < dtG01.RowCount && i03 < m_iMaxNumLabelHeightPerPage)
+	        while (m_iCountRowLabel < dtG01.RowCount && iRow < m_iMaxNumLabelHeightPerPage)
 	        {
 		        // Loads the row's copy count and text into the fields that the carry-over loop
 		        // reads if the sheet fills first.
@@ -1566,7 +1566,7 @@ namespace ZenviTra
 
 		        // This body repeats the carry-over loop above field for field, so a layout change
 		        // must be made in both.
-		        while (m_lNumber > 0 && i03 < m_iMaxNumLabelHeightPerPage)
+		        while (m_lNumber > 0 && iRow < m_iMaxNumLabelHeightPerPage)
 		        {
                     // รูป Logo
 		        
@@ -1598,16 +1598,16 @@ namespace ZenviTra
                             fLogoPositionY = (float)((fPixelY * fLogoHeightTemp - fLogoHeightFile) / 2);
 			            }
 
-			            fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fLogoX;
-			            fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fLogoY;
+			            fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth) + m_fLogoX;
+			            fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight) + m_fLogoY;
 		                ev.Graphics.DrawImage(ImageFile, (float)(fPixelX * fStartX) + fLogoPositionX, (float)(fPixelY * fStartY) + fLogoPositionY, fLogoWidthFile, fLogoHeightFile);
                     }
 
 		            // ชื่อ Shop
 		            if (m_bShowCompanyName)
 		            {
-                        fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fCompanyNameX;
-                        fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fCompanyNameY;
+                        fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth) + m_fCompanyNameX;
+                        fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight) + m_fCompanyNameY;
 
 			            if (m_fCompanyNameAlignment == 0)
 			            {
@@ -1629,8 +1629,8 @@ namespace ZenviTra
 		            // Text1
 		            if (m_bShowText1)
 		            {
-                        fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fText1X;
-                        fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fText1Y;
+                        fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth) + m_fText1X;
+                        fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight) + m_fText1Y;
 
 			            if (m_fText1Alignment == 0)
 			            {
@@ -1652,8 +1652,8 @@ namespace ZenviTra
 		            // DiscountM
 		            if (m_bShowDiscountM)
 		            {
-                        fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fDiscountMX;
-                        fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fDiscountMY;
+                        fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth) + m_fDiscountMX;
+                        fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight) + m_fDiscountMY;
 
 			            if (m_fDiscountMAlignment == 0)
 			            {
@@ -1675,8 +1675,8 @@ namespace ZenviTra
 		            // DiscountMSuffix
 		            if (m_bShowDiscountMSuffix)
 		            {
-                        fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fDiscountMSuffixX;
-                        fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fDiscountMSuffixY;
+                        fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth) + m_fDiscountMSuffixX;
+                        fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight) + m_fDiscountMSuffixY;
 
 			            if (m_fDiscountMSuffixAlignment == 0)
 			            {
@@ -1698,8 +1698,8 @@ namespace ZenviTra
 		            // m_bShowEDate
 		            if (m_bShowEDate)
 		            {
-                        fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fEDateX;
-                        fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fEDateY;
+                        fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth) + m_fEDateX;
+                        fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight) + m_fEDateY;
 
 			            if (m_fEDateAlignment == 0)
 			            {
@@ -1721,8 +1721,8 @@ namespace ZenviTra
 		            // m_bShowDetail1
 		            if (m_bShowDetail1)
 		            {
-                        fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fDetail1X;
-                        fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fDetail1Y;
+                        fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth) + m_fDetail1X;
+                        fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight) + m_fDetail1Y;
 
 			            if (m_fDetail1Alignment == 0)
 			            {
@@ -1745,8 +1745,8 @@ namespace ZenviTra
 		            // m_bShowDetail2
 		            if (m_bShowDetail2)
 		            {
-                        fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fDetail2X;
-                        fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fDetail2Y;
+                        fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth) + m_fDetail2X;
+                        fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight) + m_fDetail2Y;
 
 			            if (m_fDetail2Alignment == 0)
 			            {
@@ -1779,8 +1779,8 @@ namespace ZenviTra
 				            float fBarcodeWidthPerOne = 0;
                             float fBarcodeWidthHalf = 0;
 
-                            fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth) + m_fBarcodeX;
-                            fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight) + m_fBarcodeY;
+                            fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth) + m_fBarcodeX;
+                            fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight) + m_fBarcodeY;
 
                             strBarcode = m_strBarcode;
 
@@ -1867,18 +1867,18 @@ namespace ZenviTra
 		            // Border
 		            if (m_bShowBorder)
 		            {
-                        fStartX = m_fMarginsLeft + i02 * (m_fLabelWidth + m_fGapWidth);
-                        fStartY = m_fMarginsTop + i03 * (m_fLabelHeight + m_fGapHeight);
+                        fStartX = m_fMarginsLeft + iColumn * (m_fLabelWidth + m_fGapWidth);
+                        fStartY = m_fMarginsTop + iRow * (m_fLabelHeight + m_fGapHeight);
 			            ev.Graphics.DrawRectangle(pen01, (float)(fPixelX * fStartX) + 1, (float)(fPixelY * fStartY) + 1, fPixelX * m_fLabelWidth - 1, fPixelY * m_fLabelHeight - 1);
 		            }
 
 		            // Moves to the next cell: across first, then down a row once the last column
 		            // is used.
-		            i02 = i02 + 1;
-		            if (i02 >= m_iMaxNumLabelWidthPerPage)
+		            iColumn = iColumn + 1;
+		            if (iColumn >= m_iMaxNumLabelWidthPerPage)
 		            {
-			            i02 = 0;
-			            i03 = i03 + 1;
+			            iColumn = 0;
+			            iRow = iRow + 1;
 		            }
 		            m_lNumber = m_lNumber - 1;
 		        }
