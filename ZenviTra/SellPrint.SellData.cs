@@ -460,7 +460,7 @@ namespace ZenviTra
                 int iMaxItem = 0;
                 int iItemI = 0;
                 int iItemII = 0;
-                decimal num;
+                decimal dNumber;
                 decimal sumprice;
 
                 string sT;
@@ -513,12 +513,12 @@ namespace ZenviTra
                                 // For example, 2 pcs at 50 (sum 100) merged into an earlier 3 pcs
                                 // at 50 (sum 150) gives one row of 5 pcs with sum 250.
                                 bFound = true;
-                                num = Convert.ToDecimal(drT[j]["Number"]);
+                                dNumber = Convert.ToDecimal(drT[j]["Number"]);
                                 sumprice = Convert.ToDecimal(drT[j]["SumPrice"]);
 
                                 iItemII = Convert.ToInt32(drTT[0]["Item"]);
 
-                                drTT[0]["Number"] = num + Convert.ToDecimal(drTT[0]["Number"]);
+                                drTT[0]["Number"] = dNumber + Convert.ToDecimal(drTT[0]["Number"]);
                                 drTT[0]["SumPrice"] = sumprice + Convert.ToDecimal(drTT[0]["SumPrice"]);
 
                                 // A merged row can stand for several variants, so colour and size

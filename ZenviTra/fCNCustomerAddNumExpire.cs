@@ -74,16 +74,16 @@ namespace ZenviTra
 
         private void tbNumberLeave()
         {
-            decimal d = 0;
+            decimal dNumber = 0;
             try
             {
-                d = Convert.ToDecimal(tbNumber.Text);
+                dNumber = Convert.ToDecimal(tbNumber.Text);
             }
             catch
             {
-                d = 0;
+                dNumber = 0;
             }
-            tbNumber.Text = d.ToString(myClass.GetDecimalPlacesFormatString());
+            tbNumber.Text = dNumber.ToString(myClass.GetDecimalPlacesFormatString());
         }
 
         private void btOK_Click(object sender, EventArgs e)
@@ -97,22 +97,22 @@ namespace ZenviTra
             decimal dNumber = Convert.ToDecimal(tbNumber.Text);
             long lItem = CurrentItem();
             decimal dEntered = fPCNCustomer.GetNumExpireInRowFromProductDataSet(lItem);
-            string str = "";
+            string strMessage = "";
             if (dNumber <= 0)
             {
-                str = "กรุณาป้อนจำนวนก่อนกดปุ่ม OK !";
+                strMessage = "กรุณาป้อนจำนวนก่อนกดปุ่ม OK !";
             }
             else if (dNumber > m_dNumExpireAvailable)
             {
-                str = "จำนวนที่ป้อนต้องไม่เกินจำนวนที่ขายไป\nในที่นี้คือต้องไม่เกิน " + m_dNumExpireAvailable.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                strMessage = "จำนวนที่ป้อนต้องไม่เกินจำนวนที่ขายไป\nในที่นี้คือต้องไม่เกิน " + m_dNumExpireAvailable.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
             }
             else if (dNumber > m_dMaxExpire - dEntered)
             {
-                str = "จำนวนวันหมดอายุที่ป้อน = " + dNumber.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่ป้อนไปแล้ว = " + dEntered.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนในบรรทัดนี้ = " + m_dMaxExpire.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนที่ป้อน บวก จำนวนที่ป้อนไปแล้ว ต้องไม่เกิน จำนวนในบรรทัดนี้ !";
+                strMessage = "จำนวนวันหมดอายุที่ป้อน = " + dNumber.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่ป้อนไปแล้ว = " + dEntered.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนในบรรทัดนี้ = " + m_dMaxExpire.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนที่ป้อน บวก จำนวนที่ป้อนไปแล้ว ต้องไม่เกิน จำนวนในบรรทัดนี้ !";
             }
-            if (str != "")
+            if (strMessage != "")
             {
-                MessageBox.Show(str, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(strMessage, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 tbNumber.Focus();
                 return;
             }

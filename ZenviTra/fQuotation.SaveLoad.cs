@@ -451,31 +451,31 @@ namespace ZenviTra {
             f.bCallFromQuotation = true;
             if (f.ShowDialog() == DialogResult.OK)
             {
-                    QuotationPrint d = new QuotationPrint();
-                    d.myClass = myClass;
-                    d.iPaperSize = f.iPaperSize;
-                    d.iPrintSetType = f.cbPrintSetType.SelectedIndex;
-                    d.bPrintBorder = f.bPrintBorder;
-                    d.bPrintComment = f.bPrintComment;
-                    d.bPrintProductComment = f.bPrintProductComment;
+                    QuotationPrint QPrint = new QuotationPrint();
+                    QPrint.myClass = myClass;
+                    QPrint.iPaperSize = f.iPaperSize;
+                    QPrint.iPrintSetType = f.cbPrintSetType.SelectedIndex;
+                    QPrint.bPrintBorder = f.bPrintBorder;
+                    QPrint.bPrintComment = f.bPrintComment;
+                    QPrint.bPrintProductComment = f.bPrintProductComment;
                     // These counters and totals start at zero because the printer accumulates them
                     // while it prints.
-                    d.iCountQuotation = 0;
-                    d.iCountLine = 0;
-                    d.iCountPage = 0;
-                    d.iCountItem = 0;
-                    d.dTotalUnit = 0;
-                    d.bHaveProductSet = false;
-                    d.iQuotationPrintBranchNumberBeforeInvoice = this.iQuotationPrintBranchNumberBeforeInvoice;
-                    d.lBranchNumberArray = new long[1];
-                    d.lQuotationIDArray = new long[1];
-                    d.lBranchNumberArray[0] = myClass.BranchNumber;
+                    QPrint.iCountQuotation = 0;
+                    QPrint.iCountLine = 0;
+                    QPrint.iCountPage = 0;
+                    QPrint.iCountItem = 0;
+                    QPrint.dTotalUnit = 0;
+                    QPrint.bHaveProductSet = false;
+                    QPrint.iQuotationPrintBranchNumberBeforeInvoice = this.iQuotationPrintBranchNumberBeforeInvoice;
+                    QPrint.lBranchNumberArray = new long[1];
+                    QPrint.lQuotationIDArray = new long[1];
+                    QPrint.lBranchNumberArray[0] = myClass.BranchNumber;
                     // This is the ID that SaveToQuotation last assigned. Printing before a save
                     // would use whatever lbQuotationID holds at that moment.
-                    d.lQuotationIDArray[0] = Convert.ToInt32(myClass.CutComma(lbQuotationID.Text));
-                    d.m_strPrinterName = f.cbPrinter.Text;
-                    d.m_bPrintPreview = f.cbPrintPreview.Checked;
-                    d.Print();
+                    QPrint.lQuotationIDArray[0] = Convert.ToInt32(myClass.CutComma(lbQuotationID.Text));
+                    QPrint.m_strPrinterName = f.cbPrinter.Text;
+                    QPrint.m_bPrintPreview = f.cbPrintPreview.Checked;
+                    QPrint.Print();
             }
         }
         /// <summary>

@@ -225,30 +225,30 @@ namespace ZenviTra
             f.lLoginONumber = this.lLoginONumber;
             if (f.ShowDialog() == DialogResult.OK)
             {
-                QuotationPrint d = new QuotationPrint();
-                d.myClass = myClass;
-                d.iPaperSize = f.iPaperSize;
-                d.iPrintSetType = f.cbPrintSetType.SelectedIndex;
-                d.bPrintBorder = f.bPrintBorder;
-                d.bPrintComment = f.bPrintComment;
-                d.bPrintProductComment = f.bPrintProductComment;
-                d.iCountQuotation = 0;
-                d.iCountLine = 0;
-                d.iCountPage = 0;
-                d.iCountItem = 0;
-                d.dTotalUnit = 0;
-                d.bHaveProductSet = false;
-                d.iQuotationPrintBranchNumberBeforeInvoice = iQuotationPrintBranchNumberBeforeInvoice;
-                d.lBranchNumberArray = new long[dtGQuotation.SelectedItems.Count];
-                d.lQuotationIDArray = new long[dtGQuotation.SelectedItems.Count];
+                QuotationPrint QPrint = new QuotationPrint();
+                QPrint.myClass = myClass;
+                QPrint.iPaperSize = f.iPaperSize;
+                QPrint.iPrintSetType = f.cbPrintSetType.SelectedIndex;
+                QPrint.bPrintBorder = f.bPrintBorder;
+                QPrint.bPrintComment = f.bPrintComment;
+                QPrint.bPrintProductComment = f.bPrintProductComment;
+                QPrint.iCountQuotation = 0;
+                QPrint.iCountLine = 0;
+                QPrint.iCountPage = 0;
+                QPrint.iCountItem = 0;
+                QPrint.dTotalUnit = 0;
+                QPrint.bHaveProductSet = false;
+                QPrint.iQuotationPrintBranchNumberBeforeInvoice = iQuotationPrintBranchNumberBeforeInvoice;
+                QPrint.lBranchNumberArray = new long[dtGQuotation.SelectedItems.Count];
+                QPrint.lQuotationIDArray = new long[dtGQuotation.SelectedItems.Count];
                 for (int i = 0; i < dtGQuotation.SelectedItems.Count; i++)
                 {
-                    d.lBranchNumberArray[i] = myClass.BranchNumber;
-                    d.lQuotationIDArray[i] = Convert.ToInt32(dtGQuotation.GetRow(dtGQuotation.SelectedItems[i].Position).Cells["QuotationID"].Value);
+                    QPrint.lBranchNumberArray[i] = myClass.BranchNumber;
+                    QPrint.lQuotationIDArray[i] = Convert.ToInt32(dtGQuotation.GetRow(dtGQuotation.SelectedItems[i].Position).Cells["QuotationID"].Value);
                 }
-                d.m_strPrinterName = f.cbPrinter.Text;
-                d.m_bPrintPreview = f.cbPrintPreview.Checked;
-                d.Print();
+                QPrint.m_strPrinterName = f.cbPrinter.Text;
+                QPrint.m_bPrintPreview = f.cbPrintPreview.Checked;
+                QPrint.Print();
             }
         }
 

@@ -111,9 +111,9 @@ namespace ZenviTra
             SqlCommand command = connection.CreateCommand();
             SqlDataAdapter adapter;
             DataRow[] customerRows = null;
-            string str = "";
+            string branchText = "";
             long branch = 0L;
-            bool flag = true;
+            bool ok = true;
             string message = "";
             int month = 0;
             int year = 0;
@@ -146,9 +146,9 @@ namespace ZenviTra
             // Runs before any picker value is read below.
             this.MakeTrueValue();
             connection.Open();
-            // flag carries success from step to step. Once a step fails, the remaining steps are
+            // ok carries success from step to step. Once a step fails, the remaining steps are
             // skipped and message is shown after the connection is closed.
-            if (flag)
+            if (ok)
             {
                 try
                 {
@@ -160,11 +160,11 @@ namespace ZenviTra
                 }
                 catch (Exception exception)
                 {
-                    flag = false;
+                    ok = false;
                     message = exception.Message;
                 }
             }
-            if (flag)
+            if (ok)
             {
                 branch = 0L;
                 // Index 0 is the all-branches entry from GetAllBranch. It leaves branch at 0,
@@ -181,12 +181,12 @@ namespace ZenviTra
                     {
                         if (this.cbBranchName.Text[i] == ' ')
                         {
-                            str = this.cbBranchName.Text.Remove(i, this.cbBranchName.Text.Length - i);
+                            branchText = this.cbBranchName.Text.Remove(i, this.cbBranchName.Text.Length - i);
                             // Setting i to the length ends the scan at the first space.
                             i = this.cbBranchName.Text.Length;
                         }
                     }
-                    branch = Convert.ToInt32(str);
+                    branch = Convert.ToInt32(branchText);
                 }
                 // These fields hold the filters of the last search. dtG01_RowDoubleClick passes
                 // them on, so a drill-down uses the last search's filters even if the controls
@@ -256,10 +256,10 @@ namespace ZenviTra
                     }
                     catch (Exception exception2)
                     {
-                        flag = false;
+                        ok = false;
                         message = exception2.Message;
                     }
-                    if (flag)
+                    if (ok)
                     {
                         // One row per sale line, joined to its sale header on BranchNumber and
                         // SellNumber. DayRead is the day of the sale date and picks the cells to
@@ -280,11 +280,11 @@ namespace ZenviTra
                         }
                         catch (Exception exception3)
                         {
-                            flag = false;
+                            ok = false;
                             message = exception3.Message;
                         }
                     }
-                    if (flag)
+                    if (ok)
                     {
                         // The customer query orders by Name, but the merge below needs
                         // CustomerNumber order to match the Temp query, so the rows are re-sorted
@@ -403,7 +403,7 @@ namespace ZenviTra
                     // The progress bar is reset and hidden whether or not the walk ran.
                     this.pbPercent.Value = 0;
                     this.pbPercent.Visible = false;
-                    if (flag)
+                    if (ok)
                     {
                         // The total row is marked by CustomerID 0. dtG01_FormattingRow colours it
                         // by that id, and dtG01_RowDoubleClick skips it. Its period cells get the
@@ -531,10 +531,10 @@ namespace ZenviTra
                     }
                     catch (Exception exception4)
                     {
-                        flag = false;
+                        ok = false;
                         message = exception4.Message;
                     }
-                    if (flag)
+                    if (ok)
                     {
                         // MonthRead is the month of the sale date and picks the "month:Kind"
                         // cells.
@@ -554,11 +554,11 @@ namespace ZenviTra
                         }
                         catch (Exception exception5)
                         {
-                            flag = false;
+                            ok = false;
                             message = exception5.Message;
                         }
                     }
-                    if (flag)
+                    if (ok)
                     {
                         // Re-sorted by CustomerNumber to match the Temp query, as in the daily
                         // branch.
@@ -644,7 +644,7 @@ namespace ZenviTra
                     }
                     this.pbPercent.Value = 0;
                     this.pbPercent.Visible = false;
-                    if (flag)
+                    if (ok)
                     {
                         // Monthly total row, marked by CustomerID 0 like the daily one.
                         row = this.ReportDataSet.Tables["Monthly"].NewRow();
@@ -840,10 +840,10 @@ namespace ZenviTra
                         }
                         catch (Exception exception6)
                         {
-                            flag = false;
+                            ok = false;
                             message = exception6.Message;
                         }
-                        if (flag)
+                        if (ok)
                         {
                             command.CommandText = "SELECT Sell.CustomerNumber,Year(Sell.DateTime) AS 'YearRead',SellStock.Number,SellStock.BuyPrice,SellStock.BuyPercentVat,SellStock.SellPrice,SellStock.SellPercentVat FROM SellStock LEFT OUTER JOIN Sell ON SellStock.BranchNumber = Sell.BranchNumber AND SellStock.SellNumber = Sell.SellNumber WHERE  YEAR(Sell.DateTime) >= @StartYear AND YEAR(Sell.DateTime) <= @EndYear AND Sell.Status IS NULL";
                             if (branch > 0L)
@@ -861,11 +861,11 @@ namespace ZenviTra
                             }
                             catch (Exception exception7)
                             {
-                                flag = false;
+                                ok = false;
                                 message = exception7.Message;
                             }
                         }
-                        if (flag)
+                        if (ok)
                         {
                             customerRows = this.CustomerDataSet.Tables["Customer"].Select("", "CustomerNumber ASC");
                             this.pbPercent.Maximum = customerRows.Length;
@@ -953,7 +953,7 @@ namespace ZenviTra
                         }
                         this.pbPercent.Value = 0;
                         this.pbPercent.Visible = false;
-                        if (flag)
+                        if (ok)
                         {
                             // Yearly total row, marked by CustomerID 0.
                             row = this.ReportDataSet.Tables["Yearly"].NewRow();
@@ -1026,7 +1026,7 @@ namespace ZenviTra
                     }
                     else
                     {
-                        flag = false;
+                        ok = false;
                         message = "End Year ต้องมีค่ามากกว่า Start Year ถึงจะ Report ได้!";
                     }
                 }
@@ -1034,7 +1034,7 @@ namespace ZenviTra
             // The connection is closed and the cursor restored before any error message is shown.
             connection.Close();
             this.Cursor = Cursors.Default;
-            if (!flag)
+            if (!ok)
             {
                 MessageBox.Show(message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
@@ -1310,9 +1310,9 @@ namespace ZenviTra
         /// </summary>
         private void fReportSellByCustomer_Load(object sender, EventArgs e)
         {
-            bool flag = true;
+            bool ok = true;
             string message = "";
-            if (flag)
+            if (ok)
             {
                 this.m_bCanViewProfit = this.myClass.GetAccessLevelAllow("CanViewProfit");
                 this.m_bCanCopyGridDataToClipboard = this.myClass.GetAccessLevelAllow("CopyGridDataToClipboard");
@@ -1338,7 +1338,7 @@ namespace ZenviTra
                 // Removes the third entry, Profit, leaving Units and Price.
                 this.cbViewType.Items.RemoveAt(2);
             }
-            if (flag)
+            if (ok)
             {
                 // Setting cbReportType fires cbReportType_SelectedIndexChanged, which sets which
                 // filters are visible. cbPriceType index 1 is include VAT. cbMonth items run "1"
@@ -2629,28 +2629,28 @@ namespace ZenviTra
             // Only a double-click in the first two columns, ID or name, opens the drill-down.
             if ((this.dtG01.Col == 0) || (this.dtG01.Col == 1))
             {
-                long number = 0L;
-                string str = "";
-                number = Convert.ToInt32(e.Row.Cells["CustomerID"].Value);
-                str = Convert.ToString(e.Row.Cells["CustomerName"].Value).TrimEnd(new char[0]);
+                long customerNumber = 0L;
+                string customerName = "";
+                customerNumber = Convert.ToInt32(e.Row.Cells["CustomerID"].Value);
+                customerName = Convert.ToString(e.Row.Cells["CustomerName"].Value).TrimEnd(new char[0]);
                 // The total row has id 0 and never opens a drill-down.
-                if (number > 0L)
+                if (customerNumber > 0L)
                 {
-                    fReportSellBySingleCustomer customer = new fReportSellBySingleCustomer();
-                    customer.myClass = this.myClass;
-                    customer.lLoginONumber = this.lLoginONumber;
-                    customer.iMode = 1;
-                    customer.lCustomerNumber = number;
-                    customer.lbCustomerName.Text = str;
+                    fReportSellBySingleCustomer customerReport = new fReportSellBySingleCustomer();
+                    customerReport.myClass = this.myClass;
+                    customerReport.lLoginONumber = this.lLoginONumber;
+                    customerReport.iMode = 1;
+                    customerReport.lCustomerNumber = customerNumber;
+                    customerReport.lbCustomerName.Text = customerName;
                     // All filters come from the fields saved at the last search, not from the
                     // current controls.
-                    customer.iReportTypeIn = this.iReportType;
-                    customer.lBranchNumber = this.lBranchNumber;
-                    customer.iPriceType = this.iPriceType;
-                    customer.iMonth = this.iMonth;
-                    customer.dtStartYear = this.dtStartYear;
-                    customer.dtEndYear = this.dtEndYear;
-                    customer.ShowDialog();
+                    customerReport.iReportTypeIn = this.iReportType;
+                    customerReport.lBranchNumber = this.lBranchNumber;
+                    customerReport.iPriceType = this.iPriceType;
+                    customerReport.iMonth = this.iMonth;
+                    customerReport.dtStartYear = this.dtStartYear;
+                    customerReport.dtEndYear = this.dtEndYear;
+                    customerReport.ShowDialog();
                 }
             }
         }

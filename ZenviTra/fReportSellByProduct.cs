@@ -2987,18 +2987,18 @@ namespace ZenviTra
         /// </summary>
         private void dtG01_FormattingRow(object sender, Janus.Windows.GridEX.RowLoadEventArgs e)
         {
-            long value1 = 0;
-            decimal value2 = 0;
-            decimal value3 = 0;
-            decimal value4 = 0;
-            decimal value5 = 0;
-            decimal value6 = 0;
-            decimal value7 = 0;
+            long lProductID = 0;
+            decimal dTotalUnit = 0;
+            decimal dTotalPrice = 0;
+            decimal dTotalProfit = 0;
+            decimal dUnit = 0;
+            decimal dPrice = 0;
+            decimal dProfit = 0;
 
             // ProductID 0 identifies the total row, which gets red text. Its own ID cell is drawn
             // in the pale ColorZeroFore so the 0 barely shows.
-            value1 = Convert.ToInt32(e.Row.Cells["ProductID"].Value);
-            if (value1 == 0)
+            lProductID = Convert.ToInt32(e.Row.Cells["ProductID"].Value);
+            if (lProductID == 0)
             {
                 Janus.Windows.GridEX.GridEXFormatStyle myForamt01 = new Janus.Windows.GridEX.GridEXFormatStyle();
                 myForamt01.ForeColor = Color.Red;
@@ -3011,8 +3011,8 @@ namespace ZenviTra
             // A cell whose value is 0 is greyed with ColorZeroFore. A non-zero cell is red in the
             // total row and black otherwise. The same rule repeats for every total and period
             // column below.
-            value2 = Convert.ToDecimal(e.Row.Cells["TotalUnit"].Value);
-            if (value2 == 0)
+            dTotalUnit = Convert.ToDecimal(e.Row.Cells["TotalUnit"].Value);
+            if (dTotalUnit == 0)
             {
                 Janus.Windows.GridEX.GridEXFormatStyle myForamt = new Janus.Windows.GridEX.GridEXFormatStyle();
                 myForamt.ForeColor = ColorZeroFore;
@@ -3021,7 +3021,7 @@ namespace ZenviTra
             else
             {
                 Janus.Windows.GridEX.GridEXFormatStyle myForamt = new Janus.Windows.GridEX.GridEXFormatStyle();
-                if (value1 == 0)
+                if (lProductID == 0)
                 {
                     myForamt.ForeColor = ColorTotalRowFore;
                 }
@@ -3032,8 +3032,8 @@ namespace ZenviTra
                 e.Row.Cells["TotalUnit"].FormatStyle = myForamt;
             }
 
-            value3 = Convert.ToDecimal(e.Row.Cells["TotalPrice"].Value);
-            if (value3 == 0)
+            dTotalPrice = Convert.ToDecimal(e.Row.Cells["TotalPrice"].Value);
+            if (dTotalPrice == 0)
             {
                 Janus.Windows.GridEX.GridEXFormatStyle myForamt = new Janus.Windows.GridEX.GridEXFormatStyle();
                 myForamt.ForeColor = ColorZeroFore;
@@ -3042,7 +3042,7 @@ namespace ZenviTra
             else
             {
                 Janus.Windows.GridEX.GridEXFormatStyle myForamt = new Janus.Windows.GridEX.GridEXFormatStyle();
-                if (value1 == 0)
+                if (lProductID == 0)
                 {
                     myForamt.ForeColor = ColorTotalRowFore;
                 }
@@ -3057,8 +3057,8 @@ namespace ZenviTra
             // only under the same flag.
             if (m_bCanViewProfit == true)
             {
-                value4 = Convert.ToDecimal(e.Row.Cells["TotalProfit"].Value);
-                if (value4 == 0)
+                dTotalProfit = Convert.ToDecimal(e.Row.Cells["TotalProfit"].Value);
+                if (dTotalProfit == 0)
                 {
                     Janus.Windows.GridEX.GridEXFormatStyle myForamt = new Janus.Windows.GridEX.GridEXFormatStyle();
                     myForamt.ForeColor = ColorZeroFore;
@@ -3067,7 +3067,7 @@ namespace ZenviTra
                 else
                 {
                     Janus.Windows.GridEX.GridEXFormatStyle myForamt = new Janus.Windows.GridEX.GridEXFormatStyle();
-                    if (value1 == 0)
+                    if (lProductID == 0)
                     {
                         myForamt.ForeColor = ColorTotalRowFore;
                     }
@@ -3089,14 +3089,14 @@ namespace ZenviTra
                     if (iViewType == 1)
                     {
                         Janus.Windows.GridEX.GridEXFormatStyle myForamt = new Janus.Windows.GridEX.GridEXFormatStyle();
-                        value5 = Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Unit"].Value);
-                        if (value5 == 0)
+                        dUnit = Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Unit"].Value);
+                        if (dUnit == 0)
                         {
                             myForamt.ForeColor = ColorZeroFore;
                         }
                         else
                         {
-                            if (value1 == 0)
+                            if (lProductID == 0)
                             {
                                 myForamt.ForeColor = ColorTotalRowFore;
                             }
@@ -3110,14 +3110,14 @@ namespace ZenviTra
                     else if (iViewType == 2)
                     {
                         Janus.Windows.GridEX.GridEXFormatStyle myForamt = new Janus.Windows.GridEX.GridEXFormatStyle();
-                        value6 = Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Price"].Value);
-                        if (value6 == 0)
+                        dPrice = Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Price"].Value);
+                        if (dPrice == 0)
                         {
                             myForamt.ForeColor = ColorZeroFore;
                         }
                         else
                         {
-                            if (value1 == 0)
+                            if (lProductID == 0)
                             {
                                 myForamt.ForeColor = ColorTotalRowFore;
                             }
@@ -3131,14 +3131,14 @@ namespace ZenviTra
                     else if (iViewType == 3)
                     {
                         Janus.Windows.GridEX.GridEXFormatStyle myForamt = new Janus.Windows.GridEX.GridEXFormatStyle();
-                        value7 = Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Profit"].Value);
-                        if (value7 == 0)
+                        dProfit = Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Profit"].Value);
+                        if (dProfit == 0)
                         {
                             myForamt.ForeColor = ColorZeroFore;
                         }
                         else
                         {
-                            if (value1 == 0)
+                            if (lProductID == 0)
                             {
                                 myForamt.ForeColor = ColorTotalRowFore;
                             }
@@ -3158,14 +3158,14 @@ namespace ZenviTra
                     if (iViewType == 1)
                     {
                         Janus.Windows.GridEX.GridEXFormatStyle myForamt = new Janus.Windows.GridEX.GridEXFormatStyle();
-                        value5 = Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Unit"].Value);
-                        if (value5 == 0)
+                        dUnit = Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Unit"].Value);
+                        if (dUnit == 0)
                         {
                             myForamt.ForeColor = ColorZeroFore;
                         }
                         else
                         {
-                            if (value1 == 0)
+                            if (lProductID == 0)
                             {
                                 myForamt.ForeColor = ColorTotalRowFore;
                             }
@@ -3179,14 +3179,14 @@ namespace ZenviTra
                     else if (iViewType == 2)
                     {
                         Janus.Windows.GridEX.GridEXFormatStyle myForamt = new Janus.Windows.GridEX.GridEXFormatStyle();
-                        value6 = Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Price"].Value);
-                        if (value6 == 0)
+                        dPrice = Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Price"].Value);
+                        if (dPrice == 0)
                         {
                             myForamt.ForeColor = ColorZeroFore;
                         }
                         else
                         {
-                            if (value1 == 0)
+                            if (lProductID == 0)
                             {
                                 myForamt.ForeColor = ColorTotalRowFore;
                             }
@@ -3200,14 +3200,14 @@ namespace ZenviTra
                     else if (iViewType == 3)
                     {
                         Janus.Windows.GridEX.GridEXFormatStyle myForamt = new Janus.Windows.GridEX.GridEXFormatStyle();
-                        value7 = Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Profit"].Value);
-                        if (value7 == 0)
+                        dProfit = Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Profit"].Value);
+                        if (dProfit == 0)
                         {
                             myForamt.ForeColor = ColorZeroFore;
                         }
                         else
                         {
-                            if (value1 == 0)
+                            if (lProductID == 0)
                             {
                                 myForamt.ForeColor = ColorTotalRowFore;
                             }
@@ -3229,14 +3229,14 @@ namespace ZenviTra
                     if (iViewType == 1)
                     {
                         Janus.Windows.GridEX.GridEXFormatStyle myForamt = new Janus.Windows.GridEX.GridEXFormatStyle();
-                        value5 = Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Unit"].Value);
-                        if (value5 == 0)
+                        dUnit = Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Unit"].Value);
+                        if (dUnit == 0)
                         {
                             myForamt.ForeColor = ColorZeroFore;
                         }
                         else
                         {
-                            if (value1 == 0)
+                            if (lProductID == 0)
                             {
                                 myForamt.ForeColor = ColorTotalRowFore;
                             }
@@ -3250,14 +3250,14 @@ namespace ZenviTra
                     else if (iViewType == 2)
                     {
                         Janus.Windows.GridEX.GridEXFormatStyle myForamt = new Janus.Windows.GridEX.GridEXFormatStyle();
-                        value6 = Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Price"].Value);
-                        if (value6 == 0)
+                        dPrice = Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Price"].Value);
+                        if (dPrice == 0)
                         {
                             myForamt.ForeColor = ColorZeroFore;
                         }
                         else
                         {
-                            if (value1 == 0)
+                            if (lProductID == 0)
                             {
                                 myForamt.ForeColor = ColorTotalRowFore;
                             }
@@ -3271,14 +3271,14 @@ namespace ZenviTra
                     else if (iViewType == 3)
                     {
                         Janus.Windows.GridEX.GridEXFormatStyle myForamt = new Janus.Windows.GridEX.GridEXFormatStyle();
-                        value7 = Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Profit"].Value);
-                        if (value7 == 0)
+                        dProfit = Convert.ToDecimal(e.Row.Cells[i.ToString() + ":Profit"].Value);
+                        if (dProfit == 0)
                         {
                             myForamt.ForeColor = ColorZeroFore;
                         }
                         else
                         {
-                            if (value1 == 0)
+                            if (lProductID == 0)
                             {
                                 myForamt.ForeColor = ColorTotalRowFore;
                             }

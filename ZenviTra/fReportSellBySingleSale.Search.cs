@@ -20,7 +20,7 @@ namespace ZenviTra
 			SqlCommand sqlCommand1 = sqlConnection1.CreateCommand();
 
 			SqlDataAdapter da;
-			DataRow[] rowArray = null;
+			DataRow[] SortedRows = null;
 			string strBranchNumber = "";
 			long lBranchNumber = 0;
 			// bError is inverted from its name: true means every step so far succeeded, and each
@@ -251,9 +251,9 @@ namespace ZenviTra
 						// Products are sorted by PN so they walk in step with the detail rows,
 						// which are also sorted by PN. This is a single pass merge: iIndex only
 						// moves forward.
-						rowArray = (DataRow[])ProductDataSet.Tables["Product"].Select("", "PN ASC");
+						SortedRows = ProductDataSet.Tables["Product"].Select("", "PN ASC");
 
-						pbPercent.Maximum = rowArray.Length;
+						pbPercent.Maximum = SortedRows.Length;
 						pbPercent.Minimum = 0;
 						pbPercent.Value = 0;
 						pbPercent.Visible = true;
@@ -263,26 +263,26 @@ namespace ZenviTra
 						// point get no row in the grid. With the same filters on both queries
 						// every listed product should have detail rows, so in practice none are
 						// skipped.
-						for (iCountDown = 0; (iCountDown < rowArray.Length) && (iIndex < TempDataSet.Tables["Temp"].Rows.Count); iCountDown++)
+						for (iCountDown = 0; (iCountDown < SortedRows.Length) && (iIndex < TempDataSet.Tables["Temp"].Rows.Count); iCountDown++)
 						{
 
 							pbPercent.Value = iCountDown;
 
-							lProductID = Convert.ToInt32(rowArray[iCountDown]["PN"]);
-							strProductName = Convert.ToString(rowArray[iCountDown]["Name"]).TrimEnd();
+							lProductID = Convert.ToInt32(SortedRows[iCountDown]["PN"]);
+							strProductName = Convert.ToString(SortedRows[iCountDown]["Name"]).TrimEnd();
    
-							if (!rowArray[iCountDown].IsNull("ProductColorName"))
+							if (!SortedRows[iCountDown].IsNull("ProductColorName"))
 							{
-								strProductColorName = Convert.ToString(rowArray[iCountDown]["ProductColorName"]).TrimEnd();
+								strProductColorName = Convert.ToString(SortedRows[iCountDown]["ProductColorName"]).TrimEnd();
 							}
 							else
 							{
 								strProductColorName = "";
 							}
 
-							if (!rowArray[iCountDown].IsNull("ProductSizeName"))
+							if (!SortedRows[iCountDown].IsNull("ProductSizeName"))
 							{
-								strProductSizeName = Convert.ToString(rowArray[iCountDown]["ProductSizeName"]).TrimEnd();
+								strProductSizeName = Convert.ToString(SortedRows[iCountDown]["ProductSizeName"]).TrimEnd();
 							}
 							else
 							{
@@ -574,21 +574,21 @@ namespace ZenviTra
 					{
 						// Customers are sorted by CustomerNumber to match the detail order; the
 						// name order from the query is not used here.
-						rowArray = (DataRow[])CustomerDataSet.Tables["Customer"].Select("", "CustomerNumber ASC");
+						SortedRows = CustomerDataSet.Tables["Customer"].Select("", "CustomerNumber ASC");
 
-						pbPercent.Maximum = rowArray.Length;
+						pbPercent.Maximum = SortedRows.Length;
 						pbPercent.Minimum = 0;
 						pbPercent.Value = 0;
 						pbPercent.Visible = true;
 
 						iIndex = 0;	
-						for (iCountDown = 0; (iCountDown < rowArray.Length) && (iIndex < TempDataSet.Tables["Temp"].Rows.Count); iCountDown++)
+						for (iCountDown = 0; (iCountDown < SortedRows.Length) && (iIndex < TempDataSet.Tables["Temp"].Rows.Count); iCountDown++)
 						{
 
 							pbPercent.Value = iCountDown;
 							
-							lCustomerID = Convert.ToInt32(rowArray[iCountDown]["CustomerNumber"]);
-							strCustomerName = Convert.ToString(rowArray[iCountDown]["Name"]).TrimEnd();
+							lCustomerID = Convert.ToInt32(SortedRows[iCountDown]["CustomerNumber"]);
+							strCustomerName = Convert.ToString(SortedRows[iCountDown]["Name"]).TrimEnd();
                             
 							dr = CustomerDataSet.Tables["Daily"].NewRow();
 							dr["CustomerID"] = lCustomerID;
@@ -798,34 +798,34 @@ namespace ZenviTra
 					
 					if (bError)
 					{
-						rowArray = (DataRow[])ProductDataSet.Tables["Product"].Select("", "PN ASC");
+						SortedRows = ProductDataSet.Tables["Product"].Select("", "PN ASC");
 
-						pbPercent.Maximum = rowArray.Length;
+						pbPercent.Maximum = SortedRows.Length;
 						pbPercent.Minimum = 0;
 						pbPercent.Value = 0;
 						pbPercent.Visible = true;
 
 						iIndex = 0;	
-						for (iCountDown = 0; (iCountDown < rowArray.Length) && (iIndex < TempDataSet.Tables["Temp"].Rows.Count); iCountDown++)
+						for (iCountDown = 0; (iCountDown < SortedRows.Length) && (iIndex < TempDataSet.Tables["Temp"].Rows.Count); iCountDown++)
 						{
 
 							pbPercent.Value = iCountDown;
 							
-							lProductID = Convert.ToInt32(rowArray[iCountDown]["PN"]);
-							strProductName = Convert.ToString(rowArray[iCountDown]["Name"]).TrimEnd();
+							lProductID = Convert.ToInt32(SortedRows[iCountDown]["PN"]);
+							strProductName = Convert.ToString(SortedRows[iCountDown]["Name"]).TrimEnd();
    
-							if (!rowArray[iCountDown].IsNull("ProductColorName"))
+							if (!SortedRows[iCountDown].IsNull("ProductColorName"))
 							{
-								strProductColorName = Convert.ToString(rowArray[iCountDown]["ProductColorName"]).TrimEnd();
+								strProductColorName = Convert.ToString(SortedRows[iCountDown]["ProductColorName"]).TrimEnd();
 							}
 							else
 							{
 								strProductColorName = "";
 							}
 
-							if (!rowArray[iCountDown].IsNull("ProductSizeName"))
+							if (!SortedRows[iCountDown].IsNull("ProductSizeName"))
 							{
-								strProductSizeName = Convert.ToString(rowArray[iCountDown]["ProductSizeName"]).TrimEnd();
+								strProductSizeName = Convert.ToString(SortedRows[iCountDown]["ProductSizeName"]).TrimEnd();
 							}
 							else
 							{
@@ -1074,21 +1074,21 @@ namespace ZenviTra
 					
 					if (bError)
 					{
-						rowArray = (DataRow[])CustomerDataSet.Tables["Customer"].Select("", "CustomerNumber ASC");
+						SortedRows = CustomerDataSet.Tables["Customer"].Select("", "CustomerNumber ASC");
 
-						pbPercent.Maximum = rowArray.Length;
+						pbPercent.Maximum = SortedRows.Length;
 						pbPercent.Minimum = 0;
 						pbPercent.Value = 0;
 						pbPercent.Visible = true;
 
 						iIndex = 0;	
-						for (iCountDown = 0; (iCountDown < rowArray.Length) && (iIndex < TempDataSet.Tables["Temp"].Rows.Count); iCountDown++)
+						for (iCountDown = 0; (iCountDown < SortedRows.Length) && (iIndex < TempDataSet.Tables["Temp"].Rows.Count); iCountDown++)
 						{
 
 							pbPercent.Value = iCountDown;
 							
-							lCustomerID = Convert.ToInt32(rowArray[iCountDown]["CustomerNumber"]);
-							strCustomerName = Convert.ToString(rowArray[iCountDown]["Name"]).TrimEnd();
+							lCustomerID = Convert.ToInt32(SortedRows[iCountDown]["CustomerNumber"]);
+							strCustomerName = Convert.ToString(SortedRows[iCountDown]["Name"]).TrimEnd();
                             
 							dr = CustomerDataSet.Tables["Monthly"].NewRow();
 							dr["CustomerID"] = lCustomerID;
@@ -1461,34 +1461,34 @@ namespace ZenviTra
 					
 						if (bError)
 						{
-							rowArray = (DataRow[])ProductDataSet.Tables["Product"].Select("", "PN ASC");
+							SortedRows = ProductDataSet.Tables["Product"].Select("", "PN ASC");
 
-							pbPercent.Maximum = rowArray.Length;
+							pbPercent.Maximum = SortedRows.Length;
 							pbPercent.Minimum = 0;
 							pbPercent.Value = 0;
 							pbPercent.Visible = true;
 
 							iIndex = 0;	
-							for (iCountDown = 0; (iCountDown < rowArray.Length) && (iIndex < TempDataSet.Tables["Temp"].Rows.Count); iCountDown++)
+							for (iCountDown = 0; (iCountDown < SortedRows.Length) && (iIndex < TempDataSet.Tables["Temp"].Rows.Count); iCountDown++)
 							{
 
 								pbPercent.Value = iCountDown;
 							
-								lProductID = Convert.ToInt32(rowArray[iCountDown]["PN"]);
-								strProductName = Convert.ToString(rowArray[iCountDown]["Name"]).TrimEnd();
+								lProductID = Convert.ToInt32(SortedRows[iCountDown]["PN"]);
+								strProductName = Convert.ToString(SortedRows[iCountDown]["Name"]).TrimEnd();
    
-								if (!rowArray[iCountDown].IsNull("ProductColorName"))
+								if (!SortedRows[iCountDown].IsNull("ProductColorName"))
 								{
-									strProductColorName = Convert.ToString(rowArray[iCountDown]["ProductColorName"]).TrimEnd();
+									strProductColorName = Convert.ToString(SortedRows[iCountDown]["ProductColorName"]).TrimEnd();
 								}
 								else
 								{
 									strProductColorName = "";
 								}
 
-								if (!rowArray[iCountDown].IsNull("ProductSizeName"))
+								if (!SortedRows[iCountDown].IsNull("ProductSizeName"))
 								{
-									strProductSizeName = Convert.ToString(rowArray[iCountDown]["ProductSizeName"]).TrimEnd();
+									strProductSizeName = Convert.ToString(SortedRows[iCountDown]["ProductSizeName"]).TrimEnd();
 								}
 								else
 								{
@@ -1741,21 +1741,21 @@ namespace ZenviTra
 					
 						if (bError)
 						{
-							rowArray = (DataRow[])CustomerDataSet.Tables["Customer"].Select("", "CustomerNumber ASC");
+							SortedRows = CustomerDataSet.Tables["Customer"].Select("", "CustomerNumber ASC");
 
-							pbPercent.Maximum = rowArray.Length;
+							pbPercent.Maximum = SortedRows.Length;
 							pbPercent.Minimum = 0;
 							pbPercent.Value = 0;
 							pbPercent.Visible = true;
 
 							iIndex = 0;	
-							for (iCountDown = 0; (iCountDown < rowArray.Length) && (iIndex < TempDataSet.Tables["Temp"].Rows.Count); iCountDown++)
+							for (iCountDown = 0; (iCountDown < SortedRows.Length) && (iIndex < TempDataSet.Tables["Temp"].Rows.Count); iCountDown++)
 							{
 
 								pbPercent.Value = iCountDown;
 							
-								lCustomerID = Convert.ToInt32(rowArray[iCountDown]["CustomerNumber"]);
-								strCustomerName = Convert.ToString(rowArray[iCountDown]["Name"]).TrimEnd();
+								lCustomerID = Convert.ToInt32(SortedRows[iCountDown]["CustomerNumber"]);
+								strCustomerName = Convert.ToString(SortedRows[iCountDown]["Name"]).TrimEnd();
                             
 								dr = CustomerDataSet.Tables["Yearly"].NewRow();
 								dr["CustomerID"] = lCustomerID;

@@ -2650,38 +2650,38 @@ namespace ZenviTra
         {
             System.Type DataType = null;
 
-            foreach (Janus.Windows.GridEX.GridEXColumn item in dtGService.RootTable.Columns)
+            foreach (Janus.Windows.GridEX.GridEXColumn column in dtGService.RootTable.Columns)
             {
                 // Each DataMember must name a column of the current table; otherwise Columns[...]
                 // returns null and reading DataType throws.
                 if (iReportType == 1)
                 {
-                    DataType = ServiceDataSet.Tables["Daily"].Columns[item.DataMember].DataType;
+                    DataType = ServiceDataSet.Tables["Daily"].Columns[column.DataMember].DataType;
                 }
                 else if (iReportType == 2)
                 {
-                    DataType = ServiceDataSet.Tables["Monthly"].Columns[item.DataMember].DataType;
+                    DataType = ServiceDataSet.Tables["Monthly"].Columns[column.DataMember].DataType;
                 }
                 else if (iReportType == 3)
                 {
-                    DataType = ServiceDataSet.Tables["Yearly"].Columns[item.DataMember].DataType;
+                    DataType = ServiceDataSet.Tables["Yearly"].Columns[column.DataMember].DataType;
                 }
 
                 if (DataType == System.Type.GetType("System.Int16") || DataType == System.Type.GetType("System.Int32") || DataType == System.Type.GetType("System.Int64"))
                 {
-                    item.FormatString = "N0";
-                    item.CompareTarget = Janus.Windows.GridEX.ColumnCompareTarget.Text;
-                    item.TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
+                    column.FormatString = "N0";
+                    column.CompareTarget = Janus.Windows.GridEX.ColumnCompareTarget.Text;
+                    column.TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
                 }
                 else if (DataType == System.Type.GetType("System.Decimal"))
                 {
-                    item.FormatString = myClass.GetDecimalPlacesFormatStringWithComma();
-                    item.TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
+                    column.FormatString = myClass.GetDecimalPlacesFormatStringWithComma();
+                    column.TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
                 }
                 else if (DataType == System.Type.GetType("System.DateTime"))
                 {
-                    item.FormatString = "dd MMMM yyyy";
-                    item.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
+                    column.FormatString = "dd MMMM yyyy";
+                    column.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
                 }
             }
         }
@@ -3134,37 +3134,37 @@ namespace ZenviTra
         {
             System.Type DataType = null;
 
-            foreach (Janus.Windows.GridEX.GridEXColumn item in dtGOfficer.RootTable.Columns)
+            foreach (Janus.Windows.GridEX.GridEXColumn column in dtGOfficer.RootTable.Columns)
             {
                 if (iReportType == 1)
                 {
-                    DataType = OfficerDataSet.Tables["Daily"].Columns[item.DataMember].DataType;
+                    DataType = OfficerDataSet.Tables["Daily"].Columns[column.DataMember].DataType;
                 }
                 else if (iReportType == 2)
                 {
-                    DataType = OfficerDataSet.Tables["Monthly"].Columns[item.DataMember].DataType;
+                    DataType = OfficerDataSet.Tables["Monthly"].Columns[column.DataMember].DataType;
                 }
                 else if (iReportType == 3)
                 {
-                    DataType = OfficerDataSet.Tables["Yearly"].Columns[item.DataMember].DataType;
+                    DataType = OfficerDataSet.Tables["Yearly"].Columns[column.DataMember].DataType;
                 }
 
                 // OfficerID is Int32, so it is shown with N0 and compared as text.
                 if (DataType == System.Type.GetType("System.Int16") || DataType == System.Type.GetType("System.Int32") || DataType == System.Type.GetType("System.Int64"))
                 {
-                    item.FormatString = "N0";
-                    item.CompareTarget = Janus.Windows.GridEX.ColumnCompareTarget.Text;
-                    item.TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
+                    column.FormatString = "N0";
+                    column.CompareTarget = Janus.Windows.GridEX.ColumnCompareTarget.Text;
+                    column.TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
                 }
                 else if (DataType == System.Type.GetType("System.Decimal"))
                 {
-                    item.FormatString = myClass.GetDecimalPlacesFormatStringWithComma();
-                    item.TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
+                    column.FormatString = myClass.GetDecimalPlacesFormatStringWithComma();
+                    column.TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
                 }
                 else if (DataType == System.Type.GetType("System.DateTime"))
                 {
-                    item.FormatString = "dd MMMM yyyy";
-                    item.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
+                    column.FormatString = "dd MMMM yyyy";
+                    column.TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
                 }
             }
         }

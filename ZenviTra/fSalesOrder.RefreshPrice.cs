@@ -185,7 +185,7 @@ namespace ZenviTra
             DataRow[] serviceRows = null;
             int ordinal = 0;
             int priceTypeNumber = 0;
-            Int64 item = 0;
+            Int64 lItem = 0;
             Int64 productNumber = 0;
             decimal number = new decimal(0);
             decimal priceBD = new decimal(0);
@@ -224,7 +224,7 @@ namespace ZenviTra
             // query, because only one open reader per connection is allowed here.
             while (productIndex < this.ProductDataSet.Tables["Product"].Rows.Count)
             {
-                item = Convert.ToInt32(this.ProductDataSet.Tables["Product"].Rows[productIndex]["Item"]);
+                lItem = Convert.ToInt32(this.ProductDataSet.Tables["Product"].Rows[productIndex]["Item"]);
                 productNumber = Convert.ToInt32(this.ProductDataSet.Tables["Product"].Rows[productIndex]["PN"]);
                 number = Convert.ToDecimal(this.ProductDataSet.Tables["Product"].Rows[productIndex]["Number"]);
                 unit = Convert.ToString(this.ProductDataSet.Tables["Product"].Rows[productIndex]["LUnit"]).TrimEnd(new char[0]);
@@ -338,7 +338,7 @@ namespace ZenviTra
                         // The matching SalesOrderD row is located by Type and Item. Both tables
                         // have to be updated, or the grid and the saved order detail will
                         // disagree.
-                        orderRows = this.SalesOrderDDataSet.Tables["SalesOrderD"].Select("Type = 0 AND Item = " + item.ToString());
+                        orderRows = this.SalesOrderDDataSet.Tables["SalesOrderD"].Select("Type = 0 AND Item = " + lItem.ToString());
                         if (orderRows.Length != 0)
                         {
                             orderRows[0]["PriceBD"] = priceBD;
@@ -360,7 +360,7 @@ namespace ZenviTra
                             // Refresh Discount
                             this.ProductDataSet.Tables["Product"].Rows[productIndex]["DiscountPString"] = discountPString;
                             this.ProductDataSet.Tables["Product"].Rows[productIndex]["DiscountP"] = discountP;
-                            orderRows = this.SalesOrderDDataSet.Tables["SalesOrderD"].Select("Type = 0 AND Item = " + item.ToString());
+                            orderRows = this.SalesOrderDDataSet.Tables["SalesOrderD"].Select("Type = 0 AND Item = " + lItem.ToString());
                             if (orderRows.Length != 0)
                             {
                                 orderRows[0]["DiscountPString"] = discountPString;
@@ -414,7 +414,7 @@ namespace ZenviTra
                             this.ProductDataSet.Tables["Product"].Rows[productIndex]["Price"] = price;
                             this.ProductDataSet.Tables["Product"].Rows[productIndex]["SumPrice"] = sumPrice;
 
-                            orderRows = this.SalesOrderDDataSet.Tables["SalesOrderD"].Select("Type = 0 AND Item = " + item.ToString());
+                            orderRows = this.SalesOrderDDataSet.Tables["SalesOrderD"].Select("Type = 0 AND Item = " + lItem.ToString());
                             if (orderRows.Length != 0)
                             {
                                 orderRows[0]["PriceBD"] = priceBD;
@@ -435,7 +435,7 @@ namespace ZenviTra
                         // A set is priced from its header row, the one with SItem = 0. Its PSN
                         // identifies the ProductSet record. Without a PSN, the line is left
                         // unchanged.
-                        orderRows = this.SalesOrderDDataSet.Tables["SalesOrderD"].Select("Type = 1 AND Item = " + item.ToString() + " AND SItem = 0");
+                        orderRows = this.SalesOrderDDataSet.Tables["SalesOrderD"].Select("Type = 1 AND Item = " + lItem.ToString() + " AND SItem = 0");
                         if (orderRows.Length != 0)
                         {
                             if (!orderRows[0].IsNull("PSN"))
@@ -585,7 +585,7 @@ namespace ZenviTra
 
                                 // This lookup filters by Item alone, without Type, unlike the
                                 // product and set lookups.
-                                serviceRows = this.SalesOrderDDataSet.Tables["SalesOrderD"].Select("Item = " + item.ToString());
+                                serviceRows = this.SalesOrderDDataSet.Tables["SalesOrderD"].Select("Item = " + lItem.ToString());
                                 if (serviceRows.Length != 0)
                                 {
                                     serviceRows[0]["PriceBD"] = priceBD;

@@ -13,13 +13,13 @@ namespace ZenviTra
             // A promotion already on the order is merged into its existing row. Its count is
             // incremented and the amounts are accumulated, so each PMTID appears only once in the
             // table. Priority, name and detail keep the values from the first add.
-            DataRow[] rowArray = this.SalesOrderPMTDataSet.Tables["SalesOrderPMT"].Select("PMTID = " + ID.ToString());
-            if (rowArray.Length != 0)
+            DataRow[] PMTRows = this.SalesOrderPMTDataSet.Tables["SalesOrderPMT"].Select("PMTID = " + ID.ToString());
+            if (PMTRows.Length != 0)
             {
-                rowArray[0]["PMTCount"] = Convert.ToInt32(rowArray[0]["PMTCount"]) + 1;
-                rowArray[0]["InputPrice"] = Convert.ToDecimal(rowArray[0]["InputPrice"]) + InputPrice;
-                rowArray[0]["Discount"] = Convert.ToDecimal(rowArray[0]["Discount"]) + Discount;
-                rowArray[0]["PMTPrice"] = Convert.ToDecimal(rowArray[0]["PMTPrice"]) + PMTPrice;
+                PMTRows[0]["PMTCount"] = Convert.ToInt32(PMTRows[0]["PMTCount"]) + 1;
+                PMTRows[0]["InputPrice"] = Convert.ToDecimal(PMTRows[0]["InputPrice"]) + InputPrice;
+                PMTRows[0]["Discount"] = Convert.ToDecimal(PMTRows[0]["Discount"]) + Discount;
+                PMTRows[0]["PMTPrice"] = Convert.ToDecimal(PMTRows[0]["PMTPrice"]) + PMTPrice;
             }
             else
             {
@@ -61,16 +61,16 @@ namespace ZenviTra
             decimal dVat = 0M;
             decimal dTotalPrice = 0M;
             decimal vNumber = 0M;
-            DataRow[] rowArray = null;
+            DataRow[] NonVatRows = null;
             dPMTDiscount = Convert.ToDecimal(this.myClass.CutComma(this.lbDCPMT.Text));
             dMoney = Convert.ToDecimal(this.myClass.CutComma(this.lbMoney.Text));
             // lbMoney holds the total after promotion discounts, so adding lbDCPMT back gives the
             // gross value of the lines before promotions.
             dGrossMoney = dMoney + dPMTDiscount;
-            rowArray = this.ProductDataSet.Tables["Product"].Select("VatStatus = false");
-            for (int i = 0; i < rowArray.Length; i++)
+            NonVatRows = this.ProductDataSet.Tables["Product"].Select("VatStatus = false");
+            for (int i = 0; i < NonVatRows.Length; i++)
             {
-                dNonVatProductPrice += Convert.ToDecimal(rowArray[i]["SumPrice"]);
+                dNonVatProductPrice += Convert.ToDecimal(NonVatRows[i]["SumPrice"]);
             }
             if (dGrossMoney != 0M)
             {
@@ -280,16 +280,16 @@ namespace ZenviTra
                 this.Cursor = Cursors.WaitCursor;
                 // Only Type 0 rows get a customer price, looked up per product and unit. The
                 // trailing whitespace is trimmed from LUnit so the unit matches.
-                DataRow[] rowArray = this.ProductDataSet.Tables["Product"].Select("Type = 0");
+                DataRow[] ProductRows = this.ProductDataSet.Tables["Product"].Select("Type = 0");
                 long lProductNumber = 0L;
                 string vUnit = "";
                 decimal vPrice = -1M;
-                for (int i = 0; i < rowArray.Length; i++)
+                for (int i = 0; i < ProductRows.Length; i++)
                 {
-                    lProductNumber = Convert.ToInt32(rowArray[i]["PN"]);
-                    vUnit = Convert.ToString(rowArray[i]["LUnit"]).TrimEnd(new char[0]);
+                    lProductNumber = Convert.ToInt32(ProductRows[i]["PN"]);
+                    vUnit = Convert.ToString(ProductRows[i]["LUnit"]).TrimEnd(new char[0]);
                     vPrice = this.myClass.GetCustomerPrice(this.lCustomerNumber, lProductNumber, vUnit);
-                    rowArray[i]["CustomerPrice"] = vPrice;
+                    ProductRows[i]["CustomerPrice"] = vPrice;
                 }
                 this.Cursor = Cursors.Default;
                 string strMessage = "";
@@ -367,11 +367,11 @@ namespace ZenviTra
             if (this.m_bDoCompanySelectedIndexChanged)
             {
                 long lCompanyID = Convert.ToInt32(this.cbCompany.SelectedValue);
-                DataRow[] rowArray = this.CompanyDataSet.Tables["Company"].Select("ID = " + lCompanyID.ToString());
-                if (rowArray.Length != 0)
+                DataRow[] CompanyRows = this.CompanyDataSet.Tables["Company"].Select("ID = " + lCompanyID.ToString());
+                if (CompanyRows.Length != 0)
                 {
-                    int iSellHaveTax = Convert.ToInt32(rowArray[0]["SellHaveTax"]);
-                    int iSellVatType = Convert.ToInt32(rowArray[0]["SellVatType"]);
+                    int iSellHaveTax = Convert.ToInt32(CompanyRows[0]["SellHaveTax"]);
+                    int iSellVatType = Convert.ToInt32(CompanyRows[0]["SellVatType"]);
                     // A value of -1 in SellHaveTax or SellVatType leaves the current selection
                     // alone. Any other non-zero value selects index 1.
                     if (iSellHaveTax != -1)
@@ -483,14 +483,14 @@ namespace ZenviTra
 
         private void cbPriceType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool flag = true;
+            bool bAllowed = true;
             // A price level the user may not use falls back to index 0. This re-raises this event
             // for level 1, where the prompt may be shown instead.
             if (this.cbPriceType.SelectedIndex == 1)
             {
                 if (!this.m_bCanUseProductPrice2)
                 {
-                    flag = false;
+                    bAllowed = false;
                     MessageBox.Show("ขออถัย ! ราคาขาย 2 ไม่อนุญาติให้ใช้", "Permission Deny", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.cbPriceType.SelectedIndex = 0;
                 }
@@ -499,7 +499,7 @@ namespace ZenviTra
             {
                 if (!this.m_bCanUseProductPrice3)
                 {
-                    flag = false;
+                    bAllowed = false;
                     MessageBox.Show("ขออถัย ! ราคาขาย 3 ไม่อนุญาติให้ใช้", "Permission Deny", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.cbPriceType.SelectedIndex = 0;
                 }
@@ -508,7 +508,7 @@ namespace ZenviTra
             {
                 if (!this.m_bCanUseProductPrice4)
                 {
-                    flag = false;
+                    bAllowed = false;
                     MessageBox.Show("ขออถัย ! ราคาขาย 4 ไม่อนุญาติให้ใช้", "Permission Deny", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.cbPriceType.SelectedIndex = 0;
                 }
@@ -517,20 +517,20 @@ namespace ZenviTra
             {
                 if (!this.m_bCanUseProductPrice5)
                 {
-                    flag = false;
+                    bAllowed = false;
                     MessageBox.Show("ขออถัย ! ราคาขาย 5 ไม่อนุญาติให้ใช้", "Permission Deny", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.cbPriceType.SelectedIndex = 0;
                 }
             }
-            if (flag && this.m_bAskForChangePriceType)
+            if (bAllowed && this.m_bAskForChangePriceType)
             {
-                string str = "คุณต้องการเปลี่ยนแปลงราคาของสินค้าที่กำลังจะสั่งขาย\nให้ตรงกับช่องราคาขาย " + this.cbPriceType.Text + " ใช่หรือไม่ ?\n\n-------------------\n      ข้อควรระวัง          \n-------------------\n- หากราคาขายที่เปลี่ยนน้อยกว่าส่วนลดเงินสดที่เคยป้อนไว้ โปรแกรมจะเปลี่ยนส่วนลดเงินสดให้น้อยลงเพื่อไม่ให้ราคาขายติดลบ\n- สินค้าชิ้นไหนที่มีการตั้งจำนวนที่สัมพันธ์กับราคาขายไว้ โปรแกรมจะนำราคาดังกล่าว มาเทียบกับราคาตามช่องราคาขายที่เลือก หากราคาขายไหนน้อยที่สุด ก็จะเลือกใช้ราคานั้น\n- สินค้ารายการไหนที่มีการตั้งราคาสำหรับลูกค้ารายนี้โดยเฉพาะ โปรแกรมจะใช้ราคานั้นเป็นหลักถึงแม้ว่าจะแพงกว่าราคาอื่นก็ตาม\n- รายการบริการที่ถูกเปลี่ยนชื่อไม่ตรงกับข้อมูลในหน้า Service (บริการ) จะไม่ถูกเปลี่ยนราคาขาย";
+                string strMessage = "คุณต้องการเปลี่ยนแปลงราคาของสินค้าที่กำลังจะสั่งขาย\nให้ตรงกับช่องราคาขาย " + this.cbPriceType.Text + " ใช่หรือไม่ ?\n\n-------------------\n      ข้อควรระวัง          \n-------------------\n- หากราคาขายที่เปลี่ยนน้อยกว่าส่วนลดเงินสดที่เคยป้อนไว้ โปรแกรมจะเปลี่ยนส่วนลดเงินสดให้น้อยลงเพื่อไม่ให้ราคาขายติดลบ\n- สินค้าชิ้นไหนที่มีการตั้งจำนวนที่สัมพันธ์กับราคาขายไว้ โปรแกรมจะนำราคาดังกล่าว มาเทียบกับราคาตามช่องราคาขายที่เลือก หากราคาขายไหนน้อยที่สุด ก็จะเลือกใช้ราคานั้น\n- สินค้ารายการไหนที่มีการตั้งราคาสำหรับลูกค้ารายนี้โดยเฉพาะ โปรแกรมจะใช้ราคานั้นเป็นหลักถึงแม้ว่าจะแพงกว่าราคาอื่นก็ตาม\n- รายการบริการที่ถูกเปลี่ยนชื่อไม่ตรงกับข้อมูลในหน้า Service (บริการ) จะไม่ถูกเปลี่ยนราคาขาย";
                 if (this.myClass.bCanUseProductSet)
                 {
-                    str = str + "\n- รายการที่เป็นสินค้าชุดจะไม่ถูกเปลี่ยนราคาขาย";
+                    strMessage = strMessage + "\n- รายการที่เป็นสินค้าชุดจะไม่ถูกเปลี่ยนราคาขาย";
                 }
                 // The grid row count is checked first, so an empty order never shows the prompt.
-                if ((this.dtGProduct.RowCount > 0) && (MessageBox.Show(str, "Comfirm message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes))
+                if ((this.dtGProduct.RowCount > 0) && (MessageBox.Show(strMessage, "Comfirm message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes))
                 {
                     this.RefreshPriceAndDiscount();
                 }

@@ -7,7 +7,7 @@ namespace ZenviTra
 			global::System.Data.DataRow[] orderRows = null;
 			global::System.Data.DataRow[] productRows = null;
 			decimal totalNumber = default(decimal);
-			long item = 0L;
+			long lItem = 0L;
 			decimal price1 = default(decimal);
 			decimal price2 = default(decimal);
 			decimal price3 = default(decimal);
@@ -69,14 +69,14 @@ namespace ZenviTra
 						{
 							for (int j = 0; j < productRows.Length; j++)
 							{
-								item = global::System.Convert.ToInt32(productRows[j]["Item"], global::System.Globalization.CultureInfo.CurrentCulture);
+								lItem = global::System.Convert.ToInt32(productRows[j]["Item"], global::System.Globalization.CultureInfo.CurrentCulture);
 								number = global::System.Convert.ToDecimal(productRows[j]["Number"], global::System.Globalization.CultureInfo.CurrentCulture);
 								discountP = global::System.Convert.ToDecimal(productRows[j]["DiscountP"], global::System.Globalization.CultureInfo.CurrentCulture);
 								discountCash = global::System.Convert.ToDecimal(productRows[j]["DiscountCash"], global::System.Globalization.CultureInfo.CurrentCulture);
-								// The excepted item keeps its stored PriceBD, so a price set by
+								// The excepted lItem keeps its stored PriceBD, so a price set by
 								// hand on that line survives the volume recalculation. Its
 								// discounts and totals are still recomputed.
-								if (item != ExceptPriceAtItem)
+								if (lItem != ExceptPriceAtItem)
 								{
 									priceBD = volumePrice;
 									switch (this.cbPriceType.SelectedIndex)
@@ -149,7 +149,7 @@ namespace ZenviTra
 								// The detail row is matched on Item alone, and only the first
 								// match is updated. Item values are therefore expected to be
 								// unique among rows with Type 0.
-								orderRows = this.SalesOrderDDataSet.Tables["SalesOrderD"].Select("Type = 0 AND Item = " + item.ToString());
+								orderRows = this.SalesOrderDDataSet.Tables["SalesOrderD"].Select("Type = 0 AND Item = " + lItem.ToString());
 								if (orderRows.Length != 0)
 								{
 									orderRows[0]["PriceBD"] = priceBD;
@@ -192,11 +192,11 @@ namespace ZenviTra
 						customerPrice = global::System.Convert.ToDecimal(productRows[l]["CustomerPrice"], global::System.Globalization.CultureInfo.CurrentCulture);
 						if (this.myClass.GetVolumePrice(totalNumber, price1, price2, price3, price4, price5, numPrice2, numPrice3, numPrice4, numPrice5, out volumePrice))
 						{
-							item = global::System.Convert.ToInt32(productRows[l]["Item"], global::System.Globalization.CultureInfo.CurrentCulture);
+							lItem = global::System.Convert.ToInt32(productRows[l]["Item"], global::System.Globalization.CultureInfo.CurrentCulture);
 							number = global::System.Convert.ToDecimal(productRows[l]["Number"], global::System.Globalization.CultureInfo.CurrentCulture);
 							discountP = global::System.Convert.ToDecimal(productRows[l]["DiscountP"], global::System.Globalization.CultureInfo.CurrentCulture);
 							discountCash = global::System.Convert.ToDecimal(productRows[l]["DiscountCash"], global::System.Globalization.CultureInfo.CurrentCulture);
-							if (item != ExceptPriceAtItem)
+							if (lItem != ExceptPriceAtItem)
 							{
 								priceBD = volumePrice;
 								switch (this.cbPriceType.SelectedIndex)
@@ -253,7 +253,7 @@ namespace ZenviTra
 							productRows[l]["DiscountCash"] = discountCash;
 							productRows[l]["Price"] = price;
 							productRows[l]["SumPrice"] = sumPrice;
-							orderRows = this.SalesOrderDDataSet.Tables["SalesOrderD"].Select("Type = 0 AND Item = " + item.ToString());
+							orderRows = this.SalesOrderDDataSet.Tables["SalesOrderD"].Select("Type = 0 AND Item = " + lItem.ToString());
 							if (orderRows.Length != 0)
 							{
 								orderRows[0]["PriceBD"] = priceBD;

@@ -29,7 +29,7 @@ namespace ZenviTra
                 SqlDataReader dr;
                 SqlDataAdapter da;
                 DataRow[] dr2;
-                int d;
+                int iOrdinal;
                 Int64 iPaid = 0;
                 Int64 iPayType = 0;
                 Int64 iProductType = 0;
@@ -68,14 +68,14 @@ namespace ZenviTra
                 // wins.
                 while (dr.Read())
                 {
-                    d = dr.GetOrdinal("Paid");
-                    iPaid = dr.GetInt32(d);
-                    d = dr.GetOrdinal("PayType");
-                    iPayType = dr.GetInt32(d);
-                    d = dr.GetOrdinal("Cash");
-                    Cash = dr.GetDecimal(d);
-                    d = dr.GetOrdinal("Unpaid");
-                    Unpaid = dr.GetDecimal(d);
+                    iOrdinal = dr.GetOrdinal("Paid");
+                    iPaid = dr.GetInt32(iOrdinal);
+                    iOrdinal = dr.GetOrdinal("PayType");
+                    iPayType = dr.GetInt32(iOrdinal);
+                    iOrdinal = dr.GetOrdinal("Cash");
+                    Cash = dr.GetDecimal(iOrdinal);
+                    iOrdinal = dr.GetOrdinal("Unpaid");
+                    Unpaid = dr.GetDecimal(iOrdinal);
                 }
                 dr.Close();
                 if (iPaid == 0)
@@ -133,22 +133,22 @@ namespace ZenviTra
                     dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        d = dr.GetOrdinal("ReceiveMoney");
-                        ReceiveMoney = dr.GetDecimal(d);
-                        d = dr.GetOrdinal("ID");
-                        DrawerNumber = dr.GetInt32(d);
-                        d = dr.GetOrdinal("ClientNumber");
-                        ClientNumber = dr.GetInt32(d);
-                        d = dr.GetOrdinal("CashReceive");
-                        CashReceive = dr.GetDecimal(d);
-                        d = dr.GetOrdinal("MoneyIn");
-                        MoneyIn = dr.GetDecimal(d);
-                        d = dr.GetOrdinal("CashReturn");
-                        CashReturn = dr.GetDecimal(d);
-                        d = dr.GetOrdinal("ReceiveDate");
-                        ReceiveDate = dr.GetDateTime(d);
-                        d = dr.GetOrdinal("CTime");
-                        CTime = dr.GetDateTime(d);
+                        iOrdinal = dr.GetOrdinal("ReceiveMoney");
+                        ReceiveMoney = dr.GetDecimal(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("ID");
+                        DrawerNumber = dr.GetInt32(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("ClientNumber");
+                        ClientNumber = dr.GetInt32(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("CashReceive");
+                        CashReceive = dr.GetDecimal(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("MoneyIn");
+                        MoneyIn = dr.GetDecimal(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("CashReturn");
+                        CashReturn = dr.GetDecimal(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("ReceiveDate");
+                        ReceiveDate = dr.GetDateTime(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("CTime");
+                        CTime = dr.GetDateTime(iOrdinal);
 
                         dr4 = ReceiveDetailDataSet.Tables["ReceiveDetail"].NewRow();
                         dr4["ReceiveType"] = "เงินสด";
@@ -198,25 +198,25 @@ namespace ZenviTra
                     dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        d = dr.GetOrdinal("ReceiveMoney");
-                        ReceiveMoney = dr.GetDecimal(d);
-                        d = dr.GetOrdinal("ID");
-                        CCardNumber = dr.GetInt32(d);
-                        d = dr.GetOrdinal("BFIName");
+                        iOrdinal = dr.GetOrdinal("ReceiveMoney");
+                        ReceiveMoney = dr.GetDecimal(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("ID");
+                        CCardNumber = dr.GetInt32(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("BFIName");
                         // GetString throws on DBNull. BFIName, CCardID and Expire come from LEFT
                         // JOINs but are read without an IsDBNull check, so a detail row with no
                         // matching card or institution would stop this method partway.
-                        BFIName = dr.GetString(d).TrimEnd();
-                        d = dr.GetOrdinal("CCardID");
-                        CCardID = dr.GetString(d).TrimEnd();
-                        d = dr.GetOrdinal("Expire");
-                        strExpire = dr.GetString(d).TrimEnd();
-                        d = dr.GetOrdinal("PullMoney");
-                        PullMoney = dr.GetDecimal(d);
-                        d = dr.GetOrdinal("ReceiveDate");
-                        ReceiveDate = dr.GetDateTime(d);
-                        d = dr.GetOrdinal("CTime");
-                        CTime = dr.GetDateTime(d);
+                        BFIName = dr.GetString(iOrdinal).TrimEnd();
+                        iOrdinal = dr.GetOrdinal("CCardID");
+                        CCardID = dr.GetString(iOrdinal).TrimEnd();
+                        iOrdinal = dr.GetOrdinal("Expire");
+                        strExpire = dr.GetString(iOrdinal).TrimEnd();
+                        iOrdinal = dr.GetOrdinal("PullMoney");
+                        PullMoney = dr.GetDecimal(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("ReceiveDate");
+                        ReceiveDate = dr.GetDateTime(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("CTime");
+                        CTime = dr.GetDateTime(iOrdinal);
 
                         // Several card swipes can go toward one sale; the label shows their total,
                         // and each swipe also gets its own receipt row.
@@ -267,22 +267,22 @@ namespace ZenviTra
                     dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        d = dr.GetOrdinal("ReceiveMoney");
-                        ReceiveMoney = dr.GetDecimal(d);
-                        d = dr.GetOrdinal("ID");
-                        LoanNumber = dr.GetInt32(d);
-                        d = dr.GetOrdinal("BFIName");
-                        BFIName = dr.GetString(d).TrimEnd();
-                        d = dr.GetOrdinal("LoanMoney");
-                        PullMoneyWOD = dr.GetDecimal(d);
-                        d = dr.GetOrdinal("Interest");
-                        InterestPercent = dr.GetDecimal(d);
-                        d = dr.GetOrdinal("NumMonth");
-                        NumMonth = dr.GetInt32(d);
-                        d = dr.GetOrdinal("ReceiveDate");
-                        ReceiveDate = dr.GetDateTime(d);
-                        d = dr.GetOrdinal("CTime");
-                        CTime = dr.GetDateTime(d);
+                        iOrdinal = dr.GetOrdinal("ReceiveMoney");
+                        ReceiveMoney = dr.GetDecimal(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("ID");
+                        LoanNumber = dr.GetInt32(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("BFIName");
+                        BFIName = dr.GetString(iOrdinal).TrimEnd();
+                        iOrdinal = dr.GetOrdinal("LoanMoney");
+                        PullMoneyWOD = dr.GetDecimal(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("Interest");
+                        InterestPercent = dr.GetDecimal(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("NumMonth");
+                        NumMonth = dr.GetInt32(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("ReceiveDate");
+                        ReceiveDate = dr.GetDateTime(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("CTime");
+                        CTime = dr.GetDateTime(iOrdinal);
 
                         TotalMoney += ReceiveMoney;
 
@@ -335,20 +335,20 @@ namespace ZenviTra
                     dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        d = dr.GetOrdinal("ReceiveMoney");
-                        ReceiveMoney = dr.GetDecimal(d);
-                        d = dr.GetOrdinal("ID");
-                        CReceiveNumber = dr.GetInt32(d);
-                        d = dr.GetOrdinal("BankName");
-                        BFIName = dr.GetString(d).TrimEnd();
-                        d = dr.GetOrdinal("ChequeNumber");
-                        ChequeNumber = dr.GetString(d).TrimEnd();
-                        d = dr.GetOrdinal("ChequeMoney");
-                        ChequeMoney = dr.GetDecimal(d);
-                        d = dr.GetOrdinal("ChequeDate");
-                        ChequeDate = dr.GetDateTime(d);
-                        d = dr.GetOrdinal("CTime");
-                        CTime = dr.GetDateTime(d);
+                        iOrdinal = dr.GetOrdinal("ReceiveMoney");
+                        ReceiveMoney = dr.GetDecimal(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("ID");
+                        CReceiveNumber = dr.GetInt32(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("BankName");
+                        BFIName = dr.GetString(iOrdinal).TrimEnd();
+                        iOrdinal = dr.GetOrdinal("ChequeNumber");
+                        ChequeNumber = dr.GetString(iOrdinal).TrimEnd();
+                        iOrdinal = dr.GetOrdinal("ChequeMoney");
+                        ChequeMoney = dr.GetDecimal(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("ChequeDate");
+                        ChequeDate = dr.GetDateTime(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("CTime");
+                        CTime = dr.GetDateTime(iOrdinal);
                         // Cheque rows have no separate receive date, so the detail row's CTime is
                         // used for both ReceiveDate and CTime. The cheque's own PayDate is shown
                         // only in the detail text.
@@ -403,29 +403,29 @@ namespace ZenviTra
                     dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        d = dr.GetOrdinal("ReceiveMoney");
-                        ReceiveMoney = dr.GetDecimal(d);
-                        d = dr.GetOrdinal("ID");
-                        TransferReceiveNumber = dr.GetInt32(d);
-                        d = dr.GetOrdinal("BankName");
-                        BankName = dr.GetString(d).TrimEnd();
-                        d = dr.GetOrdinal("AccountNumber");
-                        BankAccountNumber = dr.GetString(d).TrimEnd();
-                        d = dr.GetOrdinal("AccountName");
+                        iOrdinal = dr.GetOrdinal("ReceiveMoney");
+                        ReceiveMoney = dr.GetDecimal(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("ID");
+                        TransferReceiveNumber = dr.GetInt32(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("BankName");
+                        BankName = dr.GetString(iOrdinal).TrimEnd();
+                        iOrdinal = dr.GetOrdinal("AccountNumber");
+                        BankAccountNumber = dr.GetString(iOrdinal).TrimEnd();
+                        iOrdinal = dr.GetOrdinal("AccountName");
                         // AccountName and BFIBranchName may be NULL and fall back to an empty
                         // string; an empty branch name leaves the whole "branch" phrase out of the
                         // text.
-                        if (!dr.IsDBNull(d)) BankAccountName = dr.GetString(d).TrimEnd(); else BankAccountName = "";
-                        d = dr.GetOrdinal("BFIBranchName");
-                        if (!dr.IsDBNull(d)) BFIBranchName = dr.GetString(d).TrimEnd(); else BFIBranchName = "";
-                        d = dr.GetOrdinal("AccountType");
-                        iBAType = dr.GetInt32(d);
-                        d = dr.GetOrdinal("TransferMoney");
-                        TransferMoney = dr.GetDecimal(d);
-                        d = dr.GetOrdinal("ReceiveDate");
-                        ReceiveDate = dr.GetDateTime(d);
-                        d = dr.GetOrdinal("CTime");
-                        CTime = dr.GetDateTime(d);
+                        if (!dr.IsDBNull(iOrdinal)) BankAccountName = dr.GetString(iOrdinal).TrimEnd(); else BankAccountName = "";
+                        iOrdinal = dr.GetOrdinal("BFIBranchName");
+                        if (!dr.IsDBNull(iOrdinal)) BFIBranchName = dr.GetString(iOrdinal).TrimEnd(); else BFIBranchName = "";
+                        iOrdinal = dr.GetOrdinal("AccountType");
+                        iBAType = dr.GetInt32(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("TransferMoney");
+                        TransferMoney = dr.GetDecimal(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("ReceiveDate");
+                        ReceiveDate = dr.GetDateTime(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("CTime");
+                        CTime = dr.GetDateTime(iOrdinal);
 
                         TotalMoney += ReceiveMoney;
 
@@ -477,18 +477,18 @@ namespace ZenviTra
                     dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        d = dr.GetOrdinal("ReceiveMoney");
-                        ReceiveMoney = dr.GetDecimal(d);
-                        d = dr.GetOrdinal("ID");
-                        ID = dr.GetInt32(d);
-                        d = dr.GetOrdinal("BillNumber");
-                        if (!dr.IsDBNull(d)) BillNumber = dr.GetString(d).TrimEnd(); else BillNumber = "";
-                        d = dr.GetOrdinal("DocDate");
-                        DocDate = dr.GetDateTime(d);
-                        d = dr.GetOrdinal("TotalPrice");
-                        TotalPrice = dr.GetDecimal(d);
-                        d = dr.GetOrdinal("CTime");
-                        CTime = dr.GetDateTime(d);
+                        iOrdinal = dr.GetOrdinal("ReceiveMoney");
+                        ReceiveMoney = dr.GetDecimal(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("ID");
+                        ID = dr.GetInt32(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("BillNumber");
+                        if (!dr.IsDBNull(iOrdinal)) BillNumber = dr.GetString(iOrdinal).TrimEnd(); else BillNumber = "";
+                        iOrdinal = dr.GetOrdinal("DocDate");
+                        DocDate = dr.GetDateTime(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("TotalPrice");
+                        TotalPrice = dr.GetDecimal(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("CTime");
+                        CTime = dr.GetDateTime(iOrdinal);
                         // Credit note rows use CNCustomer.CTime for the receive time, while
                         // DocDate appears only in the detail text. The amount credited to this
                         // sale is the detail row's ReceiveMoney, not the note's full TotalPrice.
@@ -536,14 +536,14 @@ namespace ZenviTra
                     dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        d = dr.GetOrdinal("MoneyOut");
-                        MoneyOut = dr.GetDecimal(d);
-                        d = dr.GetOrdinal("MCardID");
-                        MCardID = dr.GetInt32(d);
-                        d = dr.GetOrdinal("ID");
-                        ID = dr.GetInt32(d);
-                        d = dr.GetOrdinal("CTime");
-                        CTime = dr.GetDateTime(d);
+                        iOrdinal = dr.GetOrdinal("MoneyOut");
+                        MoneyOut = dr.GetDecimal(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("MCardID");
+                        MCardID = dr.GetInt32(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("ID");
+                        ID = dr.GetInt32(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("CTime");
+                        CTime = dr.GetDateTime(iOrdinal);
                         ReceiveDate = CTime;
 
                         // Each cash card statement row counts as one receipt. The label shows the
@@ -582,12 +582,12 @@ namespace ZenviTra
                     dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        d = dr.GetOrdinal("MoneyOut");
-                        MoneyOut = dr.GetDecimal(d);
-                        d = dr.GetOrdinal("ID");
-                        ID = dr.GetInt32(d);
-                        d = dr.GetOrdinal("CTime");
-                        CTime = dr.GetDateTime(d);
+                        iOrdinal = dr.GetOrdinal("MoneyOut");
+                        MoneyOut = dr.GetDecimal(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("ID");
+                        ID = dr.GetInt32(iOrdinal);
+                        iOrdinal = dr.GetOrdinal("CTime");
+                        CTime = dr.GetDateTime(iOrdinal);
                         ReceiveDate = CTime;
 
                         TotalMoney += MoneyOut;
@@ -707,11 +707,11 @@ namespace ZenviTra
                 // points earned from products. For example, a total of 120 with promotion rows of
                 // 30 and 20 gives CPoint 50 and ProductPoint 70. ProductPoint can come out
                 // negative if the promotion rows add up to more than the stored total.
-                for (d = 0; d < SellCPointDataSet.Tables["SellCPoint"].Rows.Count; d++)
+                for (iOrdinal = 0; iOrdinal < SellCPointDataSet.Tables["SellCPoint"].Rows.Count; iOrdinal++)
                 {
                     // Convert.ToDecimal throws on DBNull, so every SellCPoint row must carry a
                     // PointReceive value.
-                    CPoint += Convert.ToDecimal(SellCPointDataSet.Tables["SellCPoint"].Rows[d]["PointReceive"]);
+                    CPoint += Convert.ToDecimal(SellCPointDataSet.Tables["SellCPoint"].Rows[iOrdinal]["PointReceive"]);
                 }
                 ProductPoint = PointReceive - CPoint;
                 lbProductPoint.Text = ProductPoint.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
@@ -771,18 +771,18 @@ namespace ZenviTra
                 decimal TotalQuantity = 0;
                 // Only top-level lines (SItem 0) go to the product grid, ordered by Item.
                 dr2 = SellDDataSet.Tables["SellD"].Select("SItem = 0", "Item ASC");
-                for (d = 0; d < dr2.Length; d++)
+                for (iOrdinal = 0; iOrdinal < dr2.Length; iOrdinal++)
                 {
                     dr4 = ProductDataSet.Tables["Product"].NewRow();
-                    iProductType = Convert.ToInt32(dr2[d]["Type"]);
+                    iProductType = Convert.ToInt32(dr2[iOrdinal]["Type"]);
                     dr4["Type"] = iProductType;
 
-                    dr4["Item"] = Convert.ToInt32(dr2[d]["Item"]);
+                    dr4["Item"] = Convert.ToInt32(dr2[iOrdinal]["Item"]);
                     // Convert.ToInt32 throws on DBNull, so every top-level line must have a PN,
                     // even text-only lines.
-                    dr4["PN"] = Convert.ToInt32(dr2[d]["PN"]);
-                    if (!dr2[d].IsNull("ProductCode")) dr4["ProductCode"] = Convert.ToString(dr2[d]["ProductCode"]).TrimEnd();
-                    if (!dr2[d].IsNull("Barcode")) dr4["Barcode"] = Convert.ToString(dr2[d]["Barcode"]).TrimEnd();
+                    dr4["PN"] = Convert.ToInt32(dr2[iOrdinal]["PN"]);
+                    if (!dr2[iOrdinal].IsNull("ProductCode")) dr4["ProductCode"] = Convert.ToString(dr2[iOrdinal]["ProductCode"]).TrimEnd();
+                    if (!dr2[iOrdinal].IsNull("Barcode")) dr4["Barcode"] = Convert.ToString(dr2[iOrdinal]["Barcode"]).TrimEnd();
 
                     // Type 0 is a stock product whose name, colour and size come from Product
                     // joins, which may be NULL. Types 1 and 2 take their name from the line's own
@@ -790,38 +790,38 @@ namespace ZenviTra
                     // Any other type leaves Name unset.
                     if (iProductType == 0)
                     {
-                        if (!dr2[d].IsNull("Name")) dr4["Name"] = Convert.ToString(dr2[d]["Name"]).TrimEnd(); else dr4["Name"] = "";
-                        if (!dr2[d].IsNull("ProductColorName")) dr4["ProductColorName"] = Convert.ToString(dr2[d]["ProductColorName"]).TrimEnd(); else dr4["ProductColorName"] = "";
-                        if (!dr2[d].IsNull("ProductSizeName")) dr4["ProductSizeName"] = Convert.ToString(dr2[d]["ProductSizeName"]).TrimEnd(); else dr4["ProductSizeName"] = "";
+                        if (!dr2[iOrdinal].IsNull("Name")) dr4["Name"] = Convert.ToString(dr2[iOrdinal]["Name"]).TrimEnd(); else dr4["Name"] = "";
+                        if (!dr2[iOrdinal].IsNull("ProductColorName")) dr4["ProductColorName"] = Convert.ToString(dr2[iOrdinal]["ProductColorName"]).TrimEnd(); else dr4["ProductColorName"] = "";
+                        if (!dr2[iOrdinal].IsNull("ProductSizeName")) dr4["ProductSizeName"] = Convert.ToString(dr2[iOrdinal]["ProductSizeName"]).TrimEnd(); else dr4["ProductSizeName"] = "";
                     }
                     else if (iProductType == 1)
                     {
-                        dr4["Name"] = Convert.ToString(dr2[d]["LineText"]).TrimEnd();
+                        dr4["Name"] = Convert.ToString(dr2[iOrdinal]["LineText"]).TrimEnd();
                         dr4["ProductColorName"] = "";
                         dr4["ProductSizeName"] = "";
                     }
                     else if (iProductType == 2)
                     {
-                        dr4["Name"] = Convert.ToString(dr2[d]["LineText"]).TrimEnd();
+                        dr4["Name"] = Convert.ToString(dr2[iOrdinal]["LineText"]).TrimEnd();
                         dr4["ProductColorName"] = "";
                         dr4["ProductSizeName"] = "";
                     }
-                    if (!dr2[d].IsNull("LineText")) dr4["LineText"] = Convert.ToString(dr2[d]["LineText"]).TrimEnd(); else dr4["LineText"] = "";
-                    decimal Quantity = Convert.ToDecimal(dr2[d]["Number"]);
+                    if (!dr2[iOrdinal].IsNull("LineText")) dr4["LineText"] = Convert.ToString(dr2[iOrdinal]["LineText"]).TrimEnd(); else dr4["LineText"] = "";
+                    decimal Quantity = Convert.ToDecimal(dr2[iOrdinal]["Number"]);
                     // Only types 0 and 1 count toward the total quantity; type 2 lines are shown
                     // but not counted. For example, lines of 2, 3 and a type 2 line of 1 give a
                     // total of 5.
                     if (iProductType == 0 || iProductType == 1) TotalQuantity += Quantity;
                     dr4["Number"] = Quantity;
-                    dr4["LUnit"] = Convert.ToString(dr2[d]["LUnit"]).TrimEnd();
-                    dr4["PriceBD"] = Convert.ToDecimal(dr2[d]["PriceBD"]);
-                    dr4["DiscountCash"] = Convert.ToDecimal(dr2[d]["DiscountCash"]);
-                    dr4["DiscountPString"] = Convert.ToString(dr2[d]["DiscountPString"]).TrimEnd();
-                    dr4["DiscountP"] = Convert.ToDecimal(dr2[d]["DiscountP"]);
-                    dr4["Price"] = Convert.ToDecimal(dr2[d]["Price"]);
-                    dr4["SumPrice"] = Convert.ToDecimal(dr2[d]["SumPrice"]);
-                    if (!dr2[d].IsNull("Comment")) dr4["Comment"] = Convert.ToString(dr2[d]["Comment"]).TrimEnd(); else dr4["Comment"] = "";
-                    dr4["VatStatus"] = Convert.ToBoolean(dr2[d]["VatStatus"]);
+                    dr4["LUnit"] = Convert.ToString(dr2[iOrdinal]["LUnit"]).TrimEnd();
+                    dr4["PriceBD"] = Convert.ToDecimal(dr2[iOrdinal]["PriceBD"]);
+                    dr4["DiscountCash"] = Convert.ToDecimal(dr2[iOrdinal]["DiscountCash"]);
+                    dr4["DiscountPString"] = Convert.ToString(dr2[iOrdinal]["DiscountPString"]).TrimEnd();
+                    dr4["DiscountP"] = Convert.ToDecimal(dr2[iOrdinal]["DiscountP"]);
+                    dr4["Price"] = Convert.ToDecimal(dr2[iOrdinal]["Price"]);
+                    dr4["SumPrice"] = Convert.ToDecimal(dr2[iOrdinal]["SumPrice"]);
+                    if (!dr2[iOrdinal].IsNull("Comment")) dr4["Comment"] = Convert.ToString(dr2[iOrdinal]["Comment"]).TrimEnd(); else dr4["Comment"] = "";
+                    dr4["VatStatus"] = Convert.ToBoolean(dr2[iOrdinal]["VatStatus"]);
                     ProductDataSet.Tables["Product"].Rows.Add(dr4);
                     dtGProduct.AutoSizeColumns();
                     lbNumberItems2.Text = dtGProduct.RowCount.ToString() + " รายการ";
