@@ -44,7 +44,7 @@ namespace ZenviTra
 						catch (Exception ex)
 						{
 							isError=false;
-							sMessage=(string)ex.Message;
+							sMessage=ex.Message;
 						}
 					}
 
@@ -95,7 +95,7 @@ namespace ZenviTra
 						catch (Exception ex)
 						{
 							isError=false;
-							sMessage=(string)ex.Message;
+							sMessage=ex.Message;
 						}
 					}
 

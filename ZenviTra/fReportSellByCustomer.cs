@@ -254,10 +254,10 @@ namespace ZenviTra
                         adapter.Fill(this.CustomerDataSet, "Customer");
                         adapter.Dispose();
                     }
-                    catch (Exception exception2)
+                    catch (Exception exception)
                     {
                         ok = false;
-                        message = exception2.Message;
+                        message = exception.Message;
                     }
                     if (ok)
                     {
@@ -278,10 +278,10 @@ namespace ZenviTra
                             adapter.Fill(this.TempDataSet, "Temp");
                             adapter.Dispose();
                         }
-                        catch (Exception exception3)
+                        catch (Exception exception)
                         {
                             ok = false;
-                            message = exception3.Message;
+                            message = exception.Message;
                         }
                     }
                     if (ok)
@@ -529,10 +529,10 @@ namespace ZenviTra
                         adapter.Fill(this.CustomerDataSet, "Customer");
                         adapter.Dispose();
                     }
-                    catch (Exception exception4)
+                    catch (Exception exception)
                     {
                         ok = false;
-                        message = exception4.Message;
+                        message = exception.Message;
                     }
                     if (ok)
                     {
@@ -552,10 +552,10 @@ namespace ZenviTra
                             adapter.Fill(this.TempDataSet, "Temp");
                             adapter.Dispose();
                         }
-                        catch (Exception exception5)
+                        catch (Exception exception)
                         {
                             ok = false;
-                            message = exception5.Message;
+                            message = exception.Message;
                         }
                     }
                     if (ok)
@@ -838,10 +838,10 @@ namespace ZenviTra
                             adapter.Fill(this.CustomerDataSet, "Customer");
                             adapter.Dispose();
                         }
-                        catch (Exception exception6)
+                        catch (Exception exception)
                         {
                             ok = false;
-                            message = exception6.Message;
+                            message = exception.Message;
                         }
                         if (ok)
                         {
@@ -859,10 +859,10 @@ namespace ZenviTra
                                 adapter.Fill(this.TempDataSet, "Temp");
                                 adapter.Dispose();
                             }
-                            catch (Exception exception7)
+                            catch (Exception exception)
                             {
                                 ok = false;
-                                message = exception7.Message;
+                                message = exception.Message;
                             }
                         }
                         if (ok)

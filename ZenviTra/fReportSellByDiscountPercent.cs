@@ -369,12 +369,12 @@ namespace ZenviTra
             int iDayRead = 0;
             int iMonth = 0;
             int iYear = 0;
-            decimal dBillDiscount = (decimal)0;
-            decimal dDiscountPercent = (decimal)0;
+            decimal dBillDiscount = 0;
+            decimal dDiscountPercent = 0;
             System.Data.DataRow DataRow01;
-            decimal dTotal1 = (decimal)0;
-            decimal dPriceBD = (decimal)0;
-            decimal dPriceTemp = (decimal)0;
+            decimal dTotal1 = 0;
+            decimal dPriceBD = 0;
+            decimal dPriceTemp = 0;
             int iCount1 = 0;
 
             System.Data.DataSet mySellDataSet = new DataSet();
@@ -434,7 +434,7 @@ namespace ZenviTra
                     decimal[] dArrDailyTotal = new decimal[32];
                     for (int iCountDay = 1; iCountDay <= 31; iCountDay++)
                     {
-                        dArrDailyTotal[iCountDay] = (decimal)0;
+                        dArrDailyTotal[iCountDay] = 0;
                     }
 
                     // iReportType selects the table, column set and formatting used by InitGrid,
@@ -702,7 +702,7 @@ namespace ZenviTra
                     decimal[] dArrMonthlyTotal = new decimal[13];
                     for (int iCountMonth = 1; iCountMonth <= 12; iCountMonth++)
                     {
-                        dArrMonthlyTotal[iCountMonth] = (decimal)0;
+                        dArrMonthlyTotal[iCountMonth] = 0;
                     }
 
                     this.iReportType = 2;
@@ -944,7 +944,7 @@ namespace ZenviTra
                         decimal[] dArrYearlyTotal = new decimal[((iEndYear - iStartYear) + 2)];
                         for (int iCountYear = iStartYear; iCountYear <= iEndYear; iCountYear++)
                         {
-                            dArrYearlyTotal[iCountYear - iStartYear] = (decimal)0;
+                            dArrYearlyTotal[iCountYear - iStartYear] = 0;
                         }
 
                         this.iReportType = 3;
@@ -1387,9 +1387,9 @@ namespace ZenviTra
         /// </summary>
         private void dtG01_FormattingRow(object sender, Janus.Windows.GridEX.RowLoadEventArgs e)
         {
-            decimal dCPercent = (decimal)0;
-            decimal dDiscount = (decimal)0;
-            decimal dMoneyBD = (decimal)0;
+            decimal dCPercent = 0;
+            decimal dDiscount = 0;
+            decimal dMoneyBD = 0;
 
             dCPercent = System.Convert.ToDecimal(e.Row.Cells["DCPercent"].Value);
             if (dCPercent == -1)
@@ -1407,7 +1407,7 @@ namespace ZenviTra
 
             dDiscount = System.Convert.ToDecimal(e.Row.Cells["TotalDiscount"].Value);
             // TotalDiscount follows the same zero and total-row colouring as the period cells.
-            if (dDiscount == (decimal)0)
+            if (dDiscount == 0)
             {
                 Janus.Windows.GridEX.GridEXFormatStyle cellStyle01 = new Janus.Windows.GridEX.GridEXFormatStyle();
                 cellStyle01.ForeColor = ColorZeroFore;
@@ -1435,7 +1435,7 @@ namespace ZenviTra
                     Janus.Windows.GridEX.GridEXFormatStyle cellStyle = new Janus.Windows.GridEX.GridEXFormatStyle();
 
                     dMoneyBD = System.Convert.ToDecimal(e.Row.Cells[iCount.ToString() + ":Discount"].Value);
-                    if (dMoneyBD == (decimal)0)
+                    if (dMoneyBD == 0)
                     {
                         cellStyle.ForeColor = ColorZeroFore;
                     }
@@ -1460,7 +1460,7 @@ namespace ZenviTra
                     Janus.Windows.GridEX.GridEXFormatStyle cellStyle = new Janus.Windows.GridEX.GridEXFormatStyle();
 
                     dMoneyBD = System.Convert.ToDecimal(e.Row.Cells[iCount.ToString() + ":Discount"].Value);
-                    if (dMoneyBD == (decimal)0)
+                    if (dMoneyBD == 0)
                     {
                         cellStyle.ForeColor = ColorZeroFore;
                     }
@@ -1487,7 +1487,7 @@ namespace ZenviTra
                     Janus.Windows.GridEX.GridEXFormatStyle cellStyle = new Janus.Windows.GridEX.GridEXFormatStyle();
 
                     dMoneyBD = System.Convert.ToDecimal(e.Row.Cells[iCount.ToString() + ":Discount"].Value);
-                    if (dMoneyBD == (decimal)0)
+                    if (dMoneyBD == 0)
                     {
                         cellStyle.ForeColor = ColorZeroFore;
                     }

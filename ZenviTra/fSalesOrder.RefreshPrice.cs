@@ -113,17 +113,17 @@ namespace ZenviTra
                 // requires a repricing offer.
                 if (!priceChanged)
                 {
-                    SqlConnection connection1 = new SqlConnection(this.myClass.ConnectionString);
-                    SqlCommand command1 = connection1.CreateCommand();
-                    connection1.Open();
-                    command1.CommandText = "SELECT TOP 1 CustomerPrice.PN FROM CustomerPrice WHERE CustomerPrice.CustomerNumber = " + this.lCustomerNumber.ToString() + " AND CustomerPrice.Status IS NULL";
-                    SqlDataReader reader1 = command1.ExecuteReader();
-                    if (reader1.HasRows)
+                    SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
+                    SqlCommand command = connection.CreateCommand();
+                    connection.Open();
+                    command.CommandText = "SELECT TOP 1 CustomerPrice.PN FROM CustomerPrice WHERE CustomerPrice.CustomerNumber = " + this.lCustomerNumber.ToString() + " AND CustomerPrice.Status IS NULL";
+                    SqlDataReader reader = command.ExecuteReader();
+                    if (reader.HasRows)
                     {
                         priceChanged = true;
                     }
-                    reader1.Close();
-                    connection1.Close();
+                    reader.Close();
+                    connection.Close();
                 }
 
                 this.LoadCustomerShippingAddress(this.lCustomerNumber);
@@ -179,9 +179,9 @@ namespace ZenviTra
         private void RefreshPriceAndDiscount()
         {
             // Declare
-            SqlConnection connection1 = new SqlConnection(this.myClass.ConnectionString);
-            SqlCommand command1 = connection1.CreateCommand();
-            SqlDataReader reader1;
+            SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
+            SqlCommand command = connection.CreateCommand();
+            SqlDataReader reader;
             DataRow[] serviceRows = null;
             int ordinal = 0;
             int priceTypeNumber = 0;
@@ -218,7 +218,7 @@ namespace ZenviTra
             // directly.
             priceTypeNumber = this.cbPriceType.SelectedIndex + 1;
             this.Cursor = Cursors.WaitCursor;
-            connection1.Open();
+            connection.Open();
             int productIndex = 0;
             // Every row shares one open connection, and each reader is closed before the next
             // query, because only one open reader per connection is allowed here.
@@ -257,37 +257,37 @@ namespace ZenviTra
                     {
                         // The column name is built from the level, so level N reads MDiscountPN
                         // String. A level with no matching column makes this query fail.
-                        command1.CommandText = "SELECT RTRIM(MDiscountP" + this.m_lMemberLevel.ToString() + "String) AS 'MDiscountP" + this.m_lMemberLevel.ToString() + "String'" + " FROM Product WHERE PN = " + productNumber.ToString();
-                        reader1 = command1.ExecuteReader();
-                        if (reader1.Read())
+                        command.CommandText = "SELECT RTRIM(MDiscountP" + this.m_lMemberLevel.ToString() + "String) AS 'MDiscountP" + this.m_lMemberLevel.ToString() + "String'" + " FROM Product WHERE PN = " + productNumber.ToString();
+                        reader = command.ExecuteReader();
+                        if (reader.Read())
                         {
-                            memberDiscountString = reader1.GetString(0).TrimEnd(new char[0]);
+                            memberDiscountString = reader.GetString(0).TrimEnd(new char[0]);
                             discountP = this.myClass.GetRealDiscountPercentFromString(memberDiscountString);
                             discountPString = memberDiscountString;
                         }
-                        reader1.Close();
+                        reader.Close();
                     }
                     // A per-customer price row for this product and unit, with Status NULL,
                     // overrides the member discount read above. The member discount is kept only
                     // when no such row exists.
-                    command1.CommandText = "SELECT CustomerPrice.Price,CustomerPrice.DiscountPString,CustomerPrice.DiscountP" + " FROM CustomerPrice" + " WHERE CustomerPrice.PN = " + productNumber.ToString() + " AND CustomerPrice.CustomerNumber = " + this.lCustomerNumber.ToString() + " AND CustomerPrice.LUnit = @LUnit" + " AND CustomerPrice.Status IS NULL ";
-                    command1.Parameters.Clear();
-                    command1.Parameters.AddWithValue("@LUnit", unit);
-                    reader1 = command1.ExecuteReader();
+                    command.CommandText = "SELECT CustomerPrice.Price,CustomerPrice.DiscountPString,CustomerPrice.DiscountP" + " FROM CustomerPrice" + " WHERE CustomerPrice.PN = " + productNumber.ToString() + " AND CustomerPrice.CustomerNumber = " + this.lCustomerNumber.ToString() + " AND CustomerPrice.LUnit = @LUnit" + " AND CustomerPrice.Status IS NULL ";
+                    command.Parameters.Clear();
+                    command.Parameters.AddWithValue("@LUnit", unit);
+                    reader = command.ExecuteReader();
                     // -1 means there is no customer price. It is also written back to the Product
                     // row so that later reads can tell "none" apart from a real price of 0.
                     customerPrice = -1M;
-                    if (reader1.Read())
+                    if (reader.Read())
                     {
-                        ordinal = reader1.GetOrdinal("Price");
-                        customerPrice = reader1.GetDecimal(ordinal);
-                        ordinal = reader1.GetOrdinal("DiscountPString");
-                        discountPString = reader1.GetString(ordinal).TrimEnd(new char[0]);
-                        ordinal = reader1.GetOrdinal("DiscountP");
-                        discountP = reader1.GetDecimal(ordinal);
+                        ordinal = reader.GetOrdinal("Price");
+                        customerPrice = reader.GetDecimal(ordinal);
+                        ordinal = reader.GetOrdinal("DiscountPString");
+                        discountPString = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        ordinal = reader.GetOrdinal("DiscountP");
+                        discountP = reader.GetDecimal(ordinal);
                     }
-                    reader1.Close();
-                    command1.Parameters.Clear();
+                    reader.Close();
+                    command.Parameters.Clear();
                     this.ProductDataSet.Tables["Product"].Rows[productIndex]["CustomerPrice"] = customerPrice;
                     // A customer-specific price wins even when it is higher than the tier or
                     // volume price, as the confirmation message in btCustomer_Click tells the
@@ -455,27 +455,27 @@ namespace ZenviTra
                                 setDiscountP1 = 0M;
                                 setDiscountP2 = 0M;
                                 setDiscountP3 = 0M;
-                                command1.CommandText = "SELECT ProductSet.MDiscountP1,ProductSet.MDiscountP2,ProductSet.MDiscountP3" + " FROM ProductSet" + " WHERE PSN = " + productSetNumber.ToString();
-                                reader1 = command1.ExecuteReader();
-                                if (reader1.Read())
+                                command.CommandText = "SELECT ProductSet.MDiscountP1,ProductSet.MDiscountP2,ProductSet.MDiscountP3" + " FROM ProductSet" + " WHERE PSN = " + productSetNumber.ToString();
+                                reader = command.ExecuteReader();
+                                if (reader.Read())
                                 {
-                                    ordinal = reader1.GetOrdinal("MDiscountP1");
-                                    if (!reader1.IsDBNull(ordinal))
+                                    ordinal = reader.GetOrdinal("MDiscountP1");
+                                    if (!reader.IsDBNull(ordinal))
                                     {
-                                        setDiscountP1 = reader1.GetDecimal(ordinal);
+                                        setDiscountP1 = reader.GetDecimal(ordinal);
                                     }
-                                    ordinal = reader1.GetOrdinal("MDiscountP2");
-                                    if (!reader1.IsDBNull(ordinal))
+                                    ordinal = reader.GetOrdinal("MDiscountP2");
+                                    if (!reader.IsDBNull(ordinal))
                                     {
-                                        setDiscountP2 = reader1.GetDecimal(ordinal);
+                                        setDiscountP2 = reader.GetDecimal(ordinal);
                                     }
-                                    ordinal = reader1.GetOrdinal("MDiscountP3");
-                                    if (!reader1.IsDBNull(ordinal))
+                                    ordinal = reader.GetOrdinal("MDiscountP3");
+                                    if (!reader.IsDBNull(ordinal))
                                     {
-                                        setDiscountP3 = reader1.GetDecimal(ordinal);
+                                        setDiscountP3 = reader.GetDecimal(ordinal);
                                     }
                                 }
-                                reader1.Close();
+                                reader.Close();
                                 if (m_lMemberLevel == 1L)
                                 {
                                     discountP = setDiscountP1;
@@ -553,14 +553,14 @@ namespace ZenviTra
                             serviceName = Convert.ToString(this.ProductDataSet.Tables["Product"].Rows[productIndex]["Name"]).TrimEnd(new char[0]);
                             // The price column is chosen by the tier number, which is the combo
                             // index plus 1, so tier 1 reads Price1.
-                            command1.CommandText = "SELECT Price" + priceTypeNumber.ToString() + " AS " + "'Price'" + " FROM Service" + " WHERE Service.Name = @Name";
-                            command1.Parameters.Clear();
-                            command1.Parameters.AddWithValue("@Name", serviceName);
-                            reader1 = command1.ExecuteReader();
-                            if (reader1.Read())
+                            command.CommandText = "SELECT Price" + priceTypeNumber.ToString() + " AS " + "'Price'" + " FROM Service" + " WHERE Service.Name = @Name";
+                            command.Parameters.Clear();
+                            command.Parameters.AddWithValue("@Name", serviceName);
+                            reader = command.ExecuteReader();
+                            if (reader.Read())
                             {
-                                ordinal = reader1.GetOrdinal("Price");
-                                priceBD = reader1.GetDecimal(ordinal);
+                                ordinal = reader.GetOrdinal("Price");
+                                priceBD = reader.GetDecimal(ordinal);
                                 // A service keeps the DiscountP and DiscountCash already on the
                                 // line. Neither the member discount nor the customer price applies
                                 // to it.
@@ -594,14 +594,14 @@ namespace ZenviTra
                                     serviceRows[0]["SumPrice"] = sumPrice;
                                 }
                             }
-                            reader1.Close();
-                            command1.Parameters.Clear();
+                            reader.Close();
+                            command.Parameters.Clear();
                         }
                     }
                 }
                 productIndex += 1;
             }
-            connection1.Close();
+            connection.Close();
             this.Cursor = Cursors.Default;
             this.CalculateSumMoney();
         }

@@ -298,7 +298,7 @@ namespace ZenviTra
             decimal dMinPrice = new decimal();
             decimal dPrice = new decimal();
             decimal dVatRate = new decimal();
-            fReceiveMoney money = new fReceiveMoney();
+            fReceiveMoney receiveMoneyForm = new fReceiveMoney();
             long lCompany = 0L;
             // The timer stays off during validation and dialogs. It is turned back on only on the
             // failure path.
@@ -413,7 +413,7 @@ namespace ZenviTra
                 }
             }
             // The selling officer is chosen unless iMode is 1 and iSellInputSalesAfterEdit is not
-            // 1. Type 0 uses the logged-in user, 1 a username and password dialog, 2 a barcode
+            // 1. Type 0 uses the logged-in user, 1 a username and confirmPasswordForm dialog, 2 a confirmBarcodeForm
             // dialog, and 3 the officer combo. Cancelling a dialog fails with empty text, so no
             // message box appears.
             if (bOK && ((this.iMode != 1) || ((this.iMode == 1) && (this.iSellInputSalesAfterEdit == 1))))
@@ -424,12 +424,12 @@ namespace ZenviTra
                 }
                 else if (this.iSellSaveOfficerType == 1)
                 {
-                    fConfirmUserNamePassword password = new fConfirmUserNamePassword {
+                    fConfirmUserNamePassword confirmPasswordForm = new fConfirmUserNamePassword {
                         myClass = this.myClass
                     };
-                    if (password.ShowDialog() == DialogResult.OK)
+                    if (confirmPasswordForm.ShowDialog() == DialogResult.OK)
                     {
-                        this.m_lSellOfficerNumber = password.m_lLoginONumberReturn;
+                        this.m_lSellOfficerNumber = confirmPasswordForm.m_lLoginONumberReturn;
                     }
                     else
                     {
@@ -438,13 +438,13 @@ namespace ZenviTra
                 }
                 else if (this.iSellSaveOfficerType == 2)
                 {
-                    fConfirmOfficerBarcode barcode = new fConfirmOfficerBarcode {
+                    fConfirmOfficerBarcode confirmBarcodeForm = new fConfirmOfficerBarcode {
                         lLoginONumber = this.lLoginONumber,
                         myClass = this.myClass
                     };
-                    if (barcode.ShowDialog() == DialogResult.OK)
+                    if (confirmBarcodeForm.ShowDialog() == DialogResult.OK)
                     {
-                        this.m_lSellOfficerNumber = barcode.m_lLoginONumberReturn;
+                        this.m_lSellOfficerNumber = confirmBarcodeForm.m_lLoginONumberReturn;
                     }
                     else
                     {

@@ -181,7 +181,7 @@ namespace ZenviTra
 
         private void CustomerBarcodeClick()
         {
-            fCustomerBarcode barcode = new fCustomerBarcode
+            fCustomerBarcode customerBarcodeForm = new fCustomerBarcode
             {
                 WindowState = FormWindowState.Normal,
                 lLoginONumber = this.lLoginONumber,
@@ -191,18 +191,18 @@ namespace ZenviTra
             // Remembered so the reprice prompt is only offered when a different customer is
             // chosen.
             long lOldCustomerNumber = this.lCustomerNumber;
-            if (barcode.ShowDialog() == DialogResult.OK)
+            if (customerBarcodeForm.ShowDialog() == DialogResult.OK)
             {
-                this.lCustomerNumber = barcode.m_lCustomerNumber;
-                this.lbCustomerName.Text = barcode.m_strCustomerName;
-                long lCredit = barcode.m_lCredit;
+                this.lCustomerNumber = customerBarcodeForm.m_lCustomerNumber;
+                this.lbCustomerName.Text = customerBarcodeForm.m_strCustomerName;
+                long lCredit = customerBarcodeForm.m_lCredit;
                 this.tbCredit.Text = lCredit.ToString();
-                this.cbDelivery.SelectedValue = (int)barcode.m_lDeliveryID;
-                this.m_bLimitCreditMoney = barcode.m_bLimitCreditMoney;
-                this.m_dCreditMoney = barcode.m_dCreditMoney;
-                this.m_bCanUsePromotion = barcode.m_bCanUsePromotion;
-                this.m_bCanCollectPoint = barcode.m_bCanCollectPoint;
-                this.m_dCustomerDiscountP = barcode.m_dDiscountP;
+                this.cbDelivery.SelectedValue = (int)customerBarcodeForm.m_lDeliveryID;
+                this.m_bLimitCreditMoney = customerBarcodeForm.m_bLimitCreditMoney;
+                this.m_dCreditMoney = customerBarcodeForm.m_dCreditMoney;
+                this.m_bCanUsePromotion = customerBarcodeForm.m_bCanUsePromotion;
+                this.m_bCanCollectPoint = customerBarcodeForm.m_bCanCollectPoint;
+                this.m_dCustomerDiscountP = customerBarcodeForm.m_dDiscountP;
                 // The higher of the customer and branch discount percent is used. The two are
                 // never added together.
                 if (this.m_dCustomerDiscountP > this.m_dBranchDiscountP)
@@ -213,8 +213,8 @@ namespace ZenviTra
                 {
                     this.tbDCPercent.Text = this.m_dBranchDiscountP.ToString(this.myClass.GetDecimalPlacesFormatString());
                 }
-                long lMemberLevel = barcode.m_lMemberLevel;
-                DateTime vDate = barcode.m_dtMemberExpire;
+                long lMemberLevel = customerBarcodeForm.m_lMemberLevel;
+                DateTime vDate = customerBarcodeForm.m_dtMemberExpire;
                 // The expiry day is extended to 23:59:59, so membership is still valid for the
                 // whole expiry date.
                 vDate = new DateTime(vDate.Year, vDate.Month, vDate.Day, 0x17, 0x3b, 0x3b);
@@ -245,7 +245,7 @@ namespace ZenviTra
                 {
                     // The customer's price type is stored as 1-based, while the combo index is
                     // 0-based.
-                    int index = ((int)barcode.m_lPriceType) - 1;
+                    int index = ((int)customerBarcodeForm.m_lPriceType) - 1;
                     if (this.cbPriceType.SelectedIndex != index)
                     {
                         // Turns off the confirmation prompt in cbPriceType_SelectedIndexChanged
