@@ -20,22 +20,22 @@ namespace ZenviTra
             long SL_PN;
             bool bContinue;
 
-            float k; // horizontal scale
-            float l; // vertical scale
+            float fScaleX; // horizontal scale
+            float fScaleY; // vertical scale
 
-            string m = "";
-            string n, o, p, q, r, s, t;
+            string strLine = "";
+            string strItem, strProductCode, strBarcode, strProductName, strNumber, strLUnit, strPriceBD;
             decimal dDiscountCash;
             string strDiscountP;
             decimal dDiscountP;
-            string x; // discount text
-            string y, z;
+            string strDiscount; // discount text
+            string strPrice, strSumPrice;
             string strSetPrice;
             string strSetDetailLine;
-            string ac;
+            string strItemComment;
             decimal dPaidMoney;
             decimal dDiscount;
-            SizeF f;
+            SizeF textSize;
             long SL_ProductType;
             decimal dSetNumber;
             decimal dSetPrice;
@@ -143,9 +143,9 @@ namespace ZenviTra
             sfNear.FormatFlags = StringFormatFlags.NoClip;
 
             // Layout units are scaled to the printable area. The +1 keeps the division defined
-            // when a page size is 0. Example: clip width 827 and m_lPageWidth 826 give k = 1.
-            k = ev.Graphics.VisibleClipBounds.Width / (m_lPageWidth + 1);
-            l = ev.Graphics.VisibleClipBounds.Height / (m_lPageHeight + 1);
+            // when a page size is 0. Example: clip width 827 and m_lPageWidth 826 give fScaleX = 1.
+            fScaleX = ev.Graphics.VisibleClipBounds.Width / (m_lPageWidth + 1);
+            fScaleY = ev.Graphics.VisibleClipBounds.Height / (m_lPageHeight + 1);
 
             // Only the first row of the Sell table is read. The header fields of the bill come
             // from it.
@@ -206,10 +206,10 @@ namespace ZenviTra
                     for (int i = 0; i < SellSNPrintDataSet.Tables["SellSN"].Rows.Count; i++)
                     {
                         sSN = Convert.ToString(SellSNPrintDataSet.Tables["SellSN"].Rows[i]["SN"]).TrimEnd();
-                        f = ev.Graphics.MeasureString("[" + sSN + "]", fFontNormal2);
-                        if (fParagraphWidthSN < f.Width)
+                        textSize = ev.Graphics.MeasureString("[" + sSN + "]", fFontNormal2);
+                        if (fParagraphWidthSN < textSize.Width)
                         {
-                            fParagraphWidthSN = f.Width;
+                            fParagraphWidthSN = textSize.Width;
                         }
                     }
                 }
@@ -223,10 +223,10 @@ namespace ZenviTra
                         {
                             strExpire = strExpire + " (" + strLotNumber + ")";
                         }
-                        f = ev.Graphics.MeasureString("[" + strExpire + "]", fFontNormal2);
-                        if (fParagraphWidthSN < f.Width)
+                        textSize = ev.Graphics.MeasureString("[" + strExpire + "]", fFontNormal2);
+                        if (fParagraphWidthSN < textSize.Width)
                         {
-                            fParagraphWidthSN = f.Width;
+                            fParagraphWidthSN = textSize.Width;
                         }
                     }
                 }
@@ -237,9 +237,9 @@ namespace ZenviTra
                     fParagraphWidthSN = 1f;
                 }
                 // Entries per line are the product-name width over the widest entry plus the gap,
-                // all in device units. Example: width 400, k 1, widest 90, gap 10 gives 4. The
+                // all in device units. Example: width 400, fScaleX 1, widest 90, gap 10 gives 4. The
                 // result is kept at least 1.
-                iMaxSNPerLine = (int)(iProductNameWidth * k / (fParagraphWidthSN + iSNGapWidth * k));
+                iMaxSNPerLine = (int)(iProductNameWidth * fScaleX / (fParagraphWidthSN + iSNGapWidth * fScaleX));
                 if (iMaxSNPerLine < 1)
                 {
                     iMaxSNPerLine = 1;
@@ -248,7 +248,7 @@ namespace ZenviTra
                 for (int i = 0; i < drSellDRow.Length; i++)
                 {
                     int iItem = Convert.ToInt32(drSellDRow[i]["Item"]);
-                    n = iItem.ToString();
+                    strItem = iItem.ToString();
                     SL_PN = Convert.ToInt32(drSellDRow[i]["PN"]);
                     SL_ProductType = Convert.ToInt32(drSellDRow[i]["Type"]);
                     if (!drSellDRow[i].IsNull("LineText"))
@@ -259,8 +259,8 @@ namespace ZenviTra
                     {
                         sLineText = "";
                     }
-                    o = Convert.ToString(drSellDRow[i]["ProductCode"]).TrimEnd();
-                    p = Convert.ToString(drSellDRow[i]["Barcode"]).TrimEnd();
+                    strProductCode = Convert.ToString(drSellDRow[i]["ProductCode"]).TrimEnd();
+                    strBarcode = Convert.ToString(drSellDRow[i]["Barcode"]).TrimEnd();
                     // Type 0 is a product: its name falls back to the catalogue name when LineText
                     // is empty, and it has colour and size. Other types print only LineText, so an
                     // empty LineText gives an empty name.
@@ -269,11 +269,11 @@ namespace ZenviTra
                         // Product
                         if (sLineText == "")
                         {
-                            q = Convert.ToString(drSellDRow[i]["Name"]).TrimEnd();
+                            strProductName = Convert.ToString(drSellDRow[i]["Name"]).TrimEnd();
                         }
                         else
                         {
-                            q = sLineText;
+                            strProductName = sLineText;
                         }
                         if (drSellDRow[i]["ProductColorName"] != DBNull.Value)
                         {
@@ -295,7 +295,7 @@ namespace ZenviTra
                     else
                     {
                         // Product set, service or line text
-                        q = sLineText;
+                        strProductName = sLineText;
                         pre_ProductColorName = "";
                         pre_ProductSizeName = "";
                     }
@@ -307,34 +307,34 @@ namespace ZenviTra
                     dTempNumber = pre_Number;
                     if (bPrintNumberAsDecimal)
                     {
-                        r = pre_Number.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                        strNumber = pre_Number.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                     }
                     else
                     {
-                        r = pre_Number.ToString("#,##0");
+                        strNumber = pre_Number.ToString("#,##0");
                     }
-                    s = Convert.ToString(drSellDRow[i]["LUnit"]).TrimEnd();
+                    strLUnit = Convert.ToString(drSellDRow[i]["LUnit"]).TrimEnd();
                     dNumberSPerLUnit = Convert.ToDecimal(drSellDRow[i]["NumSPerLUnit"]);
                     dNumberSPerLUnit = Convert.ToDecimal(dNumberSPerLUnit.ToString(myClass.GetDecimalPlacesFormatString()));
                     // All money is divided by m_dExchangeRate, so that rate must not be 0.
                     // Example: 3,500 with rate 35 prints as 100.00.
                     dTemp = Convert.ToDecimal(drSellDRow[i]["PriceBD"]) / m_dExchangeRate;
-                    t = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                    strPriceBD = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                     dDiscountCash = Convert.ToDecimal(drSellDRow[i]["DiscountCash"]);
                     strDiscountP = Convert.ToString(drSellDRow[i]["DiscountPString"]).TrimEnd();
                     dDiscountP = Convert.ToDecimal(drSellDRow[i]["DiscountP"]);
                     dTemp = Convert.ToDecimal(drSellDRow[i]["Price"]) / m_dExchangeRate;
-                    y = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                    strPrice = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                     dTemp = Convert.ToDecimal(drSellDRow[i]["SumPrice"]) / m_dExchangeRate;
-                    z = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                    strSumPrice = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                     pre_VatStatus = Convert.ToBoolean(drSellDRow[i]["VatStatus"]);
                     if (!drSellDRow[i].IsNull("Comment"))
                     {
-                        ac = Convert.ToString(drSellDRow[i]["Comment"]).TrimEnd();
+                        strItemComment = Convert.ToString(drSellDRow[i]["Comment"]).TrimEnd();
                     }
                     else
                     {
-                        ac = "";
+                        strItemComment = "";
                     }
                     // Only products carry dimensions and weights. Other types leave those columns
                     // empty and add nothing to the weight and volume totals.
@@ -417,32 +417,32 @@ namespace ZenviTra
                     // Cash and percent discounts are joined with "/", e.g. "50.00/10%". The
                     // drawing step splits on "/" to print them on two half lines, so a "/" inside
                     // either part would break that split.
-                    x = "";
+                    strDiscount = "";
                     if (dDiscountCash > 0)
                     {
                         dTemp = dDiscountCash / m_dExchangeRate;
-                        x = x + dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                        strDiscount = strDiscount + dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                     }
                     // Discount Percent
                     if (dDiscountP > 0)
                     {
-                        if (x != "")
+                        if (strDiscount != "")
                         {
-                            x = x + "/";
+                            strDiscount = strDiscount + "/";
                         }
-                        x = x + strDiscountP + "%";
+                        strDiscount = strDiscount + strDiscountP + "%";
                     }
 
                     // The name is wrapped to the product-name width less 2 units. The first piece
                     // goes on the item row and the rest become type 9 rows directly below it.
-                    iLineCountOfName = myClass.MeasureStringToLineStringArray(ev.Graphics, q, fFontProductName, k * (iProductNameWidth - 2), l * 25f, out strLines);
+                    iLineCountOfName = myClass.MeasureStringToLineStringArray(ev.Graphics, strProductName, fFontProductName, fScaleX * (iProductNameWidth - 2), fScaleY * 25f, out strLines);
                     // Type 1 keeps the whole unwrapped name on the item row, so it may run past
                     // the column.
                     if (iPrintProductNameType == 1)
                     {
                         // ProductName: only 1 line
                         iLineCountOfName = 1;
-                        strLines[0] = q;
+                        strLines[0] = strProductName;
                     }
 
                     myA_Row = PrintDataSet.Tables["Print"].NewRow();
@@ -451,19 +451,19 @@ namespace ZenviTra
                     // under a set product, 8 promotion, card or currency line, 9 name or
                     // extra-text continuation, 10 product comment.
                     myA_Row["LineType"] = 1;
-                    myA_Row["Item"] = n;
-                    myA_Row["ProductCode"] = o;
-                    myA_Row["Barcode"] = p;
+                    myA_Row["Item"] = strItem;
+                    myA_Row["ProductCode"] = strProductCode;
+                    myA_Row["Barcode"] = strBarcode;
                     myA_Row["ProductName"] = strLines[0];
                     myA_Row["ProductColorName"] = pre_ProductColorName;
                     myA_Row["ProductSizeName"] = pre_ProductSizeName;
-                    myA_Row["Number"] = r;
-                    myA_Row["LUnit"] = s;
-                    myA_Row["PriceBD"] = t;
-                    myA_Row["Discount"] = x;
-                    myA_Row["Price"] = y;
-                    myA_Row["SumPrice"] = z;
-                    myA_Row["Comment"] = ac;
+                    myA_Row["Number"] = strNumber;
+                    myA_Row["LUnit"] = strLUnit;
+                    myA_Row["PriceBD"] = strPriceBD;
+                    myA_Row["Discount"] = strDiscount;
+                    myA_Row["Price"] = strPrice;
+                    myA_Row["SumPrice"] = strSumPrice;
+                    myA_Row["Comment"] = strItemComment;
                     myA_Row["Dimension"] = dim;
                     myA_Row["Weight"] = sWeight;
                     myA_Row["SumWeight"] = sSumWeight;
@@ -479,7 +479,7 @@ namespace ZenviTra
                     }
 
                     // Additional text of the item
-                    myDr_Rows = SellAddTextPrintDataSet.Tables["SellAddText"].Select("Item = " + n);
+                    myDr_Rows = SellAddTextPrintDataSet.Tables["SellAddText"].Select("Item = " + strItem);
                     if (myDr_Rows.Length != 0)
                     {
                         // CR is removed before splitting on LF, so both CRLF and LF text give the
@@ -487,7 +487,7 @@ namespace ZenviTra
                         strAddTextLines = Convert.ToString(myDr_Rows[0]["AddText"]).TrimEnd().Replace("\r", "").Split(new char[] { '\n' });
                         for (int j = 0; j < strAddTextLines.Length; j++)
                         {
-                            iAddTextLineCount = myClass.MeasureStringToLineStringArray(ev.Graphics, strAddTextLines[j], fFontProductName, k * (iProductNameWidth - 2), l * 25f, out strLines);
+                            iAddTextLineCount = myClass.MeasureStringToLineStringArray(ev.Graphics, strAddTextLines[j], fFontProductName, fScaleX * (iProductNameWidth - 2), fScaleY * 25f, out strLines);
                             for (int iLine = 0; iLine < iAddTextLineCount; iLine++)
                             {
                                 PrintDataSet.Tables["Print"].Rows.Add(NewPrintTextRow(9, strLines[iLine]));
@@ -516,8 +516,8 @@ namespace ZenviTra
                                     for (int iChar = 0; iChar < strCommentLines[j].Length; iChar++)
                                     {
                                         strCommentLine = strCommentLine + strCommentLines[j][iChar].ToString();
-                                        f = ev.Graphics.MeasureString(strCommentLine, fFontProductName);
-                                        if (f.Width > (iProductNameWidth - iParagraphWidthTextUnderProduct) * k && strCommentLine.Length > 1)
+                                        textSize = ev.Graphics.MeasureString(strCommentLine, fFontProductName);
+                                        if (textSize.Width > (iProductNameWidth - iParagraphWidthTextUnderProduct) * fScaleX && strCommentLine.Length > 1)
                                         {
                                             strCommentLine = strCommentLine.Remove(strCommentLine.Length - 1);
                                             PrintDataSet.Tables["Print"].Rows.Add(NewPrintTextRow(10, strCommentLine));
@@ -540,7 +540,7 @@ namespace ZenviTra
                                 // Serials are sorted by text, and a full line is flushed before
                                 // the current entry is added. The j-- reprocesses the entry that
                                 // did not fit, so each line holds at most iMaxSNPerLine entries.
-                                myDr_Rows = SellSNPrintDataSet.Tables["SellSN"].Select("Item = " + n, "SN ASC");
+                                myDr_Rows = SellSNPrintDataSet.Tables["SellSN"].Select("Item = " + strItem, "SN ASC");
                                 iCountSNRowInLine = 0;
                                 sLineSN = "";
                                 for (int j = 0; j < myDr_Rows.Length; j++)
@@ -580,7 +580,7 @@ namespace ZenviTra
                                 // Expiry entries sort by date and show "quantity x dd/MM/yyyy",
                                 // with the lot in parentheses when present. Example: "[5 x
                                 // 31/12/2025 (L7)]".
-                                myDr_Rows = SellExpirePrintDataSet.Tables["SellExpire"].Select("Item = " + n, "Expire ASC");
+                                myDr_Rows = SellExpirePrintDataSet.Tables["SellExpire"].Select("Item = " + strItem, "Expire ASC");
                                 iCountSNRowInLine = 0;
                                 sLineSN = "";
                                 for (int j = 0; j < myDr_Rows.Length; j++)
@@ -621,7 +621,7 @@ namespace ZenviTra
                     else if (SL_ProductType == 1)
                     {
                         // Product set
-                        drSellSetRow = SellDPrintDataSet.Tables["SellD"].Select("Item = " + n + " AND SItem <> 0", "SItem ASC");
+                        drSellSetRow = SellDPrintDataSet.Tables["SellD"].Select("Item = " + strItem + " AND SItem <> 0", "SItem ASC");
                         // Set type 0 puts every member in one " | " separated paragraph. Types 1,
                         // 2 and 4 give one row per member. Any other value prints no member
                         // detail.
@@ -677,7 +677,7 @@ namespace ZenviTra
                                 if (bPrintSerialNumber)
                                 {
                                     lSetItem = Convert.ToInt32(drSellSetRow[j]["SItem"]);
-                                    myDr_Rows = SellSNPrintDataSet.Tables["SellSN"].Select("Item = " + n + " AND SItem = " + lSetItem.ToString(), "SN ASC");
+                                    myDr_Rows = SellSNPrintDataSet.Tables["SellSN"].Select("Item = " + strItem + " AND SItem = " + lSetItem.ToString(), "SN ASC");
                                     if (myDr_Rows.Length != 0)
                                     {
                                         sProductSetDetail = sProductSetDetail + " [";
@@ -699,7 +699,7 @@ namespace ZenviTra
                                 else if (bPrintExpire)
                                 {
                                     lSetItem = Convert.ToInt32(drSellSetRow[j]["SItem"]);
-                                    myDr_Rows = SellExpirePrintDataSet.Tables["SellExpire"].Select("Item = " + n + " AND SItem = " + lSetItem.ToString(), "Expire ASC");
+                                    myDr_Rows = SellExpirePrintDataSet.Tables["SellExpire"].Select("Item = " + strItem + " AND SItem = " + lSetItem.ToString(), "Expire ASC");
                                     if (myDr_Rows.Length != 0)
                                     {
                                         sProductSetDetail = sProductSetDetail + " [";
@@ -728,10 +728,10 @@ namespace ZenviTra
                             for (int iChar = 0; iChar < sProductSetDetail.Length; iChar++)
                             {
                                 strSetDetailLine = strSetDetailLine + sProductSetDetail[iChar].ToString();
-                                f = ev.Graphics.MeasureString(strSetDetailLine, fFontProductName);
+                                textSize = ev.Graphics.MeasureString(strSetDetailLine, fFontProductName);
                                 // The set paragraph wraps at the full product-name width, not the
                                 // narrower comment width.
-                                if (f.Width > iProductNameWidth * k)
+                                if (textSize.Width > iProductNameWidth * fScaleX)
                                 {
                                     strSetDetailLine = strSetDetailLine.Remove(strSetDetailLine.Length - 1);
                                     PrintDataSet.Tables["Print"].Rows.Add(NewPrintTextRow(3, strSetDetailLine));
@@ -758,15 +758,15 @@ namespace ZenviTra
                                 {
                                     sLineText = "";
                                 }
-                                o = Convert.ToString(drSellSetRow[j]["ProductCode"]).TrimEnd();
-                                p = Convert.ToString(drSellSetRow[j]["Barcode"]).TrimEnd();
+                                strProductCode = Convert.ToString(drSellSetRow[j]["ProductCode"]).TrimEnd();
+                                strBarcode = Convert.ToString(drSellSetRow[j]["Barcode"]).TrimEnd();
                                 if (sLineText == "")
                                 {
-                                    q = Convert.ToString(drSellSetRow[j]["Name"]).TrimEnd();
+                                    strProductName = Convert.ToString(drSellSetRow[j]["Name"]).TrimEnd();
                                 }
                                 else
                                 {
-                                    q = sLineText;
+                                    strProductName = sLineText;
                                 }
                                 if (drSellSetRow[j]["ProductColorName"] != DBNull.Value)
                                 {
@@ -793,29 +793,29 @@ namespace ZenviTra
                                 {
                                     dSetNumber = dSetNumber * dTempNumber;
                                 }
-                                s = Convert.ToString(drSellSetRow[j]["LUnit"]).TrimEnd();
+                                strLUnit = Convert.ToString(drSellSetRow[j]["LUnit"]).TrimEnd();
                                 dSetPrice = Convert.ToDecimal(drSellSetRow[j]["Price"]);
                                 dTemp = dSetPrice / m_dExchangeRate;
                                 strSetPrice = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                                 if (bPrintNumberAsDecimal)
                                 {
-                                    r = dSetNumber.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                                    strNumber = dSetNumber.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                                 }
                                 else
                                 {
-                                    r = dSetNumber.ToString("#,##0");
+                                    strNumber = dSetNumber.ToString("#,##0");
                                 }
-                                myA_Row = NewPrintTextRow(4, q);
-                                myA_Row["ProductCode"] = o;
-                                myA_Row["Barcode"] = p;
+                                myA_Row = NewPrintTextRow(4, strProductName);
+                                myA_Row["ProductCode"] = strProductCode;
+                                myA_Row["Barcode"] = strBarcode;
                                 myA_Row["ProductColorName"] = pre_ProductColorName;
                                 myA_Row["ProductSizeName"] = pre_ProductSizeName;
                                 // Set type 1 shows count and unit, type 2 also the member price,
                                 // type 4 only name, code and barcode.
                                 if (iPrintSetType == 1 || iPrintSetType == 2)
                                 {
-                                    myA_Row["Number"] = r;
-                                    myA_Row["LUnit"] = s;
+                                    myA_Row["Number"] = strNumber;
+                                    myA_Row["LUnit"] = strLUnit;
                                 }
                                 if (iPrintSetType == 2)
                                 {
@@ -827,7 +827,7 @@ namespace ZenviTra
                                 if (bPrintSerialNumber)
                                 {
                                     lSetItem = Convert.ToInt32(drSellSetRow[j]["SItem"]);
-                                    myDr_Rows = SellSNPrintDataSet.Tables["SellSN"].Select("Item = " + n + " AND SItem = " + lSetItem.ToString(), "SN ASC");
+                                    myDr_Rows = SellSNPrintDataSet.Tables["SellSN"].Select("Item = " + strItem + " AND SItem = " + lSetItem.ToString(), "SN ASC");
                                     iCountSNRowInLine = 0;
                                     sLineSN = "";
                                     for (int iSN = 0; iSN < myDr_Rows.Length; iSN++)
@@ -860,7 +860,7 @@ namespace ZenviTra
                                 else if (bPrintExpire)
                                 {
                                     lSetItem = Convert.ToInt32(drSellSetRow[j]["SItem"]);
-                                    myDr_Rows = SellExpirePrintDataSet.Tables["SellExpire"].Select("Item = " + n + " AND SItem = " + lSetItem.ToString(), "Expire ASC");
+                                    myDr_Rows = SellExpirePrintDataSet.Tables["SellExpire"].Select("Item = " + strItem + " AND SItem = " + lSetItem.ToString(), "Expire ASC");
                                     iCountSNRowInLine = 0;
                                     sLineSN = "";
                                     for (int iExpire = 0; iExpire < myDr_Rows.Length; iExpire++)
@@ -920,8 +920,8 @@ namespace ZenviTra
                         for (int iChar = 0; iChar < strPMTName.Length; iChar++)
                         {
                             strPMTLine = strPMTLine + strPMTName[iChar].ToString();
-                            f = ev.Graphics.MeasureString(strPMTLine, fFontProductName);
-                            if (f.Width > iProductNameWidth * k)
+                            textSize = ev.Graphics.MeasureString(strPMTLine, fFontProductName);
+                            if (textSize.Width > iProductNameWidth * fScaleX)
                             {
                                 strPMTLine = strPMTLine.Remove(strPMTLine.Length - 1);
                                 myA_Row = NewPrintTextRow(8, strPMTLine);
@@ -969,8 +969,8 @@ namespace ZenviTra
                         for (int iChar = 0; iChar < strPackageName.Length; iChar++)
                         {
                             strPackageLine = strPackageLine + strPackageName[iChar].ToString();
-                            f = ev.Graphics.MeasureString(strPackageLine, fFontProductName);
-                            if (f.Width > iProductNameWidth * k)
+                            textSize = ev.Graphics.MeasureString(strPackageLine, fFontProductName);
+                            if (textSize.Width > iProductNameWidth * fScaleX)
                             {
                                 strPackageLine = strPackageLine.Remove(strPackageLine.Length - 1);
                                 myA_Row = NewPrintTextRow(8, strPackageLine);
@@ -1017,14 +1017,14 @@ namespace ZenviTra
                             // overwrites fFont, which is disposed or replaced before any later
                             // draw uses it.
                             myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "UseMCardID", m_fFontLevel, out strLangText, out fFont);
-                            m = strLangText + " " + lMCardID.ToString();
+                            strLine = strLangText + " " + lMCardID.ToString();
                             myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "MCardBalance", m_fFontLevel, out strLangText, out fLangFont);
                             // The card balance is printed as stored, without dividing by
                             // m_dExchangeRate, unlike the line prices.
-                            m = m + " " + strLangText + " " + dMCardBalance.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                            strLine = strLine + " " + strLangText + " " + dMCardBalance.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                             myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "Currency", m_fFontLevel, out strLangText, out fLangFont);
-                            m = m + " " + strLangText;
-                            PrintDataSet.Tables["Print"].Rows.Add(NewPrintTextRow(8, m));
+                            strLine = strLine + " " + strLangText;
+                            PrintDataSet.Tables["Print"].Rows.Add(NewPrintTextRow(8, strLine));
                         }
                     }
                 }
@@ -1037,12 +1037,12 @@ namespace ZenviTra
                     // USD]".
                     if (CurrencyDataSet.Tables["Currency"].Rows.Count > 1)
                     {
-                        m = "";
+                        strLine = "";
                         for (int i = 1; i < CurrencyDataSet.Tables["Currency"].Rows.Count; i++)
                         {
                             if (i > 1)
                             {
-                                m = m + " ";
+                                strLine = strLine + " ";
                             }
                             strCurrencyName = Convert.ToString(CurrencyDataSet.Tables["Currency"].Rows[i]["Name"]).TrimEnd();
                             dExchangeRateSell = Convert.ToDecimal(CurrencyDataSet.Tables["Currency"].Rows[i]["ExchangeRateSell"]);
@@ -1055,9 +1055,9 @@ namespace ZenviTra
                             {
                                 dOtherCurrencyPrice = dTotalPrice;
                             }
-                            m = m + "[" + dOtherCurrencyPrice.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + " " + strCurrencyName + "]";
+                            strLine = strLine + "[" + dOtherCurrencyPrice.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + " " + strCurrencyName + "]";
                         }
-                        PrintDataSet.Tables["Print"].Rows.Add(NewPrintTextRow(8, m));
+                        PrintDataSet.Tables["Print"].Rows.Add(NewPrintTextRow(8, strLine));
                     }
                 }
             }
@@ -1121,27 +1121,27 @@ namespace ZenviTra
                     float fBoxHeight = iHeight;
                     // The logo is first scaled down to the box height, then to the box width,
                     // keeping its aspect ratio. It is never enlarged, and it is centred in
-                    // whatever space is left. Example: a 400x200 image in a 200x200 box (k = l =
+                    // whatever space is left. Example: a 400x200 image in a 200x200 box (fScaleX = fScaleY =
                     // 1) becomes 200x100 with a Y offset of 50.
-                    if (fLogoHeight > l * fBoxHeight)
+                    if (fLogoHeight > fScaleY * fBoxHeight)
                     {
-                        fLogoWidth = fLogoWidth * (l * fBoxHeight) / fLogoHeight;
-                        fLogoHeight = l * fBoxHeight;
+                        fLogoWidth = fLogoWidth * (fScaleY * fBoxHeight) / fLogoHeight;
+                        fLogoHeight = fScaleY * fBoxHeight;
                     }
-                    if (fLogoWidth > k * fBoxWidth)
+                    if (fLogoWidth > fScaleX * fBoxWidth)
                     {
-                        fLogoHeight = fLogoHeight * (k * fBoxWidth) / fLogoWidth;
-                        fLogoWidth = k * fBoxWidth;
+                        fLogoHeight = fLogoHeight * (fScaleX * fBoxWidth) / fLogoWidth;
+                        fLogoWidth = fScaleX * fBoxWidth;
                     }
-                    if (fLogoWidth < k * fBoxWidth)
+                    if (fLogoWidth < fScaleX * fBoxWidth)
                     {
-                        fLogoOffsetX = (k * fBoxWidth - fLogoWidth) / 2f;
+                        fLogoOffsetX = (fScaleX * fBoxWidth - fLogoWidth) / 2f;
                     }
-                    if (fLogoHeight < l * fBoxHeight)
+                    if (fLogoHeight < fScaleY * fBoxHeight)
                     {
-                        fLogoOffsetY = (l * fBoxHeight - fLogoHeight) / 2f;
+                        fLogoOffsetY = (fScaleY * fBoxHeight - fLogoHeight) / 2f;
                     }
-                    ev.Graphics.DrawImage(imgLogo, k * iLeft + fLogoOffsetX, l * iTop + fLogoOffsetY, fLogoWidth, fLogoHeight);
+                    ev.Graphics.DrawImage(imgLogo, fScaleX * iLeft + fLogoOffsetX, fScaleY * iTop + fLogoOffsetY, fLogoWidth, fLogoHeight);
                 }
             }
 
@@ -1160,16 +1160,16 @@ namespace ZenviTra
             fFont = new Font(strFontFamilyName, iFontSize);
             if (!bPrintTime)
             {
-                m = dtSellDate.ToString("dd MMMM yyyy");
+                strLine = dtSellDate.ToString("dd MMMM yyyy");
             }
             else
             {
-                m = dtSellDate.ToString("dd MMMM yyyy (HH:mm)");
+                strLine = dtSellDate.ToString("dd MMMM yyyy (HH:mm)");
             }
             if (iHidden == 0)
             {
-                rect = new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight);
-                myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                rect = new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight);
+                myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
             }
 
             // Bill number
@@ -1179,34 +1179,34 @@ namespace ZenviTra
                 fFont.Dispose();
             }
             fFont = new Font(strFontFamilyName, iFontSize);
-            m = strBillNumber;
+            strLine = strBillNumber;
             // With no stored bill number, the document number is used. Type 0 prints it as is.
             // Type 1 puts the sale date's yyMM in front of it padded to 7 digits, e.g. 42 becomes
             // yyMM followed by "0000042". Other types leave it empty.
-            if (m == "")
+            if (strLine == "")
             {
                 if (myClass.iPrintSellPageBlockDocNoType == 0)
                 {
-                    m = m + lDocNumber.ToString();
+                    strLine = strLine + lDocNumber.ToString();
                 }
                 else if (myClass.iPrintSellPageBlockDocNoType == 1)
                 {
-                    m = m + dtSellDate.ToString("yyMM") + lDocNumber.ToString("#0000000");
+                    strLine = strLine + dtSellDate.ToString("yyMM") + lDocNumber.ToString("#0000000");
                 }
             }
             // The branch prefix is added only when there is a number, so an empty bill number
             // stays empty.
             if (iSellPrintBranchNumberBeforeInvoice == 1)
             {
-                if (m != "")
+                if (strLine != "")
                 {
-                    m = lBranchNumber.ToString() + "-" + m;
+                    strLine = lBranchNumber.ToString() + "-" + strLine;
                 }
             }
             if (iHidden == 0)
             {
-                rect = new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight);
-                myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                rect = new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight);
+                myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
             }
 
             // PO number
@@ -1216,11 +1216,11 @@ namespace ZenviTra
                 fFont.Dispose();
             }
             fFont = new Font(strFontFamilyName, iFontSize);
-            m = strPONumber;
+            strLine = strPONumber;
             if (iHidden == 0)
             {
-                rect = new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight);
-                myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                rect = new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight);
+                myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
             }
 
             // Repair job
@@ -1232,11 +1232,11 @@ namespace ZenviTra
                     fFont.Dispose();
                 }
                 fFont = new Font(strFontFamilyName, iFontSize);
-                m = "Job ID " + strRepairJobBillNumber;
+                strLine = "Job ID " + strRepairJobBillNumber;
                 if (iHidden == 0)
                 {
-                    rect = new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight);
-                    myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                    rect = new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight);
+                    myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
                 }
             }
 
@@ -1249,15 +1249,15 @@ namespace ZenviTra
             fFont = new Font(strFontFamilyName, iFontSize);
             if (lCompanyID == 0)
             {
-                m = sShopName;
+                strLine = sShopName;
             }
             else
             {
-                m = strCompanyName;
+                strLine = strCompanyName;
             }
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
             // The branch name is printed only for the shop. For a company, the RD branch block
             // below carries its branch.
@@ -1269,10 +1269,10 @@ namespace ZenviTra
                     fFont.Dispose();
                 }
                 fFont = new Font(strFontFamilyName, iFontSize);
-                m = sBranchName;
+                strLine = sBranchName;
                 if (iHidden == 0)
                 {
-                    ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                    ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
                 }
             }
             GetPositionBlock("RDBranchName", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
@@ -1283,15 +1283,15 @@ namespace ZenviTra
             fFont = new Font(strFontFamilyName, iFontSize);
             if (lCompanyID == 0)
             {
-                m = sRDBranchName;
+                strLine = sRDBranchName;
             }
             else
             {
-                m = strCompanyRDBranchName;
+                strLine = strCompanyRDBranchName;
             }
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
             GetPositionBlock("ShopAddress", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
             if (fFont != null)
@@ -1301,15 +1301,15 @@ namespace ZenviTra
             fFont = new Font(strFontFamilyName, iFontSize);
             if (lCompanyID == 0)
             {
-                m = sShopAddress;
+                strLine = sShopAddress;
             }
             else
             {
-                m = strCompanyAddress;
+                strLine = strCompanyAddress;
             }
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
             GetPositionBlock("ShopTel", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
             if (fFont != null)
@@ -1319,15 +1319,15 @@ namespace ZenviTra
             fFont = new Font(strFontFamilyName, iFontSize);
             if (lCompanyID == 0)
             {
-                m = "Tel : " + sShopTel;
+                strLine = "Tel : " + sShopTel;
             }
             else
             {
-                m = "Tel : " + strCompanyTel;
+                strLine = "Tel : " + strCompanyTel;
             }
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
             GetPositionBlock("ShopFax", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
             if (fFont != null)
@@ -1337,15 +1337,15 @@ namespace ZenviTra
             fFont = new Font(strFontFamilyName, iFontSize);
             if (lCompanyID == 0)
             {
-                m = "Fax : " + sShopFax;
+                strLine = "Fax : " + sShopFax;
             }
             else
             {
-                m = "Fax : " + strCompanyFax;
+                strLine = "Fax : " + strCompanyFax;
             }
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
             GetPositionBlock("ShopTaxID", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
             if (fFont != null)
@@ -1355,16 +1355,16 @@ namespace ZenviTra
             fFont = new Font(strFontFamilyName, iFontSize);
             if (lCompanyID == 0)
             {
-                m = sShopTaxCode;
+                strLine = sShopTaxCode;
             }
             else
             {
-                m = strCompanyTaxCode;
+                strLine = strCompanyTaxCode;
             }
             if (iHidden == 0)
             {
-                rect = new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight);
-                myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                rect = new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight);
+                myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
             }
 
             // Page number
@@ -1377,12 +1377,12 @@ namespace ZenviTra
                     fFont.Dispose();
                 }
                 fFont = new Font(strFontFamilyName, iFontSize);
-                m = "หน้า " + iCountPage.ToString() + " / " + lPageCount.ToString();
+                strLine = "หน้า " + iCountPage.ToString() + " / " + lPageCount.ToString();
                 if (iHidden == 0)
                 {
                     // The page label is drawn at its block's fixed position on every page.
-                    rect = new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight);
-                    myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                    rect = new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight);
+                    myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                 }
             }
 
@@ -1394,11 +1394,11 @@ namespace ZenviTra
                     fFont.Dispose();
                 }
                 fFont = new Font(strFontFamilyName, iFontSize);
-                m = strOfficerName;
+                strLine = strOfficerName;
                 if (iHidden == 0)
                 {
-                    rect = new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight);
-                    myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                    rect = new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight);
+                    myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
                 }
             }
             GetPositionBlock("CreateOfficer", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
@@ -1411,9 +1411,9 @@ namespace ZenviTra
             if (iHidden == 0)
             {
                 fFont = new Font(strFontFamilyName, iFontSize);
-                m = strCOName;
-                rect = new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight);
-                myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                strLine = strCOName;
+                rect = new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight);
+                myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
             }
             GetPositionBlock("Credit", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
             if (fFont != null)
@@ -1421,11 +1421,11 @@ namespace ZenviTra
                 fFont.Dispose();
             }
             fFont = new Font(strFontFamilyName, iFontSize);
-            m = lCredit.ToString() + " วัน";
+            strLine = lCredit.ToString() + " วัน";
             if (iHidden == 0)
             {
-                rect = new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight);
-                myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                rect = new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight);
+                myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
             }
             GetPositionBlock("DueDate", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
             if (fFont != null)
@@ -1433,11 +1433,11 @@ namespace ZenviTra
                 fFont.Dispose();
             }
             fFont = new Font(strFontFamilyName, iFontSize);
-            m = dtDueDate.ToString("dd MMMM yyyy");
+            strLine = dtDueDate.ToString("dd MMMM yyyy");
             if (iHidden == 0)
             {
-                rect = new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight);
-                myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                rect = new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight);
+                myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
             }
 
             // Customer
@@ -1451,15 +1451,15 @@ namespace ZenviTra
             // Without a customer code, the numeric customer ID is printed instead, e.g. "ID(15)".
             if (sCustomerCode != "")
             {
-                m = sCustomerCode;
+                strLine = sCustomerCode;
             }
             else
             {
-                m = "ID(" + lCustomerNumber.ToString() + ")";
+                strLine = "ID(" + lCustomerNumber.ToString() + ")";
             }
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
             GetPositionBlock("CustomerName", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
             if (fFont != null)
@@ -1471,19 +1471,19 @@ namespace ZenviTra
             // except the tax-ID caption.
             if (bPrintCustomerNameToCash)
             {
-                m = "เงินสด";
+                strLine = "เงินสด";
             }
             else
             {
-                m = sCustomerName;
+                strLine = sCustomerName;
                 if (sCustomerRDBranchName != "")
                 {
-                    m = m + " [" + sCustomerRDBranchName + "]";
+                    strLine = strLine + " [" + sCustomerRDBranchName + "]";
                 }
             }
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
             if (!bPrintCustomerNameToCash)
             {
@@ -1493,10 +1493,10 @@ namespace ZenviTra
                     fFont.Dispose();
                 }
                 fFont = new Font(strFontFamilyName, iFontSize);
-                m = sCustomerContactName;
+                strLine = sCustomerContactName;
                 if (iHidden == 0)
                 {
-                    ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                    ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
                 }
             }
             if (!bPrintCustomerNameToCash)
@@ -1507,10 +1507,10 @@ namespace ZenviTra
                     fFont.Dispose();
                 }
                 fFont = new Font(strFontFamilyName, iFontSize);
-                m = sCustomerTel;
+                strLine = sCustomerTel;
                 if (iHidden == 0)
                 {
-                    ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                    ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
                 }
             }
             if (!bPrintCustomerNameToCash)
@@ -1521,10 +1521,10 @@ namespace ZenviTra
                     fFont.Dispose();
                 }
                 fFont = new Font(strFontFamilyName, iFontSize);
-                m = sCustomerMobile;
+                strLine = sCustomerMobile;
                 if (iHidden == 0)
                 {
-                    ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                    ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
                 }
             }
             if (!bPrintCustomerNameToCash)
@@ -1535,10 +1535,10 @@ namespace ZenviTra
                     fFont.Dispose();
                 }
                 fFont = new Font(strFontFamilyName, iFontSize);
-                m = sCustomerFax;
+                strLine = sCustomerFax;
                 if (iHidden == 0)
                 {
-                    ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                    ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
                 }
             }
             GetPositionBlock("CustomerWordOfTaxID", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
@@ -1547,10 +1547,10 @@ namespace ZenviTra
                 fFont.Dispose();
             }
             fFont = new Font(strFontFamilyName, iFontSize);
-            m = sCustomerWordOfTaxID;
+            strLine = sCustomerWordOfTaxID;
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
             if (!bPrintCustomerNameToCash)
             {
@@ -1560,10 +1560,10 @@ namespace ZenviTra
                     fFont.Dispose();
                 }
                 fFont = new Font(strFontFamilyName, iFontSize);
-                m = sCustomerTaxCode;
+                strLine = sCustomerTaxCode;
                 if (iHidden == 0)
                 {
-                    ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                    ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
                 }
             }
             if (!bPrintCustomerNameToCash)
@@ -1574,22 +1574,22 @@ namespace ZenviTra
                     fFont.Dispose();
                 }
                 fFont = new Font(strFontFamilyName, iFontSize);
-                m = sCustomerAddress;
+                strLine = sCustomerAddress;
                 if (iHidden == 0)
                 {
                     // The address is wrapped to its box and joined with explicit line breaks
                     // before drawing. This gives the same breaks as the shared wrapping helper.
-                    int iAddressLineCount = myClass.MeasureStringToLineStringArray(ev.Graphics, m, fFont, k * iWidth, l * iHeight, out strLines);
-                    m = "";
+                    int iAddressLineCount = myClass.MeasureStringToLineStringArray(ev.Graphics, strLine, fFont, fScaleX * iWidth, fScaleY * iHeight, out strLines);
+                    strLine = "";
                     for (int i = 0; i < iAddressLineCount; i++)
                     {
-                        if (m != "")
+                        if (strLine != "")
                         {
-                            m = m + "\n";
+                            strLine = strLine + "\n";
                         }
-                        m = m + strLines[i];
+                        strLine = strLine + strLines[i];
                     }
-                    ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                    ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
                 }
             }
             if (!bPrintCustomerNameToCash)
@@ -1600,10 +1600,10 @@ namespace ZenviTra
                     fFont.Dispose();
                 }
                 fFont = new Font(strFontFamilyName, iFontSize);
-                m = sCustomerStreetAddress;
+                strLine = sCustomerStreetAddress;
                 if (iHidden == 0)
                 {
-                    ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                    ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
                 }
             }
             if (!bPrintCustomerNameToCash)
@@ -1614,10 +1614,10 @@ namespace ZenviTra
                     fFont.Dispose();
                 }
                 fFont = new Font(strFontFamilyName, iFontSize);
-                m = sCustomerSubDistrict;
+                strLine = sCustomerSubDistrict;
                 if (iHidden == 0)
                 {
-                    ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                    ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
                 }
             }
             if (!bPrintCustomerNameToCash)
@@ -1628,10 +1628,10 @@ namespace ZenviTra
                     fFont.Dispose();
                 }
                 fFont = new Font(strFontFamilyName, iFontSize);
-                m = sCustomerDistrict;
+                strLine = sCustomerDistrict;
                 if (iHidden == 0)
                 {
-                    ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                    ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
                 }
             }
             if (!bPrintCustomerNameToCash)
@@ -1642,10 +1642,10 @@ namespace ZenviTra
                     fFont.Dispose();
                 }
                 fFont = new Font(strFontFamilyName, iFontSize);
-                m = sCustomerProvince;
+                strLine = sCustomerProvince;
                 if (iHidden == 0)
                 {
-                    ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                    ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
                 }
             }
             if (!bPrintCustomerNameToCash)
@@ -1656,10 +1656,10 @@ namespace ZenviTra
                     fFont.Dispose();
                 }
                 fFont = new Font(strFontFamilyName, iFontSize);
-                m = sCustomerCountry;
+                strLine = sCustomerCountry;
                 if (iHidden == 0)
                 {
-                    ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                    ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
                 }
             }
             if (!bPrintCustomerNameToCash)
@@ -1670,10 +1670,10 @@ namespace ZenviTra
                     fFont.Dispose();
                 }
                 fFont = new Font(strFontFamilyName, iFontSize);
-                m = sCustomerZipCode;
+                strLine = sCustomerZipCode;
                 if (iHidden == 0)
                 {
-                    ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                    ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
                 }
             }
             if (!bPrintCustomerNameToCash)
@@ -1684,10 +1684,10 @@ namespace ZenviTra
                     fFont.Dispose();
                 }
                 fFont = new Font(strFontFamilyName, iFontSize);
-                m = strDeliveryName;
+                strLine = strDeliveryName;
                 if (iHidden == 0)
                 {
-                    ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                    ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
                 }
             }
             if (!bPrintCustomerNameToCash)
@@ -1702,17 +1702,17 @@ namespace ZenviTra
                 // a delivery name is set.
                 if (strShippingAddress != "")
                 {
-                    m = strShippingAddress;
+                    strLine = strShippingAddress;
                 }
                 else
                 {
-                    m = sCustomerAddress;
+                    strLine = sCustomerAddress;
                 }
                 if (iHidden == 0)
                 {
                     if (strDeliveryName != "")
                     {
-                        ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                        ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
                     }
                 }
             }
@@ -1724,10 +1724,10 @@ namespace ZenviTra
                 fFont.Dispose();
             }
             fFont = new Font(strFontFamilyName, iFontSize);
-            m = strTermOfPayment;
+            strLine = strTermOfPayment;
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
             GetPositionBlock("Incoterms", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
             if (fFont != null)
@@ -1735,10 +1735,10 @@ namespace ZenviTra
                 fFont.Dispose();
             }
             fFont = new Font(strFontFamilyName, iFontSize);
-            m = strIncoterms;
+            strLine = strIncoterms;
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
             GetPositionBlock("ModeOfShipment", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
             if (fFont != null)
@@ -1746,10 +1746,10 @@ namespace ZenviTra
                 fFont.Dispose();
             }
             fFont = new Font(strFontFamilyName, iFontSize);
-            m = strModeOfShipment;
+            strLine = strModeOfShipment;
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
             GetPositionBlock("PortOfLoading", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
             if (fFont != null)
@@ -1757,10 +1757,10 @@ namespace ZenviTra
                 fFont.Dispose();
             }
             fFont = new Font(strFontFamilyName, iFontSize);
-            m = strPortOfLoading;
+            strLine = strPortOfLoading;
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
             GetPositionBlock("PortOfDischarge", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
             if (fFont != null)
@@ -1768,10 +1768,10 @@ namespace ZenviTra
                 fFont.Dispose();
             }
             fFont = new Font(strFontFamilyName, iFontSize);
-            m = strPortOfDischarge;
+            strLine = strPortOfDischarge;
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
             GetPositionBlock("CountryOfOrigin", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
             if (fFont != null)
@@ -1779,10 +1779,10 @@ namespace ZenviTra
                 fFont.Dispose();
             }
             fFont = new Font(strFontFamilyName, iFontSize);
-            m = strCountryOfOrigin;
+            strLine = strCountryOfOrigin;
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
 
             // Totals of units, weight and volume
@@ -1792,10 +1792,10 @@ namespace ZenviTra
                 fFont.Dispose();
             }
             fFont = new Font(strFontFamilyName, iFontSize);
-            m = m_dTotalUnit.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+            strLine = m_dTotalUnit.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
             GetPositionBlock("TotalWeight", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
             if (fFont != null)
@@ -1803,10 +1803,10 @@ namespace ZenviTra
                 fFont.Dispose();
             }
             fFont = new Font(strFontFamilyName, iFontSize);
-            m = m_dTotalWeight.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+            strLine = m_dTotalWeight.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
             GetPositionBlock("TotalGrossWeight", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
             if (fFont != null)
@@ -1814,10 +1814,10 @@ namespace ZenviTra
                 fFont.Dispose();
             }
             fFont = new Font(strFontFamilyName, iFontSize);
-            m = m_dTotalGrossWeight.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+            strLine = m_dTotalGrossWeight.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
             GetPositionBlock("TotalVolume", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
             if (fFont != null)
@@ -1825,10 +1825,10 @@ namespace ZenviTra
                 fFont.Dispose();
             }
             fFont = new Font(strFontFamilyName, iFontSize);
-            m = m_dTotalVolume.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+            strLine = m_dTotalVolume.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
             GetPositionBlock("Comment", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
             if (fFont != null)
@@ -1836,10 +1836,10 @@ namespace ZenviTra
                 fFont.Dispose();
             }
             fFont = new Font(strFontFamilyName, iFontSize);
-            m = strComment;
+            strLine = strComment;
             if (iHidden == 0)
             {
-                ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iLeft, l * iTop, k * iWidth, l * iHeight), sfNear);
+                ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iLeft, fScaleY * iTop, fScaleX * iWidth, fScaleY * iHeight), sfNear);
             }
 
             // Item lines of this page
@@ -1851,10 +1851,10 @@ namespace ZenviTra
             {
                 myA_Row = PrintDataSet.Tables["Print"].Rows[iCountItem];
                 lLineType = Convert.ToInt32(myA_Row["LineType"]);
-                n = Convert.ToString(myA_Row["Item"]).TrimEnd();
-                o = Convert.ToString(myA_Row["ProductCode"]).TrimEnd();
-                p = Convert.ToString(myA_Row["Barcode"]).TrimEnd();
-                q = Convert.ToString(myA_Row["ProductName"]).TrimEnd();
+                strItem = Convert.ToString(myA_Row["Item"]).TrimEnd();
+                strProductCode = Convert.ToString(myA_Row["ProductCode"]).TrimEnd();
+                strBarcode = Convert.ToString(myA_Row["Barcode"]).TrimEnd();
+                strProductName = Convert.ToString(myA_Row["ProductName"]).TrimEnd();
                 if (myA_Row["ProductColorName"] != DBNull.Value)
                 {
                     pre_ProductColorName = Convert.ToString(myA_Row["ProductColorName"]).TrimEnd();
@@ -1875,24 +1875,24 @@ namespace ZenviTra
                 // rows store empty values, so nothing is added to them.
                 if (pre_ProductColorName != "")
                 {
-                    q = q + " [" + pre_ProductColorName + "]";
+                    strProductName = strProductName + " [" + pre_ProductColorName + "]";
                 }
                 if (pre_ProductSizeName != "")
                 {
-                    q = q + " [" + pre_ProductSizeName + "]";
+                    strProductName = strProductName + " [" + pre_ProductSizeName + "]";
                 }
-                r = Convert.ToString(myA_Row["Number"]).TrimEnd();
-                s = Convert.ToString(myA_Row["LUnit"]).TrimEnd();
-                t = Convert.ToString(myA_Row["PriceBD"]).TrimEnd();
-                x = Convert.ToString(myA_Row["Discount"]).TrimEnd();
-                y = Convert.ToString(myA_Row["Price"]).TrimEnd();
-                z = Convert.ToString(myA_Row["SumPrice"]).TrimEnd();
+                strNumber = Convert.ToString(myA_Row["Number"]).TrimEnd();
+                strLUnit = Convert.ToString(myA_Row["LUnit"]).TrimEnd();
+                strPriceBD = Convert.ToString(myA_Row["PriceBD"]).TrimEnd();
+                strDiscount = Convert.ToString(myA_Row["Discount"]).TrimEnd();
+                strPrice = Convert.ToString(myA_Row["Price"]).TrimEnd();
+                strSumPrice = Convert.ToString(myA_Row["SumPrice"]).TrimEnd();
                 dim = Convert.ToString(myA_Row["Dimension"]).TrimEnd();
                 sWeight = Convert.ToString(myA_Row["Weight"]).TrimEnd();
                 sSumWeight = Convert.ToString(myA_Row["SumWeight"]).TrimEnd();
                 sGrossWeight = Convert.ToString(myA_Row["GrossWeight"]).TrimEnd();
                 sSumGrossWeight = Convert.ToString(myA_Row["SumGrossWeight"]).TrimEnd();
-                ac = Convert.ToString(myA_Row["Comment"]).TrimEnd();
+                strItemComment = Convert.ToString(myA_Row["Comment"]).TrimEnd();
                 strVatText = "";
                 // VatStatus is set only on item rows. NewPrintTextRow leaves it null, so text rows
                 // get no VAT text.
@@ -1904,14 +1904,14 @@ namespace ZenviTra
                     if (pre_VatStatus)
                     {
                         myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "HaveVat", m_fFontLevel, out strLangText, out fFont);
-                        m = strLangText;
-                        strVatText = m;
+                        strLine = strLangText;
+                        strVatText = strLine;
                     }
                     else
                     {
                         myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "NotHaveVat", m_fFontLevel, out strLangText, out fFont);
-                        m = strLangText;
-                        strVatText = m;
+                        strLine = strLangText;
+                        strVatText = strLine;
                     }
                 }
                 if (lLineType == 1)
@@ -1923,11 +1923,11 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = n;
+                    strLine = strItem;
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                     }
                     GetPositionBlock("ProductCode", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -1935,11 +1935,11 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = o;
+                    strLine = strProductCode;
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
                     }
                     GetPositionBlock("Barcode", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -1947,11 +1947,11 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = p;
+                    strLine = strBarcode;
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
                     }
                     GetPositionBlock("ProductName", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -1959,11 +1959,11 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = q;
+                    strLine = strProductName;
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
                     }
                     GetPositionBlock("VatStatus", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -1971,11 +1971,11 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = strVatText;
+                    strLine = strVatText;
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfCenter, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfCenter, 1);
                     }
                     GetPositionBlock("Number", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -1983,11 +1983,11 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = r;
+                    strLine = strNumber;
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                     }
                     GetPositionBlock("Unit", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -1995,11 +1995,11 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = s;
+                    strLine = strLUnit;
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
                     }
                     // Price, discount, net price and sum columns are drawn only when prices are to
                     // be printed.
@@ -2011,11 +2011,11 @@ namespace ZenviTra
                             fFont.Dispose();
                         }
                         fFont = new Font(strFontFamilyName, iFontSize);
-                        m = t;
+                        strLine = strPriceBD;
                         if (iHidden == 0)
                         {
-                            rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                            myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                            rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                            myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                         }
 
                         // Discount: cash and percent on two half lines
@@ -2032,21 +2032,21 @@ namespace ZenviTra
                             // moved up by 12.5%. Example: height 20 gives a first box starting 2.5
                             // above the line with height 15, and a second starting 7.5 below the
                             // line top. iHeight / 2 is integer division.
-                            strParts = x.Split(new char[] { '/' });
+                            strParts = strDiscount.Split(new char[] { '/' });
                             if (strParts.Length == 1)
                             {
-                                m = x;
-                                rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                                myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                                strLine = strDiscount;
+                                rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                                myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                             }
                             else
                             {
-                                m = strParts[0];
-                                rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight - iHeight * 0.25f / 2f), k * iWidth, l * (iHeight / 2 + iHeight * 0.25f));
-                                myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
-                                m = strParts[1];
-                                rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight - iHeight * 0.25f / 2f + iHeight / 2), k * iWidth, l * (iHeight / 2 + iHeight * 0.25f));
-                                myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                                strLine = strParts[0];
+                                rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight - iHeight * 0.25f / 2f), fScaleX * iWidth, fScaleY * (iHeight / 2 + iHeight * 0.25f));
+                                myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
+                                strLine = strParts[1];
+                                rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight - iHeight * 0.25f / 2f + iHeight / 2), fScaleX * iWidth, fScaleY * (iHeight / 2 + iHeight * 0.25f));
+                                myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                             }
                         }
 
@@ -2056,11 +2056,11 @@ namespace ZenviTra
                             fFont.Dispose();
                         }
                         fFont = new Font(strFontFamilyName, iFontSize);
-                        m = y;
+                        strLine = strPrice;
                         if (iHidden == 0)
                         {
-                            rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                            myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                            rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                            myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                         }
 
                         GetPositionBlock("SumPrice", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
@@ -2069,11 +2069,11 @@ namespace ZenviTra
                             fFont.Dispose();
                         }
                         fFont = new Font(strFontFamilyName, iFontSize);
-                        m = z;
+                        strLine = strSumPrice;
                         if (iHidden == 0)
                         {
-                            rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                            myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                            rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                            myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                         }
                     }
                     GetPositionBlock("Dimension", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
@@ -2082,11 +2082,11 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = dim;
+                    strLine = dim;
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfCenter, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfCenter, 1);
                     }
                     GetPositionBlock("Weight", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -2094,11 +2094,11 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = sWeight;
+                    strLine = sWeight;
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                     }
                     GetPositionBlock("SumWeight", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -2106,11 +2106,11 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = sSumWeight;
+                    strLine = sSumWeight;
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                     }
                     GetPositionBlock("GrossWeight", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -2118,11 +2118,11 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = sGrossWeight;
+                    strLine = sGrossWeight;
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                     }
                     GetPositionBlock("SumGrossWeight", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -2130,11 +2130,11 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = sSumGrossWeight;
+                    strLine = sSumGrossWeight;
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                     }
                     // The line comment column is also controlled by the price flag.
                     if (bPrintPrice)
@@ -2145,25 +2145,25 @@ namespace ZenviTra
                             fFont.Dispose();
                         }
                         fFont = new Font(strFontFamilyName, iFontSize);
-                        m = ac;
+                        strLine = strItemComment;
                         if (iHidden == 0)
                         {
-                            rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                            myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                            rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                            myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                         }
                     }
                 }
                 else if (lLineType == 2 || lLineType == 5 || lLineType == 7)
                 {
                     // Serial numbers / expire dates, tab separated
-                    strParts = q.Split(new char[] { '\t' });
+                    strParts = strProductName.Split(new char[] { '\t' });
                     GetPositionBlock("ProductName", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     iBlockLeft = iLeft;
                     iBlockWidth = iWidth;
                     fFont = new Font(strFontFamilyName, iFontSize);
                     for (int i = 0; i < strParts.Length; i++)
                     {
-                        m = strParts[i];
+                        strLine = strParts[i];
                         if (iMaxSNPerLine != 0)
                         {
                             // Example: block width 400 with 4 entries per line puts the columns at
@@ -2174,7 +2174,7 @@ namespace ZenviTra
                         {
                             iColumnLeft = iBlockLeft;
                         }
-                        ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iColumnLeft, l * (iTop + iCountLine * iLineHeight), k * iBlockWidth, l * iHeight), sfNear);
+                        ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iColumnLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iBlockWidth, fScaleY * iHeight), sfNear);
                     }
                 }
                 else if (lLineType == 3)
@@ -2191,8 +2191,8 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = q;
-                    ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iBlockLeft, l * (iTop + iCountLine * iLineHeight), k * iBlockWidth, l * iHeight), sfNear);
+                    strLine = strProductName;
+                    ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iBlockLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iBlockWidth, fScaleY * iHeight), sfNear);
                 }
                 else if (lLineType == 4)
                 {
@@ -2203,11 +2203,11 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = o;
+                    strLine = strProductCode;
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
                     }
                     GetPositionBlock("Barcode", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -2215,11 +2215,11 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = p;
+                    strLine = strBarcode;
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
                     }
                     GetPositionBlock("ProductName", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -2229,13 +2229,13 @@ namespace ZenviTra
                     fFont = new Font(strFontFamilyName, iFontSize);
                     // A set member is drawn under the product-name column with a "- " prefix.
                     // Count and unit appear only when the set type stored them.
-                    m = "- " + q;
+                    strLine = "- " + strProductName;
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
                     }
-                    if (r != "")
+                    if (strNumber != "")
                     {
                         GetPositionBlock("Number", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                         if (fFont != null)
@@ -2243,11 +2243,11 @@ namespace ZenviTra
                             fFont.Dispose();
                         }
                         fFont = new Font(strFontFamilyName, iFontSize);
-                        m = r;
+                        strLine = strNumber;
                         if (iHidden == 0)
                         {
-                            rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                            myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                            rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                            myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                         }
                         GetPositionBlock("Unit", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                         if (fFont != null)
@@ -2255,16 +2255,16 @@ namespace ZenviTra
                             fFont.Dispose();
                         }
                         fFont = new Font(strFontFamilyName, iFontSize);
-                        m = s;
+                        strLine = strLUnit;
                         if (iHidden == 0)
                         {
-                            rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                            myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                            rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                            myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
                         }
                     }
                     // A set member's price is drawn in the PriceBD column and only when prices are
                     // printed.
-                    if (y != "")
+                    if (strPrice != "")
                     {
                         if (bPrintPrice)
                         {
@@ -2274,11 +2274,11 @@ namespace ZenviTra
                                 fFont.Dispose();
                             }
                             fFont = new Font(strFontFamilyName, iFontSize);
-                            m = y;
+                            strLine = strPrice;
                             if (iHidden == 0)
                             {
-                                rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                                myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                                rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                                myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                             }
                         }
                     }
@@ -2295,9 +2295,9 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = q;
-                    ev.Graphics.DrawString(m, fFont, Brushes.Black, new RectangleF(k * iBlockLeft, l * (iTop + iCountLine * iLineHeight), k * iBlockWidth, l * iHeight), sfNear);
-                    if (z != "")
+                    strLine = strProductName;
+                    ev.Graphics.DrawString(strLine, fFont, Brushes.Black, new RectangleF(fScaleX * iBlockLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iBlockWidth, fScaleY * iHeight), sfNear);
+                    if (strSumPrice != "")
                     {
                         if (bPrintPrice)
                         {
@@ -2307,11 +2307,11 @@ namespace ZenviTra
                                 fFont.Dispose();
                             }
                             fFont = new Font(strFontFamilyName, iFontSize);
-                            m = z;
+                            strLine = strSumPrice;
                             if (iHidden == 0)
                             {
-                                rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                                myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                                rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                                myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                             }
                         }
                     }
@@ -2325,11 +2325,11 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = q;
+                    strLine = strProductName;
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
                     }
                 }
                 else if (lLineType == 10)
@@ -2341,13 +2341,13 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = q;
+                    strLine = strProductName;
                     if (iHidden == 0)
                     {
                         // Comment rows are indented and narrowed by the same amount that was
                         // subtracted when they were wrapped.
-                        rect = new RectangleF(k * (iLeft + iParagraphWidthTextUnderProduct), l * (iTop + iCountLine * iLineHeight), k * (iWidth - iParagraphWidthTextUnderProduct), l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfLeft, 1);
+                        rect = new RectangleF(fScaleX * (iLeft + iParagraphWidthTextUnderProduct), fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * (iWidth - iParagraphWidthTextUnderProduct), fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfLeft, 1);
                     }
                 }
                 iCountItem++;
@@ -2385,11 +2385,11 @@ namespace ZenviTra
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
                     dTemp = dMoney / m_dExchangeRate;
-                    m = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                    strLine = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                     }
                     GetPositionBlock("Discount", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -2398,11 +2398,11 @@ namespace ZenviTra
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
                     dTemp = dDiscount / m_dExchangeRate;
-                    m = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                    strLine = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                     }
                     GetPositionBlock("PriceNV", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -2411,11 +2411,11 @@ namespace ZenviTra
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
                     dTemp = dPriceNoVat / m_dExchangeRate;
-                    m = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                    strLine = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                     }
                     GetPositionBlock("PriceV", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -2424,11 +2424,11 @@ namespace ZenviTra
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
                     dTemp = dPriceVat / m_dExchangeRate;
-                    m = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                    strLine = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                     }
                     GetPositionBlock("SumMoney", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -2437,11 +2437,11 @@ namespace ZenviTra
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
                     dTemp = dPriceBeforeVat / m_dExchangeRate;
-                    m = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                    strLine = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                     }
                     GetPositionBlock("PercentVat", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -2449,11 +2449,11 @@ namespace ZenviTra
                         fFont.Dispose();
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
-                    m = dPercentVat.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "%";
+                    strLine = dPercentVat.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "%";
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                     }
                     GetPositionBlock("VatValue", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -2464,11 +2464,11 @@ namespace ZenviTra
                     // VAT is the total minus the price before VAT. Example: 1,070 − 1,000 = 70.
                     dVatValue = dTotalPrice - dPriceBeforeVat;
                     dTemp = dVatValue / m_dExchangeRate;
-                    m = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                    strLine = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                     }
                     GetPositionBlock("TotalPrice", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -2477,11 +2477,11 @@ namespace ZenviTra
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
                     dTemp = dTotalPrice / m_dExchangeRate;
-                    m = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                    strLine = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                     }
                     GetPositionBlock("PaidMoney", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -2490,11 +2490,11 @@ namespace ZenviTra
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
                     dTemp = dPaidMoney / m_dExchangeRate;
-                    m = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                    strLine = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                     }
                     GetPositionBlock("UnPaid", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -2503,11 +2503,11 @@ namespace ZenviTra
                     }
                     fFont = new Font(strFontFamilyName, iFontSize);
                     dTemp = dUnpaid / m_dExchangeRate;
-                    m = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                    strLine = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfRight, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfRight, 1);
                     }
                     GetPositionBlock("MoneyString", out iLeft, out iTop, out iWidth, out iHeight, out iLineHeight, out iLineCount, out strFontFamilyName, out iFontSize, out iHidden);
                     if (fFont != null)
@@ -2518,12 +2518,12 @@ namespace ZenviTra
                     // The amount in words is made from the formatted total after exchange, so it
                     // matches the printed figure.
                     dTemp = dTotalPrice / m_dExchangeRate;
-                    m = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                    m = myClass.StringToMoneyString(m);
+                    strLine = dTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                    strLine = myClass.StringToMoneyString(strLine);
                     if (iHidden == 0)
                     {
-                        rect = new RectangleF(k * iLeft, l * (iTop + iCountLine * iLineHeight), k * iWidth, l * iHeight);
-                        myClass.myDrawString(ev.Graphics, rect, m, fFont, sfCenter, 1);
+                        rect = new RectangleF(fScaleX * iLeft, fScaleY * (iTop + iCountLine * iLineHeight), fScaleX * iWidth, fScaleY * iHeight);
+                        myClass.myDrawString(ev.Graphics, rect, strLine, fFont, sfCenter, 1);
                     }
                 }
             }

@@ -610,7 +610,7 @@ namespace ZenviTra
 
 		private void cbCNType_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if(e.KeyChar == (char)13)
+			if(e.KeyChar == (char)Keys.Enter)
 			{
 				tbComment.Focus();
 			}
@@ -627,7 +627,7 @@ namespace ZenviTra
 			{
 				e.Handled = true;
 			}
-			if(e.KeyChar == (char)13)
+			if(e.KeyChar == (char)Keys.Enter)
 			{
 				cbReturnType.Focus();
 			}
@@ -635,7 +635,7 @@ namespace ZenviTra
 
 		private void dpDate_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if(e.KeyChar == (char)13)
+			if(e.KeyChar == (char)Keys.Enter)
 			{
 				cbCNType.Focus();
 			}
@@ -655,7 +655,7 @@ namespace ZenviTra
 			
 			// Enter moves to the next enabled field in the header. Disabled fields are skipped,
 			// and the chain ends at cbCNType.
-			if(e.KeyChar == (char)13)
+			if(e.KeyChar == (char)Keys.Enter)
 			{
 				if(tbSellBillNumber.Enabled == true)
 				{
@@ -713,7 +713,7 @@ namespace ZenviTra
 			{
 				e.Handled = true;
 			}
-			if(e.KeyChar == (char)13)
+			if(e.KeyChar == (char)Keys.Enter)
 			{
 				if(dpSellDate.Enabled == true)
 				{
@@ -736,7 +736,7 @@ namespace ZenviTra
 
 		private void dpSellDate_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if(e.KeyChar == (char)13)
+			if(e.KeyChar == (char)Keys.Enter)
 			{
 				if(cbHaveTax.Enabled == true)
 				{
@@ -755,7 +755,7 @@ namespace ZenviTra
 
 		private void cbHaveTax_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if(e.KeyChar == (char)13)
+			if(e.KeyChar == (char)Keys.Enter)
 			{
 				if(cbVatType.Enabled == true)
 				{
@@ -770,7 +770,7 @@ namespace ZenviTra
 
 		private void cbVatType_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if(e.KeyChar == (char)13)
+			if(e.KeyChar == (char)Keys.Enter)
 			{
 				cbCNType.Focus();
 			}

@@ -12,8 +12,8 @@ namespace ZenviTra
 	{
         /// <summary>
         /// Builds the sales report for one product, split by customer and by officer, over days of
-        /// a month, months of a year, or a range of years. Each step runs only while b1 is true.
-        /// The first failure stores its message in q, and that message is shown once at the end.
+        /// a month, months of a year, or a range of years. Each step runs only while bOK is true.
+        /// The first failure stores its message in strMessage, and that message is shown once at the end.
         /// </summary>
         private void btSearch_Click(object sender, EventArgs e)
         {
@@ -23,13 +23,13 @@ namespace ZenviTra
             SqlDataAdapter DataAdapter;
             DataRow[] Rows = null;
             DataRow DataRowTemp;
-            string q = "", strCondition = "";
-            long l1 = 0, lCount = 0;
-            bool b1 = true;
-            int i1 = 0, i2 = 0, i3 = 0, i4 = 0, i5 = 0;
+            string strMessage = "", strCondition = "";
+            long lSearchBranch = 0, lCount = 0;
+            bool bOK = true;
+            int iSelectedMonth = 0, iSelectedYear = 0, iFromYear = 0, iToYear = 0, iChar = 0;
             Decimal cBUNumber, cBUPrice, cBUProfit, cBETotalWithVAT, cBETotalProfit;
             Decimal cSUNumber, cSUPrice, cSUProfit, cSETotalWithVAT, cSETotalProfit;
-            int i6 = 0;
+            int iTempRow = 0;
             Decimal cSBuyPrice, cSBuyEVat, cSBuyIVat, cSSellPrice, cSSellEVat, cSSellIVat;
             bool bCanRead = true;
             Decimal cTUnits = 0.000M, cTIncludePrice = 0.000M, cTIncludeProfit = 0.000M;
@@ -48,20 +48,20 @@ namespace ZenviTra
             DataConnection.Open();
 
             // Check Product
-            if (b1)
+            if (bOK)
             {
                 // A product must be chosen before any query runs. When lProductNumber is 0, every
                 // later step is skipped and this message is shown.
                 if (lProductNumber == 0)
                 {
-                    b1 = false;
-                    q = "กรุณาเลือก Product ก่อนกดปุ่ม Search !";
+                    bOK = false;
+                    strMessage = "กรุณาเลือก Product ก่อนกดปุ่ม Search !";
                     btProduct.Focus();
                 }
             }
 
             // Clear Chart
-            if (b1)
+            if (bOK)
             {
                 try
                 {
@@ -74,38 +74,38 @@ namespace ZenviTra
                 }
                 catch (System.Exception exp)
                 {
-                    b1 = false;
-                    q = exp.Message;
+                    bOK = false;
+                    strMessage = exp.Message;
                 }
             }
 
             // Report !
-            if (b1)
+            if (bOK)
             {
                 // Check Branch
-                l1 = 0;
-                // Index 0 in the branch list means all branches. l1 stays 0 in that case, and
-                // every query below adds the branch filter only when l1 > 0.
+                lSearchBranch = 0;
+                // Index 0 in the branch list means all branches. lSearchBranch stays 0 in that case, and
+                // every query below adds the branch filter only when lSearchBranch > 0.
                 if (cbBranchName.SelectedIndex < 0)
                 {
-                    l1 = myClass.BranchNumber;
+                    lSearchBranch = myClass.BranchNumber;
                 }
                 else if (cbBranchName.SelectedIndex != 0)
                 {
                     // The branch number is the text before the first space of the selected entry.
                     // For example, "3 Head Office" gives "3".
-                    for (i5 = 0; i5 < cbBranchName.Text.Length; i5++)
+                    for (iChar = 0; iChar < cbBranchName.Text.Length; iChar++)
                     {
-                        if (cbBranchName.Text[i5] == ' ')
+                        if (cbBranchName.Text[iChar] == ' ')
                         {
-                            q = cbBranchName.Text.Remove(i5, cbBranchName.Text.Length - i5);
-                            // Setting i5 to the length ends the loop after the first space, so
+                            strMessage = cbBranchName.Text.Remove(iChar, cbBranchName.Text.Length - iChar);
+                            // Setting iChar to the length ends the loop after the first space, so
                             // only the leading number is kept.
-                            i5 = cbBranchName.Text.Length;
+                            iChar = cbBranchName.Text.Length;
                         }
                     }
 
-                    l1 = Convert.ToInt32(q);
+                    lSearchBranch = Convert.ToInt32(strMessage);
                 }
 
                 // Report by Daily
@@ -126,21 +126,21 @@ namespace ZenviTra
                     CustomerDataSet.Tables["Daily"].Rows.Clear();
 
                     // Get Report Option
-                    i1 = Convert.ToInt32(cbMonth.Text);
+                    iSelectedMonth = Convert.ToInt32(cbMonth.Text);
                     // Only the year part of the picker is used. The month comes from cbMonth.
-                    i2 = dpStartYear.Value.Year;
+                    iSelectedYear = dpStartYear.Value.Year;
 
                     // Index 0 of cbPriceType means prices and profit without VAT. Any other index
                     // adds VAT. The same test decides which figures are summed in the loops below.
                     if (cbPriceType.SelectedIndex == 0) // Exclude VAT
                     {
-                        lbGridDetailCustomer.Text = "Report Customer Sell by Product [ " + strProductName + " ] Exclude VAT (EV) Daily [ " + i1.ToString() + " / " + i2.ToString() + " ]";
-                        lbGridDetailOfficer.Text = "Report Officer Sell by Product [ " + strProductName + " ] Exclude VAT (EV) Daily [ " + i1.ToString() + " / " + i2.ToString() + " ]";
+                        lbGridDetailCustomer.Text = "Report Customer Sell by Product [ " + strProductName + " ] Exclude VAT (EV) Daily [ " + iSelectedMonth.ToString() + " / " + iSelectedYear.ToString() + " ]";
+                        lbGridDetailOfficer.Text = "Report Officer Sell by Product [ " + strProductName + " ] Exclude VAT (EV) Daily [ " + iSelectedMonth.ToString() + " / " + iSelectedYear.ToString() + " ]";
                     }
                     else // Include VAT
                     {
-                        lbGridDetailCustomer.Text = "Report Customer Sell by Product [ " + strProductName + " ] Include VAT (IV) Daily [ " + i1.ToString() + " / " + i2.ToString() + " ]";
-                        lbGridDetailOfficer.Text = "Report Officer Sell by Product [ " + strProductName + " ] Include VAT (IV) Daily [ " + i1.ToString() + " / " + i2.ToString() + " ]";
+                        lbGridDetailCustomer.Text = "Report Customer Sell by Product [ " + strProductName + " ] Include VAT (IV) Daily [ " + iSelectedMonth.ToString() + " / " + iSelectedYear.ToString() + " ]";
+                        lbGridDetailOfficer.Text = "Report Officer Sell by Product [ " + strProductName + " ] Include VAT (IV) Daily [ " + iSelectedMonth.ToString() + " / " + iSelectedYear.ToString() + " ]";
                     }
 
                     //--------------------------------------------------------------------------------
@@ -165,14 +165,14 @@ namespace ZenviTra
                         "LEFT OUTER JOIN Customer " +
                         "ON Sell.CustomerNumber = Customer.CustomerNumber " +
                         "WHERE " +
-                        " MONTH(Sell.DateTime) = " + i1.ToString() +
-                        " AND YEAR(Sell.DateTime) = " + i2.ToString() +
+                        " MONTH(Sell.DateTime) = " + iSelectedMonth.ToString() +
+                        " AND YEAR(Sell.DateTime) = " + iSelectedYear.ToString() +
                         " AND Sell.Status IS NULL " +
                         " AND SellStock.PN = " + lProductNumber.ToString();
 
                     // The branch filter is added before ORDER BY so the clause stays inside WHERE.
-                    if (l1 > 0)
-                        DataCommand.CommandText += " AND Sell.BranchNumber = " + l1.ToString();
+                    if (lSearchBranch > 0)
+                        DataCommand.CommandText += " AND Sell.BranchNumber = " + lSearchBranch.ToString();
 
                     // This order only affects how rows arrive. The report re-sorts customers by
                     // number below so they line up with the sales rows.
@@ -191,12 +191,12 @@ namespace ZenviTra
                     }
                     catch (System.Exception exp)
                     {
-                        b1 = false;
-                        q = exp.Message;
+                        bOK = false;
+                        strMessage = exp.Message;
                     }
 
                     // Get Temp
-                    if (b1)
+                    if (bOK)
                     {
                         // Each row is one sold line of the product, tagged with its day. It
                         // carries quantity, buy and sell unit price, and the VAT percent for each,
@@ -207,13 +207,13 @@ namespace ZenviTra
                             "ON SellStock.BranchNumber = Sell.BranchNumber " +
                             "AND SellStock.SellNumber = Sell.SellNumber " +
                             "WHERE " +
-                            " MONTH(Sell.DateTime) = " + i1.ToString() +
-                            " AND YEAR(Sell.DateTime) = " + i2.ToString() +
+                            " MONTH(Sell.DateTime) = " + iSelectedMonth.ToString() +
+                            " AND YEAR(Sell.DateTime) = " + iSelectedYear.ToString() +
                             " AND Sell.Status IS NULL " +
                             " AND SellStock.PN = " + lProductNumber.ToString();
 
-                        if (l1 > 0)
-                            DataCommand.CommandText += " AND Sell.BranchNumber = " + l1.ToString();
+                        if (lSearchBranch > 0)
+                            DataCommand.CommandText += " AND Sell.BranchNumber = " + lSearchBranch.ToString();
 
                         // The sales must be ordered by CustomerNumber. The loop below walks them
                         // in step with the customer list sorted the same way and stops at the
@@ -233,13 +233,13 @@ namespace ZenviTra
                         }
                         catch (System.Exception exp)
                         {
-                            b1 = false;
-                            q = exp.Message;
+                            bOK = false;
+                            strMessage = exp.Message;
                         }
                     }
 
                     // Create Report
-                    if (b1)
+                    if (bOK)
                     {
                         // Get Customer Count
                         Rows = CustomerDataSet.Tables["Customer"].Select("", "CustomerNumber ASC");
@@ -251,12 +251,12 @@ namespace ZenviTra
                         pbPercent.Minimum = 0;
                         pbPercent.Value = 0;
                         pbPercent.Visible = true;
-                        // i6 is the read position in the sorted sales rows. It only moves forward
+                        // iTempRow is the read position in the sorted sales rows. It only moves forward
                         // across all customers, so each sale is read once.
-                        i6 = 0;
+                        iTempRow = 0;
 
                         // Loop by Customer Count
-                        for (int i = 0; i < Rows.Length && i6 < TempDataSet.Tables["Temp"].Rows.Count; i++)
+                        for (int i = 0; i < Rows.Length && iTempRow < TempDataSet.Tables["Temp"].Rows.Count; i++)
                         {
                             // Increment Percent Bar
                             pbPercent.Value = i;
@@ -293,25 +293,25 @@ namespace ZenviTra
                             bCanRead = true;
 
                             // Loop in Temp
-                            while (i6 < TempDataSet.Tables["Temp"].Rows.Count & bCanRead)
+                            while (iTempRow < TempDataSet.Tables["Temp"].Rows.Count & bCanRead)
                             {
                                 // This match only works while both lists are sorted by the same
                                 // number. If the customer list held a number with no sales rows,
                                 // the walk would stop at once, and later customers would get
                                 // nothing.
-                                if (i64CusID == Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[i6]["CustomerNumber"]))
+                                if (i64CusID == Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[iTempRow]["CustomerNumber"]))
                                 {
                                     // Init iDay
-                                    iDay = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[i6]["DayRead"]);
+                                    iDay = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[iTempRow]["DayRead"]);
 
                                     // Init Number Read
-                                    cSUNumber = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["Number"]);
+                                    cSUNumber = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["Number"]);
                                     // BuyPercentVat and SellPercentVat are percents, such as 7 for
                                     // 7%. They are used as (100 + percent) / 100 below.
-                                    cSBuyPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["BuyPrice"]);
-                                    cSBuyEVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["BuyPercentVat"]);
-                                    cSSellPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["SellPrice"]);
-                                    cSSellIVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["SellPercentVat"]);
+                                    cSBuyPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["BuyPrice"]);
+                                    cSBuyEVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["BuyPercentVat"]);
+                                    cSSellPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["SellPrice"]);
+                                    cSSellIVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["SellPercentVat"]);
 
                                     // Calculate
                                     cSSellEVat = cSUNumber * cSSellPrice;
@@ -366,7 +366,7 @@ namespace ZenviTra
                                     }
 
                                     // Next Sell
-                                    i6++;
+                                    iTempRow++;
                                 }
 
                                 // Check End
@@ -395,7 +395,7 @@ namespace ZenviTra
                     // The bar is hidden on both success and failure so it does not stay on screen
                     // after an error.
                     pbPercent.Visible = false;
-                    if (b1)
+                    if (bOK)
                     {
                         // Add Total Row
                         DataRowTemp = CustomerDataSet.Tables["Daily"].NewRow();
@@ -411,21 +411,21 @@ namespace ZenviTra
 
                         // Init Chart
                         ChartUnits.Titles.Clear();
-                        ChartUnits.Titles.Add("Report Sell Units by Product [ " + strProductName + " ]  Daily [ " + i1.ToString() + " / " + i2.ToString() + " ]");
+                        ChartUnits.Titles.Add("Report Sell Units by Product [ " + strProductName + " ]  Daily [ " + iSelectedMonth.ToString() + " / " + iSelectedYear.ToString() + " ]");
                         ChartUnits.ChartAreas["Default"].AxisX.Title = "วันที่ (Date)";
                         ChartUnits.ChartAreas["Default"].AxisY.Title = "จำนวนขาย (Sell Units)";
                         ChartPrice.Titles.Clear();
                         if (cbPriceType.SelectedIndex == 0) // Exclude VAT
-                            ChartPrice.Titles.Add("Report Sell Price by Product [ " + strProductName + " ]  Exclude VAT Daily [ " + i1.ToString() + " / " + i2.ToString() + " ]");
+                            ChartPrice.Titles.Add("Report Sell Price by Product [ " + strProductName + " ]  Exclude VAT Daily [ " + iSelectedMonth.ToString() + " / " + iSelectedYear.ToString() + " ]");
                         else // Include VAT
-                            ChartPrice.Titles.Add("Report Sell Price by Product [ " + strProductName + " ]  Include VAT Daily [ " + i1.ToString() + " / " + i2.ToString() + " ]");
+                            ChartPrice.Titles.Add("Report Sell Price by Product [ " + strProductName + " ]  Include VAT Daily [ " + iSelectedMonth.ToString() + " / " + iSelectedYear.ToString() + " ]");
                         ChartPrice.ChartAreas["Default"].AxisX.Title = "วันที่ (Date)";
                         ChartPrice.ChartAreas["Default"].AxisY.Title = "ราคาขาย (Sell Price)";
                         ChartProfit.Titles.Clear();
                         if (cbPriceType.SelectedIndex == 0) // Exclude VAT
-                            ChartProfit.Titles.Add("Report Sell Profit by Product [ " + strProductName + " ]  Exclude VAT Daily [ " + i1.ToString() + " / " + i2.ToString() + " ]");
+                            ChartProfit.Titles.Add("Report Sell Profit by Product [ " + strProductName + " ]  Exclude VAT Daily [ " + iSelectedMonth.ToString() + " / " + iSelectedYear.ToString() + " ]");
                         else // Include VAT
-                            ChartProfit.Titles.Add("Report Sell Profit by Product [ " + strProductName + " ]  Include VAT Daily [ " + i1.ToString() + " / " + i2.ToString() + " ]");
+                            ChartProfit.Titles.Add("Report Sell Profit by Product [ " + strProductName + " ]  Include VAT Daily [ " + iSelectedMonth.ToString() + " / " + iSelectedYear.ToString() + " ]");
                         ChartProfit.ChartAreas["Default"].AxisX.Title = "วันที่ (Date)";
                         ChartProfit.ChartAreas["Default"].AxisY.Title = "กำไร (Sell Profit)";
                         // Each series name carries the grand total, so the chart legend shows it.
@@ -505,13 +505,13 @@ namespace ZenviTra
                         "LEFT OUTER JOIN Officer " +
                         "ON Sell.OfficerNumber = Officer.OfficerNumber " +
                         "WHERE " +
-                        " MONTH(Sell.DateTime) = " + i1.ToString() +
-                        " AND YEAR(Sell.DateTime) = " + i2.ToString() +
+                        " MONTH(Sell.DateTime) = " + iSelectedMonth.ToString() +
+                        " AND YEAR(Sell.DateTime) = " + iSelectedYear.ToString() +
                         " AND Sell.Status IS NULL " +
                         " AND SellStock.PN = " + lProductNumber.ToString();
 
-                    if (l1 > 0)
-                        DataCommand.CommandText += " AND Sell.BranchNumber = " + l1.ToString();
+                    if (lSearchBranch > 0)
+                        DataCommand.CommandText += " AND Sell.BranchNumber = " + lSearchBranch.ToString();
 
                     DataCommand.CommandText += " ORDER BY Name ASC ";
 
@@ -528,12 +528,12 @@ namespace ZenviTra
                     }
                     catch (System.Exception exp)
                     {
-                        b1 = false;
-                        q = exp.Message;
+                        bOK = false;
+                        strMessage = exp.Message;
                     }
 
                     // Get Temp
-                    if (b1)
+                    if (bOK)
                     {
                         // Same sales rows as for customers, ordered by OfficerNumber this time so
                         // they can be walked in step with the officer list.
@@ -543,13 +543,13 @@ namespace ZenviTra
                             "ON SellStock.BranchNumber = Sell.BranchNumber " +
                             "AND SellStock.SellNumber = Sell.SellNumber " +
                             "WHERE " +
-                            " MONTH(Sell.DateTime) = " + i1.ToString() +
-                            " AND YEAR(Sell.DateTime) = " + i2.ToString() +
+                            " MONTH(Sell.DateTime) = " + iSelectedMonth.ToString() +
+                            " AND YEAR(Sell.DateTime) = " + iSelectedYear.ToString() +
                             " AND Sell.Status IS NULL " +
                             " AND SellStock.PN = " + lProductNumber.ToString();
 
-                        if (l1 > 0)
-                            DataCommand.CommandText += " AND Sell.BranchNumber = " + l1.ToString();
+                        if (lSearchBranch > 0)
+                            DataCommand.CommandText += " AND Sell.BranchNumber = " + lSearchBranch.ToString();
 
                         // This order must match the "OfficerNumber ASC" sort on the officer list
                         // below, or the walk stops early.
@@ -568,13 +568,13 @@ namespace ZenviTra
                         }
                         catch (System.Exception exp)
                         {
-                            b1 = false;
-                            q = exp.Message;
+                            bOK = false;
+                            strMessage = exp.Message;
                         }
                     }
 
                     // Create Report
-                    if (b1)
+                    if (bOK)
                     {
                         // Get Officer Count
                         Rows = OfficerDataSet.Tables["Officer"].Select("", "OfficerNumber ASC");
@@ -586,10 +586,10 @@ namespace ZenviTra
                         pbPercent.Visible = true;
                         // The read position restarts at the first sale, because the rows were
                         // reloaded in officer order.
-                        i6 = 0;
+                        iTempRow = 0;
 
                         // Loop by Officer Count
-                        for (int i = 0; i < Rows.Length && i6 < TempDataSet.Tables["Temp"].Rows.Count; i++)
+                        for (int i = 0; i < Rows.Length && iTempRow < TempDataSet.Tables["Temp"].Rows.Count; i++)
                         {
                             // Increment Percent Bar
                             pbPercent.Value = i;
@@ -618,21 +618,21 @@ namespace ZenviTra
                             bCanRead = true;
 
                             // Loop in Temp
-                            while (i6 < TempDataSet.Tables["Temp"].Rows.Count & bCanRead)
+                            while (iTempRow < TempDataSet.Tables["Temp"].Rows.Count & bCanRead)
                             {
                                 // This is the same forward walk as for customers. It stops at the
                                 // first sale of a different officer.
-                                if (i64OffID == Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[i6]["OfficerNumber"]))
+                                if (i64OffID == Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[iTempRow]["OfficerNumber"]))
                                 {
                                     // Init iDay
-                                    iDay = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[i6]["DayRead"]);
+                                    iDay = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[iTempRow]["DayRead"]);
 
                                     // Init Number Read
-                                    cSUNumber = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["Number"]);
-                                    cSBuyPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["BuyPrice"]);
-                                    cSBuyEVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["BuyPercentVat"]);
-                                    cSSellPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["SellPrice"]);
-                                    cSSellIVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["SellPercentVat"]);
+                                    cSUNumber = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["Number"]);
+                                    cSBuyPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["BuyPrice"]);
+                                    cSBuyEVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["BuyPercentVat"]);
+                                    cSSellPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["SellPrice"]);
+                                    cSSellIVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["SellPercentVat"]);
 
                                     // Calculate
                                     cSSellEVat = cSUNumber * cSSellPrice;
@@ -670,7 +670,7 @@ namespace ZenviTra
                                     }
 
                                     // Next Sell
-                                    i6++;
+                                    iTempRow++;
                                 }
 
                                 // Check End
@@ -693,7 +693,7 @@ namespace ZenviTra
                     // Add Final Report
                     pbPercent.Value = 0;
                     pbPercent.Visible = false;
-                    if (b1)
+                    if (bOK)
                     {
                         // Add Total Row
                         DataRowTemp = OfficerDataSet.Tables["Daily"].NewRow();
@@ -742,19 +742,19 @@ namespace ZenviTra
                     CustomerDataSet.Tables["Monthly"].Rows.Clear();
 
                     // Get Report Option
-                    i2 = dpStartYear.Value.Year;
+                    iSelectedYear = dpStartYear.Value.Year;
 
                     // The monthly report covers every month of the chosen year. cbMonth is not
                     // read here.
                     if (cbPriceType.SelectedIndex == 0) // Exclude VAT
                     {
-                        lbGridDetailCustomer.Text = "Report Customer Sell by Product [ " + strProductName + " ]  Exclude VAT (EV) Monthly [ " + i2.ToString() + " ]";
-                        lbGridDetailOfficer.Text = "Report Officer Sell by Product [ " + strProductName + " ]  Exclude VAT (EV) Monthly [ " + i2.ToString() + " ]";
+                        lbGridDetailCustomer.Text = "Report Customer Sell by Product [ " + strProductName + " ]  Exclude VAT (EV) Monthly [ " + iSelectedYear.ToString() + " ]";
+                        lbGridDetailOfficer.Text = "Report Officer Sell by Product [ " + strProductName + " ]  Exclude VAT (EV) Monthly [ " + iSelectedYear.ToString() + " ]";
                     }
                     else // Include VAT
                     {
-                        lbGridDetailCustomer.Text = "Report Customer Sell by Product [ " + strProductName + " ]  Include VAT (IV) Monthly [ " + i2.ToString() + " ]";
-                        lbGridDetailOfficer.Text = "Report Officer Sell by Product [ " + strProductName + " ]  Include VAT (IV) Monthly [ " + i2.ToString() + " ]";
+                        lbGridDetailCustomer.Text = "Report Customer Sell by Product [ " + strProductName + " ]  Include VAT (IV) Monthly [ " + iSelectedYear.ToString() + " ]";
+                        lbGridDetailOfficer.Text = "Report Officer Sell by Product [ " + strProductName + " ]  Include VAT (IV) Monthly [ " + iSelectedYear.ToString() + " ]";
                     }
 
                     //--------------------------------------------------------------------------------
@@ -779,12 +779,12 @@ namespace ZenviTra
                         "LEFT OUTER JOIN Customer " +
                         "ON Sell.CustomerNumber = Customer.CustomerNumber " +
                         "WHERE " +
-                        " YEAR(Sell.DateTime) = " + i2.ToString() +
+                        " YEAR(Sell.DateTime) = " + iSelectedYear.ToString() +
                         " AND Sell.Status IS NULL " +
                         " AND SellStock.PN = " + lProductNumber.ToString();
 
-                    if (l1 > 0)
-                        DataCommand.CommandText += " AND Sell.BranchNumber = " + l1.ToString();
+                    if (lSearchBranch > 0)
+                        DataCommand.CommandText += " AND Sell.BranchNumber = " + lSearchBranch.ToString();
 
                     DataCommand.CommandText += " ORDER BY Name ASC ";
 
@@ -801,12 +801,12 @@ namespace ZenviTra
                     }
                     catch (System.Exception exp)
                     {
-                        b1 = false;
-                        q = exp.Message;
+                        bOK = false;
+                        strMessage = exp.Message;
                     }
 
                     // Get Temp
-                    if (b1)
+                    if (bOK)
                     {
                         // Each sold line is tagged with its month (1..12) in place of its day.
                         DataCommand.CommandText = "SELECT Sell.CustomerNumber,Month(Sell.DateTime) AS 'MonthRead'," +
@@ -815,12 +815,12 @@ namespace ZenviTra
                             "ON SellStock.BranchNumber = Sell.BranchNumber " +
                             "AND SellStock.SellNumber = Sell.SellNumber " +
                             "WHERE " +
-                            " YEAR(Sell.DateTime) = " + i2.ToString() +
+                            " YEAR(Sell.DateTime) = " + iSelectedYear.ToString() +
                             " AND Sell.Status IS NULL " +
                             " AND SellStock.PN = " + lProductNumber.ToString();
 
-                        if (l1 > 0)
-                            DataCommand.CommandText += " AND Sell.BranchNumber = " + l1.ToString();
+                        if (lSearchBranch > 0)
+                            DataCommand.CommandText += " AND Sell.BranchNumber = " + lSearchBranch.ToString();
 
                         // The sales must be sorted by CustomerNumber to match the customer list
                         // for the walk below.
@@ -839,13 +839,13 @@ namespace ZenviTra
                         }
                         catch (System.Exception exp)
                         {
-                            b1 = false;
-                            q = exp.Message;
+                            bOK = false;
+                            strMessage = exp.Message;
                         }
                     }
 
                     // Create Report
-                    if (b1)
+                    if (bOK)
                     {
                         // Get Customer Count
                         Rows = CustomerDataSet.Tables["Customer"].Select("", "CustomerNumber ASC");
@@ -856,10 +856,10 @@ namespace ZenviTra
                         pbPercent.Value = 0;
                         pbPercent.Visible = true;
                         // The walk through sales starts from the first row for the customer pass.
-                        i6 = 0;
+                        iTempRow = 0;
 
                         // Loop by Customer Count
-                        for (int i = 0; i < Rows.Length && i6 < TempDataSet.Tables["Temp"].Rows.Count; i++)
+                        for (int i = 0; i < Rows.Length && iTempRow < TempDataSet.Tables["Temp"].Rows.Count; i++)
                         {
                             // Increment Percent Bar
                             pbPercent.Value = i;
@@ -892,21 +892,21 @@ namespace ZenviTra
                             bCanRead = true;
 
                             // Loop in Temp
-                            while (i6 < TempDataSet.Tables["Temp"].Rows.Count & bCanRead)
+                            while (iTempRow < TempDataSet.Tables["Temp"].Rows.Count & bCanRead)
                             {
                                 // Consecutive sales for the current customer are consumed. The
                                 // first mismatch hands over to the next customer.
-                                if (i64CusID == Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[i6]["CustomerNumber"]))
+                                if (i64CusID == Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[iTempRow]["CustomerNumber"]))
                                 {
                                     // Init iMonth
-                                    iMonth = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[i6]["MonthRead"]);
+                                    iMonth = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[iTempRow]["MonthRead"]);
 
                                     // Init Number Read
-                                    cSUNumber = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["Number"]);
-                                    cSBuyPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["BuyPrice"]);
-                                    cSBuyEVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["BuyPercentVat"]);
-                                    cSSellPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["SellPrice"]);
-                                    cSSellIVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["SellPercentVat"]);
+                                    cSUNumber = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["Number"]);
+                                    cSBuyPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["BuyPrice"]);
+                                    cSBuyEVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["BuyPercentVat"]);
+                                    cSSellPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["SellPrice"]);
+                                    cSSellIVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["SellPercentVat"]);
 
                                     // Calculate
                                     cSSellEVat = cSUNumber * cSSellPrice;
@@ -948,7 +948,7 @@ namespace ZenviTra
                                     }
 
                                     // Next Sell
-                                    i6++;
+                                    iTempRow++;
                                 }
 
                                 // Check End
@@ -972,7 +972,7 @@ namespace ZenviTra
                     // Add Final Report
                     pbPercent.Value = 0;
                     pbPercent.Visible = false;
-                    if (b1)
+                    if (bOK)
                     {
                         // Add Total Row
                         DataRowTemp = CustomerDataSet.Tables["Monthly"].NewRow();
@@ -988,23 +988,23 @@ namespace ZenviTra
 
                         // Init Chart
                         ChartUnits.Titles.Clear();
-                        ChartUnits.Titles.Add("Report Sell Units by Product [ " + strProductName + " ]  Monthly [ " + i2.ToString() + " ]");
+                        ChartUnits.Titles.Add("Report Sell Units by Product [ " + strProductName + " ]  Monthly [ " + iSelectedYear.ToString() + " ]");
                         // The X axis keeps the date title, while its points below are month
                         // numbers 1..12.
                         ChartUnits.ChartAreas["Default"].AxisX.Title = "วันที่ (Date)";
                         ChartUnits.ChartAreas["Default"].AxisY.Title = "จำนวนขาย (Sell Units)";
                         ChartPrice.Titles.Clear();
                         if (cbPriceType.SelectedIndex == 0) // Exclude VAT
-                            ChartPrice.Titles.Add("Report Sell Price by Product [ " + strProductName + " ]  Exclude VAT Monthly [ " + i2.ToString() + " ]");
+                            ChartPrice.Titles.Add("Report Sell Price by Product [ " + strProductName + " ]  Exclude VAT Monthly [ " + iSelectedYear.ToString() + " ]");
                         else // Include VAT
-                            ChartPrice.Titles.Add("Report Sell Price by Product [ " + strProductName + " ]  Include VAT Monthly [ " + i2.ToString() + " ]");
+                            ChartPrice.Titles.Add("Report Sell Price by Product [ " + strProductName + " ]  Include VAT Monthly [ " + iSelectedYear.ToString() + " ]");
                         ChartPrice.ChartAreas["Default"].AxisX.Title = "วันที่ (Date)";
                         ChartPrice.ChartAreas["Default"].AxisY.Title = "ราคาขาย (Sell Price)";
                         ChartProfit.Titles.Clear();
                         if (cbPriceType.SelectedIndex == 0) // Exclude VAT
-                            ChartProfit.Titles.Add("Report Sell Profit by Product [ " + strProductName + " ]  Exclude VAT Monthly [ " + i2.ToString() + " ]");
+                            ChartProfit.Titles.Add("Report Sell Profit by Product [ " + strProductName + " ]  Exclude VAT Monthly [ " + iSelectedYear.ToString() + " ]");
                         else // Include VAT
-                            ChartProfit.Titles.Add("Report Sell Profit by Product [ " + strProductName + " ]  Include VAT Monthly [ " + i2.ToString() + " ]");
+                            ChartProfit.Titles.Add("Report Sell Profit by Product [ " + strProductName + " ]  Include VAT Monthly [ " + iSelectedYear.ToString() + " ]");
                         ChartProfit.ChartAreas["Default"].AxisX.Title = "วันที่ (Date)";
                         ChartProfit.ChartAreas["Default"].AxisY.Title = "กำไร (Sell Profit)";
                         // The totals are written into the series names, and those same strings are
@@ -1076,12 +1076,12 @@ namespace ZenviTra
                         "LEFT OUTER JOIN Officer " +
                         "ON Sell.OfficerNumber = Officer.OfficerNumber " +
                         "WHERE " +
-                        " YEAR(Sell.DateTime) = " + i2.ToString() +
+                        " YEAR(Sell.DateTime) = " + iSelectedYear.ToString() +
                         " AND Sell.Status IS NULL " +
                         " AND SellStock.PN = " + lProductNumber.ToString();
 
-                    if (l1 > 0)
-                        DataCommand.CommandText += " AND Sell.BranchNumber = " + l1.ToString();
+                    if (lSearchBranch > 0)
+                        DataCommand.CommandText += " AND Sell.BranchNumber = " + lSearchBranch.ToString();
 
                     DataCommand.CommandText += " ORDER BY Name ASC ";
 
@@ -1098,12 +1098,12 @@ namespace ZenviTra
                     }
                     catch (System.Exception exp)
                     {
-                        b1 = false;
-                        q = exp.Message;
+                        bOK = false;
+                        strMessage = exp.Message;
                     }
 
                     // Get Temp
-                    if (b1)
+                    if (bOK)
                     {
                         DataCommand.CommandText = "SELECT Sell.OfficerNumber,Month(Sell.DateTime) AS 'MonthRead'," +
                             "SellStock.Number,SellStock.BuyPrice,SellStock.BuyPercentVat,SellStock.SellPrice,SellStock.SellPercentVat " +
@@ -1111,12 +1111,12 @@ namespace ZenviTra
                             "ON SellStock.BranchNumber = Sell.BranchNumber " +
                             "AND SellStock.SellNumber = Sell.SellNumber " +
                             "WHERE " +
-                            " YEAR(Sell.DateTime) = " + i2.ToString() +
+                            " YEAR(Sell.DateTime) = " + iSelectedYear.ToString() +
                             " AND Sell.Status IS NULL " +
                             " AND SellStock.PN = " + lProductNumber.ToString();
 
-                        if (l1 > 0)
-                            DataCommand.CommandText += " AND Sell.BranchNumber = " + l1.ToString();
+                        if (lSearchBranch > 0)
+                            DataCommand.CommandText += " AND Sell.BranchNumber = " + lSearchBranch.ToString();
 
                         // The sales are sorted by OfficerNumber to match the officer list sorted
                         // the same way below.
@@ -1134,13 +1134,13 @@ namespace ZenviTra
                         }
                         catch (System.Exception exp)
                         {
-                            b1 = false;
-                            q = exp.Message;
+                            bOK = false;
+                            strMessage = exp.Message;
                         }
                     }
 
                     // Create Report
-                    if (b1)
+                    if (bOK)
                     {
                         // Get Officer Count
                         Rows = OfficerDataSet.Tables["Officer"].Select("", "OfficerNumber ASC");
@@ -1152,10 +1152,10 @@ namespace ZenviTra
                         pbPercent.Visible = true;
                         // The walk restarts at the first sale, because the rows were reloaded in
                         // officer order.
-                        i6 = 0;
+                        iTempRow = 0;
 
                         // Loop by Officer Count
-                        for (int i = 0; i < Rows.Length && i6 < TempDataSet.Tables["Temp"].Rows.Count; i++)
+                        for (int i = 0; i < Rows.Length && iTempRow < TempDataSet.Tables["Temp"].Rows.Count; i++)
                         {
                             // Increment Percent Bar
                             pbPercent.Value = i;
@@ -1184,21 +1184,21 @@ namespace ZenviTra
                             bCanRead = true;
 
                             // Loop in Temp
-                            while (i6 < TempDataSet.Tables["Temp"].Rows.Count & bCanRead)
+                            while (iTempRow < TempDataSet.Tables["Temp"].Rows.Count & bCanRead)
                             {
                                 // Consecutive sales for this officer are consumed. The first
                                 // mismatch ends this officer.
-                                if (i64OffID == Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[i6]["OfficerNumber"]))
+                                if (i64OffID == Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[iTempRow]["OfficerNumber"]))
                                 {
                                     // Init iMonth
-                                    iMonth = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[i6]["MonthRead"]);
+                                    iMonth = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[iTempRow]["MonthRead"]);
 
                                     // Init Number Read
-                                    cSUNumber = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["Number"]);
-                                    cSBuyPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["BuyPrice"]);
-                                    cSBuyEVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["BuyPercentVat"]);
-                                    cSSellPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["SellPrice"]);
-                                    cSSellIVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["SellPercentVat"]);
+                                    cSUNumber = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["Number"]);
+                                    cSBuyPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["BuyPrice"]);
+                                    cSBuyEVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["BuyPercentVat"]);
+                                    cSSellPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["SellPrice"]);
+                                    cSSellIVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["SellPercentVat"]);
 
                                     // Calculate
                                     cSSellEVat = cSUNumber * cSSellPrice;
@@ -1236,7 +1236,7 @@ namespace ZenviTra
                                     }
 
                                     // Next Sell
-                                    i6++;
+                                    iTempRow++;
                                 }
 
                                 // Check End
@@ -1259,7 +1259,7 @@ namespace ZenviTra
                     // Add Final Report
                     pbPercent.Value = 0;
                     pbPercent.Visible = false;
-                    if (b1)
+                    if (bOK)
                     {
                         // Add Total Row
                         DataRowTemp = OfficerDataSet.Tables["Monthly"].NewRow();
@@ -1294,26 +1294,26 @@ namespace ZenviTra
                 else if (cbReportType.SelectedIndex == 2)
                 {
                     // Init Variable
-                    i3 = dpStartYear.Value.Year;
+                    iFromYear = dpStartYear.Value.Year;
                     // The yearly report covers every year from the start picker to the end picker,
                     // both included.
-                    i4 = dpEndYear.Value.Year;
+                    iToYear = dpEndYear.Value.Year;
 
 
                     // The end year must be later than the start year. An equal year is rejected
                     // with the message at the bottom.
-                    if (i4 > i3)
+                    if (iToYear > iFromYear)
                     {
                         // The chosen range is kept in fields, with the assumption that other code
                         // reads it (such as grid setup) to build columns.
-                        iStartYear = i3;
-                        iEndYear = i4;
+                        iStartYear = iFromYear;
+                        iEndYear = iToYear;
                         int iYear = 0;
                         // One slot per year, indexed by year − start year. For example, 2019..2021
                         // gives 2021 − 2019 + 2 = 4 slots, with indexes 0..2 used.
-                        Decimal[] cYearlyUnits = new Decimal[i4 - i3 + 2];
-                        Decimal[] cYearlyIncludePrice = new Decimal[i4 - i3 + 2];
-                        Decimal[] cYearlyIncludeProfit = new Decimal[i4 - i3 + 2];
+                        Decimal[] cYearlyUnits = new Decimal[iToYear - iFromYear + 2];
+                        Decimal[] cYearlyIncludePrice = new Decimal[iToYear - iFromYear + 2];
+                        Decimal[] cYearlyIncludeProfit = new Decimal[iToYear - iFromYear + 2];
 
                         // Init Report Type = Yearly
                         iReportType = 3;
@@ -1338,7 +1338,7 @@ namespace ZenviTra
                             // The year columns are named "<year>:Unit", "<year>:Price" and
                             // "<year>:Profit". This matches the names the row code builds from the
                             // year read from each sale.
-                            for (int i = i3; i <= i4; i++)
+                            for (int i = iFromYear; i <= iToYear; i++)
                             {
                                 DataColumnTemp = new DataColumn();
                                 DataColumnTemp.DataType = Type.GetType("System.Decimal");
@@ -1386,7 +1386,7 @@ namespace ZenviTra
 
                             // The columns follow the chosen range, so the table shape changes with
                             // every yearly run.
-                            for (int i = i3; i <= i4; i++)
+                            for (int i = iFromYear; i <= iToYear; i++)
                             {
                                 DataColumnTemp = new DataColumn();
                                 DataColumnTemp.DataType = Type.GetType("System.Decimal");
@@ -1421,7 +1421,7 @@ namespace ZenviTra
                             DataColumn DataColumnTemp;
 
                             // The officer table gets the same year columns as the customer table.
-                            for (int i = i3; i <= i4; i++)
+                            for (int i = iFromYear; i <= iToYear; i++)
                             {
                                 DataColumnTemp = new DataColumn();
                                 DataColumnTemp.DataType = Type.GetType("System.Decimal");
@@ -1468,7 +1468,7 @@ namespace ZenviTra
                             DataTableTemp.Columns.Add(DataColumnTemp);
 
                             // One Unit, Price and Profit column is added per year in the range.
-                            for (int i = i3; i <= i4; i++)
+                            for (int i = iFromYear; i <= iToYear; i++)
                             {
                                 DataColumnTemp = new DataColumn();
                                 DataColumnTemp.DataType = Type.GetType("System.Decimal");
@@ -1487,25 +1487,25 @@ namespace ZenviTra
 
                         if (cbPriceType.SelectedIndex == 0) // Exclude VAT
                         {
-                            lbGridDetailCustomer.Text = "Report Customer Sell by Product [ " + strProductName + " ]  Exclude VAT (EV) Yearly [ " + i3.ToString() + " - " + i4.ToString() + " ]";
-                            lbGridDetailOfficer.Text = "Report Officer Sell by Product [ " + strProductName + " ]  Exclude VAT (EV) Yearly [ " + i3.ToString() + " - " + i4.ToString() + " ]";
+                            lbGridDetailCustomer.Text = "Report Customer Sell by Product [ " + strProductName + " ]  Exclude VAT (EV) Yearly [ " + iFromYear.ToString() + " - " + iToYear.ToString() + " ]";
+                            lbGridDetailOfficer.Text = "Report Officer Sell by Product [ " + strProductName + " ]  Exclude VAT (EV) Yearly [ " + iFromYear.ToString() + " - " + iToYear.ToString() + " ]";
                         }
                         else // Include VAT
                         {
                             // The label text for the VAT case is built here. Only the captions
                             // differ between the two branches.
-                            lbGridDetailCustomer.Text = "Report Customer Sell by Product [ " + strProductName + " ]  Include VAT (EV) Yearly [ " + i3.ToString() + " - " + i4.ToString() + " ]";
-                            lbGridDetailOfficer.Text = "Report Officer Sell by Product [ " + strProductName + " ]  Include VAT (EV) Yearly [ " + i3.ToString() + " - " + i4.ToString() + " ]";
+                            lbGridDetailCustomer.Text = "Report Customer Sell by Product [ " + strProductName + " ]  Include VAT (EV) Yearly [ " + iFromYear.ToString() + " - " + iToYear.ToString() + " ]";
+                            lbGridDetailOfficer.Text = "Report Officer Sell by Product [ " + strProductName + " ]  Include VAT (EV) Yearly [ " + iFromYear.ToString() + " - " + iToYear.ToString() + " ]";
                         }
 
                         // Init Variable
                         cTUnits = 0.000M; cTIncludePrice = 0.000M; cTIncludeProfit = 0.000M;
-                        // Only slots 0 .. i4 − i3 are reset. The spare last slot is never read.
-                        for (int i = i3; i <= i4; i++)
+                        // Only slots 0 .. iToYear − iFromYear are reset. The spare last slot is never read.
+                        for (int i = iFromYear; i <= iToYear; i++)
                         {
-                            cYearlyUnits[i - i3] = 0.000M;
-                            cYearlyIncludePrice[i - i3] = 0.000M;
-                            cYearlyIncludeProfit[i - i3] = 0.000M;
+                            cYearlyUnits[i - iFromYear] = 0.000M;
+                            cYearlyIncludePrice[i - iFromYear] = 0.000M;
+                            cYearlyIncludeProfit[i - iFromYear] = 0.000M;
                         }
 
                         // Get Distinct Customer
@@ -1517,15 +1517,15 @@ namespace ZenviTra
                             "LEFT OUTER JOIN Customer " +
                             "ON Sell.CustomerNumber = Customer.CustomerNumber " +
                             "WHERE " +
-                            " YEAR(Sell.DateTime) >= " + i3.ToString() +
-                            " AND YEAR(Sell.DateTime) <= " + i4.ToString() +
+                            " YEAR(Sell.DateTime) >= " + iFromYear.ToString() +
+                            " AND YEAR(Sell.DateTime) <= " + iToYear.ToString() +
                             " AND Sell.Status IS NULL " +
                             " AND SellStock.PN = " + lProductNumber.ToString();
 
                         // The branch filter applies to both the customer list and the sales rows,
                         // so the two lists stay in step.
-                        if (l1 > 0)
-                            DataCommand.CommandText += " AND Sell.BranchNumber = " + l1.ToString();
+                        if (lSearchBranch > 0)
+                            DataCommand.CommandText += " AND Sell.BranchNumber = " + lSearchBranch.ToString();
 
                         DataCommand.CommandText += " ORDER BY Name ASC ";
 
@@ -1542,29 +1542,29 @@ namespace ZenviTra
                         }
                         catch (System.Exception exp)
                         {
-                            b1 = false;
-                            q = exp.Message;
+                            bOK = false;
+                            strMessage = exp.Message;
                         }
 
                         // Get Temp
-                        if (b1)
+                        if (bOK)
                         {
                             // Each sold line is tagged with its year, which falls inside the range
-                            // because of the WHERE clause. The year − i3 index is therefore 0 ..
-                            // i4 − i3.
+                            // because of the WHERE clause. The year − iFromYear index is therefore 0 ..
+                            // iToYear − iFromYear.
                             DataCommand.CommandText = "SELECT Sell.CustomerNumber,Year(Sell.DateTime) AS 'YearRead'," +
                                 "SellStock.Number,SellStock.BuyPrice,SellStock.BuyPercentVat,SellStock.SellPrice,SellStock.SellPercentVat " +
                                 "FROM SellStock LEFT OUTER JOIN Sell " +
                                 "ON SellStock.BranchNumber = Sell.BranchNumber " +
                                 "AND SellStock.SellNumber = Sell.SellNumber " +
                                 "WHERE " +
-                                " YEAR(Sell.DateTime) >= " + i3.ToString() +
-                                " AND YEAR(Sell.DateTime) <= " + i4.ToString() +
+                                " YEAR(Sell.DateTime) >= " + iFromYear.ToString() +
+                                " AND YEAR(Sell.DateTime) <= " + iToYear.ToString() +
                                 " AND Sell.Status IS NULL " +
                                 " AND SellStock.PN = " + lProductNumber.ToString();
 
-                            if (l1 > 0)
-                                DataCommand.CommandText += " AND Sell.BranchNumber = " + l1.ToString();
+                            if (lSearchBranch > 0)
+                                DataCommand.CommandText += " AND Sell.BranchNumber = " + lSearchBranch.ToString();
 
                             // The sales must be sorted by CustomerNumber to match the sorted
                             // customer list for the walk.
@@ -1582,13 +1582,13 @@ namespace ZenviTra
                             }
                             catch (System.Exception exp)
                             {
-                                b1 = false;
-                                q = exp.Message;
+                                bOK = false;
+                                strMessage = exp.Message;
                             }
                         }
 
                         // Create Report
-                        if (b1)
+                        if (bOK)
                         {
                             // Get Customer Count
                             Rows = CustomerDataSet.Tables["Customer"].Select("", "CustomerNumber ASC");
@@ -1599,10 +1599,10 @@ namespace ZenviTra
                             pbPercent.Value = 0;
                             pbPercent.Visible = true;
                             // The read position starts at the first sale.
-                            i6 = 0;
+                            iTempRow = 0;
 
                             // Loop by Customer Count
-                            for (int i = 0; i < Rows.Length && i6 < TempDataSet.Tables["Temp"].Rows.Count; i++)
+                            for (int i = 0; i < Rows.Length && iTempRow < TempDataSet.Tables["Temp"].Rows.Count; i++)
                             {
                                 // Increment Percent Bar
                                 pbPercent.Value = i;
@@ -1620,7 +1620,7 @@ namespace ZenviTra
                                 DataRowTemp["CustomerName"] = strCusName;
                                 // Every year column in the range starts at 0, so years without
                                 // sales show zero.
-                                for (int j = i3; j <= i4; j++)
+                                for (int j = iFromYear; j <= iToYear; j++)
                                 {
                                     DataRowTemp[j.ToString() + ":Unit"] = 0;
                                     DataRowTemp[j.ToString() + ":Price"] = 0;
@@ -1634,21 +1634,21 @@ namespace ZenviTra
                                 bCanRead = true;
 
                                 // Loop in Temp
-                                while (i6 < TempDataSet.Tables["Temp"].Rows.Count & bCanRead)
+                                while (iTempRow < TempDataSet.Tables["Temp"].Rows.Count & bCanRead)
                                 {
                                     // Consecutive sales for this customer are consumed. The first
                                     // row of another customer ends the inner loop.
-                                    if (i64CusID == Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[i6]["CustomerNumber"]))
+                                    if (i64CusID == Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[iTempRow]["CustomerNumber"]))
                                     {
                                         // Init iYear
-                                        iYear = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[i6]["YearRead"]);
+                                        iYear = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[iTempRow]["YearRead"]);
 
                                         // Init Number Read
-                                        cSUNumber = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["Number"]);
-                                        cSBuyPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["BuyPrice"]);
-                                        cSBuyEVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["BuyPercentVat"]);
-                                        cSSellPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["SellPrice"]);
-                                        cSSellIVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["SellPercentVat"]);
+                                        cSUNumber = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["Number"]);
+                                        cSBuyPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["BuyPrice"]);
+                                        cSBuyEVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["BuyPercentVat"]);
+                                        cSSellPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["SellPrice"]);
+                                        cSSellIVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["SellPercentVat"]);
 
                                         // Calculate
                                         cSSellEVat = cSUNumber * cSSellPrice;
@@ -1669,15 +1669,15 @@ namespace ZenviTra
                                         cBUNumber += cSUNumber;
                                         // The year index is shifted by the start year. A sale in
                                         // the start year lands in slot 0.
-                                        cYearlyUnits[iYear - i3] += cSUNumber;
+                                        cYearlyUnits[iYear - iFromYear] += cSUNumber;
                                         if (cbPriceType.SelectedIndex == 0)
                                         {
                                             DataRowTemp[iYear.ToString() + ":Price"] = cSSellEVat + Convert.ToDecimal(DataRowTemp[iYear.ToString() + ":Price"]);
                                             DataRowTemp[iYear.ToString() + ":Profit"] = cSUProfit + Convert.ToDecimal(DataRowTemp[iYear.ToString() + ":Profit"]);
                                             cBUPrice += cSSellEVat;
                                             cBUProfit += cSUProfit;
-                                            cYearlyIncludePrice[iYear - i3] += cSSellEVat;
-                                            cYearlyIncludeProfit[iYear - i3] += cSUProfit;
+                                            cYearlyIncludePrice[iYear - iFromYear] += cSSellEVat;
+                                            cYearlyIncludeProfit[iYear - iFromYear] += cSUProfit;
                                         }
                                         else
                                         {
@@ -1685,12 +1685,12 @@ namespace ZenviTra
                                             DataRowTemp[iYear.ToString() + ":Profit"] = cSETotalProfit + Convert.ToDecimal(DataRowTemp[iYear.ToString() + ":Profit"]);
                                             cBUPrice += cSETotalWithVAT;
                                             cBUProfit += cSETotalProfit;
-                                            cYearlyIncludePrice[iYear - i3] += cSETotalWithVAT;
-                                            cYearlyIncludeProfit[iYear - i3] += cSETotalProfit;
+                                            cYearlyIncludePrice[iYear - iFromYear] += cSETotalWithVAT;
+                                            cYearlyIncludeProfit[iYear - iFromYear] += cSETotalProfit;
                                         }
 
                                         // Next Sell
-                                        i6++;
+                                        iTempRow++;
                                     }
 
                                     // Check End
@@ -1714,7 +1714,7 @@ namespace ZenviTra
                         // Add Final Report
                         pbPercent.Value = 0;
                         pbPercent.Visible = false;
-                        if (b1)
+                        if (bOK)
                         {
                             // Add Total Row
                             DataRowTemp = CustomerDataSet.Tables["Yearly"].NewRow();
@@ -1730,21 +1730,21 @@ namespace ZenviTra
 
                             // Init Chart
                             ChartUnits.Titles.Clear();
-                            ChartUnits.Titles.Add("Report Sell Units by Product [ " + strProductName + " ]  Yearly [ " + i3.ToString() + " - " + i4.ToString() + " ]");
+                            ChartUnits.Titles.Add("Report Sell Units by Product [ " + strProductName + " ]  Yearly [ " + iFromYear.ToString() + " - " + iToYear.ToString() + " ]");
                             ChartUnits.ChartAreas["Default"].AxisX.Title = "วันที่ (Date)";
                             ChartUnits.ChartAreas["Default"].AxisY.Title = "จำนวนขาย (Sell Units)";
                             ChartPrice.Titles.Clear();
                             if (cbPriceType.SelectedIndex == 0) // Exclude VAT
-                                ChartPrice.Titles.Add("Report Sell Price by Product [ " + strProductName + " ]  Exclude VAT Yearly [ " + i3.ToString() + " - " + i4.ToString() + " ]");
+                                ChartPrice.Titles.Add("Report Sell Price by Product [ " + strProductName + " ]  Exclude VAT Yearly [ " + iFromYear.ToString() + " - " + iToYear.ToString() + " ]");
                             else // Include VAT
-                                ChartPrice.Titles.Add("Report Sell Price by Product [ " + strProductName + " ]  Include VAT Yearly [ " + i3.ToString() + " - " + i4.ToString() + " ]");
+                                ChartPrice.Titles.Add("Report Sell Price by Product [ " + strProductName + " ]  Include VAT Yearly [ " + iFromYear.ToString() + " - " + iToYear.ToString() + " ]");
                             ChartPrice.ChartAreas["Default"].AxisX.Title = "วันที่ (Date)";
                             ChartPrice.ChartAreas["Default"].AxisY.Title = "ราคาขาย (Sell Price)";
                             ChartProfit.Titles.Clear();
                             if (cbPriceType.SelectedIndex == 0) // Exclude VAT
-                                ChartProfit.Titles.Add("Report Sell Profit by Product [ " + strProductName + " ]  Exclude VAT Yearly [ " + i3.ToString() + " - " + i4.ToString() + " ]");
+                                ChartProfit.Titles.Add("Report Sell Profit by Product [ " + strProductName + " ]  Exclude VAT Yearly [ " + iFromYear.ToString() + " - " + iToYear.ToString() + " ]");
                             else // Include VAT
-                                ChartProfit.Titles.Add("Report Sell Profit by Product [ " + strProductName + " ]  Include VAT Yearly [ " + i3.ToString() + " - " + i4.ToString() + " ]");
+                                ChartProfit.Titles.Add("Report Sell Profit by Product [ " + strProductName + " ]  Include VAT Yearly [ " + iFromYear.ToString() + " - " + iToYear.ToString() + " ]");
                             ChartProfit.ChartAreas["Default"].AxisX.Title = "วันที่ (Date)";
                             ChartProfit.ChartAreas["Default"].AxisY.Title = "กำไร (Sell Profit)";
                             // The series names carry the grand totals and are reused as lookup
@@ -1770,14 +1770,14 @@ namespace ZenviTra
 
                             // One chart point is added per year in the range, labelled with the
                             // year. Years without sales show zero.
-                            for (int i = i3; i <= i4; i++)
+                            for (int i = iFromYear; i <= iToYear; i++)
                             {
-                                DataRowTemp[i.ToString() + ":Unit"] = cYearlyUnits[i - i3];
-                                DataRowTemp[i.ToString() + ":Price"] = cYearlyIncludePrice[i - i3];
-                                DataRowTemp[i.ToString() + ":Profit"] = cYearlyIncludeProfit[i - i3];
-                                ChartUnits.Series[strUnitsName].Points.AddXY(i.ToString(), Convert.ToDecimal(cYearlyUnits[i - i3].ToString(myClass.GetDecimalPlacesFormatString())));
-                                ChartPrice.Series[strPriceName].Points.AddXY(i.ToString(), Convert.ToDecimal(cYearlyIncludePrice[i - i3].ToString(myClass.GetDecimalPlacesFormatString())));
-                                ChartProfit.Series[strProfitName].Points.AddXY(i.ToString(), Convert.ToDecimal(cYearlyIncludeProfit[i - i3].ToString(myClass.GetDecimalPlacesFormatString())));
+                                DataRowTemp[i.ToString() + ":Unit"] = cYearlyUnits[i - iFromYear];
+                                DataRowTemp[i.ToString() + ":Price"] = cYearlyIncludePrice[i - iFromYear];
+                                DataRowTemp[i.ToString() + ":Profit"] = cYearlyIncludeProfit[i - iFromYear];
+                                ChartUnits.Series[strUnitsName].Points.AddXY(i.ToString(), Convert.ToDecimal(cYearlyUnits[i - iFromYear].ToString(myClass.GetDecimalPlacesFormatString())));
+                                ChartPrice.Series[strPriceName].Points.AddXY(i.ToString(), Convert.ToDecimal(cYearlyIncludePrice[i - iFromYear].ToString(myClass.GetDecimalPlacesFormatString())));
+                                ChartProfit.Series[strProfitName].Points.AddXY(i.ToString(), Convert.ToDecimal(cYearlyIncludeProfit[i - iFromYear].ToString(myClass.GetDecimalPlacesFormatString())));
                             }
 
                             // Add Yearly Row
@@ -1801,11 +1801,11 @@ namespace ZenviTra
                         // Init Variable
                         cTUnits = 0.000M; cTIncludePrice = 0.000M; cTIncludeProfit = 0.000M;
                         // The year totals are reset so officer figures start from zero.
-                        for (int i = i3; i <= i4; i++)
+                        for (int i = iFromYear; i <= iToYear; i++)
                         {
-                            cYearlyUnits[i - i3] = 0.000M;
-                            cYearlyIncludePrice[i - i3] = 0.000M;
-                            cYearlyIncludeProfit[i - i3] = 0.000M;
+                            cYearlyUnits[i - iFromYear] = 0.000M;
+                            cYearlyIncludePrice[i - iFromYear] = 0.000M;
+                            cYearlyIncludeProfit[i - iFromYear] = 0.000M;
                         }
 
                         // Get Distinct Officer
@@ -1817,13 +1817,13 @@ namespace ZenviTra
                             "LEFT OUTER JOIN Officer " +
                             "ON Sell.OfficerNumber = Officer.OfficerNumber " +
                             "WHERE " +
-                            " YEAR(Sell.DateTime) >= " + i3.ToString() +
-                            " AND YEAR(Sell.DateTime) <= " + i4.ToString() +
+                            " YEAR(Sell.DateTime) >= " + iFromYear.ToString() +
+                            " AND YEAR(Sell.DateTime) <= " + iToYear.ToString() +
                             " AND Sell.Status IS NULL " +
                             " AND SellStock.PN = " + lProductNumber.ToString();
 
-                        if (l1 > 0)
-                            DataCommand.CommandText += " AND Sell.BranchNumber = " + l1.ToString();
+                        if (lSearchBranch > 0)
+                            DataCommand.CommandText += " AND Sell.BranchNumber = " + lSearchBranch.ToString();
 
                         DataCommand.CommandText += " ORDER BY Name ASC ";
 
@@ -1840,12 +1840,12 @@ namespace ZenviTra
                         }
                         catch (System.Exception exp)
                         {
-                            b1 = false;
-                            q = exp.Message;
+                            bOK = false;
+                            strMessage = exp.Message;
                         }
 
                         // Get Temp
-                        if (b1)
+                        if (bOK)
                         {
                             DataCommand.CommandText = "SELECT Sell.OfficerNumber,Year(Sell.DateTime) AS 'YearRead'," +
                                 "SellStock.Number,SellStock.BuyPrice,SellStock.BuyPercentVat,SellStock.SellPrice,SellStock.SellPercentVat " +
@@ -1853,13 +1853,13 @@ namespace ZenviTra
                                 "ON SellStock.BranchNumber = Sell.BranchNumber " +
                                 "AND SellStock.SellNumber = Sell.SellNumber " +
                                 "WHERE " +
-                                " YEAR(Sell.DateTime) >= " + i3.ToString() +
-                                " AND YEAR(Sell.DateTime) <= " + i4.ToString() +
+                                " YEAR(Sell.DateTime) >= " + iFromYear.ToString() +
+                                " AND YEAR(Sell.DateTime) <= " + iToYear.ToString() +
                                 " AND Sell.Status IS NULL " +
                                 " AND SellStock.PN = " + lProductNumber.ToString();
 
-                            if (l1 > 0)
-                                DataCommand.CommandText += " AND Sell.BranchNumber = " + l1.ToString();
+                            if (lSearchBranch > 0)
+                                DataCommand.CommandText += " AND Sell.BranchNumber = " + lSearchBranch.ToString();
 
                             // The sales are sorted by OfficerNumber to match the officer list
                             // sorted the same way below.
@@ -1877,13 +1877,13 @@ namespace ZenviTra
                             }
                             catch (System.Exception exp)
                             {
-                                b1 = false;
-                                q = exp.Message;
+                                bOK = false;
+                                strMessage = exp.Message;
                             }
                         }
 
                         // Create Report
-                        if (b1)
+                        if (bOK)
                         {
                             // Get Officer Count
                             Rows = OfficerDataSet.Tables["Officer"].Select("", "OfficerNumber ASC");
@@ -1894,10 +1894,10 @@ namespace ZenviTra
                             pbPercent.Value = 0;
                             pbPercent.Visible = true;
                             // The walk restarts for the officer-ordered rows.
-                            i6 = 0;
+                            iTempRow = 0;
 
                             // Loop by Officer Count
-                            for (int i = 0; i < Rows.Length && i6 < TempDataSet.Tables["Temp"].Rows.Count; i++)
+                            for (int i = 0; i < Rows.Length && iTempRow < TempDataSet.Tables["Temp"].Rows.Count; i++)
                             {
                                 // Increment Percent Bar
                                 pbPercent.Value = i;
@@ -1912,7 +1912,7 @@ namespace ZenviTra
                                 // Gen Yearly Row
                                 DataRowTemp["OfficerID"] = i64OffID;
                                 DataRowTemp["OfficerName"] = strOffName;
-                                for (int j = i3; j <= i4; j++)
+                                for (int j = iFromYear; j <= iToYear; j++)
                                 {
                                     DataRowTemp[j.ToString() + ":Unit"] = 0;
                                     DataRowTemp[j.ToString() + ":Price"] = 0;
@@ -1926,21 +1926,21 @@ namespace ZenviTra
                                 bCanRead = true;
 
                                 // Loop in Temp
-                                while (i6 < TempDataSet.Tables["Temp"].Rows.Count & bCanRead)
+                                while (iTempRow < TempDataSet.Tables["Temp"].Rows.Count & bCanRead)
                                 {
                                     // Consecutive sales for this officer are consumed. The first
                                     // mismatch moves on to the next officer.
-                                    if (i64OffID == Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[i6]["OfficerNumber"]))
+                                    if (i64OffID == Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[iTempRow]["OfficerNumber"]))
                                     {
                                         // Init iYear
-                                        iYear = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[i6]["YearRead"]);
+                                        iYear = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[iTempRow]["YearRead"]);
 
                                         // Init Number Read
-                                        cSUNumber = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["Number"]);
-                                        cSBuyPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["BuyPrice"]);
-                                        cSBuyEVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["BuyPercentVat"]);
-                                        cSSellPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["SellPrice"]);
-                                        cSSellIVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i6]["SellPercentVat"]);
+                                        cSUNumber = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["Number"]);
+                                        cSBuyPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["BuyPrice"]);
+                                        cSBuyEVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["BuyPercentVat"]);
+                                        cSSellPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["SellPrice"]);
+                                        cSSellIVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["SellPercentVat"]);
 
                                         // Calculate
                                         cSSellEVat = cSUNumber * cSSellPrice;
@@ -1956,15 +1956,15 @@ namespace ZenviTra
                                         DataRowTemp[iYear.ToString() + ":Unit"] = cSUNumber + Convert.ToDecimal(DataRowTemp[iYear.ToString() + ":Unit"]);
                                         cBUNumber += cSUNumber;
                                         // The same year − start year index as for customers.
-                                        cYearlyUnits[iYear - i3] += cSUNumber;
+                                        cYearlyUnits[iYear - iFromYear] += cSUNumber;
                                         if (cbPriceType.SelectedIndex == 0)
                                         {
                                             DataRowTemp[iYear.ToString() + ":Price"] = cSSellEVat + Convert.ToDecimal(DataRowTemp[iYear.ToString() + ":Price"]);
                                             DataRowTemp[iYear.ToString() + ":Profit"] = cSUProfit + Convert.ToDecimal(DataRowTemp[iYear.ToString() + ":Profit"]);
                                             cBUPrice += cSSellEVat;
                                             cBUProfit += cSUProfit;
-                                            cYearlyIncludePrice[iYear - i3] += cSSellEVat;
-                                            cYearlyIncludeProfit[iYear - i3] += cSUProfit;
+                                            cYearlyIncludePrice[iYear - iFromYear] += cSSellEVat;
+                                            cYearlyIncludeProfit[iYear - iFromYear] += cSUProfit;
                                         }
                                         else
                                         {
@@ -1972,12 +1972,12 @@ namespace ZenviTra
                                             DataRowTemp[iYear.ToString() + ":Profit"] = cSETotalProfit + Convert.ToDecimal(DataRowTemp[iYear.ToString() + ":Profit"]);
                                             cBUPrice += cSETotalWithVAT;
                                             cBUProfit += cSETotalProfit;
-                                            cYearlyIncludePrice[iYear - i3] += cSETotalWithVAT;
-                                            cYearlyIncludeProfit[iYear - i3] += cSETotalProfit;
+                                            cYearlyIncludePrice[iYear - iFromYear] += cSETotalWithVAT;
+                                            cYearlyIncludeProfit[iYear - iFromYear] += cSETotalProfit;
                                         }
 
                                         // Next Sell
-                                        i6++;
+                                        iTempRow++;
                                     }
 
                                     // Check End
@@ -2000,7 +2000,7 @@ namespace ZenviTra
                         // Add Final Report
                         pbPercent.Value = 0;
                         pbPercent.Visible = false;
-                        if (b1)
+                        if (bOK)
                         {
                             // Add Total Row
                             DataRowTemp = OfficerDataSet.Tables["Yearly"].NewRow();
@@ -2014,11 +2014,11 @@ namespace ZenviTra
 
                             // Officer year totals go only to the grid. The charts keep the
                             // customer series.
-                            for (int i = i3; i <= i4; i++)
+                            for (int i = iFromYear; i <= iToYear; i++)
                             {
-                                DataRowTemp[i.ToString() + ":Unit"] = cYearlyUnits[i - i3];
-                                DataRowTemp[i.ToString() + ":Price"] = cYearlyIncludePrice[i - i3];
-                                DataRowTemp[i.ToString() + ":Profit"] = cYearlyIncludeProfit[i - i3];
+                                DataRowTemp[i.ToString() + ":Unit"] = cYearlyUnits[i - iFromYear];
+                                DataRowTemp[i.ToString() + ":Price"] = cYearlyIncludePrice[i - iFromYear];
+                                DataRowTemp[i.ToString() + ":Profit"] = cYearlyIncludeProfit[i - iFromYear];
                             }
 
                             // Add Yearly Row
@@ -2034,8 +2034,8 @@ namespace ZenviTra
                     {
                         // Nothing was queried in this case, and the grids and charts keep what
                         // they had before, apart from the charts cleared at the start.
-                        b1 = false;
-                        q = "End Year ต้องมีค่ามากกว่า Start Year ถึงจะ Report ได้!";
+                        bOK = false;
+                        strMessage = "End Year ต้องมีค่ามากกว่า Start Year ถึงจะ Report ได้!";
                     }
                 }
             }
@@ -2047,11 +2047,11 @@ namespace ZenviTra
             this.Cursor = Cursors.Default;
 
             // Show Error
-            if (!b1)
+            if (!bOK)
             {
                 // One message covers every failure path: a missing product, a chart error, a query
                 // error or a bad year range.
-                System.Windows.Forms.MessageBox.Show(q, "Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+                System.Windows.Forms.MessageBox.Show(strMessage, "Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
             }
         }
 	}

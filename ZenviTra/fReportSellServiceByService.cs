@@ -505,7 +505,7 @@ namespace ZenviTra
             DataRow drInsert = null;
             decimal dRowTotalUnit;
             decimal dRowTotalPrice;
-            int i3 = 0;
+            int iTempRow = 0;
 
             bool bStatus2 = true;
             decimal dSumTotalUnit = 0;
@@ -738,9 +738,9 @@ namespace ZenviTra
                                 pbPercent.Value = 0;
                                 pbPercent.Visible = true;
 
-                                i3 = 0;
+                                iTempRow = 0;
                                 // Merge walk over two lists that are both sorted by ServiceName.
-                                // drServiceRow gives each distinct name once, and i3 is a cursor
+                                // drServiceRow gives each distinct name once, and iTempRow is a cursor
                                 // into the detail rows that only ever moves forward. Each outer
                                 // pass consumes the run of detail rows carrying the current name,
                                 // so the walk depends on both lists being in the same order. A
@@ -748,7 +748,7 @@ namespace ZenviTra
                                 // not counted for that name. The outer loop also stops once the
                                 // cursor has passed the last detail row, so no service rows are
                                 // added after that point.
-                                for (i = 0; i < drServiceRow.Length & i3 < TempDataSet.Tables["Temp"].Rows.Count; i++)
+                                for (i = 0; i < drServiceRow.Length & iTempRow < TempDataSet.Tables["Temp"].Rows.Count; i++)
                                 {
                                     pbPercent.Value = i;
 
@@ -770,24 +770,24 @@ namespace ZenviTra
                                     bStatus2 = true;
 
                                     // Consumes consecutive detail rows for strProduct and stops at
-                                    // the first row with another name. i3 is left on that row,
+                                    // the first row with another name. iTempRow is left on that row,
                                     // ready for the next service.
-                                    while (i3 < TempDataSet.Tables["Temp"].Rows.Count & bStatus2)
+                                    while (iTempRow < TempDataSet.Tables["Temp"].Rows.Count & bStatus2)
                                     {
                                         // In the daily report names are compared without regard to
                                         // case, as in the monthly and yearly blocks.
-                                        if (strProduct.ToUpper() == Convert.ToString(TempDataSet.Tables["Temp"].Rows[i3]["ServiceName"])
+                                        if (strProduct.ToUpper() == Convert.ToString(TempDataSet.Tables["Temp"].Rows[iTempRow]["ServiceName"])
                                             .TrimEnd().ToUpper())
                                         {
 
-                                            iDay = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[i3]["DayRead"]);
-                                            dNumber = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["Number"]);
-                                            dPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["Price"]);
-                                            dPercentVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["PercentVat"]);
-                                            dMoney = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["Money"]);
-                                            dPriceBV = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["PriceBV"]);
-                                            dTotalPriceOfSell = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["TotalPrice"]);
-                                            dVatType = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["VatType"]);
+                                            iDay = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[iTempRow]["DayRead"]);
+                                            dNumber = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["Number"]);
+                                            dPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["Price"]);
+                                            dPercentVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["PercentVat"]);
+                                            dMoney = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["Money"]);
+                                            dPriceBV = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["PriceBV"]);
+                                            dTotalPriceOfSell = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["TotalPrice"]);
+                                            dVatType = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["VatType"]);
 
                                             // หาส่วนลด %
                                             if (dVatType == 0)
@@ -907,7 +907,7 @@ namespace ZenviTra
                                             // Only a matching row moves the cursor on. A mismatch
                                             // leaves the cursor in place for the next service
                                             // name.
-                                            i3++;
+                                            iTempRow++;
                                         }
                                         else
                                         {
@@ -1149,11 +1149,11 @@ namespace ZenviTra
                                 pbPercent.Minimum = 0;
                                 pbPercent.Value = 0;
                                 pbPercent.Visible = true;
-                                i3 = 0;
-                                // Same merge walk as the daily report. The cursor i3 only moves
+                                iTempRow = 0;
+                                // Same merge walk as the daily report. The cursor iTempRow only moves
                                 // forward, and the outer loop ends when it passes the last detail
                                 // row.
-                                for (i = 0; i < drServiceRow.Length & i3 < TempDataSet.Tables["Temp"].Rows.Count; i++)
+                                for (i = 0; i < drServiceRow.Length & iTempRow < TempDataSet.Tables["Temp"].Rows.Count; i++)
                                 {
                                     pbPercent.Value = i;
 
@@ -1174,23 +1174,23 @@ namespace ZenviTra
 
                                     bStatus2 = true;
 
-                                    while (i3 < TempDataSet.Tables["Temp"].Rows.Count & bStatus2)
+                                    while (iTempRow < TempDataSet.Tables["Temp"].Rows.Count & bStatus2)
                                     {
                                         // Names are compared without regard to case here.
-                                        if (strProduct.ToUpper() == Convert.ToString(TempDataSet.Tables["Temp"].Rows[i3]["ServiceName"])
+                                        if (strProduct.ToUpper() == Convert.ToString(TempDataSet.Tables["Temp"].Rows[iTempRow]["ServiceName"])
                                             .TrimEnd().ToUpper())
                                         {
 
                                             // iCur is reused here for the month number 1 to 12,
                                             // which keys both the columns and mTotalUnits.
-                                            iCur = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[i3]["MonthRead"]);
-                                            dNumber = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["Number"]);
-                                            dPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["Price"]);
-                                            dPercentVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["PercentVat"]);
-                                            dMoney = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["Money"]);
-                                            dPriceBV = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["PriceBV"]);
-                                            dTotalPriceOfSell = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["TotalPrice"]);
-                                            dVatType = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["VatType"]);
+                                            iCur = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[iTempRow]["MonthRead"]);
+                                            dNumber = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["Number"]);
+                                            dPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["Price"]);
+                                            dPercentVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["PercentVat"]);
+                                            dMoney = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["Money"]);
+                                            dPriceBV = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["PriceBV"]);
+                                            dTotalPriceOfSell = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["TotalPrice"]);
+                                            dVatType = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["VatType"]);
 
                                             // หาส่วนลด %
                                             if (dVatType == 0)
@@ -1270,7 +1270,7 @@ namespace ZenviTra
                                                 mTotalPrice[iCur] += dTotalPrice;
                                             }
 
-                                            i3++;
+                                            iTempRow++;
                                         }
                                         else
                                         {
@@ -1590,8 +1590,8 @@ namespace ZenviTra
                                 pbPercent.Value = 0;
                                 pbPercent.Visible = true;
 
-                                i3 = 0;
-                                for (i = 0; i < drServiceRow.Length & i3 < TempDataSet.Tables["Temp"].Rows.Count; i++)
+                                iTempRow = 0;
+                                for (i = 0; i < drServiceRow.Length & iTempRow < TempDataSet.Tables["Temp"].Rows.Count; i++)
                                 {
                                     pbPercent.Value = i;
 
@@ -1614,9 +1614,9 @@ namespace ZenviTra
 
                                     bStatus2 = true;
 
-                                    while (i3 < TempDataSet.Tables["Temp"].Rows.Count & bStatus2)
+                                    while (iTempRow < TempDataSet.Tables["Temp"].Rows.Count & bStatus2)
                                     {
-                                        if (strProduct.ToUpper() == Convert.ToString(TempDataSet.Tables["Temp"].Rows[i3]["ServiceName"])
+                                        if (strProduct.ToUpper() == Convert.ToString(TempDataSet.Tables["Temp"].Rows[iTempRow]["ServiceName"])
                                             .TrimEnd().ToUpper())
                                         {
 
@@ -1624,14 +1624,14 @@ namespace ZenviTra
                                                 // query limits YEAR(Sell.DateTime) to it, so iCur -
                                                 // iSDate stays within the arrays and the matching
                                                 // "year:Unit" column exists.
-                                                iCur = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[i3]["YearRead"]);
-                                                dNumber = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["Number"]);
-                                                dPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["Price"]);
-                                                dPercentVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["PercentVat"]);
-                                                dMoney = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["Money"]);
-                                                dPriceBV = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["PriceBV"]);
-                                                dTotalPriceOfSell = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["TotalPrice"]);
-                                                dVatType = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[i3]["VatType"]);
+                                                iCur = Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[iTempRow]["YearRead"]);
+                                                dNumber = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["Number"]);
+                                                dPrice = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["Price"]);
+                                                dPercentVat = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["PercentVat"]);
+                                                dMoney = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["Money"]);
+                                                dPriceBV = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["PriceBV"]);
+                                                dTotalPriceOfSell = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["TotalPrice"]);
+                                                dVatType = Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[iTempRow]["VatType"]);
 
                                             // หาส่วนลด %
                                             if (dVatType == 0)
@@ -1707,7 +1707,7 @@ namespace ZenviTra
                                                 yTotalPrice[iCur - iSDate] += dTotalPrice;
                                             }
 
-                                            i3++;
+                                            iTempRow++;
                                         }
                                         else
                                         {

@@ -315,7 +315,7 @@ namespace ZenviTra
         /// </summary>
         private void cbReportType_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Return)
             {
                 cbBranchName.Focus();
             }
@@ -323,7 +323,7 @@ namespace ZenviTra
 
         private void cbBranchName_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Return)
             {
                 cbPriceType.Focus();
             }
@@ -331,7 +331,7 @@ namespace ZenviTra
 
         private void cbPriceType_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Return)
             {
                 // The month combo is shown only for daily reports, so otherwise Enter goes on to
                 // the year picker.
@@ -348,7 +348,7 @@ namespace ZenviTra
 
         private void cbMonth_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Return)
             {
                 if (dpStartYear.Visible)
                 {
@@ -363,7 +363,7 @@ namespace ZenviTra
 
         private void dpStartYear_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Return)
             {
                 // The end-year picker is shown only for yearly reports.
                 if (dpEndYear.Visible)
@@ -379,7 +379,7 @@ namespace ZenviTra
 
         private void dpEndYear_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Return)
             {
                 tbServiceName.Focus();
             }
@@ -401,7 +401,7 @@ namespace ZenviTra
 
         private void cbShowNumber_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Return)
             {
                 cbReportType.Focus();
             }

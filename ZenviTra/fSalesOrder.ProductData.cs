@@ -156,53 +156,53 @@ namespace ZenviTra
             
                 if (this.dtGProduct.SelectedItems.Count == 1)
                 {
-                    DataRow[] dr0 = null;
-                    DataRow dr1 = null;
+                    DataRow[] SetPartRows = null;
+                    DataRow drProductSet = null;
 
                     if (Convert.ToInt32(this.dtGProduct.GetRow().Cells["Type"].Value) == 1)
                     {
                         // Members share the bundle's Item. The row with PN 0 is excluded so the
                         // bundle line is not listed among its own members, and members are sorted
                         // by SItem.
-                        dr0 = SalesOrderDDataSet.Tables["SalesOrderD"].Select("Item=" + Convert.ToInt32(this.dtGProduct.GetRow().Cells["Item"].Value).ToString() + " AND PN <> 0", "SItem ASC");
-                        for (int i = 0; i < dr0.Length; i++)
+                        SetPartRows = SalesOrderDDataSet.Tables["SalesOrderD"].Select("Item=" + Convert.ToInt32(this.dtGProduct.GetRow().Cells["Item"].Value).ToString() + " AND PN <> 0", "SItem ASC");
+                        for (int i = 0; i < SetPartRows.Length; i++)
                         {
-                            dr1 = ProductSetDataSet.Tables["ProductSet"].NewRow();
-                            if (!dr0[i].IsNull("LineText"))
+                            drProductSet = ProductSetDataSet.Tables["ProductSet"].NewRow();
+                            if (!SetPartRows[i].IsNull("LineText"))
                             {
-                                sLineText = Convert.ToString(dr0[i]["LineText"]).TrimEnd();
+                                sLineText = Convert.ToString(SetPartRows[i]["LineText"]).TrimEnd();
                             }
                             else
                             {
                                 sLineText = "";
                             }
-                            dr1["SItem"] = Convert.ToInt32(dr0[i]["SItem"]);
-                            dr1["PN"] = Convert.ToInt32(dr0[i]["PN"]);
-                            dr1["ProductCode"] = Convert.ToString(dr0[i]["ProductCode"]).TrimEnd();
-                            dr1["Barcode"] = Convert.ToString(dr0[i]["Barcode"]).TrimEnd();
+                            drProductSet["SItem"] = Convert.ToInt32(SetPartRows[i]["SItem"]);
+                            drProductSet["PN"] = Convert.ToInt32(SetPartRows[i]["PN"]);
+                            drProductSet["ProductCode"] = Convert.ToString(SetPartRows[i]["ProductCode"]).TrimEnd();
+                            drProductSet["Barcode"] = Convert.ToString(SetPartRows[i]["Barcode"]).TrimEnd();
                             // A non-blank LineText replaces the product name. A null or blank one
                             // falls back to Name.
                             if (sLineText == "")
                             {
-                                dr1["Name"] = Convert.ToString(dr0[i]["Name"]).TrimEnd();
+                                drProductSet["Name"] = Convert.ToString(SetPartRows[i]["Name"]).TrimEnd();
                             }
                             else
                             {
-                                dr1["Name"] = sLineText;
+                                drProductSet["Name"] = sLineText;
                             }
-                            dr1["ProductColorName"] = Convert.ToString(dr0[i]["ProductColorName"]).TrimEnd();
-                            dr1["ProductSizeName"] = Convert.ToString(dr0[i]["ProductSizeName"]).TrimEnd();
-                            dr1["Number"] = Convert.ToDecimal(dr0[i]["Number"]);
-                            dr1["LUnit"] = Convert.ToString(dr0[i]["LUnit"]).TrimEnd();
-                            dr1["NumSPerLUnit"] = Convert.ToDecimal(dr0[i]["NumSPerLUnit"]);
-                            dr1["SellPrice"] = Convert.ToDecimal(dr0[i]["SellPrice"]);
-                            dr1["NumStock"] = Convert.ToDecimal(dr0[i]["NumStock"]);
-                            dr1["AllowDecimal"] = Convert.ToBoolean(dr0[i]["AllowDecimal"]);
-                            dr1["ActiveMin"] = Convert.ToBoolean(dr0[i]["ActiveMin"]);
-                            dr1["MinNumber"] = Convert.ToDecimal(dr0[i]["MinNumber"]);
-                            dr1["CanCollectPoint"] = Convert.ToBoolean(dr0[i]["CanCollectPoint"]);
-                            dr1["PointPerSUnit"] = Convert.ToDecimal(dr0[i]["PointPerSUnit"]);
-                            ProductSetDataSet.Tables["ProductSet"].Rows.Add(dr1);
+                            drProductSet["ProductColorName"] = Convert.ToString(SetPartRows[i]["ProductColorName"]).TrimEnd();
+                            drProductSet["ProductSizeName"] = Convert.ToString(SetPartRows[i]["ProductSizeName"]).TrimEnd();
+                            drProductSet["Number"] = Convert.ToDecimal(SetPartRows[i]["Number"]);
+                            drProductSet["LUnit"] = Convert.ToString(SetPartRows[i]["LUnit"]).TrimEnd();
+                            drProductSet["NumSPerLUnit"] = Convert.ToDecimal(SetPartRows[i]["NumSPerLUnit"]);
+                            drProductSet["SellPrice"] = Convert.ToDecimal(SetPartRows[i]["SellPrice"]);
+                            drProductSet["NumStock"] = Convert.ToDecimal(SetPartRows[i]["NumStock"]);
+                            drProductSet["AllowDecimal"] = Convert.ToBoolean(SetPartRows[i]["AllowDecimal"]);
+                            drProductSet["ActiveMin"] = Convert.ToBoolean(SetPartRows[i]["ActiveMin"]);
+                            drProductSet["MinNumber"] = Convert.ToDecimal(SetPartRows[i]["MinNumber"]);
+                            drProductSet["CanCollectPoint"] = Convert.ToBoolean(SetPartRows[i]["CanCollectPoint"]);
+                            drProductSet["PointPerSUnit"] = Convert.ToDecimal(SetPartRows[i]["PointPerSUnit"]);
+                            ProductSetDataSet.Tables["ProductSet"].Rows.Add(drProductSet);
                             this.dtGProductSet.AutoSizeColumns();
                         }
                         lbNumberItems2.Text = dtGProductSet.RowCount.ToString() + " รายการ";

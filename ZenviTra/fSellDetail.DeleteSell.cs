@@ -55,13 +55,13 @@ namespace ZenviTra
                 long MCardID = 0;
                 decimal MCardMoney = 0;
                 long PN = 0;
-                DataSet ds5 = new DataSet();
-                DataSet ds6 = new DataSet();
+                DataSet CashDataSet = new DataSet();
+                DataSet SellExpireDataSet = new DataSet();
                 DateTime dtExpire = DateTime.Now;
                 decimal dNumberExpire = 0;
                 decimal dNumberAgoExpire = 0;
                 long CustomerID = 0;
-                DataSet ds7 = new DataSet();
+                DataSet CNReceiveDDataSet = new DataSet();
                 decimal SumMoney;
                 decimal Point;
                 int Param = 0;
@@ -148,15 +148,15 @@ namespace ZenviTra
                                 " GROUP BY SellExpire.PN, SellExpire.Expire, SellExpire.LotNumber ";
                             da = new SqlDataAdapter();
                             da.SelectCommand = cm;
-                            ds6.Clear();
-                            da.Fill(ds6, "SellExpire");
+                            SellExpireDataSet.Clear();
+                            da.Fill(SellExpireDataSet, "SellExpire");
                             da.Dispose();
-                            for (int i2 = 0; i2 < ds6.Tables["SellExpire"].Rows.Count; i2++)
+                            for (int i2 = 0; i2 < SellExpireDataSet.Tables["SellExpire"].Rows.Count; i2++)
                             {
-                                PN = Convert.ToInt32(ds6.Tables["SellExpire"].Rows[i2]["PN"]);
-                                dtExpire = Convert.ToDateTime(ds6.Tables["SellExpire"].Rows[i2]["Expire"]);
-                                sBillNumber = Convert.ToString(ds6.Tables["SellExpire"].Rows[i2]["LotNumber"]).TrimEnd();
-                                dNumberExpire = Convert.ToDecimal(ds6.Tables["SellExpire"].Rows[i2]["Number"]);
+                                PN = Convert.ToInt32(SellExpireDataSet.Tables["SellExpire"].Rows[i2]["PN"]);
+                                dtExpire = Convert.ToDateTime(SellExpireDataSet.Tables["SellExpire"].Rows[i2]["Expire"]);
+                                sBillNumber = Convert.ToString(SellExpireDataSet.Tables["SellExpire"].Rows[i2]["LotNumber"]).TrimEnd();
+                                dNumberExpire = Convert.ToDecimal(SellExpireDataSet.Tables["SellExpire"].Rows[i2]["Number"]);
 
                                 cm.Parameters.Clear();
                                 // The lot number is passed as a parameter. The same parameter
@@ -404,17 +404,17 @@ namespace ZenviTra
                             " WHERE DrawerDetail.BranchNumber = " + BranchNumberIn.ToString() + " AND DrawerDetail.SellNumber = " + SellNumberIn.ToString();
                         da = new SqlDataAdapter();
                         da.SelectCommand = cm;
-                        ds5.Clear();
-                        da.Fill(ds5, "Cash");
+                        CashDataSet.Clear();
+                        da.Fill(CashDataSet, "Cash");
                         da.Dispose();
 
-                        if (ds5.Tables["Cash"] != null)
+                        if (CashDataSet.Tables["Cash"] != null)
                         {
-                            for (i = 0; i < ds5.Tables["Cash"].Rows.Count; i++)
+                            for (i = 0; i < CashDataSet.Tables["Cash"].Rows.Count; i++)
                             {
-                                ClientNumber = Convert.ToInt32(ds5.Tables["Cash"].Rows[System.Convert.ToInt32(i)]["ClientNumber"]);
-                                CashMoney = Convert.ToDecimal(ds5.Tables["Cash"].Rows[System.Convert.ToInt32(i)]["Money"]);
-                                CustomerNumber = Convert.ToInt32(ds5.Tables["Cash"].Rows[System.Convert.ToInt32(i)]["CustomerNumber"]);
+                                ClientNumber = Convert.ToInt32(CashDataSet.Tables["Cash"].Rows[System.Convert.ToInt32(i)]["ClientNumber"]);
+                                CashMoney = Convert.ToDecimal(CashDataSet.Tables["Cash"].Rows[System.Convert.ToInt32(i)]["Money"]);
+                                CustomerNumber = Convert.ToInt32(CashDataSet.Tables["Cash"].Rows[System.Convert.ToInt32(i)]["CustomerNumber"]);
 
                                 // Each refund gets the next drawer number for that client and a
                                 // balance that continues from the latest entry.
@@ -604,17 +604,17 @@ namespace ZenviTra
                         cm.CommandText = "SELECT DISTINCT CNCustomerReceiveD.ID FROM CNCustomerReceiveD WHERE CNCustomerReceiveD.BranchNumber = " + BranchNumberIn.ToString() + " AND CNCustomerReceiveD.SellNumber = " + SellNumberIn.ToString();
                         da = new SqlDataAdapter();
                         da.SelectCommand = cm;
-                        ds7.Clear();
-                        da.Fill(ds7, "CNCustomerReceiveD");
+                        CNReceiveDDataSet.Clear();
+                        da.Fill(CNReceiveDDataSet, "CNCustomerReceiveD");
                         da.Dispose();
 
                         cm.CommandText = "UPDATE CNCustomerReceiveD SET Status = 1,UONumber = " + lLoginONumber.ToString() + ",UTime = GetDate() " +
                             " WHERE BranchNumber = " + BranchNumberIn.ToString() + " AND SellNumber = " + SellNumberIn.ToString();
                         cm.ExecuteNonQuery();
 
-                        for (i = 0; i < ds7.Tables["CNCustomerReceiveD"].Rows.Count; i++)
+                        for (i = 0; i < CNReceiveDDataSet.Tables["CNCustomerReceiveD"].Rows.Count; i++)
                         {
-                            CustomerID = Convert.ToInt32(ds7.Tables["CNCustomerReceiveD"].Rows[System.Convert.ToInt32(i)]["ID"]);
+                            CustomerID = Convert.ToInt32(CNReceiveDDataSet.Tables["CNCustomerReceiveD"].Rows[System.Convert.ToInt32(i)]["ID"]);
 
                             // Recomputes how much of each credit note is still returned through
                             // open lines.

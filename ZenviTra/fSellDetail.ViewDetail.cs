@@ -28,14 +28,14 @@ namespace ZenviTra
                 SqlCommand cmd = conn.CreateCommand();
                 SqlDataReader dr;
                 SqlDataAdapter da;
-                DataRow[] dr2;
-                int iOrdinal;
+                DataRow[] SellDRows;
+                int iIndex;
                 Int64 iPaid = 0;
                 Int64 iPayType = 0;
                 Int64 iProductType = 0;
                 decimal Cash = 0;
                 decimal Unpaid = 0;
-                DataRow dr4 = null;
+                DataRow drNewRow = null;
                 decimal PointReceive;
                 decimal ProductPoint;
                 decimal CPoint;
@@ -68,14 +68,14 @@ namespace ZenviTra
                 // wins.
                 while (dr.Read())
                 {
-                    iOrdinal = dr.GetOrdinal("Paid");
-                    iPaid = dr.GetInt32(iOrdinal);
-                    iOrdinal = dr.GetOrdinal("PayType");
-                    iPayType = dr.GetInt32(iOrdinal);
-                    iOrdinal = dr.GetOrdinal("Cash");
-                    Cash = dr.GetDecimal(iOrdinal);
-                    iOrdinal = dr.GetOrdinal("Unpaid");
-                    Unpaid = dr.GetDecimal(iOrdinal);
+                    iIndex = dr.GetOrdinal("Paid");
+                    iPaid = dr.GetInt32(iIndex);
+                    iIndex = dr.GetOrdinal("PayType");
+                    iPayType = dr.GetInt32(iIndex);
+                    iIndex = dr.GetOrdinal("Cash");
+                    Cash = dr.GetDecimal(iIndex);
+                    iIndex = dr.GetOrdinal("Unpaid");
+                    Unpaid = dr.GetDecimal(iIndex);
                 }
                 dr.Close();
                 if (iPaid == 0)
@@ -133,33 +133,33 @@ namespace ZenviTra
                     dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        iOrdinal = dr.GetOrdinal("ReceiveMoney");
-                        ReceiveMoney = dr.GetDecimal(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("ID");
-                        DrawerNumber = dr.GetInt32(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("ClientNumber");
-                        ClientNumber = dr.GetInt32(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("CashReceive");
-                        CashReceive = dr.GetDecimal(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("MoneyIn");
-                        MoneyIn = dr.GetDecimal(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("CashReturn");
-                        CashReturn = dr.GetDecimal(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("ReceiveDate");
-                        ReceiveDate = dr.GetDateTime(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("CTime");
-                        CTime = dr.GetDateTime(iOrdinal);
+                        iIndex = dr.GetOrdinal("ReceiveMoney");
+                        ReceiveMoney = dr.GetDecimal(iIndex);
+                        iIndex = dr.GetOrdinal("ID");
+                        DrawerNumber = dr.GetInt32(iIndex);
+                        iIndex = dr.GetOrdinal("ClientNumber");
+                        ClientNumber = dr.GetInt32(iIndex);
+                        iIndex = dr.GetOrdinal("CashReceive");
+                        CashReceive = dr.GetDecimal(iIndex);
+                        iIndex = dr.GetOrdinal("MoneyIn");
+                        MoneyIn = dr.GetDecimal(iIndex);
+                        iIndex = dr.GetOrdinal("CashReturn");
+                        CashReturn = dr.GetDecimal(iIndex);
+                        iIndex = dr.GetOrdinal("ReceiveDate");
+                        ReceiveDate = dr.GetDateTime(iIndex);
+                        iIndex = dr.GetOrdinal("CTime");
+                        CTime = dr.GetDateTime(iIndex);
 
-                        dr4 = ReceiveDetailDataSet.Tables["ReceiveDetail"].NewRow();
-                        dr4["ReceiveType"] = "เงินสด";
-                        dr4["ReceiveDate"] = ReceiveDate;
-                        dr4["CTime"] = CTime;
-                        dr4["ReceiveMoney"] = ReceiveMoney;
-                        dr4["Detail"] = "เครื่องที่รับเงิน=" + ClientNumber.ToString() + " ID=" + DrawerNumber.ToString() +
+                        drNewRow = ReceiveDetailDataSet.Tables["ReceiveDetail"].NewRow();
+                        drNewRow["ReceiveType"] = "เงินสด";
+                        drNewRow["ReceiveDate"] = ReceiveDate;
+                        drNewRow["CTime"] = CTime;
+                        drNewRow["ReceiveMoney"] = ReceiveMoney;
+                        drNewRow["Detail"] = "เครื่องที่รับเงิน=" + ClientNumber.ToString() + " ID=" + DrawerNumber.ToString() +
                                         " รับเงินจากลูกค้ามา=" + CashReceive.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) +
                                         " ทอนเงินให้ลูกค้าไป=" + CashReturn.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) +
                                         " เงินเข้าลิ้นชัก=" + MoneyIn.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                        ReceiveDetailDataSet.Tables["ReceiveDetail"].Rows.Add(dr4);
+                        ReceiveDetailDataSet.Tables["ReceiveDetail"].Rows.Add(drNewRow);
                     }
                     dr.Close();
                     // The count and column sizing are redone after every method section, so they
@@ -198,42 +198,42 @@ namespace ZenviTra
                     dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        iOrdinal = dr.GetOrdinal("ReceiveMoney");
-                        ReceiveMoney = dr.GetDecimal(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("ID");
-                        CCardNumber = dr.GetInt32(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("BFIName");
+                        iIndex = dr.GetOrdinal("ReceiveMoney");
+                        ReceiveMoney = dr.GetDecimal(iIndex);
+                        iIndex = dr.GetOrdinal("ID");
+                        CCardNumber = dr.GetInt32(iIndex);
+                        iIndex = dr.GetOrdinal("BFIName");
                         // GetString throws on DBNull. BFIName, CCardID and Expire come from LEFT
                         // JOINs but are read without an IsDBNull check, so a detail row with no
                         // matching card or institution would stop this method partway.
-                        BFIName = dr.GetString(iOrdinal).TrimEnd();
-                        iOrdinal = dr.GetOrdinal("CCardID");
-                        CCardID = dr.GetString(iOrdinal).TrimEnd();
-                        iOrdinal = dr.GetOrdinal("Expire");
-                        strExpire = dr.GetString(iOrdinal).TrimEnd();
-                        iOrdinal = dr.GetOrdinal("PullMoney");
-                        PullMoney = dr.GetDecimal(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("ReceiveDate");
-                        ReceiveDate = dr.GetDateTime(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("CTime");
-                        CTime = dr.GetDateTime(iOrdinal);
+                        BFIName = dr.GetString(iIndex).TrimEnd();
+                        iIndex = dr.GetOrdinal("CCardID");
+                        CCardID = dr.GetString(iIndex).TrimEnd();
+                        iIndex = dr.GetOrdinal("Expire");
+                        strExpire = dr.GetString(iIndex).TrimEnd();
+                        iIndex = dr.GetOrdinal("PullMoney");
+                        PullMoney = dr.GetDecimal(iIndex);
+                        iIndex = dr.GetOrdinal("ReceiveDate");
+                        ReceiveDate = dr.GetDateTime(iIndex);
+                        iIndex = dr.GetOrdinal("CTime");
+                        CTime = dr.GetDateTime(iIndex);
 
                         // Several card swipes can go toward one sale; the label shows their total,
                         // and each swipe also gets its own receipt row.
                         TotalMoney += ReceiveMoney;
 
-                        dr4 = ReceiveDetailDataSet.Tables["ReceiveDetail"].NewRow();
-                        dr4["ReceiveType"] = "บัตรเครดิต";
-                        dr4["ReceiveDate"] = ReceiveDate;
-                        dr4["CTime"] = CTime;
-                        dr4["ReceiveMoney"] = ReceiveMoney;
+                        drNewRow = ReceiveDetailDataSet.Tables["ReceiveDetail"].NewRow();
+                        drNewRow["ReceiveType"] = "บัตรเครดิต";
+                        drNewRow["ReceiveDate"] = ReceiveDate;
+                        drNewRow["CTime"] = CTime;
+                        drNewRow["ReceiveMoney"] = ReceiveMoney;
                         strDetail = "ID=" + CCardNumber.ToString() +
                                     " สถาบันการเงิน " + BFIName +
                                     " เลขที่บัตร " + CCardID +
                                     " วันหมดอายุบัตร " + strExpire +
                                     " จำนวนเงินที่รูด=" + PullMoney.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                        dr4["Detail"] = strDetail;
-                        ReceiveDetailDataSet.Tables["ReceiveDetail"].Rows.Add(dr4);
+                        drNewRow["Detail"] = strDetail;
+                        ReceiveDetailDataSet.Tables["ReceiveDetail"].Rows.Add(drNewRow);
                     }
                     dr.Close();
                     lbNumberItemsReceiveDetail.Text = dtGReceiveDetail.RowCount.ToString() + " รายการ";
@@ -267,30 +267,30 @@ namespace ZenviTra
                     dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        iOrdinal = dr.GetOrdinal("ReceiveMoney");
-                        ReceiveMoney = dr.GetDecimal(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("ID");
-                        LoanNumber = dr.GetInt32(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("BFIName");
-                        BFIName = dr.GetString(iOrdinal).TrimEnd();
-                        iOrdinal = dr.GetOrdinal("LoanMoney");
-                        PullMoneyWOD = dr.GetDecimal(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("Interest");
-                        InterestPercent = dr.GetDecimal(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("NumMonth");
-                        NumMonth = dr.GetInt32(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("ReceiveDate");
-                        ReceiveDate = dr.GetDateTime(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("CTime");
-                        CTime = dr.GetDateTime(iOrdinal);
+                        iIndex = dr.GetOrdinal("ReceiveMoney");
+                        ReceiveMoney = dr.GetDecimal(iIndex);
+                        iIndex = dr.GetOrdinal("ID");
+                        LoanNumber = dr.GetInt32(iIndex);
+                        iIndex = dr.GetOrdinal("BFIName");
+                        BFIName = dr.GetString(iIndex).TrimEnd();
+                        iIndex = dr.GetOrdinal("LoanMoney");
+                        PullMoneyWOD = dr.GetDecimal(iIndex);
+                        iIndex = dr.GetOrdinal("Interest");
+                        InterestPercent = dr.GetDecimal(iIndex);
+                        iIndex = dr.GetOrdinal("NumMonth");
+                        NumMonth = dr.GetInt32(iIndex);
+                        iIndex = dr.GetOrdinal("ReceiveDate");
+                        ReceiveDate = dr.GetDateTime(iIndex);
+                        iIndex = dr.GetOrdinal("CTime");
+                        CTime = dr.GetDateTime(iIndex);
 
                         TotalMoney += ReceiveMoney;
 
-                        dr4 = ReceiveDetailDataSet.Tables["ReceiveDetail"].NewRow();
-                        dr4["ReceiveType"] = "ผ่อน";
-                        dr4["ReceiveDate"] = ReceiveDate;
-                        dr4["CTime"] = CTime;
-                        dr4["ReceiveMoney"] = ReceiveMoney;
+                        drNewRow = ReceiveDetailDataSet.Tables["ReceiveDetail"].NewRow();
+                        drNewRow["ReceiveType"] = "ผ่อน";
+                        drNewRow["ReceiveDate"] = ReceiveDate;
+                        drNewRow["CTime"] = CTime;
+                        drNewRow["ReceiveMoney"] = ReceiveMoney;
                         // The instalment amount shown is Loan.LoanMoney, labelled as the amount
                         // after the down payment. The interest is displayed as a percentage figure
                         // and is not used in any calculation here.
@@ -299,8 +299,8 @@ namespace ZenviTra
                                     " จำนวนเงินที่ผ่อน(หลังหักเงินดาวน์)=" + PullMoneyWOD.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) +
                                     " ดอกเบี้ย=" + InterestPercent.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "%" +
                                     " จำนวนงวด=" + NumMonth.ToString() + " เดือน";
-                        dr4["Detail"] = strDetail;
-                        ReceiveDetailDataSet.Tables["ReceiveDetail"].Rows.Add(dr4);
+                        drNewRow["Detail"] = strDetail;
+                        ReceiveDetailDataSet.Tables["ReceiveDetail"].Rows.Add(drNewRow);
                     }
                     dr.Close();
                     lbNumberItemsReceiveDetail.Text = dtGReceiveDetail.RowCount.ToString() + " รายการ";
@@ -335,20 +335,20 @@ namespace ZenviTra
                     dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        iOrdinal = dr.GetOrdinal("ReceiveMoney");
-                        ReceiveMoney = dr.GetDecimal(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("ID");
-                        CReceiveNumber = dr.GetInt32(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("BankName");
-                        BFIName = dr.GetString(iOrdinal).TrimEnd();
-                        iOrdinal = dr.GetOrdinal("ChequeNumber");
-                        ChequeNumber = dr.GetString(iOrdinal).TrimEnd();
-                        iOrdinal = dr.GetOrdinal("ChequeMoney");
-                        ChequeMoney = dr.GetDecimal(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("ChequeDate");
-                        ChequeDate = dr.GetDateTime(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("CTime");
-                        CTime = dr.GetDateTime(iOrdinal);
+                        iIndex = dr.GetOrdinal("ReceiveMoney");
+                        ReceiveMoney = dr.GetDecimal(iIndex);
+                        iIndex = dr.GetOrdinal("ID");
+                        CReceiveNumber = dr.GetInt32(iIndex);
+                        iIndex = dr.GetOrdinal("BankName");
+                        BFIName = dr.GetString(iIndex).TrimEnd();
+                        iIndex = dr.GetOrdinal("ChequeNumber");
+                        ChequeNumber = dr.GetString(iIndex).TrimEnd();
+                        iIndex = dr.GetOrdinal("ChequeMoney");
+                        ChequeMoney = dr.GetDecimal(iIndex);
+                        iIndex = dr.GetOrdinal("ChequeDate");
+                        ChequeDate = dr.GetDateTime(iIndex);
+                        iIndex = dr.GetOrdinal("CTime");
+                        CTime = dr.GetDateTime(iIndex);
                         // Cheque rows have no separate receive date, so the detail row's CTime is
                         // used for both ReceiveDate and CTime. The cheque's own PayDate is shown
                         // only in the detail text.
@@ -356,16 +356,16 @@ namespace ZenviTra
 
                         TotalMoney += ReceiveMoney;
 
-                        dr4 = ReceiveDetailDataSet.Tables["ReceiveDetail"].NewRow();
-                        dr4["ReceiveType"] = "เช็ค";
-                        dr4["ReceiveDate"] = ReceiveDate;
-                        dr4["CTime"] = CTime;
-                        dr4["ReceiveMoney"] = ReceiveMoney;
+                        drNewRow = ReceiveDetailDataSet.Tables["ReceiveDetail"].NewRow();
+                        drNewRow["ReceiveType"] = "เช็ค";
+                        drNewRow["ReceiveDate"] = ReceiveDate;
+                        drNewRow["CTime"] = CTime;
+                        drNewRow["ReceiveMoney"] = ReceiveMoney;
                         strDetail = "ID=" + CReceiveNumber.ToString() + " เช็คธนาคาร " + BFIName +
                                     " เช็คเลขที่ " + ChequeNumber + " จำนวนเงินที่ระบุในเช็ค=" + ChequeMoney.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) +
                                     " เช็คลงวันที่ " + ChequeDate.ToLongDateString();
-                        dr4["Detail"] = strDetail;
-                        ReceiveDetailDataSet.Tables["ReceiveDetail"].Rows.Add(dr4);
+                        drNewRow["Detail"] = strDetail;
+                        ReceiveDetailDataSet.Tables["ReceiveDetail"].Rows.Add(drNewRow);
                     }
                     dr.Close();
                     lbNumberItemsReceiveDetail.Text = dtGReceiveDetail.RowCount.ToString() + " รายการ";
@@ -403,37 +403,37 @@ namespace ZenviTra
                     dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        iOrdinal = dr.GetOrdinal("ReceiveMoney");
-                        ReceiveMoney = dr.GetDecimal(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("ID");
-                        TransferReceiveNumber = dr.GetInt32(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("BankName");
-                        BankName = dr.GetString(iOrdinal).TrimEnd();
-                        iOrdinal = dr.GetOrdinal("AccountNumber");
-                        BankAccountNumber = dr.GetString(iOrdinal).TrimEnd();
-                        iOrdinal = dr.GetOrdinal("AccountName");
+                        iIndex = dr.GetOrdinal("ReceiveMoney");
+                        ReceiveMoney = dr.GetDecimal(iIndex);
+                        iIndex = dr.GetOrdinal("ID");
+                        TransferReceiveNumber = dr.GetInt32(iIndex);
+                        iIndex = dr.GetOrdinal("BankName");
+                        BankName = dr.GetString(iIndex).TrimEnd();
+                        iIndex = dr.GetOrdinal("AccountNumber");
+                        BankAccountNumber = dr.GetString(iIndex).TrimEnd();
+                        iIndex = dr.GetOrdinal("AccountName");
                         // AccountName and BFIBranchName may be NULL and fall back to an empty
                         // string; an empty branch name leaves the whole "branch" phrase out of the
                         // text.
-                        if (!dr.IsDBNull(iOrdinal)) BankAccountName = dr.GetString(iOrdinal).TrimEnd(); else BankAccountName = "";
-                        iOrdinal = dr.GetOrdinal("BFIBranchName");
-                        if (!dr.IsDBNull(iOrdinal)) BFIBranchName = dr.GetString(iOrdinal).TrimEnd(); else BFIBranchName = "";
-                        iOrdinal = dr.GetOrdinal("AccountType");
-                        iBAType = dr.GetInt32(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("TransferMoney");
-                        TransferMoney = dr.GetDecimal(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("ReceiveDate");
-                        ReceiveDate = dr.GetDateTime(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("CTime");
-                        CTime = dr.GetDateTime(iOrdinal);
+                        if (!dr.IsDBNull(iIndex)) BankAccountName = dr.GetString(iIndex).TrimEnd(); else BankAccountName = "";
+                        iIndex = dr.GetOrdinal("BFIBranchName");
+                        if (!dr.IsDBNull(iIndex)) BFIBranchName = dr.GetString(iIndex).TrimEnd(); else BFIBranchName = "";
+                        iIndex = dr.GetOrdinal("AccountType");
+                        iBAType = dr.GetInt32(iIndex);
+                        iIndex = dr.GetOrdinal("TransferMoney");
+                        TransferMoney = dr.GetDecimal(iIndex);
+                        iIndex = dr.GetOrdinal("ReceiveDate");
+                        ReceiveDate = dr.GetDateTime(iIndex);
+                        iIndex = dr.GetOrdinal("CTime");
+                        CTime = dr.GetDateTime(iIndex);
 
                         TotalMoney += ReceiveMoney;
 
-                        dr4 = ReceiveDetailDataSet.Tables["ReceiveDetail"].NewRow();
-                        dr4["ReceiveType"] = "เงินโอน";
-                        dr4["ReceiveDate"] = ReceiveDate;
-                        dr4["CTime"] = CTime;
-                        dr4["ReceiveMoney"] = ReceiveMoney;
+                        drNewRow = ReceiveDetailDataSet.Tables["ReceiveDetail"].NewRow();
+                        drNewRow["ReceiveType"] = "เงินโอน";
+                        drNewRow["ReceiveDate"] = ReceiveDate;
+                        drNewRow["CTime"] = CTime;
+                        drNewRow["ReceiveMoney"] = ReceiveMoney;
                         strDetail = "ID=" + TransferReceiveNumber.ToString() +
                                     " โอนเข้าธนาคาร " + BankName;
                         if (BFIBranchName != "") strDetail += " สาขา " + BFIBranchName;
@@ -444,8 +444,8 @@ namespace ZenviTra
                                     " เลขที่บัญชี " + BankAccountNumber +
                                     " ชื่อบัญชี " + BankAccountName +
                                     " จำนวนเงินที่โอนเข้าบัญชี=" + TransferMoney.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                        dr4["Detail"] = strDetail;
-                        ReceiveDetailDataSet.Tables["ReceiveDetail"].Rows.Add(dr4);
+                        drNewRow["Detail"] = strDetail;
+                        ReceiveDetailDataSet.Tables["ReceiveDetail"].Rows.Add(drNewRow);
                     }
                     dr.Close();
                     lbNumberItemsReceiveDetail.Text = dtGReceiveDetail.RowCount.ToString() + " รายการ";
@@ -477,18 +477,18 @@ namespace ZenviTra
                     dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        iOrdinal = dr.GetOrdinal("ReceiveMoney");
-                        ReceiveMoney = dr.GetDecimal(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("ID");
-                        ID = dr.GetInt32(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("BillNumber");
-                        if (!dr.IsDBNull(iOrdinal)) BillNumber = dr.GetString(iOrdinal).TrimEnd(); else BillNumber = "";
-                        iOrdinal = dr.GetOrdinal("DocDate");
-                        DocDate = dr.GetDateTime(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("TotalPrice");
-                        TotalPrice = dr.GetDecimal(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("CTime");
-                        CTime = dr.GetDateTime(iOrdinal);
+                        iIndex = dr.GetOrdinal("ReceiveMoney");
+                        ReceiveMoney = dr.GetDecimal(iIndex);
+                        iIndex = dr.GetOrdinal("ID");
+                        ID = dr.GetInt32(iIndex);
+                        iIndex = dr.GetOrdinal("BillNumber");
+                        if (!dr.IsDBNull(iIndex)) BillNumber = dr.GetString(iIndex).TrimEnd(); else BillNumber = "";
+                        iIndex = dr.GetOrdinal("DocDate");
+                        DocDate = dr.GetDateTime(iIndex);
+                        iIndex = dr.GetOrdinal("TotalPrice");
+                        TotalPrice = dr.GetDecimal(iIndex);
+                        iIndex = dr.GetOrdinal("CTime");
+                        CTime = dr.GetDateTime(iIndex);
                         // Credit note rows use CNCustomer.CTime for the receive time, while
                         // DocDate appears only in the detail text. The amount credited to this
                         // sale is the detail row's ReceiveMoney, not the note's full TotalPrice.
@@ -496,17 +496,17 @@ namespace ZenviTra
 
                         TotalMoney += ReceiveMoney;
 
-                        dr4 = ReceiveDetailDataSet.Tables["ReceiveDetail"].NewRow();
-                        dr4["ReceiveType"] = "ลดหนี้";
-                        dr4["ReceiveDate"] = ReceiveDate;
-                        dr4["CTime"] = CTime;
-                        dr4["ReceiveMoney"] = ReceiveMoney;
+                        drNewRow = ReceiveDetailDataSet.Tables["ReceiveDetail"].NewRow();
+                        drNewRow["ReceiveType"] = "ลดหนี้";
+                        drNewRow["ReceiveDate"] = ReceiveDate;
+                        drNewRow["CTime"] = CTime;
+                        drNewRow["ReceiveMoney"] = ReceiveMoney;
                         strDetail = "ID=" + ID.ToString() +
                                     " วันที่เอกสาร=" + DocDate.ToLongDateString();
                         if (BillNumber != "") strDetail += " เลขที่ใบกำกับใบลดหนี้=" + BillNumber;
                         strDetail += " จำนวนเงินรวมทั้งสิ้นของใบลดหนี้ใบนี้=" + TotalPrice.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                        dr4["Detail"] = strDetail;
-                        ReceiveDetailDataSet.Tables["ReceiveDetail"].Rows.Add(dr4);
+                        drNewRow["Detail"] = strDetail;
+                        ReceiveDetailDataSet.Tables["ReceiveDetail"].Rows.Add(drNewRow);
                     }
                     dr.Close();
                     lbNumberItemsReceiveDetail.Text = dtGReceiveDetail.RowCount.ToString() + " รายการ";
@@ -536,29 +536,29 @@ namespace ZenviTra
                     dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        iOrdinal = dr.GetOrdinal("MoneyOut");
-                        MoneyOut = dr.GetDecimal(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("MCardID");
-                        MCardID = dr.GetInt32(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("ID");
-                        ID = dr.GetInt32(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("CTime");
-                        CTime = dr.GetDateTime(iOrdinal);
+                        iIndex = dr.GetOrdinal("MoneyOut");
+                        MoneyOut = dr.GetDecimal(iIndex);
+                        iIndex = dr.GetOrdinal("MCardID");
+                        MCardID = dr.GetInt32(iIndex);
+                        iIndex = dr.GetOrdinal("ID");
+                        ID = dr.GetInt32(iIndex);
+                        iIndex = dr.GetOrdinal("CTime");
+                        CTime = dr.GetDateTime(iIndex);
                         ReceiveDate = CTime;
 
                         // Each cash card statement row counts as one receipt. The label shows the
                         // sum of MoneyOut over all cards used for the sale.
                         MoneyCard += MoneyOut;
 
-                        dr4 = ReceiveDetailDataSet.Tables["ReceiveDetail"].NewRow();
-                        dr4["ReceiveType"] = "บัตรเงินสด";
-                        dr4["ReceiveDate"] = ReceiveDate;
-                        dr4["CTime"] = CTime;
-                        dr4["ReceiveMoney"] = MoneyOut;
-                        dr4["Detail"] = "บัตรเงินสดเลขที่ " + MCardID.ToString() +
+                        drNewRow = ReceiveDetailDataSet.Tables["ReceiveDetail"].NewRow();
+                        drNewRow["ReceiveType"] = "บัตรเงินสด";
+                        drNewRow["ReceiveDate"] = ReceiveDate;
+                        drNewRow["CTime"] = CTime;
+                        drNewRow["ReceiveMoney"] = MoneyOut;
+                        drNewRow["Detail"] = "บัตรเงินสดเลขที่ " + MCardID.ToString() +
                                         " ID=" + ID.ToString() +
                                         " จำนวนเงิน " + MoneyOut.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                        ReceiveDetailDataSet.Tables["ReceiveDetail"].Rows.Add(dr4);
+                        ReceiveDetailDataSet.Tables["ReceiveDetail"].Rows.Add(drNewRow);
                     }
                     dr.Close();
                     lbNumberItemsReceiveDetail.Text = dtGReceiveDetail.RowCount.ToString() + " รายการ";
@@ -582,23 +582,23 @@ namespace ZenviTra
                     dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        iOrdinal = dr.GetOrdinal("MoneyOut");
-                        MoneyOut = dr.GetDecimal(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("ID");
-                        ID = dr.GetInt32(iOrdinal);
-                        iOrdinal = dr.GetOrdinal("CTime");
-                        CTime = dr.GetDateTime(iOrdinal);
+                        iIndex = dr.GetOrdinal("MoneyOut");
+                        MoneyOut = dr.GetDecimal(iIndex);
+                        iIndex = dr.GetOrdinal("ID");
+                        ID = dr.GetInt32(iIndex);
+                        iIndex = dr.GetOrdinal("CTime");
+                        CTime = dr.GetDateTime(iIndex);
                         ReceiveDate = CTime;
 
                         TotalMoney += MoneyOut;
 
-                        dr4 = ReceiveDetailDataSet.Tables["ReceiveDetail"].NewRow();
-                        dr4["ReceiveType"] = "หักจากเงินที่ชำระล่วงหน้า";
-                        dr4["ReceiveDate"] = ReceiveDate;
-                        dr4["CTime"] = CTime;
-                        dr4["ReceiveMoney"] = MoneyOut;
-                        dr4["Detail"] = "จำนวนเงิน " + MoneyOut.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                        ReceiveDetailDataSet.Tables["ReceiveDetail"].Rows.Add(dr4);
+                        drNewRow = ReceiveDetailDataSet.Tables["ReceiveDetail"].NewRow();
+                        drNewRow["ReceiveType"] = "หักจากเงินที่ชำระล่วงหน้า";
+                        drNewRow["ReceiveDate"] = ReceiveDate;
+                        drNewRow["CTime"] = CTime;
+                        drNewRow["ReceiveMoney"] = MoneyOut;
+                        drNewRow["Detail"] = "จำนวนเงิน " + MoneyOut.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+                        ReceiveDetailDataSet.Tables["ReceiveDetail"].Rows.Add(drNewRow);
                     }
                     dr.Close();
                     lbNumberItemsReceiveDetail.Text = dtGReceiveDetail.RowCount.ToString() + " รายการ";
@@ -707,11 +707,11 @@ namespace ZenviTra
                 // points earned from products. For example, a total of 120 with promotion rows of
                 // 30 and 20 gives CPoint 50 and ProductPoint 70. ProductPoint can come out
                 // negative if the promotion rows add up to more than the stored total.
-                for (iOrdinal = 0; iOrdinal < SellCPointDataSet.Tables["SellCPoint"].Rows.Count; iOrdinal++)
+                for (iIndex = 0; iIndex < SellCPointDataSet.Tables["SellCPoint"].Rows.Count; iIndex++)
                 {
                     // Convert.ToDecimal throws on DBNull, so every SellCPoint row must carry a
                     // PointReceive value.
-                    CPoint += Convert.ToDecimal(SellCPointDataSet.Tables["SellCPoint"].Rows[iOrdinal]["PointReceive"]);
+                    CPoint += Convert.ToDecimal(SellCPointDataSet.Tables["SellCPoint"].Rows[iIndex]["PointReceive"]);
                 }
                 ProductPoint = PointReceive - CPoint;
                 lbProductPoint.Text = ProductPoint.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
@@ -770,19 +770,19 @@ namespace ZenviTra
 
                 decimal TotalQuantity = 0;
                 // Only top-level lines (SItem 0) go to the product grid, ordered by Item.
-                dr2 = SellDDataSet.Tables["SellD"].Select("SItem = 0", "Item ASC");
-                for (iOrdinal = 0; iOrdinal < dr2.Length; iOrdinal++)
+                SellDRows = SellDDataSet.Tables["SellD"].Select("SItem = 0", "Item ASC");
+                for (iIndex = 0; iIndex < SellDRows.Length; iIndex++)
                 {
-                    dr4 = ProductDataSet.Tables["Product"].NewRow();
-                    iProductType = Convert.ToInt32(dr2[iOrdinal]["Type"]);
-                    dr4["Type"] = iProductType;
+                    drNewRow = ProductDataSet.Tables["Product"].NewRow();
+                    iProductType = Convert.ToInt32(SellDRows[iIndex]["Type"]);
+                    drNewRow["Type"] = iProductType;
 
-                    dr4["Item"] = Convert.ToInt32(dr2[iOrdinal]["Item"]);
+                    drNewRow["Item"] = Convert.ToInt32(SellDRows[iIndex]["Item"]);
                     // Convert.ToInt32 throws on DBNull, so every top-level line must have a PN,
                     // even text-only lines.
-                    dr4["PN"] = Convert.ToInt32(dr2[iOrdinal]["PN"]);
-                    if (!dr2[iOrdinal].IsNull("ProductCode")) dr4["ProductCode"] = Convert.ToString(dr2[iOrdinal]["ProductCode"]).TrimEnd();
-                    if (!dr2[iOrdinal].IsNull("Barcode")) dr4["Barcode"] = Convert.ToString(dr2[iOrdinal]["Barcode"]).TrimEnd();
+                    drNewRow["PN"] = Convert.ToInt32(SellDRows[iIndex]["PN"]);
+                    if (!SellDRows[iIndex].IsNull("ProductCode")) drNewRow["ProductCode"] = Convert.ToString(SellDRows[iIndex]["ProductCode"]).TrimEnd();
+                    if (!SellDRows[iIndex].IsNull("Barcode")) drNewRow["Barcode"] = Convert.ToString(SellDRows[iIndex]["Barcode"]).TrimEnd();
 
                     // Type 0 is a stock product whose name, colour and size come from Product
                     // joins, which may be NULL. Types 1 and 2 take their name from the line's own
@@ -790,39 +790,39 @@ namespace ZenviTra
                     // Any other type leaves Name unset.
                     if (iProductType == 0)
                     {
-                        if (!dr2[iOrdinal].IsNull("Name")) dr4["Name"] = Convert.ToString(dr2[iOrdinal]["Name"]).TrimEnd(); else dr4["Name"] = "";
-                        if (!dr2[iOrdinal].IsNull("ProductColorName")) dr4["ProductColorName"] = Convert.ToString(dr2[iOrdinal]["ProductColorName"]).TrimEnd(); else dr4["ProductColorName"] = "";
-                        if (!dr2[iOrdinal].IsNull("ProductSizeName")) dr4["ProductSizeName"] = Convert.ToString(dr2[iOrdinal]["ProductSizeName"]).TrimEnd(); else dr4["ProductSizeName"] = "";
+                        if (!SellDRows[iIndex].IsNull("Name")) drNewRow["Name"] = Convert.ToString(SellDRows[iIndex]["Name"]).TrimEnd(); else drNewRow["Name"] = "";
+                        if (!SellDRows[iIndex].IsNull("ProductColorName")) drNewRow["ProductColorName"] = Convert.ToString(SellDRows[iIndex]["ProductColorName"]).TrimEnd(); else drNewRow["ProductColorName"] = "";
+                        if (!SellDRows[iIndex].IsNull("ProductSizeName")) drNewRow["ProductSizeName"] = Convert.ToString(SellDRows[iIndex]["ProductSizeName"]).TrimEnd(); else drNewRow["ProductSizeName"] = "";
                     }
                     else if (iProductType == 1)
                     {
-                        dr4["Name"] = Convert.ToString(dr2[iOrdinal]["LineText"]).TrimEnd();
-                        dr4["ProductColorName"] = "";
-                        dr4["ProductSizeName"] = "";
+                        drNewRow["Name"] = Convert.ToString(SellDRows[iIndex]["LineText"]).TrimEnd();
+                        drNewRow["ProductColorName"] = "";
+                        drNewRow["ProductSizeName"] = "";
                     }
                     else if (iProductType == 2)
                     {
-                        dr4["Name"] = Convert.ToString(dr2[iOrdinal]["LineText"]).TrimEnd();
-                        dr4["ProductColorName"] = "";
-                        dr4["ProductSizeName"] = "";
+                        drNewRow["Name"] = Convert.ToString(SellDRows[iIndex]["LineText"]).TrimEnd();
+                        drNewRow["ProductColorName"] = "";
+                        drNewRow["ProductSizeName"] = "";
                     }
-                    if (!dr2[iOrdinal].IsNull("LineText")) dr4["LineText"] = Convert.ToString(dr2[iOrdinal]["LineText"]).TrimEnd(); else dr4["LineText"] = "";
-                    decimal Quantity = Convert.ToDecimal(dr2[iOrdinal]["Number"]);
+                    if (!SellDRows[iIndex].IsNull("LineText")) drNewRow["LineText"] = Convert.ToString(SellDRows[iIndex]["LineText"]).TrimEnd(); else drNewRow["LineText"] = "";
+                    decimal Quantity = Convert.ToDecimal(SellDRows[iIndex]["Number"]);
                     // Only types 0 and 1 count toward the total quantity; type 2 lines are shown
                     // but not counted. For example, lines of 2, 3 and a type 2 line of 1 give a
                     // total of 5.
                     if (iProductType == 0 || iProductType == 1) TotalQuantity += Quantity;
-                    dr4["Number"] = Quantity;
-                    dr4["LUnit"] = Convert.ToString(dr2[iOrdinal]["LUnit"]).TrimEnd();
-                    dr4["PriceBD"] = Convert.ToDecimal(dr2[iOrdinal]["PriceBD"]);
-                    dr4["DiscountCash"] = Convert.ToDecimal(dr2[iOrdinal]["DiscountCash"]);
-                    dr4["DiscountPString"] = Convert.ToString(dr2[iOrdinal]["DiscountPString"]).TrimEnd();
-                    dr4["DiscountP"] = Convert.ToDecimal(dr2[iOrdinal]["DiscountP"]);
-                    dr4["Price"] = Convert.ToDecimal(dr2[iOrdinal]["Price"]);
-                    dr4["SumPrice"] = Convert.ToDecimal(dr2[iOrdinal]["SumPrice"]);
-                    if (!dr2[iOrdinal].IsNull("Comment")) dr4["Comment"] = Convert.ToString(dr2[iOrdinal]["Comment"]).TrimEnd(); else dr4["Comment"] = "";
-                    dr4["VatStatus"] = Convert.ToBoolean(dr2[iOrdinal]["VatStatus"]);
-                    ProductDataSet.Tables["Product"].Rows.Add(dr4);
+                    drNewRow["Number"] = Quantity;
+                    drNewRow["LUnit"] = Convert.ToString(SellDRows[iIndex]["LUnit"]).TrimEnd();
+                    drNewRow["PriceBD"] = Convert.ToDecimal(SellDRows[iIndex]["PriceBD"]);
+                    drNewRow["DiscountCash"] = Convert.ToDecimal(SellDRows[iIndex]["DiscountCash"]);
+                    drNewRow["DiscountPString"] = Convert.ToString(SellDRows[iIndex]["DiscountPString"]).TrimEnd();
+                    drNewRow["DiscountP"] = Convert.ToDecimal(SellDRows[iIndex]["DiscountP"]);
+                    drNewRow["Price"] = Convert.ToDecimal(SellDRows[iIndex]["Price"]);
+                    drNewRow["SumPrice"] = Convert.ToDecimal(SellDRows[iIndex]["SumPrice"]);
+                    if (!SellDRows[iIndex].IsNull("Comment")) drNewRow["Comment"] = Convert.ToString(SellDRows[iIndex]["Comment"]).TrimEnd(); else drNewRow["Comment"] = "";
+                    drNewRow["VatStatus"] = Convert.ToBoolean(SellDRows[iIndex]["VatStatus"]);
+                    ProductDataSet.Tables["Product"].Rows.Add(drNewRow);
                     dtGProduct.AutoSizeColumns();
                     lbNumberItems2.Text = dtGProduct.RowCount.ToString() + " รายการ";
                 }
