@@ -321,7 +321,7 @@ namespace ZenviTra
         private void ReadSellCommentFile()
         {
             System.IO.StreamReader myFile = null;
-            string s = "";
+            string sLine = "";
             bool bIsReadSuccess = false;
 
             try
@@ -333,13 +333,13 @@ namespace ZenviTra
                 myFile.BaseStream.Seek(0, System.IO.SeekOrigin.Begin);
                 if (!myFile.EndOfStream)
                 {
-                    s = myFile.ReadLine();
-                    sCommentLine1 = s.TrimEnd();
+                    sLine = myFile.ReadLine();
+                    sCommentLine1 = sLine.TrimEnd();
                 }
                 if (!myFile.EndOfStream)
                 {
-                    s = myFile.ReadLine();
-                    sCommentLine2 = s.TrimEnd();
+                    sLine = myFile.ReadLine();
+                    sCommentLine2 = sLine.TrimEnd();
                 }
 
                 bIsReadSuccess = true;
@@ -363,7 +363,7 @@ namespace ZenviTra
         private void ReadRequisitionPageFooterWidth3()
         {
             System.IO.StreamReader myFile = null;
-            string s = "";
+            string sLine = "";
             bool bIsReadSuccess = false;
 
             for (int i = 0; i < sRequisitionPageFooterWidth3.Length; i++)
@@ -380,8 +380,8 @@ namespace ZenviTra
                 {
                     if (!myFile.EndOfStream)
                     {
-                        s = myFile.ReadLine();
-                        sRequisitionPageFooterWidth3[iLine] = s.TrimEnd();
+                        sLine = myFile.ReadLine();
+                        sRequisitionPageFooterWidth3[iLine] = sLine.TrimEnd();
                     }
                 }
 

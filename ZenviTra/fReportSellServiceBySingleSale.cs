@@ -646,7 +646,7 @@ namespace ZenviTra
             SqlDataAdapter myDA;
             DataRow[] dtRows = null;
 
-            string ss = "";
+            string sBranch = "";
             long lBranchNumber = 0;
             bool bCompleted = true;
             string sErrorMessage = "";
@@ -664,7 +664,7 @@ namespace ZenviTra
             DataRow dtRow = null;
             decimal dTotalUnit = 0;
             decimal dTotalPrice = 0;
-            int z = 0;
+            int iDay = 0;
             decimal dSumUnit = 0;
             decimal dSumPrice = 0;
             bool bRun = true;
@@ -738,19 +738,19 @@ namespace ZenviTra
                     // lBranchNumber is a local and hides the field of the same name that
                     // GetAllBranch reads.
                     j = 0;
-                    ss = "";
+                    sBranch = "";
 
                     while (j < cbBranchName.Text.Length)
                     {
                         if (cbBranchName.Text[j] == ' ')
                         {
-                            ss = cbBranchName.Text.Remove(j, cbBranchName.Text.Length - j);
+                            sBranch = cbBranchName.Text.Remove(j, cbBranchName.Text.Length - j);
                             j = cbBranchName.Text.Length;
                         }
                         j++;
                     }
 
-                    lBranchNumber = System.Convert.ToInt32(ss);
+                    lBranchNumber = System.Convert.ToInt32(sBranch);
                 }
 
                 // ********** ReportType.Daily **********
@@ -931,7 +931,7 @@ namespace ZenviTra
                             {
                                 if (String.Compare(sData, System.Convert.ToString(TempDataSet.Tables["Temp"].Rows[j]["ServiceName"]).TrimEnd(), true) == 0)
                                 {
-                                    z = System.Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[j]["DayRead"]);
+                                    iDay = System.Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[j]["DayRead"]);
 
                                     dUnit = System.Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[j]["Number"]);
                                     dPrice = System.Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[j]["Price"]);
@@ -1013,25 +1013,25 @@ namespace ZenviTra
                                     // The same service can sell several times on one day, so the
                                     // day cell keeps a running sum. It starts from the zeros
                                     // written when the row was made.
-                                    dtRow[z.ToString() + ":Unit"] = dUnit + System.Convert.ToDecimal(dtRow[z.ToString() + ":Unit"]);
+                                    dtRow[iDay.ToString() + ":Unit"] = dUnit + System.Convert.ToDecimal(dtRow[iDay.ToString() + ":Unit"]);
                                     dTotalUnit += dUnit;
                                     // Day totals across all services, indexed directly by day
                                     // number 1 to 31. Slot 0 is never used, which is why the
                                     // arrays hold 32 entries. These feed the total row and the
                                     // charts.
-                                    dUnitTotalDaily[z] += dUnit;
+                                    dUnitTotalDaily[iDay] += dUnit;
 
                                     if (cbPriceType.SelectedIndex == 0)
                                     {
-                                        dtRow[z.ToString() + ":Price"] = dPrice1 + System.Convert.ToDecimal(dtRow[z.ToString() + ":Price"]);
+                                        dtRow[iDay.ToString() + ":Price"] = dPrice1 + System.Convert.ToDecimal(dtRow[iDay.ToString() + ":Price"]);
                                         dTotalPrice += dPrice1;
-                                        dPriceTotalDaily[z] += dPrice1;
+                                        dPriceTotalDaily[iDay] += dPrice1;
                                     }
                                     else
                                     {
-                                        dtRow[z.ToString() + ":Price"] = dPrice2 + System.Convert.ToDecimal(dtRow[z.ToString() + ":Price"]);
+                                        dtRow[iDay.ToString() + ":Price"] = dPrice2 + System.Convert.ToDecimal(dtRow[iDay.ToString() + ":Price"]);
                                         dTotalPrice += dPrice2;
-                                        dPriceTotalDaily[z] += dPrice2;
+                                        dPriceTotalDaily[iDay] += dPrice2;
                                     }
 
                                     j++;
@@ -1089,13 +1089,13 @@ namespace ZenviTra
                         // The legend text carries the grand total, and the same string is the key
                         // used to reach the series below.
                         sData = "Units (" + dSumUnit.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
-                        ss = "Price (" + dSumPrice.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
+                        sBranch = "Price (" + dSumPrice.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
 
                         ChartUnits.Series.Add(sData);
-                        ChartPrice.Series.Add(ss);
+                        ChartPrice.Series.Add(sBranch);
 
                         ChartUnits.Series[sData].Type = Dundas.Charting.WinControl.SeriesChartType.Column;
-                        ChartPrice.Series[ss].Type = Dundas.Charting.WinControl.SeriesChartType.Column;
+                        ChartPrice.Series[sBranch].Type = Dundas.Charting.WinControl.SeriesChartType.Column;
 
                         // Value labels are switched on only when the box is ticked; otherwise the
                         // new series keeps the chart's defaults.
@@ -1104,8 +1104,8 @@ namespace ZenviTra
                             ChartUnits.Series[sData].ShowLabelAsValue = true;
                             ChartUnits.Series[sData].SmartLabels.Enabled = true;
 
-                            ChartPrice.Series[ss].ShowLabelAsValue = true;
-                            ChartPrice.Series[ss].SmartLabels.Enabled = true;
+                            ChartPrice.Series[sBranch].ShowLabelAsValue = true;
+                            ChartPrice.Series[sBranch].SmartLabels.Enabled = true;
                         }
 
                         // The total row's day cells and the chart points come from the same day
@@ -1117,7 +1117,7 @@ namespace ZenviTra
                             dtRow[i.ToString() + ":Price"] = dPriceTotalDaily[i];
 
                             ChartUnits.Series[sData].Points.AddXY(i.ToString(), System.Convert.ToDecimal(dUnitTotalDaily[i].ToString(myClass.GetDecimalPlacesFormatString())));
-                            ChartPrice.Series[ss].Points.AddXY(i.ToString(), System.Convert.ToDecimal(dPriceTotalDaily[i].ToString(myClass.GetDecimalPlacesFormatString())));
+                            ChartPrice.Series[sBranch].Points.AddXY(i.ToString(), System.Convert.ToDecimal(dPriceTotalDaily[i].ToString(myClass.GetDecimalPlacesFormatString())));
                         }
 
                         ServiceDataSet.Tables["Daily"].Rows.InsertAt(dtRow, 0);
@@ -1272,7 +1272,7 @@ namespace ZenviTra
                                 // same name stay as separate rows.
                                 if (lCustomerID == System.Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[j]["CustomerNumber"]))
                                 {
-                                    z = System.Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[j]["DayRead"]);
+                                    iDay = System.Convert.ToInt32(TempDataSet.Tables["Temp"].Rows[j]["DayRead"]);
 
                                     dUnit = System.Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[j]["Number"]);
                                     dPrice = System.Convert.ToDecimal(TempDataSet.Tables["Temp"].Rows[j]["Price"]);
@@ -1323,21 +1323,21 @@ namespace ZenviTra
                                     dPrice2 = dUnit * dPrice2;
                                     dPrice2 = System.Convert.ToDecimal(dPrice2.ToString(myClass.GetDecimalPlacesFormatString()));
 
-                                    dtRow[z.ToString() + ":Unit"] = dUnit + System.Convert.ToDecimal(dtRow[z.ToString() + ":Unit"]);
+                                    dtRow[iDay.ToString() + ":Unit"] = dUnit + System.Convert.ToDecimal(dtRow[iDay.ToString() + ":Unit"]);
                                     dTotalUnit += dUnit;
-                                    dUnitTotalDaily[z] += dUnit;
+                                    dUnitTotalDaily[iDay] += dUnit;
 
                                     if (cbPriceType.SelectedIndex == 0)
                                     {
-                                        dtRow[z.ToString() + ":Price"] = dPrice1 + System.Convert.ToDecimal(dtRow[z.ToString() + ":Price"]);
+                                        dtRow[iDay.ToString() + ":Price"] = dPrice1 + System.Convert.ToDecimal(dtRow[iDay.ToString() + ":Price"]);
                                         dTotalPrice += dPrice1;
-                                        dPriceTotalDaily[z] += dPrice1;
+                                        dPriceTotalDaily[iDay] += dPrice1;
                                     }
                                     else
                                     {
-                                        dtRow[z.ToString() + ":Price"] = dPrice2 + System.Convert.ToDecimal(dtRow[z.ToString() + ":Price"]);
+                                        dtRow[iDay.ToString() + ":Price"] = dPrice2 + System.Convert.ToDecimal(dtRow[iDay.ToString() + ":Price"]);
                                         dTotalPrice += dPrice2;
-                                        dPriceTotalDaily[z] += dPrice2;
+                                        dPriceTotalDaily[iDay] += dPrice2;
                                     }
 
                                     j++;
@@ -1651,21 +1651,21 @@ namespace ZenviTra
                         ChartPrice.ChartAreas["Default"].AxisY.Title = "ราคาขาย (Sell Price)";
 
                         sData = "Units (" + dSumUnit.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
-                        ss = "Price (" + dSumPrice.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
+                        sBranch = "Price (" + dSumPrice.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
 
                         ChartUnits.Series.Add(sData);
-                        ChartPrice.Series.Add(ss);
+                        ChartPrice.Series.Add(sBranch);
 
                         ChartUnits.Series[sData].Type = Dundas.Charting.WinControl.SeriesChartType.Column;
-                        ChartPrice.Series[ss].Type = Dundas.Charting.WinControl.SeriesChartType.Column;
+                        ChartPrice.Series[sBranch].Type = Dundas.Charting.WinControl.SeriesChartType.Column;
 
                         if (cbShowNumber.Checked)
                         {
                             ChartUnits.Series[sData].ShowLabelAsValue = true;
                             ChartUnits.Series[sData].SmartLabels.Enabled = true;
 
-                            ChartPrice.Series[ss].ShowLabelAsValue = true;
-                            ChartPrice.Series[ss].SmartLabels.Enabled = true;
+                            ChartPrice.Series[sBranch].ShowLabelAsValue = true;
+                            ChartPrice.Series[sBranch].SmartLabels.Enabled = true;
                         }
 
                         for (int i = 1; i <= 12; i++)
@@ -1674,7 +1674,7 @@ namespace ZenviTra
                             dtRow[i.ToString() + ":Price"] = dPriceTotalMonthly[i];
 
                             ChartUnits.Series[sData].Points.AddXY(i.ToString(), System.Convert.ToDecimal(dUnitTotalMonthly[i].ToString(myClass.GetDecimalPlacesFormatString())));
-                            ChartPrice.Series[ss].Points.AddXY(i.ToString(), System.Convert.ToDecimal(dPriceTotalMonthly[i].ToString(myClass.GetDecimalPlacesFormatString())));
+                            ChartPrice.Series[sBranch].Points.AddXY(i.ToString(), System.Convert.ToDecimal(dPriceTotalMonthly[i].ToString(myClass.GetDecimalPlacesFormatString())));
                         }
 
                         ServiceDataSet.Tables["Monthly"].Rows.InsertAt(dtRow, 0);
@@ -2325,21 +2325,21 @@ namespace ZenviTra
                             ChartPrice.ChartAreas["Default"].AxisY.Title = "ราคาขาย (Sell Price)";
 
                             sData = "Units (" + dSumUnit.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
-                            ss = "Price (" + dSumPrice.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
+                            sBranch = "Price (" + dSumPrice.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + ")";
 
                             ChartUnits.Series.Add(sData);
-                            ChartPrice.Series.Add(ss);
+                            ChartPrice.Series.Add(sBranch);
 
                             ChartUnits.Series[sData].Type = Dundas.Charting.WinControl.SeriesChartType.Column;
-                            ChartPrice.Series[ss].Type = Dundas.Charting.WinControl.SeriesChartType.Column;
+                            ChartPrice.Series[sBranch].Type = Dundas.Charting.WinControl.SeriesChartType.Column;
 
                             if (cbShowNumber.Checked)
                             {
                                 ChartUnits.Series[sData].ShowLabelAsValue = true;
                                 ChartUnits.Series[sData].SmartLabels.Enabled = true;
 
-                                ChartPrice.Series[ss].ShowLabelAsValue = true;
-                                ChartPrice.Series[ss].SmartLabels.Enabled = true;
+                                ChartPrice.Series[sBranch].ShowLabelAsValue = true;
+                                ChartPrice.Series[sBranch].SmartLabels.Enabled = true;
                             }
 
                             // Bars are labelled with the year number, one for each year in the
@@ -2350,7 +2350,7 @@ namespace ZenviTra
                                 dtRow[k.ToString() + ":Price"] = dPriceTotalYearly[k - iStartYear];
 
                                 ChartUnits.Series[sData].Points.AddXY(k.ToString(), System.Convert.ToDecimal(dUnitTotalYearly[k - iStartYear].ToString(myClass.GetDecimalPlacesFormatString())));
-                                ChartPrice.Series[ss].Points.AddXY(k.ToString(), System.Convert.ToDecimal(dPriceTotalYearly[k - iStartYear].ToString(myClass.GetDecimalPlacesFormatString())));
+                                ChartPrice.Series[sBranch].Points.AddXY(k.ToString(), System.Convert.ToDecimal(dPriceTotalYearly[k - iStartYear].ToString(myClass.GetDecimalPlacesFormatString())));
                             }
 
                             ServiceDataSet.Tables["Yearly"].Rows.InsertAt(dtRow, 0);

@@ -251,7 +251,7 @@ namespace ZenviTra
             // @Unit is added once and reused by every command below, because they all share
             // myCommand.
             myCommand.Parameters.AddWithValue("@Unit", UnitIn);
-            int c = 0;	//column index
+            int iOrdinal = 0;	//column index
 
             decimal MDiscountP1 = 0;
             decimal MDiscountP2 = 0;
@@ -292,22 +292,22 @@ namespace ZenviTra
                 {
                     dr.Read();
 
-                    c = dr.GetOrdinal("MDiscountP1");
-                    if (!dr.IsDBNull(c))
+                    iOrdinal = dr.GetOrdinal("MDiscountP1");
+                    if (!dr.IsDBNull(iOrdinal))
                     {
-                        MDiscountP1 = dr.GetDecimal(c);
+                        MDiscountP1 = dr.GetDecimal(iOrdinal);
                     }
 
-                    c = dr.GetOrdinal("MDiscountP2");
-                    if (!dr.IsDBNull(c))
+                    iOrdinal = dr.GetOrdinal("MDiscountP2");
+                    if (!dr.IsDBNull(iOrdinal))
                     {
-                        MDiscountP2 = dr.GetDecimal(c);
+                        MDiscountP2 = dr.GetDecimal(iOrdinal);
                     }
 
-                    c = dr.GetOrdinal("MDiscountP3");
-                    if (!dr.IsDBNull(c))
+                    iOrdinal = dr.GetOrdinal("MDiscountP3");
+                    if (!dr.IsDBNull(iOrdinal))
                     {
-                        MDiscountP3 = dr.GetDecimal(c);
+                        MDiscountP3 = dr.GetDecimal(iOrdinal);
                     }
                 }
                 dr.Close();
@@ -342,70 +342,70 @@ namespace ZenviTra
             {
                 // Only GroupPrice1 is tested. When a group row exists, all its other group columns
                 // are read as non-null too.
-                c = dr.GetOrdinal("GroupPrice1");
-                if (dr.IsDBNull(c))
+                iOrdinal = dr.GetOrdinal("GroupPrice1");
+                if (dr.IsDBNull(iOrdinal))
                 {
-                    c = dr.GetOrdinal("Price1");
-                    Price1 = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("Price1");
+                    Price1 = dr.GetDecimal(iOrdinal);
 
-                    c = dr.GetOrdinal("Price2");
-                    Price2 = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("Price2");
+                    Price2 = dr.GetDecimal(iOrdinal);
 
-                    c = dr.GetOrdinal("Price3");
-                    Price3 = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("Price3");
+                    Price3 = dr.GetDecimal(iOrdinal);
 
-                    c = dr.GetOrdinal("Price4");
-                    Price4 = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("Price4");
+                    Price4 = dr.GetDecimal(iOrdinal);
 
-                    c = dr.GetOrdinal("Price5");
-                    Price5 = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("Price5");
+                    Price5 = dr.GetDecimal(iOrdinal);
 
-                    c = dr.GetOrdinal("MinPrice");
-                    MinPrice = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("MinPrice");
+                    MinPrice = dr.GetDecimal(iOrdinal);
 
-                    c = dr.GetOrdinal("NumPrice2");
-                    NumPrice2 = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("NumPrice2");
+                    NumPrice2 = dr.GetDecimal(iOrdinal);
 
-                    c = dr.GetOrdinal("NumPrice3");
-                    NumPrice3 = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("NumPrice3");
+                    NumPrice3 = dr.GetDecimal(iOrdinal);
 
-                    c = dr.GetOrdinal("NumPrice4");
-                    NumPrice4 = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("NumPrice4");
+                    NumPrice4 = dr.GetDecimal(iOrdinal);
 
-                    c = dr.GetOrdinal("NumPrice5");
-                    NumPrice5 = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("NumPrice5");
+                    NumPrice5 = dr.GetDecimal(iOrdinal);
                 }
                 else
                 {
-                    c = dr.GetOrdinal("GroupPrice1");
-                    Price1 = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("GroupPrice1");
+                    Price1 = dr.GetDecimal(iOrdinal);
 
-                    c = dr.GetOrdinal("GroupPrice2");
-                    Price2 = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("GroupPrice2");
+                    Price2 = dr.GetDecimal(iOrdinal);
 
-                    c = dr.GetOrdinal("GroupPrice3");
-                    Price3 = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("GroupPrice3");
+                    Price3 = dr.GetDecimal(iOrdinal);
 
-                    c = dr.GetOrdinal("GroupPrice4");
-                    Price4 = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("GroupPrice4");
+                    Price4 = dr.GetDecimal(iOrdinal);
 
-                    c = dr.GetOrdinal("GroupPrice5");
-                    Price5 = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("GroupPrice5");
+                    Price5 = dr.GetDecimal(iOrdinal);
 
-                    c = dr.GetOrdinal("GroupMinPrice");
-                    MinPrice = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("GroupMinPrice");
+                    MinPrice = dr.GetDecimal(iOrdinal);
 
-                    c = dr.GetOrdinal("GroupNumPrice2");
-                    NumPrice2 = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("GroupNumPrice2");
+                    NumPrice2 = dr.GetDecimal(iOrdinal);
 
-                    c = dr.GetOrdinal("GroupNumPrice3");
-                    NumPrice3 = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("GroupNumPrice3");
+                    NumPrice3 = dr.GetDecimal(iOrdinal);
 
-                    c = dr.GetOrdinal("GroupNumPrice4");
-                    NumPrice4 = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("GroupNumPrice4");
+                    NumPrice4 = dr.GetDecimal(iOrdinal);
 
-                    c = dr.GetOrdinal("GroupNumPrice5");
-                    NumPrice5 = dr.GetDecimal(c);
+                    iOrdinal = dr.GetOrdinal("GroupNumPrice5");
+                    NumPrice5 = dr.GetDecimal(iOrdinal);
                 }
                 // This is set whenever the unit equals the product's base unit, whether or not a
                 // group price applied. The unit table is therefore queried only for other units.
@@ -429,71 +429,71 @@ namespace ZenviTra
                 // stays 0.
                 while (dr.Read())
                 {
-                    c = dr.GetOrdinal("GroupPrice1");
+                    iOrdinal = dr.GetOrdinal("GroupPrice1");
 
-                    if (dr.IsDBNull(c))
+                    if (dr.IsDBNull(iOrdinal))
                     {
-                        c = dr.GetOrdinal("Price1");
-                        Price1 = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("Price1");
+                        Price1 = dr.GetDecimal(iOrdinal);
 
-                        c = dr.GetOrdinal("Price2");
-                        Price2 = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("Price2");
+                        Price2 = dr.GetDecimal(iOrdinal);
 
-                        c = dr.GetOrdinal("Price3");
-                        Price3 = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("Price3");
+                        Price3 = dr.GetDecimal(iOrdinal);
 
-                        c = dr.GetOrdinal("Price4");
-                        Price4 = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("Price4");
+                        Price4 = dr.GetDecimal(iOrdinal);
 
-                        c = dr.GetOrdinal("Price5");
-                        Price5 = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("Price5");
+                        Price5 = dr.GetDecimal(iOrdinal);
 
-                        c = dr.GetOrdinal("MinPrice");
-                        MinPrice = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("MinPrice");
+                        MinPrice = dr.GetDecimal(iOrdinal);
 
-                        c = dr.GetOrdinal("NumPrice2");
-                        NumPrice2 = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("NumPrice2");
+                        NumPrice2 = dr.GetDecimal(iOrdinal);
 
-                        c = dr.GetOrdinal("NumPrice3");
-                        NumPrice3 = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("NumPrice3");
+                        NumPrice3 = dr.GetDecimal(iOrdinal);
 
-                        c = dr.GetOrdinal("NumPrice4");
-                        NumPrice4 = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("NumPrice4");
+                        NumPrice4 = dr.GetDecimal(iOrdinal);
 
-                        c = dr.GetOrdinal("NumPrice5");
-                        NumPrice5 = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("NumPrice5");
+                        NumPrice5 = dr.GetDecimal(iOrdinal);
                     }
                     else
                     {
-                        c = dr.GetOrdinal("GroupPrice1");
-                        Price1 = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("GroupPrice1");
+                        Price1 = dr.GetDecimal(iOrdinal);
 
-                        c = dr.GetOrdinal("GroupPrice2");
-                        Price2 = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("GroupPrice2");
+                        Price2 = dr.GetDecimal(iOrdinal);
 
-                        c = dr.GetOrdinal("GroupPrice3");
-                        Price3 = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("GroupPrice3");
+                        Price3 = dr.GetDecimal(iOrdinal);
 
-                        c = dr.GetOrdinal("GroupPrice4");
-                        Price4 = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("GroupPrice4");
+                        Price4 = dr.GetDecimal(iOrdinal);
 
-                        c = dr.GetOrdinal("GroupPrice5");
-                        Price5 = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("GroupPrice5");
+                        Price5 = dr.GetDecimal(iOrdinal);
 
-                        c = dr.GetOrdinal("GroupMinPrice");
-                        MinPrice = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("GroupMinPrice");
+                        MinPrice = dr.GetDecimal(iOrdinal);
 
-                        c = dr.GetOrdinal("GroupNumPrice2");
-                        NumPrice2 = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("GroupNumPrice2");
+                        NumPrice2 = dr.GetDecimal(iOrdinal);
 
-                        c = dr.GetOrdinal("GroupNumPrice3");
-                        NumPrice3 = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("GroupNumPrice3");
+                        NumPrice3 = dr.GetDecimal(iOrdinal);
 
-                        c = dr.GetOrdinal("GroupNumPrice4");
-                        NumPrice4 = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("GroupNumPrice4");
+                        NumPrice4 = dr.GetDecimal(iOrdinal);
 
-                        c = dr.GetOrdinal("GroupNumPrice5");
-                        NumPrice5 = dr.GetDecimal(c);
+                        iOrdinal = dr.GetOrdinal("GroupNumPrice5");
+                        NumPrice5 = dr.GetDecimal(iOrdinal);
                     }
                 }
                 dr.Close();
@@ -546,13 +546,13 @@ namespace ZenviTra
             dr = myCommand.ExecuteReader();
             if (dr.Read())
             {
-                c = dr.GetOrdinal("Price");
-                CustomerPrice = dr.GetDecimal(c);
+                iOrdinal = dr.GetOrdinal("Price");
+                CustomerPrice = dr.GetDecimal(iOrdinal);
                 // The customer price overrides the level and volume price.
                 PriceBD = CustomerPrice;
 
-                c = dr.GetOrdinal("DiscountP");
-                ChangeDiscountP = dr.GetDecimal(c);
+                iOrdinal = dr.GetOrdinal("DiscountP");
+                ChangeDiscountP = dr.GetDecimal(iOrdinal);
                 // The customer discount also overrides the member discount, including when it is
                 // 0.
                 DiscountP = ChangeDiscountP;

@@ -22,8 +22,8 @@ namespace ZenviTra
             SqlDataReader dr;
 
             long i = 0;
-            long j = 0;
-            long l = 0;
+            long lBillNumber = 0;
+            long lBillType = 0;
             decimal dNumber = 0;
             decimal StockNumber = 0;
             decimal dNumberNS = 0;
@@ -254,8 +254,8 @@ namespace ZenviTra
                         // from, keyed by branch, bill type, bill number and product.
                         for (i = 0; i < ds.Tables["SellStock"].Rows.Count; i++)
                         {
-                            l = Convert.ToInt32(ds.Tables["SellStock"].Rows[System.Convert.ToInt32(i)]["BillType"]);
-                            j = Convert.ToInt32(ds.Tables["SellStock"].Rows[System.Convert.ToInt32(i)]["BillNumber"]);
+                            lBillType = Convert.ToInt32(ds.Tables["SellStock"].Rows[System.Convert.ToInt32(i)]["BillType"]);
+                            lBillNumber = Convert.ToInt32(ds.Tables["SellStock"].Rows[System.Convert.ToInt32(i)]["BillNumber"]);
                             PN = Convert.ToInt32(ds.Tables["SellStock"].Rows[System.Convert.ToInt32(i)]["PN"]);
                             dNumber = Convert.ToDecimal(ds.Tables["SellStock"].Rows[System.Convert.ToInt32(i)]["Number"]);
                             BuyPrice = Convert.ToDecimal(ds.Tables["SellStock"].Rows[System.Convert.ToInt32(i)]["BuyPrice"]);
@@ -264,7 +264,7 @@ namespace ZenviTra
 
                             StockNumber = 0;
 
-                            cm.CommandText = "SELECT Number FROM Stock WHERE BranchNumber=" + BranchNumberIn.ToString() + " AND BillType=" + l.ToString() + " AND BillNumber=" + j.ToString() + " AND PN=" + PN.ToString();
+                            cm.CommandText = "SELECT Number FROM Stock WHERE BranchNumber=" + BranchNumberIn.ToString() + " AND BillType=" + lBillType.ToString() + " AND BillNumber=" + lBillNumber.ToString() + " AND PN=" + PN.ToString();
                             dr = cm.ExecuteReader();
                             bool bStockFound = dr.Read();
                             if (bStockFound == true)
@@ -280,21 +280,21 @@ namespace ZenviTra
                             // both are set a few lines below.
                             if (bStockFound == false)
                             {
-                                cm.CommandText = "INSERT INTO Stock(BranchNumber,BillType,BillNumber,PN,NumberNS,NumberS,Number,BuyPrice,PercentVat,CanUseTime) VALUES(" + BranchNumberIn.ToString() + "," + l.ToString() + "," + j.ToString() + "," + PN.ToString() + ",0,0," + dNumber.ToString(myClass.GetDecimalPlacesFormatString()) + "," + BuyPrice.ToString(myClass.GetDecimalPlacesFormatString()) + "," + BuyVat.ToString(myClass.GetDecimalPlacesFormatString()) + ",'" + dtCanUse.Month.ToString() + "-" + dtCanUse.Day.ToString() + "-" + dtCanUse.Year.ToString() + "')";
+                                cm.CommandText = "INSERT INTO Stock(BranchNumber,BillType,BillNumber,PN,NumberNS,NumberS,Number,BuyPrice,PercentVat,CanUseTime) VALUES(" + BranchNumberIn.ToString() + "," + lBillType.ToString() + "," + lBillNumber.ToString() + "," + PN.ToString() + ",0,0," + dNumber.ToString(myClass.GetDecimalPlacesFormatString()) + "," + BuyPrice.ToString(myClass.GetDecimalPlacesFormatString()) + "," + BuyVat.ToString(myClass.GetDecimalPlacesFormatString()) + ",'" + dtCanUse.Month.ToString() + "-" + dtCanUse.Day.ToString() + "-" + dtCanUse.Year.ToString() + "')";
                                 cm.ExecuteNonQuery();
                             }
                             else
                             {
                                 // For example, 3 returned onto 7 on hand gives 10.
                                 dNumber += StockNumber;
-                                cm.CommandText = "UPDATE Stock SET Number=" + dNumber.ToString(myClass.GetDecimalPlacesFormatString()) + " WHERE BranchNumber=" + BranchNumberIn.ToString() + " AND BillType=" + l.ToString() + " AND BillNumber=" + j.ToString() + " AND PN=" + PN.ToString();
+                                cm.CommandText = "UPDATE Stock SET Number=" + dNumber.ToString(myClass.GetDecimalPlacesFormatString()) + " WHERE BranchNumber=" + BranchNumberIn.ToString() + " AND BillType=" + lBillType.ToString() + " AND BillNumber=" + lBillNumber.ToString() + " AND PN=" + PN.ToString();
                                 cm.ExecuteNonQuery();
                             }
 
                             StockNumber = dNumber;
                             dNumberS = 0;
 
-                            cm.CommandText = "SELECT COUNT(*) FROM StockSerial WHERE BranchNumber=" + BranchNumberIn.ToString() + " AND BillType=" + l.ToString() + " AND BillNumber=" + j.ToString() + " AND PN=" + PN.ToString();
+                            cm.CommandText = "SELECT COUNT(*) FROM StockSerial WHERE BranchNumber=" + BranchNumberIn.ToString() + " AND BillType=" + lBillType.ToString() + " AND BillNumber=" + lBillNumber.ToString() + " AND PN=" + PN.ToString();
                             dr = cm.ExecuteReader();
                             if (dr.Read() == true)
                             {
@@ -310,7 +310,7 @@ namespace ZenviTra
                             // NumberNS 7.
                             dNumberNS = StockNumber - dNumberS;
 
-                            cm.CommandText = "UPDATE Stock SET NumberNS=" + dNumberNS.ToString(myClass.GetDecimalPlacesFormatString()) + ",NumberS=" + dNumberS.ToString(myClass.GetDecimalPlacesFormatString()) + " WHERE BranchNumber=" + BranchNumberIn.ToString() + " AND BillType=" + l.ToString() + " AND BillNumber=" + j.ToString() + " AND PN=" + PN.ToString();
+                            cm.CommandText = "UPDATE Stock SET NumberNS=" + dNumberNS.ToString(myClass.GetDecimalPlacesFormatString()) + ",NumberS=" + dNumberS.ToString(myClass.GetDecimalPlacesFormatString()) + " WHERE BranchNumber=" + BranchNumberIn.ToString() + " AND BillType=" + lBillType.ToString() + " AND BillNumber=" + lBillNumber.ToString() + " AND PN=" + PN.ToString();
                             cm.ExecuteNonQuery();
                         }
                     }

@@ -11,9 +11,9 @@ namespace ZenviTra
     {
         private void btPrintReport_Click(object sender, EventArgs e)
         {
-            // b tracks whether each stage succeeded. An empty strErrorMessage together with b
+            // bOK tracks whether each stage succeeded. An empty strErrorMessage together with bOK
             // false means the user cancelled, and no message box is shown.
-            bool b = true;
+            bool bOK = true;
             string strErrorMessage = "";
 
             fSellPrintReportSelect fSelect = new fSellPrintReportSelect();
@@ -26,17 +26,17 @@ namespace ZenviTra
             // dialog is shown.
             if (dtGSell.RowCount <= 0)
             {
-                b = false;
+                bOK = false;
                 strErrorMessage = "กรุณาค้นหารายการที่ต้องการจะ พิมพ์รายงานขาย\nก่อนกดปุ่ม Print Report";
             }
 
-            if (b)
+            if (bOK)
             {
                 fSelect.myClass = this.myClass;
 
                 if (fSelect.ShowDialog() != DialogResult.OK)
                 {
-                    b = false;
+                    bOK = false;
                     // Cancelling the options dialog clears the message, so the final else branch
                     // stays silent instead of showing an empty error.
                     strErrorMessage = "";
@@ -45,7 +45,7 @@ namespace ZenviTra
             #endregion
 
             #region X???? ???Report
-            if (b)
+            if (bOK)
             {
                 SqlConnection Conn = new SqlConnection(myClass.ConnectionString);
                 SqlCommand Comm = Conn.CreateCommand();
@@ -1543,7 +1543,7 @@ namespace ZenviTra
                 }
                 catch (Exception Err)
                 {
-                    b = false;
+                    bOK = false;
                     strErrorMessage = Err.Message;
                 }
 
@@ -1568,7 +1568,7 @@ namespace ZenviTra
                 iCountPage = 0;
                 iCountLine = 0;
 
-                if (b)
+                if (bOK)
                 {
                     // Only paper sizes 1 and 3 attach a page handler.
                     if (iPaperSize == 1)
