@@ -18,20 +18,20 @@ namespace ZenviTra
             float PrntFactor, PrntHFctr;
             String tBuff = "";
             String tItem = "";
-            String tBuff2 = "";
-            String tBuff3 = "";
-            String tBuff4 = "";
-            String tBuff5 = "";
-            String tBuff6 = "";
-            String tBuff7 = "";
-            String tBuff8 = "";
-            String tBuff9 = "";
-            String tBuff10 = "";
-            String tBuff11 = "";
-            String tBuff12 = "";
-            String tBuff13 = "";
-            String tBuff14 = "";
-            String tBuff15 = "";
+            String tProductCode = "";
+            String tBarcode = "";
+            String tProductName = "";
+            String tNumber = "";
+            String tLUnit = "";
+            String tPriceBD = "";
+            String tDiscount = "";
+            String tPrice = "";
+            String tSumPrice = "";
+            String tLocation = "";
+            String tColorName = "";
+            String tSizeName = "";
+            String tComment = "";
+            String tVatMark = "";
             decimal cVatDiscount, cVatSum;
             cVatSum = 0;
             Pen PenB = new Pen(Color.Black, 1);
@@ -48,7 +48,7 @@ namespace ZenviTra
             decimal cAdjustMoney = 0, cChargeMoney = 0, cMoney;
             decimal cChargePercent;
             long lDocNumber = 0;
-            int xxx = 0, i = 0, a = 0, lx = 0, xi = 0;
+            int iColumnX = 0, i = 0, iSNAreaWidth = 0, iSN = 0, iSNStartX = 0;
             long PageCount, lsumpage3;
             int iColumn = 0;
             int iColumnEnd = 0, iTextAreaWidth = 0;
@@ -58,7 +58,7 @@ namespace ZenviTra
             float iConvRatio = 0, iConvRatio2 = 0;
             string[] Col11;
             long lSerialLine = 0;
-            RectangleF r1;
+            RectangleF rDraw;
             Font f1 = null;
             Font f2 = null;
             Font fTable = null;
@@ -309,8 +309,8 @@ namespace ZenviTra
 
                 }
             }
-            r1 = new RectangleF(105 * PrntFactor, 1 * PrntHFctr, 525 * PrntFactor, 30 * PrntHFctr);
-            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+            rDraw = new RectangleF(105 * PrntFactor, 1 * PrntHFctr, 525 * PrntFactor, 30 * PrntHFctr);
+            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
 
 
             myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "ShopAddress", m_fFontLevel, out tText, out f1);
@@ -416,8 +416,8 @@ namespace ZenviTra
                 tBuff = tBuff + tText + " : " + tempHDDSN;
             }
 
-            r1 = new RectangleF(105 * PrntFactor, 27 * PrntHFctr, 525 * PrntFactor, 45 * PrntHFctr);
-            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 2);// Print Title
+            rDraw = new RectangleF(105 * PrntFactor, 27 * PrntHFctr, 525 * PrntFactor, 45 * PrntHFctr);
+            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 2);// Print Title
 
 
             // Print Sale Title
@@ -462,8 +462,8 @@ namespace ZenviTra
                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "Requisition", m_fFontLevel, out tText, out f1);
                 tBuff = tText;
             }
-            r1 = new RectangleF(1 * PrntFactor, 73 * PrntHFctr, 630 * PrntFactor, 30 * PrntHFctr);
-            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfCenter, 1);// Print Title
+            rDraw = new RectangleF(1 * PrntFactor, 73 * PrntHFctr, 630 * PrntFactor, 30 * PrntHFctr);
+            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfCenter, 1);// Print Title
 
 
             // The page number is incremented before it is drawn, so the first page shows 1. It is
@@ -474,8 +474,8 @@ namespace ZenviTra
             {
                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "Page", m_fFontLevel, out tText, out f1);
                 tBuff = tText + " " + iCountPage.ToString() + " / " + PageCount.ToString();
-                r1 = new RectangleF(840 * PrntFactor, 1 * PrntHFctr, 60 * PrntFactor, 20 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);// Print Title
+                rDraw = new RectangleF(840 * PrntFactor, 1 * PrntHFctr, 60 * PrntFactor, 20 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);// Print Title
             }
 
             // When the bill number is empty, the document number is printed under the DocNo label
@@ -484,8 +484,8 @@ namespace ZenviTra
             {
                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "DocNo", m_fFontLevel, out tText, out f1);
                 tBuff = tText;
-                r1 = new RectangleF(630 * PrntFactor, 1 * PrntHFctr, 70 * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+                rDraw = new RectangleF(630 * PrntFactor, 1 * PrntHFctr, 70 * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
 
                 tBuff = "";
                 // When this setting is 1, the number gets a branch-number prefix, for example
@@ -495,15 +495,15 @@ namespace ZenviTra
                     tBuff = tBuff + lBranchNumber.ToString() + "-";
                 }
                 tBuff = tBuff + lDocNumber.ToString();
-                r1 = new RectangleF(725 * PrntFactor, 1 * PrntHFctr, 175 * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+                rDraw = new RectangleF(725 * PrntFactor, 1 * PrntHFctr, 175 * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
             }
             else
             {
                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "InvoiceNo", m_fFontLevel, out tText, out f1);
                 tBuff = tText;
-                r1 = new RectangleF(630 * PrntFactor, 1 * PrntHFctr, 70 * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+                rDraw = new RectangleF(630 * PrntFactor, 1 * PrntHFctr, 70 * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
 
                 tBuff = "";
                 if (iSellPrintBranchNumberBeforeInvoice == 1)
@@ -511,16 +511,16 @@ namespace ZenviTra
                     tBuff = tBuff + lBranchNumber.ToString() + "-";
                 }
                 tBuff = tBuff + sBillNumber;
-                r1 = new RectangleF(725 * PrntFactor, 1 * PrntHFctr, 175 * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+                rDraw = new RectangleF(725 * PrntFactor, 1 * PrntHFctr, 175 * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
             }
 
 
 
             myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "DateTime", m_fFontLevel, out tText, out f1);
             tBuff = tText;
-            r1 = new RectangleF(630 * PrntFactor, 20 * PrntHFctr, 70 * PrntFactor, 25 * PrntHFctr);
-            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+            rDraw = new RectangleF(630 * PrntFactor, 20 * PrntHFctr, 70 * PrntFactor, 25 * PrntHFctr);
+            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
             if (bPrintDate == true)
             {
                 if (bPrintTime == false)
@@ -531,26 +531,26 @@ namespace ZenviTra
                 {
                     tBuff = dBillDate.ToString("dd/MM/yyyy (HH:mm)");
                 }
-                r1 = new RectangleF(725 * PrntFactor, 20 * PrntHFctr, 175 * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+                rDraw = new RectangleF(725 * PrntFactor, 20 * PrntHFctr, 175 * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
             }
 
 
 
             myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "PONumber", m_fFontLevel, out tText, out f1);
             tBuff = tText;
-            r1 = new RectangleF(630 * PrntFactor, 40 * PrntHFctr, 70 * PrntFactor, 25 * PrntHFctr);
-            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+            rDraw = new RectangleF(630 * PrntFactor, 40 * PrntHFctr, 70 * PrntFactor, 25 * PrntHFctr);
+            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
             tBuff = tempInvoiceNumber;
-            r1 = new RectangleF(725 * PrntFactor, 40 * PrntHFctr, 175 * PrntFactor, 25 * PrntHFctr);
-            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+            rDraw = new RectangleF(725 * PrntFactor, 40 * PrntHFctr, 175 * PrntFactor, 25 * PrntHFctr);
+            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
 
 
 
             myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "Credit", m_fFontLevel, out tText, out f1);
             tBuff = tText;
-            r1 = new RectangleF(630 * PrntFactor, 60 * PrntHFctr, 70 * PrntFactor, 25 * PrntHFctr);
-            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+            rDraw = new RectangleF(630 * PrntFactor, 60 * PrntHFctr, 70 * PrntFactor, 25 * PrntHFctr);
+            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
             // The credit term is never shown on a requisition (type 9). The due date is added only
             // for a term above 0 days.
             if (bPrintCreditTerm == true && (iPrintType != 9))
@@ -562,29 +562,29 @@ namespace ZenviTra
                     myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "CreditDueDate", m_fFontLevel, out tText, out f2);
                     tBuff = tBuff + " (" + tText + " " + dPayRefDateCredit.ToString("dd/MM/yyyy") + ")";
                 }
-                r1 = new RectangleF(725 * PrntFactor, 60 * PrntHFctr, 175 * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+                rDraw = new RectangleF(725 * PrntFactor, 60 * PrntHFctr, 175 * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
             }
 
 
 
             myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "SalesName", m_fFontLevel, out tText, out f1);
             tBuff = tText;
-            r1 = new RectangleF(630 * PrntFactor, 80 * PrntHFctr, 90 * PrntFactor, 25 * PrntHFctr);
-            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+            rDraw = new RectangleF(630 * PrntFactor, 80 * PrntHFctr, 90 * PrntFactor, 25 * PrntHFctr);
+            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
             if (bPrintSalesName == true)
             {
                 tBuff = tempSalesName;
-                r1 = new RectangleF(725 * PrntFactor, 80 * PrntHFctr, 175 * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+                rDraw = new RectangleF(725 * PrntFactor, 80 * PrntHFctr, 175 * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
             }
 
 
 
             myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "CustomerName", m_fFontLevel, out tText, out f1);
             tBuff = tText;
-            r1 = new RectangleF(1 * PrntFactor, 100 * PrntHFctr, 60 * PrntFactor, 25 * PrntHFctr);
-            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+            rDraw = new RectangleF(1 * PrntFactor, 100 * PrntHFctr, 60 * PrntFactor, 25 * PrntHFctr);
+            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
 
             // In cash mode the customer name is replaced by a fixed text, and the phone, tax ID
             // and address values are left blank.
@@ -601,15 +601,15 @@ namespace ZenviTra
                     tBuff = tBuff + " [" + sCustomerRDBranchName + "]";
                 }
             }
-            r1 = new RectangleF(65 * PrntFactor, 100 * PrntHFctr, 560 * PrntFactor, 25 * PrntHFctr);
-            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+            rDraw = new RectangleF(65 * PrntFactor, 100 * PrntHFctr, 560 * PrntFactor, 25 * PrntHFctr);
+            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
 
 
 
             myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "CustomerTel", m_fFontLevel, out tText, out f1);
             tBuff = tText;
-            r1 = new RectangleF(630 * PrntFactor, 100 * PrntHFctr, 70 * PrntFactor, 25 * PrntHFctr);
-            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+            rDraw = new RectangleF(630 * PrntFactor, 100 * PrntHFctr, 70 * PrntFactor, 25 * PrntHFctr);
+            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
 
             if (bPrintCustomerNameToCash == false)
             {
@@ -619,8 +619,8 @@ namespace ZenviTra
                     if (tBuff != "") tBuff = tBuff + ", ";
                     tBuff = tBuff + sCustomerMobile;
                 }
-                r1 = new RectangleF(725 * PrntFactor, 100 * PrntHFctr, 175 * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+                rDraw = new RectangleF(725 * PrntFactor, 100 * PrntHFctr, 175 * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
             }
 
 
@@ -632,8 +632,8 @@ namespace ZenviTra
                 if (sCustomerTaxCode != "")
                 {
                     tBuff = tBuff + "  " + sCustomerTaxCode;
-                    r1 = new RectangleF(630 * PrntFactor, 120 * PrntHFctr, 270 * PrntFactor, 25 * PrntHFctr);
-                    myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+                    rDraw = new RectangleF(630 * PrntFactor, 120 * PrntHFctr, 270 * PrntFactor, 25 * PrntHFctr);
+                    myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
                 }
             }
 
@@ -641,8 +641,8 @@ namespace ZenviTra
 
             myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "CustomerAddress", m_fFontLevel, out tText, out f1);
             tBuff = tText;
-            r1 = new RectangleF(1 * PrntFactor, 120 * PrntHFctr, 60 * PrntFactor, 25 * PrntHFctr);
-            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+            rDraw = new RectangleF(1 * PrntFactor, 120 * PrntHFctr, 60 * PrntFactor, 25 * PrntHFctr);
+            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
             if (bPrintCustomerNameToCash == false)
             {
                 tBuff = sCustomerAddress;
@@ -650,204 +650,204 @@ namespace ZenviTra
                 // same row. Otherwise it spans to x = 900.
                 if (sCustomerTaxCode != "")
                 {
-                    r1 = new RectangleF(65 * PrntFactor, 120 * PrntHFctr, 555 * PrntFactor, 25 * PrntHFctr);
+                    rDraw = new RectangleF(65 * PrntFactor, 120 * PrntHFctr, 555 * PrntFactor, 25 * PrntHFctr);
                 }
                 else
                 {
-                    r1 = new RectangleF(65 * PrntFactor, 120 * PrntHFctr, 835 * PrntFactor, 25 * PrntHFctr);
+                    rDraw = new RectangleF(65 * PrntFactor, 120 * PrntHFctr, 835 * PrntFactor, 25 * PrntHFctr);
                 }
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
             }
 
             if (bPrintBorder == true)
             {
                 //ตารางสินค้า
-                xxx = 0;
+                iColumnX = 0;
 
                 // Column lines run from the header top (145) to the table bottom, 170 + 8 * 25 =
                 // 370.
                 ev.Graphics.DrawLine(PenB, 1 * PrntFactor, 145 * PrntHFctr, 1 * PrntFactor, (170 + maxline * 25) * PrntHFctr);
                 if (m_bShowItem == true)
                 {
-                    xxx = xxx + m_iColumnItemWidth;
-                    ev.Graphics.DrawLine(PenB, xxx * PrntFactor, 145 * PrntHFctr, xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr);
+                    iColumnX = iColumnX + m_iColumnItemWidth;
+                    ev.Graphics.DrawLine(PenB, iColumnX * PrntFactor, 145 * PrntHFctr, iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr);
                 }
                 if (m_bShowProductCode == true)
                 {
-                    xxx = xxx + m_iColumnProductCodeWidth;
-                    ev.Graphics.DrawLine(PenB, xxx * PrntFactor, 145 * PrntHFctr, xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr);
+                    iColumnX = iColumnX + m_iColumnProductCodeWidth;
+                    ev.Graphics.DrawLine(PenB, iColumnX * PrntFactor, 145 * PrntHFctr, iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr);
                 }
                 if (m_bShowBarcode == true)
                 {
-                    xxx = xxx + m_iColumnBarcodeWidth;
-                    ev.Graphics.DrawLine(PenB, xxx * PrntFactor, 145 * PrntHFctr, xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr);
+                    iColumnX = iColumnX + m_iColumnBarcodeWidth;
+                    ev.Graphics.DrawLine(PenB, iColumnX * PrntFactor, 145 * PrntHFctr, iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr);
                 }
                 if (m_bShowName == true)
                 {
-                    xxx = xxx + m_iColumnNameWidth;
-                    ev.Graphics.DrawLine(PenB, xxx * PrntFactor, 145 * PrntHFctr, xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr);
+                    iColumnX = iColumnX + m_iColumnNameWidth;
+                    ev.Graphics.DrawLine(PenB, iColumnX * PrntFactor, 145 * PrntHFctr, iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr);
                 }
                 if (m_bShowProductColor == true)
                 {
-                    xxx = xxx + m_iColumnProductColorWidth;
-                    ev.Graphics.DrawLine(PenB, xxx * PrntFactor, 145 * PrntHFctr, xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr);
+                    iColumnX = iColumnX + m_iColumnProductColorWidth;
+                    ev.Graphics.DrawLine(PenB, iColumnX * PrntFactor, 145 * PrntHFctr, iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr);
                 }
                 if (m_bShowProductSize == true)
                 {
-                    xxx = xxx + m_iColumnProductSizeWidth;
-                    ev.Graphics.DrawLine(PenB, xxx * PrntFactor, 145 * PrntHFctr, xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr);
+                    iColumnX = iColumnX + m_iColumnProductSizeWidth;
+                    ev.Graphics.DrawLine(PenB, iColumnX * PrntFactor, 145 * PrntHFctr, iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr);
                 }
                 if (m_bShowLocation == true)
                 {
-                    xxx = xxx + m_iColumnLocationWidth;
-                    ev.Graphics.DrawLine(PenB, xxx * PrntFactor, 145 * PrntHFctr, xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr);
+                    iColumnX = iColumnX + m_iColumnLocationWidth;
+                    ev.Graphics.DrawLine(PenB, iColumnX * PrntFactor, 145 * PrntHFctr, iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr);
                 }
                 if (m_bShowLineComment == true)
                 {
-                    xxx = xxx + m_iColumnLineCommentWidth;
-                    ev.Graphics.DrawLine(PenB, xxx * PrntFactor, 145 * PrntHFctr, xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr);
+                    iColumnX = iColumnX + m_iColumnLineCommentWidth;
+                    ev.Graphics.DrawLine(PenB, iColumnX * PrntFactor, 145 * PrntHFctr, iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr);
                 }
                 if (m_bShowVatStatus == true)
                 {
-                    xxx = xxx + m_iColumnVatStatusWidth;
-                    ev.Graphics.DrawLine(PenB, xxx * PrntFactor, 145 * PrntHFctr, xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr);
+                    iColumnX = iColumnX + m_iColumnVatStatusWidth;
+                    ev.Graphics.DrawLine(PenB, iColumnX * PrntFactor, 145 * PrntHFctr, iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr);
                 }
                 if (m_bShowNumber == true)
                 {
-                    xxx = xxx + m_iColumnNumberWidth;
-                    ev.Graphics.DrawLine(PenB, xxx * PrntFactor, 145 * PrntHFctr, xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr);
+                    iColumnX = iColumnX + m_iColumnNumberWidth;
+                    ev.Graphics.DrawLine(PenB, iColumnX * PrntFactor, 145 * PrntHFctr, iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr);
                 }
                 if (m_bShowUnit == true)
                 {
-                    xxx = xxx + m_iColumnUnitWidth;
-                    ev.Graphics.DrawLine(PenB, xxx * PrntFactor, 145 * PrntHFctr, xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr);
+                    iColumnX = iColumnX + m_iColumnUnitWidth;
+                    ev.Graphics.DrawLine(PenB, iColumnX * PrntFactor, 145 * PrntHFctr, iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr);
                 }
                 // The price columns still advance x when prices are hidden, so each following line
                 // keeps its position.
                 if (m_bShowPricePerUnit == true)
                 {
-                    xxx = xxx + m_iColumnPricePerUnitWidth;
+                    iColumnX = iColumnX + m_iColumnPricePerUnitWidth;
                     if (bPrintPrice == true)
                     {
-                        ev.Graphics.DrawLine(PenB, xxx * PrntFactor, 145 * PrntHFctr, xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr);
+                        ev.Graphics.DrawLine(PenB, iColumnX * PrntFactor, 145 * PrntHFctr, iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr);
                     }
                 }
                 if (m_bShowDiscount == true)
                 {
-                    xxx = xxx + m_iColumnDiscountWidth;
+                    iColumnX = iColumnX + m_iColumnDiscountWidth;
                     if (bPrintPrice == true)
                     {
-                        ev.Graphics.DrawLine(PenB, xxx * PrntFactor, 145 * PrntHFctr, xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr);
+                        ev.Graphics.DrawLine(PenB, iColumnX * PrntFactor, 145 * PrntHFctr, iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr);
                     }
                 }
                 if (m_bShowPrice == true)
                 {
-                    xxx = xxx + m_iColumnPriceWidth;
+                    iColumnX = iColumnX + m_iColumnPriceWidth;
                     if (bPrintPrice == true)
                     {
-                        ev.Graphics.DrawLine(PenB, xxx * PrntFactor, 145 * PrntHFctr, xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr);
+                        ev.Graphics.DrawLine(PenB, iColumnX * PrntFactor, 145 * PrntHFctr, iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr);
                     }
                 }
                 if (m_bShowSumPrice == true)
                 {
-                    xxx = xxx + m_iColumnSumPriceWidth;
+                    iColumnX = iColumnX + m_iColumnSumPriceWidth;
                     if (bPrintPrice == true)
                     {
-                        ev.Graphics.DrawLine(PenB, xxx * PrntFactor, 145 * PrntHFctr, xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr);
+                        ev.Graphics.DrawLine(PenB, iColumnX * PrntFactor, 145 * PrntHFctr, iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr);
                     }
                 }
             }
 
 
 
-            xxx = 0;
+            iColumnX = 0;
             if (m_bShowItem == true)
             {
                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "ColumnHeadItem", m_fFontLevel, out tText, out f1);
                 tBuff = tText;
-                r1 = new RectangleF(((xxx) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnItemWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);// Print Title
-                xxx = xxx + m_iColumnItemWidth;
+                rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnItemWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);// Print Title
+                iColumnX = iColumnX + m_iColumnItemWidth;
             }
             if (m_bShowProductCode == true)
             {
                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "ColumnHeadProductCode", m_fFontLevel, out tText, out f1);
                 tBuff = tText;
-                r1 = new RectangleF(((xxx) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnProductCodeWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
-                xxx = xxx + m_iColumnProductCodeWidth;
+                rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnProductCodeWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
+                iColumnX = iColumnX + m_iColumnProductCodeWidth;
             }
             if (m_bShowBarcode == true)
             {
                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "ColumnHeadBarcode", m_fFontLevel, out tText, out f1);
                 tBuff = tText;
-                r1 = new RectangleF(((xxx) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnBarcodeWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
-                xxx = xxx + m_iColumnBarcodeWidth;
+                rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnBarcodeWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
+                iColumnX = iColumnX + m_iColumnBarcodeWidth;
             }
             if (m_bShowName == true)
             {
                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "ColumnHeadProductName", m_fFontLevel, out tText, out f1);
                 tBuff = tText;
-                r1 = new RectangleF(((xxx) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnNameWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
-                xxx = xxx + m_iColumnNameWidth;
+                rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnNameWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
+                iColumnX = iColumnX + m_iColumnNameWidth;
             }
             if (m_bShowProductColor == true)
             {
                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "ColumnHeadProductColorName", m_fFontLevel, out tText, out f1);
                 tBuff = tText;
-                r1 = new RectangleF(((xxx) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnProductColorWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
-                xxx = xxx + m_iColumnProductColorWidth;
+                rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnProductColorWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
+                iColumnX = iColumnX + m_iColumnProductColorWidth;
             }
             if (m_bShowProductSize == true)
             {
                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "ColumnHeadProductSizeName", m_fFontLevel, out tText, out f1);
                 tBuff = tText;
-                r1 = new RectangleF(((xxx) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnProductSizeWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
-                xxx = xxx + m_iColumnProductSizeWidth;
+                rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnProductSizeWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
+                iColumnX = iColumnX + m_iColumnProductSizeWidth;
             }
             if (m_bShowLocation == true)
             {
                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "ColumnHeadLocation", m_fFontLevel, out tText, out f1);
                 tBuff = tText;
-                r1 = new RectangleF(((xxx) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnLocationWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
-                xxx = xxx + m_iColumnLocationWidth;
+                rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnLocationWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
+                iColumnX = iColumnX + m_iColumnLocationWidth;
             }
             if (m_bShowLineComment == true)
             {
                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "ColumnHeadLineComment", m_fFontLevel, out tText, out f1);
                 tBuff = tText;
-                r1 = new RectangleF(((xxx) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnLineCommentWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
-                xxx = xxx + m_iColumnLineCommentWidth;
+                rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnLineCommentWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
+                iColumnX = iColumnX + m_iColumnLineCommentWidth;
             }
             if (m_bShowVatStatus == true)
             {
                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "ColumnHeadVatStatus", m_fFontLevel, out tText, out f1);
                 tBuff = tText;
-                r1 = new RectangleF(((xxx) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnVatStatusWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfCenter, 1);// Print Title
-                xxx = xxx + m_iColumnVatStatusWidth;
+                rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnVatStatusWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfCenter, 1);// Print Title
+                iColumnX = iColumnX + m_iColumnVatStatusWidth;
             }
             if (m_bShowNumber == true)
             {
                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "ColumnHeadNumber", m_fFontLevel, out tText, out f1);
                 tBuff = tText;
-                r1 = new RectangleF(((xxx) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnNumberWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);// Print Title
-                xxx = xxx + m_iColumnNumberWidth;
+                rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnNumberWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);// Print Title
+                iColumnX = iColumnX + m_iColumnNumberWidth;
             }
             if (m_bShowUnit == true)
             {
                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "ColumnHeadUnit", m_fFontLevel, out tText, out f1);
                 tBuff = tText;
-                r1 = new RectangleF(((xxx) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnUnitWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfCenter, 1);// Print Title
-                xxx = xxx + m_iColumnUnitWidth;
+                rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnUnitWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfCenter, 1);// Print Title
+                iColumnX = iColumnX + m_iColumnUnitWidth;
             }
             // A requisition (type 9) shows no price headers, and x does not advance for them.
             if (m_bShowPricePerUnit == true && (iPrintType != 9))
@@ -856,10 +856,10 @@ namespace ZenviTra
                 tBuff = tText;
                 if (bPrintPrice == true)
                 {
-                    r1 = new RectangleF(((xxx) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnPricePerUnitWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                    myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);// Print Title
+                    rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnPricePerUnitWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                    myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);// Print Title
                 }
-                xxx = xxx + m_iColumnPricePerUnitWidth;
+                iColumnX = iColumnX + m_iColumnPricePerUnitWidth;
             }
             if (m_bShowDiscount == true && (iPrintType != 9))
             {
@@ -867,10 +867,10 @@ namespace ZenviTra
                 tBuff = tText;
                 if (bPrintPrice == true)
                 {
-                    r1 = new RectangleF(((xxx) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnDiscountWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                    myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);// Print Title
+                    rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnDiscountWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                    myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);// Print Title
                 }
-                xxx = xxx + m_iColumnDiscountWidth;
+                iColumnX = iColumnX + m_iColumnDiscountWidth;
             }
             if (m_bShowPrice == true && (iPrintType != 9))
             {
@@ -878,10 +878,10 @@ namespace ZenviTra
                 tBuff = tText;
                 if (bPrintPrice == true)
                 {
-                    r1 = new RectangleF(((xxx) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnPriceWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                    myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);// Print Title
+                    rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnPriceWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                    myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);// Print Title
                 }
-                xxx = xxx + m_iColumnPriceWidth;
+                iColumnX = iColumnX + m_iColumnPriceWidth;
             }
             if (m_bShowSumPrice == true && (iPrintType != 9))
             {
@@ -889,10 +889,10 @@ namespace ZenviTra
                 tBuff = tText;
                 if (bPrintPrice == true)
                 {
-                    r1 = new RectangleF(((xxx) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnSumPriceWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                    myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);// Print Title
+                    rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, 145 * PrntHFctr, (m_iColumnSumPriceWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                    myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);// Print Title
                 }
-                xxx = xxx + m_iColumnSumPriceWidth;
+                iColumnX = iColumnX + m_iColumnSumPriceWidth;
             }
 
 
@@ -904,8 +904,8 @@ namespace ZenviTra
                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "Comment", m_fFontLevel, out tText, out f1);
                 tBuff = tText;
                 tBuff = "-" + tText + " " + tempComment;
-                r1 = new RectangleF(1 * PrntFactor, (170 + (maxline + i) * 25) * PrntHFctr, (597) * PrntFactor, 25 * PrntHFctr);
-                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+                rDraw = new RectangleF(1 * PrntFactor, (170 + (maxline + i) * 25) * PrntHFctr, (597) * PrntFactor, 25 * PrntHFctr);
+                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
                 i++;
             }
             if (iPrintType != 9)
@@ -914,15 +914,15 @@ namespace ZenviTra
                 if (sCommentLine1 != "")
                 {
                     tBuff = "-" + sCommentLine1;
-                    r1 = new RectangleF(1 * PrntFactor, (170 + (maxline + i) * 25) * PrntHFctr, (597) * PrntFactor, 25 * PrntHFctr);
-                    myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+                    rDraw = new RectangleF(1 * PrntFactor, (170 + (maxline + i) * 25) * PrntHFctr, (597) * PrntFactor, 25 * PrntHFctr);
+                    myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
                     i++;
                 }
                 if (sCommentLine2 != "")
                 {
                     tBuff = "-" + sCommentLine2;
-                    r1 = new RectangleF(1 * PrntFactor, (170 + (maxline + i) * 25) * PrntHFctr, (597) * PrntFactor, 25 * PrntHFctr);
-                    myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);// Print Title
+                    rDraw = new RectangleF(1 * PrntFactor, (170 + (maxline + i) * 25) * PrntHFctr, (597) * PrntFactor, 25 * PrntHFctr);
+                    myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);// Print Title
                     i++;
                 }
             }
@@ -944,8 +944,8 @@ namespace ZenviTra
                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "Collector", m_fFontLevel, out tText, out f1);
                 tBuff = m_strBillSignatureType;
             }
-            r1 = new RectangleF(220 * PrntFactor, 505 * PrntHFctr, 200 * PrntFactor, 25 * PrntHFctr);
-            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfCenter, 1);// Print Title
+            rDraw = new RectangleF(220 * PrntFactor, 505 * PrntHFctr, 200 * PrntFactor, 25 * PrntHFctr);
+            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfCenter, 1);// Print Title
 
 
 
@@ -954,39 +954,39 @@ namespace ZenviTra
             {
                 if (m_imgSender != null && bPrintSenderSignature != false)
                 {
-                    r1 = new RectangleF(220 * PrntFactor, 470 * PrntHFctr, 200 * PrntFactor, 33 * PrntHFctr);
-                    myClass.myDrawImage(ev.Graphics, r1, m_imgSender);
+                    rDraw = new RectangleF(220 * PrntFactor, 470 * PrntHFctr, 200 * PrntFactor, 33 * PrntHFctr);
+                    myClass.myDrawImage(ev.Graphics, rDraw, m_imgSender);
                 }
             }
             else
             {
                 if (m_imgMoneyReceive != null && bPrintMoneyReceiveSignature != false)
                 {
-                    r1 = new RectangleF(220 * PrntFactor, 470 * PrntHFctr, 200 * PrntFactor, 33 * PrntHFctr);
-                    myClass.myDrawImage(ev.Graphics, r1, m_imgMoneyReceive);
+                    rDraw = new RectangleF(220 * PrntFactor, 470 * PrntHFctr, 200 * PrntFactor, 33 * PrntHFctr);
+                    myClass.myDrawImage(ev.Graphics, rDraw, m_imgMoneyReceive);
                 }
             }
 
             //ผู้รับ
             myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "Receiver", m_fFontLevel, out tText, out f1);
             tBuff = tText;
-            r1 = new RectangleF(1 * PrntFactor, 505 * PrntHFctr, 200 * PrntFactor, 25 * PrntHFctr);
-            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfCenter, 1);// Print Title
+            rDraw = new RectangleF(1 * PrntFactor, 505 * PrntHFctr, 200 * PrntFactor, 25 * PrntHFctr);
+            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfCenter, 1);// Print Title
             //ยืนยัน
             myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "ReceiveConfirm", m_fFontLevel, out tText, out f1);
             tBuff = tText;
-            r1 = new RectangleF(1 * PrntFactor, 525 * PrntHFctr, 200 * PrntFactor, 23 * PrntHFctr);
-            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfCenter, 1);// Print Title
+            rDraw = new RectangleF(1 * PrntFactor, 525 * PrntHFctr, 200 * PrntFactor, 23 * PrntHFctr);
+            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfCenter, 1);// Print Title
             //ผู้อนุมัติ
             myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "Approver", m_fFontLevel, out tText, out f1);
             tBuff = tText;
-            r1 = new RectangleF(440 * PrntFactor, 505 * PrntHFctr, 200 * PrntFactor, 25 * PrntHFctr);
-            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfCenter, 1);// Print Title
+            rDraw = new RectangleF(440 * PrntFactor, 505 * PrntHFctr, 200 * PrntFactor, 25 * PrntHFctr);
+            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfCenter, 1);// Print Title
             //ลายเซ็น
             if (m_imgApprover != null && bPrintApproverSignature != false)
             {
-                r1 = new RectangleF(440 * PrntFactor, 470 * PrntHFctr, 200 * PrntFactor, 33 * PrntHFctr);
-                myClass.myDrawImage(ev.Graphics, r1, m_imgApprover);
+                rDraw = new RectangleF(440 * PrntFactor, 470 * PrntHFctr, 200 * PrntFactor, 33 * PrntHFctr);
+                myClass.myDrawImage(ev.Graphics, rDraw, m_imgApprover);
             }
 
             // These are the three signature lines, each 200 units wide, at x = 1, 220 and 440.
@@ -1005,36 +1005,36 @@ namespace ZenviTra
             {
                 lSerialLine = Convert.ToInt32(PrintDataSet.Tables["Print"].Rows[iCountItem]["LineType"]);
                 tItem = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["Item"]).TrimEnd();
-                tBuff2 = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["ProductCode"]).TrimEnd();
-                tBuff3 = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["Barcode"]).TrimEnd();
-                tBuff4 = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["ProductName"]).TrimEnd();
+                tProductCode = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["ProductCode"]).TrimEnd();
+                tBarcode = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["Barcode"]).TrimEnd();
+                tProductName = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["ProductName"]).TrimEnd();
                 if (PrintDataSet.Tables["Print"].Rows[iCountItem]["ProductColorName"] != DBNull.Value)
                 {
-                    tBuff12 = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["ProductColorName"]).TrimEnd();
+                    tColorName = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["ProductColorName"]).TrimEnd();
                 }
                 else
                 {
-                    tBuff12 = "";
+                    tColorName = "";
                 }
                 if (PrintDataSet.Tables["Print"].Rows[iCountItem]["ProductSizeName"] != DBNull.Value)
                 {
-                    tBuff13 = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["ProductSizeName"]).TrimEnd();
+                    tSizeName = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["ProductSizeName"]).TrimEnd();
                 }
                 else
                 {
-                    tBuff13 = "";
+                    tSizeName = "";
                 }
-                tBuff5 = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["Number"]).TrimEnd();
-                tBuff6 = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["LUnit"]).TrimEnd();
-                tBuff7 = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["PriceBD"]).TrimEnd();
-                tBuff8 = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["Discount"]).TrimEnd();
-                tBuff9 = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["Price"]).TrimEnd();
-                tBuff10 = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["SumPrice"]).TrimEnd();
-                tBuff11 = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["Location"]).TrimEnd();
-                tBuff14 = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["Comment"]).TrimEnd();
-                tBuff15 = "";
+                tNumber = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["Number"]).TrimEnd();
+                tLUnit = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["LUnit"]).TrimEnd();
+                tPriceBD = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["PriceBD"]).TrimEnd();
+                tDiscount = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["Discount"]).TrimEnd();
+                tPrice = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["Price"]).TrimEnd();
+                tSumPrice = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["SumPrice"]).TrimEnd();
+                tLocation = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["Location"]).TrimEnd();
+                tComment = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["Comment"]).TrimEnd();
+                tVatMark = "";
 
-                // A null VatStatus leaves tBuff15 empty, so the VAT column stays blank.
+                // A null VatStatus leaves tVatMark empty, so the VAT column stays blank.
                 if (PrintDataSet.Tables["Print"].Rows[iCountItem]["VatStatus"] != DBNull.Value)
                 {
                     bCheckHaveVat = Convert.ToBoolean(PrintDataSet.Tables["Print"].Rows[iCountItem]["VatStatus"]);
@@ -1042,13 +1042,13 @@ namespace ZenviTra
                     {
                         myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "HaveVat", m_fFontLevel, out tText, out f2);
                         tBuff = tText;
-                        tBuff15 = tBuff;
+                        tVatMark = tBuff;
                     }
                     else
                     {
                         myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "NotHaveVat", m_fFontLevel, out tText, out f2);
                         tBuff = tText;
-                        tBuff15 = tBuff;
+                        tVatMark = tBuff;
                     }
                 }
 
@@ -1058,81 +1058,81 @@ namespace ZenviTra
 
                     #region PrintSellData
 
-                    xxx = 0;
+                    iColumnX = 0;
                     if (m_bShowItem == true)
                     {
-                        r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnItemWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                        myClass.myDrawString(ev.Graphics, r1, tItem, f1, sfRight, 1);
-                        xxx = xxx + m_iColumnItemWidth;
+                        rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnItemWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                        myClass.myDrawString(ev.Graphics, rDraw, tItem, f1, sfRight, 1);
+                        iColumnX = iColumnX + m_iColumnItemWidth;
                     }
                     if (m_bShowProductCode == true)
                     {
-                        r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnProductCodeWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                        myClass.myDrawString(ev.Graphics, r1, tBuff2, f1, sfLeft, 1);
-                        xxx = xxx + m_iColumnProductCodeWidth;
+                        rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnProductCodeWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                        myClass.myDrawString(ev.Graphics, rDraw, tProductCode, f1, sfLeft, 1);
+                        iColumnX = iColumnX + m_iColumnProductCodeWidth;
                     }
                     if (m_bShowBarcode == true)
                     {
-                        r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnBarcodeWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                        myClass.myDrawString(ev.Graphics, r1, tBuff3, f1, sfLeft, 1);
-                        xxx = xxx + m_iColumnBarcodeWidth;
+                        rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnBarcodeWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                        myClass.myDrawString(ev.Graphics, rDraw, tBarcode, f1, sfLeft, 1);
+                        iColumnX = iColumnX + m_iColumnBarcodeWidth;
                     }
                     if (m_bShowName == true)
                     {
-                        r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnNameWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                        myClass.myDrawString(ev.Graphics, r1, tBuff4, f1, sfLeft, 1);
-                        xxx = xxx + m_iColumnNameWidth;
+                        rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnNameWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                        myClass.myDrawString(ev.Graphics, rDraw, tProductName, f1, sfLeft, 1);
+                        iColumnX = iColumnX + m_iColumnNameWidth;
                     }
                     if (m_bShowProductColor == true)
                     {
-                        r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnProductColorWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                        myClass.myDrawString(ev.Graphics, r1, tBuff12, fTable, sfLeft, 1);
-                        xxx = xxx + m_iColumnProductColorWidth;
+                        rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnProductColorWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                        myClass.myDrawString(ev.Graphics, rDraw, tColorName, fTable, sfLeft, 1);
+                        iColumnX = iColumnX + m_iColumnProductColorWidth;
                     }
                     if (m_bShowProductSize == true)
                     {
-                        r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnProductSizeWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                        myClass.myDrawString(ev.Graphics, r1, tBuff13, fTable, sfLeft, 1);
-                        xxx = xxx + m_iColumnProductSizeWidth;
+                        rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnProductSizeWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                        myClass.myDrawString(ev.Graphics, rDraw, tSizeName, fTable, sfLeft, 1);
+                        iColumnX = iColumnX + m_iColumnProductSizeWidth;
                     }
                     if (m_bShowLocation == true)
                     {
-                        r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnLocationWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                        myClass.myDrawString(ev.Graphics, r1, tBuff11, f1, sfLeft, 1);
-                        xxx = xxx + m_iColumnLocationWidth;
+                        rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnLocationWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                        myClass.myDrawString(ev.Graphics, rDraw, tLocation, f1, sfLeft, 1);
+                        iColumnX = iColumnX + m_iColumnLocationWidth;
                     }
                     if (m_bShowLineComment == true)
                     {
-                        r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnLineCommentWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                        myClass.myDrawString(ev.Graphics, r1, tBuff14, f1, sfLeft, 1);
-                        xxx = xxx + m_iColumnLineCommentWidth;
+                        rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnLineCommentWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                        myClass.myDrawString(ev.Graphics, rDraw, tComment, f1, sfLeft, 1);
+                        iColumnX = iColumnX + m_iColumnLineCommentWidth;
                     }
                     if (m_bShowVatStatus == true)
                     {
-                        r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnVatStatusWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                        myClass.myDrawString(ev.Graphics, r1, tBuff15, f1, sfCenter, 1);
-                        xxx = xxx + m_iColumnVatStatusWidth;
+                        rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnVatStatusWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                        myClass.myDrawString(ev.Graphics, rDraw, tVatMark, f1, sfCenter, 1);
+                        iColumnX = iColumnX + m_iColumnVatStatusWidth;
                     }
                     if (m_bShowNumber == true)
                     {
-                        r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnNumberWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                        myClass.myDrawString(ev.Graphics, r1, tBuff5, f1, sfRight, 1);
-                        xxx = xxx + m_iColumnNumberWidth;
+                        rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnNumberWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                        myClass.myDrawString(ev.Graphics, rDraw, tNumber, f1, sfRight, 1);
+                        iColumnX = iColumnX + m_iColumnNumberWidth;
                     }
                     if (m_bShowUnit == true)
                     {
-                        r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnUnitWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                        myClass.myDrawString(ev.Graphics, r1, tBuff6, f1, sfCenter, 1);
-                        xxx = xxx + m_iColumnUnitWidth;
+                        rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnUnitWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                        myClass.myDrawString(ev.Graphics, rDraw, tLUnit, f1, sfCenter, 1);
+                        iColumnX = iColumnX + m_iColumnUnitWidth;
                     }
                     if (m_bShowPricePerUnit == true && (iPrintType != 9))
                     {
                         if (bPrintPrice == true)
                         {
-                            r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnPricePerUnitWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                            myClass.myDrawString(ev.Graphics, r1, tBuff7, f1, sfRight, 1);
+                            rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnPricePerUnitWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                            myClass.myDrawString(ev.Graphics, rDraw, tPriceBD, f1, sfRight, 1);
                         }
-                        xxx = xxx + m_iColumnPricePerUnitWidth;
+                        iColumnX = iColumnX + m_iColumnPricePerUnitWidth;
                     }
                     if (m_bShowDiscount == true && (iPrintType != 9))
                     {
@@ -1140,40 +1140,40 @@ namespace ZenviTra
                         {
                             // A discount written as "a/b" prints as two stacked half-height lines
                             // in the same cell.
-                            String[] spStr1 = tBuff8.Split('/');
+                            String[] spStr1 = tDiscount.Split('/');
                             if (spStr1.Length == 1)
                             {
-                                r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnDiscountWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff8, f1, sfRight, 1);
+                                rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnDiscountWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tDiscount, f1, sfRight, 1);
                             }
                             else
                             {
-                                r1 = new RectangleF(((xxx) + 2) * PrntFactor, (167 + iCountLine * 25) * PrntHFctr, (m_iColumnDiscountWidth - 2) * PrntFactor, 20 * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, spStr1[0], f1, sfRight, 1);
+                                rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (167 + iCountLine * 25) * PrntHFctr, (m_iColumnDiscountWidth - 2) * PrntFactor, 20 * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, spStr1[0], f1, sfRight, 1);
 
-                                r1 = new RectangleF(((xxx) + 2) * PrntFactor, (178 + iCountLine * 25) * PrntHFctr, (m_iColumnDiscountWidth - 2) * PrntFactor, 20 * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, spStr1[1], f1, sfRight, 1);
+                                rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (178 + iCountLine * 25) * PrntHFctr, (m_iColumnDiscountWidth - 2) * PrntFactor, 20 * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, spStr1[1], f1, sfRight, 1);
                             }
                         }
-                        xxx = xxx + m_iColumnDiscountWidth;
+                        iColumnX = iColumnX + m_iColumnDiscountWidth;
                     }
                     if (m_bShowPrice == true && (iPrintType != 9))
                     {
                         if (bPrintPrice == true)
                         {
-                            r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnPriceWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                            myClass.myDrawString(ev.Graphics, r1, tBuff9, f1, sfRight, 1);
+                            rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnPriceWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                            myClass.myDrawString(ev.Graphics, rDraw, tPrice, f1, sfRight, 1);
                         }
-                        xxx = xxx + m_iColumnPriceWidth;
+                        iColumnX = iColumnX + m_iColumnPriceWidth;
                     }
                     if (m_bShowSumPrice == true && (iPrintType != 9))
                     {
                         if (bPrintPrice == true)
                         {
-                            r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnSumPriceWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                            myClass.myDrawString(ev.Graphics, r1, tBuff10, f1, sfRight, 1);
+                            rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnSumPriceWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                            myClass.myDrawString(ev.Graphics, rDraw, tSumPrice, f1, sfRight, 1);
                         }
-                        xxx = xxx + m_iColumnSumPriceWidth;
+                        iColumnX = iColumnX + m_iColumnSumPriceWidth;
                     }
                     #endregion
 
@@ -1181,138 +1181,138 @@ namespace ZenviTra
                 else if (lSerialLine == 2 || lSerialLine == 5 || lSerialLine == 7)
                 {
                     // Serial numbers are tab-separated and spread across cells of equal width.
-                    Col11 = tBuff4.Split('\t');
+                    Col11 = tProductName.Split('\t');
 
                     // Print Serial No.
-                    xi = iColumn + iParagraphWidth;
-                    a = iColumnEnd - xi - 5;
-                    for (lx = 0; lx < Col11.Length; lx++)
+                    iSNStartX = iColumn + iParagraphWidth;
+                    iSNAreaWidth = iColumnEnd - iSNStartX - 5;
+                    for (iSN = 0; iSN < Col11.Length; iSN++)
                     {
-                        tBuff = Col11[lx];
+                        tBuff = Col11[iSN];
                         if (iMaxSNPerLine != 0)
                         {
                             // The cell width uses integer division. For example, a = 400 with 4
                             // per line gives cells 100 units apart.
-                            xxx = xi + a / iMaxSNPerLine * lx;
+                            iColumnX = iSNStartX + iSNAreaWidth / iMaxSNPerLine * iSN;
                         }
                         else
                         {
-                            xxx = xi;
+                            iColumnX = iSNStartX;
                         }
                         // The white fill covers the column lines drawn earlier, so the serial
                         // cells read as one block.
-                        ev.Graphics.FillRectangle(new SolidBrush(Color.White), new RectangleF(xxx * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (a / iMaxSNPerLine) * PrntFactor, 25 * PrntHFctr));
+                        ev.Graphics.FillRectangle(new SolidBrush(Color.White), new RectangleF(iColumnX * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (iSNAreaWidth / iMaxSNPerLine) * PrntFactor, 25 * PrntHFctr));
                         if (bPrintBorder == true)
                         {
-                            ev.Graphics.DrawRectangle(new Pen(Color.Gainsboro, 0.5f), xxx * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (a / iMaxSNPerLine) * PrntFactor, 25 * PrntHFctr);
+                            ev.Graphics.DrawRectangle(new Pen(Color.Gainsboro, 0.5f), iColumnX * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (iSNAreaWidth / iMaxSNPerLine) * PrntFactor, 25 * PrntHFctr);
                         }
-                        r1 = new RectangleF(xxx * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (a / iMaxSNPerLine) * PrntFactor, 25 * PrntHFctr);
-                        myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);
+                        rDraw = new RectangleF(iColumnX * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (iSNAreaWidth / iMaxSNPerLine) * PrntFactor, 25 * PrntHFctr);
+                        myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);
                     }
                 }
                 else if (lSerialLine == 3) // Text Only
                 {
-                    xi = iColumn + iParagraphWidth;
-                    a = iColumnEnd - xi - 5;
-                    tBuff = tBuff4;
-                    ev.Graphics.FillRectangle(new SolidBrush(Color.White), new RectangleF(xi * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (a) * PrntFactor, 25 * PrntHFctr));
+                    iSNStartX = iColumn + iParagraphWidth;
+                    iSNAreaWidth = iColumnEnd - iSNStartX - 5;
+                    tBuff = tProductName;
+                    ev.Graphics.FillRectangle(new SolidBrush(Color.White), new RectangleF(iSNStartX * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (iSNAreaWidth) * PrntFactor, 25 * PrntHFctr));
                     if (bPrintBorder == true)
                     {
-                        ev.Graphics.DrawRectangle(new Pen(Color.Gainsboro, 0.5f), xi * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (a) * PrntFactor, 25 * PrntHFctr);
+                        ev.Graphics.DrawRectangle(new Pen(Color.Gainsboro, 0.5f), iSNStartX * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (iSNAreaWidth) * PrntFactor, 25 * PrntHFctr);
                     }
 
-                    r1 = new RectangleF(xi * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (a) * PrntFactor, 25 * PrntHFctr);
-                    myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);
+                    rDraw = new RectangleF(iSNStartX * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (iSNAreaWidth) * PrntFactor, 25 * PrntHFctr);
+                    myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);
                 }
                 else if (lSerialLine == 4) // SN for name only
                 {
                     if (m_bShowName == true)
                     {
-                        xxx = 0;
+                        iColumnX = 0;
                         if (m_bShowItem == true)
                         {
-                            xxx = xxx + m_iColumnItemWidth;
+                            iColumnX = iColumnX + m_iColumnItemWidth;
                         }
                         if (m_bShowProductCode == true)
                         {
-                            r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnProductCodeWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                            myClass.myDrawString(ev.Graphics, r1, tBuff2, f1, sfLeft, 1);
-                            xxx = xxx + m_iColumnProductCodeWidth;
+                            rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnProductCodeWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                            myClass.myDrawString(ev.Graphics, rDraw, tProductCode, f1, sfLeft, 1);
+                            iColumnX = iColumnX + m_iColumnProductCodeWidth;
                         }
                         if (m_bShowBarcode == true)
                         {
-                            r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnBarcodeWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                            myClass.myDrawString(ev.Graphics, r1, tBuff3, f1, sfLeft, 1);
-                            xxx = xxx + m_iColumnBarcodeWidth;
+                            rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnBarcodeWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                            myClass.myDrawString(ev.Graphics, rDraw, tBarcode, f1, sfLeft, 1);
+                            iColumnX = iColumnX + m_iColumnBarcodeWidth;
                         }
                         // The name starts at iColumn, the combined width of the item, code and
                         // barcode columns, regardless of the x summed above.
-                        xxx = iColumn;
-                        tBuff = "- " + tBuff4;
-                        r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnNameWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                        myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);
-                        xxx = xxx + m_iColumnNameWidth;
+                        iColumnX = iColumn;
+                        tBuff = "- " + tProductName;
+                        rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnNameWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                        myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);
+                        iColumnX = iColumnX + m_iColumnNameWidth;
                         if (m_bShowProductColor == true)
                         {
-                            if (tBuff12 != "")
+                            if (tColorName != "")
                             {
-                                tBuff = tBuff12;
-                                r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnProductColorWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff, fTable, sfLeft, 1);
+                                tBuff = tColorName;
+                                rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnProductColorWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tBuff, fTable, sfLeft, 1);
                             }
-                            xxx = xxx + m_iColumnProductColorWidth;
+                            iColumnX = iColumnX + m_iColumnProductColorWidth;
                         }
                         if (m_bShowProductSize == true)
                         {
-                            if (tBuff13 != "")
+                            if (tSizeName != "")
                             {
-                                tBuff = tBuff13;
-                                r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnProductSizeWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff, fTable, sfLeft, 1);
+                                tBuff = tSizeName;
+                                rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnProductSizeWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tBuff, fTable, sfLeft, 1);
                             }
-                            xxx = xxx + m_iColumnProductSizeWidth;
+                            iColumnX = iColumnX + m_iColumnProductSizeWidth;
                         }
                         if (m_bShowLocation == true)
                         {
-                            xxx = xxx + m_iColumnLocationWidth;
+                            iColumnX = iColumnX + m_iColumnLocationWidth;
                         }
                         if (m_bShowLineComment == true)
                         {
-                            xxx = xxx + m_iColumnLineCommentWidth;
+                            iColumnX = iColumnX + m_iColumnLineCommentWidth;
                         }
                         if (m_bShowNumber == true)
                         {
-                            if (tBuff5 != "")
+                            if (tNumber != "")
                             {
-                                tBuff = tBuff5;
-                                r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnNumberWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
+                                tBuff = tNumber;
+                                rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnNumberWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
                             }
-                            xxx = xxx + m_iColumnNumberWidth;
+                            iColumnX = iColumnX + m_iColumnNumberWidth;
                         }
                         if (m_bShowUnit == true)
                         {
                             // The unit is shown only when a quantity is present.
-                            if (tBuff5 != "")
+                            if (tNumber != "")
                             {
-                                tBuff = tBuff6;
-                                r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnUnitWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfCenter, 1);
+                                tBuff = tLUnit;
+                                rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnUnitWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfCenter, 1);
                             }
-                            xxx = xxx + m_iColumnUnitWidth;
+                            iColumnX = iColumnX + m_iColumnUnitWidth;
                         }
                         if (m_bShowPrice == true && (iPrintType != 9))
                         {
-                            if (tBuff9 != "")
+                            if (tPrice != "")
                             {
                                 if (bPrintPrice == true)
                                 {
-                                    tBuff = tBuff9;
-                                    r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnPriceWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                                    myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
+                                    tBuff = tPrice;
+                                    rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnPriceWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                                    myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
                                 }
                             }
-                            xxx = xxx + m_iColumnPriceWidth;
+                            iColumnX = iColumnX + m_iColumnPriceWidth;
                         }
                     }
                 }
@@ -1320,75 +1320,75 @@ namespace ZenviTra
                 {
                     // Type 8 text starts at the fixed x = 45 and leaves the sum column free for
                     // its amount.
-                    xi = 45;
-                    a = iColumnEnd - xi - 5;
-                    tBuff = tBuff4;
-                    ev.Graphics.FillRectangle(new SolidBrush(Color.White), new RectangleF(xi * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (a) * PrntFactor, 25 * PrntHFctr));
+                    iSNStartX = 45;
+                    iSNAreaWidth = iColumnEnd - iSNStartX - 5;
+                    tBuff = tProductName;
+                    ev.Graphics.FillRectangle(new SolidBrush(Color.White), new RectangleF(iSNStartX * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (iSNAreaWidth) * PrntFactor, 25 * PrntHFctr));
                     if (bPrintBorder == true)
                     {
-                        ev.Graphics.DrawRectangle(new Pen(Color.Gainsboro, 0.5f), xi * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (a) * PrntFactor, 25 * PrntHFctr);
+                        ev.Graphics.DrawRectangle(new Pen(Color.Gainsboro, 0.5f), iSNStartX * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (iSNAreaWidth) * PrntFactor, 25 * PrntHFctr);
                     }
-                    r1 = new RectangleF(xi * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (a) * PrntFactor, 25 * PrntHFctr);
-                    myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);
+                    rDraw = new RectangleF(iSNStartX * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (iSNAreaWidth) * PrntFactor, 25 * PrntHFctr);
+                    myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);
 
-                    if (tBuff10 != "")
+                    if (tSumPrice != "")
                     {
                         if (bPrintPrice == true)
                         {
-                            tBuff = tBuff10;
-                            r1 = new RectangleF(((iColumnEnd) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnSumPriceWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
+                            tBuff = tSumPrice;
+                            rDraw = new RectangleF(((iColumnEnd) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnSumPriceWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
                         }
                     }
                 }
                 else if (lSerialLine == 9) // Print For Requisition
                 {
                     #region Print
-                    xxx = 0;
+                    iColumnX = 0;
                     if (m_bShowItem == true)
                     {
-                        xxx = xxx + m_iColumnItemWidth;
+                        iColumnX = iColumnX + m_iColumnItemWidth;
                     }
                     if (m_bShowProductCode == true)
                     {
-                        xxx = xxx + m_iColumnProductCodeWidth;
+                        iColumnX = iColumnX + m_iColumnProductCodeWidth;
                     }
                     if (m_bShowBarcode == true)
                     {
-                        xxx = xxx + m_iColumnBarcodeWidth;
+                        iColumnX = iColumnX + m_iColumnBarcodeWidth;
                     }
                     if (m_bShowName == true)
                     {
-                        r1 = new RectangleF(((xxx) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnNameWidth - 2) * PrntFactor, 25 * PrntHFctr);
-                        myClass.myDrawString(ev.Graphics, r1, tBuff4, f1, sfLeft, 1);
-                        xxx = xxx + m_iColumnNameWidth;
+                        rDraw = new RectangleF(((iColumnX) + 2) * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (m_iColumnNameWidth - 2) * PrntFactor, 25 * PrntHFctr);
+                        myClass.myDrawString(ev.Graphics, rDraw, tProductName, f1, sfLeft, 1);
+                        iColumnX = iColumnX + m_iColumnNameWidth;
                     }
                     #endregion
                 }
                 else if (lSerialLine == 10)
                 {
-                    xxx = 0;
+                    iColumnX = 0;
                     if (m_bShowItem == true)
                     {
-                        xxx = xxx + m_iColumnItemWidth;
+                        iColumnX = iColumnX + m_iColumnItemWidth;
                     }
                     if (m_bShowProductCode == true)
                     {
-                        xxx = xxx + m_iColumnProductCodeWidth;
+                        iColumnX = iColumnX + m_iColumnProductCodeWidth;
                     }
                     if (m_bShowBarcode == true)
                     {
-                        xxx = xxx + m_iColumnBarcodeWidth;
+                        iColumnX = iColumnX + m_iColumnBarcodeWidth;
                     }
-                    int xxx1;
-                    int xxx2;
+                    int iTextX;
+                    int iTextWidth;
 
                     // Type 10 text is indented inside the name column by
                     // iParagraphWidthTextUnderProduct, in the table font.
-                    xxx1 = xxx + iParagraphWidthTextUnderProduct;
-                    xxx2 = m_iColumnNameWidth - iParagraphWidthTextUnderProduct;
-                    tBuff = tBuff4;
-                    ev.Graphics.DrawString(tBuff, fTable, Brushes.Black, new RectangleF(xxx1 * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (xxx2) * PrntFactor, 25 * PrntHFctr), sfLeft);
+                    iTextX = iColumnX + iParagraphWidthTextUnderProduct;
+                    iTextWidth = m_iColumnNameWidth - iParagraphWidthTextUnderProduct;
+                    tBuff = tProductName;
+                    ev.Graphics.DrawString(tBuff, fTable, Brushes.Black, new RectangleF(iTextX * PrntFactor, (170 + iCountLine * 25) * PrntHFctr, (iTextWidth) * PrntFactor, 25 * PrntHFctr), sfLeft);
                 }
                 iCountItem++;
                 // A page holds maxline rows. After the last one the loop stops and another page
@@ -1427,13 +1427,13 @@ namespace ZenviTra
                     {
                         myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "GrandTotal", m_fFontLevel, out tText, out f1);
                         tBuff = tText;
-                        r1 = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
-                        myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);
+                        rDraw = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
+                        myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);
                         // All amounts are divided by m_dExchangeRate before formatting.
                         tCalc = cSumPrice / m_dExchangeRate;
                         tBuff = tCalc.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                        r1 = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
-                        myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
+                        rDraw = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
+                        myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
                         iFooterLine++;
                     }
                     else
@@ -1446,48 +1446,48 @@ namespace ZenviTra
                             {
                                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "TotalAmount", m_fFontLevel, out tText, out f1);
                                 tBuff = tText;
-                                r1 = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);
+                                rDraw = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);
                                 tCalc = cMoney / m_dExchangeRate;
                                 tBuff = tCalc.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                                r1 = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
+                                rDraw = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
                                 iFooterLine++;
                             }
                             if (cParcent > 0)
                             {
                                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "BillDiscount", m_fFontLevel, out tText, out f1);
                                 tBuff = tText;
-                                r1 = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);
+                                rDraw = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);
                                 tCalc = cParcent / m_dExchangeRate;
                                 tBuff = tCalc.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                                r1 = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
+                                rDraw = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
                                 iFooterLine++;
                             }
                             if (cChargeMoney > 0)
                             {
                                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "BillCharge", m_fFontLevel, out tText, out f1);
                                 tBuff = tText + " " + cChargePercent.ToString("#0.00") + "%";
-                                r1 = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);
+                                rDraw = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);
                                 tCalc = cChargeMoney / m_dExchangeRate;
                                 tBuff = tCalc.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                                r1 = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
+                                rDraw = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
                                 iFooterLine++;
                             }
                             if (cAdjustMoney > 0)
                             {
                                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "BillAdjustUp", m_fFontLevel, out tText, out f1);
                                 tBuff = tText;
-                                r1 = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);
+                                rDraw = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);
                                 tCalc = cAdjustMoney / m_dExchangeRate;
                                 tBuff = tCalc.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                                r1 = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
+                                rDraw = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
                                 iFooterLine++;
                             }
                             else if (cAdjustMoney < 0)
@@ -1496,15 +1496,15 @@ namespace ZenviTra
                                 cTemp = 0;
                                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "BillAdjustDown", m_fFontLevel, out tText, out f1);
                                 tBuff = tText;
-                                r1 = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);
+                                rDraw = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);
                                 // A downward adjustment is printed as a positive figure under its
                                 // own label.
                                 cTemp = cAdjustMoney * -1;
                                 tCalc = cTemp / m_dExchangeRate;
                                 tBuff = tCalc.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                                r1 = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
+                                rDraw = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
                                 iFooterLine++;
                             }
 
@@ -1516,12 +1516,12 @@ namespace ZenviTra
                         {
                             myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "GrandTotal", m_fFontLevel, out tText, out f1);
                             tBuff = tText;
-                            r1 = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
-                            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);
+                            rDraw = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
+                            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);
                             tCalc = cSumPrice / m_dExchangeRate;
                             tBuff = tCalc.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                            r1 = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
-                            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
+                            rDraw = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
+                            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
                             iFooterLine++;
                         }
                         else
@@ -1534,24 +1534,24 @@ namespace ZenviTra
                                 {
                                     myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "TotalNoVat", m_fFontLevel, out tText, out f1);
                                     tBuff = tText;
-                                    r1 = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
-                                    myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);
+                                    rDraw = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
+                                    myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);
                                     tCalc = cSumVatMoney / m_dExchangeRate;
                                     tBuff = tCalc.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                                    r1 = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
-                                    myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
+                                    rDraw = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
+                                    myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
                                     iFooterLine++;
 
                                     if (cSumVat != 0)
                                     {
                                         myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "TotalVat", m_fFontLevel, out tText, out f1);
                                         tBuff = tText;
-                                        r1 = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
-                                        myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);
+                                        rDraw = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
+                                        myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);
                                         tCalc = cSumVat / m_dExchangeRate;
                                         tBuff = tCalc.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                                        r1 = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
-                                        myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
+                                        rDraw = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
+                                        myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
                                         iFooterLine++;
                                     }
                                 }
@@ -1559,39 +1559,39 @@ namespace ZenviTra
                                 {
                                     myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "Total", m_fFontLevel, out tText, out f1);
                                     tBuff = tText;
-                                    r1 = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
-                                    myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);
+                                    rDraw = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
+                                    myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);
                                     tCalc = cVatSum / m_dExchangeRate;
                                     tBuff = tCalc.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                                    r1 = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
-                                    myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
+                                    rDraw = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
+                                    myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
                                     iFooterLine++;
                                 }
 
                                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "VAT", m_fFontLevel, out tText, out f1);
                                 tBuff = tText + " " + cVatDiscount.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "%";
-                                r1 = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);
+                                rDraw = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);
                                 // The VAT shown is the grand total less the before-VAT amount,
                                 // replacing the PriceV value read earlier. For example, 107 - 100
                                 // = 7.
                                 cSumVat = cSumPrice - cVatSum;
                                 tCalc = cSumVat / m_dExchangeRate;
                                 tBuff = tCalc.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                                r1 = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
+                                rDraw = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
                                 iFooterLine++;
                             }
 
                             myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "GrandTotal", m_fFontLevel, out tText, out f1);
                             tBuff = tText;
-                            r1 = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
+                            rDraw = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 120 * PrntFactor, lPageFooter * PrntHFctr);
 
-                            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);
+                            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);
                             tCalc = cSumPrice / m_dExchangeRate;
                             tBuff = tCalc.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                            r1 = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
-                            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
+                            rDraw = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
+                            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
                             iFooterLine++;
                         }
                     }
@@ -1606,22 +1606,22 @@ namespace ZenviTra
                             {
                                 myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "Deposit", m_fFontLevel, out tText, out f1);
                                 tBuff = tText;
-                                r1 = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 100 * PrntFactor, lPageFooter * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);
+                                rDraw = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 100 * PrntFactor, lPageFooter * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);
                                 tCalc = cDiscMoney / m_dExchangeRate;
                                 tBuff = tCalc.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                                r1 = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
-                                myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
+                                rDraw = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
+                                myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
                                 iFooterLine++;
                             }
                             myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "Balance", m_fFontLevel, out tText, out f1);
                             tBuff = tText;
-                            r1 = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 100 * PrntFactor, lPageFooter * PrntHFctr);
-                            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfLeft, 1);
+                            rDraw = new RectangleF(650 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 100 * PrntFactor, lPageFooter * PrntHFctr);
+                            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfLeft, 1);
                             tCalc = cSumLStock / m_dExchangeRate;
                             tBuff = tCalc.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                            r1 = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
-                            myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
+                            rDraw = new RectangleF(750 * PrntFactor, (170 + maxline * 25 + (iFooterLine * lPageFooter)) * PrntHFctr, 150 * PrntFactor, lPageFooter * PrntHFctr);
+                            myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
                             iFooterLine++;
                         }
                     }
@@ -1637,44 +1637,44 @@ namespace ZenviTra
 
                     // The amount-in-words box ends at 645. It shrinks by 151 for total weight and
                     // by 101 for points, and those boxes follow it.
-                    xxx = 645;
+                    iColumnX = 645;
                     if (bPrintTotalWeight == true)
                     {
-                        xxx = xxx - 151;
+                        iColumnX = iColumnX - 151;
                     }
                     if (bPrintPoint == true && tempPOINTRECEIVE > 0)
                     {
-                        xxx = xxx - 101;
+                        iColumnX = iColumnX - 101;
                     }
                     tCalc = cSumPrice / m_dExchangeRate;
                     // The words are built from the formatted total, so they follow the same
                     // rounding as the printed figure.
                     tBuff = myClass.StringToMoneyString(tCalc.ToString(myClass.GetDecimalPlacesFormatStringWithComma()));
                     myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "MoneyString", m_fFontLevel, out tText, out f1);
-                    r1 = new RectangleF(1 * PrntFactor, (170 + maxline * 25) * PrntHFctr, xxx * PrntFactor, 25 * PrntHFctr);
-                    myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfCenter, 1);
+                    rDraw = new RectangleF(1 * PrntFactor, (170 + maxline * 25) * PrntHFctr, iColumnX * PrntFactor, 25 * PrntHFctr);
+                    myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfCenter, 1);
 
                     if (bPrintTotalWeight == true)
                     {
-                        ev.Graphics.DrawLine(PenB, xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr, xxx * PrntFactor, (170 + maxline * 25 + lPageFooter) * PrntHFctr);
-                        xxx++;
+                        ev.Graphics.DrawLine(PenB, iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr, iColumnX * PrntFactor, (170 + maxline * 25 + lPageFooter) * PrntHFctr);
+                        iColumnX++;
 
                         myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "TotalWeight", m_fFontLevel, out tText, out f1);
                         tBuff = tText + " " + m_dTotalGrossWeight.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-                        r1 = new RectangleF(xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr, 150 * PrntFactor, 25 * PrntHFctr);
-                        myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
-                        xxx = xxx + 150;
+                        rDraw = new RectangleF(iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr, 150 * PrntFactor, 25 * PrntHFctr);
+                        myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
+                        iColumnX = iColumnX + 150;
                     }
 
                     if (bPrintPoint == true && tempPOINTRECEIVE > 0)
                     {
-                        ev.Graphics.DrawLine(PenB, xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr, xxx * PrntFactor, (170 + maxline * 25 + lPageFooter) * PrntHFctr);
-                        xxx++;
+                        ev.Graphics.DrawLine(PenB, iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr, iColumnX * PrntFactor, (170 + maxline * 25 + lPageFooter) * PrntHFctr);
+                        iColumnX++;
 
                         myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, "Point", m_fFontLevel, out tText, out f1);
                         tBuff = tempPOINTRECEIVE.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + " " + tText;
-                        r1 = new RectangleF(xxx * PrntFactor, (170 + maxline * 25) * PrntHFctr, 100 * PrntFactor, 25 * PrntHFctr);
-                        myClass.myDrawString(ev.Graphics, r1, tBuff, f1, sfRight, 1);
+                        rDraw = new RectangleF(iColumnX * PrntFactor, (170 + maxline * 25) * PrntHFctr, 100 * PrntFactor, 25 * PrntHFctr);
+                        myClass.myDrawString(ev.Graphics, rDraw, tBuff, f1, sfRight, 1);
                     }
                 }
             }

@@ -26,7 +26,7 @@ namespace ZenviTra
 			bool bIsSaveOK=true;
 			string xMessage="";
 
-			decimal num=0;
+			decimal dNum=0;
 			decimal totalnum=0;
 			decimal dNumAvailable=0;
 			decimal dNumSPerLUnit=0;
@@ -162,12 +162,12 @@ namespace ZenviTra
 				{
 					lPN=System.Convert.ToInt32(dtGProduct.GetRow(i).Cells["PN"].Value);
 					dNumAvailable=System.Convert.ToDecimal(dtGProduct.GetRow(i).Cells["NumAvailable"].Value);
-					num=System.Convert.ToDecimal(dtGProduct.GetRow(i).Cells["Number"].Value);
+					dNum=System.Convert.ToDecimal(dtGProduct.GetRow(i).Cells["Number"].Value);
 					dNumSPerLUnit=System.Convert.ToDecimal(dtGProduct.GetRow(i).Cells["NumSPerLUnit"].Value);
 					lItem=System.Convert.ToInt32(dtGProduct.GetRow(i).Cells["Item"].Value);
 					sProductName=System.Convert.ToString(dtGProduct.GetRow(i).Cells["Name"].Value).TrimEnd();
 					sSUnit=System.Convert.ToString(dtGProduct.GetRow(i).Cells["SUnit"].Value).TrimEnd();
-					totalnum=num * dNumSPerLUnit;
+					totalnum=dNum * dNumSPerLUnit;
 					totalnum=System.Convert.ToDecimal(totalnum.ToString(myClass.GetDecimalPlacesFormatString()));
 
 					if(totalnum==0) // Check totalnum==0
@@ -387,7 +387,7 @@ namespace ZenviTra
 							sLineText=System.Convert.ToString(dtGProduct.GetRow(i).Cells["Name"].Value).TrimEnd();
 							sProductName=sLineText;
 							lPN=System.Convert.ToInt32(dtGProduct.GetRow(i).Cells["PN"].Value);
-							num=System.Convert.ToDecimal(dtGProduct.GetRow(i).Cells["Number"].Value);
+							dNum=System.Convert.ToDecimal(dtGProduct.GetRow(i).Cells["Number"].Value);
 							sLUnit=System.Convert.ToString(dtGProduct.GetRow(i).Cells["LUnit"].Value).TrimEnd();
 							dNumSPerLUnit=System.Convert.ToDecimal(dtGProduct.GetRow(i).Cells["NumSPerLUnit"].Value);
 							dPrice=System.Convert.ToDecimal(dtGProduct.GetRow(i).Cells["Price"].Value);
@@ -472,7 +472,7 @@ namespace ZenviTra
 								dCNNumberOnlyStock=dCNNumberStock - dCNNumberExpire;
                                 dNumberStock2=GetNumExpireInRowFromProductDataSet(lItem);
 
-								totalnum=num * dNumSPerLUnit;
+								totalnum=dNum * dNumSPerLUnit;
 								totalnum=System.Convert.ToDecimal(totalnum.ToString(myClass.GetDecimalPlacesFormatString()));
 								dCNNumberStock=totalnum - dNumberStock2;
 								dNumberStock=dCNNumberOnlyStock + dCNNumberStock;
@@ -505,7 +505,7 @@ namespace ZenviTra
 						lPN=System.Convert.ToInt32(ExpireDataSet.Tables["Expire"].Rows[i]["PN"]);
 						dtExpire=System.Convert.ToDateTime(ExpireDataSet.Tables["Expire"].Rows[i]["Expire"]);
 						sLotNumber=System.Convert.ToString(ExpireDataSet.Tables["Expire"].Rows[i]["LotNumber"]).TrimEnd();
-						num=System.Convert.ToDecimal(ExpireDataSet.Tables["Expire"].Rows[i]["Number"]);
+						dNum=System.Convert.ToDecimal(ExpireDataSet.Tables["Expire"].Rows[i]["Number"]);
 
 						comm.Parameters.Clear();
 						comm.Parameters.AddWithValue("@LotNumber",sLotNumber);
@@ -549,7 +549,7 @@ namespace ZenviTra
 						}
 						dr.Close();
 
-						if(num > (dSellNumberExpire - dCNNumberExpire))
+						if(dNum > (dSellNumberExpire - dCNNumberExpire))
 						{
 							bIsSaveOK=false;
 							xMessage="รายการที่ : "+lItem.ToString()+
@@ -714,7 +714,7 @@ namespace ZenviTra
 					sLineText=System.Convert.ToString(dtGProduct.GetRow(i).Cells["Name"].Value).TrimEnd();
 					sProductName=sLineText;
 					lPN=System.Convert.ToInt32(dtGProduct.GetRow(i).Cells["PN"].Value);
-					num=System.Convert.ToDecimal(dtGProduct.GetRow(i).Cells["Number"].Value);
+					dNum=System.Convert.ToDecimal(dtGProduct.GetRow(i).Cells["Number"].Value);
 					sLUnit=System.Convert.ToString(dtGProduct.GetRow(i).Cells["LUnit"].Value).TrimEnd();
 					dNumSPerLUnit=System.Convert.ToDecimal(dtGProduct.GetRow(i).Cells["NumSPerLUnit"].Value);
 					dPrice=System.Convert.ToDecimal(dtGProduct.GetRow(i).Cells["Price"].Value);
@@ -746,7 +746,7 @@ namespace ZenviTra
 
 						comm.CommandText=comm.CommandText+
 							","+lPN.ToString()+
-							","+num.ToString(myClass.GetDecimalPlacesFormatString())+
+							","+dNum.ToString(myClass.GetDecimalPlacesFormatString())+
 							",@LUnit"+
 							","+dNumSPerLUnit.ToString(myClass.GetDecimalPlacesFormatString())+
 							","+dPrice.ToString(myClass.GetDecimalPlacesFormatString());
@@ -875,7 +875,7 @@ namespace ZenviTra
 						lPN=System.Convert.ToInt32(ExpireDataSet.Tables["Expire"].Rows[i]["PN"]);
 						dtExpire=System.Convert.ToDateTime(ExpireDataSet.Tables["Expire"].Rows[i]["Expire"]);
 						sLotNumber=System.Convert.ToString(ExpireDataSet.Tables["Expire"].Rows[i]["LotNumber"]).TrimEnd();
-						num=System.Convert.ToDecimal(ExpireDataSet.Tables["Expire"].Rows[i]["Number"]);
+						dNum=System.Convert.ToDecimal(ExpireDataSet.Tables["Expire"].Rows[i]["Number"]);
 
 						try 
 						{
@@ -891,7 +891,7 @@ namespace ZenviTra
 								","+lPN.ToString()+
 								",'"+dtExpire.Month.ToString()+"-"+dtExpire.Day.ToString()+"-"+dtExpire.Year.ToString()+"'"+
 								",@LotNumber"+
-								","+num.ToString(myClass.GetDecimalPlacesFormatString())+
+								","+dNum.ToString(myClass.GetDecimalPlacesFormatString())+
 								")"; 
 							comm.ExecuteNonQuery();
 						}
@@ -917,10 +917,10 @@ namespace ZenviTra
 						}
 
 						lPN=System.Convert.ToInt32(dtGProduct.GetRow(i).Cells["PN"].Value);
-						num=System.Convert.ToDecimal(dtGProduct.GetRow(i).Cells["Number"].Value);
+						dNum=System.Convert.ToDecimal(dtGProduct.GetRow(i).Cells["Number"].Value);
 						dNumSPerLUnit=System.Convert.ToDecimal(dtGProduct.GetRow(i).Cells["NumSPerLUnit"].Value);
 						dPrice=System.Convert.ToDecimal(dtGProduct.GetRow(i).Cells["Price"].Value);
-						totalnum=num * dNumSPerLUnit;
+						totalnum=dNum * dNumSPerLUnit;
 						totalnum=System.Convert.ToDecimal(totalnum.ToString(myClass.GetDecimalPlacesFormatString()));
 
 						price=0;
@@ -1094,18 +1094,18 @@ namespace ZenviTra
 												{
 													dtExpire=System.Convert.ToDateTime(foundRows[0]["Expire"]);
 													sLotNumber=System.Convert.ToString(foundRows[0]["LotNumber"]).TrimEnd();
-													num=System.Convert.ToDecimal(foundRows[0]["Number"]);
+													dNum=System.Convert.ToDecimal(foundRows[0]["Number"]);
 													dtotalnum3=0;
-													if(dSNQuantity>=num)
+													if(dSNQuantity>=dNum)
 													{
-														dtotalnum3=num;
-														dSNQuantity=dSNQuantity-num;
+														dtotalnum3=dNum;
+														dSNQuantity=dSNQuantity-dNum;
 														foundRows[0].Delete();
 													}
 													else
 													{
 														dtotalnum3=dSNQuantity;
-														foundRows[0]["Number"]=num-dSNQuantity;
+														foundRows[0]["Number"]=dNum-dSNQuantity;
 														dSNQuantity=0;
 													}
 													dsExpire.Tables["Expire"].AcceptChanges();
@@ -1179,7 +1179,7 @@ namespace ZenviTra
 											lPN=System.Convert.ToInt32(dsExpire.Tables["Expire"].Rows[m]["PN"]);
 											dtExpire=System.Convert.ToDateTime(dsExpire.Tables["Expire"].Rows[m]["Expire"]);
 											sLotNumber=System.Convert.ToString(dsExpire.Tables["Expire"].Rows[m]["LotNumber"]).TrimEnd();
-											num=System.Convert.ToDecimal(dsExpire.Tables["Expire"].Rows[m]["Number"]);
+											dNum=System.Convert.ToDecimal(dsExpire.Tables["Expire"].Rows[m]["Number"]);
 
 											comm.Parameters.Clear();
 											comm.Parameters.AddWithValue("@LotNumber",sLotNumber);
@@ -1205,9 +1205,9 @@ namespace ZenviTra
 
 											if(dtotalnum!=((decimal)-1.0))
 											{
-												num+=dtotalnum;
+												dNum+=dtotalnum;
 												comm.CommandText="UPDATE StockExpire "+
-													"SET Number = "+num.ToString(myClass.GetDecimalPlacesFormatString())+
+													"SET Number = "+dNum.ToString(myClass.GetDecimalPlacesFormatString())+
 													" WHERE BranchNumber = "+myClass.BranchNumber+
 													" AND PN = "+lPN+
 													" AND Expire = '"+dtExpire.Month.ToString()+"-"+dtExpire.Day.ToString()+"-"+dtExpire.Year.ToString()+"'"+
@@ -1223,7 +1223,7 @@ namespace ZenviTra
 													","+lPN+
 													",'"+dtExpire.Month.ToString()+"-"+dtExpire.Day.ToString()+"-"+dtExpire.Year.ToString()+"'"+
 													",@LotNumber"+
-													","+num.ToString(myClass.GetDecimalPlacesFormatString())+")";
+													","+dNum.ToString(myClass.GetDecimalPlacesFormatString())+")";
 												comm.ExecuteNonQuery();
 											}
 										}
