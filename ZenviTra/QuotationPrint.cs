@@ -1435,38 +1435,38 @@ namespace ZenviTra
                     // with a width of 750 and 3 slots, part j starts at x + 250 * j.
                     string[] sSplitText = sLName.Split('\t');
 
-                    int meTemp = iTempColumnNameWidth + iParagraphWidth;
-                    int meTemp2 = iTempColumnStartX - meTemp - 5;
+                    int iTextStartX = iTempColumnNameWidth + iParagraphWidth;
+                    int iTextAreaWidth = iTempColumnStartX - iTextStartX - 5;
 
                     for (int j = 0; j < sSplitText.Length; j++)
                     {
                         sTemp = sSplitText[j];
 
                         if (iMaxSNPerLine != 0)
-                            iTemp = meTemp + ((meTemp2 / iMaxSNPerLine) * j);
+                            iTemp = iTextStartX + ((iTextAreaWidth / iMaxSNPerLine) * j);
                         else
-                            iTemp = meTemp;
+                            iTemp = iTextStartX;
 
                         // The white fill covers any column rules drawn earlier, so the full-width
                         // text stays readable across columns.
-                        ev.Graphics.FillRectangle(new SolidBrush(Color.White), new RectangleF(XC * iTemp, YC * (170 + (iCountLine * 25)), XC * meTemp2, YC * 25));
+                        ev.Graphics.FillRectangle(new SolidBrush(Color.White), new RectangleF(XC * iTemp, YC * (170 + (iCountLine * 25)), XC * iTextAreaWidth, YC * 25));
                         if (bPrintBorder)
-                            ev.Graphics.DrawRectangle(new Pen(Color.Gainsboro, (float)(0.5)), XC * iTemp, YC * (170 + (iCountLine * 25)), XC * meTemp2, YC * 25);
-                        rectLocal = new RectangleF(XC * iTemp, YC * (170 + (iCountLine * 25)), XC * meTemp2, YC * 25);
+                            ev.Graphics.DrawRectangle(new Pen(Color.Gainsboro, (float)(0.5)), XC * iTemp, YC * (170 + (iCountLine * 25)), XC * iTextAreaWidth, YC * 25);
+                        rectLocal = new RectangleF(XC * iTemp, YC * (170 + (iCountLine * 25)), XC * iTextAreaWidth, YC * 25);
                         myClass.myDrawString(ev.Graphics, rectLocal, sTemp, fFontLocal, sfLeft, 1);
                     }
                 }
                 else if (lType == 3)
                 {
                     iTemp = iTempColumnNameWidth + iParagraphWidth;
-                    int meTemp2 = iTempColumnStartX - iTemp - 5;
+                    int iTextAreaWidth = iTempColumnStartX - iTemp - 5;
 
                     sTemp = sLName;
 
-                    ev.Graphics.FillRectangle(new SolidBrush(Color.White), new RectangleF(XC * iTemp, YC * (170 + (iCountLine * 25)), XC * meTemp2, YC * 25));
+                    ev.Graphics.FillRectangle(new SolidBrush(Color.White), new RectangleF(XC * iTemp, YC * (170 + (iCountLine * 25)), XC * iTextAreaWidth, YC * 25));
                     if (bPrintBorder)
-                        ev.Graphics.DrawRectangle(new Pen(Color.Gainsboro, (float)(0.5)), XC * iTemp, YC * (170 + (iCountLine * 25)), XC * meTemp2, YC * 25);
-                    rectLocal = new RectangleF(XC * iTemp, YC * (170 + (iCountLine * 25)), XC * meTemp2, YC * 25);
+                        ev.Graphics.DrawRectangle(new Pen(Color.Gainsboro, (float)(0.5)), XC * iTemp, YC * (170 + (iCountLine * 25)), XC * iTextAreaWidth, YC * 25);
+                    rectLocal = new RectangleF(XC * iTemp, YC * (170 + (iCountLine * 25)), XC * iTextAreaWidth, YC * 25);
                     myClass.myDrawString(ev.Graphics, rectLocal, sTemp, fFontLocal, sfLeft, 1);
                 }
                 else if (lType == 4)
@@ -2525,36 +2525,36 @@ namespace ZenviTra
                 {
                     string[] sSplitText = sLName.Split('\t');
 
-                    int meTemp = iTempColumnNameWidth + iParagraphWidth;
-                    int meTemp2 = iTempColumnStartX - meTemp - 5;
+                    int iTextStartX = iTempColumnNameWidth + iParagraphWidth;
+                    int iTextAreaWidth = iTempColumnStartX - iTextStartX - 5;
 
                     for (int j = 0; j < sSplitText.Length; j++)
                     {
                         sTemp = sSplitText[j];
 
                         if (iMaxSNPerLine != 0)
-                            iTemp = meTemp + ((meTemp2 / iMaxSNPerLine) * j);
+                            iTemp = iTextStartX + ((iTextAreaWidth / iMaxSNPerLine) * j);
                         else
-                            iTemp = meTemp;
+                            iTemp = iTextStartX;
 
-                        ev.Graphics.FillRectangle(new SolidBrush(Color.White), new RectangleF(XC * iTemp, YC * (335 + (iCountLine * 25)), XC * meTemp2, YC * 25));
+                        ev.Graphics.FillRectangle(new SolidBrush(Color.White), new RectangleF(XC * iTemp, YC * (335 + (iCountLine * 25)), XC * iTextAreaWidth, YC * 25));
                         if (bPrintBorder)
-                            ev.Graphics.DrawRectangle(new Pen(Color.Gainsboro, (float)(0.5)), XC * iTemp, YC * (335 + (iCountLine * 25)), XC * meTemp2, YC * 25);
-                        rectLocal = new RectangleF(XC * iTemp, YC * (335 + (iCountLine * 25)), XC * meTemp2, YC * 25);
+                            ev.Graphics.DrawRectangle(new Pen(Color.Gainsboro, (float)(0.5)), XC * iTemp, YC * (335 + (iCountLine * 25)), XC * iTextAreaWidth, YC * 25);
+                        rectLocal = new RectangleF(XC * iTemp, YC * (335 + (iCountLine * 25)), XC * iTextAreaWidth, YC * 25);
                         myClass.myDrawString(ev.Graphics, rectLocal, sTemp, fFontLocal, sfLeft, 1);
                     }
                 }
                 else if (lType == 3)
                 {
                     iTemp = iTempColumnNameWidth + iParagraphWidth;
-                    int meTemp2 = iTempColumnStartX - iTemp - 5;
+                    int iTextAreaWidth = iTempColumnStartX - iTemp - 5;
 
                     sTemp = sLName;
 
-                    ev.Graphics.FillRectangle(new SolidBrush(Color.White), new RectangleF(XC * iTemp, YC * (335 + (iCountLine * 25)), XC * meTemp2, YC * 25));
+                    ev.Graphics.FillRectangle(new SolidBrush(Color.White), new RectangleF(XC * iTemp, YC * (335 + (iCountLine * 25)), XC * iTextAreaWidth, YC * 25));
                     if (bPrintBorder)
-                        ev.Graphics.DrawRectangle(new Pen(Color.Gainsboro, (float)(0.5)), XC * iTemp, YC * (335 + (iCountLine * 25)), XC * meTemp2, YC * 25);
-                    rectLocal = new RectangleF(XC * iTemp, YC * (335 + (iCountLine * 25)), XC * meTemp2, YC * 25);
+                        ev.Graphics.DrawRectangle(new Pen(Color.Gainsboro, (float)(0.5)), XC * iTemp, YC * (335 + (iCountLine * 25)), XC * iTextAreaWidth, YC * 25);
+                    rectLocal = new RectangleF(XC * iTemp, YC * (335 + (iCountLine * 25)), XC * iTextAreaWidth, YC * 25);
                     myClass.myDrawString(ev.Graphics, rectLocal, sTemp, fFontLocal, sfLeft, 1);
                 }
                 else if (lType == 4)
@@ -3328,9 +3328,9 @@ namespace ZenviTra
                     GetPositionBlock("ProductName", out iPosX, out iPosY, out iPosWidth, out iPosHeight, out iTemp, out iMaxLine, out sFontName, out iFontSize, out iShow);
                     // Text lines span from the ProductName x position (plus the indent) to the
                     // SumPrice x position. Rows move down by the SumPrice row's GapHeight.
-                    int meTemp = iPosX + iParagraphWidth;
+                    int iTextStartX = iPosX + iParagraphWidth;
                     GetPositionBlock("SumPrice", out iPosX, out iPosY, out iPosWidth, out iPosHeight, out iTemp, out iMaxLine, out sFontName, out iFontSize, out iShow);
-                    int meTemp2 = iPosX - meTemp;
+                    int iTextAreaWidth = iPosX - iTextStartX;
                     if (fFontLocal != null)
                         fFontLocal.Dispose();
                     fFontLocal = new Font(sFontName, iFontSize);
@@ -3340,11 +3340,11 @@ namespace ZenviTra
                         sTemp = sSplitText[j];
 
                         if (iMaxSNPerLine != 0)
-                            iPosX = meTemp + ((meTemp2 / iMaxSNPerLine) * j);
+                            iPosX = iTextStartX + ((iTextAreaWidth / iMaxSNPerLine) * j);
                         else
-                            iPosX = meTemp;
+                            iPosX = iTextStartX;
 
-                        ev.Graphics.DrawString(sTemp, fFontLocal, Brushes.Black, new RectangleF(XC * iPosX, YC * (iPosY + (iCountLine * iTemp)), XC * meTemp2, YC * iPosHeight), sfLeft);
+                        ev.Graphics.DrawString(sTemp, fFontLocal, Brushes.Black, new RectangleF(XC * iPosX, YC * (iPosY + (iCountLine * iTemp)), XC * iTextAreaWidth, YC * iPosHeight), sfLeft);
                     }
                 }
                 else if (lType == 3)
@@ -3848,7 +3848,7 @@ namespace ZenviTra
 
             string[] sSplitString;
             string sString = "";
-            string sString2 = "";
+            string sLineText = "";
             string sProductComment = "";
             string sLNameComment = "";
             string[] sSplitProductComment;
@@ -3864,9 +3864,9 @@ namespace ZenviTra
                 lType = Convert.ToInt32(drQuotationDRow[i]["Type"]);
 
                 if (!drQuotationDRow[i].IsNull("LineText"))
-                    sString2 = Convert.ToString(drQuotationDRow[i]["LineText"]).TrimEnd();
+                    sLineText = Convert.ToString(drQuotationDRow[i]["LineText"]).TrimEnd();
                 else
-                    sString2 = "";
+                    sLineText = "";
 
                 sProductCode = Convert.ToString(drQuotationDRow[i]["ProductCode"]).TrimEnd();
                 sBarcode = Convert.ToString(drQuotationDRow[i]["Barcode"]).TrimEnd();
@@ -3875,13 +3875,13 @@ namespace ZenviTra
                 // name. Other types use only LineText and have no color or size.
                 if (lType == 0)
                 {
-                    if (sString2 == "")
+                    if (sLineText == "")
                     {
                         sName = Convert.ToString(drQuotationDRow[i]["Name"]).TrimEnd();
                     }
                     else
                     {
-                        sName = sString2;
+                        sName = sLineText;
                     }
 
                     if (drQuotationDRow[i]["ProductColorName"] != DBNull.Value)
@@ -3896,7 +3896,7 @@ namespace ZenviTra
                 }
                 else 
                 {
-                    sName = sString2;
+                    sName = sLineText;
                     sProductColorName = "";
                     sProductSizeName = "";
                 }

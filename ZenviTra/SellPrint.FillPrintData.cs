@@ -33,7 +33,6 @@ namespace ZenviTra
             Pen BorderPen = new Pen(Color.Black, 1);
             long VatStatus = 0;
             decimal NumSPerLUnit, Number;
-            DateTime ExpiryDate = DateTime.Now;
             decimal mPriceBD;
             int TotalLine, iCount;
             string sSNN, sSN;
@@ -44,7 +43,6 @@ namespace ZenviTra
             float FontMaxWidth = 0;
             DataRow NewRow;
             DataRow[] drSellSetRow2;
-            DateTime SellDate = DateTime.Now;
             
             // PMT
             string sPMTName;

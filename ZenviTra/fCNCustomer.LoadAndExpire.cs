@@ -181,7 +181,6 @@ namespace ZenviTra
 			SqlDataReader myReader;
 
 			SqlDataAdapter myAdapter;
-			DateTime		dtDatetimeNow = DateTime.Now;
 
 			decimal	SumPrice;
 			SumPrice = 0;

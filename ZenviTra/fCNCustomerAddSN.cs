@@ -96,7 +96,6 @@ namespace ZenviTra
 			SqlCommand SqlCommand1 = SqlConnection1.CreateCommand();
 			SqlDataReader SqlDataReader1;
 			//----------------------
-			DateTime date1 = DateTime.Now;
 			bool bLoop = true;
 			string cText = "";
 			long lPN = 0;

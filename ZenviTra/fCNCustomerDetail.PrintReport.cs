@@ -487,7 +487,6 @@ namespace ZenviTra
 
             Image myImage = null;
             string strCurrentDir = "";
-            float x = 0;//Margin From Left
             float y = 0;//Margin From Top
             float fWidth1 = 0;
             float fHeight1 = 0;

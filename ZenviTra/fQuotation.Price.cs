@@ -47,7 +47,6 @@ namespace ZenviTra
             string LUnit = "";
             string Name = "";
             string DiscountPString = "0.00";
-            DataRow[] drResultT = null;
             decimal decTemp = 0;
             decimal decTempP = 0;
             decimal decTempM = 0;

@@ -489,7 +489,6 @@ namespace ZenviTra {
             SqlCommand cmGeneral = cnGeneral.CreateCommand();
             SqlDataReader dtGeneral;
             SqlDataAdapter dtAGeneral;
-            DateTime dtLoadData = DateTime.Now;
 
             DataRow[] foundDataRow = null;
             DataRow addRow = null;

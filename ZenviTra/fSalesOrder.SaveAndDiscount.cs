@@ -20,7 +20,6 @@ namespace ZenviTra
             bool bOK = true;
             decimal dNumber;
             decimal dPrice;
-            DateTime now = DateTime.Now;
             DataRow[] SalesOrderDRows = null;
             DataRow[] FoundRows = null;
             long lPN = 0L;

@@ -376,7 +376,6 @@ public partial class fSellDetail : Form
 		SqlCommand SQLComm = SQLConn.CreateCommand();
 		SqlDataReader SQLReader;
 		bool bCanDelete = true;
-		DataSet DocDataSet = new DataSet();
 		long iStatus = 0;
 		string JobBillNumber = "";
 		long iJobStatus = -1;
