@@ -249,27 +249,24 @@ namespace ZenviTra
                         int iItem = 0;
                         int iNewItem = 0;
                         System.Data.DataRow[] dta = null;
-                        int[] x = new int[dtGProduct.SelectedItems.Count];
+                        int[] iItems = new int[dtGProduct.SelectedItems.Count];
                         long[] lPN = new long[dtGProduct.SelectedItems.Count];
                         string[] sLUnit = new string[dtGProduct.SelectedItems.Count];
-
-                        long lPN2 = 0;
-                        string sLUnit2 = "";
 
                         // Item, PN and unit are captured before any deletion, because deleting
                         // rows shifts grid positions and SelectedItems would no longer point at
                         // the same rows.
                         for (int i2 = 0; i2 < dtGProduct.SelectedItems.Count; i2++)
                         {
-                            x[i2] = System.Convert.ToInt32(dtGProduct.GetRow(dtGProduct.SelectedItems[i2].Position).Cells["Item"].Value);
+                            iItems[i2] = System.Convert.ToInt32(dtGProduct.GetRow(dtGProduct.SelectedItems[i2].Position).Cells["Item"].Value);
                             lPN[i2] = System.Convert.ToInt32(dtGProduct.GetRow(dtGProduct.SelectedItems[i2].Position).Cells["PN"].Value);
                             sLUnit[i2] = System.Convert.ToString(dtGProduct.GetRow(dtGProduct.SelectedItems[i2].Position).Cells["LUnit"].Value).TrimEnd();                          
                         }
 
-                        for (int i2 = 0; i2 < x.Length; i2++)
+                        for (int i2 = 0; i2 < iItems.Length; i2++)
                         {
                             //------------- Delete row in SalesOrderD DataSet , SalesOrderD DataTable ---------------- 
-                            dta = SalesOrderDDataSet.Tables["SalesOrderD"].Select("Item = " + x[i2].ToString());
+                            dta = SalesOrderDDataSet.Tables["SalesOrderD"].Select("Item = " + iItems[i2].ToString());
                             for (i = 0; i < dta.Length; i++)
                             {
                                 dta[i].Delete();
@@ -280,10 +277,10 @@ namespace ZenviTra
                             SalesOrderDDataSet.Tables["SalesOrderD"].AcceptChanges();
                         }
                         //--------------------------------------------Deleted ,Changed in DataTable
-                        for (int i2 = 0; i2 < x.Length; i2++)
+                        for (int i2 = 0; i2 < iItems.Length; i2++)
                         {
                             //------------- Delete row in Product DataSet , Product DataTable ---------------- 
-                            dta = ProductDataSet.Tables["Product"].Select("Item = " + x[i2].ToString());
+                            dta = ProductDataSet.Tables["Product"].Select("Item = " + iItems[i2].ToString());
                             for (i = 0; i < dta.Length; i++)
                             {
                                 dta[i].Delete();
@@ -321,9 +318,7 @@ namespace ZenviTra
                         // product are repriced.
                         for (int i2 = 0; i2 < lPN.Length; i2++)
                         {
-                            lPN2 = lPN[i2];
-                            sLUnit2 = sLUnit[i2];
-                            CalculateVolumePrice(lPN2, sLUnit2);
+                            CalculateVolumePrice(lPN[i2], sLUnit[i2]);
                         }
 
                         lbNumberItems.Text = dtGProduct.RowCount.ToString() + " รายการ";

@@ -39,7 +39,7 @@ namespace ZenviTra
             decimal dDiscount = new decimal();
             decimal dWeightTotal = new decimal();
             SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
-            SqlCommand selectCommand = connection.CreateCommand();
+            SqlCommand command = connection.CreateCommand();
             SqlDataReader reader = null;
             decimal dNumberS = new decimal();
             decimal dDiscountPercent = new decimal();
@@ -72,11 +72,11 @@ namespace ZenviTra
                         {
                             lPN = Convert.ToInt32(PartRows[i]["PN"]);
                             dPartPrice = decimal.Zero;
-                            selectCommand.CommandText = "SELECT Top 1 Stock.BuyPrice FROM Stock WHERE Stock.BranchNumber = @BranchNumber AND Stock.PN = @PN";
-                            selectCommand.Parameters.Clear();
-                            selectCommand.Parameters.AddWithValue("@BranchNumber", this.myClass.BranchNumber);
-                            selectCommand.Parameters.AddWithValue("@PN", lPN);
-                            reader = selectCommand.ExecuteReader();
+                            command.CommandText = "SELECT Top 1 Stock.BuyPrice FROM Stock WHERE Stock.BranchNumber = @BranchNumber AND Stock.PN = @PN";
+                            command.Parameters.Clear();
+                            command.Parameters.AddWithValue("@BranchNumber", this.myClass.BranchNumber);
+                            command.Parameters.AddWithValue("@PN", lPN);
+                            reader = command.ExecuteReader();
                             if (reader.Read())
                             {
                                 dPartPrice = reader.GetDecimal(0);
@@ -289,7 +289,7 @@ namespace ZenviTra
         private void btOKClick()
         {
             SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
-            SqlCommand selectCommand = connection.CreateCommand();
+            SqlCommand command = connection.CreateCommand();
             bool bOK = true;
             long lItem = 0L;
             string strErrorMessage = "";
@@ -402,7 +402,7 @@ namespace ZenviTra
                     this.Cursor = Cursors.WaitCursor;
                     // The command timeout is 300 seconds. A failure to open the connection becomes
                     // the error message.
-                    selectCommand.CommandTimeout = 300;
+                    command.CommandTimeout = 300;
                     connection.Open();
                 }
                 catch (Exception exception)
@@ -489,7 +489,7 @@ namespace ZenviTra
         /// </summary>
         private void tbDCPercent_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 0x2e)
+            if (e.KeyValue == (int)Keys.Delete)
             {
                 string strNewText;
                 if (this.tbDCPercent.SelectionLength > 0)
@@ -614,7 +614,7 @@ namespace ZenviTra
         /// </summary>
         private void tbChargePercent_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 0x2e)
+            if (e.KeyValue == (int)Keys.Delete)
             {
                 string strNewText;
                 if (this.tbChargePercent.SelectionLength > 0)
@@ -687,7 +687,7 @@ namespace ZenviTra
         /// </summary>
         private void tbPercentVat_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 0x2e)
+            if (e.KeyValue == (int)Keys.Delete)
             {
                 string strNewText;
                 if (this.tbPercentVat.SelectionLength > 0)
