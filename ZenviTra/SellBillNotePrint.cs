@@ -401,22 +401,22 @@ namespace ZenviTra
 				if(!_InputFile.EndOfStream)
 				{
 					_strLineIn = _InputFile.ReadLine();
-					sCommentLine1 = _strLineIn.TrimEnd(new char[0]);
+					sCommentLine1 = _strLineIn.TrimEnd();
 				}
 				if(!_InputFile.EndOfStream)
 				{
 					_strLineIn = _InputFile.ReadLine();
-					sCommentLine2 = _strLineIn.TrimEnd(new char[0]);
+					sCommentLine2 = _strLineIn.TrimEnd();
 				}
 				if(!_InputFile.EndOfStream)
 				{
 					_strLineIn = _InputFile.ReadLine();
-					sCommentLine3 = _strLineIn.TrimEnd(new char[0]);
+					sCommentLine3 = _strLineIn.TrimEnd();
 				}
 				if(!_InputFile.EndOfStream)
 				{
 					_strLineIn = _InputFile.ReadLine();
-					sCommentLine4 = _strLineIn.TrimEnd(new char[0]);
+					sCommentLine4 = _strLineIn.TrimEnd();
 				}
 				openSuccess = true;
 			}
@@ -451,12 +451,12 @@ namespace ZenviTra
 			// keep the values from the previously printed note.
 			while(myReader.Read())
 			{
-				sShopName = myReader.GetString(0).TrimEnd(new char[0]);
-				sBranchName = myReader.GetString(1).TrimEnd(new char[0]);
-				sShopAddress = myReader.GetString(2).TrimEnd(new char[0]);
-				sShopTel = myReader.GetString(3).TrimEnd(new char[0]);
-				sShopTaxCode = myReader.GetString(4).TrimEnd(new char[0]);
-				sShopFax = myReader.GetString(5).TrimEnd(new char[0]);
+				sShopName = myReader.GetString(0).TrimEnd();
+				sBranchName = myReader.GetString(1).TrimEnd();
+				sShopAddress = myReader.GetString(2).TrimEnd();
+				sShopTel = myReader.GetString(3).TrimEnd();
+				sShopTaxCode = myReader.GetString(4).TrimEnd();
+				sShopFax = myReader.GetString(5).TrimEnd();
 			}
 			myReader.Close();
 			scmyCommand.CommandText = "SELECT " + 
@@ -582,7 +582,7 @@ namespace ZenviTra
 
 			if(!SellBillNotePrintDataSet.Tables["SellBillNote"].Rows[0].IsNull("BillNumber"))
 			{
-				_strBillNumber = Convert.ToString(SellBillNotePrintDataSet.Tables["SellBillNote"].Rows[0]["BillNumber"]).TrimEnd(new char[0]);
+				_strBillNumber = Convert.ToString(SellBillNotePrintDataSet.Tables["SellBillNote"].Rows[0]["BillNumber"]).TrimEnd();
 			}
 			// Row 0 is the note header loaded by GetSellBillNoteData. DocNumber, DocDate and
 			// CustomerNumber are converted without null checks, so they must be set on every note.
@@ -1169,7 +1169,7 @@ namespace ZenviTra
             _lPage = 1;
             if (!SellBillNotePrintDataSet.Tables["SellBillNote"].Rows[0].IsNull("BillNumber"))
             {
-                _strBillNumber = Convert.ToString(SellBillNotePrintDataSet.Tables["SellBillNote"].Rows[0]["BillNumber"]).TrimEnd(new char[0]);
+                _strBillNumber = Convert.ToString(SellBillNotePrintDataSet.Tables["SellBillNote"].Rows[0]["BillNumber"]).TrimEnd();
             }
             _lBillNumber = Convert.ToInt32(SellBillNotePrintDataSet.Tables["SellBillNote"].Rows[0]["DocNumber"]);
             _dtDocDate = Convert.ToDateTime(SellBillNotePrintDataSet.Tables["SellBillNote"].Rows[0]["DocDate"]);
@@ -1799,7 +1799,7 @@ namespace ZenviTra
 				_iOrdinal = myReader.GetOrdinal("CustomerCode");
 				if(myReader.IsDBNull(_iOrdinal) == false)
 				{
-					sCustomerCode = myReader.GetString(_iOrdinal).TrimEnd(new char[0]);
+					sCustomerCode = myReader.GetString(_iOrdinal).TrimEnd();
 				}
 				else
 				{
@@ -1807,12 +1807,12 @@ namespace ZenviTra
 				}
 
 				_iOrdinal = myReader.GetOrdinal("Name");
-				sCustomerName = myReader.GetString(_iOrdinal).TrimEnd(new char[0]);
+				sCustomerName = myReader.GetString(_iOrdinal).TrimEnd();
 
 				_iOrdinal = myReader.GetOrdinal("ContactName");
 				if(myReader.IsDBNull(_iOrdinal) == false)
 				{
-					sCustomerContactName = myReader.GetString(_iOrdinal).TrimEnd(new char[0]);
+					sCustomerContactName = myReader.GetString(_iOrdinal).TrimEnd();
 				}
 				else
 				{
@@ -1822,7 +1822,7 @@ namespace ZenviTra
 				_iOrdinal = myReader.GetOrdinal("EMail");
 				if(myReader.IsDBNull(_iOrdinal) == false)
 				{
-					sCustomerEMail = myReader.GetString(_iOrdinal).TrimEnd(new char[0]);
+					sCustomerEMail = myReader.GetString(_iOrdinal).TrimEnd();
 				}
 				else
 				{
@@ -1832,7 +1832,7 @@ namespace ZenviTra
 				_iOrdinal = myReader.GetOrdinal("Address");
 				if(myReader.IsDBNull(_iOrdinal) == false)
 				{
-					sCustomerAddress = myReader.GetString(_iOrdinal).TrimEnd(new char[0]);
+					sCustomerAddress = myReader.GetString(_iOrdinal).TrimEnd();
 				}
 				else
 				{
@@ -1842,7 +1842,7 @@ namespace ZenviTra
 				_iOrdinal = myReader.GetOrdinal("Tel");
 				if(myReader.IsDBNull(_iOrdinal) == false)
 				{
-					sCustomerTel = myReader.GetString(_iOrdinal).TrimEnd(new char[0]);
+					sCustomerTel = myReader.GetString(_iOrdinal).TrimEnd();
 				}
 				else
 				{
@@ -1857,18 +1857,18 @@ namespace ZenviTra
 				{
 					if(sCustomerTel == "")
 					{
-						sCustomerTel = myReader.GetString(_iOrdinal).TrimEnd(new char[0]);
+						sCustomerTel = myReader.GetString(_iOrdinal).TrimEnd();
 					}
 					else
 					{
-						sCustomerTel = sCustomerTel + ","  + myReader.GetString(_iOrdinal).TrimEnd(new char[0]);
+						sCustomerTel = sCustomerTel + ","  + myReader.GetString(_iOrdinal).TrimEnd();
 					}
 				}
 
 				_iOrdinal = myReader.GetOrdinal("Fax");
 				if(myReader.IsDBNull(_iOrdinal) == false)
 				{
-					sCustomerFax = myReader.GetString(_iOrdinal).TrimEnd(new char[0]);
+					sCustomerFax = myReader.GetString(_iOrdinal).TrimEnd();
 				}
 				else
 				{
@@ -1945,7 +1945,7 @@ namespace ZenviTra
 			_lPage = 1;
 			if(!SellBillNotePrintDataSet.Tables["SellBillNote"].Rows[0].IsNull("BillNumber"))
 			{
-				_strBillNumber = Convert.ToString(SellBillNotePrintDataSet.Tables["SellBillNote"].Rows[0]["BillNumber"]).TrimEnd(new char[0]);
+				_strBillNumber = Convert.ToString(SellBillNotePrintDataSet.Tables["SellBillNote"].Rows[0]["BillNumber"]).TrimEnd();
 			}
 			_lBillNumber = Convert.ToInt32(SellBillNotePrintDataSet.Tables["SellBillNote"].Rows[0]["DocNumber"]);
 			_dtDocDate = Convert.ToDateTime(SellBillNotePrintDataSet.Tables["SellBillNote"].Rows[0]["DocDate"]);
@@ -2569,7 +2569,7 @@ namespace ZenviTra
 				PosHeight = Convert.ToInt32(_drPrintForm[0]["PosHeight"]);
 				GapHeight = Convert.ToInt32(_drPrintForm[0]["GapHeight"]);
 				MaxLine = Convert.ToInt32(_drPrintForm[0]["MaxLine"]);
-				FontName = Convert.ToString(_drPrintForm[0]["FontName"]).TrimEnd(new char[0]);
+				FontName = Convert.ToString(_drPrintForm[0]["FontName"]).TrimEnd();
 				FontSize = Convert.ToInt32(_drPrintForm[0]["FontSize"]);
 				ShowOrHide = Convert.ToInt32(_drPrintForm[0]["ShowOrHide"]);
 			}

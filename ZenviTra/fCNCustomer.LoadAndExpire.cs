@@ -28,7 +28,7 @@ namespace ZenviTra
 		private void cbReturnType_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			// Enter moves to the first enabled field in this order and falls back to tbBillNumber.
-			if(e.KeyChar == (char)13)
+			if(e.KeyChar == (char)Keys.Enter)
 			{
 				if(tbSellDocNo.Enabled == true)
 				{
@@ -777,7 +777,7 @@ namespace ZenviTra
       }
 
       // Enter moves focus even when CheckString rejects the key.
-      if (e.KeyChar == (char)13)
+      if (e.KeyChar == (char)Keys.Enter)
       {
         dpDate.Focus();
       }

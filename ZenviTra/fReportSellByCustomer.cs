@@ -309,7 +309,7 @@ namespace ZenviTra
                             // Customer numbers go through Convert.ToInt32 here and in the match
                             // below, so both sides of the comparison are converted the same way.
                             customer = Convert.ToInt32(customerRows[k]["CustomerNumber"]);
-                            customerName = Convert.ToString(customerRows[k]["Name"]).TrimEnd(new char[0]);
+                            customerName = Convert.ToString(customerRows[k]["Name"]).TrimEnd();
                             row = this.ReportDataSet.Tables["Daily"].NewRow();
                             row["CustomerID"] = customer;
                             row["CustomerName"] = customerName;
@@ -573,7 +573,7 @@ namespace ZenviTra
                         {
                             this.pbPercent.Value = k;
                             customer = Convert.ToInt32(customerRows[k]["CustomerNumber"]);
-                            customerName = Convert.ToString(customerRows[k]["Name"]).TrimEnd(new char[0]);
+                            customerName = Convert.ToString(customerRows[k]["Name"]).TrimEnd();
                             row = this.ReportDataSet.Tables["Monthly"].NewRow();
                             row["CustomerID"] = customer;
                             row["CustomerName"] = customerName;
@@ -880,7 +880,7 @@ namespace ZenviTra
                             {
                                 this.pbPercent.Value = k;
                                 customer = Convert.ToInt32(customerRows[k]["CustomerNumber"]);
-                                customerName = Convert.ToString(customerRows[k]["Name"]).TrimEnd(new char[0]);
+                                customerName = Convert.ToString(customerRows[k]["Name"]).TrimEnd();
                                 row = this.ReportDataSet.Tables["Yearly"].NewRow();
                                 row["CustomerID"] = customer;
                                 row["CustomerName"] = customerName;
@@ -1380,7 +1380,7 @@ namespace ZenviTra
             index++;
             while (reader.Read())
             {
-                this.cbBranchName.Items.Insert(index, reader.GetInt32(0).ToString() + " - " + reader.GetString(1).TrimEnd(new char[0]));
+                this.cbBranchName.Items.Insert(index, reader.GetInt32(0).ToString() + " - " + reader.GetString(1).TrimEnd());
                 if (reader.GetInt32(0) == this.myClass.BranchNumber)
                 {
                     this.cbBranchName.SelectedIndex = index;
@@ -2632,7 +2632,7 @@ namespace ZenviTra
                 long customerNumber = 0L;
                 string customerName = "";
                 customerNumber = Convert.ToInt32(e.Row.Cells["CustomerID"].Value);
-                customerName = Convert.ToString(e.Row.Cells["CustomerName"].Value).TrimEnd(new char[0]);
+                customerName = Convert.ToString(e.Row.Cells["CustomerName"].Value).TrimEnd();
                 // The total row has id 0 and never opens a drill-down.
                 if (customerNumber > 0L)
                 {

@@ -135,7 +135,7 @@ namespace ZenviTra
                 while (rowIndex < productRows.Length)
                 {
                     productNumber = Convert.ToInt32(productRows[rowIndex]["PN"]);
-                    unit = Convert.ToString(productRows[rowIndex]["LUnit"]).TrimEnd(new char[0]);
+                    unit = Convert.ToString(productRows[rowIndex]["LUnit"]).TrimEnd();
                     customerPrice = this.myClass.GetCustomerPrice(this.lCustomerNumber, productNumber, unit);
                     productRows[rowIndex]["CustomerPrice"] = customerPrice;
                     rowIndex += 1;
@@ -227,7 +227,7 @@ namespace ZenviTra
                 lItem = Convert.ToInt32(this.ProductDataSet.Tables["Product"].Rows[productIndex]["Item"]);
                 productNumber = Convert.ToInt32(this.ProductDataSet.Tables["Product"].Rows[productIndex]["PN"]);
                 number = Convert.ToDecimal(this.ProductDataSet.Tables["Product"].Rows[productIndex]["Number"]);
-                unit = Convert.ToString(this.ProductDataSet.Tables["Product"].Rows[productIndex]["LUnit"]).TrimEnd(new char[0]);
+                unit = Convert.ToString(this.ProductDataSet.Tables["Product"].Rows[productIndex]["LUnit"]).TrimEnd();
                 priceBD = Convert.ToDecimal(this.ProductDataSet.Tables["Product"].Rows[productIndex]["PriceBD"]);
                 discountCash = Convert.ToDecimal(this.ProductDataSet.Tables["Product"].Rows[productIndex]["DiscountCash"]);
                 discountP = Convert.ToDecimal(this.ProductDataSet.Tables["Product"].Rows[productIndex]["DiscountP"]);
@@ -261,7 +261,7 @@ namespace ZenviTra
                         reader = command.ExecuteReader();
                         if (reader.Read())
                         {
-                            memberDiscountString = reader.GetString(0).TrimEnd(new char[0]);
+                            memberDiscountString = reader.GetString(0).TrimEnd();
                             discountP = this.myClass.GetRealDiscountPercentFromString(memberDiscountString);
                             discountPString = memberDiscountString;
                         }
@@ -282,7 +282,7 @@ namespace ZenviTra
                         ordinal = reader.GetOrdinal("Price");
                         customerPrice = reader.GetDecimal(ordinal);
                         ordinal = reader.GetOrdinal("DiscountPString");
-                        discountPString = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        discountPString = reader.GetString(ordinal).TrimEnd();
                         ordinal = reader.GetOrdinal("DiscountP");
                         discountP = reader.GetDecimal(ordinal);
                     }
@@ -550,7 +550,7 @@ namespace ZenviTra
                             // A service is matched to the Service table by its trimmed name. A
                             // renamed line finds no row and keeps its price, as the warning to the
                             // user states.
-                            serviceName = Convert.ToString(this.ProductDataSet.Tables["Product"].Rows[productIndex]["Name"]).TrimEnd(new char[0]);
+                            serviceName = Convert.ToString(this.ProductDataSet.Tables["Product"].Rows[productIndex]["Name"]).TrimEnd();
                             // The price column is chosen by the tier number, which is the combo
                             // index plus 1, so tier 1 reads Price1.
                             command.CommandText = "SELECT Price" + priceTypeNumber.ToString() + " AS " + "'Price'" + " FROM Service" + " WHERE Service.Name = @Name";

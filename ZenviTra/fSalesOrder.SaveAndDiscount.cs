@@ -127,7 +127,7 @@ namespace ZenviTra
                     dNumber = Convert.ToDecimal(SalesOrderDRows[n]["Number"]);
                     dNumSPerLUnit = Convert.ToDecimal(SalesOrderDRows[n]["NumSPerLUnit"]);
                     dUnitPrice = Convert.ToDecimal(SalesOrderDRows[n]["Price"]);
-                    strName = Convert.ToString(SalesOrderDRows[n]["Name"]).TrimEnd(new char[0]);
+                    strName = Convert.ToString(SalesOrderDRows[n]["Name"]).TrimEnd();
                     iItem = Convert.ToInt32(SalesOrderDRows[n]["Item"]);
                     iSItem = Convert.ToInt32(SalesOrderDRows[n]["SItem"]);
                     lType = Convert.ToInt32(SalesOrderDRows[n]["Type"]);
@@ -350,7 +350,7 @@ namespace ZenviTra
                     {
                         bOK = false;
                         lItem = Convert.ToInt32(ProductRows[i]["Item"]);
-                        strName = Convert.ToString(ProductRows[i]["Name"]).TrimEnd(new char[0]);
+                        strName = Convert.ToString(ProductRows[i]["Name"]).TrimEnd();
                         strErrorMessage = "ไม่สามารถบันทึกรายการขายได้ เนื่องจาก สินค้า\nลำดับ : " + lItem.ToString() + "\nชื่อ : " + strName + "\nราคาที่ขาย : " + dPrice.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nต่ำกว่าราคาขายต่ำสุดที่กำหนดไว้\nและคุณไม่มีสิทธิ์ สามารถขายสินค้าต่ำกว่าราคาต่ำสุดที่กำหนดไว้\n\nกรุณาแก้ไขราคาก่อนที่จะบันทึกรายการ !";
                         i = ProductRows.Length;
                     }

@@ -287,7 +287,7 @@ namespace ZenviTra
                 for (int i = 0; i < ProductRows.Length; i++)
                 {
                     lProductNumber = Convert.ToInt32(ProductRows[i]["PN"]);
-                    vUnit = Convert.ToString(ProductRows[i]["LUnit"]).TrimEnd(new char[0]);
+                    vUnit = Convert.ToString(ProductRows[i]["LUnit"]).TrimEnd();
                     vPrice = this.myClass.GetCustomerPrice(this.lCustomerNumber, lProductNumber, vUnit);
                     ProductRows[i]["CustomerPrice"] = vPrice;
                 }

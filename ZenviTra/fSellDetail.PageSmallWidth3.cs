@@ -395,7 +395,7 @@ namespace ZenviTra
                 {
                     // TrimEnd with an empty array removes trailing whitespace. A DBNull name
                     // converts to an empty string.
-                    strDisAmtText = Convert.ToString(this.SellCouponPrintReportDataSet.Tables["SellCoupon"].Rows[i]["CouponName"]).TrimEnd(new char[0]);
+                    strDisAmtText = Convert.ToString(this.SellCouponPrintReportDataSet.Tables["SellCoupon"].Rows[i]["CouponName"]).TrimEnd();
                     dDisAmt = Convert.ToDecimal(this.SellCouponPrintReportDataSet.Tables["SellCoupon"].Rows[i]["NumUse"]);
                     strPrdName = strDisAmtText;
                     drawRect = new RectangleF(iPrnArea_Unit * 10f, iPrnHeightUnit * ((float)CurrentHight), iPrnArea_Unit * 200f, iPrnHeightUnit * 25f);
@@ -422,7 +422,7 @@ namespace ZenviTra
                 myClass.GetObjectFromLangDataSet(LangReportPageSmallWidth3DataSet, "SellByOfficerDetail", m_fFontLevel, out sTextHeader, out drawFont1);
                 for (int j = 0; j < this.ReportTotalPriceByOfficerDataSet.Tables["ReportTotalPriceByOfficer"].Rows.Count; j++)
                 {
-                    strOfficerName = Convert.ToString(this.ReportTotalPriceByOfficerDataSet.Tables["ReportTotalPriceByOfficer"].Rows[j]["OfficerName"]).TrimEnd(new char[0]);
+                    strOfficerName = Convert.ToString(this.ReportTotalPriceByOfficerDataSet.Tables["ReportTotalPriceByOfficer"].Rows[j]["OfficerName"]).TrimEnd();
                     // A DBNull total would make Convert.ToDecimal throw, which stops the page at
                     // this point.
                     dPrdPrice = Convert.ToDecimal(this.ReportTotalPriceByOfficerDataSet.Tables["ReportTotalPriceByOfficer"].Rows[j]["TotalPrice"]);
