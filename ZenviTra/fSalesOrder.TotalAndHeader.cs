@@ -617,7 +617,7 @@ namespace ZenviTra
 
         private void btAdd_Click(object sender, EventArgs e)
         {
-            fProduct product = new fProduct
+            fProduct productForm = new fProduct
             {
                 fPSalesOrder = this,
                 iMode = 0x18,
@@ -627,7 +627,7 @@ namespace ZenviTra
                 SalesOrderDDataSet = this.SalesOrderDDataSet,
                 iSellUseLastSellPrice = this.iSellUseLastSellPrice
             };
-            product.ShowDialog();
+            productForm.ShowDialog();
             // The totals are recalculated only when lines exist. Closing the product dialog on an
             // empty order leaves the totals untouched.
             if (this.dtGProduct.RowCount > 0)
@@ -643,7 +643,7 @@ namespace ZenviTra
 
         private void AddServiceClick()
         {
-            fService service = new fService
+            fService serviceForm = new fService
             {
                 fPSalesOrder = this,
                 iMode = 4,
@@ -652,7 +652,7 @@ namespace ZenviTra
                 lLoginONumber = this.lLoginONumber,
                 SalesOrderDDataSet = this.SalesOrderDDataSet
             };
-            service.ShowDialog();
+            serviceForm.ShowDialog();
             if (this.dtGProduct.RowCount > 0)
             {
                 this.CalculateSumMoney();
