@@ -192,7 +192,7 @@ namespace ZenviTra
 					else // bIsSaveOK==true
 					{
 						foundRows=CNSNDataSet.Tables["CNSN"].Select("Item = "+lItem.ToString());
-						dSerialNumber=(decimal)foundRows.Length;
+						dSerialNumber=foundRows.Length;
 
 						if(dSerialNumber>0)
 						{
@@ -932,12 +932,12 @@ namespace ZenviTra
 
 						if((cbHaveTax.SelectedIndex==1)&&(iVatType==1))
 						{
-							price=price/(1+(dPercentVat/((decimal)100)));
+							price=price/(1+(dPercentVat/100));
 							price=System.Convert.ToDecimal(price.ToString(myClass.GetDecimalPlacesFormatString()));
 						}
 
 						foundRows=CNSNDataSet.Tables["CNSN"].Select("PN = "+lPN.ToString());
-						dSerialNumber=(decimal)foundRows.Length;
+						dSerialNumber=foundRows.Length;
 						dNumber=totalnum-dSerialNumber;
 
 						try 

@@ -407,13 +407,13 @@ namespace ZenviTra
                                 dBuyCom = System.Convert.ToDecimal(dBuyCom.ToString(myClass.GetDecimalPlacesFormatString()));
 
                                 // Include VAT //
-                                dTotalPrice = dNum * (dSell * (((decimal)100 + dSellPart) / (decimal)100));
+                                dTotalPrice = dNum * (dSell * ((100 + dSellPart) / 100));
                                 dTotalPrice = System.Convert.ToDecimal(dTotalPrice.ToString(myClass.GetDecimalPlacesFormatString()));
 
                                 // Profit with VAT grosses up each side by its own VAT rate. For
                                 // example, 3 × (10.5 × 1.07 - 8 × 1.07) = 3 × (11.235 - 8.56) =
                                 // 8.025, before rounding.
-                                dTotalProfit = dNum * (dSell * (((decimal)100 + dSellPart) / (decimal)100) - dBuy * (((decimal)100 + dBuyPart) / (decimal)100));
+                                dTotalProfit = dNum * (dSell * ((100 + dSellPart) / 100) - dBuy * ((100 + dBuyPart) / 100));
                                 dTotalProfit = System.Convert.ToDecimal(dTotalProfit.ToString(myClass.GetDecimalPlacesFormatString()));
 
                                 // End ///
@@ -749,10 +749,10 @@ namespace ZenviTra
                                 dBuyCom = System.Convert.ToDecimal(dBuyCom.ToString(myClass.GetDecimalPlacesFormatString()));
 
                                 // Include VAT //
-                                dTotalPrice = dNum * (dSell * (((decimal)100 + dSellPart) / (decimal)100));
+                                dTotalPrice = dNum * (dSell * ((100 + dSellPart) / 100));
                                 dTotalPrice = System.Convert.ToDecimal(dTotalPrice.ToString(myClass.GetDecimalPlacesFormatString()));
 
-                                dTotalProfit = dNum * (dSell * (((decimal)100 + dSellPart) / (decimal)100) - dBuy * (((decimal)100 + dBuyPart) / (decimal)100));
+                                dTotalProfit = dNum * (dSell * ((100 + dSellPart) / 100) - dBuy * ((100 + dBuyPart) / 100));
                                 dTotalProfit = System.Convert.ToDecimal(dTotalProfit.ToString(myClass.GetDecimalPlacesFormatString()));
 
                                 // End ///
@@ -1036,10 +1036,10 @@ namespace ZenviTra
                                 dBuyCom = System.Convert.ToDecimal(dBuyCom.ToString(myClass.GetDecimalPlacesFormatString()));
 
                                 // Include VAT //
-                                dTotalPrice = dNum * (dSell * (((decimal)100 + dSellPart) / (decimal)100));
+                                dTotalPrice = dNum * (dSell * ((100 + dSellPart) / 100));
                                 dTotalPrice = System.Convert.ToDecimal(dTotalPrice.ToString(myClass.GetDecimalPlacesFormatString()));
 
-                                dTotalProfit = dNum * (dSell * (((decimal)100 + dSellPart) / (decimal)100) - dBuy * (((decimal)100 + dBuyPart) / (decimal)100));
+                                dTotalProfit = dNum * (dSell * ((100 + dSellPart) / 100) - dBuy * ((100 + dBuyPart) / 100));
                                 dTotalProfit = System.Convert.ToDecimal(dTotalProfit.ToString(myClass.GetDecimalPlacesFormatString()));
 
                                 // End ///
@@ -1348,10 +1348,10 @@ namespace ZenviTra
                                 dBuyCom = System.Convert.ToDecimal(dBuyCom.ToString(myClass.GetDecimalPlacesFormatString()));
 
                                 // Include VAT //
-                                dTotalPrice = dNum * (dSell * (((decimal)100 + dSellPart) / (decimal)100));
+                                dTotalPrice = dNum * (dSell * ((100 + dSellPart) / 100));
                                 dTotalPrice = System.Convert.ToDecimal(dTotalPrice.ToString(myClass.GetDecimalPlacesFormatString()));
 
-                                dTotalProfit = dNum * (dSell * (((decimal)100 + dSellPart) / (decimal)100) - dBuy * (((decimal)100 + dBuyPart) / (decimal)100));
+                                dTotalProfit = dNum * (dSell * ((100 + dSellPart) / 100) - dBuy * ((100 + dBuyPart) / 100));
                                 dTotalProfit = System.Convert.ToDecimal(dTotalProfit.ToString(myClass.GetDecimalPlacesFormatString()));
 
                                 // End ///
@@ -1831,10 +1831,10 @@ namespace ZenviTra
                                     dBuyCom = System.Convert.ToDecimal(dBuyCom.ToString(myClass.GetDecimalPlacesFormatString()));
 
                                     // Include VAT //
-                                    dTotalPrice = dNum * (dSell * (((decimal)100 + dSellPart) / (decimal)100));
+                                    dTotalPrice = dNum * (dSell * ((100 + dSellPart) / 100));
                                     dTotalPrice = System.Convert.ToDecimal(dTotalPrice.ToString(myClass.GetDecimalPlacesFormatString()));
 
-                                    dTotalProfit = dNum * (dSell * (((decimal)100 + dSellPart) / (decimal)100) - dBuy * (((decimal)100 + dBuyPart) / (decimal)100));
+                                    dTotalProfit = dNum * (dSell * ((100 + dSellPart) / 100) - dBuy * ((100 + dBuyPart) / 100));
                                     dTotalProfit = System.Convert.ToDecimal(dTotalProfit.ToString(myClass.GetDecimalPlacesFormatString()));
 
                                     // End ///
@@ -2143,10 +2143,10 @@ namespace ZenviTra
                                     dBuyCom = System.Convert.ToDecimal(dBuyCom.ToString(myClass.GetDecimalPlacesFormatString()));
 
                                     // Include VAT //
-                                    dTotalPrice = dNum * (dSell * (((decimal)100 + dSellPart) / (decimal)100));
+                                    dTotalPrice = dNum * (dSell * ((100 + dSellPart) / 100));
                                     dTotalPrice = System.Convert.ToDecimal(dTotalPrice.ToString(myClass.GetDecimalPlacesFormatString()));
 
-                                    dTotalProfit = dNum * (dSell * (((decimal)100 + dSellPart) / (decimal)100) - dBuy * (((decimal)100 + dBuyPart) / (decimal)100));
+                                    dTotalProfit = dNum * (dSell * ((100 + dSellPart) / 100) - dBuy * ((100 + dBuyPart) / 100));
                                     dTotalProfit = System.Convert.ToDecimal(dTotalProfit.ToString(myClass.GetDecimalPlacesFormatString()));
 
                                     // End ///
