@@ -829,7 +829,7 @@ namespace ZenviTra
             // remainder 1, so 3 pages.
             if (nLinePerPage != 0)
             {
-                iNumCommentLine = (int)(PrintDataSet.Tables["Print"].Rows.Count / nLinePerPage);
+                iNumCommentLine = PrintDataSet.Tables["Print"].Rows.Count / nLinePerPage;
                 if ((PrintDataSet.Tables["Print"].Rows.Count % nLinePerPage) > 0) iNumCommentLine = iNumCommentLine + 1;
             }
             else
@@ -1859,7 +1859,7 @@ namespace ZenviTra
 
             if (nLinePerPage != 0)
             {
-                iNumCommentLine = (int)(PrintDataSet.Tables["Print"].Rows.Count / nLinePerPage);
+                iNumCommentLine = PrintDataSet.Tables["Print"].Rows.Count / nLinePerPage;
                 if ((PrintDataSet.Tables["Print"].Rows.Count % nLinePerPage) > 0) iNumCommentLine = iNumCommentLine + 1;
             }
             else
@@ -2943,7 +2943,7 @@ namespace ZenviTra
 
             if (iSumPriceMaxLine != 0)
             {
-                iNumCommentLine = (int)(PrintDataSet.Tables["Print"].Rows.Count / iSumPriceMaxLine);
+                iNumCommentLine = PrintDataSet.Tables["Print"].Rows.Count / iSumPriceMaxLine;
                 if ((PrintDataSet.Tables["Print"].Rows.Count % iSumPriceMaxLine) > 0) iNumCommentLine = iNumCommentLine + 1;
             }
             else

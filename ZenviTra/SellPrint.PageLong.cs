@@ -1344,7 +1344,7 @@ namespace ZenviTra
                         strText = strParts[i];
                         if (iMaxSNPerLine != 0)
                         {
-                            iColumnLeft = (int)iParagraphLeft + iParagraphSpace / iMaxSNPerLine * i;
+                            iColumnLeft = iParagraphLeft + iParagraphSpace / iMaxSNPerLine * i;
                         }
                         else
                         {
@@ -1536,7 +1536,7 @@ namespace ZenviTra
                         iColumnLeft = iColumnLeft + m_iColumnBarcodeWidth;
                     }
                     iParagraphLeft = iColumnLeft + iParagraphWidthTextUnderProduct;
-                    iParagraphSpace = (int)(m_iColumnNameWidth - iParagraphWidthTextUnderProduct);
+                    iParagraphSpace = m_iColumnNameWidth - iParagraphWidthTextUnderProduct;
                     
                     strText = strProductName;
                     ev.Graphics.DrawString(strText, fontTable, Brushes.Black, new RectangleF(fScaleX * (float)iParagraphLeft, fScaleY * (float)(290 + iCountLine * 25), fScaleX * (float)iParagraphSpace, fScaleY * (float)25), sfLeft);
