@@ -73,7 +73,7 @@ namespace ZenviTra
             dtG01.AutoSizeColumns();
         }
 
-        /// <summary>fProduct in iMode 28 (KY9), 26 (KY10) or 27 (KY11): fAssignProductKY.2.cs.</summary>
+        /// <summary>fProduct in iMode 28 (KY9), 26 (KY10) or 27 (KY11): fAssignProductKY.ProductPicker.cs.</summary>
         partial void AddFromProduct(int ProductModeIn);
 
         private void btDelete_Click(object sender, EventArgs e)

@@ -123,7 +123,7 @@ namespace ZenviTra
             OpenPMTForm(Convert.ToInt32(row["PMTType"]), 1, Convert.ToString(row["ID"]));
         }
 
-        /// <summary>The add / edit forms of the promotions: fPMT.2.cs (they pick products in fProduct).</summary>
+        /// <summary>The add / edit forms of the promotions: fPMT.OpenForms.cs (they pick products in fProduct).</summary>
         partial void OpenPMTForm(int iPMTType, int iMode, string strID);
         partial void OpenMPackageForm(int iMode, string strID);
 

@@ -318,7 +318,7 @@ namespace ZenviTra
             CalTotalNumLabel();
         }
 
-        /// <summary>fProduct (iMode 11) and fProductSet (iMode 4) add their picks here: fPrintBarcode.2.cs.</summary>
+        /// <summary>fProduct (iMode 11) and fProductSet (iMode 4) add their picks here: fPrintBarcode.ProductPicker.cs.</summary>
         partial void AddFromProduct();
         partial void AddFromProductSet();
 

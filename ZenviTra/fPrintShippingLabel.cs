@@ -110,7 +110,7 @@ namespace ZenviTra
             CalTotalNumLabel();
         }
 
-        /// <summary>The customer picker (fCustomer iMode 2): fPrintShippingLabel.2.cs.</summary>
+        /// <summary>The customer picker (fCustomer iMode 2): fPrintShippingLabel.CustomerPicker.cs.</summary>
         partial void AddFromCustomer();
 
         private void btDelete_Click(object sender, EventArgs e)

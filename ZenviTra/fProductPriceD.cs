@@ -103,7 +103,7 @@ namespace ZenviTra
             AddFromProduct();
         }
 
-        /// <summary>fProduct in iMode 23 writes the picked products' rows: fProductPriceD.2.cs.</summary>
+        /// <summary>fProduct in iMode 23 writes the picked products' rows: fProductPriceD.ProductPicker.cs.</summary>
         partial void AddFromProduct();
 
         private void btEdit_Click(object sender, EventArgs e)
