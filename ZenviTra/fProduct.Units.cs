@@ -188,39 +188,39 @@ namespace ZenviTra
 				{
 					SqlConnection sqlConnection = new SqlConnection(this.myClass.ConnectionString);
 					SqlCommand sqlCommand = sqlConnection.CreateCommand();
-					bool flag = true;
-					long num = 0L;
-					string text = "";
-					DataRow[] array = null;
+					bool bCanDelete = true;
+					long lPN = 0L;
+					string strLUnit = "";
+					DataRow[] oRows = null;
 					sqlConnection.Open();
 					// Removal is keyed on product number and unit name, not on the grid row. Every
 					// row with that name is removed, both in the database and locally.
-					num = (long)Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PN"].Value);
-					text = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["LUnit"].Value).TrimEnd(new char[0]);
-					sqlCommand.Parameters.AddWithValue("@LUnit", text);
+					lPN = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PN"].Value);
+					strLUnit = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["LUnit"].Value).TrimEnd(new char[0]);
+					sqlCommand.Parameters.AddWithValue("@LUnit", strLUnit);
 					// Any non-null MUnit that matches the unit name blocks the delete.
-					sqlCommand.CommandText = "SELECT MUnit FROM ProductUnit WHERE PN=" + num.ToString() + " AND MUnit=@LUnit";
+					sqlCommand.CommandText = "SELECT MUnit FROM ProductUnit WHERE PN=" + lPN.ToString() + " AND MUnit=@LUnit";
 					SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
 					while (sqlDataReader.Read())
 					{
 						if (!sqlDataReader.IsDBNull(0))
 						{
-							flag = false;
+							bCanDelete = false;
 						}
 					}
 					sqlDataReader.Close();
-					if (flag)
+					if (bCanDelete)
 					{
-						sqlCommand.CommandText = "DELETE FROM ProductUnit WHERE PN=" + num.ToString() + " AND LUnit = @LUnit";
+						sqlCommand.CommandText = "DELETE FROM ProductUnit WHERE PN=" + lPN.ToString() + " AND LUnit = @LUnit";
 						sqlCommand.ExecuteNonQuery();
 						// Single quotes are doubled because the name is placed inside a DataTable
 						// filter literal.
-						array = this.UnitDataSet.Tables["Unit"].Select("LUnit = '" + text.Replace("'", "''") + "'");
+						oRows = this.UnitDataSet.Tables["Unit"].Select("LUnit = '" + strLUnit.Replace("'", "''") + "'");
 						// Rows are deleted from the last to the first while walking the array
 						// returned by Select.
-						for (int i = array.Length - 1; i >= 0; i--)
+						for (int i = oRows.Length - 1; i >= 0; i--)
 						{
-							array[i].Delete();
+							oRows[i].Delete();
 						}
 						// Committing here drops the deleted rows from the table, so Rows.Count
 						// below excludes them.
@@ -234,7 +234,7 @@ namespace ZenviTra
 					{
 						this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "DeleteUnitError1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
 						this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "DeleteUnitError2", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
-						MessageBox.Show(this.m_strFormLangObjectText + text + this.m_strFormLangObjectText2, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(this.m_strFormLangObjectText + strLUnit + this.m_strFormLangObjectText2, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					}
 					sqlConnection.Close();
 				}
@@ -255,21 +255,21 @@ namespace ZenviTra
 			{
 				SqlConnection sqlConnection = new SqlConnection(this.myClass.ConnectionString);
 				SqlCommand sqlCommand = sqlConnection.CreateCommand();
-				long num = 0L;
-				bool flag = false;
-				string text = "";
+				long lPN = 0L;
+				bool bUseDefault = false;
+				string strLUnit = "";
 				sqlConnection.Open();
-				num = (long)Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PN"].Value);
-				flag = Convert.ToBoolean(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["UseDefault"].Value);
-				text = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["LUnit"].Value).TrimEnd(new char[0]);
-				sqlCommand.Parameters.AddWithValue("@LUnit", text);
-				if (!flag)
+				lPN = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PN"].Value);
+				bUseDefault = Convert.ToBoolean(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["UseDefault"].Value);
+				strLUnit = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["LUnit"].Value).TrimEnd(new char[0]);
+				sqlCommand.Parameters.AddWithValue("@LUnit", strLUnit);
+				if (!bUseDefault)
 				{
 					// The clear must run before the set. The other order would reset the unit that
 					// was just marked as default.
-					sqlCommand.CommandText = "UPDATE ProductUnit SET UseDefault = 0 WHERE PN=" + num.ToString();
+					sqlCommand.CommandText = "UPDATE ProductUnit SET UseDefault = 0 WHERE PN=" + lPN.ToString();
 					sqlCommand.ExecuteNonQuery();
-					sqlCommand.CommandText = "UPDATE ProductUnit SET UseDefault = 1 WHERE PN=" + num.ToString() + " AND LUnit = @LUnit";
+					sqlCommand.CommandText = "UPDATE ProductUnit SET UseDefault = 1 WHERE PN=" + lPN.ToString() + " AND LUnit = @LUnit";
 					sqlCommand.ExecuteNonQuery();
 					for (int i = 0; i < this.UnitDataSet.Tables["Unit"].Rows.Count; i++)
 					{
@@ -281,7 +281,7 @@ namespace ZenviTra
 				}
 				else
 				{
-					sqlCommand.CommandText = "UPDATE ProductUnit SET UseDefault = 0 WHERE PN=" + num.ToString() + " AND LUnit = @LUnit";
+					sqlCommand.CommandText = "UPDATE ProductUnit SET UseDefault = 0 WHERE PN=" + lPN.ToString() + " AND LUnit = @LUnit";
 					sqlCommand.ExecuteNonQuery();
 					this.UnitDataSet.Tables["Unit"].Rows[this.dtGUnit.GetRow(this.dtGUnit.Row).RowIndex]["UseDefault"] = 0;
 				}
@@ -306,66 +306,66 @@ namespace ZenviTra
 		{
 			if (this.m_bCanManageProductUnit)
 			{
-				bool flag = true;
-				string text = "";
-				if (flag && this.dtGUnit.SelectedItems.Count != 1)
+				bool bOK = true;
+				string strMessage = "";
+				if (bOK && this.dtGUnit.SelectedItems.Count != 1)
 				{
-					flag = false;
+					bOK = false;
 					this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "EditUnitError1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
-					text = this.m_strFormLangObjectText;
+					strMessage = this.m_strFormLangObjectText;
 				}
 				// A non-null GroupPrice1 means a matching ProductPriceD row was joined in
 				// ShowProductUnit.
-				if (flag && this.dtGUnit.GetRow(this.dtGUnit.SelectedItems[0].Position).Cells["GroupPrice1"].Value != DBNull.Value)
+				if (bOK && this.dtGUnit.GetRow(this.dtGUnit.SelectedItems[0].Position).Cells["GroupPrice1"].Value != DBNull.Value)
 				{
 					this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "EditProductUnitQuestion1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
 					if (MessageBox.Show(this.m_strFormLangObjectText, "Comfirm message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
 					{
-						flag = false;
+						bOK = false;
 						// The message is cleared so that declining the question closes quietly,
 						// with no error box.
-						text = "";
+						strMessage = "";
 					}
 				}
-				if (flag)
+				if (bOK)
 				{
 					fProductUnitAddEdit fProductUnitAddEdit = new fProductUnitAddEdit();
-					long num = 0L;
-					string text2 = "";
-					string text3 = "";
-					string text4 = "";
-					decimal num2 = default(decimal);
-					decimal num3 = default(decimal);
-					decimal num4 = default(decimal);
-					decimal num5 = default(decimal);
-					decimal num6 = default(decimal);
-					decimal num7 = default(decimal);
-					decimal num8 = default(decimal);
-					decimal num9 = default(decimal);
-					decimal num10 = default(decimal);
-					decimal num11 = default(decimal);
-					decimal num12 = default(decimal);
-					decimal num13 = default(decimal);
-					bool flag2 = false;
-					num = (long)Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PN"].Value);
-					flag2 = Convert.ToBoolean(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["AllowDecimal"].Value);
-					text2 = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["LUnit"].Value).TrimEnd(new char[0]);
-					text3 = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["Barcode"].Value).TrimEnd(new char[0]);
-					text4 = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["MUnit"].Value).TrimEnd(new char[0]);
+					long lPN = 0L;
+					string strLUnit = "";
+					string strBarcode = "";
+					string strMUnit = "";
+					decimal dNumMPerLUnit = default(decimal);
+					decimal dNumSPerLUnit = default(decimal);
+					decimal dPrice1 = default(decimal);
+					decimal dPrice2 = default(decimal);
+					decimal dPrice3 = default(decimal);
+					decimal dPrice4 = default(decimal);
+					decimal dPrice5 = default(decimal);
+					decimal dMinPrice = default(decimal);
+					decimal dNumPrice2 = default(decimal);
+					decimal dNumPrice3 = default(decimal);
+					decimal dNumPrice4 = default(decimal);
+					decimal dNumPrice5 = default(decimal);
+					bool bAllowDecimal = false;
+					lPN = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PN"].Value);
+					bAllowDecimal = Convert.ToBoolean(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["AllowDecimal"].Value);
+					strLUnit = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["LUnit"].Value).TrimEnd(new char[0]);
+					strBarcode = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["Barcode"].Value).TrimEnd(new char[0]);
+					strMUnit = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["MUnit"].Value).TrimEnd(new char[0]);
 					// Convert.ToDecimal turns a DBNull cell into zero, so an empty price or
 					// quantity opens in the dialog as zero.
-					num2 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["NumMPerLUnit"].Value);
-					num3 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["NumSPerLUnit"].Value);
-					num4 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["Price1"].Value);
-					num5 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["Price2"].Value);
-					num6 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["Price3"].Value);
-					num7 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["Price4"].Value);
-					num8 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["Price5"].Value);
-					num9 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["MinPrice"].Value);
-					num10 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["NumPrice2"].Value);
-					num11 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["NumPrice3"].Value);
-					num12 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["NumPrice4"].Value);
-					num13 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["NumPrice5"].Value);
+					dNumMPerLUnit = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["NumMPerLUnit"].Value);
+					dNumSPerLUnit = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["NumSPerLUnit"].Value);
+					dPrice1 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["Price1"].Value);
+					dPrice2 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["Price2"].Value);
+					dPrice3 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["Price3"].Value);
+					dPrice4 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["Price4"].Value);
+					dPrice5 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["Price5"].Value);
+					dMinPrice = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["MinPrice"].Value);
+					dNumPrice2 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["NumPrice2"].Value);
+					dNumPrice3 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["NumPrice3"].Value);
+					dNumPrice4 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["NumPrice4"].Value);
+					dNumPrice5 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["NumPrice5"].Value);
 					fProductUnitAddEdit.iMode = 1;
 					fProductUnitAddEdit.fParent = this;
 					fProductUnitAddEdit.lLoginONumber = this.lLoginONumber;
@@ -374,21 +374,21 @@ namespace ZenviTra
 					// The medium unit list is loaded before cbMUnit.Text is set, so the stored
 					// medium unit can match an item in the list.
 					fProductUnitAddEdit.LoadThisMediumUnitToComboBox();
-					fProductUnitAddEdit.cbLUnit.Text = text2;
-					fProductUnitAddEdit.tbBarcode.Text = text3;
-					fProductUnitAddEdit.cbMUnit.Text = text4;
-					fProductUnitAddEdit.tbNumMPerLUnit.Text = num2.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.lbNumSPerLUnit.Text = num3.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbPrice1.Text = num4.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbPrice2.Text = num5.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbPrice3.Text = num6.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbPrice4.Text = num7.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbPrice5.Text = num8.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbMinPrice.Text = num9.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbNumPrice2.Text = num10.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbNumPrice3.Text = num11.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbNumPrice4.Text = num12.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbNumPrice5.Text = num13.ToString(this.myClass.GetDecimalPlacesFormatString());
+					fProductUnitAddEdit.cbLUnit.Text = strLUnit;
+					fProductUnitAddEdit.tbBarcode.Text = strBarcode;
+					fProductUnitAddEdit.cbMUnit.Text = strMUnit;
+					fProductUnitAddEdit.tbNumMPerLUnit.Text = dNumMPerLUnit.ToString(this.myClass.GetDecimalPlacesFormatString());
+					fProductUnitAddEdit.lbNumSPerLUnit.Text = dNumSPerLUnit.ToString(this.myClass.GetDecimalPlacesFormatString());
+					fProductUnitAddEdit.tbPrice1.Text = dPrice1.ToString(this.myClass.GetDecimalPlacesFormatString());
+					fProductUnitAddEdit.tbPrice2.Text = dPrice2.ToString(this.myClass.GetDecimalPlacesFormatString());
+					fProductUnitAddEdit.tbPrice3.Text = dPrice3.ToString(this.myClass.GetDecimalPlacesFormatString());
+					fProductUnitAddEdit.tbPrice4.Text = dPrice4.ToString(this.myClass.GetDecimalPlacesFormatString());
+					fProductUnitAddEdit.tbPrice5.Text = dPrice5.ToString(this.myClass.GetDecimalPlacesFormatString());
+					fProductUnitAddEdit.tbMinPrice.Text = dMinPrice.ToString(this.myClass.GetDecimalPlacesFormatString());
+					fProductUnitAddEdit.tbNumPrice2.Text = dNumPrice2.ToString(this.myClass.GetDecimalPlacesFormatString());
+					fProductUnitAddEdit.tbNumPrice3.Text = dNumPrice3.ToString(this.myClass.GetDecimalPlacesFormatString());
+					fProductUnitAddEdit.tbNumPrice4.Text = dNumPrice4.ToString(this.myClass.GetDecimalPlacesFormatString());
+					fProductUnitAddEdit.tbNumPrice5.Text = dNumPrice5.ToString(this.myClass.GetDecimalPlacesFormatString());
 					// lVolumeID is set only when the unit has a volume. Otherwise the dialog keeps
 					// its own default.
 					if (this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["VolumeID"].Value != DBNull.Value)
@@ -397,11 +397,11 @@ namespace ZenviTra
 					}
 					fProductUnitAddEdit.ShowDialog();
 				}
-				if (!flag)
+				if (!bOK)
 				{
-					if (text != "")
+					if (strMessage != "")
 					{
-						MessageBox.Show(text, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(strMessage, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					}
 					if (this.dtGUnit.RowCount > 0)
 					{
@@ -576,93 +576,93 @@ namespace ZenviTra
 		{
 			SqlConnection sqlConnection = new SqlConnection(this.myClass.ConnectionString);
 			SqlCommand sqlCommand = sqlConnection.CreateCommand();
-			long num = 1L;
-			DataRow[] array = null;
-			long num2 = 0L;
-			string text = "";
-			DataRow dataRow = null;
-			bool flag = true;
-			string text2 = "";
-			string text3 = "";
-			string text4 = "";
-			string text5 = "";
-			string text6 = "";
-			string text7 = "";
+			long lItem = 1L;
+			DataRow[] oRows = null;
+			long lPN = 0L;
+			string strName = "";
+			DataRow theDataRow = null;
+			bool bOK = true;
+			string strLUnit = "";
+			string strProductCode = "";
+			string strBarcode = "";
+			string strProductColorName = "";
+			string strProductSizeName = "";
+			string strMessage = "";
 			sqlConnection.Open();
 			for (int i = 0; i < this.dtGProduct.SelectedItems.Count; i++)
 			{
-				num2 = (long)Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PN"].Value);
-				text3 = "";
+				lPN = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PN"].Value);
+				strProductCode = "";
 				// Null checks are made on the underlying DataRow so that a missing code or barcode
 				// is stored as an empty string rather than as a converted DBNull.
 				if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).RowIndex].IsNull("ProductCode"))
 				{
-					text3 = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["ProductCode"].Value).TrimEnd(new char[0]);
+					strProductCode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["ProductCode"].Value).TrimEnd(new char[0]);
 				}
-				text4 = "";
+				strBarcode = "";
 				if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).RowIndex].IsNull("Barcode"))
 				{
-					text4 = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["Barcode"].Value).TrimEnd(new char[0]);
+					strBarcode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["Barcode"].Value).TrimEnd(new char[0]);
 				}
-				text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["Name"].Value).TrimEnd(new char[0]);
+				strName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["Name"].Value).TrimEnd(new char[0]);
 				if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).RowIndex].IsNull("ProductColorName"))
 				{
-					text5 = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["ProductColorName"].Value).TrimEnd(new char[0]);
+					strProductColorName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["ProductColorName"].Value).TrimEnd(new char[0]);
 				}
 				else
 				{
-					text5 = "";
+					strProductColorName = "";
 				}
 				if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).RowIndex].IsNull("ProductSizeName"))
 				{
-					text6 = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["ProductSizeName"].Value).TrimEnd(new char[0]);
+					strProductSizeName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["ProductSizeName"].Value).TrimEnd(new char[0]);
 				}
 				else
 				{
-					text6 = "";
+					strProductSizeName = "";
 				}
-				text2 = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["SUnit"].Value).TrimEnd(new char[0]);
+				strLUnit = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["SUnit"].Value).TrimEnd(new char[0]);
 				// When the product has no default unit, the small unit and a factor of 1 are used.
-				decimal d = decimal.One;
-				if (flag)
+				decimal dNumSPerLUnit = decimal.One;
+				if (bOK)
 				{
 					// If several units are flagged as default, the last row read wins.
-					sqlCommand.CommandText = "SELECT RTRIM(ProductUnit.LUnit) AS 'LUnit',ProductUnit.NumSPerLUnit FROM ProductUnit WHERE ProductUnit.PN = " + num2.ToString() + " AND UseDefault=1";
+					sqlCommand.CommandText = "SELECT RTRIM(ProductUnit.LUnit) AS 'LUnit',ProductUnit.NumSPerLUnit FROM ProductUnit WHERE ProductUnit.PN = " + lPN.ToString() + " AND UseDefault=1";
 					SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
 					while (sqlDataReader.Read())
 					{
-						text2 = sqlDataReader.GetString(0).TrimEnd(new char[0]);
-						d = sqlDataReader.GetDecimal(1);
+						strLUnit = sqlDataReader.GetString(0).TrimEnd(new char[0]);
+						dNumSPerLUnit = sqlDataReader.GetDecimal(1);
 					}
 					sqlDataReader.Close();
-					array = this.ProductSetDetailDataSet.Tables["ProductSetDetail"].Select("", "Item DESC");
-					num = 1L;
-					if (array.Length > 0)
+					oRows = this.ProductSetDetailDataSet.Tables["ProductSetDetail"].Select("", "Item DESC");
+					lItem = 1L;
+					if (oRows.Length > 0)
 					{
 						// Each new item number is one more than the largest Item value already
 						// present. For example, items 1, 2 and 5 give 6, and an empty table starts
 						// at 1.
-						num = (long)(1 + Convert.ToInt32(array[0]["Item"]));
+						lItem = 1 + Convert.ToInt32(oRows[0]["Item"]);
 					}
-					dataRow = this.ProductSetDetailDataSet.Tables["ProductSetDetail"].NewRow();
-					dataRow["Item"] = num;
-					dataRow["PN"] = num2;
-					dataRow["ProductCode"] = text3;
-					dataRow["Barcode"] = text4;
-					dataRow["Name"] = text;
-					dataRow["ProductColorName"] = text5;
-					dataRow["ProductSizeName"] = text6;
-					dataRow["Number"] = 1;
-					dataRow["LUnit"] = text2;
-					dataRow["NumSPerLUnit"] = d;
-					this.ProductSetDetailDataSet.Tables["ProductSetDetail"].Rows.Add(dataRow);
+					theDataRow = this.ProductSetDetailDataSet.Tables["ProductSetDetail"].NewRow();
+					theDataRow["Item"] = lItem;
+					theDataRow["PN"] = lPN;
+					theDataRow["ProductCode"] = strProductCode;
+					theDataRow["Barcode"] = strBarcode;
+					theDataRow["Name"] = strName;
+					theDataRow["ProductColorName"] = strProductColorName;
+					theDataRow["ProductSizeName"] = strProductSizeName;
+					theDataRow["Number"] = 1;
+					theDataRow["LUnit"] = strLUnit;
+					theDataRow["NumSPerLUnit"] = dNumSPerLUnit;
+					this.ProductSetDetailDataSet.Tables["ProductSetDetail"].Rows.Add(theDataRow);
 					this.fPProductSetAddEdit.dtGProductSetDetail.AutoSizeColumns();
 					this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeText, "tList", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
 					this.fPProductSetAddEdit.lbNumberItems.Text = this.fPProductSetAddEdit.dtGProductSetDetail.RowCount.ToString() + " " + this.m_strFormLangObjectText;
 				}
 				else
 				{
-					MessageBox.Show(text7, "Warning message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(strMessage, "Warning message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 			}
 			sqlConnection.Close();
