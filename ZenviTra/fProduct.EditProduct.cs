@@ -235,7 +235,7 @@ namespace ZenviTra
         /// </summary>
         private void btDelete_Click(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool bCancelled = false;
             if (this.dtGProduct.SelectedItems.Count > 0)
             {
                 this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "CancelProductConfirm", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
@@ -243,8 +243,8 @@ namespace ZenviTra
                 {
                     SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
                     SqlCommand command = connection.CreateCommand();
-                    long num = 0L;
-                    string str = "";
+                    long lPN = 0L;
+                    string strName = "";
                     this.Cursor = Cursors.WaitCursor;
                     connection.Open();
                     // Each selected product is updated on its own. If one update fails, its error
@@ -254,37 +254,37 @@ namespace ZenviTra
                     {
                         // PN and Name are read before the update so the error message can name the
                         // product that failed.
-                        num = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PN"].Value);
-                        str = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["Name"].Value).TrimEnd(new char[0]);
-                        command.CommandText = "UPDATE Product SET Status = 1,UONumber = " + this.lLoginONumber.ToString() + ",UTime = GetDate() WHERE PN = " + num.ToString();
-                        bool flag2 = true;
+                        lPN = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PN"].Value);
+                        strName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["Name"].Value).TrimEnd(new char[0]);
+                        command.CommandText = "UPDATE Product SET Status = 1,UONumber = " + this.lLoginONumber.ToString() + ",UTime = GetDate() WHERE PN = " + lPN.ToString();
+                        bool bOK = true;
                         try
                         {
                             command.ExecuteNonQuery();
                         }
                         catch (Exception exception)
                         {
-                            flag2 = false;
-                            MessageBox.Show("Cannot Cancel " + str + " !\n" + exception.Message, "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            bOK = false;
+                            MessageBox.Show("Cannot Cancel " + strName + " !\n" + exception.Message, "Error Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                         // The local Product table is changed only after the database update
                         // succeeds, so the grid shows Cancelled only for rows that really changed.
                         // It is not reloaded from the database.
-                        if (flag2)
+                        if (bOK)
                         {
                             this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).RowIndex]["Status"] = 1;
                             // UOName gets the login number as text, not a name, until the data is
                             // reloaded.
                             this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).RowIndex]["UOName"] = this.lLoginONumber.ToString();
                             this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).RowIndex]["UTime"] = DateTime.Now;
-                            flag = true;
+                            bCancelled = true;
                         }
                     }
                     connection.Close();
                     this.Cursor = Cursors.Default;
-                    // flag is true if at least one product was cancelled. The success message is
+                    // bCancelled is true if at least one product was cancelled. The success message is
                     // then shown once for the whole batch, even if some rows failed.
-                    if (flag)
+                    if (bCancelled)
                     {
                         this.dtGProduct.AutoSizeColumns();
                         this.ShowUnitDetail();
@@ -312,7 +312,7 @@ namespace ZenviTra
 
         /// <summary>
         /// Fills the edit dialog (iMode 1) from the grid's current row and shows it modally.
-        /// Nothing happens without the edit right. Any failed check sets flag false and skips the
+        /// Nothing happens without the edit right. Any failed check sets bOK false and skips the
         /// dialog. bClone (Clone, with the add right) opens it in add mode with m_bCloneMode
         /// instead, filled the same but without the code and barcode, which a new product can't
         /// share.
@@ -321,29 +321,29 @@ namespace ZenviTra
         {
             if (bClone ? this.m_bCanAddProduct : this.m_bCanEditProduct)
             {
-                bool flag = true;
-                string str = "";
-                // Exactly one product must be selected. For zero or several, str holds the error
+                bool bOK = true;
+                string strMessage = "";
+                // Exactly one product must be selected. For zero or several, strMessage holds the error
                 // text that is shown at the end.
-                if (flag && (this.dtGProduct.SelectedItems.Count != 1))
+                if (bOK && (this.dtGProduct.SelectedItems.Count != 1))
                 {
-                    flag = false;
+                    bOK = false;
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, bClone ? "CloneProductError1" : "EditProductError1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
-                    str = this.m_strFormLangObjectText;
+                    strMessage = this.m_strFormLangObjectText;
                 }
                 // A non-null GroupPrice1 means the product has group prices. The user must confirm
-                // before editing, and Yes is the default button. Saying No clears str, so the edit
+                // before editing, and Yes is the default button. Saying No clears strMessage, so the edit
                 // is dropped without an error message.
-                if (flag && !bClone && (this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[0].Position).Cells["GroupPrice1"].Value != DBNull.Value))
+                if (bOK && !bClone && (this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[0].Position).Cells["GroupPrice1"].Value != DBNull.Value))
                 {
                     this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "EditProductQuestion1", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                     if (MessageBox.Show(this.m_strFormLangObjectText, "Comfirm message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
                     {
-                        flag = false;
-                        str = "";
+                        bOK = false;
+                        strMessage = "";
                     }
                 }
-                if (flag)
+                if (bOK)
                 {
                     fProductAddEdit edit = new fProductAddEdit {
                         lLoginONumber = this.lLoginONumber,
@@ -360,8 +360,8 @@ namespace ZenviTra
                         lbPicName = { Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PicName"].Value).TrimEnd(new char[0]) },
                         cbSUnit = { Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["SUnit"].Value).TrimEnd(new char[0]) }
                     };
-                    bool flag2 = Convert.ToBoolean(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["AllowDecimal"].Value);
-                    if (flag2)
+                    bool bAllowDecimal = Convert.ToBoolean(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["AllowDecimal"].Value);
+                    if (bAllowDecimal)
                     {
                         edit.cbAllowDecimal.Checked = true;
                     }
@@ -420,16 +420,16 @@ namespace ZenviTra
                     // Warranty is stored as a number of days and split into years, months and days
                     // for the three boxes. The out parameters come back in day, month, year order,
                     // which is why num4 goes to tbYear.
-                    long num = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Warranty"].Value);
-                    long num2;
-                    long num3;
-                    long num4;
-                    this.myClass.ConvertNumDaysToYearMonthDay(num, out num2, out num3, out num4);
-                    edit.tbYear.Text = num4.ToString();
-                    edit.tbMonth.Text = num3.ToString();
-                    edit.tbDay.Text = num2.ToString();
-                    bool flag4 = Convert.ToBoolean(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["HotProduct"].Value);
-                    if (flag4)
+                    long lWarranty = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Warranty"].Value);
+                    long lDay;
+                    long lMonth;
+                    long lYear;
+                    this.myClass.ConvertNumDaysToYearMonthDay(lWarranty, out lDay, out lMonth, out lYear);
+                    edit.tbYear.Text = lYear.ToString();
+                    edit.tbMonth.Text = lMonth.ToString();
+                    edit.tbDay.Text = lDay.ToString();
+                    bool bHotProduct = Convert.ToBoolean(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["HotProduct"].Value);
+                    if (bHotProduct)
                     {
                         edit.cbHotProduct.Checked = true;
                     }
@@ -437,8 +437,8 @@ namespace ZenviTra
                     {
                         edit.cbHotProduct.Checked = false;
                     }
-                    bool flag5 = Convert.ToBoolean(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["VatStatus"].Value);
-                    if (flag5)
+                    bool bVatStatus = Convert.ToBoolean(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["VatStatus"].Value);
+                    if (bVatStatus)
                     {
                         edit.cbVatStatus.Checked = true;
                     }
@@ -446,8 +446,8 @@ namespace ZenviTra
                     {
                         edit.cbVatStatus.Checked = false;
                     }
-                    bool flag3 = Convert.ToBoolean(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["CanCollectPoint"].Value);
-                    if (flag3)
+                    bool bCanCollectPoint = Convert.ToBoolean(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["CanCollectPoint"].Value);
+                    if (bCanCollectPoint)
                     {
                         edit.cbCanCollectPoint.Checked = true;
                     }
@@ -481,11 +481,11 @@ namespace ZenviTra
                     }
                     this.ShowPicture();
                 }
-                if (!flag)
+                if (!bOK)
                 {
-                    if (str != "")
+                    if (strMessage != "")
                     {
-                        MessageBox.Show(str, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(strMessage, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                     // After an error or a declined prompt, focus goes back to the grid, but only
                     // if the grid has rows.
@@ -506,45 +506,45 @@ namespace ZenviTra
         {
             if (this.dtGProduct.SelectedItems.Count == 1)
             {
-                string str = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PicName"].Value).TrimEnd(new char[0]);
-                if (str != "")
+                string strPicName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PicName"].Value).TrimEnd(new char[0]);
+                if (strPicName != "")
                 {
                     Image image = null;
-                    bool flag = true;
+                    bool bLoaded = true;
                     // A name that starts with a backslash is taken as relative to ZenviTraPath.
                     // The backslash is removed before the two parts are joined. Any other name is
                     // used as a full path.
-                    if (str[0] == @"\"[0])
+                    if (strPicName[0] == @"\"[0])
                     {
                         try
                         {
-                            image = Image.FromFile(this.myClass.ZenviTraPath + str.Substring(1));
+                            image = Image.FromFile(this.myClass.ZenviTraPath + strPicName.Substring(1));
                         }
                         catch (FileNotFoundException)
                         {
-                            flag = false;
+                            bLoaded = false;
                         }
                         catch (OutOfMemoryException)
                         {
-                            flag = false;
+                            bLoaded = false;
                         }
                     }
                     else
                     {
                         try
                         {
-                            image = Image.FromFile(str);
+                            image = Image.FromFile(strPicName);
                         }
                         catch (FileNotFoundException)
                         {
-                            flag = false;
+                            bLoaded = false;
                         }
                         catch (OutOfMemoryException)
                         {
-                            flag = false;
+                            bLoaded = false;
                         }
                     }
-                    if (!flag)
+                    if (!bLoaded)
                     {
                         this.ClearPicture();
                     }
@@ -552,11 +552,11 @@ namespace ZenviTra
                     {
                         int width = image.Width;
                         int height = image.Height;
-                        double num3 = ((double) width) / ((double) height);
+                        double dRatio = ((double) width) / ((double) height);
                         // Images as wide as the frame ratio or wider fill the frame width and keep
                         // the left edge at iFX. For example, with a 200x100 frame (ratio 2) and a
                         // 400x100 image (ratio 4), the box becomes 200x50.
-                        if (this.iFRatio <= num3)
+                        if (this.iFRatio <= dRatio)
                         {
                             this.pbPicture.Width = this.iFW;
                             this.pbPicture.Height = (int) ((((double) height) * this.iFW) / ((double) width));
