@@ -29,17 +29,17 @@ namespace ZenviTra
         {
             SqlDataAdapter adapter;
             Bitmap image;
-            int num15;
+            int iPic;
             SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
             SqlCommand command = connection.CreateCommand();
             WebClient client = new WebClient();
             DataSet set = new DataSet();
-            // dopass gates every later step. str holds the message for the first failure, and an
-            // empty str means nothing is reported when dopass is false.
+            // dopass gates every later step. strError holds the message for the first failure, and an
+            // empty strError means nothing is reported when dopass is false.
             bool dopass = true;
-            string str = "";
+            string strError = "";
             string strFile = "";
-            long num1 = 0L;
+            long lPN = 0L;
             int maxWidthSmall = 320;
             int maxHeightSmall = 320;
             int maxWidthLarge = 800;
@@ -51,8 +51,8 @@ namespace ZenviTra
             string title = "";
             string websiteURL = "";
             Image sourceImage = null;
-            long num8 = 0L;
-            string s = "";
+            long lPriority = 0L;
+            string strPriorityList = "";
             this.Cursor = Cursors.WaitCursor;
             if (dopass)
             {
@@ -63,7 +63,7 @@ namespace ZenviTra
                 catch (Exception exception)
                 {
                     dopass = false;
-                    str = exception.Message;
+                    strError = exception.Message;
                 }
             }
             if (dopass)
@@ -77,7 +77,7 @@ namespace ZenviTra
                     if (reader2.IsDBNull(0))
                     {
                         dopass = false;
-                        str = "ขออภัยคุณยังไม่มี Website ที่เชื่อมโยงกับโปรแกรม" + '\n' + "หากคุณต้องการใช้ Website กรุณาติดต่อ FenvoNix สอบถามข้อมูลเพิ่มเติม";
+                        strError = "ขออภัยคุณยังไม่มี Website ที่เชื่อมโยงกับโปรแกรม" + '\n' + "หากคุณต้องการใช้ Website กรุณาติดต่อ FenvoNix สอบถามข้อมูลเพิ่มเติม";
                     }
                     else
                     {
@@ -89,21 +89,21 @@ namespace ZenviTra
             if (dopass && (websiteURL == ""))
             {
                 dopass = false;
-                str = "ไม่สามารถ Upload ได้" + '\n' + "เนื่องจากยังไม่ได้กำหนด Website ของสาขานี้ !";
+                strError = "ไม่สามารถ Upload ได้" + '\n' + "เนื่องจากยังไม่ได้กำหนด Website ของสาขานี้ !";
             }
             if (dopass && !(this.dtGProduct.SelectedItems.Count > 0))
             {
                 dopass = false;
-                str = "กรุณาเลือกรายการที่ต้องการ Upload Picture ก่อนกดปุ่ม Upload Pictures !";
+                strError = "กรุณาเลือกรายการที่ต้องการ Upload Picture ก่อนกดปุ่ม Upload Pictures !";
             }
             // Uploading replaces the site's pictures for each product, so a product with no
             // readable local files ends up with none online. The default button is No. Declining
-            // clears str so no error box follows.
+            // clears strError so no error box follows.
             if (dopass && (MessageBox.Show("การ Upload รูปภาพขึ้น Website" + '\n' + "หากคุณ Upload จากเครื่องที่ไม่มีรูปภาพอยู่" + '\n' + "จำทำให้รูปภาพใน Website หายไปด้วย" + '\n' + '\n' + "คุณต้องการ Upload Pictures ของรายการสินค้าที่เลือก" + '\n' + "ไปยัง Website E-Commerce ใช่หรือไม่ ?" + '\n', "Comfirm message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes))
             {
                 dopass = false;
-                // An empty str makes the final block show nothing, so a cancel is silent.
-                str = "";
+                // An empty strError makes the final block show nothing, so a cancel is silent.
+                strError = "";
             }
             if (dopass)
             {
@@ -114,28 +114,28 @@ namespace ZenviTra
                 title = this.Text;
                 // The loop also stops as soon as dopass turns false, so products after a failed
                 // one are not touched.
-                int num12 = this.dtGProduct.SelectedItems.Count - 1;
-                for (int i = 0; (i <= num12) && dopass; i++)
+                int iLastSelected = this.dtGProduct.SelectedItems.Count - 1;
+                for (int i = 0; (i <= iLastSelected) && dopass; i++)
                 {
                     // The bar shows the count already finished (i before this item). DoEvents lets
                     // the form repaint during the long synchronous uploads.
                     this.pbPercent.Value = i;
                     Application.DoEvents();
-                    num1 = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PN"].Value);
+                    lPN = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PN"].Value);
                     try
                     {
                         NameValueCollection data = new NameValueCollection();
                         // The wildcard p{PN}*.jpg matches the main picture p{PN}.jpg and every
                         // p{PN}-{priority}.jpg and thumbnail. This delete must come before the
                         // uploads for this product, or it would remove the files just sent.
-                        data.Add("FileName", "p" + num1.ToString() + "*.jpg");
+                        data.Add("FileName", "p" + lPN.ToString() + "*.jpg");
                         byte[] buffer = client.UploadValues("http://" + websiteURL + "/DeleteProductPictures.php", data);
-                        string str5 = Encoding.ASCII.GetString(buffer);
+                        string strReply = Encoding.ASCII.GetString(buffer);
                     }
                     catch (Exception exception2)
                     {
                         dopass = false;
-                        str = exception2.Message;
+                        strError = exception2.Message;
                     }
                     // The main picture comes from PicSmall when it is set and non-blank, and
                     // otherwise from PicName.
@@ -160,7 +160,7 @@ namespace ZenviTra
                     }
                     // The counter shown is zero-based, e.g. "[0/3]" for the first of three
                     // products.
-                    this.Text = "Upload Pictures ID : " + num1.ToString() + " [" + i.ToString() + "/" + this.dtGProduct.SelectedItems.Count.ToString() + "]";
+                    this.Text = "Upload Pictures ID : " + lPN.ToString() + " [" + i.ToString() + "/" + this.dtGProduct.SelectedItems.Count.ToString() + "]";
                     if (strFile != "")
                     {
                         // A path starting with a backslash is relative to ZenviTraPath;
@@ -233,12 +233,12 @@ namespace ZenviTra
                                 client.Headers.Add("Content-Type", "binary/octet-stream");
                                 // The main picture is stored as p{PN}.jpg, with no priority
                                 // suffix.
-                                byte[] buffer2 = client.UploadFile("http://" + websiteURL + "/UploadProductPictures.php?TargetFileName=p" + num1.ToString() + ".jpg", "POST", "temp.jpg");
+                                byte[] buffer2 = client.UploadFile("http://" + websiteURL + "/UploadProductPictures.php?TargetFileName=p" + lPN.ToString() + ".jpg", "POST", "temp.jpg");
                             }
                             catch (Exception exception3)
                             {
                                 dopass = false;
-                                str = exception3.Message;
+                                strError = exception3.Message;
                             }
                             image.Dispose();
                             sourceImage.Dispose();
@@ -250,7 +250,7 @@ namespace ZenviTra
                         // follow the same order.
                         command.CommandText = "SELECT ProductPicLarge.Priority,RTRIM(ProductPicLarge.PicLocation) AS 'PicLocation' FROM ProductPicLarge WHERE ProductPicLarge.PN = @PN ORDER BY Priority ASC";
                         command.Parameters.Clear();
-                        command.Parameters.AddWithValue("@PN", num1);
+                        command.Parameters.AddWithValue("@PN", lPN);
                         adapter = new SqlDataAdapter
                         {
                             SelectCommand = command
@@ -258,21 +258,21 @@ namespace ZenviTra
                         set.Clear();
                         adapter.Fill(set, "ProductPicLarge");
                         adapter.Dispose();
-                        // s collects the priorities joined by "-", e.g. rows with priorities 1, 2
+                        // strPriorityList collects the priorities joined by "-", e.g. rows with priorities 1, 2
                         // and 5 give "1-2-5". The site receives this as p{PN}-Priority.txt.
-                        s = "";
+                        strPriorityList = "";
                         if (set.Tables["ProductPicLarge"].Rows.Count > 0)
                         {
-                            int num13 = set.Tables["ProductPicLarge"].Rows.Count - 1;
-                            for (num15 = 0; num15 <= num13; num15++)
+                            int iLastPic = set.Tables["ProductPicLarge"].Rows.Count - 1;
+                            for (iPic = 0; iPic <= iLastPic; iPic++)
                             {
-                                num8 = Convert.ToInt32(set.Tables["ProductPicLarge"].Rows[num15]["Priority"]);
-                                strFile = Convert.ToString(set.Tables["ProductPicLarge"].Rows[num15]["PicLocation"]).TrimEnd(new char[0]);
-                                if (s != "")
+                                lPriority = Convert.ToInt32(set.Tables["ProductPicLarge"].Rows[iPic]["Priority"]);
+                                strFile = Convert.ToString(set.Tables["ProductPicLarge"].Rows[iPic]["PicLocation"]).TrimEnd(new char[0]);
+                                if (strPriorityList != "")
                                 {
-                                    s = s + "-";
+                                    strPriorityList = strPriorityList + "-";
                                 }
-                                s = s + num8.ToString();
+                                strPriorityList = strPriorityList + lPriority.ToString();
                                 if ((strFile != "") && (strFile[0] == '\\'))
                                 {
                                     try
@@ -332,13 +332,13 @@ namespace ZenviTra
                                         client.Headers.Add("Content-Type", "binary/octet-stream");
                                         // Large pictures are named p{PN}-{priority}.jpg, so two
                                         // rows with the same priority overwrite one file while
-                                        // both numbers still appear in s.
-                                        byte[] buffer3 = client.UploadFile("http://" + websiteURL + "/UploadProductPictures.php?TargetFileName=p" + num1.ToString() + "-" + num8.ToString() + ".jpg", "POST", "temp.jpg");
+                                        // both numbers still appear in strPriorityList.
+                                        byte[] buffer3 = client.UploadFile("http://" + websiteURL + "/UploadProductPictures.php?TargetFileName=p" + lPN.ToString() + "-" + lPriority.ToString() + ".jpg", "POST", "temp.jpg");
                                     }
                                     catch (Exception exception4)
                                     {
                                         dopass = false;
-                                        str = exception4.Message;
+                                        strError = exception4.Message;
                                     }
                                     image.Dispose();
                                 }
@@ -380,12 +380,12 @@ namespace ZenviTra
                                         client.Headers.Add("Content-Type", "binary/octet-stream");
                                         // The thumbnail name adds an "s" after the priority:
                                         // p{PN}-{priority}s.jpg.
-                                        byte[] buffer4 = client.UploadFile("http://" + websiteURL + "/UploadProductPictures.php?TargetFileName=p" + num1.ToString() + "-" + num8.ToString() + "s.jpg", "POST", "temp.jpg");
+                                        byte[] buffer4 = client.UploadFile("http://" + websiteURL + "/UploadProductPictures.php?TargetFileName=p" + lPN.ToString() + "-" + lPriority.ToString() + "s.jpg", "POST", "temp.jpg");
                                     }
                                     catch (Exception exception5)
                                     {
                                         dopass = false;
-                                        str = exception5.Message;
+                                        strError = exception5.Message;
                                     }
                                     image.Dispose();
                                 }
@@ -398,7 +398,7 @@ namespace ZenviTra
                         else
                         {
                             // With no ProductPicLarge rows, the main picture (PicSmall, else
-                            // PicName) is uploaded again as large picture priority 1. s becomes
+                            // PicName) is uploaded again as large picture priority 1. strPriorityList becomes
                             // "1" even if that file cannot be loaded.
                             if (this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PicSmall"].Value != DBNull.Value)
                             {
@@ -421,8 +421,8 @@ namespace ZenviTra
                             }
                             if (strFile != "")
                             {
-                                num8 = 1L;
-                                s = s + num8.ToString();
+                                lPriority = 1L;
+                                strPriorityList = strPriorityList + lPriority.ToString();
                                 if (strFile[0] == '\\')
                                 {
                                     try
@@ -477,12 +477,12 @@ namespace ZenviTra
                                     try
                                     {
                                         client.Headers.Add("Content-Type", "binary/octet-stream");
-                                        byte[] buffer5 = client.UploadFile("http://" + websiteURL + "/UploadProductPictures.php?TargetFileName=p" + num1.ToString() + "-" + num8.ToString() + ".jpg", "POST", "temp.jpg");
+                                        byte[] buffer5 = client.UploadFile("http://" + websiteURL + "/UploadProductPictures.php?TargetFileName=p" + lPN.ToString() + "-" + lPriority.ToString() + ".jpg", "POST", "temp.jpg");
                                     }
                                     catch (Exception exception6)
                                     {
                                         dopass = false;
-                                        str = exception6.Message;
+                                        strError = exception6.Message;
                                     }
                                     image.Dispose();
                                     sourceImage.Dispose();
@@ -491,7 +491,7 @@ namespace ZenviTra
                         }
                         // The priority list is sent only when at least one priority was recorded
                         // and nothing has failed for this run.
-                        if ((s != "") && (dopass == true))
+                        if ((strPriorityList != "") && (dopass == true))
                         {
                             StreamWriter writer2 = null;
                             try
@@ -499,12 +499,12 @@ namespace ZenviTra
                                 // The list is written as plain ASCII digits and dashes, with no
                                 // trailing newline.
                                 writer2 = new StreamWriter("temp.txt", false, Encoding.ASCII);
-                                writer2.Write(s);
+                                writer2.Write(strPriorityList);
                             }
                             catch (Exception exception7)
                             {
                                 dopass = false;
-                                str = exception7.Message;
+                                strError = exception7.Message;
                             }
                             if (dopass)
                             {
@@ -513,12 +513,12 @@ namespace ZenviTra
                                 writer2.Close();
                                 try
                                 {
-                                    byte[] buffer6 = client.UploadFile("http://" + websiteURL + "/UploadProductPictures.php?TargetFileName=p" + num1.ToString() + "-Priority.txt", "POST", "temp.txt");
+                                    byte[] buffer6 = client.UploadFile("http://" + websiteURL + "/UploadProductPictures.php?TargetFileName=p" + lPN.ToString() + "-Priority.txt", "POST", "temp.txt");
                                 }
                                 catch (Exception exception8)
                                 {
                                     dopass = false;
-                                    str = exception8.Message;
+                                    strError = exception8.Message;
                                 }
                             }
                         }
@@ -536,9 +536,9 @@ namespace ZenviTra
             {
                 MessageBox.Show("Upload Picture Success.", "Success.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            else if (str != "")
+            else if (strError != "")
             {
-                MessageBox.Show(str, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strError, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
