@@ -50,72 +50,72 @@ namespace ZenviTra
         /// </summary>
         private void btOKClick()
         {
-            bool flag = true;
-            string str = "";
-            decimal num = 0M;
-            decimal num2 = 0M;
-            decimal num3 = 0M;
+            bool bOK = true;
+            string strMessage = "";
+            decimal dNumber = 0M;
+            decimal dNumEnteredInRow = 0M;
+            decimal dNumOnBill = 0M;
             long item = 0L;
             long pn = 0L;
-            bool flag2 = false;
-            decimal num6 = 0M;
+            bool bAllowDecimal = false;
+            decimal dNumOpenInRow = 0M;
             DataRow row = null;
-            decimal num7 = 0M;
+            decimal dNumCanAdd = 0M;
             // Normalise the text first so the conversion below cannot throw. Unparsable text
             // becomes 0 and then fails the "must be above zero" check.
             this.MakeTrueValue();
-            num = Convert.ToDecimal(this.tbNumber.Text);
-            if (flag && (num <= decimal.Zero))
+            dNumber = Convert.ToDecimal(this.tbNumber.Text);
+            if (bOK && (dNumber <= decimal.Zero))
             {
-                flag = false;
-                str = "กรุณาป้อนจำนวนก่อนกดปุ่ม OK !";
+                bOK = false;
+                strMessage = "กรุณาป้อนจำนวนก่อนกดปุ่ม OK !";
             }
-            if (flag && (num > this.m_dNumStockExpire))
+            if (bOK && (dNumber > this.m_dNumStockExpire))
             {
-                flag = false;
-                str = "จำนวนที่ป้อนต้องไม่เกินจำนวนใน Stock\nในที่นี้คือต้องไม่เกิน " + this.m_dNumStockExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
+                bOK = false;
+                strMessage = "จำนวนที่ป้อนต้องไม่เกินจำนวนใน Stock\nในที่นี้คือต้องไม่เกิน " + this.m_dNumStockExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
             }
-            if (flag)
+            if (bOK)
             {
                 item = Convert.ToInt32(this.fPStockOut.dtGProduct.GetRow(this.fPStockOut.dtGProduct.Row).Cells["Item"].Value);
                 pn = Convert.ToInt32(this.fPStockOut.dtGProduct.GetRow(this.fPStockOut.dtGProduct.Row).Cells["PN"].Value);
-                flag2 = Convert.ToBoolean(this.fPStockOut.dtGProduct.GetRow(this.fPStockOut.dtGProduct.Row).Cells["AllowDecimal"].Value);
-                num2 = this.fPStockOut.GetNumExpireInRowFromSOutDDataSet(item);
+                bAllowDecimal = Convert.ToBoolean(this.fPStockOut.dtGProduct.GetRow(this.fPStockOut.dtGProduct.Row).Cells["AllowDecimal"].Value);
+                dNumEnteredInRow = this.fPStockOut.GetNumExpireInRowFromSOutDDataSet(item);
                 // This is what is still open on this line. For example, a line quantity of 10
                 // with 4 already entered leaves at most 6.
-                num6 = this.m_dMaxExpire - num2;
-                if (num > num6)
+                dNumOpenInRow = this.m_dMaxExpire - dNumEnteredInRow;
+                if (dNumber > dNumOpenInRow)
                 {
-                    flag = false;
-                    str = "จำนวนวันหมดอายุที่ป้อน = " + num.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่ป้อนไปแล้ว = " + num2.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนโอนในบรรทัดนี้ = " + this.m_dMaxExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนที่ป้อน บวก จำนวนที่ป้อนไปแล้ว ต้องไม่เกิน จำนวนโอน !";
+                    bOK = false;
+                    strMessage = "จำนวนวันหมดอายุที่ป้อน = " + dNumber.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่ป้อนไปแล้ว = " + dNumEnteredInRow.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนโอนในบรรทัดนี้ = " + this.m_dMaxExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนที่ป้อน บวก จำนวนที่ป้อนไปแล้ว ต้องไม่เกิน จำนวนโอน !";
                 }
             }
-            if (flag && !flag2)
+            if (bOK && !bAllowDecimal)
             {
                 // This runs only for products whose AllowDecimal is false. Focus goes back to the
                 // box so the clerk can retype.
-                if (!this.myClass.IsInteger(num))
+                if (!this.myClass.IsInteger(dNumber))
                 {
-                    flag = false;
-                    str = "สินค้า " + this.lbProductName.Text + " ไม่อนุญาตให้ใช้จำนวนทศนิยม\nกรุณาป้อนจำนวนที่เป็นจำนวนเต็มเท่านั้น";
+                    bOK = false;
+                    strMessage = "สินค้า " + this.lbProductName.Text + " ไม่อนุญาตให้ใช้จำนวนทศนิยม\nกรุณาป้อนจำนวนที่เป็นจำนวนเต็มเท่านั้น";
                     this.tbNumber.Focus();
                     this.tbNumber.SelectAll();
                 }
             }
-            if (flag)
+            if (bOK)
             {
                 // This is bill-wide: it sums every entry for the same PN, expiry date and lot,
                 // across all lines. For example, with stock 20 and 15 already on the bill, an
                 // entry of 8 fails and the message allows at most 5.
-                num3 = this.GetNumExpireByPNAndExpire(pn, this.m_dtExpire, this.lbLotNumber.Text);
-                if ((num3 + num) > this.m_dNumStockExpire)
+                dNumOnBill = this.GetNumExpireByPNAndExpire(pn, this.m_dtExpire, this.lbLotNumber.Text);
+                if ((dNumOnBill + dNumber) > this.m_dNumStockExpire)
                 {
-                    num7 = this.m_dNumStockExpire - num3;
-                    flag = false;
-                    str = "จำนวนวันหมดอายุที่ป้อน = " + num.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่ป้อนไปแล้วในบิล = " + num3.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่เหลือใน Stock = " + this.m_dNumStockExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนที่ป้อน บวก จำนวนที่ป้อนไปแล้วในบิล ต้องไม่เกิน จำนวนที่มีอยู่ใน Stock !\nในที่นี้คือต้องไม่เกิน " + num7.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
+                    dNumCanAdd = this.m_dNumStockExpire - dNumOnBill;
+                    bOK = false;
+                    strMessage = "จำนวนวันหมดอายุที่ป้อน = " + dNumber.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่ป้อนไปแล้วในบิล = " + dNumOnBill.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนวันหมดอายุที่เหลือใน Stock = " + this.m_dNumStockExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + "\nจำนวนที่ป้อน บวก จำนวนที่ป้อนไปแล้วในบิล ต้องไม่เกิน จำนวนที่มีอยู่ใน Stock !\nในที่นี้คือต้องไม่เกิน " + dNumCanAdd.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
                 }
             }
-            if (flag)
+            if (bOK)
             {
                 // The same entry goes into both the Expire table and the table used for display.
                 // Both must stay in step.
@@ -124,22 +124,22 @@ namespace ZenviTra
                 row["PN"] = pn;
                 row["Expire"] = this.m_dtExpire;
                 row["LotNumber"] = this.lbLotNumber.Text;
-                row["Number"] = num;
+                row["Number"] = dNumber;
                 this.ExpireDataSet.Tables["Expire"].Rows.Add(row);
                 row = this.ExpireShowDataSet.Tables["Expire"].NewRow();
                 row["Item"] = item;
                 row["PN"] = pn;
                 row["Expire"] = this.m_dtExpire;
                 row["LotNumber"] = this.lbLotNumber.Text;
-                row["Number"] = num;
+                row["Number"] = dNumber;
                 this.ExpireShowDataSet.Tables["Expire"].Rows.Add(row);
                 this.fPStockOut.dtGExpire.AutoSizeColumns();
                 this.fPStockOut.ShowExpire();
                 this.DialogResult = DialogResult.OK;
             }
-            if (!flag)
+            if (!bOK)
             {
-                MessageBox.Show(str, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(strMessage, "Error message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -168,19 +168,19 @@ namespace ZenviTra
 
         private void fStockOutAddNumExpire_Load(object sender, System.EventArgs e)
         {
-            long num = 0L;
-            decimal num3 = 0M;
+            long lItem = 0L;
+            decimal dNumOpenInRow = 0M;
             this.lbExpireDate.Text = this.m_dtExpire.ToLongDateString();
             this.lbNumStockExpire.Text = "( Stock = " + this.m_dNumStockExpire.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma()) + " )";
-            num = Convert.ToInt32(this.fPStockOut.dtGProduct.GetRow(this.fPStockOut.dtGProduct.Row).Cells["Item"].Value);
-            num3 = this.m_dMaxExpire - this.fPStockOut.GetNumExpireInRowFromSOutDDataSet(num);
-            if (this.m_dNumStockExpire <= num3)
+            lItem = Convert.ToInt32(this.fPStockOut.dtGProduct.GetRow(this.fPStockOut.dtGProduct.Row).Cells["Item"].Value);
+            dNumOpenInRow = this.m_dMaxExpire - this.fPStockOut.GetNumExpireInRowFromSOutDDataSet(lItem);
+            if (this.m_dNumStockExpire <= dNumOpenInRow)
             {
                 this.tbNumber.Text = this.m_dNumStockExpire.ToString(this.myClass.GetDecimalPlacesFormatString());
             }
             else
             {
-                this.tbNumber.Text = num3.ToString(this.myClass.GetDecimalPlacesFormatString());
+                this.tbNumber.Text = dNumOpenInRow.ToString(this.myClass.GetDecimalPlacesFormatString());
             }
         }
 
