@@ -548,15 +548,15 @@ namespace ZenviTra
           }
 
           // Re Order Item
-          int i1 = 0;
+          int iRow = 0;
           // Item numbers are renumbered to 1..n in grid order. For example, after deleting item 3
           // from items 1–4, the row showing 4 becomes 3. Rows are found by their old Item value.
-          for (; i1 < dtGFinishProduct.RowCount; i1++)
+          for (; iRow < dtGFinishProduct.RowCount; iRow++)
           {
-            iItem = System.Convert.ToInt32(dtGFinishProduct.GetRow(i1).Cells["Item"].Value);
-            if (i1 + 1 != iItem)
+            iItem = System.Convert.ToInt32(dtGFinishProduct.GetRow(iRow).Cells["Item"].Value);
+            if (iRow + 1 != iItem)
             {
-              iItemNew = i1 + 1;
+              iItemNew = iRow + 1;
               rR = FinishProductDataSet.Tables["FinishProduct"].Select("Item=" + iItem.ToString());
               for (int j = 0; j < rR.Length; j++)
               {

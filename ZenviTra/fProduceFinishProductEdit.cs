@@ -343,17 +343,17 @@ namespace ZenviTra
 						// already made.
 						if (Convert.ToDecimal(fParent.dtGFinishProduct.GetRow(iPosition).Cells["Number"].Value) > dNumber)
 						{
-							DataRow[] obj = null;
+							DataRow[] oRawMaterialRows = null;
 							lPN = Convert.ToInt32(fParent.dtGFinishProduct.GetRow(iPosition).Cells["PN"].Value);
-							obj = RawMaterialDataSet.Tables["RawMaterial"].Select("PNFinish = " + lPN.ToString(), "Item ASC");
-							for (int i = 0; i < obj.Length; i++)
+							oRawMaterialRows = RawMaterialDataSet.Tables["RawMaterial"].Select("PNFinish = " + lPN.ToString(), "Item ASC");
+							for (int i = 0; i < oRawMaterialRows.Length; i++)
 							{
-								lPNRawMaterial = Convert.ToInt32(obj[i]["PN"]);
+								lPNRawMaterial = Convert.ToInt32(oRawMaterialRows[i]["PN"]);
 								// This is the need per raw material: its Number times its
 								// NumSPerLUnit times the new quantity. For example, 2 × 1 × 5 =
 								// 10, and 10 must be at least the serials entered for that
 								// material under this finished product.
-								dTemp = Convert.ToDecimal(obj[i]["Number"]) * Convert.ToDecimal(obj[i]["NumSPerLUnit"]);
+								dTemp = Convert.ToDecimal(oRawMaterialRows[i]["Number"]) * Convert.ToDecimal(oRawMaterialRows[i]["NumSPerLUnit"]);
 								dTemp = dTemp * dNumber;
 								dTemp = Convert.ToDecimal(dTemp.ToString(myClass.GetDecimalPlacesFormatString()));
 								dNum = dTemp;
@@ -361,7 +361,7 @@ namespace ZenviTra
 								{
 									// Setting i to the length ends the loop after the first
 									// shortfall.
-									i = obj.Length;
+									i = oRawMaterialRows.Length;
 									bCanUse = false;
 									sText = "จำนวนสินค้าชุดที่ป้อน จะต้องทำให้จำนวนสินค้าในชุด" + "\n" + "มีมากกว่าหรือเท่ากับจำนวน Serial ที่ป้อนเข้าไปในแต่ละสินค้าที่อยู่ในชุด!";
 									tbNumber2.Focus();
@@ -370,16 +370,16 @@ namespace ZenviTra
 							}
                             if (myClass.bCanUseProductExpire == true)
                             {
-                                for (int i = 0; i < obj.Length; i++)
+                                for (int i = 0; i < oRawMaterialRows.Length; i++)
                                 {
-                                    lPNRawMaterial = Convert.ToInt32(obj[i]["PN"]);
-                                    dTemp = Convert.ToDecimal(obj[i]["Number"]) * Convert.ToDecimal(obj[i]["NumSPerLUnit"]);
+                                    lPNRawMaterial = Convert.ToInt32(oRawMaterialRows[i]["PN"]);
+                                    dTemp = Convert.ToDecimal(oRawMaterialRows[i]["Number"]) * Convert.ToDecimal(oRawMaterialRows[i]["NumSPerLUnit"]);
                                     dTemp = dTemp * dNumber;
                                     dTemp = Convert.ToDecimal(dTemp.ToString(myClass.GetDecimalPlacesFormatString()));
                                     dNum = dTemp;
                                     if (dNum < fParent.GetNumInputExpireRawMaterial(lPN, lPNRawMaterial))
                                     {
-                                        i = obj.Length;
+                                        i = oRawMaterialRows.Length;
                                         bCanUse = false;
                                         sText = "จำนวนสินค้าชุดที่ป้อน จะต้องทำให้จำนวนสินค้าในชุด" + "\n" + "มีมากกว่าหรือเท่ากับจำนวน Expire ที่ป้อนเข้าไปในแต่ละสินค้าที่อยู่ในชุด!";
                                         tbNumber2.Focus();
@@ -404,16 +404,16 @@ namespace ZenviTra
 		{
 			if (iPosition < fParent.dtGFinishProduct.RowCount)
 			{
-				DataRow[] obj = null;
+				DataRow[] oRows = null;
 				// Rows are matched by the Item number shown in the middle row, with commas removed
 				// so the filter gets a plain number. Every matching row gets the same quantity,
 				// unit and unit factor.
-				obj = FinishProductDataSet.Tables["FinishProduct"].Select("Item=" + myClass.CutComma(lbItem2.Text));
-				for (int i = 0; i < obj.Length; i++)
+				oRows = FinishProductDataSet.Tables["FinishProduct"].Select("Item=" + myClass.CutComma(lbItem2.Text));
+				for (int i = 0; i < oRows.Length; i++)
 				{
-					obj[i]["Number"] = Convert.ToDecimal(tbNumber2.Text);
-					obj[i]["LUnit"] = lbLUnit2.Text;
-					obj[i]["NumSPerLUnit"] = myClass.GetNumSPerLUnit(Convert.ToInt32(lbPN2.Text), lbLUnit2.Text);
+					oRows[i]["Number"] = Convert.ToDecimal(tbNumber2.Text);
+					oRows[i]["LUnit"] = lbLUnit2.Text;
+					oRows[i]["NumSPerLUnit"] = myClass.GetNumSPerLUnit(Convert.ToInt32(lbPN2.Text), lbLUnit2.Text);
 				}
 				fParent.dtGFinishProduct.AutoSizeColumns();
 			}

@@ -59,19 +59,19 @@ namespace ZenviTra
             if (this.dtG01.RowCount > 0)
             {
                 fProductPriceAddEdit edit = new fProductPriceAddEdit();
-                long num = 0L;
-                string str = "";
+                long lID = 0L;
+                string strName = "";
                 // TrimEnd with an empty array trims trailing whitespace.
-                str = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["Name"].Value).TrimEnd(new char[0]);
-                num = Convert.ToInt32(this.dtG01.GetRow(this.dtG01.Row).Cells["ID"].Value);
+                strName = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["Name"].Value).TrimEnd(new char[0]);
+                lID = Convert.ToInt32(this.dtG01.GetRow(this.dtG01.Row).Cells["ID"].Value);
                 edit.fParent = this;
                 // Mode 1 passes the current name and ID into the dialog; Add passes mode 0 with
                 // neither.
                 edit.iMode = 1;
-                edit.tbName.Text = str;
+                edit.tbName.Text = strName;
                 edit.lLoginONumber = this.lLoginONumber;
                 edit.myClass = this.myClass;
-                edit.lbID.Text = num.ToString();
+                edit.lbID.Text = lID.ToString();
                 edit.ShowDialog();
             }
             else
@@ -170,7 +170,7 @@ namespace ZenviTra
             // immediately.
             SqlConnection connection = new SqlConnection(this.myClass.ConnectionString);
             SqlCommand command = connection.CreateCommand();
-            bool flag = true;
+            bool bOK = true;
             string message = "";
             this.Cursor = Cursors.WaitCursor;
             this.m_bCanCopyGridDataToClipboard = this.myClass.GetAccessLevelAllow("CopyGridDataToClipboard");
@@ -184,10 +184,10 @@ namespace ZenviTra
             }
             catch (Exception exception)
             {
-                flag = false;
+                bOK = false;
                 message = exception.Message;
             }
-            if (flag)
+            if (bOK)
             {
                 // The aliases Name, COName and UOName must match the column keys used by
                 // ChangeColumnCaption and the row lookups. The outer joins keep a group listed
@@ -213,7 +213,7 @@ namespace ZenviTra
                 }
                 catch (Exception exception2)
                 {
-                    flag = false;
+                    bOK = false;
                     message = exception2.Message;
                 }
             }
@@ -221,7 +221,7 @@ namespace ZenviTra
             // the form closes instead of showing an empty grid.
             connection.Close();
             this.Cursor = Cursors.Default;
-            if (!flag)
+            if (!bOK)
             {
                 MessageBox.Show(message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 base.Close();

@@ -142,9 +142,9 @@ namespace ZenviTra
             dTPrice = 0;
 
             //--------- Get Default Setting ---------
-            long row;
-            decimal real;
-            string text;
+            long lValue;
+            decimal dValue;
+            string strValue;
             lbHelpProductPrice.Text += "" +
                 "- ถ้าหากมีกำหนดราคาต่ำสุด และพนักงานขายไม่มีสิทธิ์ขายสินค้าต่ำกว่าราคาต่ำสุดที่กำหนดไว้ ก็จะไม่สามารถขายต่ำกว่าราคาต่ำสุดที่ตั้งไว้ได้\n" +
                 "- ราคาต่ำสุดในที่นี้หมายถึงราคาที่หักส่วนลดเงินสดและส่วนลด % ในบรรทัดนั้นแล้ว\n" +
@@ -162,9 +162,9 @@ namespace ZenviTra
             m_bCanViewProfit = myClass.GetAccessLevelAllow("CanViewProfit");
 
             // Only the integer output of this setting is used.
-            if (myClass.GetDefaultProperty("PRODUCT004", out row, out real, out text) == true)          // PRODUCT004	% กำไร คำนวนเทียบกับ
+            if (myClass.GetDefaultProperty("PRODUCT004", out lValue, out dValue, out strValue) == true)          // PRODUCT004	% กำไร คำนวนเทียบกับ
             {
-                iProductProfitPercentType = (int)row;
+                iProductProfitPercentType = (int)lValue;
             }
 
             // ---------- เช็คว่าจะให้ มองเห็น และใส่รายละเอียด สี และ ขนาด ในหน้าจอนี้ หรือไม่ ---------- 
