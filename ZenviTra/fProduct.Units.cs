@@ -393,7 +393,7 @@ namespace ZenviTra
 					// its own default.
 					if (this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["VolumeID"].Value != DBNull.Value)
 					{
-						fProductUnitAddEdit.lVolumeID = (long)Convert.ToInt32(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["VolumeID"].Value);
+						fProductUnitAddEdit.lVolumeID = Convert.ToInt32(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["VolumeID"].Value);
 					}
 					fProductUnitAddEdit.ShowDialog();
 				}
