@@ -26,7 +26,7 @@ namespace ZenviTra
 				e.Handled = true;
 			}
 
-			if (e.KeyChar == 13)
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				tbLocation.Focus();
 			}

@@ -36,7 +36,7 @@ namespace ZenviTra
             {
                 e.Handled = true;
             }
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbAllowDecimal.Focus();
             }
