@@ -364,10 +364,10 @@ namespace ZenviTra
                                 this.fPAssignProductKY10.lbNumberItems.Text = this.fPAssignProductKY10.dtG01.RowCount.ToString() + " รายการ";
                             }
                         }
-                        catch (Exception exception2)
+                        catch (Exception exception)
                         {
                             isOK = false;
-                            errorMessage = exception2.Message;
+                            errorMessage = exception.Message;
                         }
                     }
                 }
@@ -477,10 +477,10 @@ namespace ZenviTra
                                 this.fPAssignProductKY11.lbNumberItems.Text = this.fPAssignProductKY11.dtG01.RowCount.ToString() + " รายการ";
                             }
                         }
-                        catch (Exception exception2)
+                        catch (Exception exception)
                         {
                             isOK = false;
-                            errorMessage = exception2.Message;
+                            errorMessage = exception.Message;
                         }
                     }
                 }
@@ -586,10 +586,10 @@ namespace ZenviTra
                                 this.fPAssignProductKY9.lbNumberItems.Text = this.fPAssignProductKY9.dtG01.RowCount.ToString() + " รายการ";
                             }
                         }
-                        catch (Exception exception2)
+                        catch (Exception exception)
                         {
                             isOK = false;
-                            errorMessage = exception2.Message;
+                            errorMessage = exception.Message;
                         }
                     }
                 }

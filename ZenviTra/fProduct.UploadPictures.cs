@@ -132,10 +132,10 @@ namespace ZenviTra
                         byte[] buffer = client.UploadValues("http://" + websiteURL + "/DeleteProductPictures.php", data);
                         string strReply = Encoding.ASCII.GetString(buffer);
                     }
-                    catch (Exception exception2)
+                    catch (Exception exception)
                     {
                         dopass = false;
-                        strError = exception2.Message;
+                        strError = exception.Message;
                     }
                     // The main picture comes from PicSmall when it is set and non-blank, and
                     // otherwise from PicName.
@@ -215,9 +215,9 @@ namespace ZenviTra
                             {
                                 graphics.FillRectangle(new SolidBrush(Color.White), 0, 0, maxWidthSmall, maxHeightSmall);
                             }
-                            using (Graphics graphics2 = Graphics.FromImage(image))
+                            using (Graphics graphics = Graphics.FromImage(image))
                             {
-                                graphics2.DrawImage(sourceImage, (maxWidthSmall - sourceWidth) / 2, (maxHeightSmall - sourceHight) / 2, sourceWidth, sourceHight);
+                                graphics.DrawImage(sourceImage, (maxWidthSmall - sourceWidth) / 2, (maxHeightSmall - sourceHight) / 2, sourceWidth, sourceHight);
                             }
                             ImageCodecInfo encoderInfo = GetEncoderInfo("image/jpeg");
                             System.Drawing.Imaging.Encoder quality = System.Drawing.Imaging.Encoder.Quality;
@@ -235,10 +235,10 @@ namespace ZenviTra
                                 // suffix.
                                 byte[] buffer2 = client.UploadFile("http://" + websiteURL + "/UploadProductPictures.php?TargetFileName=p" + lPN.ToString() + ".jpg", "POST", "temp.jpg");
                             }
-                            catch (Exception exception3)
+                            catch (Exception exception)
                             {
                                 dopass = false;
-                                strError = exception3.Message;
+                                strError = exception.Message;
                             }
                             image.Dispose();
                             sourceImage.Dispose();
@@ -313,20 +313,20 @@ namespace ZenviTra
                                         sourceWidth = maxWidthLarge;
                                     }
                                     image = new Bitmap(maxWidthLarge, maxHeightLarge);
-                                    using (Graphics graphics3 = Graphics.FromImage(image))
+                                    using (Graphics graphics = Graphics.FromImage(image))
                                     {
-                                        graphics3.FillRectangle(new SolidBrush(Color.White), 0, 0, maxWidthLarge, maxHeightLarge);
+                                        graphics.FillRectangle(new SolidBrush(Color.White), 0, 0, maxWidthLarge, maxHeightLarge);
                                     }
-                                    using (Graphics graphics4 = Graphics.FromImage(image))
+                                    using (Graphics graphics = Graphics.FromImage(image))
                                     {
-                                        graphics4.DrawImage(sourceImage, (maxWidthLarge - sourceWidth) / 2, (maxHeightLarge - sourceHight) / 2, sourceWidth, sourceHight);
+                                        graphics.DrawImage(sourceImage, (maxWidthLarge - sourceWidth) / 2, (maxHeightLarge - sourceHight) / 2, sourceWidth, sourceHight);
                                     }
-                                    ImageCodecInfo info2 = GetEncoderInfo("image/jpeg");
-                                    System.Drawing.Imaging.Encoder encoder2 = System.Drawing.Imaging.Encoder.Quality;
-                                    EncoderParameters parameters2 = new EncoderParameters(1);
-                                    EncoderParameter parameter2 = new EncoderParameter(encoder2, 80L);
-                                    parameters2.Param[0] = parameter2;
-                                    image.Save("temp.jpg", info2, parameters2);
+                                    ImageCodecInfo encoderInfo = GetEncoderInfo("image/jpeg");
+                                    System.Drawing.Imaging.Encoder quality = System.Drawing.Imaging.Encoder.Quality;
+                                    EncoderParameters encoderParams = new EncoderParameters(1);
+                                    EncoderParameter parameter = new EncoderParameter(quality, 80L);
+                                    encoderParams.Param[0] = parameter;
+                                    image.Save("temp.jpg", encoderInfo, encoderParams);
                                     try
                                     {
                                         client.Headers.Add("Content-Type", "binary/octet-stream");
@@ -335,10 +335,10 @@ namespace ZenviTra
                                         // both numbers still appear in strPriorityList.
                                         byte[] buffer3 = client.UploadFile("http://" + websiteURL + "/UploadProductPictures.php?TargetFileName=p" + lPN.ToString() + "-" + lPriority.ToString() + ".jpg", "POST", "temp.jpg");
                                     }
-                                    catch (Exception exception4)
+                                    catch (Exception exception)
                                     {
                                         dopass = false;
-                                        strError = exception4.Message;
+                                        strError = exception.Message;
                                     }
                                     image.Dispose();
                                 }
@@ -361,20 +361,20 @@ namespace ZenviTra
                                         sourceWidth = maxWidthSmallThunmb;
                                     }
                                     image = new Bitmap(maxWidthSmallThunmb, maxHeightSmallThunmb);
-                                    using (Graphics graphics5 = Graphics.FromImage(image))
+                                    using (Graphics graphics = Graphics.FromImage(image))
                                     {
-                                        graphics5.FillRectangle(new SolidBrush(Color.White), 0, 0, maxWidthSmallThunmb, maxHeightSmallThunmb);
+                                        graphics.FillRectangle(new SolidBrush(Color.White), 0, 0, maxWidthSmallThunmb, maxHeightSmallThunmb);
                                     }
-                                    using (Graphics graphics6 = Graphics.FromImage(image))
+                                    using (Graphics graphics = Graphics.FromImage(image))
                                     {
-                                        graphics6.DrawImage(sourceImage, (maxWidthSmallThunmb - sourceWidth) / 2, (maxHeightSmallThunmb - sourceHight) / 2, sourceWidth, sourceHight);
+                                        graphics.DrawImage(sourceImage, (maxWidthSmallThunmb - sourceWidth) / 2, (maxHeightSmallThunmb - sourceHight) / 2, sourceWidth, sourceHight);
                                     }
-                                    ImageCodecInfo info3 = GetEncoderInfo("image/jpeg");
-                                    System.Drawing.Imaging.Encoder encoder3 = System.Drawing.Imaging.Encoder.Quality;
-                                    EncoderParameters parameters3 = new EncoderParameters(1);
-                                    EncoderParameter parameter3 = new EncoderParameter(encoder3, 80L);
-                                    parameters3.Param[0] = parameter3;
-                                    image.Save("temp.jpg", info3, parameters3);
+                                    ImageCodecInfo encoderInfo = GetEncoderInfo("image/jpeg");
+                                    System.Drawing.Imaging.Encoder quality = System.Drawing.Imaging.Encoder.Quality;
+                                    EncoderParameters encoderParams = new EncoderParameters(1);
+                                    EncoderParameter parameter = new EncoderParameter(quality, 80L);
+                                    encoderParams.Param[0] = parameter;
+                                    image.Save("temp.jpg", encoderInfo, encoderParams);
                                     try
                                     {
                                         client.Headers.Add("Content-Type", "binary/octet-stream");
@@ -382,10 +382,10 @@ namespace ZenviTra
                                         // p{PN}-{priority}s.jpg.
                                         byte[] buffer4 = client.UploadFile("http://" + websiteURL + "/UploadProductPictures.php?TargetFileName=p" + lPN.ToString() + "-" + lPriority.ToString() + "s.jpg", "POST", "temp.jpg");
                                     }
-                                    catch (Exception exception5)
+                                    catch (Exception exception)
                                     {
                                         dopass = false;
-                                        strError = exception5.Message;
+                                        strError = exception.Message;
                                     }
                                     image.Dispose();
                                 }
@@ -460,29 +460,29 @@ namespace ZenviTra
                                         sourceWidth = maxWidthLarge;
                                     }
                                     image = new Bitmap(maxWidthLarge, maxHeightLarge);
-                                    using (Graphics graphics7 = Graphics.FromImage(image))
+                                    using (Graphics graphics = Graphics.FromImage(image))
                                     {
-                                        graphics7.FillRectangle(new SolidBrush(Color.White), 0, 0, maxWidthLarge, maxHeightLarge);
+                                        graphics.FillRectangle(new SolidBrush(Color.White), 0, 0, maxWidthLarge, maxHeightLarge);
                                     }
-                                    using (Graphics graphics8 = Graphics.FromImage(image))
+                                    using (Graphics graphics = Graphics.FromImage(image))
                                     {
-                                        graphics8.DrawImage(sourceImage, (maxWidthLarge - sourceWidth) / 2, (maxHeightLarge - sourceHight) / 2, sourceWidth, sourceHight);
+                                        graphics.DrawImage(sourceImage, (maxWidthLarge - sourceWidth) / 2, (maxHeightLarge - sourceHight) / 2, sourceWidth, sourceHight);
                                     }
-                                    ImageCodecInfo info4 = GetEncoderInfo("image/jpeg");
-                                    System.Drawing.Imaging.Encoder encoder4 = System.Drawing.Imaging.Encoder.Quality;
-                                    EncoderParameters parameters4 = new EncoderParameters(1);
-                                    EncoderParameter parameter4 = new EncoderParameter(encoder4, 80L);
-                                    parameters4.Param[0] = parameter4;
-                                    image.Save("temp.jpg", info4, parameters4);
+                                    ImageCodecInfo encoderInfo = GetEncoderInfo("image/jpeg");
+                                    System.Drawing.Imaging.Encoder quality = System.Drawing.Imaging.Encoder.Quality;
+                                    EncoderParameters encoderParams = new EncoderParameters(1);
+                                    EncoderParameter parameter = new EncoderParameter(quality, 80L);
+                                    encoderParams.Param[0] = parameter;
+                                    image.Save("temp.jpg", encoderInfo, encoderParams);
                                     try
                                     {
                                         client.Headers.Add("Content-Type", "binary/octet-stream");
                                         byte[] buffer5 = client.UploadFile("http://" + websiteURL + "/UploadProductPictures.php?TargetFileName=p" + lPN.ToString() + "-" + lPriority.ToString() + ".jpg", "POST", "temp.jpg");
                                     }
-                                    catch (Exception exception6)
+                                    catch (Exception exception)
                                     {
                                         dopass = false;
-                                        strError = exception6.Message;
+                                        strError = exception.Message;
                                     }
                                     image.Dispose();
                                     sourceImage.Dispose();
@@ -501,10 +501,10 @@ namespace ZenviTra
                                 writer2 = new StreamWriter("temp.txt", false, Encoding.ASCII);
                                 writer2.Write(strPriorityList);
                             }
-                            catch (Exception exception7)
+                            catch (Exception exception)
                             {
                                 dopass = false;
-                                strError = exception7.Message;
+                                strError = exception.Message;
                             }
                             if (dopass)
                             {
@@ -515,10 +515,10 @@ namespace ZenviTra
                                 {
                                     byte[] buffer6 = client.UploadFile("http://" + websiteURL + "/UploadProductPictures.php?TargetFileName=p" + lPN.ToString() + "-Priority.txt", "POST", "temp.txt");
                                 }
-                                catch (Exception exception8)
+                                catch (Exception exception)
                                 {
                                     dopass = false;
-                                    strError = exception8.Message;
+                                    strError = exception.Message;
                                 }
                             }
                         }

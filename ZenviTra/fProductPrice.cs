@@ -211,10 +211,10 @@ namespace ZenviTra
                     this.dtG01.AutoSizeColumns();
                     this.lbNumberItems.Text = this.ProductPriceDataSet.Tables["ProductPrice"].Rows.Count + " รายการ";
                 }
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
                     bOK = false;
-                    message = exception2.Message;
+                    message = exception.Message;
                 }
             }
             // Reached on both the success and failure paths. On any failure the error is shown and
