@@ -664,31 +664,31 @@
 						if (Convert.ToDecimal(dtGRawMaterial.GetRow(dtGRawMaterial.Row).Cells["NumStockS"].Value) > 0)
 						{
 							decimal d;
-							fStockSerial fStockSerial = new fStockSerial();
+							fStockSerial fSelectSN = new fStockSerial();
 							
 							d = Convert.ToDecimal(dtGRawMaterial.GetRow(dtGRawMaterial.Row).Cells["NumStockNS"].Value);
-							fStockSerial.lbBranchName.Text = myClass.GetThisBranchName();
-							fStockSerial.lbPN.Text = Convert.ToInt32(dtGRawMaterial.GetRow(dtGRawMaterial.Row).Cells["PN"].Value).ToString();
-							fStockSerial.lbName.Text = Convert.ToString(dtGRawMaterial.GetRow(dtGRawMaterial.Row).Cells["Name"].Value).TrimEnd(null);
-							fStockSerial.lbNumber.Text = Convert.ToDecimal(dtGRawMaterial.GetRow(dtGRawMaterial.Row).Cells["NumStock"].Value).ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-							fStockSerial.lbNumberNS.Text = d.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-							fStockSerial.lbNumberS.Text = Convert.ToDecimal(dtGRawMaterial.GetRow(dtGRawMaterial.Row).Cells["NumStockS"].Value).ToString(myClass.GetDecimalPlacesFormatStringWithComma());
-							fStockSerial.lbSUnit1.Text = myClass.GetProductSUnitName(Convert.ToInt32(fStockSerial.lbPN.Text));
-							fStockSerial.lbSUnit2.Text = fStockSerial.lbSUnit1.Text;
-							fStockSerial.lbSUnit3.Text = fStockSerial.lbSUnit1.Text;
+							fSelectSN.lbBranchName.Text = myClass.GetThisBranchName();
+							fSelectSN.lbPN.Text = Convert.ToInt32(dtGRawMaterial.GetRow(dtGRawMaterial.Row).Cells["PN"].Value).ToString();
+							fSelectSN.lbName.Text = Convert.ToString(dtGRawMaterial.GetRow(dtGRawMaterial.Row).Cells["Name"].Value).TrimEnd(null);
+							fSelectSN.lbNumber.Text = Convert.ToDecimal(dtGRawMaterial.GetRow(dtGRawMaterial.Row).Cells["NumStock"].Value).ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+							fSelectSN.lbNumberNS.Text = d.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+							fSelectSN.lbNumberS.Text = Convert.ToDecimal(dtGRawMaterial.GetRow(dtGRawMaterial.Row).Cells["NumStockS"].Value).ToString(myClass.GetDecimalPlacesFormatStringWithComma());
+							fSelectSN.lbSUnit1.Text = myClass.GetProductSUnitName(Convert.ToInt32(fSelectSN.lbPN.Text));
+							fSelectSN.lbSUnit2.Text = fSelectSN.lbSUnit1.Text;
+							fSelectSN.lbSUnit3.Text = fSelectSN.lbSUnit1.Text;
 							// Mode 8 tells fStockSerial it was opened from this form, so chosen
 							// serials go into SNRawMaterialDataSet.
-							fStockSerial.iMode = 8;
-							fStockSerial.fPProduce = this;
+							fSelectSN.iMode = 8;
+							fSelectSN.fPProduce = this;
 							// The stock dialog searches as of the order date, not today.
-							fStockSerial.dtSearchDate = dpDate.Value;
+							fSelectSN.dtSearchDate = dpDate.Value;
 
-							fStockSerial.lLoginONumber = lLoginONumber;
+							fSelectSN.lLoginONumber = lLoginONumber;
 
-							fStockSerial.myClass = myClass;
-							fStockSerial.ProduceSNRawMaterialDataSet = SNRawMaterialDataSet;
+							fSelectSN.myClass = myClass;
+							fSelectSN.ProduceSNRawMaterialDataSet = SNRawMaterialDataSet;
 
-							fStockSerial.ShowDialog();
+							fSelectSN.ShowDialog();
 						}
 						else
 						{

@@ -329,7 +329,7 @@ namespace ZenviTra
 				}
 				if (bOK)
 				{
-					fProductUnitAddEdit fProductUnitAddEdit = new fProductUnitAddEdit();
+					fProductUnitAddEdit f = new fProductUnitAddEdit();
 					long lPN = 0L;
 					string strLUnit = "";
 					string strBarcode = "";
@@ -366,36 +366,36 @@ namespace ZenviTra
 					dNumPrice3 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["NumPrice3"].Value);
 					dNumPrice4 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["NumPrice4"].Value);
 					dNumPrice5 = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["NumPrice5"].Value);
-					fProductUnitAddEdit.iMode = 1;
-					fProductUnitAddEdit.fParent = this;
-					fProductUnitAddEdit.lLoginONumber = this.lLoginONumber;
-					fProductUnitAddEdit.myClass = this.myClass;
-					fProductUnitAddEdit.lbSUnit.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["SUnit"].Value).TrimEnd(new char[0]);
+					f.iMode = 1;
+					f.fParent = this;
+					f.lLoginONumber = this.lLoginONumber;
+					f.myClass = this.myClass;
+					f.lbSUnit.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["SUnit"].Value).TrimEnd(new char[0]);
 					// The medium unit list is loaded before cbMUnit.Text is set, so the stored
 					// medium unit can match an item in the list.
-					fProductUnitAddEdit.LoadThisMediumUnitToComboBox();
-					fProductUnitAddEdit.cbLUnit.Text = strLUnit;
-					fProductUnitAddEdit.tbBarcode.Text = strBarcode;
-					fProductUnitAddEdit.cbMUnit.Text = strMUnit;
-					fProductUnitAddEdit.tbNumMPerLUnit.Text = dNumMPerLUnit.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.lbNumSPerLUnit.Text = dNumSPerLUnit.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbPrice1.Text = dPrice1.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbPrice2.Text = dPrice2.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbPrice3.Text = dPrice3.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbPrice4.Text = dPrice4.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbPrice5.Text = dPrice5.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbMinPrice.Text = dMinPrice.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbNumPrice2.Text = dNumPrice2.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbNumPrice3.Text = dNumPrice3.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbNumPrice4.Text = dNumPrice4.ToString(this.myClass.GetDecimalPlacesFormatString());
-					fProductUnitAddEdit.tbNumPrice5.Text = dNumPrice5.ToString(this.myClass.GetDecimalPlacesFormatString());
+					f.LoadThisMediumUnitToComboBox();
+					f.cbLUnit.Text = strLUnit;
+					f.tbBarcode.Text = strBarcode;
+					f.cbMUnit.Text = strMUnit;
+					f.tbNumMPerLUnit.Text = dNumMPerLUnit.ToString(this.myClass.GetDecimalPlacesFormatString());
+					f.lbNumSPerLUnit.Text = dNumSPerLUnit.ToString(this.myClass.GetDecimalPlacesFormatString());
+					f.tbPrice1.Text = dPrice1.ToString(this.myClass.GetDecimalPlacesFormatString());
+					f.tbPrice2.Text = dPrice2.ToString(this.myClass.GetDecimalPlacesFormatString());
+					f.tbPrice3.Text = dPrice3.ToString(this.myClass.GetDecimalPlacesFormatString());
+					f.tbPrice4.Text = dPrice4.ToString(this.myClass.GetDecimalPlacesFormatString());
+					f.tbPrice5.Text = dPrice5.ToString(this.myClass.GetDecimalPlacesFormatString());
+					f.tbMinPrice.Text = dMinPrice.ToString(this.myClass.GetDecimalPlacesFormatString());
+					f.tbNumPrice2.Text = dNumPrice2.ToString(this.myClass.GetDecimalPlacesFormatString());
+					f.tbNumPrice3.Text = dNumPrice3.ToString(this.myClass.GetDecimalPlacesFormatString());
+					f.tbNumPrice4.Text = dNumPrice4.ToString(this.myClass.GetDecimalPlacesFormatString());
+					f.tbNumPrice5.Text = dNumPrice5.ToString(this.myClass.GetDecimalPlacesFormatString());
 					// lVolumeID is set only when the unit has a volume. Otherwise the dialog keeps
 					// its own default.
 					if (this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["VolumeID"].Value != DBNull.Value)
 					{
-						fProductUnitAddEdit.lVolumeID = Convert.ToInt32(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["VolumeID"].Value);
+						f.lVolumeID = Convert.ToInt32(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["VolumeID"].Value);
 					}
-					fProductUnitAddEdit.ShowDialog();
+					f.ShowDialog();
 				}
 				if (!bOK)
 				{

@@ -664,14 +664,14 @@ namespace ZenviTra
 
         private void btAdd_Click(object sender, EventArgs e)
         {
-            fProduct fProduct = new fProduct();
-            fProduct.fPProductAlert = this;
+            fProduct fP = new fProduct();
+            fP.fPProductAlert = this;
             // fProduct opens modally in mode 22 with this form as fPProductAlert.
-            fProduct.iMode = 22;
-            fProduct.WindowState = FormWindowState.Normal;
-            fProduct.myClass = myClass;
-            fProduct.lLoginONumber = lLoginONumber;
-            fProduct.ShowDialog(); //เข้าหน้า Product เลือกสินค้ามาเพิ่มตั้งเตือน
+            fP.iMode = 22;
+            fP.WindowState = FormWindowState.Normal;
+            fP.myClass = myClass;
+            fP.lLoginONumber = lLoginONumber;
+            fP.ShowDialog(); //เข้าหน้า Product เลือกสินค้ามาเพิ่มตั้งเตือน
             // The grid is focused only when there is a row to focus.
             if (dtG01.RowCount > 0) this.dtG01.Focus();
         }

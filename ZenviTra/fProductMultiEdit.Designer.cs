@@ -47,16 +47,16 @@ namespace ZenviTra
         }
         void EditFormLanguage()
         {
-            fFormLanguageEditor fFormLanguageEditor = new fFormLanguageEditor();
-            fFormLanguageEditor.myClass = myClass;
-            fFormLanguageEditor.FormLangDefaultDataSet = FormLangDefaultDataSet;
-            fFormLanguageEditor.m_strFormLangFileName = m_strFormLangFileName;
-            fFormLanguageEditor.lbDetail.Text = Name;
+            fFormLanguageEditor f = new fFormLanguageEditor();
+            f.myClass = myClass;
+            f.FormLangDefaultDataSet = FormLangDefaultDataSet;
+            f.m_strFormLangFileName = m_strFormLangFileName;
+            f.lbDetail.Text = Name;
 
-            if (fFormLanguageEditor.ShowDialog() == DialogResult.OK)
+            if (f.ShowDialog() == DialogResult.OK)
             {
                 FormLangDataSet.Clear();
-                FormLangDataSet = fFormLanguageEditor.FormLangDataSet.Copy();
+                FormLangDataSet = f.FormLangDataSet.Copy();
                 RefreshFormLanguage();
             }
         }

@@ -100,21 +100,21 @@ namespace ZenviTra
 						//found some records
 						//may be found more than 1 records. So have to show fProduct
 						
-						fProduct fProduct = new fProduct();
+						fProduct fP = new fProduct();
 						
-						fProduct.fPStockAdjustment = this;
-						fProduct.iMode = 17;
-						fProduct.WindowState = FormWindowState.Normal;
-						fProduct.myClass = this.myClass;
-						fProduct.lLoginONumber = this.lLoginONumber;
-						fProduct.StockAdjustDDataSet = this.StockAdjustDDataSet;
+						fP.fPStockAdjustment = this;
+						fP.iMode = 17;
+						fP.WindowState = FormWindowState.Normal;
+						fP.myClass = this.myClass;
+						fP.lLoginONumber = this.lLoginONumber;
+						fP.StockAdjustDDataSet = this.StockAdjustDDataSet;
 
-						fProduct.tbName.Text = tbAutoInput.Text;
+						fP.tbName.Text = tbAutoInput.Text;
 						// Any line added from the dialog goes straight into the shared
 						// StockAdjustDDataSet, so the totals are recalculated after it closes.
 						// Status is then set false with an empty message so that "not found" is
 						// not shown.
-						fProduct.ShowDialog();
+						fP.ShowDialog();
 						
 						CalculateSummary();
 						tbAutoInput.Text="";
@@ -634,14 +634,14 @@ namespace ZenviTra
 
 		private void btAddFromStock_Click(object sender, System.EventArgs e)
 		{	
-			fStock fStock = new fStock();
-			fStock.fPStockAdjustment = this;
-			fStock.iMode = 6;
-			fStock.WindowState = FormWindowState.Normal;
-			fStock.myClass = this.myClass;
-			fStock.lLoginONumber = this.lLoginONumber;
-			fStock.StockAdjustDDataSet = this.StockAdjustDDataSet;
-			fStock.ShowDialog();
+			fStock f = new fStock();
+			f.fPStockAdjustment = this;
+			f.iMode = 6;
+			f.WindowState = FormWindowState.Normal;
+			f.myClass = this.myClass;
+			f.lLoginONumber = this.lLoginONumber;
+			f.StockAdjustDDataSet = this.StockAdjustDDataSet;
+			f.ShowDialog();
 			// fStock adds lines directly into the shared StockAdjustDDataSet. Totals and focus are
 			// refreshed only when the grid has rows.
 			if (dtGProduct.RowCount>0)
@@ -784,62 +784,62 @@ namespace ZenviTra
 				
 				//---Show form----
 				
-				fStockAdjustmentProductEdit fStockAdjustmentProductEdit = new fStockAdjustmentProductEdit();
+				fStockAdjustmentProductEdit f = new fStockAdjustmentProductEdit();
 				CurrPosition = dtGProduct.Row;
 				//หา ตำแหน่งนี้
-				fStockAdjustmentProductEdit.iPosition = CurrPosition;
-				fStockAdjustmentProductEdit.fParent = this;
-				fStockAdjustmentProductEdit.lLoginONumber = this.lLoginONumber;
-				fStockAdjustmentProductEdit.myClass = this.myClass;
-				fStockAdjustmentProductEdit.m_bCanViewCost = this.m_bCanViewCost;
-				fStockAdjustmentProductEdit.StockAdjustDDataSet = this.StockAdjustDDataSet;
+				f.iPosition = CurrPosition;
+				f.fParent = this;
+				f.lLoginONumber = this.lLoginONumber;
+				f.myClass = this.myClass;
+				f.m_bCanViewCost = this.m_bCanViewCost;
+				f.StockAdjustDDataSet = this.StockAdjustDDataSet;
 		
 		
 				//Current StockAdjustD
-				fStockAdjustmentProductEdit.lbItem2.Text = Convert.ToInt32(dtGProduct.GetRow(dtGProduct.Row).Cells["Item"].Value).ToString();
-				fStockAdjustmentProductEdit.lbProductName2.Text = Convert.ToString(dtGProduct.GetRow(dtGProduct.Row).Cells["Name"].Value).TrimEnd();
-				fStockAdjustmentProductEdit.lbNumStock2.Text = Convert.ToDecimal(dtGProduct.GetRow(dtGProduct.Row).Cells["NumStock"].Value).ToString(myClass.GetDecimalPlacesFormatString());
-				fStockAdjustmentProductEdit.lbSUnitStock2.Text = Convert.ToString(dtGProduct.GetRow(dtGProduct.Row).Cells["SUnitStock"].Value).TrimEnd();
-				fStockAdjustmentProductEdit.tbNumCount2.Text = Convert.ToDecimal(dtGProduct.GetRow(dtGProduct.Row).Cells["NumCount"].Value).ToString(myClass.GetDecimalPlacesFormatString());
-				fStockAdjustmentProductEdit.lbLUnitCount2.Text = Convert.ToString(dtGProduct.GetRow(dtGProduct.Row).Cells["LUnitCount"].Value).TrimEnd();
-				fStockAdjustmentProductEdit.tbBuyPrice2.Text = Convert.ToDecimal(dtGProduct.GetRow(dtGProduct.Row).Cells["BuyPrice"].Value).ToString(myClass.GetDecimalPlacesFormatString());
-				fStockAdjustmentProductEdit.lbNumAdjust2.Text = Convert.ToDecimal(dtGProduct.GetRow(dtGProduct.Row).Cells["NumAdjust"].Value).ToString(myClass.GetDecimalPlacesFormatString());
-				fStockAdjustmentProductEdit.lbSUnitAdjust2.Text = Convert.ToString(dtGProduct.GetRow(dtGProduct.Row).Cells["SUnitAdjust"].Value).TrimEnd();
-				fStockAdjustmentProductEdit.tbComment2.Text = Convert.ToString(dtGProduct.GetRow(dtGProduct.Row).Cells["Comment"].Value).TrimEnd();
+				f.lbItem2.Text = Convert.ToInt32(dtGProduct.GetRow(dtGProduct.Row).Cells["Item"].Value).ToString();
+				f.lbProductName2.Text = Convert.ToString(dtGProduct.GetRow(dtGProduct.Row).Cells["Name"].Value).TrimEnd();
+				f.lbNumStock2.Text = Convert.ToDecimal(dtGProduct.GetRow(dtGProduct.Row).Cells["NumStock"].Value).ToString(myClass.GetDecimalPlacesFormatString());
+				f.lbSUnitStock2.Text = Convert.ToString(dtGProduct.GetRow(dtGProduct.Row).Cells["SUnitStock"].Value).TrimEnd();
+				f.tbNumCount2.Text = Convert.ToDecimal(dtGProduct.GetRow(dtGProduct.Row).Cells["NumCount"].Value).ToString(myClass.GetDecimalPlacesFormatString());
+				f.lbLUnitCount2.Text = Convert.ToString(dtGProduct.GetRow(dtGProduct.Row).Cells["LUnitCount"].Value).TrimEnd();
+				f.tbBuyPrice2.Text = Convert.ToDecimal(dtGProduct.GetRow(dtGProduct.Row).Cells["BuyPrice"].Value).ToString(myClass.GetDecimalPlacesFormatString());
+				f.lbNumAdjust2.Text = Convert.ToDecimal(dtGProduct.GetRow(dtGProduct.Row).Cells["NumAdjust"].Value).ToString(myClass.GetDecimalPlacesFormatString());
+				f.lbSUnitAdjust2.Text = Convert.ToString(dtGProduct.GetRow(dtGProduct.Row).Cells["SUnitAdjust"].Value).TrimEnd();
+				f.tbComment2.Text = Convert.ToString(dtGProduct.GetRow(dtGProduct.Row).Cells["Comment"].Value).TrimEnd();
 
 				// The neighbouring lines are shown for context only. They are filled in when they
 				// exist, so the first and last rows leave those labels empty.
 				if (CurrPosition > 0)
 				{
 					//Previous StockAdjustD
-					fStockAdjustmentProductEdit.lbItem1.Text = Convert.ToInt32(dtGProduct.GetRow(CurrPosition - 1).Cells["Item"].Value).ToString();
-					fStockAdjustmentProductEdit.lbProductName1.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition - 1).Cells["Name"].Value).TrimEnd();
-					fStockAdjustmentProductEdit.lbNumStock1.Text = Convert.ToDecimal(dtGProduct.GetRow(CurrPosition - 1).Cells["NumStock"].Value).ToString(myClass.GetDecimalPlacesFormatString());
-					fStockAdjustmentProductEdit.lbSUnitStock1.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition - 1).Cells["SUnitStock"].Value).TrimEnd();
-					fStockAdjustmentProductEdit.lbNumCount1.Text = Convert.ToDecimal(dtGProduct.GetRow(CurrPosition - 1).Cells["NumCount"].Value).ToString(myClass.GetDecimalPlacesFormatString());
-					fStockAdjustmentProductEdit.lbLUnitCount1.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition - 1).Cells["LUnitCount"].Value).TrimEnd();
-					fStockAdjustmentProductEdit.lbBuyPrice1.Text = Convert.ToDecimal(dtGProduct.GetRow(CurrPosition - 1).Cells["BuyPrice"].Value).ToString(myClass.GetDecimalPlacesFormatString());
-					fStockAdjustmentProductEdit.lbNumAdjust1.Text = Convert.ToDecimal(dtGProduct.GetRow(CurrPosition - 1).Cells["NumAdjust"].Value).ToString(myClass.GetDecimalPlacesFormatString());
-					fStockAdjustmentProductEdit.lbSUnitAdjust1.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition - 1).Cells["SUnitAdjust"].Value).TrimEnd();
-					fStockAdjustmentProductEdit.lbComment1.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition - 1).Cells["Comment"].Value).TrimEnd();
+					f.lbItem1.Text = Convert.ToInt32(dtGProduct.GetRow(CurrPosition - 1).Cells["Item"].Value).ToString();
+					f.lbProductName1.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition - 1).Cells["Name"].Value).TrimEnd();
+					f.lbNumStock1.Text = Convert.ToDecimal(dtGProduct.GetRow(CurrPosition - 1).Cells["NumStock"].Value).ToString(myClass.GetDecimalPlacesFormatString());
+					f.lbSUnitStock1.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition - 1).Cells["SUnitStock"].Value).TrimEnd();
+					f.lbNumCount1.Text = Convert.ToDecimal(dtGProduct.GetRow(CurrPosition - 1).Cells["NumCount"].Value).ToString(myClass.GetDecimalPlacesFormatString());
+					f.lbLUnitCount1.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition - 1).Cells["LUnitCount"].Value).TrimEnd();
+					f.lbBuyPrice1.Text = Convert.ToDecimal(dtGProduct.GetRow(CurrPosition - 1).Cells["BuyPrice"].Value).ToString(myClass.GetDecimalPlacesFormatString());
+					f.lbNumAdjust1.Text = Convert.ToDecimal(dtGProduct.GetRow(CurrPosition - 1).Cells["NumAdjust"].Value).ToString(myClass.GetDecimalPlacesFormatString());
+					f.lbSUnitAdjust1.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition - 1).Cells["SUnitAdjust"].Value).TrimEnd();
+					f.lbComment1.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition - 1).Cells["Comment"].Value).TrimEnd();
 				
 				}
 		
 				if (CurrPosition < dtGProduct.RowCount-1)
 				{
 					//Next StockAdjustD
-					fStockAdjustmentProductEdit.lbItem3.Text = Convert.ToInt32(dtGProduct.GetRow(CurrPosition + 1).Cells["Item"].Value).ToString();
-					fStockAdjustmentProductEdit.lbProductName3.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition + 1).Cells["Name"].Value).TrimEnd();
-					fStockAdjustmentProductEdit.lbNumStock3.Text = Convert.ToDecimal(dtGProduct.GetRow(CurrPosition + 1).Cells["NumStock"].Value).ToString(myClass.GetDecimalPlacesFormatString());
-					fStockAdjustmentProductEdit.lbSUnitStock3.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition + 1).Cells["SUnitStock"].Value).TrimEnd();
-					fStockAdjustmentProductEdit.lbNumCount3.Text = Convert.ToDecimal(dtGProduct.GetRow(CurrPosition + 1).Cells["NumCount"].Value).ToString(myClass.GetDecimalPlacesFormatString());
-					fStockAdjustmentProductEdit.lbLUnitCount3.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition + 1).Cells["LUnitCount"].Value).TrimEnd();
-					fStockAdjustmentProductEdit.lbBuyPrice3.Text = Convert.ToDecimal(dtGProduct.GetRow(CurrPosition + 1).Cells["BuyPrice"].Value).ToString(myClass.GetDecimalPlacesFormatString());
-					fStockAdjustmentProductEdit.lbNumAdjust3.Text = Convert.ToDecimal(dtGProduct.GetRow(CurrPosition + 1).Cells["NumAdjust"].Value).ToString(myClass.GetDecimalPlacesFormatString());
-					fStockAdjustmentProductEdit.lbSUnitAdjust3.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition + 1).Cells["SUnitAdjust"].Value).TrimEnd();
-					fStockAdjustmentProductEdit.lbComment3.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition + 1).Cells["Comment"].Value).TrimEnd();
+					f.lbItem3.Text = Convert.ToInt32(dtGProduct.GetRow(CurrPosition + 1).Cells["Item"].Value).ToString();
+					f.lbProductName3.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition + 1).Cells["Name"].Value).TrimEnd();
+					f.lbNumStock3.Text = Convert.ToDecimal(dtGProduct.GetRow(CurrPosition + 1).Cells["NumStock"].Value).ToString(myClass.GetDecimalPlacesFormatString());
+					f.lbSUnitStock3.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition + 1).Cells["SUnitStock"].Value).TrimEnd();
+					f.lbNumCount3.Text = Convert.ToDecimal(dtGProduct.GetRow(CurrPosition + 1).Cells["NumCount"].Value).ToString(myClass.GetDecimalPlacesFormatString());
+					f.lbLUnitCount3.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition + 1).Cells["LUnitCount"].Value).TrimEnd();
+					f.lbBuyPrice3.Text = Convert.ToDecimal(dtGProduct.GetRow(CurrPosition + 1).Cells["BuyPrice"].Value).ToString(myClass.GetDecimalPlacesFormatString());
+					f.lbNumAdjust3.Text = Convert.ToDecimal(dtGProduct.GetRow(CurrPosition + 1).Cells["NumAdjust"].Value).ToString(myClass.GetDecimalPlacesFormatString());
+					f.lbSUnitAdjust3.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition + 1).Cells["SUnitAdjust"].Value).TrimEnd();
+					f.lbComment3.Text = Convert.ToString(dtGProduct.GetRow(CurrPosition + 1).Cells["Comment"].Value).TrimEnd();
 				}
-				fStockAdjustmentProductEdit.ShowDialog();
+				f.ShowDialog();
 			}
 			else
 			{

@@ -9,18 +9,18 @@ namespace ZenviTra
 	{
 		private void PrintStockAdjustmentBill()
 		{
-			fStockAdjustmentPrintSelect fStockAdjustmentPrintSelect = new fStockAdjustmentPrintSelect();
+			fStockAdjustmentPrintSelect f = new fStockAdjustmentPrintSelect();
 
-			fStockAdjustmentPrintSelect.myClass = myClass;
-			fStockAdjustmentPrintSelect.lLoginONumber = lLoginONumber;
+			f.myClass = myClass;
+			f.lLoginONumber = lLoginONumber;
 
-			if(fStockAdjustmentPrintSelect.ShowDialog() == DialogResult.OK)
+			if(f.ShowDialog() == DialogResult.OK)
 			{
 				StockAdjustmentPrint StockAdjustmentPrint = new StockAdjustmentPrint();
 
 				StockAdjustmentPrint.myClass = myClass;
-				StockAdjustmentPrint.iPaperSize = fStockAdjustmentPrintSelect.iPaperSize;
-				StockAdjustmentPrint.bPrintSerialNumber = fStockAdjustmentPrintSelect.bPrintSerialNumber;
+				StockAdjustmentPrint.iPaperSize = f.iPaperSize;
+				StockAdjustmentPrint.bPrintSerialNumber = f.bPrintSerialNumber;
 			
 				// The print counters start from zero for each print run.
 				StockAdjustmentPrint.iCountStockAdjust = 0;
@@ -37,8 +37,8 @@ namespace ZenviTra
 				// The displayed ID may contain thousands separators, which CutComma removes before
 				// the number is parsed.
 				StockAdjustmentPrint.lStockAdjustIDArray[0] = Convert.ToInt32(myClass.CutComma(lbID.Text));
-				StockAdjustmentPrint.m_strPrinterName = fStockAdjustmentPrintSelect.cbPrinter.Text;
-				StockAdjustmentPrint.m_bPrintPreview = fStockAdjustmentPrintSelect.cbPrintPreview.Checked;
+				StockAdjustmentPrint.m_strPrinterName = f.cbPrinter.Text;
+				StockAdjustmentPrint.m_bPrintPreview = f.cbPrintPreview.Checked;
 				StockAdjustmentPrint.Print();			
 			}
 		}
@@ -112,15 +112,15 @@ namespace ZenviTra
 				// is always asked.
 				if(dtGProduct.RowCount > 0)
 				{
-                    fWarningMessage fWarningMessage = new fWarningMessage();
+                    fWarningMessage fMessage = new fWarningMessage();
 
-                    fWarningMessage.lbHead.Text = "WARNING (คำเตือน)";
-					fWarningMessage.lbMessage.Text = "การโหลดข้อมูลจากการตรวจนับสินค้า จะทำให้รายการที่กำลังจะปรับ Stock ในขณะถูกลบออกไป\n\nคุณต้องการโหลดข้อมูลจากการตรวจนับสินค้า ใช่หรือไม่ ?";
-					fWarningMessage.btOK.Text = "Yes";
-					fWarningMessage.btCancel.Text = "No";
-					fWarningMessage.m_bDefaultButton = 2;
+                    fMessage.lbHead.Text = "WARNING (คำเตือน)";
+					fMessage.lbMessage.Text = "การโหลดข้อมูลจากการตรวจนับสินค้า จะทำให้รายการที่กำลังจะปรับ Stock ในขณะถูกลบออกไป\n\nคุณต้องการโหลดข้อมูลจากการตรวจนับสินค้า ใช่หรือไม่ ?";
+					fMessage.btOK.Text = "Yes";
+					fMessage.btCancel.Text = "No";
+					fMessage.m_bDefaultButton = 2;
 
-					if(fWarningMessage.ShowDialog() != DialogResult.OK)
+					if(fMessage.ShowDialog() != DialogResult.OK)
 					{
 						bComplete = false;
 					}
@@ -129,27 +129,27 @@ namespace ZenviTra
 			
 			if(bComplete)
 			{
-				fWarningMessage fWarningMessage = new fWarningMessage();
+				fWarningMessage fMessage = new fWarningMessage();
 
-				fWarningMessage.lbHead.Text = "WARNING (คำเตือน)";
-				fWarningMessage.lbMessage.Text = "การโหลดข้อมูลจากการตรวจนับสินค้า ควรทำหลังจากทำการตรวจนับสินค้าครบทุกรายการแล้ว" 
+				fMessage.lbHead.Text = "WARNING (คำเตือน)";
+				fMessage.lbMessage.Text = "การโหลดข้อมูลจากการตรวจนับสินค้า ควรทำหลังจากทำการตรวจนับสินค้าครบทุกรายการแล้ว" 
 					+ "\nเพราะถ้าหากรายการไหนที่ยังไม่ได้ตรวจนับ โปรแกรมจะเข้าใจว่าสินค้านั้นไม่มีเหลือในคลังสินค้า"
 					+ "\n\n";
 
 				// The note about serials is added only when serial numbers are in use.
 				if(myClass.bCanUseSerial)
 				{
-					fWarningMessage.lbMessage.Text += "สำหรับสินค้าที่มี Serial Number และได้ตรวจนับไปแล้ว และต่อมา Serial Number นั้นไม่มีอยู่ในคลังสินค้า"
+					fMessage.lbMessage.Text += "สำหรับสินค้าที่มี Serial Number และได้ตรวจนับไปแล้ว และต่อมา Serial Number นั้นไม่มีอยู่ในคลังสินค้า"
 						+ "\nโปรแกรมจะไม่นำสินค้าที่มี Serial Number ดังกล่าวมาอยู่ในรายการปรับปรุงสินค้า"
 						+ "\n\n";
 				}
 			
-				fWarningMessage.lbMessage.Text += "คุณต้องการโหลดข้อมูลจากการตรวจนับสินค้า ใช่หรือไม่ ?";
-				fWarningMessage.btOK.Text = "Yes";
-				fWarningMessage.btCancel.Text = "No";
-				fWarningMessage.m_bDefaultButton = 2;
+				fMessage.lbMessage.Text += "คุณต้องการโหลดข้อมูลจากการตรวจนับสินค้า ใช่หรือไม่ ?";
+				fMessage.btOK.Text = "Yes";
+				fMessage.btCancel.Text = "No";
+				fMessage.m_bDefaultButton = 2;
 
-				if(fWarningMessage.ShowDialog() != DialogResult.OK)
+				if(fMessage.ShowDialog() != DialogResult.OK)
 				{
 					bComplete = false;
 				}
@@ -157,15 +157,15 @@ namespace ZenviTra
 			
 			if(bComplete)
 			{
-				fStockAdjustmentLoadFromIC fStockAdjustmentLoadFromIC = new fStockAdjustmentLoadFromIC();
-				fStockAdjustmentLoadFromIC.myClass = myClass;
+				fStockAdjustmentLoadFromIC f = new fStockAdjustmentLoadFromIC();
+				f.myClass = myClass;
 				
-				if(fStockAdjustmentLoadFromIC.ShowDialog() == DialogResult.OK)
+				if(f.ShowDialog() == DialogResult.OK)
 				{
 					// A selected value of 0 means no group or brand filter, because each query
 					// adds its filter only when the value is above 0.
-					lProductGroup = Convert.ToInt32(fStockAdjustmentLoadFromIC.cbProductGroup.SelectedValue);
-					lBrand = Convert.ToInt32(fStockAdjustmentLoadFromIC.cbBrand.SelectedValue);
+					lProductGroup = Convert.ToInt32(f.cbProductGroup.SelectedValue);
+					lBrand = Convert.ToInt32(f.cbBrand.SelectedValue);
 				}
 				else
 				{
@@ -606,12 +606,12 @@ namespace ZenviTra
 
 		private void btAddFromExcelFile_Click(object sender, System.EventArgs e)
 		{
-			fStockAdjustmentAddFromExcelFile fStockAdjustmentAddFromExcelFile = new fStockAdjustmentAddFromExcelFile();
+			fStockAdjustmentAddFromExcelFile f = new fStockAdjustmentAddFromExcelFile();
 			// The import dialog gets this form through fParent.
-			fStockAdjustmentAddFromExcelFile.fParent = this;
-			fStockAdjustmentAddFromExcelFile.lLoginONumber = lLoginONumber;
-			fStockAdjustmentAddFromExcelFile.myClass = myClass;
-			fStockAdjustmentAddFromExcelFile.ShowDialog();
+			f.fParent = this;
+			f.lLoginONumber = lLoginONumber;
+			f.myClass = myClass;
+			f.ShowDialog();
 		}
 
 		protected override void Dispose(bool disposing)
