@@ -190,7 +190,7 @@ namespace ZenviTra
             lbNumLabelPerPage.Text = (NumLabelAcross() * NumLabelDown()).ToString() + " ดวง / หน้า";
         }
 
-        private float L(string strKey)
+        private float LayoutValue(string strKey)
         {
             float f;
             string s;
@@ -206,12 +206,12 @@ namespace ZenviTra
 
         private int NumLabelAcross()
         {
-            return L("LabelWidth") + L("GapWidth") > 0 ? (int)((L("PageWidth") - L("MarginsLeft") - L("MarginsRight") + L("GapWidth")) / (L("LabelWidth") + L("GapWidth"))) : 0;
+            return LayoutValue("LabelWidth") + LayoutValue("GapWidth") > 0 ? (int)((LayoutValue("PageWidth") - LayoutValue("MarginsLeft") - LayoutValue("MarginsRight") + LayoutValue("GapWidth")) / (LayoutValue("LabelWidth") + LayoutValue("GapWidth"))) : 0;
         }
 
         private int NumLabelDown()
         {
-            return L("LabelHeight") + L("GapHeight") > 0 ? (int)((L("PageHeight") - L("MarginsTop") - L("MarginsButtom") + L("GapHeight")) / (L("LabelHeight") + L("GapHeight"))) : 0;
+            return LayoutValue("LabelHeight") + LayoutValue("GapHeight") > 0 ? (int)((LayoutValue("PageHeight") - LayoutValue("MarginsTop") - LayoutValue("MarginsButtom") + LayoutValue("GapHeight")) / (LayoutValue("LabelHeight") + LayoutValue("GapHeight"))) : 0;
         }
 
         private void tbAutoInput_KeyPress(object sender, KeyPressEventArgs e)
@@ -408,8 +408,8 @@ namespace ZenviTra
         {
             int iAcross = NumLabelAcross(), iDown = NumLabelDown();
             int iCell = 0;
-            float fPixelX = ev.Graphics.VisibleClipBounds.Width / L("PageWidth");
-            float fPixelY = ev.Graphics.VisibleClipBounds.Height / L("PageHeight");
+            float fPixelX = ev.Graphics.VisibleClipBounds.Width / LayoutValue("PageWidth");
+            float fPixelY = ev.Graphics.VisibleClipBounds.Height / LayoutValue("PageHeight");
             DataRow row;
 
             if (m_bFirstPage)
@@ -430,7 +430,7 @@ namespace ZenviTra
                     continue;
                 }
                 row = BarcodeDataSet.Tables["Barcode"].Rows[dtG01.GetRow(m_iCountRowLabel - 1).RowIndex];
-                DrawLabel(ev.Graphics, row, fPixelX, fPixelY, L("MarginsLeft") + (iCell % iAcross) * (L("LabelWidth") + L("GapWidth")), L("MarginsTop") + (iCell / iAcross) * (L("LabelHeight") + L("GapHeight")));
+                DrawLabel(ev.Graphics, row, fPixelX, fPixelY, LayoutValue("MarginsLeft") + (iCell % iAcross) * (LayoutValue("LabelWidth") + LayoutValue("GapWidth")), LayoutValue("MarginsTop") + (iCell / iAcross) * (LayoutValue("LabelHeight") + LayoutValue("GapHeight")));
                 m_lNumberLeft--;
                 iCell++;
             }
@@ -478,7 +478,7 @@ namespace ZenviTra
                 DrawText(g, "Location" + strCopy, "Comment", Convert.ToString(row["Location"]), fPixelX, fPixelY, fX, fY);
                 if (Show("Barcode" + strCopy) && strBarcode != "")
                 {
-                    DrawBarcode(g, strBarcode, new RectangleF(fPixelX * (fX + L("Barcode" + strCopy + "X")), fPixelY * (fY + L("Barcode" + strCopy + "Y")), fPixelX * L("Barcode" + strCopy + "Width"), fPixelY * L("Barcode" + strCopy + "Height")));
+                    DrawBarcode(g, strBarcode, new RectangleF(fPixelX * (fX + LayoutValue("Barcode" + strCopy + "X")), fPixelY * (fY + LayoutValue("Barcode" + strCopy + "Y")), fPixelX * LayoutValue("Barcode" + strCopy + "Width"), fPixelY * LayoutValue("Barcode" + strCopy + "Height")));
                 }
             }
         }
@@ -490,11 +490,11 @@ namespace ZenviTra
             if (!Show(strField) || strText == null || strText.Trim() == "") { return; }
             myClass.GetObjectFromLangDataSet(LangPageNormalDataSet, strFontKey, 0f, out strFontName, out font);
             StringFormat sf = new StringFormat();
-            sf.Alignment = L(strField + "Alignment") == 0 ? StringAlignment.Near : L(strField + "Alignment") == 1 ? StringAlignment.Center : StringAlignment.Far;
+            sf.Alignment = LayoutValue(strField + "Alignment") == 0 ? StringAlignment.Near : LayoutValue(strField + "Alignment") == 1 ? StringAlignment.Center : StringAlignment.Far;
             sf.LineAlignment = StringAlignment.Near;
-            using (Font f = new Font(font.Name, L(strField + "FontsSize") > 0 ? L(strField + "FontsSize") : 11))
+            using (Font f = new Font(font.Name, LayoutValue(strField + "FontsSize") > 0 ? LayoutValue(strField + "FontsSize") : 11))
             {
-                g.DrawString(strText.Trim(), f, Brushes.Black, new RectangleF(fPixelX * (fX + L(strField + "X")), fPixelY * (fY + L(strField + "Y")), fPixelX * L(strField + "Width"), fPixelY * L(strField + "Height")), sf);
+                g.DrawString(strText.Trim(), f, Brushes.Black, new RectangleF(fPixelX * (fX + LayoutValue(strField + "X")), fPixelY * (fY + LayoutValue(strField + "Y")), fPixelX * LayoutValue(strField + "Width"), fPixelY * LayoutValue(strField + "Height")), sf);
             }
         }
 

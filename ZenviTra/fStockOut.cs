@@ -615,7 +615,7 @@ namespace ZenviTra
             }
         }
 
-        private static string D(DateTime dt)
+        private static string SqlDate(DateTime dt)
         {
             return dt.Month + "-" + dt.Day + "-" + dt.Year;
         }
@@ -881,7 +881,7 @@ namespace ZenviTra
                     cmd.Parameters.AddWithValue("@BuyPrice", dNumber == 0 ? 0 : Convert.ToDecimal(r["Cost"]) / dNumber);
                     cmd.Parameters.AddWithValue("@Vat", Convert.ToDecimal(r["Vat"]));
                     cmd.CommandText = "INSERT INTO Stock(BranchNumber,BillType,BillNumber,PN,NumberNS,NumberS,Number,BuyPrice,PercentVat,CanUseTime) "
-                        + "VALUES(@BranchNumber,2,@ID,@PN,@NumberNS,@NumberS,@Number,@BuyPrice,@Vat,'" + D(DateTime.Now) + "')";
+                        + "VALUES(@BranchNumber,2,@ID,@PN,@NumberNS,@NumberS,@Number,@BuyPrice,@Vat,'" + SqlDate(DateTime.Now) + "')";
                     cmd.ExecuteNonQuery();
                 }
                 foreach (DataRow r in sn.Rows)
@@ -892,7 +892,7 @@ namespace ZenviTra
                     cmd.Parameters.AddWithValue("@PN", Convert.ToInt32(r["PN"]));
                     cmd.Parameters.AddWithValue("@SN", Convert.ToString(r["SN"]));
                     cmd.Parameters.AddWithValue("@ProductColorID", r["ProductColorID"]);
-                    cmd.CommandText = "INSERT INTO StockSerial(BranchNumber,BillType,BillNumber,PN,SN,ProductColorID,CanUseTime) VALUES(@BranchNumber,2,@ID,@PN,@SN,@ProductColorID,'" + D(DateTime.Now) + "')";
+                    cmd.CommandText = "INSERT INTO StockSerial(BranchNumber,BillType,BillNumber,PN,SN,ProductColorID,CanUseTime) VALUES(@BranchNumber,2,@ID,@PN,@SN,@ProductColorID,'" + SqlDate(DateTime.Now) + "')";
                     cmd.ExecuteNonQuery();
                 }
                 foreach (DataRow r in ex.Rows)
