@@ -23,9 +23,9 @@ namespace ZenviTra
 			string strLUnit;
 			decimal dSellPrice;
 			decimal dBackPrice=0;
-			bool b=false;
+			bool bUnitPrice=false;
 			long lPN=0;
-			string t="";
+			string strName="";
 			DataRow[] foundRow=null;
 			long lCurrentItem=0;
 			long lCurrentSItem=1;
@@ -72,7 +72,7 @@ namespace ZenviTra
 					strBarcode=Convert.ToString(this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).Cells["Barcode"].Value).TrimEnd();
 				}
 
-				t=Convert.ToString(this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).Cells["Name"].Value).TrimEnd();
+				strName=Convert.ToString(this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).Cells["Name"].Value).TrimEnd();
 				if(!this.StockDataSet.Tables["Stock"].Rows[this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).RowIndex].IsNull("ProductColorName"))
 				{
 					strProductColorName=Convert.ToString(this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).Cells["ProductColorName"].Value).TrimEnd();
@@ -113,7 +113,7 @@ namespace ZenviTra
 						if(!myClass.IsInteger(dNumAdd))  //และถ้าจำนวนที่เพิ่มเข้ามาเป็นเลขทศนิยม
 						{
 							bAddAccept=false;
-							strMsg="สินค้า ID = "+(lPN).ToString()+"\nชื่อ = "+t+"\nมีสถานะ ไม่อนุญาติให้ใช้จำนวนทศนิยม\nแต่จำนวนที่ป้อนมา = "+dNumAdd.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+" เป็นเลขทศนิยม\nไม่สามารถเพิ่มรายการได้!";
+							strMsg="สินค้า ID = "+(lPN).ToString()+"\nชื่อ = "+strName+"\nมีสถานะ ไม่อนุญาติให้ใช้จำนวนทศนิยม\nแต่จำนวนที่ป้อนมา = "+dNumAdd.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+" เป็นเลขทศนิยม\nไม่สามารถเพิ่มรายการได้!";
 						}
 					}
 				}
@@ -132,7 +132,7 @@ namespace ZenviTra
 					if(foundRow.Length!=0)
 					{
 						bAddAccept=false;
-						strMsg="สินค้า ID = "+(lPN).ToString()+"\nชื่อ = "+t+"\nมีสถานะ อนุญาติให้ใช้จำนวนทศนิยม ไม่ตรงกับรายการที่มีอยู่เดิม\nไม่สามารถเพิ่มรายการได้!";
+						strMsg="สินค้า ID = "+(lPN).ToString()+"\nชื่อ = "+strName+"\nมีสถานะ อนุญาติให้ใช้จำนวนทศนิยม ไม่ตรงกับรายการที่มีอยู่เดิม\nไม่สามารถเพิ่มรายการได้!";
 					}
 				}
 				if(bAddAccept)
@@ -146,7 +146,7 @@ namespace ZenviTra
 						if(!bAllowDecimal)
 						{
 							bAddAccept=false;
-							strMsg="สินค้า ID = "+(lPN).ToString()+"\nชื่อ = "+t+"\nมีสถานะ ไม่อนุญาติให้ใช้จำนวนทศนิยม\nแต่จำนวนชุดที่ต้องการขาย = "+dNumSetPerUnit.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+"\nซึ่งเป็นจำนวนทศนิยม\nจึงไม่สามารถเพิ่มสินค้านี้ลงไปในชุดได้ !";
+							strMsg="สินค้า ID = "+(lPN).ToString()+"\nชื่อ = "+strName+"\nมีสถานะ ไม่อนุญาติให้ใช้จำนวนทศนิยม\nแต่จำนวนชุดที่ต้องการขาย = "+dNumSetPerUnit.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+"\nซึ่งเป็นจำนวนทศนิยม\nจึงไม่สามารถเพิ่มสินค้านี้ลงไปในชุดได้ !";
 						}
 					}
 				}
@@ -165,7 +165,7 @@ namespace ZenviTra
 						lCurrentSItem=1+Convert.ToInt32(foundRow[0]["SItem"]);
 					}
 
-					b=false;
+					bUnitPrice=false;
 					myCmd.CommandText="SELECT LUnit,NumSPerLUnit,Price1,Price2,Price3 FROM ProductUnit WHERE PN=@PN AND UseDefault=1";
 					myCmd.Parameters.Clear();
 					myCmd.Parameters.AddWithValue("@PN",lPN);
@@ -173,7 +173,7 @@ namespace ZenviTra
 					if(myReader.Read())
 					{
 						// When the product forbids decimals but the default unit's per-unit count
-						// is fractional, this branch leaves the stock unit, 1 per unit and b
+						// is fractional, this branch leaves the stock unit, 1 per unit and bUnitPrice
 						// false, so the price comes from the grid.
 						if(!bAllowDecimal && !myClass.IsInteger(myReader.GetDecimal(1)))  //ถ้าสินค้าใน Stock ไม่อนุญาติใช้เป็นทศนิยม และค่าใน ProductUnit.NumSPerLUnit จะไม่ยอมให้จำนวนของสินค้าเป็น
 						{																 //ทศนิยม และจำนวนของสินค้าส่งลงไม่ใช่เลขจำนวนเต็ม
@@ -186,7 +186,7 @@ namespace ZenviTra
 							// so later products match the rounding used elsewhere.
 							dLUnit=Convert.ToDecimal(myReader.GetDecimal(1).ToString(myClass.GetDecimalPlacesFormatString()));
 							dBackPrice=myReader.GetDecimal(2);
-							b=true;
+							bUnitPrice=true;
 						}
 					}
 					myReader.Close();
@@ -207,7 +207,7 @@ namespace ZenviTra
 					{
 						strLUnit=Convert.ToString(this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).Cells["SUnit"].Value).TrimEnd();
 						dLUnit=(decimal)1;
-						b=false;
+						bUnitPrice=false;
 
 						// In mode 5 the entered amount is re-checked in single stock units and
 						// rejected if it still overdraws. In other modes the amount becomes one
@@ -221,7 +221,7 @@ namespace ZenviTra
 							if(dNumHave<dNumSell+dNumSOut)
 							{
 								bAddAccept=false;
-								strMsg="สินค้า "+t+"\nใน Stock มีเหลือ = "+dNumHave.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+"\nและมีจำนวนที่ต้องการขายอยู่แล้วในบิล = "+dNumSell.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+"\nไม่สามารถเพิ่มรายการได้ !\nเพราะถ้าหากเพิ่มจำนวนขายอีก "+dNumSOut.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+" "+strLUnit+"\nจะทำให้สินค้ามีไม่พอขาย !";
+								strMsg="สินค้า "+strName+"\nใน Stock มีเหลือ = "+dNumHave.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+"\nและมีจำนวนที่ต้องการขายอยู่แล้วในบิล = "+dNumSell.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+"\nไม่สามารถเพิ่มรายการได้ !\nเพราะถ้าหากเพิ่มจำนวนขายอีก "+dNumSOut.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+" "+strLUnit+"\nจะทำให้สินค้ามีไม่พอขาย !";
 							}
 						}
 						else
@@ -255,7 +255,7 @@ namespace ZenviTra
 								ActiveMin=true;
 							}
 						}
-						if(b)
+						if(bUnitPrice)
 						{
 							dSellPrice=dBackPrice;
 						}
@@ -276,7 +276,7 @@ namespace ZenviTra
 						myRow["PN"]=lPN;
 						myRow["ProductCode"]=strProductCode;
 						myRow["Barcode"]=strBarcode;
-						myRow["Name"]=t;
+						myRow["Name"]=strName;
 						myRow["ProductColorName"]=strProductColorName;
 						myRow["ProductSizeName"]=strProductSizeName;
 						myRow["Number"]=dNumAdd;
@@ -310,7 +310,7 @@ namespace ZenviTra
 						myRow["PN"]=lPN;
 						myRow["ProductCode"]=strProductCode;
 						myRow["Barcode"]=strBarcode;
-						myRow["Name"]=t;
+						myRow["Name"]=strName;
 						myRow["ProductColorName"]=strProductColorName;
 						myRow["ProductSizeName"]=strProductSizeName;
 						myRow["Number"]=dNumAdd;
@@ -333,12 +333,12 @@ namespace ZenviTra
 
 						this.fPSell.lbNumberItems2.Text=this.fPSell.dtGProductSet.RowCount.ToString()+" รายการ";
 
-						this.fPSell.lbLastInputItem.Text="เพิ่มสินค้าลงในสินค้าชุด -> "+t+" x "+dNumAdd.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+ " "+strLUnit;
+						this.fPSell.lbLastInputItem.Text="เพิ่มสินค้าลงในสินค้าชุด -> "+strName+" x "+dNumAdd.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+ " "+strLUnit;
 					}
 					else
 					{
 						bAddAccept=false;
-						strMsg="สินค้า "+t+"\nใน Stock มีเหลือ = "+dNumHave.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+"\nและมีจำนวนที่ต้องการขายอยู่แล้วในบิล = "+dNumSell.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+"\nไม่สามารถเพิ่มรายการได้ !\nเพราะถ้าหากเพิ่มจำนวนขายอีก "+dNumSOut.ToString(myClass.GetDecimalPlacesFormatString())+" "+strLUnit+"\nจะทำให้สินค้ามีไม่พอขาย !";
+						strMsg="สินค้า "+strName+"\nใน Stock มีเหลือ = "+dNumHave.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+"\nและมีจำนวนที่ต้องการขายอยู่แล้วในบิล = "+dNumSell.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+"\nไม่สามารถเพิ่มรายการได้ !\nเพราะถ้าหากเพิ่มจำนวนขายอีก "+dNumSOut.ToString(myClass.GetDecimalPlacesFormatString())+" "+strLUnit+"\nจะทำให้สินค้ามีไม่พอขาย !";
 					}
 				}
 				// Each rejected product shows its own warning, and the loop goes on with the
@@ -376,7 +376,7 @@ namespace ZenviTra
 			decimal dPriceBD;
 			string strLUnit;
 			long lPN=0;
-			string t="";
+			string strName="";
 			DataRow[] foundRow=null;
 			bool bAddAccept=true;
 			string strMsg="";
@@ -418,7 +418,7 @@ namespace ZenviTra
 					strBarcode=System.Convert.ToString(this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).Cells["Barcode"].Value).TrimEnd();
 				}
 
-				t=Convert.ToString(this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).Cells["Name"].Value).TrimEnd();
+				strName=Convert.ToString(this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).Cells["Name"].Value).TrimEnd();
 				if(!this.StockDataSet.Tables["Stock"].Rows[this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).RowIndex].IsNull("ProductColorName"))
 				{
 					strProductColorName=Convert.ToString(this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).Cells["ProductColorName"].Value).TrimEnd();
@@ -458,7 +458,7 @@ namespace ZenviTra
 				if(foundRow.Length!=0)
 				{
 					bAddAccept=false;
-					strMsg="สินค้า ID = "+(lPN).ToString()+"\nชื่อ = "+t+"\nมีสถานะ อนุญาติให้ใช้จำนวนทศนิยม ไม่ตรงกับรายการที่มีอยู่เดิม\nไม่สามารถเพิ่มรายการได้!";
+					strMsg="สินค้า ID = "+(lPN).ToString()+"\nชื่อ = "+strName+"\nมีสถานะ อนุญาติให้ใช้จำนวนทศนิยม ไม่ตรงกับรายการที่มีอยู่เดิม\nไม่สามารถเพิ่มรายการได้!";
 				}
 				if(bAddAccept)
 				{
@@ -510,7 +510,7 @@ namespace ZenviTra
 							myRow["PN"]=lPN;
 							myRow["ProductCode"]=strProductCode;
 							myRow["Barcode"]=strBarcode;
-							myRow["ProductName"]=t;
+							myRow["ProductName"]=strName;
 							myRow["ProductColorName"]=strProductColorName;
 							myRow["ProductSizeName"]=strProductSizeName;
 							myRow["Number"]=dMinNumberAdd;
@@ -531,7 +531,7 @@ namespace ZenviTra
 						else
 						{
 							bAddAccept=false;
-							strMsg="สินค้า "+t+"\nใน Stock มีเหลือ = "+dNumHave.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+"\nและมีจำนวนที่ต้องการจะส่งออกอยู่แล้วในบิล = "+dNumSOut.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+"\nไม่สามารถเพิ่มรายการได้ !\nเพราะถ้าหากเพิ่มจำนวนอีก "+dMinNumberAdd.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+" "+strLUnit+"\nจะทำให้สินค้ามีไม่พอที่จะส่ง !";
+							strMsg="สินค้า "+strName+"\nใน Stock มีเหลือ = "+dNumHave.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+"\nและมีจำนวนที่ต้องการจะส่งออกอยู่แล้วในบิล = "+dNumSOut.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+"\nไม่สามารถเพิ่มรายการได้ !\nเพราะถ้าหากเพิ่มจำนวนอีก "+dMinNumberAdd.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+" "+strLUnit+"\nจะทำให้สินค้ามีไม่พอที่จะส่ง !";
 						}
 					}
 					else if(dNumSOut+dLUnit<=dNumHave)
@@ -542,7 +542,7 @@ namespace ZenviTra
 						myRow["PN"]=lPN;
 						myRow["ProductCode"]=strProductCode;
 						myRow["Barcode"]=strBarcode;
-						myRow["ProductName"]=t;
+						myRow["ProductName"]=strName;
 						myRow["ProductColorName"]=strProductColorName;
 						myRow["ProductSizeName"]=strProductSizeName;
 						myRow["Number"]=1;
@@ -562,7 +562,7 @@ namespace ZenviTra
 					else
 					{
 						bAddAccept=false;
-						strMsg="สินค้า "+t+"\nใน Stock มีเหลือ = "+dNumHave.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+"\nและมีจำนวนที่ต้องการจะส่งออกอยู่แล้วในบิล = "+dNumSOut.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+"\nไม่สามารถเพิ่มรายการได้ !\nเพราะถ้าหากเพิ่มจำนวนอีก "+dLUnit.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+" "+strLUnit+"\nจะทำให้สินค้ามีไม่พอที่จะส่ง !";
+						strMsg="สินค้า "+strName+"\nใน Stock มีเหลือ = "+dNumHave.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+"\nและมีจำนวนที่ต้องการจะส่งออกอยู่แล้วในบิล = "+dNumSOut.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+"\nไม่สามารถเพิ่มรายการได้ !\nเพราะถ้าหากเพิ่มจำนวนอีก "+dLUnit.ToString(myClass.GetDecimalPlacesFormatStringWithComma())+" "+strLUnit+"\nจะทำให้สินค้ามีไม่พอที่จะส่ง !";
 					}
 				}
 				if(!bAddAccept)
