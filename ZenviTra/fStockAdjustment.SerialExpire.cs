@@ -663,17 +663,17 @@ namespace ZenviTra
                 string sSS = "";
                 if (bIsSave == false)
                 {
-                    if (iMode == 0)
+                    if (iMode == (int)enumMode.Add)
                     {
                         sSS = "คุณต้องการยกเลิกการปรับปรุงจำนวนสินค้าในคลังสินค้า ใช่หรือไม่ ?";
                     }
-                    else if (iMode == 1)
+                    else if (iMode == (int)enumMode.Edit)
                     {
                         sSS = "คุณต้องการยกเลิก การแก้ไขการปรับปรุงจำนวนสินค้า\n\nถ้าออกจากหน้าแก้ไขการปรับปรุงสินค้า โดยไม่มีการบันทึกการแก้ไข\nจะทำให้รายการปรับปรุงสินค้าก่อนที่จะทำการแก้ไขนี้ถูกยกเลิกไปด้วย !\n\nคุณต้องการยกเลิก การแก้ไขรายการปรับปรุงสินค้านี้ แน่ใจหรือไม่ ?";
                     }
                     // In iMode 1 the prompt is shown even with an empty product grid. In iMode 0
                     // it is shown only when lines exist.
-                    if (dtGProduct.RowCount > 0 || iMode == 1)
+                    if (dtGProduct.RowCount > 0 || iMode == (int)enumMode.Edit)
                     {
                         // No is the default button, so pressing Enter keeps the form open.
                         if (MessageBox.Show(sSS, "Comfirm message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)

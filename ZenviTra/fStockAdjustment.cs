@@ -169,10 +169,10 @@ namespace ZenviTra
             sTemp += "- ป้อน รหัสสินค้า\n- ป้อน ส่วนหนึ่งของชื่อสินค้า";
             toolTip1.SetToolTip(tbAutoInput, sTemp);
 
-            if (this.iMode == 0)//รายการปรับใหม่
+            if (this.iMode == (int)enumMode.Add)//รายการปรับใหม่
             {
             }
-            else if (this.iMode == 1)
+            else if (this.iMode == (int)enumMode.Edit)
             {
             }
             WindowState = FormWindowState.Maximized;
