@@ -101,36 +101,36 @@ namespace ZenviTra
 		/// </summary>
 		private void SetColumnColorUnit()
 		{
-			GridEXFormatStyle gridEXFormatStyle = new GridEXFormatStyle();
-			GridEXFormatStyle gridEXFormatStyle2 = new GridEXFormatStyle();
-			GridEXFormatStyle gridEXFormatStyle3 = new GridEXFormatStyle();
-			GridEXFormatStyle gridEXFormatStyle4 = new GridEXFormatStyle();
-			GridEXFormatStyle gridEXFormatStyle5 = new GridEXFormatStyle();
-			GridEXFormatStyle gridEXFormatStyle6 = new GridEXFormatStyle();
-			GridEXFormatStyle gridEXFormatStyle7 = new GridEXFormatStyle();
-			GridEXFormatStyle gridEXFormatStyle8 = new GridEXFormatStyle();
-			GridEXFormatStyle gridEXFormatStyle9 = new GridEXFormatStyle();
-			GridEXFormatStyle gridEXFormatStyle10 = new GridEXFormatStyle();
-			gridEXFormatStyle.BackColor = Color.Pink;
-			gridEXFormatStyle2.BackColor = Color.Pink;
-			gridEXFormatStyle3.BackColor = Color.Pink;
-			gridEXFormatStyle4.BackColor = Color.Pink;
-			gridEXFormatStyle5.BackColor = Color.Pink;
-			gridEXFormatStyle6.BackColor = Color.Pink;
-			gridEXFormatStyle7.BackColor = Color.LemonChiffon;
-			gridEXFormatStyle8.BackColor = Color.LemonChiffon;
-			gridEXFormatStyle9.BackColor = Color.LemonChiffon;
-			gridEXFormatStyle10.BackColor = Color.LemonChiffon;
-			this.dtGUnit.RootTable.Columns["Price1"].CellStyle = gridEXFormatStyle;
-			this.dtGUnit.RootTable.Columns["Price2"].CellStyle = gridEXFormatStyle2;
-			this.dtGUnit.RootTable.Columns["Price3"].CellStyle = gridEXFormatStyle3;
-			this.dtGUnit.RootTable.Columns["Price4"].CellStyle = gridEXFormatStyle4;
-			this.dtGUnit.RootTable.Columns["Price5"].CellStyle = gridEXFormatStyle5;
-			this.dtGUnit.RootTable.Columns["MinPrice"].CellStyle = gridEXFormatStyle6;
-			this.dtGUnit.RootTable.Columns["NumPrice2"].CellStyle = gridEXFormatStyle7;
-			this.dtGUnit.RootTable.Columns["NumPrice3"].CellStyle = gridEXFormatStyle8;
-			this.dtGUnit.RootTable.Columns["NumPrice4"].CellStyle = gridEXFormatStyle9;
-			this.dtGUnit.RootTable.Columns["NumPrice5"].CellStyle = gridEXFormatStyle10;
+			GridEXFormatStyle stylePrice1 = new GridEXFormatStyle();
+			GridEXFormatStyle stylePrice2 = new GridEXFormatStyle();
+			GridEXFormatStyle stylePrice3 = new GridEXFormatStyle();
+			GridEXFormatStyle stylePrice4 = new GridEXFormatStyle();
+			GridEXFormatStyle stylePrice5 = new GridEXFormatStyle();
+			GridEXFormatStyle styleMinPrice = new GridEXFormatStyle();
+			GridEXFormatStyle styleNumPrice2 = new GridEXFormatStyle();
+			GridEXFormatStyle styleNumPrice3 = new GridEXFormatStyle();
+			GridEXFormatStyle styleNumPrice4 = new GridEXFormatStyle();
+			GridEXFormatStyle styleNumPrice5 = new GridEXFormatStyle();
+			stylePrice1.BackColor = Color.Pink;
+			stylePrice2.BackColor = Color.Pink;
+			stylePrice3.BackColor = Color.Pink;
+			stylePrice4.BackColor = Color.Pink;
+			stylePrice5.BackColor = Color.Pink;
+			styleMinPrice.BackColor = Color.Pink;
+			styleNumPrice2.BackColor = Color.LemonChiffon;
+			styleNumPrice3.BackColor = Color.LemonChiffon;
+			styleNumPrice4.BackColor = Color.LemonChiffon;
+			styleNumPrice5.BackColor = Color.LemonChiffon;
+			this.dtGUnit.RootTable.Columns["Price1"].CellStyle = stylePrice1;
+			this.dtGUnit.RootTable.Columns["Price2"].CellStyle = stylePrice2;
+			this.dtGUnit.RootTable.Columns["Price3"].CellStyle = stylePrice3;
+			this.dtGUnit.RootTable.Columns["Price4"].CellStyle = stylePrice4;
+			this.dtGUnit.RootTable.Columns["Price5"].CellStyle = stylePrice5;
+			this.dtGUnit.RootTable.Columns["MinPrice"].CellStyle = styleMinPrice;
+			this.dtGUnit.RootTable.Columns["NumPrice2"].CellStyle = styleNumPrice2;
+			this.dtGUnit.RootTable.Columns["NumPrice3"].CellStyle = styleNumPrice3;
+			this.dtGUnit.RootTable.Columns["NumPrice4"].CellStyle = styleNumPrice4;
+			this.dtGUnit.RootTable.Columns["NumPrice5"].CellStyle = styleNumPrice5;
 		}
 
 		/// <summary>
