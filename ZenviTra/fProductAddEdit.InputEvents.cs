@@ -260,8 +260,7 @@ namespace ZenviTra
 			// read.
 			if (tbMDiscountP1.Text == "")
 			{
-				decimal t; t = 0;
-				tbMDiscountP1.Text = t.ToString(myClass.GetDecimalPlacesFormatString());
+				tbMDiscountP1.Text = decimal.Zero.ToString(myClass.GetDecimalPlacesFormatString());
 			}
 		}
 
@@ -276,8 +275,7 @@ namespace ZenviTra
 			
 			if (tbMDiscountP2.Text == "")
 			{
-				decimal t; t = 0;
-				tbMDiscountP2.Text = t.ToString(myClass.GetDecimalPlacesFormatString());
+				tbMDiscountP2.Text = decimal.Zero.ToString(myClass.GetDecimalPlacesFormatString());
 			}
 		}
 
@@ -292,8 +290,7 @@ namespace ZenviTra
 			
 			if (tbMDiscountP3.Text == "")
 			{
-				decimal t; t = 0;
-				tbMDiscountP3.Text = t.ToString(myClass.GetDecimalPlacesFormatString());
+				tbMDiscountP3.Text = decimal.Zero.ToString(myClass.GetDecimalPlacesFormatString());
 			}
 		}
 
