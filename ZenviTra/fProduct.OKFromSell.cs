@@ -72,9 +72,9 @@ namespace ZenviTra
 			string theProductColorName="";
 			string theProductSizeName="";
 			bool bVatStatus=true;
-			decimal xsellprice=0;
-			decimal xdc=0;
-			string dGetMDiscountPercentString=xdc.ToString(myClass.GetDecimalPlacesFormatString());
+			decimal dPriceBD=0;
+			decimal dDiscountCash=0;
+			string dGetMDiscountPercentString=dDiscountCash.ToString(myClass.GetDecimalPlacesFormatString());
 			string dMDiscountPercentString="0.00";
 			long lPDVolumeID=0;
 			string theProductPicName="";
@@ -459,8 +459,8 @@ namespace ZenviTra
 					dSumDPString=System.Convert.ToDecimal(dSumDPString.ToString(myClass.GetDecimalPlacesFormatString()));
 					salePrice=System.Convert.ToDecimal(salePrice.ToString(myClass.GetDecimalPlacesFormatString()));
 					//=============================
-					xsellprice=dPricePerL;
-					xdc=0;
+					dPriceBD=dPricePerL;
+					dDiscountCash=0;
 					// The last sell price applies only when the setting is on, the customer number
 					// is above 1, and no customer price was found. For example, 100 with 5 percent
 					// off and a cash discount of 2 gives 100 × 95/100 − 2 = 93.
@@ -468,11 +468,11 @@ namespace ZenviTra
 					{
 						if(myClass.GetLastSellDPrice(lPN,theLunit,CustomerNumber,out dLastSellPricePerLUnit,out dLastSellDiscountCash,out dLastSellDiscountPString,out dLastSellDiscountP,out dPrice1GroupCus,out dPrice1ProdCus)==true)
 						{
-							xsellprice=System.Convert.ToDecimal(dLastSellPricePerLUnit.ToString(myClass.GetDecimalPlacesFormatString()));
-							xdc=System.Convert.ToDecimal(dLastSellDiscountCash.ToString(myClass.GetDecimalPlacesFormatString()));
+							dPriceBD=System.Convert.ToDecimal(dLastSellPricePerLUnit.ToString(myClass.GetDecimalPlacesFormatString()));
+							dDiscountCash=System.Convert.ToDecimal(dLastSellDiscountCash.ToString(myClass.GetDecimalPlacesFormatString()));
 							dDCPercentLine=dLastSellDiscountP;
 							dGetMDiscountPercentString=dLastSellDiscountPString;
-							salePrice=xsellprice*((100-dDCPercentLine)/100)-xdc;
+							salePrice=dPriceBD*((100-dDCPercentLine)/100)-dDiscountCash;
 							if(iCalculateAccurateSumPriceLine==0)
 							{
 								salePrice=System.Convert.ToDecimal(salePrice.ToString(myClass.GetDecimalPlacesFormatString()));
@@ -534,8 +534,8 @@ namespace ZenviTra
 					theDataRow["Number"]=dNumLInput;
 					theDataRow["LUnit"]=theLunit;
 					theDataRow["NumSPerLUnit"]=dNumSPerL;
-					theDataRow["PriceBD"]=xsellprice;
-					theDataRow["DiscountCash"]=xdc;
+					theDataRow["PriceBD"]=dPriceBD;
+					theDataRow["DiscountCash"]=dDiscountCash;
 					theDataRow["DiscountPString"]=dGetMDiscountPercentString;
 					theDataRow["DiscountP"]=dDCPercentLine;
 					theDataRow["Price"]=salePrice;
@@ -565,8 +565,8 @@ namespace ZenviTra
 					theDataRow["Number"]=dNumLInput;
 					theDataRow["LUnit"]=theLunit;
 					theDataRow["NumSPerLUnit"]=dNumSPerL;
-					theDataRow["PriceBD"]=xsellprice;
-					theDataRow["DiscountCash"]=xdc;
+					theDataRow["PriceBD"]=dPriceBD;
+					theDataRow["DiscountCash"]=dDiscountCash;
 					theDataRow["DiscountPString"]=dGetMDiscountPercentString;
 					theDataRow["DiscountP"]=dDCPercentLine;
 					theDataRow["Price"]=salePrice;
