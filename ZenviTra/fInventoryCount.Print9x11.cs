@@ -30,7 +30,7 @@ namespace ZenviTra
 
     DataRow myrow = null;
     DataRow[] myrows = null;
-    int xx = 0;
+    int iSNInLine = 0;
     string strtext = "";
     long countpage = 0;
     long LineType = 0;
@@ -230,14 +230,14 @@ namespace ZenviTra
 
             myrows = SNDataSet.Tables["SN"].Select("PN = " + iPN.ToString() + " AND Found = true", "SN ASC");
 
-            xx = 0;
+            iSNInLine = 0;
             strtext = "";
 
             for (int k=0; k < myrows.Length; k++)
              {
               PN = Convert.ToString(myrows[k]["SN"]).TrimEnd();
 
-              if (xx < iMaxSNPerLine)
+              if (iSNInLine < iMaxSNPerLine)
                {
                 if (strtext != "")
                  {
@@ -245,7 +245,7 @@ namespace ZenviTra
                  }
 
                 strtext = strtext + PN;
-                xx++;
+                iSNInLine++;
                }
                else
                {
@@ -262,7 +262,7 @@ namespace ZenviTra
                 myrow["NumLostSN"]  = "";
                 this.PrintDataSet.Tables["Print"].Rows.Add(myrow);
 
-                xx = 0;
+                iSNInLine = 0;
                 strtext = "";
                 // Stepping k back makes the serial that did not fit be read again in the next
                 // pass, where it starts the new line; without it every serial that ends a full
@@ -287,7 +287,7 @@ namespace ZenviTra
               myrow["NumLostSN"]  = "";
               this.PrintDataSet.Tables["Print"].Rows.Add(myrow);
 
-              xx = 0;
+              iSNInLine = 0;
               strtext = "";
              }
 
@@ -302,14 +302,14 @@ namespace ZenviTra
 
             myrows = SNDataSet.Tables["SN"].Select("PN = " + iPN.ToString() + " AND Found = false", "SN ASC");
 
-            xx = 0;
+            iSNInLine = 0;
             strtext = "";
 
             for (int k=0; k < myrows.Length; k++)
              {
               PN = Convert.ToString(myrows[k]["SN"]).TrimEnd();
 
-              if (xx < iMaxSNPerLine)
+              if (iSNInLine < iMaxSNPerLine)
                { 
                 if (strtext != "")
                  {
@@ -317,7 +317,7 @@ namespace ZenviTra
                  }
 
                 strtext = strtext + PN;
-                xx++;
+                iSNInLine++;
                }
                else
                {
@@ -334,7 +334,7 @@ namespace ZenviTra
                 myrow["NumLostSN"]  = "";
                 this.PrintDataSet.Tables["Print"].Rows.Add(myrow);
 
-                xx = 0;
+                iSNInLine = 0;
                 strtext = "";
                 --k;
                }
@@ -356,7 +356,7 @@ namespace ZenviTra
               myrow["NumLostSN"]  = "";
               this.PrintDataSet.Tables["Print"].Rows.Add(myrow);
 
-              xx = 0;
+              iSNInLine = 0;
               strtext = "";
              }
 
