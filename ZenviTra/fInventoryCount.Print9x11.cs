@@ -23,7 +23,7 @@ namespace ZenviTra
     int NC;
     float SNLength;
     SizeF SNWidth;
-    string PN = "";
+    string strNameOrSN = "";
     string ProductCode = "";
     string PCName;
     long iPN = 0;
@@ -96,7 +96,7 @@ namespace ZenviTra
           ProductCode = "";
          }
 
-        PN = Convert.ToString(this.dtGStock.GetRow(j).Cells["ProductName"].Value).TrimEnd();
+        strNameOrSN = Convert.ToString(this.dtGStock.GetRow(j).Cells["ProductName"].Value).TrimEnd();
 
         if (this.dtGStock.GetRow(j).Cells["ProductColorName"].Value != System.DBNull.Value)
          {
@@ -179,7 +179,7 @@ namespace ZenviTra
          myrow = PrintDataSet.Tables["Print"].NewRow();
          myrow["LineType"]     = 1;
          myrow["ProductCode"]   = ProductCode;
-         myrow["ProductName"] = PN;
+         myrow["ProductName"] = strNameOrSN;
          myrow["ProductColorName"] = strprdctcolor;
          myrow["ProductSizeName"] = strprdctsize;
          myrow["NumStock"]  = dProductNumStock.ToString(this.myClass.GetDecimalPlacesFormatStringWithComma());
@@ -235,7 +235,7 @@ namespace ZenviTra
 
             for (int k=0; k < myrows.Length; k++)
              {
-              PN = Convert.ToString(myrows[k]["SN"]).TrimEnd();
+              strNameOrSN = Convert.ToString(myrows[k]["SN"]).TrimEnd();
 
               if (iSNInLine < iMaxSNPerLine)
                {
@@ -244,7 +244,7 @@ namespace ZenviTra
                   strtext = strtext + "\t";
                  }
 
-                strtext = strtext + PN;
+                strtext = strtext + strNameOrSN;
                 iSNInLine++;
                }
                else
@@ -307,7 +307,7 @@ namespace ZenviTra
 
             for (int k=0; k < myrows.Length; k++)
              {
-              PN = Convert.ToString(myrows[k]["SN"]).TrimEnd();
+              strNameOrSN = Convert.ToString(myrows[k]["SN"]).TrimEnd();
 
               if (iSNInLine < iMaxSNPerLine)
                { 
@@ -316,7 +316,7 @@ namespace ZenviTra
                   strtext = strtext + "\t";
                  }
 
-                strtext = strtext + PN;
+                strtext = strtext + strNameOrSN;
                 iSNInLine++;
                }
                else
@@ -448,7 +448,7 @@ namespace ZenviTra
       strPrint = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["ProductCode"]).TrimEnd();
       ev.Graphics.DrawString(strPrint,this.fFontNormal2,Brushes.Black,new RectangleF(k11S*1, k11L*(90+(iCountLine-1)*25), k11S*130, k11L*25),this.sfLeft);
 
-      PN = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["ProductName"]).TrimEnd();  
+      strNameOrSN = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["ProductName"]).TrimEnd();  
 
       if (this.myClass.bCanUseProductColorAndSize == true)
        {
@@ -456,18 +456,18 @@ namespace ZenviTra
 
         if (PCName != "")
         {
-         PN = PN + " [" + PCName + "]";
+         strNameOrSN = strNameOrSN + " [" + PCName + "]";
         }
 
         PCName = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["ProductSizeName"]).TrimEnd();
 
         if (PCName != "")
         {
-         PN = PN + " [" + PCName + "]";
+         strNameOrSN = strNameOrSN + " [" + PCName + "]";
         }
        }
 
-      strPrint = PN;
+      strPrint = strNameOrSN;
       ev.Graphics.DrawString(strPrint,this.fFontNormal2,Brushes.Black,new RectangleF(k11S*135,k11L*(90+(iCountLine-1)*25),k11S*365,k11L*25),this.sfLeft);
 
       if (this.m_bCanViewNumStock == true)
@@ -501,10 +501,10 @@ namespace ZenviTra
       {
        string[] strsarr = null;
 
-       PN = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["ProductName"]).TrimEnd();
+       strNameOrSN = Convert.ToString(PrintDataSet.Tables["Print"].Rows[iCountItem]["ProductName"]).TrimEnd();
 
        //Split By Tab
-       strsarr = PN.Split('\t');
+       strsarr = strNameOrSN.Split('\t');
 
        LeftPos = 20;
        xLen = 880;
