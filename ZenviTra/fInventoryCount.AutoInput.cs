@@ -84,7 +84,7 @@ namespace ZenviTra
                 // written. "+12" puts 12 into tbNumber and clears the input.
                 if (tbAutoInput.Text[0] == '+')
                 {
-                    decimal iPlusNumPlus = 0;
+                    decimal dPlusNumPlus = 0;
                     string m_sPlusBarCode = "";
                     
                     if (tbAutoInput.Text.Length > 1)
@@ -92,7 +92,7 @@ namespace ZenviTra
                         m_sPlusBarCode = tbAutoInput.Text.Substring(1);
                         try
                         {
-                            iPlusNumPlus = Convert.ToDecimal(m_sPlusBarCode);
+                            dPlusNumPlus = Convert.ToDecimal(m_sPlusBarCode);
                         }
                         catch
                         {
@@ -111,7 +111,7 @@ namespace ZenviTra
                         // The cap is 1,000,000 inclusive, and only the upper side is checked.
                         // Because Convert.ToDecimal accepts a sign, "+-5" passes this step with
                         // -5.
-                        if (iPlusNumPlus > 1000000)
+                        if (dPlusNumPlus > 1000000)
                         {
                             Complete = false;
                             Str = "สามารถระบุจำนวนได้ไม่เกิน 1,000,000 เท่านั้น!";
@@ -120,7 +120,7 @@ namespace ZenviTra
 
                     if (Complete)
                     {
-                        tbNumber.Text = iPlusNumPlus.ToString(myClass.GetDecimalPlacesFormatString());
+                        tbNumber.Text = dPlusNumPlus.ToString(myClass.GetDecimalPlacesFormatString());
                         tbAutoInput.Text = "";
                         // Complete is set false with an empty Str, so no lookup runs and no
                         // message box is shown; the same pattern marks every handled path below.

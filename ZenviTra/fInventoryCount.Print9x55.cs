@@ -16,9 +16,9 @@ namespace ZenviTra
 
             if (dtGStock.Focused == true)
             {
-                decimal iNumOver = 0;
+                decimal dNumOver = 0;
 
-                iNumOver = 0;
+                dNumOver = 0;
 
                 dtGStock.SelectedItems.Clear();
 
@@ -27,8 +27,8 @@ namespace ZenviTra
                     // The over-count value is read from the underlying DataTable through the grid
                     // row's RowIndex, so a sorted or filtered grid still maps to the right data
                     // row.
-                    iNumOver = Convert.ToDecimal(StockDataSet.Tables["Stock"].Rows[dtGStock.GetRow(i).RowIndex]["NumOver"]);
-                    if (iNumOver > 0)
+                    dNumOver = Convert.ToDecimal(StockDataSet.Tables["Stock"].Rows[dtGStock.GetRow(i).RowIndex]["NumOver"]);
+                    if (dNumOver > 0)
                     {
                         // Selection uses the grid position i, matching the order in which rows are
                         // checked.

@@ -535,20 +535,20 @@ namespace ZenviTra
 		
 		private void tbReachPriceLeave()
 		{
-			decimal iAmount = 0;
+			decimal dAmount = 0;
 
 			//TO DecimalText
 			try
 			{
 				// Text that does not parse, including empty text, becomes 0 and is reformatted
 				// with the configured decimal places.
-				iAmount = Convert.ToDecimal(tbReachPrice.Text);
+				dAmount = Convert.ToDecimal(tbReachPrice.Text);
 			}
 			catch
 			{
-				iAmount = 0;
+				dAmount = 0;
 			}
-			tbReachPrice.Text = iAmount.ToString(myClass.GetDecimalPlacesFormatString());
+			tbReachPrice.Text = dAmount.ToString(myClass.GetDecimalPlacesFormatString());
 		}
 
 		private void tbPriority_Enter(object sender, System.EventArgs e)

@@ -47,7 +47,7 @@ namespace ZenviTra
             DataSet dsExpireFinishProductDataSet = null;
             DataRow[] drResult = null;
             DateTime dPNFinishExpireDate = DateTime.Now;
-            string dPNFinishLotNumber = "";
+            string strPNFinishLotNumber = "";
             decimal dPNFinishExpNumber = 0.0M;
             decimal dRemainExpireNumber = 0.0M;
             decimal dRemainNumber = 0.0M;
@@ -580,10 +580,10 @@ namespace ZenviTra
                                     for (int k = 0; k < dsExpire.Tables["StockExpire"].Rows.Count; k++)
                                     {
                                         dPNFinishExpireDate = Convert.ToDateTime(dsExpire.Tables["StockExpire"].Rows[k]["Expire"]);
-                                        dPNFinishLotNumber = Convert.ToString(dsExpire.Tables["StockExpire"].Rows[k]["LotNumber"]).TrimEnd();
+                                        strPNFinishLotNumber = Convert.ToString(dsExpire.Tables["StockExpire"].Rows[k]["LotNumber"]).TrimEnd();
                                         dPNFinishExpNumOld = Convert.ToDecimal(dsExpire.Tables["StockExpire"].Rows[k]["Number"]);
                                         myCommand.Parameters.Clear();
-                                        myCommand.Parameters.AddWithValue("@LotNumber", dPNFinishLotNumber);
+                                        myCommand.Parameters.AddWithValue("@LotNumber", strPNFinishLotNumber);
                                         if (dPNFinishExpNumRemaining >= dPNFinishExpNumOld)
                                         {
                                             //----- Delete Stock Expire ------
@@ -618,7 +618,7 @@ namespace ZenviTra
                                         }
                                         if (dPNFinishExpNumber > 0.0M)
                                         {
-                                            AutoInsertExpireRawMaterialDataSet(lPNNumber, dPNFinishExpireDate, dPNFinishLotNumber, dPNFinishExpNumber);
+                                            AutoInsertExpireRawMaterialDataSet(lPNNumber, dPNFinishExpireDate, strPNFinishLotNumber, dPNFinishExpNumber);
                                         }
                                         if (dPNFinishExpNumRemaining == 0.0M)
                                         {
@@ -638,10 +638,10 @@ namespace ZenviTra
                                     for (int k = 0; (k < drExpireResult.Length) && (bStatus); k++)
                                     {
                                         dPNFinishExpireDate = Convert.ToDateTime(drExpireResult[k]["Expire"]);
-                                        dPNFinishLotNumber = Convert.ToString(drExpireResult[k]["LotNumber"]).TrimEnd();
+                                        strPNFinishLotNumber = Convert.ToString(drExpireResult[k]["LotNumber"]).TrimEnd();
                                         dPNFinishExpNumRemaining = Convert.ToDecimal(drExpireResult[k]["Number"]);
                                         myCommand.Parameters.Clear();
-                                        myCommand.Parameters.AddWithValue("@LotNumber", dPNFinishLotNumber);
+                                        myCommand.Parameters.AddWithValue("@LotNumber", strPNFinishLotNumber);
                                         myCommand.CommandText = "SELECT StockExpire.Number"
                                             + " FROM StockExpire "
                                             + " WHERE StockExpire.BranchNumber = " + myClass.BranchNumber.ToString()
@@ -693,7 +693,7 @@ namespace ZenviTra
                                                 sReturnMessage = "ไม่สามารถบันทึกรายการได้ เนื่องจาก"
                                                 + "\nสินค้า ID = " + lPNNumber.ToString() + "\nสินค้า ชื่อ = " + sPNName
                                                 + "\nวันหมดอายุ = " + dPNFinishExpireDate.ToLongDateString()
-                                                + "\nLot Number = " + dPNFinishLotNumber
+                                                + "\nLot Number = " + strPNFinishLotNumber
                                                 + "\nจำนวนที่มีอยู่ในคลังสินค้า = " + dPNFinishExpNumOld.ToString(myClass.GetDecimalPlacesFormatStringWithComma())
                                                 + "\nมีไม่พอที่จะตัด Stock!";
                                             }
@@ -704,7 +704,7 @@ namespace ZenviTra
                                             sReturnMessage = "ไม่สามารถบันทึกรายการได้ เนื่องจาก"
                                                 + "\nสินค้า ID = " + lPNNumber.ToString() + "\nสินค้า ชื่อ = " + sPNName
                                                 + "\nวันหมดอายุ = " + dPNFinishExpireDate.ToLongDateString()
-                                                + "\nLot Number = " + dPNFinishLotNumber
+                                                + "\nLot Number = " + strPNFinishLotNumber
                                                 + "\nไม่มีอยู่ในคลังสินค้า!";
                                         }
                                     }
@@ -931,10 +931,10 @@ namespace ZenviTra
                         lPNNumber = Convert.ToInt32(ExpireRawMaterialDataSet.Tables["ExpireRawMaterial"].Rows[i]["PNFinish"]);
                         lPN = Convert.ToInt32(ExpireRawMaterialDataSet.Tables["ExpireRawMaterial"].Rows[i]["PN"]);
                         dPNFinishExpireDate = Convert.ToDateTime(ExpireRawMaterialDataSet.Tables["ExpireRawMaterial"].Rows[i]["Expire"]);
-                        dPNFinishLotNumber = Convert.ToString(ExpireRawMaterialDataSet.Tables["ExpireRawMaterial"].Rows[i]["LotNumber"]).TrimEnd();
+                        strPNFinishLotNumber = Convert.ToString(ExpireRawMaterialDataSet.Tables["ExpireRawMaterial"].Rows[i]["LotNumber"]).TrimEnd();
                         dPNFinishExpNumber = Convert.ToDecimal(ExpireRawMaterialDataSet.Tables["ExpireRawMaterial"].Rows[i]["Number"]);
                         myCommand.Parameters.Clear();
-                        myCommand.Parameters.AddWithValue("@LotNumber", dPNFinishLotNumber);
+                        myCommand.Parameters.AddWithValue("@LotNumber", strPNFinishLotNumber);
                         myCommand.CommandText = "INSERT INTO ProduceRawMaterialExpire"
                         + "(BranchNumber,ID,PNFinish,PN,Expire,LotNumber,Number)"
                         + " VALUES(" + myClass.BranchNumber.ToString()
@@ -1154,10 +1154,10 @@ namespace ZenviTra
                         {
                             lPNNumber = Convert.ToInt32(ExpireFinishProductDataSet.Tables["ExpireFinishProduct"].Rows[i]["PN"]);
                             dPNFinishExpireDate = Convert.ToDateTime(ExpireFinishProductDataSet.Tables["ExpireFinishProduct"].Rows[i]["Expire"]);
-                            dPNFinishLotNumber = Convert.ToString(ExpireFinishProductDataSet.Tables["ExpireFinishProduct"].Rows[i]["LotNumber"]).TrimEnd();
+                            strPNFinishLotNumber = Convert.ToString(ExpireFinishProductDataSet.Tables["ExpireFinishProduct"].Rows[i]["LotNumber"]).TrimEnd();
                             dNumberS = Convert.ToDecimal(ExpireFinishProductDataSet.Tables["ExpireFinishProduct"].Rows[i]["Number"]);
                             myCommand.Parameters.Clear();
-                            myCommand.Parameters.AddWithValue("@LotNumber", dPNFinishLotNumber);
+                            myCommand.Parameters.AddWithValue("@LotNumber", strPNFinishLotNumber);
                             myCommand.CommandText = "INSERT INTO ProduceFinishProductExpire(BranchNumber,ID,PN,Expire,LotNumber,Number) VALUES("
                             + myClass.BranchNumber.ToString()
                             + "," + lONumber.ToString() + "," + lPNNumber.ToString()

@@ -476,7 +476,7 @@ namespace ZenviTra
                                 decimal dLastSellPrice = 0;
                                 decimal dLastSellPriceDiscountCash = 0;
                                 decimal dLastSellPriceDiscountP = 0;
-                                string dLastSellPriceDiscountPString = dDiscountP.ToString(myClass.GetDecimalPlacesFormatString());
+                                string strLastSellPriceDiscountP = dDiscountP.ToString(myClass.GetDecimalPlacesFormatString());
 
                                 decimal dLastSellPriceDiscount1P = 0;
                                 decimal dLastSellPriceDiscount2P = 0;
@@ -485,7 +485,7 @@ namespace ZenviTra
                                     lCustomerNumber,
                                     out dLastSellPrice,
                                     out dLastSellPriceDiscountCash,
-                                    out dLastSellPriceDiscountPString,
+                                    out strLastSellPriceDiscountP,
                                     out dLastSellPriceDiscountP,
                                     out dLastSellPriceDiscount1P,
                                     out dLastSellPriceDiscount2P))
@@ -493,7 +493,7 @@ namespace ZenviTra
                                     dPriceBD = System.Convert.ToDecimal(dLastSellPrice.ToString(myClass.GetDecimalPlacesFormatString()));
                                     dDiscountCash = System.Convert.ToDecimal(dLastSellPriceDiscountCash.ToString(myClass.GetDecimalPlacesFormatString()));
                                     dDiscountP = dLastSellPriceDiscountP;
-                                    strDiscountPString = dLastSellPriceDiscountPString;
+                                    strDiscountPString = strLastSellPriceDiscountP;
                                     // The cash discount is taken off after the percent. For
                                     // example, 100 at 5% less 2 gives 93.
                                     dPriceAD = dPriceBD * ((100 - dDiscountP) / 100) - dDiscountCash;

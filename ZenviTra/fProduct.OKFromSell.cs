@@ -74,14 +74,14 @@ namespace ZenviTra
 			bool bVatStatus=true;
 			decimal dPriceBD=0;
 			decimal dDiscountCash=0;
-			string dGetMDiscountPercentString=dDiscountCash.ToString(myClass.GetDecimalPlacesFormatString());
-			string dMDiscountPercentString="0.00";
+			string strGetMDiscountPercent=dDiscountCash.ToString(myClass.GetDecimalPlacesFormatString());
+			string strMDiscountPercent="0.00";
 			long lPDVolumeID=0;
 			string theProductPicName="";
 			decimal dLastSellPricePerLUnit;
 			decimal dLastSellDiscountCash;
 			decimal dLastSellDiscountP;
-			string dLastSellDiscountPString;
+			string strLastSellDiscountP;
 			decimal dPrice1GroupCus;
 			decimal dPrice1ProdCus;
 			
@@ -107,8 +107,8 @@ namespace ZenviTra
 				// earlier pick would carry over to this one.
 				dCustomerPricePerLUnit=-1;
 				dDCPercentLine=0;
-				dGetMDiscountPercentString="0.00";
-				dMDiscountPercentString="0.00";
+				strGetMDiscountPercent="0.00";
+				strMDiscountPercent="0.00";
 				lPN=System.Convert.ToInt32(dtGProduct.GetRow(dtGProduct.SelectedItems[eh].Position).Cells["PN"].Value);
 				theProductCode="";
 				if(ProductDataSet.Tables["Product"].Rows[dtGProduct.GetRow(dtGProduct.SelectedItems[eh].Position).RowIndex].IsNull("ProductCode")==false)
@@ -388,21 +388,21 @@ namespace ZenviTra
 					//============================================================
 					if(fPSell.m_lMemberLevel==1)
 					{
-						dMDiscountPercentString=System.Convert.ToString(dtGProduct.GetRow(dtGProduct.SelectedItems[eh].Position).Cells["MDiscountP1String"].Value).TrimEnd(null);
+						strMDiscountPercent=System.Convert.ToString(dtGProduct.GetRow(dtGProduct.SelectedItems[eh].Position).Cells["MDiscountP1String"].Value).TrimEnd(null);
 					}
 					else if(fPSell.m_lMemberLevel==2)
 					{
-						dMDiscountPercentString=System.Convert.ToString(dtGProduct.GetRow(dtGProduct.SelectedItems[eh].Position).Cells["MDiscountP2String"].Value).TrimEnd(null);
+						strMDiscountPercent=System.Convert.ToString(dtGProduct.GetRow(dtGProduct.SelectedItems[eh].Position).Cells["MDiscountP2String"].Value).TrimEnd(null);
 					}
 					else if(fPSell.m_lMemberLevel==3)
 					{
-						dMDiscountPercentString=System.Convert.ToString(dtGProduct.GetRow(dtGProduct.SelectedItems[eh].Position).Cells["MDiscountP3String"].Value).TrimEnd(null);
+						strMDiscountPercent=System.Convert.ToString(dtGProduct.GetRow(dtGProduct.SelectedItems[eh].Position).Cells["MDiscountP3String"].Value).TrimEnd(null);
 					}
-					dMDiscountPercent=myClass.GetRealDiscountPercentFromString(dMDiscountPercentString);
+					dMDiscountPercent=myClass.GetRealDiscountPercentFromString(strMDiscountPercent);
 					if(dMDiscountPercent>dDCPercentLine)
 					{
 						dDCPercentLine=dMDiscountPercent;
-						dGetMDiscountPercentString=dMDiscountPercentString;
+						strGetMDiscountPercent=strMDiscountPercent;
 					}
 					//=============================
 					myCommand.CommandText="SELECT CustomerPrice.Price,CustomerPrice.DiscountPString,CustomerPrice.DiscountP FROM CustomerPrice "+
@@ -419,7 +419,7 @@ namespace ZenviTra
 						if(myReader.Read()==true)
 						{
 							dCustomerPricePerLUnit=myReader.GetDecimal(0);
-							dGetMDiscountPercentString=myReader.GetString(1).TrimEnd(null);
+							strGetMDiscountPercent=myReader.GetString(1).TrimEnd(null);
 							dDCPercentLine=myReader.GetDecimal(2);
 						}
 					}
@@ -429,7 +429,7 @@ namespace ZenviTra
 					if(dDCPercentLinePre>(decimal)0.00)
 					{
 						dDCPercentLine=dDCPercentLinePre;
-						dGetMDiscountPercentString=dDCPercentLine.ToString(myClass.GetDecimalPlacesFormatString());
+						strGetMDiscountPercent=dDCPercentLine.ToString(myClass.GetDecimalPlacesFormatString());
 					}
 					//================================
 					if(myClass.GetVolumePrice(dNumLInput,dPrice1,dPrice2,dPrice3,dPrice4,dPrice5,dNumPrice2,dNumPrice3,dNumPrice4,dNumPrice5,out dPriceInPackage)==true)
@@ -445,7 +445,7 @@ namespace ZenviTra
 					}
 					// The percent is parsed again from the string so that DiscountP and
 					// DiscountPString stay in agreement.
-					dDCPercentLine=myClass.GetRealDiscountPercentFromString(dGetMDiscountPercentString);
+					dDCPercentLine=myClass.GetRealDiscountPercentFromString(strGetMDiscountPercent);
 					// For example, 200 at 10 percent gives 200 × 90/100 = 180.
 					salePrice=dPricePerL*((100-dDCPercentLine)/100);
 					// With 0, the unit price is rounded before it is multiplied. For example,
@@ -466,12 +466,12 @@ namespace ZenviTra
 					// off and a cash discount of 2 gives 100 × 95/100 − 2 = 93.
 					if(iSellUseLastSellPrice==1 && CustomerNumber>1 && dCustomerPricePerLUnit==-1)
 					{
-						if(myClass.GetLastSellDPrice(lPN,theLunit,CustomerNumber,out dLastSellPricePerLUnit,out dLastSellDiscountCash,out dLastSellDiscountPString,out dLastSellDiscountP,out dPrice1GroupCus,out dPrice1ProdCus)==true)
+						if(myClass.GetLastSellDPrice(lPN,theLunit,CustomerNumber,out dLastSellPricePerLUnit,out dLastSellDiscountCash,out strLastSellDiscountP,out dLastSellDiscountP,out dPrice1GroupCus,out dPrice1ProdCus)==true)
 						{
 							dPriceBD=System.Convert.ToDecimal(dLastSellPricePerLUnit.ToString(myClass.GetDecimalPlacesFormatString()));
 							dDiscountCash=System.Convert.ToDecimal(dLastSellDiscountCash.ToString(myClass.GetDecimalPlacesFormatString()));
 							dDCPercentLine=dLastSellDiscountP;
-							dGetMDiscountPercentString=dLastSellDiscountPString;
+							strGetMDiscountPercent=strLastSellDiscountP;
 							salePrice=dPriceBD*((100-dDCPercentLine)/100)-dDiscountCash;
 							if(iCalculateAccurateSumPriceLine==0)
 							{
@@ -536,7 +536,7 @@ namespace ZenviTra
 					theDataRow["NumSPerLUnit"]=dNumSPerL;
 					theDataRow["PriceBD"]=dPriceBD;
 					theDataRow["DiscountCash"]=dDiscountCash;
-					theDataRow["DiscountPString"]=dGetMDiscountPercentString;
+					theDataRow["DiscountPString"]=strGetMDiscountPercent;
 					theDataRow["DiscountP"]=dDCPercentLine;
 					theDataRow["Price"]=salePrice;
 					theDataRow["SumPrice"]=dSumDPString;
@@ -567,7 +567,7 @@ namespace ZenviTra
 					theDataRow["NumSPerLUnit"]=dNumSPerL;
 					theDataRow["PriceBD"]=dPriceBD;
 					theDataRow["DiscountCash"]=dDiscountCash;
-					theDataRow["DiscountPString"]=dGetMDiscountPercentString;
+					theDataRow["DiscountPString"]=strGetMDiscountPercent;
 					theDataRow["DiscountP"]=dDCPercentLine;
 					theDataRow["Price"]=salePrice;
 					theDataRow["SumPrice"]=dSumDPString;

@@ -2678,36 +2678,36 @@ namespace ZenviTra
                         SellDDataSet.Tables["SellD"].Rows.Add(nRow);
                     }
 
-                    decimal lDiscountP;
-                    lDiscountP = 0;
+                    decimal dDiscountP;
+                    dDiscountP = 0;
                     // Only member levels 1 to 3 get a discount, taken from MDiscountP1 to
                     // MDiscountP3 of the selected set. Any other level leaves it at 0.
                     if (fPSell.m_lMemberLevel == 1)
                     {
-                        if (System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP1"].Value) > lDiscountP)
+                        if (System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP1"].Value) > dDiscountP)
                         {
-                            lDiscountP = System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP1"].Value);
+                            dDiscountP = System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP1"].Value);
                         }
                     }
                     else if (fPSell.m_lMemberLevel == 2)
                     {
-                        if (System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP2"].Value) > lDiscountP)
+                        if (System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP2"].Value) > dDiscountP)
                         {
-                            lDiscountP = System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP2"].Value);
+                            dDiscountP = System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP2"].Value);
                         }
                     }
                     else if (fPSell.m_lMemberLevel == 3)
                     {
-                        if (System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP3"].Value) > lDiscountP)
+                        if (System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP3"].Value) > dDiscountP)
                         {
-                            lDiscountP = System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP3"].Value);
+                            dDiscountP = System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP3"].Value);
                         }
                     }
                     // The set line's unit price is the chosen list price minus the member discount
                     // percent. For example, a price of 250.00 with a 10 percent discount gives 250
                     // × (100 − 10) / 100 = 225.00. The discount is always zero or more, because it
                     // only replaces the starting 0 when the column value is larger.
-                    dTempSellPrice = dProductSetDetailPriceBD * ((100 - lDiscountP) / 100);
+                    dTempSellPrice = dProductSetDetailPriceBD * ((100 - dDiscountP) / 100);
                     // When OTHER005 is 0, the unit price is rounded to the configured decimal
                     // places before it is multiplied by the quantity. Otherwise the unrounded
                     // price is used. For example, 99.995 rounds to 100.00 at two places, and 3
@@ -2738,8 +2738,8 @@ namespace ZenviTra
                     nRow["NumSPerLUnit"] = 1;
                     nRow["PriceBD"] = dProductSetDetailPriceBD;
                     nRow["DiscountCash"] = 0;
-                    nRow["DiscountPString"] = lDiscountP.ToString(myClass.GetDecimalPlacesFormatString());
-                    nRow["DiscountP"] = lDiscountP;
+                    nRow["DiscountPString"] = dDiscountP.ToString(myClass.GetDecimalPlacesFormatString());
+                    nRow["DiscountP"] = dDiscountP;
                     nRow["Price"] = dTempSellPrice;
                     nRow["SumPrice"] = dSumPrice;
                     nRow["SellPrice"] = 0;
@@ -2773,8 +2773,8 @@ namespace ZenviTra
                     nRow["NumSPerLUnit"] = 1;
                     nRow["PriceBD"] = dProductSetDetailPriceBD;
                     nRow["DiscountCash"] = 0;
-                    nRow["DiscountPString"] = lDiscountP.ToString(myClass.GetDecimalPlacesFormatString());
-                    nRow["DiscountP"] = lDiscountP;
+                    nRow["DiscountPString"] = dDiscountP.ToString(myClass.GetDecimalPlacesFormatString());
+                    nRow["DiscountP"] = dDiscountP;
                     nRow["Price"] = dTempSellPrice;
                     nRow["SumPrice"] = dSumPrice;
                     nRow["SellPrice"] = 0;
@@ -3129,34 +3129,34 @@ namespace ZenviTra
                         SalesOrderDDataSet.Tables["SalesOrderD"].Rows.Add(nRow);
                     }
 
-                    decimal lDiscountP;
-                    lDiscountP = 0;
+                    decimal dDiscountP;
+                    dDiscountP = 0;
                     // Member levels 1 to 3 choose MDiscountP1 to MDiscountP3. Any other level
                     // means no discount.
                     if (fPSalesOrder.m_lMemberLevel == 1)
                     {
-                        if (System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP1"].Value) > lDiscountP)
+                        if (System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP1"].Value) > dDiscountP)
                         {
-                            lDiscountP = System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP1"].Value);
+                            dDiscountP = System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP1"].Value);
                         }
                     }
                     else if (fPSalesOrder.m_lMemberLevel == 2)
                     {
-                        if (System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP2"].Value) > lDiscountP)
+                        if (System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP2"].Value) > dDiscountP)
                         {
-                            lDiscountP = System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP2"].Value);
+                            dDiscountP = System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP2"].Value);
                         }
                     }
                     else if (fPSalesOrder.m_lMemberLevel == 3)
                     {
-                        if (System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP3"].Value) > lDiscountP)
+                        if (System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP3"].Value) > dDiscountP)
                         {
-                            lDiscountP = System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP3"].Value);
+                            dDiscountP = System.Convert.ToDecimal(dtGProductSet.GetRow(dtGProductSet.SelectedItems[ii].Position).Cells["MDiscountP3"].Value);
                         }
                     }
                     // This uses the same member-discount formula as the sell screen. For example,
                     // 250.00 at 10 percent gives 225.00 per set.
-                    dTempSellPrice = dProductSetDetailPriceBD * ((100 - lDiscountP) / 100);
+                    dTempSellPrice = dProductSetDetailPriceBD * ((100 - dDiscountP) / 100);
                     // OTHER005 decides whether the unit price is rounded before the line total is
                     // computed. This is the same rule as on the sell screen, so a sales order and
                     // a sale of the same sets give the same totals.
@@ -3182,8 +3182,8 @@ namespace ZenviTra
                     nRow["NumSPerLUnit"] = 1;
                     nRow["PriceBD"] = dProductSetDetailPriceBD;
                     nRow["DiscountCash"] = 0;
-                    nRow["DiscountPString"] = lDiscountP.ToString(myClass.GetDecimalPlacesFormatString());
-                    nRow["DiscountP"] = lDiscountP;
+                    nRow["DiscountPString"] = dDiscountP.ToString(myClass.GetDecimalPlacesFormatString());
+                    nRow["DiscountP"] = dDiscountP;
                     nRow["Price"] = dTempSellPrice;
                     nRow["SumPrice"] = dSumPrice;
                     nRow["SellPrice"] = 0;
@@ -3214,8 +3214,8 @@ namespace ZenviTra
                     nRow["NumSPerLUnit"] = 1;
                     nRow["PriceBD"] = dProductSetDetailPriceBD;
                     nRow["DiscountCash"] = 0;
-                    nRow["DiscountPString"] = lDiscountP.ToString(myClass.GetDecimalPlacesFormatString());
-                    nRow["DiscountP"] = lDiscountP;
+                    nRow["DiscountPString"] = dDiscountP.ToString(myClass.GetDecimalPlacesFormatString());
+                    nRow["DiscountP"] = dDiscountP;
                     nRow["Price"] = dTempSellPrice;
                     nRow["SumPrice"] = dSumPrice;
                     nRow["SellPrice"] = 0;

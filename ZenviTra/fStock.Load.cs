@@ -24,7 +24,7 @@ public partial class fStock : System.Windows.Forms.Form {
         bool bResult = true;
         string tErrorMessage = "";
         long lDummyLong = 0;
-        decimal lDummyDecimal = 0;
+        decimal dDummyDecimal = 0;
         string tDummyString = "";
 
         this.Cursor = Cursors.WaitCursor;
@@ -66,13 +66,13 @@ public partial class fStock : System.Windows.Forms.Form {
         cbLimitSearch.SelectedIndex = myClass.m_iLimitSearchIndexUse;
 
         // Set Default
-        if (myClass.GetDefaultProperty("OTHER005",out lDummyLong,out lDummyDecimal,out tDummyString) == true) {
+        if (myClass.GetDefaultProperty("OTHER005",out lDummyLong,out dDummyDecimal,out tDummyString) == true) {
             iCalculateAccurateSumPriceLine = (int)lDummyLong;
         }
-        if (myClass.GetDefaultProperty("SELL064",out lDummyLong,out lDummyDecimal,out tDummyString) == true) {
+        if (myClass.GetDefaultProperty("SELL064",out lDummyLong,out dDummyDecimal,out tDummyString) == true) {
             iProductPriceID = (int)lDummyLong;
         }
-        if (myClass.GetDefaultProperty("STOCK009",out lDummyLong,out lDummyDecimal,out tDummyString) == true) {
+        if (myClass.GetDefaultProperty("STOCK009",out lDummyLong,out dDummyDecimal,out tDummyString) == true) {
             iStockNumAlertWarning = (int)lDummyLong;
         }
 

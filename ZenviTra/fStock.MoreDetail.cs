@@ -355,15 +355,15 @@ namespace ZenviTra
 						int iW;
 						int iH;
 						double dRatio;
-						String iDir;
+						String strDir;
 						Image imgPic;
-						iDir = Directory.GetCurrentDirectory();
+						strDir = Directory.GetCurrentDirectory();
 				
 						// A name beginning with a backslash is taken as relative to the current
 						// working directory. Any other name is passed to FromFile as it stands.
 						if (strPicName[0] == '\\')
 						{
-							imgPic = System.Drawing.Image.FromFile(iDir+strPicName);
+							imgPic = System.Drawing.Image.FromFile(strDir+strPicName);
 						}
 						else
 						{

@@ -1045,10 +1045,10 @@ namespace ZenviTra
             decimal dNetPrice = 0;
             decimal dSumPrice = 0;
             bool bCanAdd = false;
-            // iCheckSN is a decimal count of the serials added in this call. It is used for the
+            // dCheckSN is a decimal count of the serials added in this call. It is used for the
             // quantity, the stock check and the volume price.
-            decimal iCheckSN = 0;
-            decimal iMaxNumSell = 0;
+            decimal dCheckSN = 0;
+            decimal dMaxNumSell = 0;
 
             string strTempPrice = "0.00";
             string strSN = "";
@@ -1455,7 +1455,7 @@ namespace ZenviTra
                     // Each selected serial adds one unit, and it is refused once the bill would
                     // exceed stock. For example, with stock 5 and 3 already billed, the first two
                     // serials pass (3 + 0 < 5 and 3 + 1 < 5) and the third is refused.
-                    if (dNumSum + iCheckSN < dNum1) // Check Number to ensure that serialnumber not over stock
+                    if (dNumSum + dCheckSN < dNum1) // Check Number to ensure that serialnumber not over stock
                     {
                         // Find Same Record
                         MyRows = SellSNDataSet.Tables["SellSN"].Select("PN=" + lPN.ToString() + " AND SN='" + strSN + "'");
@@ -1486,26 +1486,26 @@ namespace ZenviTra
                             }
                             SellSNDataSet.Tables["SellSN"].Rows.Add(MyProductRow);
 
-                            // iCheckSN counts only serials actually added. It becomes the line
+                            // dCheckSN counts only serials actually added. It becomes the line
                             // quantity, or the amount added to an existing line.
-                            iCheckSN = iCheckSN + 1;
+                            dCheckSN = dCheckSN + 1;
                         }
                     }
                     else
                     {
-                        iMaxNumSell = dNumSum + iCheckSN;
+                        dMaxNumSell = dNumSum + dCheckSN;
 
-                        MessageBox.Show("ไม่สามารถเพิ่ม Serial Number = '" + strSN + "' ได้\nเนื่องสินค้าใน Stock มีเหลือ = " + dNum1.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "\nและมีจำนวนที่ต้องการขายอยู่แล้วในบิล = " + iMaxNumSell.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "\nถ้าหากเพิ่มจำนวนขายอีก 1 " + strLUnit + "\nจะทำให้สินค้ามีไม่พอขาย !", "Guide message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show("ไม่สามารถเพิ่ม Serial Number = '" + strSN + "' ได้\nเนื่องสินค้าใน Stock มีเหลือ = " + dNum1.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "\nและมีจำนวนที่ต้องการขายอยู่แล้วในบิล = " + dMaxNumSell.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + "\nถ้าหากเพิ่มจำนวนขายอีก 1 " + strLUnit + "\nจะทำให้สินค้ามีไม่พอขาย !", "Guide message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
 
                 // Insert Data
-                if (iCheckSN > 0)
+                if (dCheckSN > 0)
                 {
                     if (iUpdateNumberRow == 0)
                     {
                         // Check Volume Price
-                        if (myClass.GetVolumePrice(iCheckSN, dPrice1, dPrice2, dPrice3, dPrice4, dPrice5, dNumPrice2, dNumPrice3, dNumPrice4, dNumPrice5, out dVolumePrice))
+                        if (myClass.GetVolumePrice(dCheckSN, dPrice1, dPrice2, dPrice3, dPrice4, dPrice5, dNumPrice2, dNumPrice3, dNumPrice4, dNumPrice5, out dVolumePrice))
                         {
                             if (dVolumePrice < dPrice)
                             {
@@ -1545,7 +1545,7 @@ namespace ZenviTra
                         {
                             dNetPrice = Convert.ToDecimal(dNetPrice.ToString(myClass.GetDecimalPlacesFormatString()));
                         }
-                        dSumPrice = dNetPrice * iCheckSN;
+                        dSumPrice = dNetPrice * dCheckSN;
                         dSumPrice = Convert.ToDecimal(dSumPrice.ToString(myClass.GetDecimalPlacesFormatString()));
                         dNetPrice = Convert.ToDecimal(dNetPrice.ToString(myClass.GetDecimalPlacesFormatString()));
 
@@ -1577,7 +1577,7 @@ namespace ZenviTra
                                 {
                                     dNetPrice = Convert.ToDecimal(dNetPrice.ToString(myClass.GetDecimalPlacesFormatString()));
                                 }
-                                dSumPrice = dNetPrice * iCheckSN;
+                                dSumPrice = dNetPrice * dCheckSN;
                                 dSumPrice = Convert.ToDecimal(dSumPrice.ToString(myClass.GetDecimalPlacesFormatString()));
                                 dNetPrice = Convert.ToDecimal(dNetPrice.ToString(myClass.GetDecimalPlacesFormatString()));
                             }
@@ -1600,7 +1600,7 @@ namespace ZenviTra
                         MyProductRow["Name"] = lbName.Text;
                         MyProductRow["ProductColorName"] = strColor;
                         MyProductRow["ProductSizeName"] = strSize;
-                        MyProductRow["Number"] = iCheckSN;
+                        MyProductRow["Number"] = dCheckSN;
                         MyProductRow["LUnit"] = strLUnit;
                         MyProductRow["NumSPerLUnit"] = dNumPerLUnit;
                         MyProductRow["PriceBD"] = dPrice1Real;
@@ -1634,7 +1634,7 @@ namespace ZenviTra
                         MyProductRow["Name"] = lbName.Text;
                         MyProductRow["ProductColorName"] = strColor;
                         MyProductRow["ProductSizeName"] = strSize;
-                        MyProductRow["Number"] = iCheckSN;
+                        MyProductRow["Number"] = dCheckSN;
                         MyProductRow["LUnit"] = strLUnit;
                         MyProductRow["NumSPerLUnit"] = dNumPerLUnit;
                         MyProductRow["PriceBD"] = dPrice1Real;
@@ -1681,7 +1681,7 @@ namespace ZenviTra
                         // The line quantity becomes the existing quantity plus the serials added
                         // now. Volume price and totals are then worked out again for the new
                         // total.
-                        dNumPerLUnit = iCheckSN + dNumPerLUnit;
+                        dNumPerLUnit = dCheckSN + dNumPerLUnit;
 
                         dPriceBD = Convert.ToDecimal(fPSell.dtGProduct.GetRow(iItem - 1).Cells["PriceBD"].Value);
                         DiscountPString = Convert.ToString(fPSell.dtGProduct.GetRow(iItem - 1).Cells["DiscountPString"].Value);
@@ -1732,7 +1732,7 @@ namespace ZenviTra
                     // Check And Change Product Price From Price Group
                     fPSell.CalculateVolumePrice(lPN, strLUnit, 0);
 
-                    fPSell.lbLastInputItem.Text = "เพิ่มสินค้า -> " + lbName.Text + " x " + iCheckSN.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + " " + strLUnit;
+                    fPSell.lbLastInputItem.Text = "เพิ่มสินค้า -> " + lbName.Text + " x " + dCheckSN.ToString(myClass.GetDecimalPlacesFormatStringWithComma()) + " " + strLUnit;
                 }
             }
 
