@@ -41,7 +41,7 @@ namespace ZenviTra
             string rawName = "";
             string rawColorName = "";
             decimal number = new decimal();
-            string lUnit = "";
+            string strLUnit = "";
             decimal numSPerLUnit = new decimal();
             bool rawAllowDecimal = false;
             decimal numStockNS = new decimal();
@@ -191,7 +191,7 @@ namespace ZenviTra
                             rawSizeName = "";
                         }
                         number = Convert.ToDecimal(dataSet.Tables["RawMaterialTemp"].Rows[i]["Number"]);
-                        lUnit = Convert.ToString(dataSet.Tables["RawMaterialTemp"].Rows[i]["LUnit"]).TrimEnd(new char[0]);
+                        strLUnit = Convert.ToString(dataSet.Tables["RawMaterialTemp"].Rows[i]["LUnit"]).TrimEnd(new char[0]);
                         numSPerLUnit = Convert.ToDecimal(dataSet.Tables["RawMaterialTemp"].Rows[i]["NumSPerLUnit"]);
                         rawAllowDecimal = Convert.ToBoolean(dataSet.Tables["RawMaterialTemp"].Rows[i]["AllowDecimal"]);
                         // Stock is summed over every stock row of this product in the current
@@ -228,7 +228,7 @@ namespace ZenviTra
                         row["ProductColorName"] = rawColorName;
                         row["ProductSizeName"] = rawSizeName;
                         row["Number"] = number;
-                        row["LUnit"] = lUnit;
+                        row["LUnit"] = strLUnit;
                         row["NumSPerLUnit"] = numSPerLUnit;
                         row["AllowDecimal"] = rawAllowDecimal;
                         row["NumStockNS"] = numStockNS;
@@ -623,13 +623,13 @@ namespace ZenviTra
             {
                 DataRow[] rowArray = null;
                 string productName = "";
-                string lUnit = "";
+                string strLUnit = "";
                 decimal price = new decimal();
                 pN = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PN"].Value);
                 productName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Name"].Value).TrimEnd(new char[0]);
-                lUnit = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["LUnit"].Value).TrimEnd(new char[0]);
+                strLUnit = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["LUnit"].Value).TrimEnd(new char[0]);
                 // Quotes in the unit are doubled, so the DataTable filter expression stays valid.
-                rowArray = this.CustomerPriceDataSet.Tables["CustomerPrice"].Select("PN = " + pN.ToString() + " AND LUnit = '" + lUnit.Replace("'", "''") + "'");
+                rowArray = this.CustomerPriceDataSet.Tables["CustomerPrice"].Select("PN = " + pN.ToString() + " AND LUnit = '" + strLUnit.Replace("'", "''") + "'");
                 if (rowArray.Length == 0)
                 {
                     // A group price, when present, takes priority over Price1 as the starting
@@ -646,7 +646,7 @@ namespace ZenviTra
                     row = this.CustomerPriceDataSet.Tables["CustomerPrice"].NewRow();
                     row["PN"] = pN;
                     row["ProductName"] = productName;
-                    row["LUnit"] = lUnit;
+                    row["LUnit"] = strLUnit;
                     row["Price"] = price;
                     // A new entry starts with no discount, so the price after discount equals the
                     // price.

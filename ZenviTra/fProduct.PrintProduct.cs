@@ -16,7 +16,7 @@ namespace ZenviTra
         {
             if (dtGProduct.RowCount > 0)
             {
-                bool iFlag = true;
+                bool bPrint = true;
                 fProductPrintSelect fProductPrintSelectDialog = new fProductPrintSelect();
                 fProductPrintSelectDialog.myClass = myClass;
                 // The print table is emptied before the dialog, so it is cleared even when the
@@ -24,9 +24,9 @@ namespace ZenviTra
                 PrintDataSet.Tables["Print"].Rows.Clear();
                 if (fProductPrintSelectDialog.ShowDialog() != DialogResult.OK)
                 {
-                    iFlag = false;
+                    bPrint = false;
                 }
-                if (iFlag)
+                if (bPrint)
                 {
                     System.Drawing.Printing.StandardPrintController sPrintController = new System.Drawing.Printing.StandardPrintController();
                     System.Drawing.Printing.PrintDocument PD = new System.Drawing.Printing.PrintDocument();
