@@ -16,7 +16,7 @@ namespace ZenviTra
 
 		private void fProductPrintSelect_Load(object sender, EventArgs e)
 		{
-			long lValue = (long)0;
+			long lValue = 0;
 			checked
 			{
 				decimal dValue = default(decimal);

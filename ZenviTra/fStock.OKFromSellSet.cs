@@ -92,7 +92,7 @@ namespace ZenviTra
 				dNumSell=0;
 			
 				strLUnit=Convert.ToString(this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).Cells["SUnit"].Value).TrimEnd();
-				dLUnit=(decimal)1;
+				dLUnit=1;
 				dNumHave=Convert.ToDecimal(this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).Cells["Number"].Value);
 				dPNumSOut=Convert.ToDecimal(this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).Cells["NumberS"].Value);
 				dPriceBD=dNumHave-dPNumSOut;
@@ -206,7 +206,7 @@ namespace ZenviTra
 					if(dNumHave<dNumSell+dNumSOut)
 					{
 						strLUnit=Convert.ToString(this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).Cells["SUnit"].Value).TrimEnd();
-						dLUnit=(decimal)1;
+						dLUnit=1;
 						bUnitPrice=false;
 
 						// In mode 5 the entered amount is re-checked in single stock units and
@@ -438,7 +438,7 @@ namespace ZenviTra
 				dNumSOut=0;
 			
 				strLUnit=Convert.ToString(this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).Cells["SUnit"].Value).TrimEnd();
-				dLUnit=(decimal)1;
+				dLUnit=1;
 				dNumHave=Convert.ToDecimal(this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).Cells["Number"].Value);
 				dPNumSOut=Convert.ToDecimal(this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).Cells["NumberS"].Value);
 				dPriceBD=dNumHave-dPNumSOut;
@@ -487,7 +487,7 @@ namespace ZenviTra
 					if(dNumSOut+dLUnit>dNumHave)
 					{
 						strLUnit=Convert.ToString(this.dtGStock.GetRow(this.dtGStock.SelectedItems[i].Position).Cells["SUnit"].Value).TrimEnd();
-						dLUnit=(decimal)1;
+						dLUnit=1;
 					}
 					// When stock is below one unit and decimals are allowed, the line adds the
 					// smallest step for the configured decimal places. For example, 2 places give
