@@ -419,7 +419,7 @@ namespace ZenviTra
                     }
                     // Warranty is stored as a number of days and split into years, months and days
                     // for the three boxes. The out parameters come back in day, month, year order,
-                    // which is why num4 goes to tbYear.
+                    // which is why lYear (the third) goes to tbYear.
                     long lWarranty = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Warranty"].Value);
                     long lDay;
                     long lMonth;
