@@ -21,7 +21,7 @@ namespace ZenviTra
         /// <summary>ShowType of fSell.ShowSerialNumber / ShowExpire: 1 shows the rows of the selected bill line.</summary>
         public enum ShowSerialNumberType { Show = 1 }
 
-        /// <summary>fProduct.iMode: 9 picks products into a sale bill (fProduct.OKClick, fProductPocket).</summary>
+        /// <summary>fProduct.iMode: 9 picks products into a sale bill (fProduct.OKClick, fProduct.ExcelLayoutAndJoinBarcode.cs).</summary>
         public enum fProductStatus { ProSellX = 9 }
 
         /// <summary>fStock.iMode: 1 picks stock rows into SellD (fStock.MoreDetail.cs).</summary>

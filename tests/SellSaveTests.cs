@@ -49,7 +49,7 @@ public class SellSaveTests
                 ((Button)c.Controls.Find("btOK", true)[0]).PerformClick();
             } } }))
                 ((Button)f.Controls.Find("btCustomer", true)[0]).PerformClick();
-            // as a hot-product button adds it (fSell.28): the product and the number
+            // as a hot-product button adds it (fSell.HotProducts.cs): the product and the number
             object[] args = { 7L, 7m, null };
             Call(f, "AddPNToPreSellD", args);
             Assert.Equal("", (string)args[2]); // success: false with no message

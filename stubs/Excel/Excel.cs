@@ -1,4 +1,4 @@
-// Stand-in for the Office Excel interop (Microsoft.Office.Interop.Excel), as MyClass.9.cs's two Excel
+// Stand-in for the Office Excel interop (Microsoft.Office.Interop.Excel), as MyClass.InputDrawerExcel.cs's two Excel
 // import helpers use it: start an "application", open a workbook read-only, list its worksheets, find a
 // sheet's last used cell and read a range's values. Excel can't run here; the workbook file (.xls or
 // .xlsx) is read with ExcelDataReader, and values come back the way Value2 gives them (numbers and dates
