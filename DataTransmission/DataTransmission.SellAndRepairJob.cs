@@ -214,7 +214,7 @@ namespace DataTransmission
                 }
                 else
                 {
-                    // Example: 3 sold and 2 still in stock gives a total count of 5.
+                    // Example: 3 sold and 2 still in stock gives a zenvitra count of 5.
                     dSellNumber = dSellNumber + dStockNumber;
                     myCommandIn.CommandText = "UPDATE Stock SET Number=" + dSellNumber + " WHERE BranchNumber=" + BranchNumberIn + " AND BillType=" + lBillType + " AND BillNumber=" + lBillNumber + " AND PN=" + lPN;
                     myCommandIn.ExecuteNonQuery();
@@ -222,7 +222,7 @@ namespace DataTransmission
 
 
 
-                // dTotalNumber keeps the item's total count, which is the sold quantity on an
+                // dTotalNumber keeps the item's zenvitra count, which is the sold quantity on an
                 // insert or the sum on an update.
                 dTotalNumber = dSellNumber;
 
