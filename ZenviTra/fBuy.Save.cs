@@ -270,7 +270,7 @@ namespace ZenviTra
 							if (sqlDataReader.Read())
 							{
 								iOrdinal = sqlDataReader.GetOrdinal("ProductName");
-								strProductName = sqlDataReader.GetString(iOrdinal).TrimEnd(new char[0]);
+								strProductName = sqlDataReader.GetString(iOrdinal).TrimEnd();
 								iOrdinal = sqlDataReader.GetOrdinal("BillType");
 								lBillType = sqlDataReader.GetInt32(iOrdinal);
 								iOrdinal = sqlDataReader.GetOrdinal("BillNumber");
@@ -278,7 +278,7 @@ namespace ZenviTra
 								iOrdinal = sqlDataReader.GetOrdinal("BranchNumber");
 								lBranchNumber = sqlDataReader.GetInt32(iOrdinal);
 								iOrdinal = sqlDataReader.GetOrdinal("BranchName");
-								strBranchName = sqlDataReader.GetString(iOrdinal).TrimEnd(new char[0]);
+								strBranchName = sqlDataReader.GetString(iOrdinal).TrimEnd();
 								if (lMode == 0 || lMode == 2)
 								{
 									bOK = false;
@@ -332,13 +332,13 @@ namespace ZenviTra
 							if (sqlDataReader.Read())
 							{
 								iOrdinal = sqlDataReader.GetOrdinal("ProductName");
-								strTransferProductName = sqlDataReader.GetString(iOrdinal).TrimEnd(new char[0]);
+								strTransferProductName = sqlDataReader.GetString(iOrdinal).TrimEnd();
 								iOrdinal = sqlDataReader.GetOrdinal("DocNumber");
 								lTransferDocNumber = sqlDataReader.GetInt32(iOrdinal);
 								iOrdinal = sqlDataReader.GetOrdinal("FromBranchName");
-								strFromBranchName = sqlDataReader.GetString(iOrdinal).TrimEnd(new char[0]);
+								strFromBranchName = sqlDataReader.GetString(iOrdinal).TrimEnd();
 								iOrdinal = sqlDataReader.GetOrdinal("ToBranchName");
-								strToBranchName = sqlDataReader.GetString(iOrdinal).TrimEnd(new char[0]);
+								strToBranchName = sqlDataReader.GetString(iOrdinal).TrimEnd();
 								bOK = false;
 								msg = "ไม่สามารถบันทึกรายการซื้อสินค้าได้ เนื่องจาก\nสินค้ารหัส = " + lPN + "\nชื่อสินค้า = " + strTransferProductName + "\nSerial Number ที่ป้อน = " + strSN + "\nอยู่ในระหว่างการโอนจากสาขา = " + strFromBranchName + "\nเลขที่เอกสารใบโอน = " + lTransferDocNumber + "\nโอนไปยังสาขา = " + strToBranchName + "\nและยังไม่ได้รับสินค้าเข้า !";
 								iRow = BuySNDataSet.Tables["BuySN"].Rows.Count;
@@ -466,7 +466,7 @@ namespace ZenviTra
 						dNumSPerLUnit = Convert.ToDecimal(BuyDDataSet.Tables["BuyD"].Rows[iRow]["NumSPerLUnit"]);
 						dPriceBD = Convert.ToDecimal(BuyDDataSet.Tables["BuyD"].Rows[iRow]["PriceBD"]);
 						dDiscountCash = Convert.ToDecimal(BuyDDataSet.Tables["BuyD"].Rows[iRow]["DiscountCash"]);
-						strDiscountPString = Convert.ToString(BuyDDataSet.Tables["BuyD"].Rows[iRow]["DiscountPString"]).TrimEnd(new char[0]);
+						strDiscountPString = Convert.ToString(BuyDDataSet.Tables["BuyD"].Rows[iRow]["DiscountPString"]).TrimEnd();
 						dDiscountP = Convert.ToDecimal(BuyDDataSet.Tables["BuyD"].Rows[iRow]["DiscountP"]);
 						dPrice = Convert.ToDecimal(BuyDDataSet.Tables["BuyD"].Rows[iRow]["Price"]);
 						if (!BuyDDataSet.Tables["BuyD"].Rows[iRow].IsNull("SumPrice"))
@@ -540,7 +540,7 @@ namespace ZenviTra
 							iSItem = Convert.ToInt32(ExpireDataSet.Tables["Expire"].Rows[iRow]["SItem"]);
 							lPN = Convert.ToInt32(ExpireDataSet.Tables["Expire"].Rows[iRow]["PN"]);
 							dtExpire = Convert.ToDateTime(ExpireDataSet.Tables["Expire"].Rows[iRow]["Expire"]);
-							strLotNumber = Convert.ToString(ExpireDataSet.Tables["Expire"].Rows[iRow]["LotNumber"]).TrimEnd(new char[0]);
+							strLotNumber = Convert.ToString(ExpireDataSet.Tables["Expire"].Rows[iRow]["LotNumber"]).TrimEnd();
 							dExpireNumber = Convert.ToDecimal(ExpireDataSet.Tables["Expire"].Rows[iRow]["Number"]);
 							sqlCommand.CommandText = "INSERT INTO BuyExpire(BranchNumber,BuyNumber,Item,SItem,PN,Expire,LotNumber,Number) VALUES(" + myClass.BranchNumber + "," + lNewBuyNumber + "," + iItem + "," + iSItem + "," + lPN + ",'" + dtExpire.Month + "-" + dtExpire.Day + "-" + dtExpire.Year + "',@LotNumber," + dExpireNumber.ToString(myClass.GetDecimalPlacesFormatString()) + ")";
 							sqlCommand.Parameters.Clear();
@@ -625,7 +625,7 @@ namespace ZenviTra
 										{
 											dtExpire = Convert.ToDateTime(rows[0]["Expire"]);
 											dExpireNumber = Convert.ToDecimal(rows[0]["Number"]);
-											strLotNumber = Convert.ToString(rows[0]["LotNumber"]).TrimEnd(new char[0]);
+											strLotNumber = Convert.ToString(rows[0]["LotNumber"]).TrimEnd();
 											dExpireTake = default(decimal);
 											if (dToExpire >= dExpireNumber)
 											{
@@ -681,7 +681,7 @@ namespace ZenviTra
 						{
 							lPN = Convert.ToInt32(dsExpire.Tables["Expire"].Rows[iRow]["PN"]);
 							dtExpire = Convert.ToDateTime(dsExpire.Tables["Expire"].Rows[iRow]["Expire"]);
-							strLotNumber = Convert.ToString(dsExpire.Tables["Expire"].Rows[iRow]["LotNumber"]).TrimEnd(new char[0]);
+							strLotNumber = Convert.ToString(dsExpire.Tables["Expire"].Rows[iRow]["LotNumber"]).TrimEnd();
 							dExpireNumber = Convert.ToDecimal(dsExpire.Tables["Expire"].Rows[iRow]["Number"]);
 							sqlCommand.Parameters.Clear();
 							sqlCommand.Parameters.AddWithValue("@LotNumber", strLotNumber);

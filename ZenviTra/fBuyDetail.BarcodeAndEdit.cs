@@ -78,16 +78,16 @@ namespace ZenviTra
                             item = Convert.ToInt32(dataSet.Tables["BuyD"].Rows[rowIndex]["Item"]);
                             sItem = Convert.ToInt32(dataSet.Tables["BuyD"].Rows[rowIndex]["SItem"]);
                             pn = Convert.ToInt32(dataSet.Tables["BuyD"].Rows[rowIndex]["PN"]);
-                            productCode = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["ProductCode"]).TrimEnd(new char[0]);
-                            barcode = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["Barcode"]).TrimEnd(new char[0]);
-                            name = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["Name"]).TrimEnd(new char[0]);
-                            string colorName = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["ProductColorName"]).TrimEnd(new char[0]);
-                            string sizeName = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["ProductSizeName"]).TrimEnd(new char[0]);
+                            productCode = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["ProductCode"]).TrimEnd();
+                            barcode = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["Barcode"]).TrimEnd();
+                            name = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["Name"]).TrimEnd();
+                            string colorName = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["ProductColorName"]).TrimEnd();
+                            string sizeName = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["ProductSizeName"]).TrimEnd();
                             // The value is cast to long before it is stored as decimal, so any
                             // fractional quantity is dropped here. Example: 3.7 becomes 3.
                             number = (long)Convert.ToDecimal(dataSet.Tables["BuyD"].Rows[rowIndex]["Number"]);
-                            sUnit = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["SUnit"]).TrimEnd(new char[0]);
-                            lUnit = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["LUnit"]).TrimEnd(new char[0]);
+                            sUnit = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["SUnit"]).TrimEnd();
+                            lUnit = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["LUnit"]).TrimEnd();
                             // Reset on every row. Otherwise a bigger-unit ratio from the previous
                             // product would carry over to a row sold in the small unit.
                             numSPerLUnit = 1;
@@ -102,12 +102,12 @@ namespace ZenviTra
                             if (dataSet.Tables["BuyD"].Rows[rowIndex]["Warranty"] != DBNull.Value)
                                 warranty = Convert.ToInt32(dataSet.Tables["BuyD"].Rows[rowIndex]["Warranty"]);
                             if (!dataSet.Tables["BuyD"].Rows[rowIndex].IsNull("Comment"))
-                                comment = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["Comment"]).TrimEnd(new char[0]);
+                                comment = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["Comment"]).TrimEnd();
                             else
                                 comment = "";
                             string location;
                             if (!dataSet.Tables["BuyD"].Rows[rowIndex].IsNull("Location"))
-                                location = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["Location"]).TrimEnd(new char[0]);
+                                location = Convert.ToString(dataSet.Tables["BuyD"].Rows[rowIndex]["Location"]).TrimEnd();
                             else
                                 location = "";
                             // For a set row (Type 1), only its component rows (SItem != 0) become
@@ -153,7 +153,7 @@ namespace ZenviTra
                                     {
                                         ordinal = sqlDataReader.GetOrdinal("Barcode");
                                         if (!sqlDataReader.IsDBNull(ordinal))
-                                            barcode = sqlDataReader.GetString(ordinal).TrimEnd(new char[0]);
+                                            barcode = sqlDataReader.GetString(ordinal).TrimEnd();
                                         ordinal = sqlDataReader.GetOrdinal("NumSPerLUnit");
                                         // Read without a null check, so a null NumSPerLUnit or
                                         // price in ProductUnit throws here. Nothing in this loop
@@ -399,8 +399,8 @@ namespace ZenviTra
                 branchNumber = Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BranchNumber"].Value);
                 buyNumber = Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BuyNumber"].Value);
                 docNumber = Convert.ToInt32(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["DocNumber"].Value);
-                supplierName = Convert.ToString(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["SupplierName"].Value).TrimEnd(new char[0]);
-                billNumber = Convert.ToString(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BillNumber"].Value).TrimEnd(new char[0]);
+                supplierName = Convert.ToString(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["SupplierName"].Value).TrimEnd();
+                billNumber = Convert.ToString(this.dtGBuy.GetRow(this.dtGBuy.SelectedItems[0].Position).Cells["BillNumber"].Value).TrimEnd();
                 if (branchNumber != this.myClass.BranchNumber)
                 {
                     canEdit = false;
@@ -491,7 +491,7 @@ namespace ZenviTra
                 else if (Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Type"].Value) == 0)
                 {
                     this.lbSetName.Text = "";
-                    this.lbProductName.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Name"].Value).TrimEnd(new char[0]);
+                    this.lbProductName.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Name"].Value).TrimEnd();
                     // Single products (Type 0) show all expiry lots of the Item, oldest expiry
                     // first, then by lot number.
                     DataRow[] expireRows = this.ExpireDataSet.Tables["Expire"].Select("Item = " + Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Item"].Value).ToString(), "Expire ASC, LotNumber ASC");
@@ -502,7 +502,7 @@ namespace ZenviTra
                         row["SItem"] = Convert.ToInt32(expireRows[index]["SItem"]);
                         row["PN"] = Convert.ToInt32(expireRows[index]["PN"]);
                         row["Expire"] = Convert.ToDateTime(expireRows[index]["Expire"]);
-                        row["LotNumber"] = Convert.ToString(expireRows[index]["LotNumber"]).TrimEnd(new char[0]);
+                        row["LotNumber"] = Convert.ToString(expireRows[index]["LotNumber"]).TrimEnd();
                         row["Number"] = Convert.ToDecimal(expireRows[index]["Number"]);
                         this.ExpireShowDataSet.Tables["Expire"].Rows.Add(row);
                     }
@@ -517,13 +517,13 @@ namespace ZenviTra
                     if (Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Type"].Value) != 1)
                         return;
                     this.lbNumberItems4.Text = "0 รายการ";
-                    this.lbSetName.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Name"].Value).TrimEnd(new char[0]);
+                    this.lbSetName.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Name"].Value).TrimEnd();
                     this.lbProductName.Text = "";
                 }
             }
             else if (this.dtGProductSet.SelectedItems.Count == 1)
             {
-                this.lbProductName.Text = Convert.ToString(this.dtGProductSet.GetRow(this.dtGProductSet.Row).Cells["Name"].Value).TrimEnd(new char[0]);
+                this.lbProductName.Text = Convert.ToString(this.dtGProductSet.GetRow(this.dtGProductSet.Row).Cells["Name"].Value).TrimEnd();
                 // Component lots are filtered by both the product row's Item and the component's
                 // SItem.
                 DataRow[] expireRows = this.ExpireDataSet.Tables["Expire"].Select("Item = " + Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Item"].Value).ToString() + " AND SItem = " + Convert.ToInt32(this.dtGProductSet.GetRow(this.dtGProductSet.Row).Cells["SItem"].Value).ToString(), "Expire ASC, LotNumber ASC");
@@ -534,7 +534,7 @@ namespace ZenviTra
                     row["SItem"] = Convert.ToInt32(expireRows[index]["SItem"]);
                     row["PN"] = Convert.ToInt32(expireRows[index]["PN"]);
                     row["Expire"] = Convert.ToDateTime(expireRows[index]["Expire"]);
-                    row["LotNumber"] = Convert.ToString(expireRows[index]["LotNumber"]).TrimEnd(new char[0]);
+                    row["LotNumber"] = Convert.ToString(expireRows[index]["LotNumber"]).TrimEnd();
                     row["Number"] = Convert.ToDecimal(expireRows[index]["Number"]);
                     this.ExpireShowDataSet.Tables["Expire"].Rows.Add(row);
                 }
@@ -704,12 +704,12 @@ namespace ZenviTra
                         {
                             DataRow row = fPrintBarcode.BarcodeDataSet.Tables["Barcode"].NewRow();
                             row["PN"] = Convert.ToInt32(dataSet.Tables["BuySN"].Rows[index]["PN"]);
-                            row["ProductCode"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["ProductCode"]).TrimEnd(new char[0]);
-                            row["Barcode"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["Barcode"]).TrimEnd(new char[0]);
-                            row["Name"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["Name"]).TrimEnd(new char[0]);
-                            row["SN"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["SN"]).TrimEnd(new char[0]);
+                            row["ProductCode"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["ProductCode"]).TrimEnd();
+                            row["Barcode"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["Barcode"]).TrimEnd();
+                            row["Name"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["Name"]).TrimEnd();
+                            row["SN"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["SN"]).TrimEnd();
                             row["Number"] = 1;
-                            row["LUnit"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["SUnit"]).TrimEnd(new char[0]);
+                            row["LUnit"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["SUnit"]).TrimEnd();
                             row["NumSPerLUnit"] = 1;
                             // A serial whose product has a null price or warranty, or no Product
                             // row at all, gets 0 for that value.
@@ -718,11 +718,11 @@ namespace ZenviTra
                             row["Price3"] = (dataSet.Tables["BuySN"].Rows[index].IsNull("Price3") ? 0m : Convert.ToDecimal(dataSet.Tables["BuySN"].Rows[index]["Price3"]));
                             row["Warranty"] = (dataSet.Tables["BuySN"].Rows[index].IsNull("Warranty") ? 0 : Convert.ToInt32(dataSet.Tables["BuySN"].Rows[index]["Warranty"]));
                             if (!dataSet.Tables["BuySN"].Rows[index].IsNull("Comment"))
-                                row["Comment"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["Comment"]).TrimEnd(new char[0]);
+                                row["Comment"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["Comment"]).TrimEnd();
                             else
                                 row["Comment"] = "";
                             if (!dataSet.Tables["BuySN"].Rows[index].IsNull("Location"))
-                                row["Location"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["Location"]).TrimEnd(new char[0]);
+                                row["Location"] = Convert.ToString(dataSet.Tables["BuySN"].Rows[index]["Location"]).TrimEnd();
                             else
                                 row["Location"] = "";
                             fPrintBarcode.BarcodeDataSet.Tables["Barcode"].Rows.Add(row);

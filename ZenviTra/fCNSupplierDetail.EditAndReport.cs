@@ -56,8 +56,8 @@ namespace ZenviTra
                 lCNSupplierID = Convert.ToInt32(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["ID"].Value);
                 lDocNumber = Convert.ToInt32(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["DocNumber"].Value);
                 lEditCount = Convert.ToInt32(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["EditCount"].Value);
-                sSupplierName = Convert.ToString(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["SupplierName"].Value).TrimEnd(new char[0]);
-                sBillNumber = Convert.ToString(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["BillNumber"].Value).TrimEnd(new char[0]);
+                sSupplierName = Convert.ToString(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["SupplierName"].Value).TrimEnd();
+                sBillNumber = Convert.ToString(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["BillNumber"].Value).TrimEnd();
                 // CTime is the original creation time; it is passed on as m_dtCreateTime so the
                 // recreated note keeps it.
                 dtCreateTime = Convert.ToDateTime(this.dtGCNSupplier.GetRow(this.dtGCNSupplier.SelectedItems[0].Position).Cells["CTime"].Value);
@@ -113,7 +113,7 @@ namespace ZenviTra
                     ordinal = reader.GetOrdinal("BillNumber");
                     if (!reader.IsDBNull(ordinal))
                     {
-                        sBillNumber = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        sBillNumber = reader.GetString(ordinal).TrimEnd();
                     }
                     else
                     {
@@ -140,7 +140,7 @@ namespace ZenviTra
                     {
                         // sReasonOrBuyBillNumber is reused here for the purchase bill number; it no longer holds the
                         // delete-check reason at this point.
-                        sReasonOrBuyBillNumber = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        sReasonOrBuyBillNumber = reader.GetString(ordinal).TrimEnd();
                     }
                     else
                     {
@@ -170,7 +170,7 @@ namespace ZenviTra
                     ordinal = reader.GetOrdinal("Comment");
                     if (!reader.IsDBNull(ordinal))
                     {
-                        sComment = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        sComment = reader.GetString(ordinal).TrimEnd();
                     }
                     else
                     {
@@ -494,13 +494,13 @@ namespace ZenviTra
                             ordinal = reader.GetOrdinal("DateTime");
                             dtDate = reader.GetDateTime(ordinal);
                             ordinal = reader.GetOrdinal("BranchName");
-                            sBranchName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                            sBranchName = reader.GetString(ordinal).TrimEnd();
                             ordinal = reader.GetOrdinal("DocNumber");
                             lDocNumber = reader.GetInt32(ordinal);
                             ordinal = reader.GetOrdinal("BillNumber");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                sBillNumber = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sBillNumber = reader.GetString(ordinal).TrimEnd();
                             }
                             else
                             {
@@ -518,7 +518,7 @@ namespace ZenviTra
                             ordinal = reader.GetOrdinal("BuyBillNumber");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                sBuyBillNumber = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sBuyBillNumber = reader.GetString(ordinal).TrimEnd();
                             }
                             else
                             {
@@ -529,11 +529,11 @@ namespace ZenviTra
                             ordinal = reader.GetOrdinal("PercentVat");
                             dPercentVat = reader.GetDecimal(ordinal);
                             ordinal = reader.GetOrdinal("SupplierName");
-                            sSupplierName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                            sSupplierName = reader.GetString(ordinal).TrimEnd();
                             ordinal = reader.GetOrdinal("SupplierTel");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                sSupplierTel = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sSupplierTel = reader.GetString(ordinal).TrimEnd();
                             }
                             else
                             {
@@ -542,7 +542,7 @@ namespace ZenviTra
                             ordinal = reader.GetOrdinal("SupplierMobile");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                sSupplierMobile = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sSupplierMobile = reader.GetString(ordinal).TrimEnd();
                             }
                             else
                             {
@@ -628,7 +628,7 @@ namespace ZenviTra
                             ordinal = reader.GetOrdinal("ProductCode");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                sProductCode = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sProductCode = reader.GetString(ordinal).TrimEnd();
                             }
                             else
                             {
@@ -637,7 +637,7 @@ namespace ZenviTra
                             ordinal = reader.GetOrdinal("Barcode");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                sBarcode = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sBarcode = reader.GetString(ordinal).TrimEnd();
                             }
                             else
                             {
@@ -646,7 +646,7 @@ namespace ZenviTra
                             ordinal = reader.GetOrdinal("ProductName");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                sProductName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sProductName = reader.GetString(ordinal).TrimEnd();
                             }
                             else
                             {
@@ -655,7 +655,7 @@ namespace ZenviTra
                             ordinal = reader.GetOrdinal("LineText");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                sLineText = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sLineText = reader.GetString(ordinal).TrimEnd();
                             }
                             else
                             {
@@ -666,7 +666,7 @@ namespace ZenviTra
                             ordinal = reader.GetOrdinal("LUnit");
                             if (!reader.IsDBNull(ordinal))
                             {
-                                sLUnit = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sLUnit = reader.GetString(ordinal).TrimEnd();
                             }
                             else
                             {

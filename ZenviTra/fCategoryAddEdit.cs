@@ -83,7 +83,7 @@ namespace ZenviTra
                 try
                 {
                     command.CommandText = "UPDATE Category SET Name=@Name,";
-                    command.Parameters.AddWithValue("@Name", this.tbName.Text.TrimEnd(new char[0]));
+                    command.Parameters.AddWithValue("@Name", this.tbName.Text.TrimEnd());
                     // A checked box means the category is no longer used and stores 1. Unchecked
                     // stores NULL, not 0.
                     if (this.cbStatus.Checked)
@@ -338,7 +338,7 @@ namespace ZenviTra
                     command.CommandText = command.CommandText + "@Name,";
                     // Trailing whitespace is removed from the stored name. An empty char array
                     // trims whitespace.
-                    command.Parameters.AddWithValue("@Name", this.tbName.Text.TrimEnd(new char[0]));
+                    command.Parameters.AddWithValue("@Name", this.tbName.Text.TrimEnd());
                     command.CommandText = command.CommandText + this.lLoginONumber.ToString() + ",";
                     command.CommandText = command.CommandText + this.lLoginONumber.ToString() + ",";
                     command.CommandText = command.CommandText + "GetDate(),";

@@ -363,11 +363,11 @@ namespace ZenviTra
                             }
                             // TrimEnd with an empty array removes trailing white space only, so
                             // any other padding byte stays in the value.
-                            this.m_strCardNumber = this.m_strCardNumber.TrimEnd(new char[0]);
-                            this.m_strExpireDate = this.m_strExpireDate.TrimEnd(new char[0]);
-                            this.m_strCardLabel = this.m_strCardLabel.TrimEnd(new char[0]);
-                            this.m_strResponseText = this.m_strResponseText.TrimEnd(new char[0]);
-                            this.m_strCardName = this.m_strCardName.TrimEnd(new char[0]);
+                            this.m_strCardNumber = this.m_strCardNumber.TrimEnd();
+                            this.m_strExpireDate = this.m_strExpireDate.TrimEnd();
+                            this.m_strCardLabel = this.m_strCardLabel.TrimEnd();
+                            this.m_strResponseText = this.m_strResponseText.TrimEnd();
+                            this.m_strCardName = this.m_strCardName.TrimEnd();
                             // Approval is decided only by the response text, compared without
                             // regard to case.
                             if (this.m_strResponseText.ToLower() == "approval")
@@ -377,7 +377,7 @@ namespace ZenviTra
                             }
                             else
                             {
-                                strError = "ไม่สามารถทำรายการต่อได้ เนื่องจาก\n\n" + this.m_strResponseText.TrimEnd(new char[0]);
+                                strError = "ไม่สามารถทำรายการต่อได้ เนื่องจาก\n\n" + this.m_strResponseText.TrimEnd();
                                 bOk = false;
                             }
                         }
@@ -661,15 +661,15 @@ namespace ZenviTra
                                     switch (strFieldCode)
                                     {
                                         case "30":
-                                            this.m_strCardNumber = strFieldValue.TrimEnd(new char[0]);
+                                            this.m_strCardNumber = strFieldValue.TrimEnd();
                                             break;
 
                                         case "31":
-                                            this.m_strExpireDate = strFieldValue.TrimEnd(new char[0]);
+                                            this.m_strExpireDate = strFieldValue.TrimEnd();
                                             break;
 
                                         case "D2":
-                                            this.m_strCardLabel = strFieldValue.TrimEnd(new char[0]);
+                                            this.m_strCardLabel = strFieldValue.TrimEnd();
                                             break;
                                     }
                                 }

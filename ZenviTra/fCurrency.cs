@@ -333,7 +333,7 @@ namespace ZenviTra
 					SqlCommand sqlCommand = sqlConnection.CreateCommand();
 					fCurrencyAddEdit fCurrencyAddEdit = new fCurrencyAddEdit();
 					fCurrencyAddEdit.lbID.Text = Convert.ToInt32(this.dtGCurrency.GetRow(this.dtGCurrency.Row).Cells["ID"].Value).ToString();
-					fCurrencyAddEdit.tbName.Text = Convert.ToString(this.dtGCurrency.GetRow(this.dtGCurrency.Row).Cells["Name"].Value).TrimEnd(new char[0]);
+					fCurrencyAddEdit.tbName.Text = Convert.ToString(this.dtGCurrency.GetRow(this.dtGCurrency.Row).Cells["Name"].Value).TrimEnd();
 					fCurrencyAddEdit.tbExchangeRate.Text = Convert.ToDecimal(this.dtGCurrency.GetRow(this.dtGCurrency.Row).Cells["ExchangeRate"].Value).ToString(myClass.m_strExchangeRateFormatString);
 					fCurrencyAddEdit.tbExchangeRateSell.Text = Convert.ToDecimal(this.dtGCurrency.GetRow(this.dtGCurrency.Row).Cells["ExchangeRateSell"].Value).ToString(myClass.m_strExchangeRateFormatString);
 					// Status follows one rule on this screen: NULL means the currency is in use,
@@ -412,7 +412,7 @@ namespace ZenviTra
 					while (iIndex < this.dtGCurrency.SelectedItems.Count && bSuccess)
 					{
 						lID = Convert.ToInt32(this.dtGCurrency.GetRow(this.dtGCurrency.SelectedItems[iIndex].Position).Cells["ID"].Value);
-						strName = Convert.ToString(this.dtGCurrency.GetRow(this.dtGCurrency.SelectedItems[iIndex].Position).Cells["Name"].Value).TrimEnd(new char[0]);
+						strName = Convert.ToString(this.dtGCurrency.GetRow(this.dtGCurrency.SelectedItems[iIndex].Position).Cells["Name"].Value).TrimEnd();
 						// IDs of 1 or less are never cancelled. Each such selected row shows its
 						// own message and is skipped, and the loop moves on to the next row.
 						if (lID > 1L)

@@ -291,7 +291,7 @@ namespace ZenviTra
 
 			// TrimEnd with no characters removes trailing white space, so a reason of only spaces
 			// counts as empty.
-			tbComment.Text=tbComment.Text.TrimEnd(new char[0]);
+			tbComment.Text=tbComment.Text.TrimEnd();
 		}
 
 		private void btOK_Click(object sender, System.EventArgs e)

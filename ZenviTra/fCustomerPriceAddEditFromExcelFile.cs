@@ -683,7 +683,7 @@ namespace ZenviTra
                         {
                             // TrimEnd with an empty array removes trailing whitespace only.
                             // Leading spaces remain and take part in the match.
-                            lStrProductCode = Convert.ToString(this.SheetDataSet.Tables["Sheet"].Rows[i][pStrColumnProductCodeCondition]).TrimEnd(new char[0]);
+                            lStrProductCode = Convert.ToString(this.SheetDataSet.Tables["Sheet"].Rows[i][pStrColumnProductCodeCondition]).TrimEnd();
                         }
                         // Code and barcode are cut to 50 characters and the name to 100 before
                         // being sent as parameters. A longer sheet value is therefore compared by
@@ -695,7 +695,7 @@ namespace ZenviTra
                         strSource = "";
                         if (pStrColumnBarcodeCondition != "")
                         {
-                            strSource = Convert.ToString(this.SheetDataSet.Tables["Sheet"].Rows[i][pStrColumnBarcodeCondition]).TrimEnd(new char[0]);
+                            strSource = Convert.ToString(this.SheetDataSet.Tables["Sheet"].Rows[i][pStrColumnBarcodeCondition]).TrimEnd();
                         }
                         if (strSource.Length > 50)
                         {
@@ -704,7 +704,7 @@ namespace ZenviTra
                         lStrProductName = "";
                         if (pStrColumnProductNameCondition != "")
                         {
-                            lStrProductName = Convert.ToString(this.SheetDataSet.Tables["Sheet"].Rows[i][pStrColumnProductNameCondition]).TrimEnd(new char[0]);
+                            lStrProductName = Convert.ToString(this.SheetDataSet.Tables["Sheet"].Rows[i][pStrColumnProductNameCondition]).TrimEnd();
                         }
                         if (lStrProductName.Length > 100)
                         {
@@ -751,7 +751,7 @@ namespace ZenviTra
                         lStrUnit = "";
                         if (pStrColumnUnit != "")
                         {
-                            lStrUnit = Convert.ToString(this.SheetDataSet.Tables["Sheet"].Rows[i][pStrColumnUnit]).TrimEnd(new char[0]);
+                            lStrUnit = Convert.ToString(this.SheetDataSet.Tables["Sheet"].Rows[i][pStrColumnUnit]).TrimEnd();
                             if (lStrUnit.Length > 100)
                             {
                                 lStrUnit = lStrUnit.Substring(0, 10);
@@ -779,7 +779,7 @@ namespace ZenviTra
                                 if (reader.Read())
                                 {
                                     lProductNumber = reader.GetInt32(0);
-                                    lStrUnitFound = reader.GetString(1).TrimEnd(new char[0]);
+                                    lStrUnitFound = reader.GetString(1).TrimEnd();
                                 }
                                 reader.Close();
                             }
@@ -795,7 +795,7 @@ namespace ZenviTra
                                 if (reader.Read())
                                 {
                                     lProductNumber = reader.GetInt32(0);
-                                    lStrUnitFound = reader.GetString(1).TrimEnd(new char[0]);
+                                    lStrUnitFound = reader.GetString(1).TrimEnd();
                                 }
                                 reader.Close();
                             }
@@ -811,7 +811,7 @@ namespace ZenviTra
                                 if (reader.Read())
                                 {
                                     lProductNumber = reader.GetInt32(0);
-                                    lStrUnitFound = reader.GetString(1).TrimEnd(new char[0]);
+                                    lStrUnitFound = reader.GetString(1).TrimEnd();
                                 }
                                 reader.Close();
                             }
@@ -827,7 +827,7 @@ namespace ZenviTra
                                 if (reader.Read())
                                 {
                                     lProductNumber = reader.GetInt32(0);
-                                    lStrUnitFound = reader.GetString(1).TrimEnd(new char[0]);
+                                    lStrUnitFound = reader.GetString(1).TrimEnd();
                                 }
                                 reader.Close();
                             }
@@ -843,7 +843,7 @@ namespace ZenviTra
                                 if (reader.Read())
                                 {
                                     lProductNumber = reader.GetInt32(0);
-                                    lStrUnitFound = reader.GetString(1).TrimEnd(new char[0]);
+                                    lStrUnitFound = reader.GetString(1).TrimEnd();
                                 }
                                 reader.Close();
                             }
@@ -859,7 +859,7 @@ namespace ZenviTra
                                 if (reader.Read())
                                 {
                                     lProductNumber = reader.GetInt32(0);
-                                    lStrUnitFound = reader.GetString(1).TrimEnd(new char[0]);
+                                    lStrUnitFound = reader.GetString(1).TrimEnd();
                                 }
                                 reader.Close();
                             }
@@ -944,7 +944,7 @@ namespace ZenviTra
                                     }
                                     if (pStrColumnDiscountP == "")
                                     {
-                                        lStrDiscountP = Convert.ToString(rowArray[0]["DiscountPString"]).TrimEnd(new char[0]);
+                                        lStrDiscountP = Convert.ToString(rowArray[0]["DiscountPString"]).TrimEnd();
                                         dDiscountP = Convert.ToDecimal(rowArray[0]["DiscountP"]);
                                     }
                                     // Price after discount is PriceBD × (100 − D) / 100, rounded
@@ -975,7 +975,7 @@ namespace ZenviTra
                                         ordinal = productReader.GetOrdinal("ProductName");
                                         if (!productReader.IsDBNull(ordinal))
                                         {
-                                            lStrDBProductName = productReader.GetString(ordinal).TrimEnd(new char[0]);
+                                            lStrDBProductName = productReader.GetString(ordinal).TrimEnd();
                                         }
                                         else
                                         {
@@ -984,7 +984,7 @@ namespace ZenviTra
                                         ordinal = productReader.GetOrdinal("ProductColorName");
                                         if (!productReader.IsDBNull(ordinal))
                                         {
-                                            lStrProductColorName = productReader.GetString(ordinal).TrimEnd(new char[0]);
+                                            lStrProductColorName = productReader.GetString(ordinal).TrimEnd();
                                         }
                                         else
                                         {
@@ -993,7 +993,7 @@ namespace ZenviTra
                                         ordinal = productReader.GetOrdinal("ProductSizeName");
                                         if (!productReader.IsDBNull(ordinal))
                                         {
-                                            lStrProductSizeName = productReader.GetString(ordinal).TrimEnd(new char[0]);
+                                            lStrProductSizeName = productReader.GetString(ordinal).TrimEnd();
                                         }
                                         else
                                         {
@@ -1017,7 +1017,7 @@ namespace ZenviTra
                                         ordinal = auditReader.GetOrdinal("COName");
                                         if (!auditReader.IsDBNull(ordinal))
                                         {
-                                            lStrCOName = auditReader.GetString(ordinal).TrimEnd(new char[0]);
+                                            lStrCOName = auditReader.GetString(ordinal).TrimEnd();
                                         }
                                         else
                                         {
@@ -1035,7 +1035,7 @@ namespace ZenviTra
                                         ordinal = auditReader.GetOrdinal("UOName");
                                         if (!auditReader.IsDBNull(ordinal))
                                         {
-                                            lStrUOName = auditReader.GetString(ordinal).TrimEnd(new char[0]);
+                                            lStrUOName = auditReader.GetString(ordinal).TrimEnd();
                                         }
                                         else
                                         {

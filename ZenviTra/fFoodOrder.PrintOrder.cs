@@ -39,7 +39,7 @@ namespace ZenviTra
                     // DBNull.
                     printerID =Convert.ToInt32(this.dtGProduct.GetRow(rowIndex).Cells["PrinterID"].Value);
                     this.m_bPrintTakeHome = Convert.ToBoolean(this.dtGProduct.GetRow(rowIndex).Cells["TakeHome"].Value);
-                    this.m_strPrintProductName = Convert.ToString(this.dtGProduct.GetRow(rowIndex).Cells["Name"].Value).TrimEnd(new char[0]);
+                    this.m_strPrintProductName = Convert.ToString(this.dtGProduct.GetRow(rowIndex).Cells["Name"].Value).TrimEnd();
                     this.m_strPrintComment = Convert.ToString(this.dtGProduct.GetRow(rowIndex).Cells["Comment"].Value).TrimEnd( new char[0]);
                     number = Convert.ToDecimal(this.dtGProduct.GetRow(rowIndex).Cells["Number"].Value);
                     // The cast truncates toward zero. A quantity of 2.5 gives 2 slips in mode 0
@@ -48,7 +48,7 @@ namespace ZenviTra
                     count = (long) number;
                     if (this.dtGProduct.GetRow(rowIndex).Cells["LUnit"].Value != DBNull.Value)
                     {
-                        this.m_strPrintLUnit = Convert.ToString(this.dtGProduct.GetRow(rowIndex).Cells["LUnit"].Value).TrimEnd(new char[0]);
+                        this.m_strPrintLUnit = Convert.ToString(this.dtGProduct.GetRow(rowIndex).Cells["LUnit"].Value).TrimEnd();
                     }
                     else
                     {
@@ -204,19 +204,19 @@ namespace ZenviTra
                         {
                             DataRow row = this.PrintOrderDataSet.Tables["PrintOrder"].NewRow();
                             row["TakeHome"] = Convert.ToBoolean(rows[index]["TakeHome"]);
-                            row["Name"] = Convert.ToString(rows[index]["Name"]).TrimEnd(new char[0]);
+                            row["Name"] = Convert.ToString(rows[index]["Name"]).TrimEnd();
                             // The quantity is truncated to a whole number here, so 2.5 is stored
                             // as 2.
                             row["Number"] = (long) Convert.ToDecimal(rows[index]["Number"]);
                             if (rows[index]["LUnit"] != DBNull.Value)
                             {
-                                row["LUnit"] = Convert.ToString(rows[index]["LUnit"]).TrimEnd(new char[0]);
+                                row["LUnit"] = Convert.ToString(rows[index]["LUnit"]).TrimEnd();
                             }
                             else
                             {
                                 row["LUnit"] = "";
                             }
-                            row["Comment"] = Convert.ToString(rows[index]["Comment"]).TrimEnd(new char[0]);
+                            row["Comment"] = Convert.ToString(rows[index]["Comment"]).TrimEnd();
                             this.PrintOrderDataSet.Tables["PrintOrder"].Rows.Add(row);
                             index++;
                         }
@@ -474,11 +474,11 @@ namespace ZenviTra
             y += 25L;
             for (int i = 0; i < this.PrintOrderDataSet.Tables["PrintOrder"].Rows.Count; i++)
             {
-                productName = Convert.ToString(this.PrintOrderDataSet.Tables["PrintOrder"].Rows[i]["Name"]).TrimEnd(new char[0]);
+                productName = Convert.ToString(this.PrintOrderDataSet.Tables["PrintOrder"].Rows[i]["Name"]).TrimEnd();
                 takeHome = Convert.ToBoolean(this.PrintOrderDataSet.Tables["PrintOrder"].Rows[i]["TakeHome"]);
-                comment = Convert.ToString(this.PrintOrderDataSet.Tables["PrintOrder"].Rows[i]["Comment"]).TrimEnd(new char[0]);
+                comment = Convert.ToString(this.PrintOrderDataSet.Tables["PrintOrder"].Rows[i]["Comment"]).TrimEnd();
                 number = Convert.ToDecimal(this.PrintOrderDataSet.Tables["PrintOrder"].Rows[i]["Number"]);
-                unit = Convert.ToString(this.PrintOrderDataSet.Tables["PrintOrder"].Rows[i]["LUnit"]).TrimEnd(new char[0]);
+                unit = Convert.ToString(this.PrintOrderDataSet.Tables["PrintOrder"].Rows[i]["LUnit"]).TrimEnd();
                 this.myClass.GetObjectFromLangDataSet(this.LangPageFoodOrderDataSet, "ProductName", 0f, out langText, out langFont);
                 drawText = productName;
                 rect = new  RectangleF(scaleX * 1f, scaleY * y, scaleX * 230f, scaleY * 60f);

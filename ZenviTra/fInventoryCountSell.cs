@@ -290,13 +290,13 @@ namespace ZenviTra
                         productNumber = Convert.ToInt32(this.CountDataSet.Tables["Count"].Rows[index]["PN"]);
                         if (!this.CountDataSet.Tables["Count"].Rows[index].IsNull("ProductName"))
                         {
-                            productName = Convert.ToString(this.CountDataSet.Tables["Count"].Rows[index]["ProductName"]).TrimEnd(new char[0]);
+                            productName = Convert.ToString(this.CountDataSet.Tables["Count"].Rows[index]["ProductName"]).TrimEnd();
                         }
                         else
                         {
                             productName = "";
                         }
-                        countUnit = Convert.ToString(this.CountDataSet.Tables["Count"].Rows[index]["Unit"]).TrimEnd(new char[0]);
+                        countUnit = Convert.ToString(this.CountDataSet.Tables["Count"].Rows[index]["Unit"]).TrimEnd();
                         this.Text = "กำลังเพิ่มสินค้า [" + index.ToString() + "/" + this.CountDataSet.Tables["Count"].Rows.Count.ToString() + "] ID = " + productNumber.ToString() + " Product Name = " + productName + " [" + countUnit + "]";
                         // ProductName comes from a LEFT OUTER JOIN in the refresh query. An empty
                         // name means the PN has no Product row.
@@ -325,7 +325,7 @@ namespace ZenviTra
                             {
                                 for (int snIndex = 0; snIndex < snRowArray.Length; snIndex++)
                                 {
-                                    serialNumber = Convert.ToString(snRowArray[snIndex]["SN"]).TrimEnd(new char[0]);
+                                    serialNumber = Convert.ToString(snRowArray[snIndex]["SN"]).TrimEnd();
                                     // Single quotes are doubled because the serial is embedded in
                                     // a DataTable.Select filter literal.
                                     rowArray = this.fParent.SellSNDataSet.Tables["SellSN"].Select("PN = " + productNumber.ToString() + " AND SN = '" + serialNumber.Replace("'", "''") + "'");
@@ -363,20 +363,20 @@ namespace ZenviTra
                                 productCode = "";
                                 if (!reader.IsDBNull(ordinal))
                                 {
-                                    productCode = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                    productCode = reader.GetString(ordinal).TrimEnd();
                                 }
                                 ordinal = reader.GetOrdinal("Barcode");
                                 barcode = "";
                                 if (!reader.IsDBNull(ordinal))
                                 {
-                                    barcode = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                    barcode = reader.GetString(ordinal).TrimEnd();
                                 }
                                 ordinal = reader.GetOrdinal("Name");
-                                productName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                productName = reader.GetString(ordinal).TrimEnd();
                                 ordinal = reader.GetOrdinal("ProductColorName");
                                 if (!reader.IsDBNull(ordinal))
                                 {
-                                    productColorName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                    productColorName = reader.GetString(ordinal).TrimEnd();
                                 }
                                 else
                                 {
@@ -385,14 +385,14 @@ namespace ZenviTra
                                 ordinal = reader.GetOrdinal("ProductSizeName");
                                 if (!reader.IsDBNull(ordinal))
                                 {
-                                    productSizeName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                    productSizeName = reader.GetString(ordinal).TrimEnd();
                                 }
                                 else
                                 {
                                     productSizeName = "";
                                 }
                                 ordinal = reader.GetOrdinal("SUnit");
-                                sUnit = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                sUnit = reader.GetString(ordinal).TrimEnd();
                                 unit = sUnit;
                                 // A null GroupPrice1 is taken to mean there is no group price row.
                                 // In that case all prices, quantity breaks and VolumeID come from
@@ -468,17 +468,17 @@ namespace ZenviTra
                                 if (this.m_lMemberLevel == 1L)
                                 {
                                     ordinal = reader.GetOrdinal("MDiscountP1String");
-                                    memberDiscountPString = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                    memberDiscountPString = reader.GetString(ordinal).TrimEnd();
                                 }
                                 else if (this.m_lMemberLevel == 2L)
                                 {
                                     ordinal = reader.GetOrdinal("MDiscountP2String");
-                                    memberDiscountPString = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                    memberDiscountPString = reader.GetString(ordinal).TrimEnd();
                                 }
                                 else if (this.m_lMemberLevel == 3L)
                                 {
                                     ordinal = reader.GetOrdinal("MDiscountP3String");
-                                    memberDiscountPString = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                    memberDiscountPString = reader.GetString(ordinal).TrimEnd();
                                 }
                                 memberDiscountP = this.myClass.GetRealDiscountPercentFromString(memberDiscountPString);
                                 ordinal = reader.GetOrdinal("GroupID");
@@ -496,7 +496,7 @@ namespace ZenviTra
                                 ordinal = reader.GetOrdinal("PicName");
                                 if (!reader.IsDBNull(ordinal))
                                 {
-                                    picName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                    picName = reader.GetString(ordinal).TrimEnd();
                                 }
                                 else
                                 {
@@ -523,20 +523,20 @@ namespace ZenviTra
                                     productCode = "";
                                     if (!reader.IsDBNull(ordinal))
                                     {
-                                        productCode = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                        productCode = reader.GetString(ordinal).TrimEnd();
                                     }
                                     ordinal = reader.GetOrdinal("Barcode");
                                     barcode = "";
                                     if (!reader.IsDBNull(ordinal))
                                     {
-                                        barcode = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                        barcode = reader.GetString(ordinal).TrimEnd();
                                     }
                                     ordinal = reader.GetOrdinal("Name");
-                                    productName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                    productName = reader.GetString(ordinal).TrimEnd();
                                     ordinal = reader.GetOrdinal("ProductColorName");
                                     if (!reader.IsDBNull(ordinal))
                                     {
-                                        productColorName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                        productColorName = reader.GetString(ordinal).TrimEnd();
                                     }
                                     else
                                     {
@@ -545,14 +545,14 @@ namespace ZenviTra
                                     ordinal = reader.GetOrdinal("ProductSizeName");
                                     if (!reader.IsDBNull(ordinal))
                                     {
-                                        productSizeName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                        productSizeName = reader.GetString(ordinal).TrimEnd();
                                     }
                                     else
                                     {
                                         productSizeName = "";
                                     }
                                     ordinal = reader.GetOrdinal("LUnit");
-                                    unit = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                    unit = reader.GetString(ordinal).TrimEnd();
                                     ordinal = reader.GetOrdinal("NumSPerLUnit");
                                     numSPerLUnit = reader.GetDecimal(ordinal);
                                     ordinal = reader.GetOrdinal("GroupPrice1");
@@ -623,17 +623,17 @@ namespace ZenviTra
                                     if (this.m_lMemberLevel == 1L)
                                     {
                                         ordinal = reader.GetOrdinal("MDiscountP1String");
-                                        memberDiscountPString = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                        memberDiscountPString = reader.GetString(ordinal).TrimEnd();
                                     }
                                     else if (this.m_lMemberLevel == 2L)
                                     {
                                         ordinal = reader.GetOrdinal("MDiscountP2String");
-                                        memberDiscountPString = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                        memberDiscountPString = reader.GetString(ordinal).TrimEnd();
                                     }
                                     else if (this.m_lMemberLevel == 3L)
                                     {
                                         ordinal = reader.GetOrdinal("MDiscountP3String");
-                                        memberDiscountPString = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                        memberDiscountPString = reader.GetString(ordinal).TrimEnd();
                                     }
                                     memberDiscountP = this.myClass.GetRealDiscountPercentFromString(memberDiscountPString);
                                     ordinal = reader.GetOrdinal("GroupID");
@@ -649,11 +649,11 @@ namespace ZenviTra
                                     ordinal = reader.GetOrdinal("AllowDecimal");
                                     allowDecimal = reader.GetBoolean(ordinal);
                                     ordinal = reader.GetOrdinal("SUnit");
-                                    sUnit = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                    sUnit = reader.GetString(ordinal).TrimEnd();
                                     ordinal = reader.GetOrdinal("PicName");
                                     if (!reader.IsDBNull(ordinal))
                                     {
-                                        picName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                                        picName = reader.GetString(ordinal).TrimEnd();
                                     }
                                     else
                                     {
@@ -749,7 +749,7 @@ namespace ZenviTra
                                     if (reader.Read())
                                     {
                                         customerPrice = reader.GetDecimal(0);
-                                        discountPString = reader.GetString(1).TrimEnd(new char[0]);
+                                        discountPString = reader.GetString(1).TrimEnd();
                                         discountP = reader.GetDecimal(2);
                                     }
                                 }
@@ -910,7 +910,7 @@ namespace ZenviTra
                                 {
                                     for (int snIndex = 0; snIndex < snRowArray.Length; snIndex++)
                                     {
-                                        serialNumber = Convert.ToString(snRowArray[snIndex]["SN"]).TrimEnd(new char[0]);
+                                        serialNumber = Convert.ToString(snRowArray[snIndex]["SN"]).TrimEnd();
                                         row = this.fParent.SellSNDataSet.Tables["SellSN"].NewRow();
                                         row["Item"] = item;
                                         row["SItem"] = 0;
@@ -1346,7 +1346,7 @@ namespace ZenviTra
             index++;
             while (reader.Read())
             {
-                this.cbBranchName.Items.Insert(index, (reader.GetInt32(0).ToString() + " - " + reader.GetString(1).TrimEnd(new char[0])));
+                this.cbBranchName.Items.Insert(index, (reader.GetInt32(0).ToString() + " - " + reader.GetString(1).TrimEnd()));
                 if (reader.GetInt32(0) == this.myClass.BranchNumber)
                 {
                     this.cbBranchName.SelectedIndex = index;
@@ -1741,7 +1741,7 @@ namespace ZenviTra
                 {
                     row = this.SNForShowDataSet.Tables["SN"].NewRow();
                     row["PN"] = Convert.ToInt32(rowArray[i]["PN"]);
-                    row["SN"] = Convert.ToString(rowArray[i]["SN"]).TrimEnd(new char[0]);
+                    row["SN"] = Convert.ToString(rowArray[i]["SN"]).TrimEnd();
                     this.SNForShowDataSet.Tables["SN"].Rows.Add(row);
                 }
                 this.dtGSN.AutoSizeColumns();

@@ -133,7 +133,7 @@ namespace ZenviTra
                 {
                     // TrimEnd with an empty array removes trailing white space, which takes off
                     // the padding of fixed-width database values before the names are compared.
-                    paperName = Convert.ToString(this.PaperDataSet.Tables["Paper"].Rows[i]["PosName"]).TrimEnd(new char[0]);
+                    paperName = Convert.ToString(this.PaperDataSet.Tables["Paper"].Rows[i]["PosName"]).TrimEnd();
                     this.SetDefaultPaperValueFromPosName(paperName, i);
                 }
                 // The new values become the row baseline. Saving is unaffected, because Save
@@ -326,7 +326,7 @@ namespace ZenviTra
                 // overlap, later rows are drawn over earlier ones.
                 for (int i = 0; i < this.PaperDataSet.Tables["Paper"].Rows.Count; i++)
                 {
-                    posName = Convert.ToString(this.PaperDataSet.Tables["Paper"].Rows[i]["PosName"]).TrimEnd(new char[0]);
+                    posName = Convert.ToString(this.PaperDataSet.Tables["Paper"].Rows[i]["PosName"]).TrimEnd();
                     posX = Convert.ToInt32(this.PaperDataSet.Tables["Paper"].Rows[i]["PosX"]);
                     posY = Convert.ToInt32(this.PaperDataSet.Tables["Paper"].Rows[i]["PosY"]);
                     posWidth = Convert.ToInt32(this.PaperDataSet.Tables["Paper"].Rows[i]["PosWidth"]);
@@ -409,7 +409,7 @@ namespace ZenviTra
             columnName = this.dtG01.RootTable.Columns[this.dtG01.Col].DataMember;
             if ((columnName == "GapHeight") || (columnName == "MaxLine"))
             {
-                posName = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["PosName"].Value).TrimEnd(new char[0]);
+                posName = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["PosName"].Value).TrimEnd();
                 if ((this.m_lFormType == 1L) || (this.m_lFormType == 2L) || (this.m_lFormType == 3L))
                 {
                     // This field is not in the repeating list for types 1 to 3. Its gap and line
@@ -429,7 +429,7 @@ namespace ZenviTra
                         // list that a given form type does not have match no row and are skipped.
                         for (int j = 0; j < this.PaperDataSet.Tables["Paper"].Rows.Count; j++)
                         {
-                            posName = Convert.ToString(this.PaperDataSet.Tables["Paper"].Rows[j]["PosName"]).TrimEnd(new char[0]);
+                            posName = Convert.ToString(this.PaperDataSet.Tables["Paper"].Rows[j]["PosName"]).TrimEnd();
                             if (((((((((((posName == "DiscountP") || (posName == "Item")) || ((posName == "ProductCode") || (posName == "Barcode"))) || ((posName == "Number") || (posName == "Price"))) || (((posName == "PriceBD") || (posName == "ProductName")) || ((posName == "VatStatus") || (posName == "SumPrice")))) || ((posName == "Unit") || (posName == "Dimension"))) || (posName == "Weight")) || (posName == "SumWeight")) || (posName == "GrossWeight")) || (posName == "SumGrossWeight")) || (posName == "LineComment"))
                             {
                                 this.PaperDataSet.Tables["Paper"].Rows[j]["GapHeight"] = gapHeight;
@@ -453,7 +453,7 @@ namespace ZenviTra
                         maxLine = Convert.ToInt32(this.dtG01.GetRow(this.dtG01.Row).Cells["MaxLine"].Value);
                         for (int j = 0; j < this.PaperDataSet.Tables["Paper"].Rows.Count; j++)
                         {
-                            posName = Convert.ToString(this.PaperDataSet.Tables["Paper"].Rows[j]["PosName"]).TrimEnd(new char[0]);
+                            posName = Convert.ToString(this.PaperDataSet.Tables["Paper"].Rows[j]["PosName"]).TrimEnd();
                             // Only the names listed here receive the copied gap and line count.
                             if ((((posName == "Item") || (posName == "DocNo")) || ((posName == "InvoiceNo") || (posName == "Date"))) || (((posName == "Credit") || (posName == "DueDate")) || ((posName == "Money") || (posName == "PaidMoney"))) || (posName == "UnPaid"))
                             {
@@ -486,7 +486,7 @@ namespace ZenviTra
         {
             string posName = "";
             string detailName = "";
-            posName = Convert.ToString(e.Row.Cells["PosName"].Value).TrimEnd(new char[0]);
+            posName = Convert.ToString(e.Row.Cells["PosName"].Value).TrimEnd();
             detailName = this.GetDetailFromPosName(posName);
             // Setting Text rather than Value keeps the key unchanged while the user sees the
             // description.
@@ -526,7 +526,7 @@ namespace ZenviTra
             string sShowPaper = "";
             bool bDoContinue = true;
             this.MakeTrueValue();
-            this.tbFormName.Text = this.tbFormName.Text.TrimEnd(new char[0]);
+            this.tbFormName.Text = this.tbFormName.Text.TrimEnd();
             // The form name is part of the file name, so it is required before the confirmation is
             // even shown.
             if (bDoContinue && (this.tbFormName.Text == ""))
@@ -587,7 +587,7 @@ namespace ZenviTra
                     s = new StreamWriter(currentDirectory + @"\" + sTemp, false, Encoding.Unicode);
                     for (int i = 0; i < this.PaperDataSet.Tables["Paper"].Rows.Count; i++)
                     {
-                        posName = Convert.ToString(this.PaperDataSet.Tables["Paper"].Rows[i]["PosName"]).TrimEnd(new char[0]);
+                        posName = Convert.ToString(this.PaperDataSet.Tables["Paper"].Rows[i]["PosName"]).TrimEnd();
                         posX = Convert.ToInt32(this.PaperDataSet.Tables["Paper"].Rows[i]["PosX"]).ToString();
                         posY = Convert.ToInt32(this.PaperDataSet.Tables["Paper"].Rows[i]["PosY"]).ToString();
                         posWidth = Convert.ToInt32(this.PaperDataSet.Tables["Paper"].Rows[i]["PosWidth"]).ToString();
@@ -749,7 +749,7 @@ namespace ZenviTra
                     // GetString throws on a NULL FormName, and GetInt32 needs integer PageWidth
                     // and PageHeight columns. Either failure goes to the catch, which closes the
                     // form.
-                    this.tbFormName.Text = MyReader.GetString(0).TrimEnd(new char[0]);
+                    this.tbFormName.Text = MyReader.GetString(0).TrimEnd();
                     this.tbWidth.Text = MyReader.GetInt32(1).ToString();
                     this.tbHeight.Text = MyReader.GetInt32(2).ToString();
                 }
@@ -4113,7 +4113,7 @@ namespace ZenviTra
             // Normalises the width and height boxes to plain integer text before they are placed
             // into the header UPDATE. Any non-numeric or empty entry has become "1" by this point.
             this.MakeTrueValue();
-            this.tbFormName.Text = this.tbFormName.Text.TrimEnd(new char[0]);
+            this.tbFormName.Text = this.tbFormName.Text.TrimEnd();
             // Button2 (No) is the default, so pressing Enter on the prompt does not save.
             if (MessageBox.Show("คุณต้องที่จะบันทึก ค่าที่กำหนดไว้ใช่หรือไม่?\n", "Comfirm message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
             {
@@ -4146,13 +4146,13 @@ namespace ZenviTra
                     // calls elsewhere therefore cannot hide an edit from the database.
                     for (int i = 0; i < this.PaperDataSet.Tables["Paper"].Rows.Count; i++)
                     {
-                        paperName = Convert.ToString(this.PaperDataSet.Tables["Paper"].Rows[i]["PosName"]).TrimEnd(new char[0]);
+                        paperName = Convert.ToString(this.PaperDataSet.Tables["Paper"].Rows[i]["PosName"]).TrimEnd();
                         posX = Convert.ToInt32(this.PaperDataSet.Tables["Paper"].Rows[i]["PosX"]);
                         posY = Convert.ToInt32(this.PaperDataSet.Tables["Paper"].Rows[i]["PosY"]);
                         posWidth = Convert.ToInt32(this.PaperDataSet.Tables["Paper"].Rows[i]["PosWidth"]);
                         posHeight = Convert.ToInt32(this.PaperDataSet.Tables["Paper"].Rows[i]["PosHeight"]);
                         maxLine = Convert.ToInt32(this.PaperDataSet.Tables["Paper"].Rows[i]["MaxLine"]);
-                        fontName = Convert.ToString(this.PaperDataSet.Tables["Paper"].Rows[i]["FontName"]).TrimEnd(new char[0]);
+                        fontName = Convert.ToString(this.PaperDataSet.Tables["Paper"].Rows[i]["FontName"]).TrimEnd();
                         fontSize = Convert.ToInt32(this.PaperDataSet.Tables["Paper"].Rows[i]["FontSize"]);
                         fontStyleValue = Convert.ToInt32(this.PaperDataSet.Tables["Paper"].Rows[i]["FontStyleValue"]);
                         fontEffectValue = Convert.ToInt32(this.PaperDataSet.Tables["Paper"].Rows[i]["FontEffectValue"]);
@@ -5532,7 +5532,7 @@ namespace ZenviTra
             {
                 for (int i = 0; i < this.PaperDataSet.Tables["Paper"].Rows.Count; i++)
                 {
-                    posName = Convert.ToString(this.PaperDataSet.Tables["Paper"].Rows[i]["PosName"]).TrimEnd(new char[0]);
+                    posName = Convert.ToString(this.PaperDataSet.Tables["Paper"].Rows[i]["PosName"]).TrimEnd();
                     posX = Convert.ToInt32(this.PaperDataSet.Tables["Paper"].Rows[i]["PosX"]);
                     posY = Convert.ToInt32(this.PaperDataSet.Tables["Paper"].Rows[i]["PosY"]);
                     posWidth = Convert.ToInt32(this.PaperDataSet.Tables["Paper"].Rows[i]["PosWidth"]);

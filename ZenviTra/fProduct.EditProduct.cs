@@ -255,7 +255,7 @@ namespace ZenviTra
                         // PN and Name are read before the update so the error message can name the
                         // product that failed.
                         lPN = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PN"].Value);
-                        strName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["Name"].Value).TrimEnd(new char[0]);
+                        strName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["Name"].Value).TrimEnd();
                         command.CommandText = "UPDATE Product SET Status = 1,UONumber = " + this.lLoginONumber.ToString() + ",UTime = GetDate() WHERE PN = " + lPN.ToString();
                         bool bOK = true;
                         try
@@ -354,11 +354,11 @@ namespace ZenviTra
                         m_bCloneMode = bClone,
                         m_bCanCancelProduct = this.m_bCanCancelProduct,
                         lbPN = { Text = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PN"].Value).ToString() },
-                        tbName = { Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Name"].Value).TrimEnd(new char[0]) },
-                        tbProductCode = { Text = bClone ? "" : Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["ProductCode"].Value).TrimEnd(new char[0]) },
-                        tbBarcode = { Text = bClone ? "" : Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Barcode"].Value).TrimEnd(new char[0]) },
-                        lbPicName = { Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PicName"].Value).TrimEnd(new char[0]) },
-                        cbSUnit = { Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["SUnit"].Value).TrimEnd(new char[0]) }
+                        tbName = { Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Name"].Value).TrimEnd() },
+                        tbProductCode = { Text = bClone ? "" : Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["ProductCode"].Value).TrimEnd() },
+                        tbBarcode = { Text = bClone ? "" : Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Barcode"].Value).TrimEnd() },
+                        lbPicName = { Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PicName"].Value).TrimEnd() },
+                        cbSUnit = { Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["SUnit"].Value).TrimEnd() }
                     };
                     bool bAllowDecimal = Convert.ToBoolean(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["AllowDecimal"].Value);
                     if (bAllowDecimal)
@@ -385,7 +385,7 @@ namespace ZenviTra
                     {
                         edit.lSizeID = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["SizeID"].Value);
                     }
-                    edit.tbMainSupplier.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["MainSupplier"].Value).TrimEnd(new char[0]);
+                    edit.tbMainSupplier.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["MainSupplier"].Value).TrimEnd();
                     // Prices, quantities and measures are formatted with the shop's decimal-places
                     // format string. A null cell in these columns would make Convert.ToDecimal
                     // throw.
@@ -400,17 +400,17 @@ namespace ZenviTra
                     edit.tbNumPrice3.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["NumPrice3"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
                     edit.tbNumPrice4.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["NumPrice4"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
                     edit.tbNumPrice5.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["NumPrice5"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
-                    edit.tbMDiscountP1.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["MDiscountP1String"].Value).TrimEnd(new char[0]);
-                    edit.tbMDiscountP2.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["MDiscountP2String"].Value).TrimEnd(new char[0]);
-                    edit.tbMDiscountP3.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["MDiscountP3String"].Value).TrimEnd(new char[0]);
+                    edit.tbMDiscountP1.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["MDiscountP1String"].Value).TrimEnd();
+                    edit.tbMDiscountP2.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["MDiscountP2String"].Value).TrimEnd();
+                    edit.tbMDiscountP3.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["MDiscountP3String"].Value).TrimEnd();
                     edit.tbLength.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Length"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
                     edit.tbWidth.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Width"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
                     edit.tbHeight.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Height"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
                     edit.tbWeight.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Weight"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
                     edit.tbGrossWeight.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["GrossWeight"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
                     edit.tbPoint.Text = Convert.ToDecimal(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Point"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
-                    edit.tbLocation.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Location"].Value).TrimEnd(new char[0]);
-                    edit.tbComment.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Comment"].Value).TrimEnd(new char[0]);
+                    edit.tbLocation.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Location"].Value).TrimEnd();
+                    edit.tbComment.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Comment"].Value).TrimEnd();
                     // Status is read from the DataSet row, not the grid cell. Any non-null status,
                     // including a cancelled one, ticks cbStatus.
                     if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.Row).RowIndex].IsNull("Status"))
@@ -471,8 +471,8 @@ namespace ZenviTra
                     {
                         edit.cbShowOnWeb.Checked = true;
                     }
-                    edit.lbPicSmall.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PicSmall"].Value).TrimEnd(new char[0]);
-                    edit.tbWebDetail.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["WebDetail"].Value).TrimEnd(new char[0]);
+                    edit.lbPicSmall.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PicSmall"].Value).TrimEnd();
+                    edit.tbWebDetail.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["WebDetail"].Value).TrimEnd();
                     // The unit detail is refreshed only when the dialog returns OK. The picture is
                     // reloaded either way, because the dialog may have changed the picture file.
                     if (edit.ShowDialog() == DialogResult.OK)
@@ -506,7 +506,7 @@ namespace ZenviTra
         {
             if (this.dtGProduct.SelectedItems.Count == 1)
             {
-                string strPicName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PicName"].Value).TrimEnd(new char[0]);
+                string strPicName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PicName"].Value).TrimEnd();
                 if (strPicName != "")
                 {
                     Image image = null;
@@ -605,7 +605,7 @@ namespace ZenviTra
         {
             if (this.dtGProduct.SelectedItems.Count == 1)
             {
-                this.lbProductName.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Name"].Value).TrimEnd(new char[0]);
+                this.lbProductName.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Name"].Value).TrimEnd();
             }
             else
             {

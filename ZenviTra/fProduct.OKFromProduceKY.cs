@@ -64,17 +64,17 @@ namespace ZenviTra
                 // read from the grid cell. Both are reached through the same RowIndex.
                 if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[selectedIndex].Position).RowIndex].IsNull("ProductCode"))
                 {
-                    productCode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[selectedIndex].Position).Cells["ProductCode"].Value).TrimEnd(new char[0]);
+                    productCode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[selectedIndex].Position).Cells["ProductCode"].Value).TrimEnd();
                 }
                 barcode = "";
                 if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[selectedIndex].Position).RowIndex].IsNull("Barcode"))
                 {
-                    barcode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[selectedIndex].Position).Cells["Barcode"].Value).TrimEnd(new char[0]);
+                    barcode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[selectedIndex].Position).Cells["Barcode"].Value).TrimEnd();
                 }
-                productName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[selectedIndex].Position).Cells["Name"].Value).TrimEnd(new char[0]);
+                productName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[selectedIndex].Position).Cells["Name"].Value).TrimEnd();
                 if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[selectedIndex].Position).RowIndex].IsNull("ProductColorName"))
                 {
-                    productColorName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[selectedIndex].Position).Cells["ProductColorName"].Value).TrimEnd(new char[0]);
+                    productColorName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[selectedIndex].Position).Cells["ProductColorName"].Value).TrimEnd();
                 }
                 else
                 {
@@ -82,13 +82,13 @@ namespace ZenviTra
                 }
                 if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[selectedIndex].Position).RowIndex].IsNull("ProductSizeName"))
                 {
-                    productSizeName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[selectedIndex].Position).Cells["ProductSizeName"].Value).TrimEnd(new char[0]);
+                    productSizeName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[selectedIndex].Position).Cells["ProductSizeName"].Value).TrimEnd();
                 }
                 else
                 {
                     productSizeName = "";
                 }
-                sUnit = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[selectedIndex].Position).Cells["SUnit"].Value).TrimEnd(new char[0]);
+                sUnit = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[selectedIndex].Position).Cells["SUnit"].Value).TrimEnd();
                 // A finished good is always listed in its small unit, so one small unit per listed
                 // unit.
                 finishNumSPerLUnit = 1M;
@@ -143,7 +143,7 @@ namespace ZenviTra
                         if ((rowArray.Length != 0) && (rawAllowDecimal != Convert.ToBoolean(rowArray[0]["AllowDecimal"])))
                         {
                             isValid = false;
-                            rawName = Convert.ToString(dataSet.Tables["RawMaterialTemp"].Rows[i]["Name"]).TrimEnd(new char[0]);
+                            rawName = Convert.ToString(dataSet.Tables["RawMaterialTemp"].Rows[i]["Name"]).TrimEnd();
                             this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "OKErrorProductID", out this.m_strFormLangObjectText, out this.m_fFormLangFont);
                             this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "OKErrorProductName", out this.m_strFormLangObjectText2, out this.m_fFormLangFont);
                             this.myClass.GetObjectFromFormLangDataSet(this.FormLangDataSet, this.myClass.m_strLangObjectTypeMessage, "OKErrorDecimalMismatch", out this.m_strFormLangObjectText3, out this.m_fFormLangFont);
@@ -159,7 +159,7 @@ namespace ZenviTra
                         rawPN = Convert.ToInt32(dataSet.Tables["RawMaterialTemp"].Rows[i]["PNRaw"]);
                         if (!dataSet.Tables["RawMaterialTemp"].Rows[i].IsNull("ProductCode"))
                         {
-                            rawProductCode = Convert.ToString(dataSet.Tables["RawMaterialTemp"].Rows[i]["ProductCode"]).TrimEnd(new char[0]);
+                            rawProductCode = Convert.ToString(dataSet.Tables["RawMaterialTemp"].Rows[i]["ProductCode"]).TrimEnd();
                         }
                         else
                         {
@@ -167,16 +167,16 @@ namespace ZenviTra
                         }
                         if (!dataSet.Tables["RawMaterialTemp"].Rows[i].IsNull("Barcode"))
                         {
-                            rawBarcode = Convert.ToString(dataSet.Tables["RawMaterialTemp"].Rows[i]["Barcode"]).TrimEnd(new char[0]);
+                            rawBarcode = Convert.ToString(dataSet.Tables["RawMaterialTemp"].Rows[i]["Barcode"]).TrimEnd();
                         }
                         else
                         {
                             rawBarcode = "";
                         }
-                        rawName = Convert.ToString(dataSet.Tables["RawMaterialTemp"].Rows[i]["Name"]).TrimEnd(new char[0]);
+                        rawName = Convert.ToString(dataSet.Tables["RawMaterialTemp"].Rows[i]["Name"]).TrimEnd();
                         if (!dataSet.Tables["RawMaterialTemp"].Rows[i].IsNull("ProductColorName"))
                         {
-                            rawColorName = Convert.ToString(dataSet.Tables["RawMaterialTemp"].Rows[i]["ProductColorName"]).TrimEnd(new char[0]);
+                            rawColorName = Convert.ToString(dataSet.Tables["RawMaterialTemp"].Rows[i]["ProductColorName"]).TrimEnd();
                         }
                         else
                         {
@@ -184,14 +184,14 @@ namespace ZenviTra
                         }
                         if (!dataSet.Tables["RawMaterialTemp"].Rows[i].IsNull("ProductSizeName"))
                         {
-                            rawSizeName = Convert.ToString(dataSet.Tables["RawMaterialTemp"].Rows[i]["ProductSizeName"]).TrimEnd(new char[0]);
+                            rawSizeName = Convert.ToString(dataSet.Tables["RawMaterialTemp"].Rows[i]["ProductSizeName"]).TrimEnd();
                         }
                         else
                         {
                             rawSizeName = "";
                         }
                         number = Convert.ToDecimal(dataSet.Tables["RawMaterialTemp"].Rows[i]["Number"]);
-                        strLUnit = Convert.ToString(dataSet.Tables["RawMaterialTemp"].Rows[i]["LUnit"]).TrimEnd(new char[0]);
+                        strLUnit = Convert.ToString(dataSet.Tables["RawMaterialTemp"].Rows[i]["LUnit"]).TrimEnd();
                         numSPerLUnit = Convert.ToDecimal(dataSet.Tables["RawMaterialTemp"].Rows[i]["NumSPerLUnit"]);
                         rawAllowDecimal = Convert.ToBoolean(dataSet.Tables["RawMaterialTemp"].Rows[i]["AllowDecimal"]);
                         // Stock is summed over every stock row of this product in the current
@@ -317,14 +317,14 @@ namespace ZenviTra
                     productCode = "";
                     if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).RowIndex].IsNull("ProductCode"))
                     {
-                        productCode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).Cells["ProductCode"].Value).TrimEnd(new char[0]);
+                        productCode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).Cells["ProductCode"].Value).TrimEnd();
                     }
                     barcode = "";
                     if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).RowIndex].IsNull("Barcode"))
                     {
-                        barcode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).Cells["Barcode"].Value).TrimEnd(new char[0]);
+                        barcode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).Cells["Barcode"].Value).TrimEnd();
                     }
-                    productName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).Cells["Name"].Value).TrimEnd(new char[0]);
+                    productName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).Cells["Name"].Value).TrimEnd();
                     if (isOK)
                     {
                         try
@@ -435,14 +435,14 @@ namespace ZenviTra
                     productCode = "";
                     if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).RowIndex].IsNull("ProductCode"))
                     {
-                        productCode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).Cells["ProductCode"].Value).TrimEnd(new char[0]);
+                        productCode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).Cells["ProductCode"].Value).TrimEnd();
                     }
                     barcode = "";
                     if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).RowIndex].IsNull("Barcode"))
                     {
-                        barcode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).Cells["Barcode"].Value).TrimEnd(new char[0]);
+                        barcode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).Cells["Barcode"].Value).TrimEnd();
                     }
-                    productName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).Cells["Name"].Value).TrimEnd(new char[0]);
+                    productName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).Cells["Name"].Value).TrimEnd();
                     if (isOK)
                     {
                         try
@@ -544,14 +544,14 @@ namespace ZenviTra
                     productCode = "";
                     if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).RowIndex].IsNull("ProductCode"))
                     {
-                        productCode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).Cells["ProductCode"].Value).TrimEnd(new char[0]);
+                        productCode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).Cells["ProductCode"].Value).TrimEnd();
                     }
                     barcode = "";
                     if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).RowIndex].IsNull("Barcode"))
                     {
-                        barcode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).Cells["Barcode"].Value).TrimEnd(new char[0]);
+                        barcode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).Cells["Barcode"].Value).TrimEnd();
                     }
-                    productName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).Cells["Name"].Value).TrimEnd(new char[0]);
+                    productName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[index].Position).Cells["Name"].Value).TrimEnd();
                     if (isOK)
                     {
                         try
@@ -626,8 +626,8 @@ namespace ZenviTra
                 string strLUnit = "";
                 decimal price = new decimal();
                 pN = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PN"].Value);
-                productName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Name"].Value).TrimEnd(new char[0]);
-                strLUnit = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["LUnit"].Value).TrimEnd(new char[0]);
+                productName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Name"].Value).TrimEnd();
+                strLUnit = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["LUnit"].Value).TrimEnd();
                 // Quotes in the unit are doubled, so the DataTable filter expression stays valid.
                 rowArray = this.CustomerPriceDataSet.Tables["CustomerPrice"].Select("PN = " + pN.ToString() + " AND LUnit = '" + strLUnit.Replace("'", "''") + "'");
                 if (rowArray.Length == 0)
@@ -678,10 +678,10 @@ namespace ZenviTra
             if (this.dtGProduct.Row >= 0)
             {
                 this.lPN = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PN"].Value);
-                this.strProductName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Name"].Value).TrimEnd(new char[0]);
+                this.strProductName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["Name"].Value).TrimEnd();
                 if (!(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["ProductColorName"].Value == DBNull.Value))
                 {
-                    this.strProductColorName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["ProductColorName"].Value).TrimEnd(new char[0]);
+                    this.strProductColorName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["ProductColorName"].Value).TrimEnd();
                 }
                 else
                 {
@@ -689,7 +689,7 @@ namespace ZenviTra
                 }
                 if (!(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["ProductSizeName"].Value == DBNull.Value))
                 {
-                    this.strProductSizeName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["ProductSizeName"].Value).TrimEnd(new char[0]);
+                    this.strProductSizeName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["ProductSizeName"].Value).TrimEnd();
                 }
                 else
                 {
@@ -712,11 +712,11 @@ namespace ZenviTra
         private void GetPNNameGroupBrand()
         {
             this.lSelectPN = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[0].Position).Cells["PN"].Value);
-            this.strSelectProductName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[0].Position).Cells["Name"].Value).TrimEnd(new char[0]);
+            this.strSelectProductName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[0].Position).Cells["Name"].Value).TrimEnd();
             this.lSelectGroupID = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[0].Position).Cells["GroupID"].Value);
-            this.strSelectGroupName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[0].Position).Cells["GroupName"].Value).TrimEnd(new char[0]);
+            this.strSelectGroupName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[0].Position).Cells["GroupName"].Value).TrimEnd();
             this.lSelectBrandID = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[0].Position).Cells["BrandID"].Value);
-            this.strSelectBrandName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[0].Position).Cells["BrandName"].Value).TrimEnd(new char[0]);
+            this.strSelectBrandName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[0].Position).Cells["BrandName"].Value).TrimEnd();
             base.DialogResult = DialogResult.OK;
             base.Close();
         }

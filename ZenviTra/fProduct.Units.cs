@@ -196,7 +196,7 @@ namespace ZenviTra
 					// Removal is keyed on product number and unit name, not on the grid row. Every
 					// row with that name is removed, both in the database and locally.
 					lPN = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PN"].Value);
-					strLUnit = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["LUnit"].Value).TrimEnd(new char[0]);
+					strLUnit = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["LUnit"].Value).TrimEnd();
 					sqlCommand.Parameters.AddWithValue("@LUnit", strLUnit);
 					// Any non-null MUnit that matches the unit name blocks the delete.
 					sqlCommand.CommandText = "SELECT MUnit FROM ProductUnit WHERE PN=" + lPN.ToString() + " AND MUnit=@LUnit";
@@ -261,7 +261,7 @@ namespace ZenviTra
 				sqlConnection.Open();
 				lPN = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PN"].Value);
 				bUseDefault = Convert.ToBoolean(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["UseDefault"].Value);
-				strLUnit = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["LUnit"].Value).TrimEnd(new char[0]);
+				strLUnit = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["LUnit"].Value).TrimEnd();
 				sqlCommand.Parameters.AddWithValue("@LUnit", strLUnit);
 				if (!bUseDefault)
 				{
@@ -349,9 +349,9 @@ namespace ZenviTra
 					bool bAllowDecimal = false;
 					lPN = Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PN"].Value);
 					bAllowDecimal = Convert.ToBoolean(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["AllowDecimal"].Value);
-					strLUnit = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["LUnit"].Value).TrimEnd(new char[0]);
-					strBarcode = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["Barcode"].Value).TrimEnd(new char[0]);
-					strMUnit = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["MUnit"].Value).TrimEnd(new char[0]);
+					strLUnit = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["LUnit"].Value).TrimEnd();
+					strBarcode = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["Barcode"].Value).TrimEnd();
+					strMUnit = Convert.ToString(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["MUnit"].Value).TrimEnd();
 					// Convert.ToDecimal turns a DBNull cell into zero, so an empty price or
 					// quantity opens in the dialog as zero.
 					dNumMPerLUnit = Convert.ToDecimal(this.dtGUnit.GetRow(this.dtGUnit.Row).Cells["NumMPerLUnit"].Value);
@@ -370,7 +370,7 @@ namespace ZenviTra
 					f.fParent = this;
 					f.lLoginONumber = this.lLoginONumber;
 					f.myClass = this.myClass;
-					f.lbSUnit.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["SUnit"].Value).TrimEnd(new char[0]);
+					f.lbSUnit.Text = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["SUnit"].Value).TrimEnd();
 					// The medium unit list is loaded before cbMUnit.Text is set, so the stored
 					// medium unit can match an item in the list.
 					f.LoadThisMediumUnitToComboBox();
@@ -597,17 +597,17 @@ namespace ZenviTra
 				// is stored as an empty string rather than as a converted DBNull.
 				if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).RowIndex].IsNull("ProductCode"))
 				{
-					strProductCode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["ProductCode"].Value).TrimEnd(new char[0]);
+					strProductCode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["ProductCode"].Value).TrimEnd();
 				}
 				strBarcode = "";
 				if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).RowIndex].IsNull("Barcode"))
 				{
-					strBarcode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["Barcode"].Value).TrimEnd(new char[0]);
+					strBarcode = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["Barcode"].Value).TrimEnd();
 				}
-				strName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["Name"].Value).TrimEnd(new char[0]);
+				strName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["Name"].Value).TrimEnd();
 				if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).RowIndex].IsNull("ProductColorName"))
 				{
-					strProductColorName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["ProductColorName"].Value).TrimEnd(new char[0]);
+					strProductColorName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["ProductColorName"].Value).TrimEnd();
 				}
 				else
 				{
@@ -615,13 +615,13 @@ namespace ZenviTra
 				}
 				if (!this.ProductDataSet.Tables["Product"].Rows[this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).RowIndex].IsNull("ProductSizeName"))
 				{
-					strProductSizeName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["ProductSizeName"].Value).TrimEnd(new char[0]);
+					strProductSizeName = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["ProductSizeName"].Value).TrimEnd();
 				}
 				else
 				{
 					strProductSizeName = "";
 				}
-				strLUnit = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["SUnit"].Value).TrimEnd(new char[0]);
+				strLUnit = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["SUnit"].Value).TrimEnd();
 				// When the product has no default unit, the small unit and a factor of 1 are used.
 				decimal dNumSPerLUnit = decimal.One;
 				if (bOK)
@@ -631,7 +631,7 @@ namespace ZenviTra
 					SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
 					while (sqlDataReader.Read())
 					{
-						strLUnit = sqlDataReader.GetString(0).TrimEnd(new char[0]);
+						strLUnit = sqlDataReader.GetString(0).TrimEnd();
 						dNumSPerLUnit = sqlDataReader.GetDecimal(1);
 					}
 					sqlDataReader.Close();

@@ -81,7 +81,7 @@ namespace ZenviTra
                     }
                     else
                     {
-                        websiteURL = reader2.GetString(0).TrimEnd(new char[0]);
+                        websiteURL = reader2.GetString(0).TrimEnd();
                     }
                 }
                 reader2.Close();
@@ -141,7 +141,7 @@ namespace ZenviTra
                     // otherwise from PicName.
                     if (this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PicSmall"].Value != DBNull.Value)
                     {
-                        strFile = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PicSmall"].Value).TrimEnd(new char[0]);
+                        strFile = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PicSmall"].Value).TrimEnd();
                     }
                     else
                     {
@@ -151,7 +151,7 @@ namespace ZenviTra
                     {
                         if (this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PicName"].Value != DBNull.Value)
                         {
-                            strFile = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PicName"].Value).TrimEnd(new char[0]);
+                            strFile = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PicName"].Value).TrimEnd();
                         }
                         else
                         {
@@ -267,7 +267,7 @@ namespace ZenviTra
                             for (iPic = 0; iPic <= iLastPic; iPic++)
                             {
                                 lPriority = Convert.ToInt32(set.Tables["ProductPicLarge"].Rows[iPic]["Priority"]);
-                                strFile = Convert.ToString(set.Tables["ProductPicLarge"].Rows[iPic]["PicLocation"]).TrimEnd(new char[0]);
+                                strFile = Convert.ToString(set.Tables["ProductPicLarge"].Rows[iPic]["PicLocation"]).TrimEnd();
                                 if (strPriorityList != "")
                                 {
                                     strPriorityList = strPriorityList + "-";
@@ -402,7 +402,7 @@ namespace ZenviTra
                             // "1" even if that file cannot be loaded.
                             if (this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PicSmall"].Value != DBNull.Value)
                             {
-                                strFile = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PicSmall"].Value).TrimEnd(new char[0]);
+                                strFile = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PicSmall"].Value).TrimEnd();
                             }
                             else
                             {
@@ -412,7 +412,7 @@ namespace ZenviTra
                             {
                                 if (this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PicName"].Value != DBNull.Value)
                                 {
-                                    strFile = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PicName"].Value).TrimEnd(new char[0]);
+                                    strFile = Convert.ToString(this.dtGProduct.GetRow(this.dtGProduct.SelectedItems[i].Position).Cells["PicName"].Value).TrimEnd();
                                 }
                                 else
                                 {

@@ -163,9 +163,9 @@ namespace ZenviTra
                 {
                     // The MemberDiscount table is read by fixed position, so it must hold at least
                     // three rows, in the order level 1, 2, 3.
-                    discountP1String = Convert.ToString(this.MemberDiscountDataSet.Tables["MemberDiscount"].Rows[0]["DiscountPString"]).TrimEnd(new char[0]);
-                    discountP2String = Convert.ToString(this.MemberDiscountDataSet.Tables["MemberDiscount"].Rows[1]["DiscountPString"]).TrimEnd(new char[0]);
-                    discountP3String = Convert.ToString(this.MemberDiscountDataSet.Tables["MemberDiscount"].Rows[2]["DiscountPString"]).TrimEnd(new char[0]);
+                    discountP1String = Convert.ToString(this.MemberDiscountDataSet.Tables["MemberDiscount"].Rows[0]["DiscountPString"]).TrimEnd();
+                    discountP2String = Convert.ToString(this.MemberDiscountDataSet.Tables["MemberDiscount"].Rows[1]["DiscountPString"]).TrimEnd();
+                    discountP3String = Convert.ToString(this.MemberDiscountDataSet.Tables["MemberDiscount"].Rows[2]["DiscountPString"]).TrimEnd();
                     // ปรับเป็น String ให้มีรูปแบบที่สามารถเอาไปคำนวณได้ทันที
                     if (bError)
                     {
@@ -959,15 +959,15 @@ namespace ZenviTra
                         columnIndex = dtReader.GetOrdinal("MDiscountP1String");
                         // The strings are already trimmed by RTRIM in the query. TrimEnd with an
                         // empty array also removes trailing white space on the client side.
-                        discountP1String = dtReader.GetString(columnIndex).TrimEnd(new char[0]);
+                        discountP1String = dtReader.GetString(columnIndex).TrimEnd();
                         columnIndex = dtReader.GetOrdinal("MDiscountP1");
                         discountP1 = dtReader.GetDecimal(columnIndex);
                         columnIndex = dtReader.GetOrdinal("MDiscountP2String");
-                        discountP2String = dtReader.GetString(columnIndex).TrimEnd(new char[0]);
+                        discountP2String = dtReader.GetString(columnIndex).TrimEnd();
                         columnIndex = dtReader.GetOrdinal("MDiscountP2");
                         discountP2 = dtReader.GetDecimal(columnIndex);
                         columnIndex = dtReader.GetOrdinal("MDiscountP3String");
-                        discountP3String = dtReader.GetString(columnIndex).TrimEnd(new char[0]);
+                        discountP3String = dtReader.GetString(columnIndex).TrimEnd();
                         columnIndex = dtReader.GetOrdinal("MDiscountP3");
                         discountP3 = dtReader.GetDecimal(columnIndex);
                     }

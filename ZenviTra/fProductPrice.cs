@@ -62,7 +62,7 @@ namespace ZenviTra
                 long lID = 0L;
                 string strName = "";
                 // TrimEnd with an empty array trims trailing whitespace.
-                strName = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["Name"].Value).TrimEnd(new char[0]);
+                strName = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["Name"].Value).TrimEnd();
                 lID = Convert.ToInt32(this.dtG01.GetRow(this.dtG01.Row).Cells["ID"].Value);
                 edit.fParent = this;
                 // Mode 1 passes the current name and ID into the dialog; Add passes mode 0 with
@@ -89,7 +89,7 @@ namespace ZenviTra
                 long lID = 0L;
                 string m_strName = "";
                 lID = Convert.ToInt32(this.dtG01.GetRow(this.dtG01.Row).Cells["ID"].Value);
-                m_strName = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["Name"].Value).TrimEnd(new char[0]);
+                m_strName = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["Name"].Value).TrimEnd();
                 ed.fParent = this;
                 ed.lLoginONumber = this.lLoginONumber;
                 ed.myClass = this.myClass;

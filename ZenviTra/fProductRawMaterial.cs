@@ -231,32 +231,32 @@ namespace ZenviTra
                 edit.ProductRawMaterialDataSet = this.ProductRawMaterialDataSet;
                 edit.lbItem2.Text = Convert.ToInt32(this.dtG01.GetRow(this.dtG01.Row).Cells["Item"].Value).ToString();
                 edit.lbPN2.Text = Convert.ToInt32(this.dtG01.GetRow(this.dtG01.Row).Cells["PNRaw"].Value).ToString();
-                edit.lbProductName2.Text = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["Name"].Value).TrimEnd(new char[0]);
-                edit.lbProductColorName2.Text = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["ProductColorName"].Value).TrimEnd(new char[0]);
-                edit.lbProductSizeName2.Text = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["ProductSizeName"].Value).TrimEnd(new char[0]);
+                edit.lbProductName2.Text = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["Name"].Value).TrimEnd();
+                edit.lbProductColorName2.Text = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["ProductColorName"].Value).TrimEnd();
+                edit.lbProductSizeName2.Text = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["ProductSizeName"].Value).TrimEnd();
                 edit.tbNumber2.Text = Convert.ToDecimal(this.dtG01.GetRow(this.dtG01.Row).Cells["Number"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
-                edit.lbLUnit2.Text = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["LUnit"].Value).TrimEnd(new char[0]);
+                edit.lbLUnit2.Text = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["LUnit"].Value).TrimEnd();
                 // The first row has no previous row, so those labels keep their defaults.
                 if (row > 0)
                 {
                     edit.lbItem1.Text = Convert.ToInt32(this.dtG01.GetRow(row - 1).Cells["Item"].Value).ToString();
                     edit.lbPN1.Text = Convert.ToInt32(this.dtG01.GetRow(row - 1).Cells["PNRaw"].Value).ToString();
-                    edit.lbProductName1.Text = Convert.ToString(this.dtG01.GetRow(row - 1).Cells["Name"].Value).TrimEnd(new char[0]);
-                    edit.lbProductColorName1.Text = Convert.ToString(this.dtG01.GetRow(row - 1).Cells["ProductColorName"].Value).TrimEnd(new char[0]);
-                    edit.lbProductSizeName1.Text = Convert.ToString(this.dtG01.GetRow(row - 1).Cells["ProductSizeName"].Value).TrimEnd(new char[0]);
+                    edit.lbProductName1.Text = Convert.ToString(this.dtG01.GetRow(row - 1).Cells["Name"].Value).TrimEnd();
+                    edit.lbProductColorName1.Text = Convert.ToString(this.dtG01.GetRow(row - 1).Cells["ProductColorName"].Value).TrimEnd();
+                    edit.lbProductSizeName1.Text = Convert.ToString(this.dtG01.GetRow(row - 1).Cells["ProductSizeName"].Value).TrimEnd();
                     edit.lbNumber1.Text = Convert.ToDecimal(this.dtG01.GetRow(row - 1).Cells["Number"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
-                    edit.lbLUnit1.Text = Convert.ToString(this.dtG01.GetRow(row - 1).Cells["LUnit"].Value).TrimEnd(new char[0]);
+                    edit.lbLUnit1.Text = Convert.ToString(this.dtG01.GetRow(row - 1).Cells["LUnit"].Value).TrimEnd();
                 }
                 // The last row has no next row.
                 if (row < (this.dtG01.RowCount - 1))
                 {
                     edit.lbItem3.Text = Convert.ToInt32(this.dtG01.GetRow(row + 1).Cells["Item"].Value).ToString();
                     edit.lbPN3.Text = Convert.ToInt32(this.dtG01.GetRow(row + 1).Cells["PNRaw"].Value).ToString();
-                    edit.lbProductName3.Text = Convert.ToString(this.dtG01.GetRow(row + 1).Cells["Name"].Value).TrimEnd(new char[0]);
-                    edit.lbProductColorName3.Text = Convert.ToString(this.dtG01.GetRow(row + 1).Cells["ProductColorName"].Value).TrimEnd(new char[0]);
-                    edit.lbProductSizeName3.Text = Convert.ToString(this.dtG01.GetRow(row + 1).Cells["ProductSizeName"].Value).TrimEnd(new char[0]);
+                    edit.lbProductName3.Text = Convert.ToString(this.dtG01.GetRow(row + 1).Cells["Name"].Value).TrimEnd();
+                    edit.lbProductColorName3.Text = Convert.ToString(this.dtG01.GetRow(row + 1).Cells["ProductColorName"].Value).TrimEnd();
+                    edit.lbProductSizeName3.Text = Convert.ToString(this.dtG01.GetRow(row + 1).Cells["ProductSizeName"].Value).TrimEnd();
                     edit.lbNumber3.Text = Convert.ToDecimal(this.dtG01.GetRow(row + 1).Cells["Number"].Value).ToString(this.myClass.GetDecimalPlacesFormatString());
-                    edit.lbLUnit3.Text = Convert.ToString(this.dtG01.GetRow(row + 1).Cells["LUnit"].Value).TrimEnd(new char[0]);
+                    edit.lbLUnit3.Text = Convert.ToString(this.dtG01.GetRow(row + 1).Cells["LUnit"].Value).TrimEnd();
                 }
                 edit.ShowDialog();
             }
@@ -325,7 +325,7 @@ namespace ZenviTra
                         intItem = Convert.ToInt32(this.ProductRawMaterialDataSet.Tables["ProductRawMaterial"].Rows[i]["Item"]);
                         intPNRaw = Convert.ToInt32(this.ProductRawMaterialDataSet.Tables["ProductRawMaterial"].Rows[i]["PNRaw"]);
                         decNumber = Convert.ToDecimal(this.ProductRawMaterialDataSet.Tables["ProductRawMaterial"].Rows[i]["Number"]);
-                        sLUnit = Convert.ToString(this.ProductRawMaterialDataSet.Tables["ProductRawMaterial"].Rows[i]["LUnit"]).TrimEnd(new char[0]);
+                        sLUnit = Convert.ToString(this.ProductRawMaterialDataSet.Tables["ProductRawMaterial"].Rows[i]["LUnit"]).TrimEnd();
                         decNumSPerLUnit = Convert.ToDecimal(this.ProductRawMaterialDataSet.Tables["ProductRawMaterial"].Rows[i]["NumSPerLUnit"]);
                         oCommand.CommandText = "INSERT INTO ProductRawMaterial(PNFinish,Item,PNRaw," + "Number,LUnit,NumSPerLUnit," + "CONumber,UONumber,CTime,UTime) Values(" + this.m_lPN.ToString() + "," + intItem.ToString() + "," + intPNRaw.ToString() + "," + decNumber.ToString(myClass.GetDecimalPlacesFormatString()) + ",@LUnit," + decNumSPerLUnit.ToString(myClass.GetDecimalPlacesFormatString()) + "," + this.lLoginONumber.ToString() + "," + this.lLoginONumber.ToString() + ",GetDate(),GetDate())";
                         // The same command object is reused for every row, so the parameter list

@@ -376,7 +376,7 @@ namespace ZenviTra
                 ordinal = reader.GetOrdinal("Name");
                 if (!reader.IsDBNull(ordinal))
                 {
-                    items[this.cProductName] = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    items[this.cProductName] = reader.GetString(ordinal).TrimEnd();
                 }
                 else
                 {
@@ -459,7 +459,7 @@ namespace ZenviTra
                 strArray2[this.cPN] = "บริการ";
                 if (!reader.IsDBNull(0))
                 {
-                    strArray2[this.cProductName] = reader.GetString(0).TrimEnd(new char[0]);
+                    strArray2[this.cProductName] = reader.GetString(0).TrimEnd();
                 }
                 else
                 {

@@ -94,7 +94,7 @@ namespace ZenviTra
             {
                 // An empty char array makes TrimEnd strip trailing whitespace. The text box's Copy
                 // puts its selected text on the clipboard.
-                this.tbCopy.Text = this.dtG01.GetRow(this.dtG01.Row).Cells[this.dtG01.CurrentColumn.DataMember].Text.TrimEnd(new char[0]);
+                this.tbCopy.Text = this.dtG01.GetRow(this.dtG01.Row).Cells[this.dtG01.CurrentColumn.DataMember].Text.TrimEnd();
                 this.tbCopy.SelectAll();
                 this.tbCopy.Copy();
             }

@@ -50,7 +50,7 @@ namespace ZenviTra
             {
                 id = Convert.ToInt32(this.dtG01.GetRow(this.dtG01.Row).Cells["ID"].Value);
                 branchNumber = Convert.ToInt32(this.dtG01.GetRow(this.dtG01.Row).Cells["BranchNumber"].Value);
-                billNumber = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["BillNumber"].Value).TrimEnd(new char[0]);
+                billNumber = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["BillNumber"].Value).TrimEnd();
                 // Bills prefixed "OL", in either case, can only be handled while the program runs
                 // in offline mode. A bill shorter than two characters skips this check.
                 if (((billNumber.Length >= 2) && (billNumber.Substring(0, 2).ToUpper() == "OL")) && !this.myClass.m_bOffLineMode)
@@ -133,52 +133,52 @@ namespace ZenviTra
                             index = reader.GetOrdinal("CustomerName");
                             if (!reader.IsDBNull(index))
                             {
-                                customerName = reader.GetString(index).TrimEnd(new char[0]);
+                                customerName = reader.GetString(index).TrimEnd();
                             }
                             index = reader.GetOrdinal("CustomerTel");
                             if (!reader.IsDBNull(index))
                             {
-                                customerTel = reader.GetString(index).TrimEnd(new char[0]);
+                                customerTel = reader.GetString(index).TrimEnd();
                             }
                             index = reader.GetOrdinal("CustomerMobile");
                             if (!reader.IsDBNull(index))
                             {
-                                customerMobile = reader.GetString(index).TrimEnd(new char[0]);
+                                customerMobile = reader.GetString(index).TrimEnd();
                             }
                             index = reader.GetOrdinal("ProductDetail");
                             if (!reader.IsDBNull(index))
                             {
-                                productDetail = reader.GetString(index).TrimEnd(new char[0]);
+                                productDetail = reader.GetString(index).TrimEnd();
                             }
                             index = reader.GetOrdinal("GroupName");
                             if (!reader.IsDBNull(index))
                             {
-                                groupName = reader.GetString(index).TrimEnd(new char[0]);
+                                groupName = reader.GetString(index).TrimEnd();
                             }
                             index = reader.GetOrdinal("BrandName");
                             if (!reader.IsDBNull(index))
                             {
-                                brandName = reader.GetString(index).TrimEnd(new char[0]);
+                                brandName = reader.GetString(index).TrimEnd();
                             }
                             index = reader.GetOrdinal("Model");
                             if (!reader.IsDBNull(index))
                             {
-                                model = reader.GetString(index).TrimEnd(new char[0]);
+                                model = reader.GetString(index).TrimEnd();
                             }
                             index = reader.GetOrdinal("SN");
                             if (!reader.IsDBNull(index))
                             {
-                                sn = reader.GetString(index).TrimEnd(new char[0]);
+                                sn = reader.GetString(index).TrimEnd();
                             }
                             index = reader.GetOrdinal("Accessory");
                             if (!reader.IsDBNull(index))
                             {
-                                accessory = reader.GetString(index).TrimEnd(new char[0]);
+                                accessory = reader.GetString(index).TrimEnd();
                             }
                             index = reader.GetOrdinal("Symptom");
                             if (!reader.IsDBNull(index))
                             {
-                                symptom = reader.GetString(index).TrimEnd(new char[0]);
+                                symptom = reader.GetString(index).TrimEnd();
                             }
                             index = reader.GetOrdinal("DateFinishEstimate");
                             if (!reader.IsDBNull(index))
@@ -193,7 +193,7 @@ namespace ZenviTra
                             index = reader.GetOrdinal("FixDetail");
                             if (!reader.IsDBNull(index))
                             {
-                                fixDetail = reader.GetString(index).TrimEnd(new char[0]);
+                                fixDetail = reader.GetString(index).TrimEnd();
                             }
                             index = reader.GetOrdinal("CostRepair");
                             if (!reader.IsDBNull(index))
@@ -208,7 +208,7 @@ namespace ZenviTra
                             index = reader.GetOrdinal("Comment");
                             if (!reader.IsDBNull(index))
                             {
-                                comment = reader.GetString(index).TrimEnd(new char[0]);
+                                comment = reader.GetString(index).TrimEnd();
                             }
                         }
                     }
@@ -507,8 +507,8 @@ namespace ZenviTra
                     sellId = Convert.ToInt32(this.dtG01.GetRow(this.dtG01.Row).Cells["SellID"].Value);
                     branchNumber = Convert.ToInt32(this.dtG01.GetRow(this.dtG01.Row).Cells["BranchNumber"].Value);
                     customerNumber = Convert.ToInt32(this.dtG01.GetRow(this.dtG01.Row).Cells["CustomerNumber"].Value);
-                    customerName = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["CustomerName"].Value).TrimEnd(new char[0]);
-                    billNumber = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["BillNumber"].Value).TrimEnd(new char[0]);
+                    customerName = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["CustomerName"].Value).TrimEnd();
+                    billNumber = Convert.ToString(this.dtG01.GetRow(this.dtG01.Row).Cells["BillNumber"].Value).TrimEnd();
                     jobStatus = Convert.ToInt32(this.dtG01.GetRow(this.dtG01.Row).Cells["JobStatus"].Value);
                 }
                 else
@@ -664,7 +664,7 @@ namespace ZenviTra
                                 fieldIndex = reader.GetOrdinal("SellInvoice");
                                 if (!reader.IsDBNull(fieldIndex))
                                 {
-                                    sellInvoice = reader.GetString(fieldIndex).TrimEnd(new char[0]);
+                                    sellInvoice = reader.GetString(fieldIndex).TrimEnd();
                                 }
                                 fieldIndex = reader.GetOrdinal("SellTotalPrice");
                                 if (!reader.IsDBNull(fieldIndex))

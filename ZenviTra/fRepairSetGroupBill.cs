@@ -50,7 +50,7 @@ namespace ZenviTra
 
         private void btOK_Click(object sender, EventArgs e)
         {
-            string strGroupBillNumber = this.tbGroupBillNumber.Text.TrimEnd(new char[0]);
+            string strGroupBillNumber = this.tbGroupBillNumber.Text.TrimEnd();
             bool bSuccess = true;
             string message = "";
             if (strGroupBillNumber == "")

@@ -235,7 +235,7 @@ namespace ZenviTra
             {
                 // btSearch_Click recovers the branch number as the text before the first space, so
                 // this "number - name" shape must stay. For example, "12 - North" gives 12.
-                this.cbBranchName.Items.Insert(index, reader.GetInt32(0).ToString() + " - " + reader.GetString(1).TrimEnd(new char[0]));
+                this.cbBranchName.Items.Insert(index, reader.GetInt32(0).ToString() + " - " + reader.GetString(1).TrimEnd());
                 // In iMode 0 the logged-in user's own branch is preselected. If no row matches it,
                 // nothing is selected.
                 if (this.iMode == 0)
@@ -721,7 +721,7 @@ namespace ZenviTra
                         {
                             this.pbPercent.Value = j;
                             supplierNumber = Convert.ToInt32(supplierRows[j]["SupplierNumber"]);
-                            supplierName = Convert.ToString(supplierRows[j]["Name"]).TrimEnd(new char[0]);
+                            supplierName = Convert.ToString(supplierRows[j]["Name"]).TrimEnd();
                             row = this.SupplierDataSet.Tables["Daily"].NewRow();
                             row["SupplierID"] = supplierNumber;
                             row["SupplierName"] = supplierName;
@@ -938,7 +938,7 @@ namespace ZenviTra
                         {
                             this.pbPercent.Value = n;
                             supplierNumber = Convert.ToInt32(supplierRows[n]["SupplierNumber"]);
-                            supplierName = Convert.ToString(supplierRows[n]["Name"]).TrimEnd(new char[0]);
+                            supplierName = Convert.ToString(supplierRows[n]["Name"]).TrimEnd();
                             row = this.SupplierDataSet.Tables["Monthly"].NewRow();
                             row["SupplierID"] = supplierNumber;
                             row["SupplierName"] = supplierName;
@@ -1191,7 +1191,7 @@ namespace ZenviTra
                             {
                                 this.pbPercent.Value = supplierIndex;
                                 supplierNumber = Convert.ToInt32(supplierRows[supplierIndex]["SupplierNumber"]);
-                                supplierName = Convert.ToString(supplierRows[supplierIndex]["Name"]).TrimEnd(new char[0]);
+                                supplierName = Convert.ToString(supplierRows[supplierIndex]["Name"]).TrimEnd();
                                 row = this.SupplierDataSet.Tables["Yearly"].NewRow();
                                 row["SupplierID"] = supplierNumber;
                                 row["SupplierName"] = supplierName;

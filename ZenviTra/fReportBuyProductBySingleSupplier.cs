@@ -281,10 +281,10 @@ namespace ZenviTra
                         {
                             this.pbPercent.Value = k;
                             lProductNumber = System.Convert.ToInt32(rowArray[k]["PN"]);
-                            strProductName = System.Convert.ToString(rowArray[k]["Name"]).TrimEnd(new char[0]);
+                            strProductName = System.Convert.ToString(rowArray[k]["Name"]).TrimEnd();
                             if (!rowArray[k].IsNull("ProductColorName"))
                             {
-                                strProductColorName = System.Convert.ToString(rowArray[k]["ProductColorName"]).TrimEnd(new char[0]);
+                                strProductColorName = System.Convert.ToString(rowArray[k]["ProductColorName"]).TrimEnd();
                             }
                             else
                             {
@@ -292,7 +292,7 @@ namespace ZenviTra
                             }
                             if (!rowArray[k].IsNull("ProductSizeName"))
                             {
-                                strProductSizeName = System.Convert.ToString(rowArray[k]["ProductSizeName"]).TrimEnd(new char[0]);
+                                strProductSizeName = System.Convert.ToString(rowArray[k]["ProductSizeName"]).TrimEnd();
                             }
                             else
                             {
@@ -522,10 +522,10 @@ namespace ZenviTra
                         {
                             this.pbPercent.Value = iProduct;
                             lProductNumber = System.Convert.ToInt32(rowArray[iProduct]["PN"]);
-                            strProductName = System.Convert.ToString(rowArray[iProduct]["Name"]).TrimEnd(new char[0]);
+                            strProductName = System.Convert.ToString(rowArray[iProduct]["Name"]).TrimEnd();
                             if (!rowArray[iProduct].IsNull("ProductColorName"))
                             {
-                                strProductColorName = System.Convert.ToString(rowArray[iProduct]["ProductColorName"]).TrimEnd(new char[0]);
+                                strProductColorName = System.Convert.ToString(rowArray[iProduct]["ProductColorName"]).TrimEnd();
                             }
                             else
                             {
@@ -533,7 +533,7 @@ namespace ZenviTra
                             }
                             if (!rowArray[iProduct].IsNull("ProductSizeName"))
                             {
-                                strProductSizeName = System.Convert.ToString(rowArray[iProduct]["ProductSizeName"]).TrimEnd(new char[0]);
+                                strProductSizeName = System.Convert.ToString(rowArray[iProduct]["ProductSizeName"]).TrimEnd();
                             }
                             else
                             {
@@ -798,10 +798,10 @@ namespace ZenviTra
                             {
                                 this.pbPercent.Value = iProduct;
                                 lProductNumber = System.Convert.ToInt32(rowArray[iProduct]["PN"]);
-                                strProductName = System.Convert.ToString(rowArray[iProduct]["Name"]).TrimEnd(new char[0]);
+                                strProductName = System.Convert.ToString(rowArray[iProduct]["Name"]).TrimEnd();
                                 if (!rowArray[iProduct].IsNull("ProductColorName"))
                                 {
-                                    strProductColorName = System.Convert.ToString(rowArray[iProduct]["ProductColorName"]).TrimEnd(new char[0]);
+                                    strProductColorName = System.Convert.ToString(rowArray[iProduct]["ProductColorName"]).TrimEnd();
                                 }
                                 else
                                 {
@@ -809,7 +809,7 @@ namespace ZenviTra
                                 }
                                 if (!rowArray[iProduct].IsNull("ProductSizeName"))
                                 {
-                                    strProductSizeName = System.Convert.ToString(rowArray[iProduct]["ProductSizeName"]).TrimEnd(new char[0]);
+                                    strProductSizeName = System.Convert.ToString(rowArray[iProduct]["ProductSizeName"]).TrimEnd();
                                 }
                                 else
                                 {
@@ -1409,7 +1409,7 @@ namespace ZenviTra
             iIndex++;
             while (reader.Read())
             {
-                this.cbBranchName.Items.Insert(iIndex, reader.GetInt32(0).ToString() + " - " + reader.GetString(1).TrimEnd(new char[0]));
+                this.cbBranchName.Items.Insert(iIndex, reader.GetInt32(0).ToString() + " - " + reader.GetString(1).TrimEnd());
                 // In mode 0 the user's own branch is selected. In mode 1, lBranchNumber 0 selects
                 // the first entry and any other value selects the matching branch.
                 if (this.iMode == 0)

@@ -1500,7 +1500,7 @@ namespace ZenviTra
                 // btSearch_Click parses this "number - name" text back by cutting at the first
                 // space, so the number must come first. An empty char array makes TrimEnd strip
                 // trailing white space.
-                this.cbBranchName.Items.Insert(index, reader.GetInt32(0).ToString() + " - " + reader.GetString(1).TrimEnd(new char[0]));
+                this.cbBranchName.Items.Insert(index, reader.GetInt32(0).ToString() + " - " + reader.GetString(1).TrimEnd());
                 // Preselects the branch of the logged-in user. If no branch matches, nothing is
                 // selected.
                 if (reader.GetInt32(0) == this.myClass.BranchNumber)

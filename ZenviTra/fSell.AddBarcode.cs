@@ -111,20 +111,20 @@ namespace ZenviTra
                 productCode = "";
                 if (!reader.IsDBNull(ordinal))
                 {
-                    productCode = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    productCode = reader.GetString(ordinal).TrimEnd();
                 }
                 ordinal = reader.GetOrdinal("Barcode");
                 barcode = "";
                 if (!reader.IsDBNull(ordinal))
                 {
-                    barcode = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    barcode = reader.GetString(ordinal).TrimEnd();
                 }
                 ordinal = reader.GetOrdinal("Name");
-                productName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                productName = reader.GetString(ordinal).TrimEnd();
                 ordinal = reader.GetOrdinal("ProductColorName");
                 if (!reader.IsDBNull(ordinal))
                 {
-                    colorName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    colorName = reader.GetString(ordinal).TrimEnd();
                 }
                 else
                 {
@@ -133,14 +133,14 @@ namespace ZenviTra
                 ordinal = reader.GetOrdinal("ProductSizeName");
                 if (!reader.IsDBNull(ordinal))
                 {
-                    sizeName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    sizeName = reader.GetString(ordinal).TrimEnd();
                 }
                 else
                 {
                     sizeName = "";
                 }
                 ordinal = reader.GetOrdinal("SUnit");
-                sUnit = reader.GetString(ordinal).TrimEnd(new char[0]);
+                sUnit = reader.GetString(ordinal).TrimEnd();
                 lUnit = sUnit;
                 ordinal = reader.GetOrdinal("GroupPrice1");
                 // A null GroupPrice1 means no active group price row joined, so all prices and
@@ -215,17 +215,17 @@ namespace ZenviTra
                 if (this.m_lMemberLevel == 1)
                 {
                     ordinal = reader.GetOrdinal("MDiscountP1String");
-                    discountPString = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    discountPString = reader.GetString(ordinal).TrimEnd();
                 }
                 else if (this.m_lMemberLevel == 2)
                 {
                     ordinal = reader.GetOrdinal("MDiscountP2String");
-                    discountPString = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    discountPString = reader.GetString(ordinal).TrimEnd();
                 }
                 else if (this.m_lMemberLevel == 3)
                 {
                     ordinal = reader.GetOrdinal("MDiscountP3String");
-                    discountPString = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    discountPString = reader.GetString(ordinal).TrimEnd();
                 }
                 realDiscountPercentFromString = myClass.GetRealDiscountPercentFromString(discountPString);
                 ordinal = reader.GetOrdinal("GroupID");
@@ -243,7 +243,7 @@ namespace ZenviTra
                 ordinal = reader.GetOrdinal("PicName");
                 if (!reader.IsDBNull(ordinal))
                 {
-                    picName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    picName = reader.GetString(ordinal).TrimEnd();
                 }
                 else
                 {
@@ -268,20 +268,20 @@ namespace ZenviTra
                     productCode = "";
                     if (!reader.IsDBNull(ordinal))
                     {
-                        productCode = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        productCode = reader.GetString(ordinal).TrimEnd();
                     }
                     ordinal = reader.GetOrdinal("Barcode");
                     barcode = "";
                     if (!reader.IsDBNull(ordinal))
                     {
-                        barcode = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        barcode = reader.GetString(ordinal).TrimEnd();
                     }
                     ordinal = reader.GetOrdinal("Name");
-                    productName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    productName = reader.GetString(ordinal).TrimEnd();
                     ordinal = reader.GetOrdinal("ProductColorName");
                     if (!reader.IsDBNull(ordinal))
                     {
-                        colorName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        colorName = reader.GetString(ordinal).TrimEnd();
                     }
                     else
                     {
@@ -290,14 +290,14 @@ namespace ZenviTra
                     ordinal = reader.GetOrdinal("ProductSizeName");
                     if (!reader.IsDBNull(ordinal))
                     {
-                        sizeName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        sizeName = reader.GetString(ordinal).TrimEnd();
                     }
                     else
                     {
                         sizeName = "";
                     }
                     ordinal = reader.GetOrdinal("SUnit");
-                    sUnit = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    sUnit = reader.GetString(ordinal).TrimEnd();
                     lUnit = sUnit;
                     ordinal = reader.GetOrdinal("GroupPrice1");
                     if (reader.IsDBNull(ordinal))
@@ -367,17 +367,17 @@ namespace ZenviTra
                     if (this.m_lMemberLevel == 1)
                     {
                         ordinal = reader.GetOrdinal("MDiscountP1String");
-                        discountPString = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        discountPString = reader.GetString(ordinal).TrimEnd();
                     }
                     else if (this.m_lMemberLevel == 2)
                     {
                         ordinal = reader.GetOrdinal("MDiscountP2String");
-                        discountPString = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        discountPString = reader.GetString(ordinal).TrimEnd();
                     }
                     else if (this.m_lMemberLevel == 3)
                     {
                         ordinal = reader.GetOrdinal("MDiscountP3String");
-                        discountPString = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        discountPString = reader.GetString(ordinal).TrimEnd();
                     }
                     realDiscountPercentFromString = myClass.GetRealDiscountPercentFromString(discountPString);
                     ordinal = reader.GetOrdinal("GroupID");
@@ -395,7 +395,7 @@ namespace ZenviTra
                     ordinal = reader.GetOrdinal("PicName");
                     if (!reader.IsDBNull(ordinal))
                     {
-                        picName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        picName = reader.GetString(ordinal).TrimEnd();
                     }
                     else
                     {
@@ -419,20 +419,20 @@ namespace ZenviTra
                     productCode = "";
                     if (!reader.IsDBNull(ordinal))
                     {
-                        productCode = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        productCode = reader.GetString(ordinal).TrimEnd();
                     }
                     ordinal = reader.GetOrdinal("Barcode");
                     barcode = "";
                     if (!reader.IsDBNull(ordinal))
                     {
-                        barcode = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        barcode = reader.GetString(ordinal).TrimEnd();
                     }
                     ordinal = reader.GetOrdinal("Name");
-                    productName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    productName = reader.GetString(ordinal).TrimEnd();
                     ordinal = reader.GetOrdinal("ProductColorName");
                     if (!reader.IsDBNull(ordinal))
                     {
-                        colorName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        colorName = reader.GetString(ordinal).TrimEnd();
                     }
                     else
                     {
@@ -441,14 +441,14 @@ namespace ZenviTra
                     ordinal = reader.GetOrdinal("ProductSizeName");
                     if (!reader.IsDBNull(ordinal))
                     {
-                        sizeName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        sizeName = reader.GetString(ordinal).TrimEnd();
                     }
                     else
                     {
                         sizeName = "";
                     }
                     ordinal = reader.GetOrdinal("LUnit");
-                    lUnit = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    lUnit = reader.GetString(ordinal).TrimEnd();
                     ordinal = reader.GetOrdinal("NumSPerLUnit");
                     // NumSPerLUnit is how many small units one scan of this barcode stands for.
                     // Stock is checked in small units, so 2 packs of 12 count as 24.
@@ -521,17 +521,17 @@ namespace ZenviTra
                     if (this.m_lMemberLevel == 1)
                     {
                         ordinal = reader.GetOrdinal("MDiscountP1String");
-                        discountPString = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        discountPString = reader.GetString(ordinal).TrimEnd();
                     }
                     else if (this.m_lMemberLevel == 2)
                     {
                         ordinal = reader.GetOrdinal("MDiscountP2String");
-                        discountPString = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        discountPString = reader.GetString(ordinal).TrimEnd();
                     }
                     else if (this.m_lMemberLevel == 3)
                     {
                         ordinal = reader.GetOrdinal("MDiscountP3String");
-                        discountPString = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        discountPString = reader.GetString(ordinal).TrimEnd();
                     }
                     realDiscountPercentFromString = myClass.GetRealDiscountPercentFromString(discountPString);
                     ordinal = reader.GetOrdinal("GroupID");
@@ -547,11 +547,11 @@ namespace ZenviTra
                     ordinal = reader.GetOrdinal("AllowDecimal");
                     allowDecimal = reader.GetBoolean(ordinal);
                     ordinal = reader.GetOrdinal("SUnit");
-                    sUnit = reader.GetString(ordinal).TrimEnd(new char[0]);
+                    sUnit = reader.GetString(ordinal).TrimEnd();
                     ordinal = reader.GetOrdinal("PicName");
                     if (!reader.IsDBNull(ordinal))
                     {
-                        picName = reader.GetString(ordinal).TrimEnd(new char[0]);
+                        picName = reader.GetString(ordinal).TrimEnd();
                     }
                     else
                     {
@@ -646,7 +646,7 @@ namespace ZenviTra
                             if (reader.Read())
                             {
                                 customerPrice = reader.GetDecimal(0);
-                                lineDiscountPString = reader.GetString(1).TrimEnd(new char[0]);
+                                lineDiscountPString = reader.GetString(1).TrimEnd();
                                 discountP = reader.GetDecimal(2);
                             }
                         }
@@ -727,12 +727,12 @@ namespace ZenviTra
                                 // the same discount text, no cash discount and no FixValue. A
                                 // different discount would change the unit price of the merged
                                 // quantity.
-                                if ((Convert.ToInt32(this.dtGProduct.GetRow(item - 2).Cells["PN"].Value) == pn) && (Convert.ToString(this.dtGProduct.GetRow(item - 2).Cells["LUnit"].Value).TrimEnd(new char[0]) == lUnit) && (Convert.ToString(this.dtGProduct.GetRow(item - 2).Cells["DiscountPString"].Value).TrimEnd(new char[0]) == lineDiscountPString) && (Convert.ToDecimal(this.dtGProduct.GetRow(item - 2).Cells["DiscountCash"].Value) == decimal.Zero) && (this.dtGProduct.GetRow(item - 2).Cells["FixValue"].Value == DBNull.Value))
+                                if ((Convert.ToInt32(this.dtGProduct.GetRow(item - 2).Cells["PN"].Value) == pn) && (Convert.ToString(this.dtGProduct.GetRow(item - 2).Cells["LUnit"].Value).TrimEnd() == lUnit) && (Convert.ToString(this.dtGProduct.GetRow(item - 2).Cells["DiscountPString"].Value).TrimEnd() == lineDiscountPString) && (Convert.ToDecimal(this.dtGProduct.GetRow(item - 2).Cells["DiscountCash"].Value) == decimal.Zero) && (this.dtGProduct.GetRow(item - 2).Cells["FixValue"].Value == DBNull.Value))
                                 {
                                     sumItem = item - 1;
                                 }
                             }
-                            else if ((Convert.ToInt32(this.dtGProduct.GetRow(item - 2).Cells["PN"].Value) == pn) && (Convert.ToString(this.dtGProduct.GetRow(item - 2).Cells["LUnit"].Value).TrimEnd(new char[0]) == lUnit) && (this.dtGProduct.GetRow(item - 2).Cells["FixValue"].Value == DBNull.Value))
+                            else if ((Convert.ToInt32(this.dtGProduct.GetRow(item - 2).Cells["PN"].Value) == pn) && (Convert.ToString(this.dtGProduct.GetRow(item - 2).Cells["LUnit"].Value).TrimEnd() == lUnit) && (this.dtGProduct.GetRow(item - 2).Cells["FixValue"].Value == DBNull.Value))
                             {
                                 sumItem = item - 1;
                             }
@@ -771,7 +771,7 @@ namespace ZenviTra
                             numSell = Convert.ToDecimal(dataRowArray[0]["Number"]);
                             numSell += number;
                             priceBD = Convert.ToDecimal(dataRowArray[0]["PriceBD"]);
-                            lineDiscountPString = Convert.ToString(dataRowArray[0]["DiscountPString"]).TrimEnd(new char[0]);
+                            lineDiscountPString = Convert.ToString(dataRowArray[0]["DiscountPString"]).TrimEnd();
                             discountP = myClass.GetRealDiscountPercentFromString(lineDiscountPString);
                             discountCash = Convert.ToDecimal(dataRowArray[0]["DiscountCash"]);
                             // Unit price is the price before discount, less the percentage, less

@@ -66,13 +66,13 @@ namespace ZenviTra
                     // type must stay int or GetInt32 will throw.
                     lCustomerNumber = drDB.GetInt32(iIndex);
                     iIndex = drDB.GetOrdinal("CustomerName");
-                    sCustomerName = drDB.IsDBNull(iIndex) ? "" : drDB.GetString(iIndex).TrimEnd(new char[0]);
+                    sCustomerName = drDB.IsDBNull(iIndex) ? "" : drDB.GetString(iIndex).TrimEnd();
                     iIndex = drDB.GetOrdinal("OfficerNumber");
                     lOfficerNumber = drDB.GetInt32(iIndex);
                     iIndex = drDB.GetOrdinal("BillNumber");
                     if (!drDB.IsDBNull(iIndex))
                     {
-                        sBillNumber = drDB.GetString(iIndex).TrimEnd(new char[0]);
+                        sBillNumber = drDB.GetString(iIndex).TrimEnd();
                     }
                     else
                     {
@@ -81,7 +81,7 @@ namespace ZenviTra
                     iIndex = drDB.GetOrdinal("PONumber");
                     if (!drDB.IsDBNull(iIndex))
                     {
-                        sPONumber = drDB.GetString(iIndex).TrimEnd(new char[0]);
+                        sPONumber = drDB.GetString(iIndex).TrimEnd();
                     }
                     else
                     {
@@ -90,7 +90,7 @@ namespace ZenviTra
                     iIndex = drDB.GetOrdinal("RepairJobBillNumber");
                     if (!drDB.IsDBNull(iIndex))
                     {
-                        sRepairJobBillNumber = drDB.GetString(iIndex).TrimEnd(new char[0]);
+                        sRepairJobBillNumber = drDB.GetString(iIndex).TrimEnd();
                     }
                     else
                     {
@@ -155,7 +155,7 @@ namespace ZenviTra
                     iIndex = drDB.GetOrdinal("TermOfPayment");
                     if (!drDB.IsDBNull(iIndex))
                     {
-                        sTermOfPayment = drDB.GetString(iIndex).TrimEnd(new char[0]);
+                        sTermOfPayment = drDB.GetString(iIndex).TrimEnd();
                     }
                     else
                     {
@@ -164,7 +164,7 @@ namespace ZenviTra
                     iIndex = drDB.GetOrdinal("Incoterms");
                     if (!drDB.IsDBNull(iIndex))
                     {
-                        sIncoterms = drDB.GetString(iIndex).TrimEnd(new char[0]);
+                        sIncoterms = drDB.GetString(iIndex).TrimEnd();
                     }
                     else
                     {
@@ -173,7 +173,7 @@ namespace ZenviTra
                     iIndex = drDB.GetOrdinal("ModeOfShipment");
                     if (!drDB.IsDBNull(iIndex))
                     {
-                        sModeOfShipment = drDB.GetString(iIndex).TrimEnd(new char[0]);
+                        sModeOfShipment = drDB.GetString(iIndex).TrimEnd();
                     }
                     else
                     {
@@ -182,7 +182,7 @@ namespace ZenviTra
                     iIndex = drDB.GetOrdinal("PortOfLoading");
                     if (!drDB.IsDBNull(iIndex))
                     {
-                        sPortOfLoading = drDB.GetString(iIndex).TrimEnd(new char[0]);
+                        sPortOfLoading = drDB.GetString(iIndex).TrimEnd();
                     }
                     else
                     {
@@ -191,7 +191,7 @@ namespace ZenviTra
                     iIndex = drDB.GetOrdinal("PortOfDischarge");
                     if (!drDB.IsDBNull(iIndex))
                     {
-                        sPortOfDischarge = drDB.GetString(iIndex).TrimEnd(new char[0]);
+                        sPortOfDischarge = drDB.GetString(iIndex).TrimEnd();
                     }
                     else
                     {
@@ -200,7 +200,7 @@ namespace ZenviTra
                     iIndex = drDB.GetOrdinal("CountryOfOrigin");
                     if (!drDB.IsDBNull(iIndex))
                     {
-                        sCountryOfOrigin = drDB.GetString(iIndex).TrimEnd(new char[0]);
+                        sCountryOfOrigin = drDB.GetString(iIndex).TrimEnd();
                     }
                     else
                     {
@@ -209,7 +209,7 @@ namespace ZenviTra
                     iIndex = drDB.GetOrdinal("Comment");
                     if (!drDB.IsDBNull(iIndex))
                     {
-                        sComment = drDB.GetString(iIndex).TrimEnd(new char[0]);
+                        sComment = drDB.GetString(iIndex).TrimEnd();
                     }
                     else
                     {
@@ -221,7 +221,7 @@ namespace ZenviTra
                         // The HDDSN value goes straight into a field rather than a local. It is
                         // set even though the fields below are only applied when the row was
                         // found.
-                        this.m_strHDDSN = drDB.GetString(iIndex).TrimEnd(new char[0]);
+                        this.m_strHDDSN = drDB.GetString(iIndex).TrimEnd();
                     }
                     else
                     {
@@ -416,7 +416,7 @@ namespace ZenviTra
             long lProductColorID = 0L;
             string sProductColorName = "";
             this.Cursor = Cursors.WaitCursor;
-            this.tbAutoInput.Text = this.tbAutoInput.Text.TrimEnd(new char[0]);
+            this.tbAutoInput.Text = this.tbAutoInput.Text.TrimEnd();
             // Quantity and line discount are normalised before dNumber is parsed. This keeps the
             // Convert below from failing on empty or invalid text.
             this.tbNumberLeave();
@@ -554,7 +554,7 @@ namespace ZenviTra
                             iIndex = drDB.GetOrdinal("ProductCode");
                             if (!drDB.IsDBNull(iIndex))
                             {
-                                sProductCode = drDB.GetString(iIndex).TrimEnd(new char[0]);
+                                sProductCode = drDB.GetString(iIndex).TrimEnd();
                             }
                             else
                             {
@@ -563,18 +563,18 @@ namespace ZenviTra
                             iIndex = drDB.GetOrdinal("Barcode");
                             if (!drDB.IsDBNull(iIndex))
                             {
-                                sBarcode = drDB.GetString(iIndex).TrimEnd(new char[0]);
+                                sBarcode = drDB.GetString(iIndex).TrimEnd();
                             }
                             else
                             {
                                 sBarcode = "";
                             }
                             iIndex = drDB.GetOrdinal("ProductName");
-                            sProductName = drDB.GetString(iIndex).TrimEnd(new char[0]);
+                            sProductName = drDB.GetString(iIndex).TrimEnd();
                             iIndex = drDB.GetOrdinal("SN");
                             // The input text is replaced by the serial as stored, trimmed. The
                             // selection dialog and later steps then see the stored form.
-                            this.tbAutoInput.Text = drDB.GetString(iIndex).TrimEnd(new char[0]);
+                            this.tbAutoInput.Text = drDB.GetString(iIndex).TrimEnd();
                             iIndex = drDB.GetOrdinal("ProductColorID");
                             if (!drDB.IsDBNull(iIndex))
                             {
@@ -587,7 +587,7 @@ namespace ZenviTra
                             iIndex = drDB.GetOrdinal("ProductColorName");
                             if (!drDB.IsDBNull(iIndex))
                             {
-                                sProductColorName = drDB.GetString(iIndex).TrimEnd(new char[0]);
+                                sProductColorName = drDB.GetString(iIndex).TrimEnd();
                             }
                             else
                             {
@@ -633,9 +633,9 @@ namespace ZenviTra
                             // The selected row index from the dialog is trusted to be within the
                             // table.
                             lPN = Convert.ToInt32(dtSerial.Rows[iSelectRowIndex]["PN"]);
-                            sProductCode = Convert.ToString(dtSerial.Rows[iSelectRowIndex]["ProductCode"]).TrimEnd(new char[0]);
-                            sBarcode = Convert.ToString(dtSerial.Rows[iSelectRowIndex]["Barcode"]).TrimEnd(new char[0]);
-                            sProductName = Convert.ToString(dtSerial.Rows[iSelectRowIndex]["ProductName"]).TrimEnd(new char[0]);
+                            sProductCode = Convert.ToString(dtSerial.Rows[iSelectRowIndex]["ProductCode"]).TrimEnd();
+                            sBarcode = Convert.ToString(dtSerial.Rows[iSelectRowIndex]["Barcode"]).TrimEnd();
+                            sProductName = Convert.ToString(dtSerial.Rows[iSelectRowIndex]["ProductName"]).TrimEnd();
                             if (!dtSerial.Rows[iSelectRowIndex].IsNull("ProductColorID"))
                             {
                                 lProductColorID = Convert.ToInt32(dtSerial.Rows[iSelectRowIndex]["ProductColorID"]);
@@ -646,7 +646,7 @@ namespace ZenviTra
                             }
                             if (!dtSerial.Rows[iSelectRowIndex].IsNull("ProductColorName"))
                             {
-                                sProductColorName = Convert.ToString(dtSerial.Rows[iSelectRowIndex]["ProductColorName"]).TrimEnd(new char[0]);
+                                sProductColorName = Convert.ToString(dtSerial.Rows[iSelectRowIndex]["ProductColorName"]).TrimEnd();
                             }
                             else
                             {

@@ -594,7 +594,7 @@ namespace ZenviTra
                     {
                         lTableFoodID = System.Convert.ToInt32(this.m_drTableFoodRow[iRow]["ID"]);
 
-                        strTableName = System.Convert.ToString(this.m_drTableFoodRow[iRow]["TableFoodName"]).TrimEnd(new char[0]);
+                        strTableName = System.Convert.ToString(this.m_drTableFoodRow[iRow]["TableFoodName"]).TrimEnd();
                         if (!this.m_drTableFoodRow[iRow].IsNull("StartTime"))
                         {
                             bBuffet = true;
@@ -607,7 +607,7 @@ namespace ZenviTra
                         }
                         if (!this.m_drTableFoodRow[iRow].IsNull("ZoneName"))
                         {
-                            strZoneName = System.Convert.ToString(this.m_drTableFoodRow[iRow]["ZoneName"]).TrimEnd(new char[0]);
+                            strZoneName = System.Convert.ToString(this.m_drTableFoodRow[iRow]["ZoneName"]).TrimEnd();
                         }
                         else
                         {
@@ -901,10 +901,10 @@ namespace ZenviTra
                     string strTableName = "";
                     if (drTable.Length != 0)
                     {
-                        strTableName = System.Convert.ToString(drTable[0]["TableFoodName"]).TrimEnd(new char[0]);
+                        strTableName = System.Convert.ToString(drTable[0]["TableFoodName"]).TrimEnd();
                         if (!drTable[0].IsNull("ZoneName"))
                         {
-                            this.lbZoneName.Text = System.Convert.ToString(drTable[0]["ZoneName"]).TrimEnd(new char[0]);
+                            this.lbZoneName.Text = System.Convert.ToString(drTable[0]["ZoneName"]).TrimEnd();
                         }
                         else
                         {
@@ -1298,7 +1298,7 @@ namespace ZenviTra
                     while (iRow < this.ConnectTableDataSet.Tables["ConnectTable"].Rows.Count && iItem < this.m_iNumConnectTablePerPage)
                     {
                         lTableFoodID = System.Convert.ToInt32(this.ConnectTableDataSet.Tables["ConnectTable"].Rows[iRow]["ID"]);
-                        strTableName = System.Convert.ToString(this.ConnectTableDataSet.Tables["ConnectTable"].Rows[iRow]["TableFoodName"]).TrimEnd(new char[0]);
+                        strTableName = System.Convert.ToString(this.ConnectTableDataSet.Tables["ConnectTable"].Rows[iRow]["TableFoodName"]).TrimEnd();
                         lMainTable = System.Convert.ToInt32(this.ConnectTableDataSet.Tables["ConnectTable"].Rows[iRow]["MainTable"]);
                         if (strTableName != "")
                         {
@@ -2242,7 +2242,7 @@ namespace ZenviTra
             if (bGo)
             {
                 lNewMainTableID = System.Convert.ToInt32(this.lvConnectTable.SelectedItems[0].SubItems[1].Text);
-                strNewMainTableName = System.Convert.ToString(this.lvConnectTable.SelectedItems[0].SubItems[3].Text).TrimEnd(new char[0]);
+                strNewMainTableName = System.Convert.ToString(this.lvConnectTable.SelectedItems[0].SubItems[3].Text).TrimEnd();
                 if (strNewMainTableName == "")
                 {
                     strNewMainTableName = lNewMainTableID.ToString();

@@ -505,7 +505,7 @@ namespace ZenviTra
 			string strCaption = "";
 			long lWidth = 0L;
 			string strSelectedName = "";
-			strSelectedName = Convert.ToString(dtGColumn.GetRow(dtGColumn.Row).Cells["Name"].Value).TrimEnd(new char[0]);
+			strSelectedName = Convert.ToString(dtGColumn.GetRow(dtGColumn.Row).Cells["Name"].Value).TrimEnd();
 			Graphics graphics = CreateGraphics();
 			graphics.Clear(SystemColors.Control);
 			// The preview maps 901 width units across lbMode's width. At 857 px the scale is about
@@ -520,8 +520,8 @@ namespace ZenviTra
 			for (int i = 0; i < ColumnDataSet.Tables["Column"].Rows.Count; i++)
 			{
 				bShow = Convert.ToBoolean(ColumnDataSet.Tables["Column"].Rows[i]["Show"]);
-				strName = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Name"]).TrimEnd(new char[0]);
-				strCaption = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Caption"]).TrimEnd(new char[0]);
+				strName = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Name"]).TrimEnd();
+				strCaption = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Caption"]).TrimEnd();
 				lWidth = Convert.ToInt32(ColumnDataSet.Tables["Column"].Rows[i]["Width"]);
 				if (!bShow)
 				{
@@ -599,8 +599,8 @@ namespace ZenviTra
 					for (int i = 0; i < ColumnDataSet.Tables["Column"].Rows.Count; i++)
 					{
 						bShow = Convert.ToBoolean(ColumnDataSet.Tables["Column"].Rows[i]["Show"]);
-						strName = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Name"]).TrimEnd(new char[0]);
-						strCaption = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Caption"]).TrimEnd(new char[0]);
+						strName = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Name"]).TrimEnd();
+						strCaption = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Caption"]).TrimEnd();
 						lWidth = Convert.ToInt32(ColumnDataSet.Tables["Column"].Rows[i]["Width"]);
 						strLine = "";
 						if (bShow)
@@ -713,7 +713,7 @@ namespace ZenviTra
 			string strName = "";
 			long lWidth = 0L;
 			bShow = Convert.ToBoolean(dtGColumn.GetRow(dtGColumn.Row).Cells["Show"].Value);
-			strName = Convert.ToString(dtGColumn.GetRow(dtGColumn.Row).Cells["Name"].Value).TrimEnd(new char[0]);
+			strName = Convert.ToString(dtGColumn.GetRow(dtGColumn.Row).Cells["Name"].Value).TrimEnd();
 			lWidth = Convert.ToInt32(dtGColumn.GetRow(dtGColumn.Row).Cells["Width"].Value);
 			// The grid row's RowIndex is used directly as the DataTable row index. This holds only
 			// while the grid shows rows in table order; AutomaticSort is off in
@@ -746,7 +746,7 @@ namespace ZenviTra
 				for (int i = 0; i < ColumnDataSet.Tables["Column"].Rows.Count; i++)
 				{
 					bShow = Convert.ToBoolean(ColumnDataSet.Tables["Column"].Rows[i]["Show"]);
-					strName = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Name"]).TrimEnd(new char[0]);
+					strName = Convert.ToString(ColumnDataSet.Tables["Column"].Rows[i]["Name"]).TrimEnd();
 					lWidth = Convert.ToInt32(ColumnDataSet.Tables["Column"].Rows[i]["Width"]);
 					if (bShow && !(strName == "SumPrice"))
 					{
@@ -776,7 +776,7 @@ namespace ZenviTra
 				return;
 			}
 			string strName = "";
-			strName = Convert.ToString(e.Row.Cells["Name"].Value).TrimEnd(new char[0]);
+			strName = Convert.ToString(e.Row.Cells["Name"].Value).TrimEnd();
 			// Locks the Show cell of Name and SumPrice in modes 0, 1, 3 and 4, and of Name in mode
 			// 2. This matches the forced show in dtGColumn_CellUpdated.
 			if (m_iMode == 0 || m_iMode == 1 || m_iMode == 3 || m_iMode == 4)

@@ -278,7 +278,7 @@ namespace ZenviTra
 						iOrdinal = drTime.GetOrdinal("Prefix");
 						if (drTime.IsDBNull(iOrdinal) == false)
 						{
-							tPrefix = drTime.GetString(iOrdinal).TrimEnd(new char[0]);
+							tPrefix = drTime.GetString(iOrdinal).TrimEnd();
 						}
 						else
 						{

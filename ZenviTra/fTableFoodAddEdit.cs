@@ -118,7 +118,7 @@ namespace ZenviTra
         {
             // TrimEnd with an empty array removes trailing whitespace only. Leading spaces stay,
             // so the duplicate checks treat " A1" and "A1" as different names.
-            this.tbName.Text = this.tbName.Text.TrimEnd(new char[0]);
+            this.tbName.Text = this.tbName.Text.TrimEnd();
         }
 
         /// <summary>
