@@ -173,14 +173,14 @@ namespace ZenviTra
 
         private void ChangeGridFormat()
         {
-            System.Type strType;
+            System.Type tDataType;
             foreach (System.Data.DataColumn column in this.LangDataSet.Tables["Lang"].Columns)
             {
-                strType = column.DataType;
+                tDataType = column.DataType;
 
-                if ((strType == System.Type.GetType("System.Int16")) ||
-                    (strType == System.Type.GetType("System.Int32")) ||
-                    (strType == System.Type.GetType("System.Int64")))
+                if ((tDataType == System.Type.GetType("System.Int16")) ||
+                    (tDataType == System.Type.GetType("System.Int32")) ||
+                    (tDataType == System.Type.GetType("System.Int64")))
                 {
                     // N0 shows whole numbers with group separators, so 1234 appears as "1,234"
                     // under a comma culture.
@@ -197,12 +197,12 @@ namespace ZenviTra
                         this.dtG01.RootTable.Columns[column.ColumnName].TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
                     }
                 }
-                else if (strType == System.Type.GetType("System.Decimal"))
+                else if (tDataType == System.Type.GetType("System.Decimal"))
                 {
                     this.dtG01.RootTable.Columns[column.ColumnName].FormatString = myClass.GetDecimalPlacesFormatStringWithComma();
                     this.dtG01.RootTable.Columns[column.ColumnName].TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
                 }
-                else if (strType == System.Type.GetType("System.DateTime"))
+                else if (tDataType == System.Type.GetType("System.DateTime"))
                 {
                     this.dtG01.RootTable.Columns[column.ColumnName].FormatString = "dd / MM / yyyy";
                     this.dtG01.RootTable.Columns[column.ColumnName].TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;

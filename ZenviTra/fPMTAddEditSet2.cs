@@ -233,23 +233,23 @@ namespace ZenviTra
 
 		private void ChangeGridFormatBranch()
 		{
-			Type strType;
+			Type tDataType;
 
 			foreach(DataColumn dcTmp in BranchDataSet.Tables["Branch"].Columns)
 			{
-				strType = dcTmp.DataType;
+				tDataType = dcTmp.DataType;
 
-				if(strType==System.Type.GetType("System.Int16") || strType==System.Type.GetType("System.Int32") || strType==System.Type.GetType("System.Int64"))
+				if(tDataType==System.Type.GetType("System.Int16") || tDataType==System.Type.GetType("System.Int32") || tDataType==System.Type.GetType("System.Int64"))
 				{
 					dtGBranch.RootTable.Columns[dcTmp.ColumnName].FormatString = "N0";
 					dtGBranch.RootTable.Columns[dcTmp.ColumnName].TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
 				}
-				else if(strType==System.Type.GetType("System.Decimal"))
+				else if(tDataType==System.Type.GetType("System.Decimal"))
 				{
 					dtGBranch.RootTable.Columns[dcTmp.ColumnName].FormatString = myClass.GetDecimalPlacesFormatStringWithComma();
 					dtGBranch.RootTable.Columns[dcTmp.ColumnName].TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
 				}
-				else if(strType==System.Type.GetType("System.DateTime"))
+				else if(tDataType==System.Type.GetType("System.DateTime"))
 				{
 					dtGBranch.RootTable.Columns[dcTmp.ColumnName].FormatString = "dd MMMM yyyy";
 					dtGBranch.RootTable.Columns[dcTmp.ColumnName].TextAlignment = Janus.Windows.GridEX.TextAlignment.Near;
@@ -284,23 +284,23 @@ namespace ZenviTra
 
 		private void ChangeGridFormatPMTD()
 		{
-			Type strType;
+			Type tDataType;
 
 			foreach(DataColumn dcTmp in PMTDDataSet.Tables["PMTD"].Columns)
 			{
-				strType = dcTmp.DataType;
+				tDataType = dcTmp.DataType;
 
-				if(strType==System.Type.GetType("System.Int16") || strType==System.Type.GetType("System.Int32") || strType==System.Type.GetType("System.Int64"))
+				if(tDataType==System.Type.GetType("System.Int16") || tDataType==System.Type.GetType("System.Int32") || tDataType==System.Type.GetType("System.Int64"))
 				{
 					dtGPMTD.RootTable.Columns[dcTmp.ColumnName].FormatString = "N0";
 					dtGPMTD.RootTable.Columns[dcTmp.ColumnName].TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
 				}
-				else if(strType==System.Type.GetType("System.Decimal"))
+				else if(tDataType==System.Type.GetType("System.Decimal"))
 				{
 					dtGPMTD.RootTable.Columns[dcTmp.ColumnName].FormatString = myClass.GetDecimalPlacesFormatStringWithComma();
 					dtGPMTD.RootTable.Columns[dcTmp.ColumnName].TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
 				}
-				else if(strType==System.Type.GetType("System.DateTime"))
+				else if(tDataType==System.Type.GetType("System.DateTime"))
 				{
 					dtGPMTD.RootTable.Columns[dcTmp.ColumnName].FormatString = "dd MMMM yyyy";
 					dtGPMTD.RootTable.Columns[dcTmp.ColumnName].TextAlignment = Janus.Windows.GridEX.TextAlignment.Near;

@@ -167,17 +167,17 @@ namespace ZenviTraAutoBackup
         /// </summary>
         private void ChangeGridFormat()
         {
-            Type aDataType;
+            Type tDataType;
 
             foreach (DataColumn Column in LogDataSet.Tables["Log"].Columns)
             {
-                aDataType = Column.DataType;
-                if ((aDataType == System.Type.GetType("System.Int16")) || (aDataType == System.Type.GetType("System.Int32")) || (aDataType == System.Type.GetType("System.Int64")))
+                tDataType = Column.DataType;
+                if ((tDataType == System.Type.GetType("System.Int16")) || (tDataType == System.Type.GetType("System.Int32")) || (tDataType == System.Type.GetType("System.Int64")))
                 {
                     dtG01.RootTable.Columns[Column.ColumnName].FormatString = "N0";
                     dtG01.RootTable.Columns[Column.ColumnName].TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
                 }
-                else if (aDataType == System.Type.GetType("System.DateTime"))
+                else if (tDataType == System.Type.GetType("System.DateTime"))
                 {
                     dtG01.RootTable.Columns[Column.ColumnName].FormatString = "dd/MM/yyyy (HH:mm:ss)";
                     dtG01.RootTable.Columns[Column.ColumnName].TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
@@ -193,17 +193,17 @@ namespace ZenviTraAutoBackup
 
         private void ChangeGridFormatdtG02()
         {
-            Type aDataType;
+            Type tDataType;
 
             foreach (DataColumn Column in UpdateDDNSLogDataSet.Tables["Log"].Columns)
             {
-                aDataType = Column.DataType;
-                if ((aDataType == System.Type.GetType("System.Int16")) || (aDataType == System.Type.GetType("System.Int32")) || (aDataType == System.Type.GetType("System.Int64")))
+                tDataType = Column.DataType;
+                if ((tDataType == System.Type.GetType("System.Int16")) || (tDataType == System.Type.GetType("System.Int32")) || (tDataType == System.Type.GetType("System.Int64")))
                 {
                     dtG02.RootTable.Columns[Column.ColumnName].FormatString = "N0";
                     dtG02.RootTable.Columns[Column.ColumnName].TextAlignment = Janus.Windows.GridEX.TextAlignment.Far;
                 }
-                else if (aDataType == System.Type.GetType("System.DateTime"))
+                else if (tDataType == System.Type.GetType("System.DateTime"))
                 {
                     dtG02.RootTable.Columns[Column.ColumnName].FormatString = "dd/MM/yyyy (HH:mm:ss)";
                     dtG02.RootTable.Columns[Column.ColumnName].TextAlignment = Janus.Windows.GridEX.TextAlignment.Center;
