@@ -62,9 +62,9 @@ namespace ZenviTra
 
 			lbSupplierName.Text = strSupplierName;
 			m_dAdvanceCN = 0;
-			myConnection.Open();
 			try
 			{
+				myConnection.Open();
 				myCommand.CommandText = "SELECT TOP 1 SupplierACN.Balance FROM SupplierACN WHERE SupplierACN.SupplierNumber = @SupplierNumber ORDER BY SupplierACN.ID DESC";
 				myCommand.Parameters.AddWithValue("@SupplierNumber", lSupplierNumber);
 				myDR = myCommand.ExecuteReader();

@@ -431,9 +431,9 @@ namespace ZenviTra
 				cmSp01.CommandText = cmSp01.CommandText + " WHERE " + tWhere;
 			}
 			cmSp01.CommandText += " ORDER BY BillNumberRun.BillType ASC, BillNumberRun.BranchNumber ASC";
-			cnSp01.Open();
 			try
 			{
+				cnSp01.Open();
 				drSp01 = new SqlDataAdapter();
 				drSp01.SelectCommand = cmSp01;
 				this.BillNumberRunDataSet.Clear();
@@ -860,9 +860,9 @@ namespace ZenviTra
 				cmSp01.CommandText = cmSp01.CommandText + " WHERE " + tWhere;
 			}
 			cmSp01.CommandText += " ORDER BY BillNumberRunCompany.BillType ASC, BillNumberRunCompany.CompanyID ASC";
-			cnSp01.Open();
 			try
 			{
+				cnSp01.Open();
 				drSp01 = new SqlDataAdapter();
 				drSp01.SelectCommand = cmSp01;
 				this.BillNumberRunCompanyDataSet.Clear();

@@ -475,10 +475,9 @@ namespace ZenviTra
             // The extra sort keys give a fixed order when account names repeat.
             n_sqlCommand.CommandText += " ORDER BY BankAccount.AccountName ASC, BankAccount.BFINumber ASC, BankAccount.AccountNumber ASC";
 
-            n_sqlConnection.Open();
-
             try
             {
+                n_sqlConnection.Open();
                 SqlDataAdapter n_sqlDataAdapter = new SqlDataAdapter();
                 n_sqlDataAdapter.SelectCommand = n_sqlCommand;
                 BankAccountDataSet.Clear();

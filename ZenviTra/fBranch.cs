@@ -214,9 +214,9 @@ namespace ZenviTra
                 command.CommandText = command.CommandText + " WHERE " + strWhere;
             }
             command.CommandText = command.CommandText + " ORDER BY Branch.BranchNumber ASC";
-            connection.Open();
             try
             {
+                connection.Open();
                 SqlDataAdapter adapter = new SqlDataAdapter
                 {
                     SelectCommand = command

@@ -237,11 +237,10 @@ namespace ZenviTra
             int i = 0;
 
             ErrorMessage = "";
-            // The connection is opened outside the try block, so an error while opening is not
-            // caught here and goes up to the caller.
-            myConnection.Open();
+            // An error while opening the connection is caught below like any other.
             try
             {
+                myConnection.Open();
                 PayMoneyForm.myClass = myClass;
                 PayMoneyForm.lbSupplierName.Text = lbSupplierName.Text;
                 PayMoneyForm.lbNumberOfBill.Text = "1";

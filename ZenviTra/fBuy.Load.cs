@@ -105,9 +105,9 @@ namespace ZenviTra
 			dpDate.Enabled = m_bCanChangeBuyDate;
 			dpDateTimeTax.Enabled = m_bCanChangeBuyDate;
 
-			myConnection.Open();
 			try
 			{
+				myConnection.Open();
 				myCommand.CommandText = "SELECT Currency.ID,RTRIM(Currency.Name) AS 'Name',Currency.ExchangeRate FROM Currency WHERE Currency.Status IS NULL ORDER BY Currency.ID ASC";
 				myAdapter = new SqlDataAdapter(myCommand);
 				CurrencyDataSet.Clear();

@@ -234,10 +234,9 @@ namespace ZenviTra
             if (bSuccess)
             {
                 this.Cursor = Cursors.WaitCursor;
-                thisConnection.Open();
-
                 try
                 {
+                    thisConnection.Open();
                     thisCommand.CommandText = "SELECT ProductColor.ID,RTRIM(ProductColor.Name) AS 'Name' FROM ProductColor WHERE ProductColor.Status IS NULL ORDER BY ProductColor.Name ASC ";
                     SqlDataAdapter thisDataAdapter = new SqlDataAdapter();
                     thisDataAdapter.SelectCommand = thisCommand;

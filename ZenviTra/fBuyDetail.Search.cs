@@ -274,9 +274,9 @@ namespace ZenviTra
 			// The branch, document and buy numbers break ties, so bills with equal dates keep a
 			// stable order.
 			sqlCommandPDTransfer.CommandText += "Buy.BranchNumber ASC, Buy.DocNumber ASC, Buy.BuyNumber ASC";
-			sqlConnectionPDTransfer.Open();
 			try
 			{
+				sqlConnectionPDTransfer.Open();
 				SqlDataAdapter sqlDataAdapterPDTransfer = new SqlDataAdapter();
 				sqlDataAdapterPDTransfer.SelectCommand = sqlCommandPDTransfer;
 				BuyDataSet.Clear();

@@ -181,9 +181,9 @@ namespace ZenviTra
             SqlCommand cmdSelect = cnConnection.CreateCommand();
 
             this.Cursor = Cursors.WaitCursor;
-            cnConnection.Open();
             try
             {
+                cnConnection.Open();
                 //Command Select   
                 cmdSelect.CommandText = "SELECT CNCustomer.ID,RTRIM(CNCustomer.BillNumber) AS 'BillNumber',"
                     + "CNCustomer.DateTime AS 'DocDate',CNCustomer.TotalPrice,CNCustomer.ReturnMoney,"

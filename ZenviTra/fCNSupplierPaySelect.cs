@@ -210,10 +210,9 @@ namespace ZenviTra
 
 			this.Cursor = Cursors.WaitCursor;
 
-			myConnection.Open();
-
 			try
 			{
+				myConnection.Open();
                 // ค้นหาใบคืนสินค้าของผู้จำหน่ายรายนี้ ที่ยังลดหนี้กันไม่เสร็จ และยังไม่ถูกเคลียร์หนี้ เรียงวันที่เก่า ไปใหม่
 				mySqlCommand.CommandText = 
 					"SELECT " +

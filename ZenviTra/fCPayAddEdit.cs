@@ -87,9 +87,9 @@ namespace ZenviTra
 			decimal dMoney = 0;
 
 			this.Cursor = Cursors.WaitCursor;
-			cnSql.Open();
 			try
 			{
+				cnSql.Open();
 				cmSql.CommandText = "SELECT BFI.BFINumber,RTRIM(BFI.Name) AS 'Name' FROM BFI WHERE BFI.Status IS NULL ORDER BY BFI.Name ASC";
 				cmAdapter = new SqlDataAdapter(cmSql);
 				BFIDataSet.Clear();

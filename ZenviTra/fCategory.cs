@@ -313,9 +313,9 @@ namespace ZenviTra
             }
 
             MyCommand.CommandText = MyCommand.CommandText + " ORDER BY Category.Name ASC";
-            MyConnection.Open();
             try
             {
+                MyConnection.Open();
                 MySqlDataAdapter2 = new System.Data.SqlClient.SqlDataAdapter();
                 MySqlDataAdapter2.SelectCommand = MyCommand;
                 // The DataSet is cleared before Fill so the new results replace the old rows

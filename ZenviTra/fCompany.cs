@@ -361,10 +361,9 @@ namespace ZenviTra
             // from this order.
             myCommand.CommandText = myCommand.CommandText + " ORDER BY Company.ID ASC";
 
-            myConnection.Open();
-
             try
             {
+                myConnection.Open();
                 myDataAdapter = new SqlDataAdapter();
                 myDataAdapter.SelectCommand = myCommand;
 

@@ -279,9 +279,9 @@ namespace ZenviTra
 				sqlCommand.CommandText = sqlCommand.CommandText + " WHERE " + strWhere;
 			}
 			sqlCommand.CommandText += " ORDER BY ID ASC";
-			sqlConnection.Open();
 			try
 			{
+				sqlConnection.Open();
 				SqlDataAdapter sqlDataAdapter = new SqlDataAdapter();
 				sqlDataAdapter.SelectCommand = sqlCommand;
 				this.CurrencyDataSet.Clear();

@@ -264,10 +264,9 @@ namespace ZenviTra
 
                 SqlCommand.CommandText += " ORDER BY CustomerContact.ID ASC";
 
-                SqlConnection.Open();
-
                 try
                 {
+                    SqlConnection.Open();
                     SqlDataAdapter SqlDataAdapter = new SqlDataAdapter();
 
                     SqlDataAdapter.SelectCommand = SqlCommand;

@@ -310,10 +310,9 @@ namespace ZenviTra
                 myCommand.CommandText = "SELECT CAST (CustomerShippingAddress.UseDefault AS BIT) AS 'UseDefault',CustomerShippingAddress.ID,RTRIM(CustomerShippingAddress.Name) AS 'Name',RTRIM(CustomerShippingAddress.ShippingAddress) AS 'ShippingAddress',RTRIM(CustomerShippingAddress.Mobile) AS 'Mobile',CustomerShippingAddress.Status,RTRIM(COff.Name) AS 'COName',CustomerShippingAddress.CTime,RTRIM(UOff.Name) AS 'UOName',CustomerShippingAddress.UTime FROM CustomerShippingAddress LEFT OUTER JOIN Officer COff ON CustomerShippingAddress.CONumber = COff.OfficerNumber LEFT OUTER JOIN Officer UOff ON CustomerShippingAddress.UONumber = UOff.OfficerNumber WHERE CustomerNumber = " + Convert.ToInt32(dtGCustomer.GetRow(dtGCustomer.Row).Cells["CustomerNumber"].Value).ToString();
                 myCommand.CommandText += " ORDER BY CustomerShippingAddress.ID ASC";
 
-                myConnection.Open();
-
                 try
                 {
+                    myConnection.Open();
                     SqlDataAdapter myDataAdapter;
                     myDataAdapter = new SqlDataAdapter();
                     myDataAdapter.SelectCommand = myCommand;

@@ -245,9 +245,9 @@ namespace ZenviTra
             SqlTransaction tr = null;
             SqlDataReader reader;
             this.Cursor = Cursors.WaitCursor;
-            conn.Open();
             try
             {
+                conn.Open();
                 tr = conn.BeginTransaction();
                 cmd.Transaction = tr;
                 // Code and barcode stay unique among customers, as the Excel import keeps them.

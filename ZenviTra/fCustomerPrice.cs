@@ -160,9 +160,9 @@ namespace ZenviTra
                                 " WHERE CustomerPrice.CustomerNumber = " + lCustomerNumber.ToString() +
                                 " AND CustomerPrice.Status IS NULL " +
                                 " ORDER BY Product.Name ASC, CustomerPrice.LUnit ASC";
-            conn.Open();
             try
             {
+                conn.Open();
                 SqlDataAdapter adapter = new SqlDataAdapter();
                 adapter.SelectCommand = comm;
                 // The DataSet is cleared first, because Fill appends to an existing table and the

@@ -346,10 +346,9 @@ namespace ZenviTra
 
             CommandSql.CommandText = CommandSql.CommandText + " ORDER BY Delivery.Name ASC";
 
-            ConnectionSql.Open();
-
             try
             {
+                ConnectionSql.Open();
                 SqlDA = new SqlDataAdapter();
                 SqlDA.SelectCommand = CommandSql;
 

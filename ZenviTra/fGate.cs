@@ -369,10 +369,9 @@ namespace ZenviTra
 
 			sCmd1.CommandText += " ORDER BY Gate.Name ASC";
 
-			sConnection1.Open();
-			
 			try 
 			{
+				sConnection1.Open();
 				oAdapter1 = new SqlDataAdapter();
 				oAdapter1.SelectCommand = sCmd1;
 				// Clear before Fill, or each search would add to the rows already loaded.

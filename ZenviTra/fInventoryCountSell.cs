@@ -1073,9 +1073,9 @@ namespace ZenviTra
             string errorText = "";
             decimal totalNumCount = 0M;
             base.Cursor = Cursors.WaitCursor;
-            connection.Open();
             try
             {
+                connection.Open();
                 // Success (true) and Reason (empty) are created by the query so OK can record a
                 // result per row. Every reload resets them.
                 command.CommandText = "SELECT CAST(1 AS BIT) AS 'Success',CAST('' AS nvarchar(1)) AS 'Reason',InventoryCountSell.PN,RTRIM(Product.ProductCode) AS 'ProductCode',RTRIM(Product.Barcode) AS 'Barcode',RTRIM(Product.Name) AS 'ProductName',RTRIM(ProductColor.Name) AS 'ProductColorName',RTRIM(ProductSize.Name) AS 'ProductSizeName',InventoryCountSell.Number AS 'NumCount',RTRIM(InventoryCountSell.Unit) AS 'Unit',RTRIM(Product.SUnit) AS 'SUnit',Product.Price1,CAST(Product.AllowDecimal AS BIT) AS 'AllowDecimal',Product.GrossWeight,RTRIM(Product.Comment) AS 'Comment' FROM InventoryCountSell LEFT OUTER JOIN Product ON Product.PN = InventoryCountSell.PN LEFT OUTER JOIN ProductColor ON Product.ColorID = ProductColor.ID LEFT OUTER JOIN ProductSize ON Product.SizeID = ProductSize.ID WHERE InventoryCountSell.BranchNumber = " + this.myClass.BranchNumber.ToString() + " ORDER BY Product.Name ASC";

@@ -1437,9 +1437,9 @@ namespace ZenviTra
 
 				// Create Select String
 				this.Cursor = Cursors.WaitCursor;
-				conn.Open();
 				try
 				{
+					conn.Open();
 					// Re-reads the row just before editing so that a loan cancelled since the
 					// search (Status not NULL) returns no row and is refused.
 					cmd.CommandText = "SELECT Loan.LoanStatus FROM Loan WHERE  Loan.LoanNumber = " + lLoanNumber.ToString() + " AND Loan.BranchNumber = " + lBranchNumber.ToString() + " AND Loan.Status IS NULL";

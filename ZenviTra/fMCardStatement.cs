@@ -332,10 +332,9 @@ namespace ZenviTra
 
             cm1.CommandText = cm1.CommandText + " ORDER BY MCardStatement.ID ASC";
 
-            cn1.Open();
-
             try
             {
+                cn1.Open();
 
                 dr1 = new SqlDataAdapter();
                 dr1.SelectCommand = cm1;

@@ -873,9 +873,9 @@ namespace ZenviTra
                 MyCommand.CommandText += " WHERE " + strSearch;
             }
             MyCommand.CommandText += " ORDER BY Officer.Name";
-            MyConnection.Open();
             try
             {
+                MyConnection.Open();
                 MyDataAdapter = new SqlDataAdapter();
                 MyDataAdapter.SelectCommand = MyCommand;
                 OfficerDataSet.Clear();
@@ -1493,9 +1493,9 @@ namespace ZenviTra
                 {
                     MyCommand.CommandText = "SELECT OfficerBranch.BranchNumber,RTRIM(Branch.BranchName) AS 'BranchName' FROM OfficerBranch LEFT OUTER JOIN Branch ON OfficerBranch.BranchNumber = Branch.BranchNumber WHERE OfficerBranch.OfficerNumber = " + lOfficerNumber.ToString() + " ORDER BY OfficerBranch.BranchNumber ASC";
                 }
-                MyConnection.Open();
                 try
                 {
+                    MyConnection.Open();
                     MyDataAdapter = new SqlDataAdapter();
                     MyDataAdapter.SelectCommand = MyCommand;
                     OfficerBranchDataSet.Clear();

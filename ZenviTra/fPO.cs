@@ -218,9 +218,9 @@ namespace ZenviTra
 			SqlConnection myConnection = new SqlConnection(myClass.ConnectionString);
 			SqlCommand myCommand = myConnection.CreateCommand();
 			SqlDataReader myReader;
-			myConnection.Open();
 			try
 			{
+				myConnection.Open();
 				myCommand.Parameters.AddWithValue("@BranchNumber", myClass.BranchNumber);
 				myCommand.Parameters.AddWithValue("@POID", m_lOldPOID);
 				myCommand.CommandText = "SELECT PO.DocNumber,PO.EditCount,PO.SupplierNumber,RTRIM(Supplier.Name) AS 'SupplierName',RTRIM(PO.BillNumber) AS 'BillNumber',"

@@ -737,9 +737,9 @@ namespace ZenviTra
             // second table with the same name to CategoryDataSet throws.
             this.InitCategoryDataSet();
             this.Cursor = Cursors.WaitCursor;
-            MyConnection.Open();
             try
             {
+                MyConnection.Open();
                 // If no header row exists, the name box stays empty and the size boxes keep their
                 // designer values of 900 and 1100.
                 MyCommand.CommandText = "SELECT FormName,PageWidth,PageHeight FROM PrintForm WHERE PrintForm.FormType = " + this.m_lFormType.ToString() + " AND PrintForm.ID = " + this.m_lFormID.ToString();

@@ -825,9 +825,9 @@ namespace ZenviTra
                 DynamicSql.CommandText = DynamicSql.CommandText + " ORDER BY JoinBarcode.Barcode ASC";
 
                 this.Cursor = Cursors.WaitCursor;
-                DBConnection.Open();
                 try
                 {
+                    DBConnection.Open();
                     SqlDataAdapter MyDataAdapter;
                     MyDataAdapter = new SqlDataAdapter();
                     MyDataAdapter.SelectCommand = DynamicSql;

@@ -32,9 +32,9 @@ namespace ZenviTra
 				sqlCommand.CommandText = "SELECT CAST (ProductUnit.UseDefault AS BIT) AS 'UseDefault',ProductUnit.LUnit,ProductUnit.MUnit,ProductUnit.NumMPerLUnit,ProductUnit.NumSPerLUnit,ProductUnit.Price1,ProductUnit.Price2,ProductUnit.Price3,ProductUnit.Price4,ProductUnit.Price5,ProductUnit.MinPrice,ProductUnit.NumPrice2,ProductUnit.NumPrice3,ProductUnit.NumPrice4,ProductUnit.NumPrice5,ProductUnit.VolumeID,RTRIM(ProductVolume.Name) AS 'ProductVolumeName',ProductPriceD.Price1 AS 'GroupPrice1',ProductPriceD.Price2 AS 'GroupPrice2',ProductPriceD.Price3 AS 'GroupPrice3',ProductPriceD.Price4 AS 'GroupPrice4',ProductPriceD.Price5 AS 'GroupPrice5',ProductPriceD.MinPrice AS 'GroupMinPrice',ProductPriceD.NumPrice2 AS 'GroupNumPrice2',ProductPriceD.NumPrice3 AS 'GroupNumPrice3',ProductPriceD.NumPrice4 AS 'GroupNumPrice4',ProductPriceD.NumPrice5 AS 'GroupNumPrice5',ProductPriceD.VolumeID AS 'ProductPriceVolumeID',RTRIM(ProductPriceVolume.Name) AS 'ProductPriceVolumeName',RTRIM(ProductUnit.Barcode) AS 'Barcode',RTRIM(COff.Name) AS 'COName',ProductUnit.CTime,RTRIM(UOff.Name) AS 'UOName',ProductUnit.UTime FROM ProductUnit LEFT OUTER JOIN ProductVolume ON ProductUnit.VolumeID = ProductVolume.ID LEFT OUTER JOIN ProductPriceD ON ProductUnit.PN = ProductPriceD.PN  AND ProductUnit.LUnit = ProductPriceD.Unit  AND ProductPriceD.ID = " + this.iProductPriceID.ToString() + "  AND ProductPriceD.Status IS NULL LEFT OUTER JOIN ProductVolume ProductPriceVolume ON ProductPriceD.VolumeID = ProductPriceVolume.ID LEFT OUTER JOIN Officer COff ON ProductUnit.CONumber = COff.OfficerNumber LEFT OUTER JOIN Officer UOff ON ProductUnit.UONumber = UOff.OfficerNumber WHERE ProductUnit.PN=" + Convert.ToInt32(this.dtGProduct.GetRow(this.dtGProduct.Row).Cells["PN"].Value).ToString();
 				// Units are listed from the smallest to the largest count of small units per unit.
 				sqlCommand.CommandText += " ORDER BY ProductUnit.NumSPerLUnit ASC";
-				sqlConnection.Open();
 				try
 				{
+					sqlConnection.Open();
 					SqlDataAdapter sqlDataAdapter = new SqlDataAdapter();
 					sqlDataAdapter.SelectCommand = sqlCommand;
 					this.UnitDataSet.Clear();
@@ -59,9 +59,8 @@ namespace ZenviTra
 				{
 					MessageBox.Show(ex.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
-				// This is reached after a caught exception as well, because the catch does not
-				// rethrow. An exception thrown by Open on the line above escapes before the try
-				// block.
+				// This is reached after a caught exception as well, one thrown by Open included,
+				// because the catch does not rethrow.
 				sqlConnection.Close();
 			}
 		}

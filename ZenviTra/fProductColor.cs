@@ -345,9 +345,9 @@ namespace ZenviTra
             }
             Cm.CommandText += " ORDER BY ProductColor.Name ASC";
 
-            Conn.Open();
             try
             {
+                Conn.Open();
                 SqlDataAdapter Da = new SqlDataAdapter();
 
                 Da.SelectCommand = Cm;

@@ -305,9 +305,9 @@ namespace ZenviTra
 			}
 			myCommand.CommandText += " ORDER BY ProductGroup.Name ASC";
 
-			myConnection.Open();
 			try
 			{
+				myConnection.Open();
 				myAdapter = new SqlDataAdapter();
 				myAdapter.SelectCommand = myCommand;
 				// Clearing first stops Fill from adding the new result to the previous one.

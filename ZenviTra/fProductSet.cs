@@ -1150,10 +1150,9 @@ namespace ZenviTra
             }
             MyCommand.CommandText += " ORDER BY ProductSet.Name ASC";
 
-            MyConnection.Open();
-
             try
             {
+                MyConnection.Open();
                 MyAdapter = new System.Data.SqlClient.SqlDataAdapter();
                 MyAdapter.SelectCommand = MyCommand;
                 ProductSetDataSet.Clear();

@@ -289,9 +289,9 @@ namespace ZenviTra
             if (strWhere != "") { Comm.CommandText += " WHERE " + strWhere; }
             Comm.CommandText += " ORDER BY ProductSize.Name ASC";
 
-            Conn.Open();
             try
             {
+                Conn.Open();
                 ComDA = new SqlDataAdapter();
                 ComDA.SelectCommand = Comm;
                 this.ProductSizeDataSet.Clear();

@@ -361,10 +361,9 @@ namespace ZenviTra
 			// Results are always sorted by name, whatever filters apply.
 			oCmd.CommandText = oCmd.CommandText + " ORDER BY ProductVolume.Name ASC";
 			
-			oConn.Open();
-
 			try 
 			{
+				oConn.Open();
 				SqlDataAdapter oDap = new SqlDataAdapter();
 				oDap.SelectCommand = oCmd;
 				ProductVolumeDataSet.Clear();

@@ -63,9 +63,9 @@ namespace ZenviTra
             SqlCommand command = connection.CreateCommand();
             SqlTransaction transaction = null;
             base.Cursor = Cursors.WaitCursor;
-            connection.Open();
             try
             {
+                connection.Open();
                 // A group bill number belongs to one customer in a year of the branch.
                 command.CommandText = "SELECT COUNT(*) FROM Repair WHERE Branch = @Branch AND GroupBillNumber = @GroupBillNumber AND YEAR(DateStart) = @Year AND CustomerNumber <> @CustomerNumber";
                 command.Parameters.AddWithValue("@Branch", this.m_lBranchNumber);

@@ -534,9 +534,9 @@ namespace ZenviTra
                 //-------------------- <SQL> ------------------
 
 
-				cnnSearch.Open();
 				try
 				{
+					cnnSearch.Open();
 					dadSearch = new SqlDataAdapter();
 					dadSearch.SelectCommand = cmdSearch;
 

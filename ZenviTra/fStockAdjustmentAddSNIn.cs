@@ -54,9 +54,9 @@ namespace ZenviTra
             if (tIsComplete)
             {
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-                cnDB.Open();
                 try
                 {
+                    cnDB.Open();
 					cmGet.CommandText = "SELECT ProductColor.ID,RTRIM(ProductColor.Name) AS 'Name' FROM ProductColor WHERE ProductColor.Status IS NULL ORDER BY ProductColor.Name ASC ";
                     daGet = new SqlDataAdapter();
                     daGet.SelectCommand = cmGet;

@@ -320,10 +320,9 @@ namespace ZenviTra
 
 
 
-            myConnection.Open();
-
             try
             {
+                myConnection.Open();
                 myDA = new SqlDataAdapter();
                 myDA.SelectCommand = myCommand;
 
