@@ -31,7 +31,7 @@ namespace ZenviTra
             string sLocation, sComment;
             SizeF Size;
             Pen BorderPen = new Pen(Color.Black, 1);
-            long VatStatus = 0;
+            long VatStatus = Convert.ToInt64(SellPrintDataSet.Tables["Sell"].Rows[0]["PayType"]);
             decimal NumSPerLUnit, Number;
             decimal mPriceBD;
             int TotalLine, iCount;
@@ -62,7 +62,7 @@ namespace ZenviTra
             // Point
             Font FontWantedDiscount;
             string sWantedLevel;
-            decimal mThisPoint = 0, mThisPoint2;
+            decimal mThisPoint = SellPrintDataSet.Tables["Sell"].Rows[0].IsNull("PointUse") ? 0 : Convert.ToDecimal(SellPrintDataSet.Tables["Sell"].Rows[0]["PointUse"]), mThisPoint2;
             string[] sDisplayTextArray;
             Font FontWantedNumber;
             decimal TempDecimal3, TempDecimal4;
@@ -224,8 +224,8 @@ namespace ZenviTra
                 mTemp = Convert.ToDecimal(drSellDRow[i]["SumPrice"]) / m_dExchangeRate;
                 sSumPrice = mTemp.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                 // The VatStatus column of the line is copied as a bool into the VatStatus column
-                // of the print row. It is unrelated to the local VatStatus bit mask used for the
-                // member card footer.
+                // of the print row. It is unrelated to the local VatStatus, the sale's PayType bit
+                // mask used for the member card footer.
                 bNextLine = Convert.ToBoolean(drSellDRow[i]["VatStatus"]);
                 if (!drSellDRow[i].IsNull("Location"))
                 {
@@ -1283,7 +1283,8 @@ namespace ZenviTra
                     NewRow["PriceBD"] = "";
                     NewRow["Discount"] = "";
                     NewRow["Price"] = "";
-                    mThisPoint2 = mThisPoint / m_dExchangeRate;
+                    // The amount is DCPoint, the discount the points bought, not the number of points.
+                    mThisPoint2 = (SellPrintDataSet.Tables["Sell"].Rows[0].IsNull("DCPoint") ? 0 : Convert.ToDecimal(SellPrintDataSet.Tables["Sell"].Rows[0]["DCPoint"])) / m_dExchangeRate;
                     NewRow["SumPrice"] = "-" + mThisPoint2.ToString(myClass.GetDecimalPlacesFormatStringWithComma());
                     NewRow["Comment"] = "";
                     PrintDataSet.Tables["Print"].Rows.Add(NewRow);

@@ -150,11 +150,24 @@ public class PrintTests
                 Control<Button>(f, "btPrint").PerformClick();
             }, aPreviews,
             Dialog<fSellPrintSelect>(p => { p.cbPrintPreview.Checked = true; p.BeginInvoke(new Action(() => Control<Button>(p, "btOK").PerformClick())); }));
-            f.Close();
             Assert.Empty(messages);
             Assert.Single(aPreviews);
             Assert.Single(aPreviews[0]);
             Assert.True(Ink(aPreviews[0][0]) > 0.001, "the bill's page is drawn: " + Ink(aPreviews[0][0]));
+
+            // on 9 x 11 paper, then again once the bill is paid in part by member card 3 and by 5 points: their footer rows are added
+            var on9x11 = Dialog<fSellPrintSelect>(p => { p.cbPrintPreview.Checked = true; Control<RadioButton>(p, "rbPaper3").Checked = true; p.BeginInvoke(new Action(() => Control<Button>(p, "btOK").PerformClick())); });
+            Printing(() => Control<Button>(f, "btPrint").PerformClick(), aPreviews, on9x11);
+            using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+            {
+                conn.Open();
+                new SqlCommand("UPDATE Sell SET PayType = PayType | 128, PointUse = 5, DCPoint = 5", conn).ExecuteNonQuery();
+                OutsideLibrariesTests.InsertRow(conn, "MCardStatement", "MCardID", 3, "ID", 1, "Type", 1, "SellNumber", 1, "SellBranchNumber", 1, "MoneyOut", 10m, "Balance", 90m, "CONumber", 1, "UONumber", 1, "CTime", DateTime.Now);
+            }
+            Printing(() => Control<Button>(f, "btPrint").PerformClick(), aPreviews, on9x11);
+            double fBefore = Ink(aPreviews[1][0], 0, 0.29, 1, 0.8), fAfter = Ink(aPreviews[2][0], 0, 0.29, 1, 0.8);   // below the sale's line
+            Assert.True(fBefore < 0.0005 && fAfter > 0.002, "the card and points rows are drawn: " + fBefore + " -> " + fAfter);
+            f.Close();
         });
     }
 
