@@ -792,10 +792,16 @@ namespace ZenviTra
                             // takes the last two digits of the four-digit year.
                             sCardCode = "S" + SellDateTime.Year.ToString("#0000").Substring(2, 2) + SellDateTime.Month.ToString("#00") + SellDateTime.Day.ToString("#00") + BranchNumberIn.ToString() + SellNumberIn.ToString();
 
-                            // The LIKE with wildcards on both sides matches every card code that
-                            // contains this sale's code anywhere.
+                            // A card is this sale's when its code starts with the sale's code and
+                            // GateCardRecord ties it to this sale: the code alone can begin
+                            // another sale's (branch 1's sale 1 "S26121711" begins its sale 12
+                            // "S261217112").
+                            cm.Parameters.Clear();
+                            cm.Parameters.AddWithValue("@CardCodeStart", sCardCode + "%");
+                            cm.Parameters.AddWithValue("@SellID", SellNumberIn);
+                            cm.Parameters.AddWithValue("@SellBranchNumber", BranchNumberIn);
                             cm.CommandText = "SELECT RTRIM(GateCardCanUse.CardCode) AS 'CardCode',GateCardCanUse.GateID FROM GateCardCanUse " +
-                                " WHERE GateCardCanUse.CardCode LIKE N'%" + sCardCode + "%' ORDER BY CardCode ASC";
+                                " WHERE GateCardCanUse.CardCode LIKE @CardCodeStart AND GateCardCanUse.CardCode IN (SELECT CardCode FROM GateCardRecord WHERE SellID = @SellID AND SellBranchNumber = @SellBranchNumber) ORDER BY CardCode ASC";
                             da = new SqlDataAdapter();
                             da.SelectCommand = cm;
                             myDataSet.Clear();
@@ -808,7 +814,7 @@ namespace ZenviTra
                                 // card from the rows already read, with NumOut 1 and RecordType 2,
                                 // so that each removal leaves a history entry.
                                 cm.CommandText = "DELETE FROM GateCardCanUse " +
-                                    " WHERE CardCode LIKE N'%" + sCardCode + "%'";
+                                    " WHERE CardCode LIKE @CardCodeStart AND CardCode IN (SELECT CardCode FROM GateCardRecord WHERE SellID = @SellID AND SellBranchNumber = @SellBranchNumber)";
                                 cm.ExecuteNonQuery();
 
                                 for (i = 0; i < myDataSet.Tables["GateCardCanUse"].Rows.Count; i++)

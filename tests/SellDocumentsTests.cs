@@ -283,6 +283,18 @@ public class SellDocumentsTests
         {
             SellThreePens(myClass);
             Assert.Equal(2m, Convert.ToDecimal(Scalar(myClass, "SELECT SUM(Number) FROM Stock WHERE PN = 7")));
+            // a gate card of this sale (1) and one of sale 12, whose code begins with sale 1's, each recorded to its sale
+            myClass.bCanUseGateSystem = true;   // the gate add-on, as the ALPA check leaves it when the add-on is bought
+            string strCode = "S" + DateTime.Now.ToString("yyMMdd") + "1";
+            using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+            {
+                conn.Open();
+                foreach (var card in new[] { (strCode + "1A", 1), (strCode + "12A", 12) })
+                {
+                    OutsideLibrariesTests.InsertRow(conn, "GateCardCanUse", "CardCode", card.Item1, "GateID", 1, "NumRemain", 1);
+                    OutsideLibrariesTests.InsertRow(conn, "GateCardRecord", "CardCode", card.Item1, "GateID", 1, "RecordType", 1, "NumIn", 1, "SellID", card.Item2, "SellBranchNumber", 1, "CONumber", 1, "CTime", DateTime.Now);
+                }
+            }
 
             // as Sell > Sell View opens it: the sale is found and cancelled (answered Yes)
             fSellDetail f = new fSellDetail { myClass = myClass, lLoginONumber = 1 };
@@ -299,6 +311,7 @@ public class SellDocumentsTests
             Assert.Equal(1, Convert.ToInt32(Scalar(myClass, "SELECT Status FROM Sell WHERE SellNumber = 1")));
             Assert.Equal(30m, Convert.ToDecimal(Scalar(myClass, "SELECT MoneyOut FROM Drawer WHERE OpenType = 2")));
             Assert.Equal(1, Convert.ToInt32(f.dtGSell.GetRow(0).Cells["Status"].Value));
+            Assert.Equal(strCode + "12A", Convert.ToString(Scalar(myClass, "SELECT RTRIM(CardCode) FROM GateCardCanUse")));   // only this sale's card is taken back
             f.Close();
         });
     }
