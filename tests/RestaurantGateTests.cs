@@ -353,6 +353,28 @@ public class RestaurantGateTests
     }
 
     [Fact]
+    public void TableBillSumsTheSameDishOnlyWithinOneUnit()
+    {
+        MyClass myClass = StandIns.NewStoreDatabase("zvtb20u");
+        myClass.BranchNumber = 1;
+        myClass.LoadOfficerAccessLevel(1);
+        using (SqlConnection conn = new SqlConnection(myClass.ConnectionString))
+        {
+            conn.Open();
+            OutsideLibrariesTests.InsertRow(conn, "Product", "PN", 5, "Name", "ข้าวผัด", "SUnit", "จาน", "Price1", 40m, "Status", DBNull.Value, "PicName", DBNull.Value);
+            OutsideLibrariesTests.InsertRow(conn, "TableFood", "BranchNumber", 1, "ID", 3, "Name", "A3", "MainTable", 3, "Status", DBNull.Value);
+            // fried rice at table 3: 2 plates, a box of 3, then 1 plate more
+            foreach (var line in new[] { (1, 2m, "จาน", 1m), (2, 1m, "กล่อง", 3m), (3, 1m, "จาน", 1m) })
+                OutsideLibrariesTests.InsertRow(conn, "TableFoodOrder", "BranchNumber", 1, "ID", 3, "Item", line.Item1, "PN", 5, "Number", line.Item2, "LUnit", line.Item3, "NumSPerLUnit", line.Item4, "OfficerNumber", 1, "LineText", DBNull.Value, "Comment", DBNull.Value);
+        }
+        // as fSellByTableFood's Check opens the table's bill (mode 5); the branch sums the same dish, as it does by default
+        fSell s = new fSell { iMode = 5, myClass = myClass, lLoginONumber = 1, m_lTableFoodID = 3, m_strTableFoodName = "A3" };
+        StandIns.ClosingMessageBoxes(() => s.Show());
+        Assert.Equal(new[] { "จาน 3", "กล่อง 1" }, s.ProductDataSet.Tables["Product"].Rows.Cast<System.Data.DataRow>().Select(r => r["LUnit"] + " " + Convert.ToDecimal(r["Number"]).ToString("0")));
+        s.Close();
+    }
+
+    [Fact]
     public void AddOneOnAHalfPortionInTheSplitBillTakesTheHalfOnly()
     {
         MyClass myClass = StandIns.NewStoreDatabase("zvtb20h");
