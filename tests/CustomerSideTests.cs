@@ -129,6 +129,12 @@ public class CustomerSideTests
         Assert.Equal("Balance = 550.00", fStatement.lbBalance.Text);
         Assert.Equal(550m, fList.MCardDataSet.Tables["MCard"].Rows[0]["Balance"]);
         Assert.Equal(550m, Scalar(myClass, "SELECT Balance FROM MCard WHERE MCardID = " + iMCardID));
+        // a search while the database cannot be reached (a closed port here) shows its error and gives the cursor back
+        string strConnection = myClass.ConnectionString;
+        myClass.ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=none;User ID=none;Password=none;Connect Timeout=3";
+        Assert.Single(StandIns.ClosingMessageBoxes(() => Control<Button>(fStatement, "btSearch").PerformClick()));
+        Assert.Equal(Cursors.Default, fStatement.Cursor);
+        myClass.ConnectionString = strConnection;
 
         // a top-up promotion (1,000 topped up gives 100 more) added through fMCardAddEditPMT shows in the list
         Answering<fMCardAddEditPMT>(f => { f.tbTopUpMoney.Text = "1000"; f.tbAddMoney.Text = "100"; Control<Button>(f, "btOK").PerformClick(); f.Close(); },

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZenviTra;
 
-/// <summary>003 ZenviTra: the small dialogs written from their callers (unit picker, work calendar), on a store database on the SQL stand-in.</summary>
+/// <summary>003 ZenviTra: the small dialogs written from their callers (unit picker, work calendar), on a store database on the SQL stand-in, and picker dialogs opened while the database cannot be reached.</summary>
 public class SmallDialogsTests
 {
     static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
@@ -32,6 +32,20 @@ public class SmallDialogsTests
         Assert.Equal(DialogResult.OK, f.DialogResult);
         Assert.Equal("โหล", f.sLUnit);
         Assert.Equal(12m, myClass.GetNumSPerLUnit(7, f.sLUnit));
+    }
+
+    [Fact]
+    public void PickerDialogsOnAnUnreachableDatabaseShowTheirErrorAndGiveTheCursorBack()
+    {
+        // a closed port on this machine stands for a database server that cannot be reached
+        MyClass myClass = new MyClass { ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=none;User ID=none;Password=none;Connect Timeout=3" };
+        // the credit-note picker of a customer receipt, and the colour lists of the stock adjustment's and the purchase's serial dialogs
+        foreach (Form f in new Form[] { new fCNCustomerReceiveSelect { myClass = myClass }, new fStockAdjustmentAddSNIn { myClass = myClass }, new fBuyAddSN { myClass = myClass } })
+        {
+            Assert.Single(StandIns.ClosingMessageBoxes(() => f.Show()));
+            Assert.Equal(Cursors.Default, f.Cursor);
+            f.Dispose();
+        }
     }
 
     [Fact]
