@@ -99,9 +99,9 @@ namespace ZenviTra
 
             CustomerNumberForQuery = lCustomerNumber;
 
+            myConnection.Open();
             try
             {
-            myConnection.Open();
 
             PN = (Int64)PNIn;
             ErrorMessage = "";
