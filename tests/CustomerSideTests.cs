@@ -131,7 +131,7 @@ public class CustomerSideTests
         Assert.Equal(550m, Scalar(myClass, "SELECT Balance FROM MCard WHERE MCardID = " + iMCardID));
         // a search while the database cannot be reached (a closed port here) shows its error and gives the cursor back
         string strConnection = myClass.ConnectionString;
-        myClass.ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=none;User ID=none;Password=none;Connect Timeout=3";
+        myClass.ConnectionString = SmallDialogsTests.UnreachableDatabase;
         Assert.Single(StandIns.ClosingMessageBoxes(() => Control<Button>(fStatement, "btSearch").PerformClick()));
         Assert.Equal(Cursors.Default, fStatement.Cursor);
         myClass.ConnectionString = strConnection;

@@ -8,6 +8,8 @@ using ZenviTra;
 public class SmallDialogsTests
 {
     static T Control<T>(Form f, string strName) where T : Control => (T)f.Controls.Find(strName, true)[0];
+    /// <summary>A connection string to a closed port on this machine: a database server that cannot be reached.</summary>
+    internal const string UnreachableDatabase = "Data Source=127.0.0.1,1;Initial Catalog=none;User ID=none;Password=none;Connect Timeout=3";
 
     [Fact]
     public void UnitPickerListsTheSmallUnitFirstAndReturnsTheUnitPicked()
@@ -37,8 +39,7 @@ public class SmallDialogsTests
     [Fact]
     public void PickerDialogsOnAnUnreachableDatabaseShowTheirErrorAndGiveTheCursorBack()
     {
-        // a closed port on this machine stands for a database server that cannot be reached
-        MyClass myClass = new MyClass { ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=none;User ID=none;Password=none;Connect Timeout=3" };
+        MyClass myClass = new MyClass { ConnectionString = UnreachableDatabase };
         // the credit-note picker of a customer receipt, and the colour lists of the stock adjustment's and the purchase's serial dialogs
         foreach (Form f in new Form[] { new fCNCustomerReceiveSelect { myClass = myClass }, new fStockAdjustmentAddSNIn { myClass = myClass }, new fBuyAddSN { myClass = myClass } })
         {
